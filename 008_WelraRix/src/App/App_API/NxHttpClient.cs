@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Threading.Tasks;
+using WelraRix.Base;
+using WelraRix.Base.Extensions;
+
+namespace WelraRix.App.App_API
+{
+	public class NxHttpClient : HttpClient
+	{
+		static List<CacheItem> _cacheItems = new List<CacheItem>();
+		public NxHttpClient()
+		{
+		}
+
+		public NxHttpClient(HttpMessageHandler handler) : base(handler)
+		{
+		}
+
+		/// <summary>
+		/// Serves a cached response for the same URI when one exists and has not expired; a zero or
+		/// negative cacheDuration skips caching.
+		/// </summary>
+		public async Task<HttpResponseMessage> GetAsync(string requestUri, int cacheDuration)
+		{
+			PurgeExpired();
+			var cachedResponse = GetFromCache(requestUri);
+			if (cachedResponse?.Content != null)
+			{
+				// The cached response object is shared between callers, so its content stream is
+				// rewound to the start before it is handed out again.
+				var cachedData = await cachedResponse.Content.ReadAsStreamAsync();
+				cachedData.Seek(0, SeekOrigin.Begin);
+				return cachedResponse;
+			}
+			// The fetch goes through the session client rather than this instance, so the cache is
+			// the same whichever instance is called.
+			var response = await App.Session.App_Session.HttpClientDbApi.GetAsync(requestUri);
+
+			if (cacheDuration > 0)
+			{
+				AddItemToCache(requestUri, response, cacheDuration);
+			}
+
+			await CheckHttpResponse(response);
+			return response;
+		}
+
+		/// <summary>
+		/// Success returns silently; a 404 reports the path; otherwise the body is read as a
+		/// JsonResponse message, falling back to raw text.
+		/// </summary>
+		public async Task CheckHttpResponse(HttpResponseMessage response)
+		{
+			if (response.IsSuccessStatusCode)
+			{
+				return;
+			}
+			if (response.StatusCode == HttpStatusCode.NotFound)
+			{
+				throw new ApiException("Could not find URL: '{0}'".FormatEx(response.RequestMessage.RequestUri.AbsolutePath));
+			}
+			JsonResponse jsonResponse = null;
+			string stringContent = null;
+			try
+			{
+				jsonResponse = await response.Content.ReadAsAsync<JsonResponse>();
+			}
+			catch (Exception ex)
+			{
+				stringContent = await response.Content.ReadAsStringAsync();
+			}
+			// The content is disposed before throwing, since callers never read the body of a
+			// failed response.
+			response.Content?.Dispose();
+			if (jsonResponse == null)
+			{
+				throw new ApiException($"{response.StatusCode.ToString()}:{stringContent}");
+			}
+			throw new ApiException(jsonResponse.Message);
+		}
+
+		public HttpResponseMessage GetFromCache(string key)
+		{
+			if (key._NullOrEmpty())
+				throw new Exception("Key not defined");
+
+			PurgeExpired();
+
+			lock (_lockObj)
+			{
+				// Keys compare with _Same, and AddItemToCache removes earlier matches, so at most
+				// one entry exists per key.
+				var item = _cacheItems.Where(p => p.Key._Same(key)).SingleOrDefault();
+				if (item != null)
+				{
+					return item.Data;
+				}
+			}
+
+			return null;
+		}
+
+		public CacheItem AddItemToCache(string key, HttpResponseMessage data, int cacheDuration)
+		{
+			if (key._NullOrEmpty())
+				throw new Exception("Key not defined");
+
+			lock (_lockObj)
+			{
+				// Any older entry for the key is removed first so that the new response replaces
+				// it.
+				_cacheItems.RemoveAll(p => p.Key._Same(key));
+				var item = new CacheItem()
+				{
+					Key = key,
+					Created = DateTime.Now,
+					Data = data,
+					LifeTimeSeconds = cacheDuration
+				};
+				_cacheItems.Add(item);
+				return item;
+			}
+		}
+
+		private static object _lockObj = new object();
+
+		/// <summary>
+		/// Instance form of ResetCache; both replace the whole shared list.
+		/// </summary>
+		public void ResetCache2()
+		{
+			lock (_lockObj)
+			{
+				_cacheItems = new List<CacheItem>();
+			}
+		}
+		public static void ResetCache()
+		{
+			lock (_lockObj)
+			{
+				_cacheItems = new List<CacheItem>();
+			}
+		}
+
+		public void PurgeExpired()
+		{
+			lock (_lockObj)
+			{
+				foreach (var item in _cacheItems.Where(p => p.IsExpired).ToList())
+				{
+					_cacheItems.Remove(item);
+				}
+			}
+		}
+
+		public class CacheItem
+		{
+			public string Key { get; set; }
+			public DateTime Created { get; set; }
+			/// <summary>
+			/// Example: created at 10:00:00 with LifeTimeSeconds 5, the entry expires at 10:00:05.
+			/// </summary>
+			public DateTime Expires { get { return Created.AddSeconds(LifeTimeSeconds); } }
+
+			public int LifeTimeSeconds { get; set; }
+
+			public HttpResponseMessage Data { get; set; }
+			public bool IsExpired { get { return Expires < DateTime.Now; } }
+		}
+	}
+}

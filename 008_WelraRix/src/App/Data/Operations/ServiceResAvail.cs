@@ -1,0 +1,43 @@
+using WelraRix.Server.Database;
+using System;
+
+namespace WelraRix.App.Data.Operations
+{
+    /// <summary>
+    /// For internal use regarding ServicveAvailability
+    /// </summary>
+    public class ServiceResAvail : NxTableBASE
+    {
+        public int Pk_ServiceResAvail { get; set; }
+        public int Pk_ServiceResource { get; set; }
+
+        public DateTime AvailStartDateTime { get; set; }
+
+        public int ListOrder { get; set; }
+
+        public string Pilot { get; set; }
+        public int PilotWeight { get; set; }
+        public string CoPilot { get; set; }
+        public int CoPilotWeight { get; set; }
+        public string Note { get; set; }
+
+
+        public int FuelWeight { get; set; }
+
+
+        /// <summary>
+        /// Expects "name,NNkg|name,NNkg"; pilot fields come from text before the bar, co-pilot
+        /// fields from text after it.
+        /// </summary>
+        public void SetPilotAndWeight(string pilotAndWeight)
+        {
+            var pilots =  pilotAndWeight.TextBefore("|");
+            //e.g. "Placeholder,75kg|CoPlaceholder,80kg";
+            Pilot = pilotAndWeight.TextBefore(",");
+            PilotWeight = pilotAndWeight.TextBetween(",","kg")._Int();
+            var copilotData = pilotAndWeight.TextAfter("|");
+            CoPilot = copilotData.TextBefore(",");
+            CoPilotWeight = copilotData.TextBetween(",", "kg")._Int();
+        }
+    }
+}

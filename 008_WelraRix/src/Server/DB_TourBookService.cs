@@ -1,0 +1,12 @@
+using System.Data.SqlClient;
+
+namespace WelraRix.Server
+{
+    /// <summary>
+    /// Only the NxID column is named here for this table.
+    /// </summary>
+    public class DB_TourBookService
+    {
+        public const string NxID = "NxID";
+    }
+}

@@ -1,0 +1,19 @@
+using WelraRix.Utility.Utility;
+
+namespace WelraRix.Server.Database
+{
+    public class GeoRoute
+    {
+        // Enums
+        public enum eGeoRouteType
+        {
+            /// <summary>
+            /// Zero is the default for an unset field, so stored routes without a type read as
+            /// Undefined.
+            /// </summary>
+            Undefined = 0,
+            Pickup = 1,
+            Dropoff = 2,
+        }
+    }
+}

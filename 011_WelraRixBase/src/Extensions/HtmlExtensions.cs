@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using mshtml;
+namespace WelraRix.Base.Extensions
+{
+  #region STATIC CLASS
+  public static class HtmlExtensions
+  {
+    /// <summary>
+    /// Matches tagName exactly and case-sensitively against TagName, so pass it in upper case, e.g.
+    /// "INPUT". Results are copied into a list, so later page changes do not affect them.
+    /// </summary>
+    public static IEnumerable<HtmlElement> _GetTag(this HtmlElementCollection htmlElements, string tagName)
+    {
+      List<HtmlElement> etags = new List<HtmlElement>();
+
+      foreach (HtmlElement tag in htmlElements)
+      {
+        if (tag.TagName == tagName)
+        {
+          etags.Add(tag);
+        }
+      }
+
+      return etags;
+    }
+
+    public static IEnumerable<HtmlElement> _GetHiddenElements(this HtmlElementCollection htmlElements)
+    {
+      string tagName = "INPUT";
+      List<HtmlElement> etags = new List<HtmlElement>();
+
+      foreach (HtmlElement tag in htmlElements)
+      {
+        if (tag.TagName == tagName)
+        {
+          // The cast assumes every INPUT's DomElement is an HTMLInputElementClass; any other
+          // object throws InvalidCastException and aborts the whole scan.
+          HTMLInputElementClass hiec = (HTMLInputElementClass)tag.DomElement;
+
+          if (hiec.type == "hidden")
+          {
+            etags.Add(tag);
+          }
+        }
+      }
+
+      return etags;
+    }
+  }
+	#endregion
+}

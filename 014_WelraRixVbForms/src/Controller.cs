@@ -1,0 +1,84 @@
+using WelraRix.Components.GUI;
+using WelraRix.Data;
+using System;
+
+namespace WelraRix.VbForms
+{
+    /// <summary>
+    /// Entry points host the application calls; only logon, disposal and the screen-ID FormExecute
+    /// return normally, the rest throw NotImplementedException.
+    /// </summary>
+    public class Controller : IDisposable
+    {
+        /// <summary>
+        /// Never raised by this class, so subscribers receive no UI-enabled notifications.
+        /// </summary>
+        public event ClientLogicInRequestEventHandler ClientLogicInRequest;
+
+        public object MdiParentForm { get; set; }
+        public string LogonResult { get; set; }
+
+        public void AbortRequest()
+        {
+            throw new NotImplementedException();
+        }
+
+        public string DbFilePath()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void Dispose()
+        {
+
+        }
+
+        public void FormExecute(FormEx pForm, string pSourceScreen, string pParameterType, ref object rParameters)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Does nothing for any screen ID, unlike the string-keyed overload, so callers continue
+        /// without an exception.
+        /// </summary>
+        public void FormExecute(FormEx pForm, int screenID)
+        {
+
+        }
+
+        public void NotifyListener(FormEx pForm, string pKey, string pSourceScreen, ref object pData)
+        {
+            throw new NotImplementedException();
+        }
+
+        public FormEx ShowForm(string screenKey, string ibisProgCode, int sysMenuID, bool showAsMDIChild = true)
+        {
+            // The message box is shown before the throw, so the user sees which screen key failed
+            // even if the caller catches the exception.
+            System.Windows.Forms.MessageBox.Show("Using WelraRix.Forms.Stub, VB6 forms not implemented. " + screenKey);
+            throw new NotImplementedException();
+        }
+
+        public void SynchroniseDb()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Every argument is ignored; the session returned is freshly constructed with default
+        /// values.
+        /// </summary>
+        public UserSessionData LogonInitialiseNx(object pParentForm, string pSvrCode, object nxEngine, object appUserData, string settingsPathMaster, string settingsPath, bool IsTerminalServer)
+        {
+            return new UserSessionData();
+        }
+
+        public object BuildDatasetRawData(string fiels, object obj)
+        {
+            throw new NotImplementedException();
+        }
+
+        public delegate void ClientLogicInRequestEventHandler(bool uiEnabled);
+    }
+}
