@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using WelraRix.DTO.Application;
 using WelraRix.DTO.Public;
 
 namespace WelraRix.DTO.System

@@ -1,4 +1,3 @@
-using WelraRix.DTO.Application;
 using WelraRix.DTO.Public;
 
 namespace WelraRix.DTO.System

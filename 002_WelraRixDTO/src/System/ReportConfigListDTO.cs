@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using WelraRix.DTO.Application;
 using WelraRix.DTO.Public;
 
 namespace WelraRix.DTO.System
