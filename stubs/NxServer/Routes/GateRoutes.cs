@@ -1,0 +1,90 @@
+// Stand-in for the client's server (NxServer): the gate-scan check. The Gate Controller (006)
+// posts a GateScanDTO to /Application/CheckGateScan, the client's GateScanHelper sends it as
+// AppRoutes.OperationsGateScanCheck. The ticket is a line of a stored till sale (collection
+// "PosTransaction", as PosTransactionDTO with its Items); each accepted scan is kept in "ItemUsage".
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Web;
+using Newtonsoft.Json.Linq;
+using NxServer.Server;
+
+namespace NxServer.Routes
+{
+    public class GateRoutes : IRouteFile
+    {
+        // The ItemUsage.eScanError values (008 Server/Database/ItemUsage.cs) this check gives.
+        private const int InvalidScanData = 2, FullyUtilised = 16, TicketExpired = 17, SaleNotCompleted = 19, PosTransItemNotFound = 20, SaleVoid = 21;
+
+        // PosTransaction.eStatus values of a completed sale: Completed, Zoff, Posted.
+        private static readonly int[] CompletedStatuses = { 50, 60, 70 };
+
+        public void Register(RouteTable routes)
+        {
+            routes.Rpc(CheckGateScan, "OperationsGateScanCheck", "Application_CheckGateScan");
+        }
+
+        /// <summary>
+        /// Scan data "pti=N" (or just N) names the sale line; "v=CODE" (or a code alone) its voucher
+        /// reference. A line may be used as many times as its Units (at least once).
+        /// </summary>
+        private static object CheckGateScan(Request r)
+        {
+            var dto = r.BodyObject;
+            var scanData = (Json.Str(dto, "ScanData") ?? "").Trim();
+            var args = HttpUtility.ParseQueryString(scanData.Replace(" ", "&"));
+            long pti;
+            long.TryParse(args["pti"] ?? scanData, out pti);
+            string voucher = args["v"] ?? (args["pti"] == null && pti == 0 ? scanData : null);
+            if (pti <= 0 && string.IsNullOrEmpty(voucher))
+                return Refuse(dto, InvalidScanData, "Unreadable ticket: " + scanData);
+
+            Func<JObject, bool> isTicket = p => pti > 0 ? Json.Long(p, "Pk_PosTransItem") == pti : Json.Same(p, "VoucherReference", voucher);
+            var sale = r.Store["PosTransaction"].First(s => Items(s).Any(isTicket));
+            if (sale == null)
+                return Refuse(dto, PosTransItemNotFound, "Ticket not found: " + scanData);
+            var item = Items(sale).First(isTicket);
+            pti = Json.Long(item, "Pk_PosTransItem");
+
+            if (Json.Bool(sale, "IsVoid"))
+                return Refuse(dto, SaleVoid, "The sale of this ticket was voided");
+            if (!CompletedStatuses.Contains(Json.Int(sale, "PosStatusE")))
+                return Refuse(dto, SaleNotCompleted, "The sale of this ticket is not completed");
+            DateTime expiry;
+            if (DateTime.TryParse(Json.Str(item, "VoucherExpiry"), CultureInfo.InvariantCulture, DateTimeStyles.None, out expiry) && expiry < DateTime.Now)
+                return Refuse(dto, TicketExpired, "Ticket expired on " + expiry.ToString("d MMM yyyy", CultureInfo.InvariantCulture));
+
+            int allowed = Math.Max(1, Json.Int(item, "Units"));
+            int used = r.Store["ItemUsage"].Where(p => Json.Long(p, "fk_PosTransItem") == pti).Count;
+            if (used >= allowed)
+                return Refuse(dto, FullyUtilised, string.Format("Ticket already used ({0} of {1})", used, allowed));
+
+            var usage = r.Store["ItemUsage"].Add(new JObject
+            {
+                ["fk_PosTransItem"] = pti,
+                ["fk_RetailItem"] = Json.Long(item, "Pk_RetailItem"),
+                ["DeviceName"] = Json.Str(dto, "DeviceName"),
+                ["ScanData"] = scanData,
+                ["ScanDateTime"] = DateTime.Now.ToString("s"),
+                ["ScanErrorE"] = 0,
+                ["GateCount"] = used + 1
+            }, "PrimaryKey");
+            Json.Set(dto, "Pk_ItemUsage", Json.Long(usage, "PrimaryKey"));
+            Json.Set(dto, "Message", string.Format("{0} ({1} of {2})", Json.Str(item, "Description"), used + 1, allowed));
+            return dto;
+        }
+
+        private static JObject[] Items(JObject sale)
+        {
+            return (Json.Get(sale, "Items") as JArray ?? new JArray()).OfType<JObject>().ToArray();
+        }
+
+        /// <summary> The scan is held: the reason goes back in Warning with its ScanErrorE. </summary>
+        private static JObject Refuse(JObject dto, int scanError, string reason)
+        {
+            Json.Set(dto, "ScanErrorE", scanError);
+            Json.Set(dto, "Warning", reason);
+            return dto;
+        }
+    }
+}
