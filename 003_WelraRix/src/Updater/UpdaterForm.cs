@@ -70,7 +70,7 @@ namespace WelraRix.Updater
                                 MessageBoxIcon.Error);
             }
 
-            _updatesDirectory = Path.GetDirectoryName(Application.ExecutablePath).ToLower();
+            _updatesDirectory = Path.GetDirectoryName(Application.ExecutablePath);
             _exeDirectory = Path.Combine(_updatesDirectory, "..");
             _exeDirectory = Path.GetFullPath(_exeDirectory); // return the full path of WelraRix.exe path
 

@@ -7,29 +7,18 @@ using System.Windows.Forms;
 namespace WelraRix.Base.Classes
 {
     /// <summary>
-    /// Reads and writes one INI file through the kernel32 profile functions. IniFilePath must be
+    /// Reads and writes one INI file through the profile functions. IniFilePath must be
     /// set before use, e.g. by FindIniFile.
     /// </summary>
-    public class SimpleIniFile
+    public partial class SimpleIniFile
     {
         public SimpleIniFile()
         {
         }
 
-        // INI Files
-        [DllImport("kernel32")]
-        private static extern long WritePrivateProfileString(
-            string section, string key, string val,
-            string filePath);
-        /// <summary>
-        /// Reads use a 255-character buffer, so stored values longer than 254 characters come back
-        /// cut short.
-        /// </summary>
-        [DllImport("kernel32")]
-        private static extern int GetPrivateProfileString(
-            string section, string key, string def,
-            StringBuilder retVal, int size,
-            string filePath);
+        // INI Files: WritePrivateProfileString and GetPrivateProfileString are in
+        // SimpleIniFile.Profile.cs. Reads use a 255-character buffer, so stored values longer
+        // than 254 characters come back cut short.
 
         public virtual String IniFilePath { get; set; }
 

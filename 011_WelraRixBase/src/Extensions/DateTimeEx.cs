@@ -67,29 +67,29 @@ namespace WelraRix.Base.Extensions {
     }
 
     /// <summary>
-    /// Monday-based: a Wednesday (3) moves back 2 days.
+    /// Monday-based: a Wednesday (3) moves back 2 days, a Sunday back 6.
     /// </summary>
-    public static DateTime WeekStart(DateTime pDateTime) {
-      int offset = ((int)pDateTime.DayOfWeek - 1);
+    public static DateTime WeekStart(this DateTime pDateTime) {
+      int offset = ((int)pDateTime.DayOfWeek + 6) % 7;
       return pDateTime.Date.AddDays(-offset);
     }
     /// <summary>
-    /// A Wednesday moves forward 4 days to Sunday.
+    /// A Wednesday moves forward 4 days to Sunday; a Sunday stays.
     /// </summary>
-    public static DateTime WeekEnd(DateTime pDateTime) {
-      int offset = (7 - (int)pDateTime.DayOfWeek);
+    public static DateTime WeekEnd(this DateTime pDateTime) {
+      int offset = (7 - (int)pDateTime.DayOfWeek) % 7;
       return pDateTime.Date.AddDays(offset);
     }
     public static DateTime _MonthStart(this DateTime pDateTime) {
       return DateTimeEx.MonthStart(pDateTime);
     }
-    public static DateTime MonthStart(DateTime pDateTime) {
+    public static DateTime MonthStart(this DateTime pDateTime) {
       return new DateTime(pDateTime.Year, pDateTime.Month, 1);
     }
     public static DateTime _MonthEnd(this DateTime pDateTime) {
       return DateTimeEx.MonthEnd(pDateTime);
     }
-    public static DateTime MonthEnd(DateTime pDateTime) {
+    public static DateTime MonthEnd(this DateTime pDateTime) {
       var result = DateTimeEx.MonthStart(pDateTime);
       result = result.AddMonths(1);
       // The last whole second of the month, such as 2024-03-31 23:59:59.
@@ -102,7 +102,7 @@ namespace WelraRix.Base.Extensions {
     /// Same formula as DateToPeriodID. Consecutive months always differ by 1, across year ends too:
     /// December 2024 is 24300 and January 2025 is 24301.
     /// </summary>
-    public static int MonthID(DateTime date) {
+    public static int MonthID(this DateTime date) {
       return (date.Year * 12) + date.Month;
 
     }
@@ -143,7 +143,7 @@ namespace WelraRix.Base.Extensions {
     /// <summary>
     /// 23:59:59 of the same day. Fractions of a second after that fall beyond it.
     /// </summary>
-    public static DateTime DayEnd(DateTime pDateTime) {
+    public static DateTime DayEnd(this DateTime pDateTime) {
       DateTime dayEnd = pDateTime.Date;
       dayEnd = dayEnd.AddDays(1);
       return dayEnd.AddSeconds(-1);
@@ -176,11 +176,11 @@ namespace WelraRix.Base.Extensions {
       get { return DateTime.SpecifyKind(DateTime.UtcNow, DateTimeKind.Unspecified); }
     }
 
-    public static bool IsToday(DateTime pDateTime) {
+    public static bool IsToday(this DateTime pDateTime) {
       return DateTimeEx.SameDate(pDateTime, DateTime.Now);
     }
 
-    public static bool SameDate(DateTime pDateTime1, DateTime pDateTime2) {
+    public static bool SameDate(this DateTime pDateTime1, DateTime pDateTime2) {
       return (pDateTime1.Date == pDateTime2.Date);
     }
     public static bool SameMonth(DateTime pDateTime1, DateTime pDateTime2) {
@@ -274,7 +274,7 @@ namespace WelraRix.Base.Extensions {
       return (tested >= start && tested <= end);
     }
 
-    public static DateTime CombineDateTime(DateTime pSourceDate, DateTime pSourceTime) {
+    public static DateTime CombineDateTime(this DateTime pSourceDate, DateTime pSourceTime) {
       // Dates before 1900-01-01 count as no date, and the time value comes back unchanged.
       // Otherwise seconds are dropped, so 10:15:40 becomes 10:15.
       if (pSourceDate < DateTimeEx.MIN_VALID_DATETIME) return pSourceTime;
@@ -282,7 +282,7 @@ namespace WelraRix.Base.Extensions {
       return pSourceDate.Date.Add(timeSpan);
     }
 
-    public static DateTime CombineDateTime(DateTime pSourceDate, string pTimeString) {
+    public static DateTime CombineDateTime(this DateTime pSourceDate, string pTimeString) {
       TimeSpan timeSpan = StringEx._ToTimeSpan(pTimeString);
       return pSourceDate.Date.Add(timeSpan);
     }
@@ -372,7 +372,7 @@ namespace WelraRix.Base.Extensions {
       return new DateTime(year, month, 1);
     }
 
-    public static int DateToPeriodID(DateTime pDate) {
+    public static int DateToPeriodID(this DateTime pDate) {
       return (pDate.Year * 12) + pDate.Month;
     }
 
@@ -380,7 +380,7 @@ namespace WelraRix.Base.Extensions {
     /// A negative count walks backwards and includes the start month, so -3 from May gives May,
     /// April, March. A count of 0 returns an empty list.
     /// </summary>
-    public static List<EnumNameValuePair> MonthList(DateTime pStartDate, int pMonths) {
+    public static List<EnumNameValuePair> MonthList(this DateTime pStartDate, int pMonths) {
       List<EnumNameValuePair> Result = new List<EnumNameValuePair>();
 
       DateTime BaseDate = new DateTime(pStartDate.Year, pStartDate.Month, 1);
@@ -407,7 +407,7 @@ namespace WelraRix.Base.Extensions {
       return dateTime.Value.ToString(formatting);
     }
 
-    public static string Format(TimeSpan pTimeSpan) {
+    public static string Format(this TimeSpan pTimeSpan) {
       string output = "";
 
       // Only parts above zero are written and seconds are dropped. 1.02:30:00 gives "1d 2h 30m "
@@ -432,7 +432,7 @@ namespace WelraRix.Base.Extensions {
     /// "ds", and "minutes" becomes "m" before "min" is tried. Units are read in day, hour, minute,
     /// second order. The text is only cut after a unit whose count is above zero.
     /// </summary>
-    public static TimeSpan ParseDuration(string duration) {
+    public static TimeSpan ParseDuration(this string duration) {
       string textToProcess = duration.ToLower()._RemoveAllWhiteSpace();
 
       textToProcess = textToProcess._Replace("days", "d")._Replace("day", "d");
@@ -482,7 +482,7 @@ namespace WelraRix.Base.Extensions {
       if (success) return DateTime.SpecifyKind(outputDate, DateTimeKind.Unspecified);
       return null;
     }
-    public static DateTime FromIsoString(string date) {
+    public static DateTime FromIsoString(this string date) {
       // Years below 1000 get 2000 added, so "24-3-5" gives 2024-03-05. Text without separators
       // must start with yyyyMMdd, such as "20240305".
       string s = date.Replace("/", "-").Replace("\\", "-").Replace(".", "-");
@@ -638,7 +638,7 @@ namespace WelraRix.Base.Extensions {
       return timeToString;
     }
 
-    public static List<TimePeriod> ParseTimePeriods(string txt) {
+    public static List<TimePeriod> ParseTimePeriods(this string txt) {
       var results = new List<TimePeriod>();
       var timePeriodTexts = txt.SplitCsv();
       foreach (var timePeriodText in timePeriodTexts) {
@@ -655,7 +655,7 @@ namespace WelraRix.Base.Extensions {
       return results;
     }
 
-    public static string TimePeriodsToString(List<TimePeriod> lst) {
+    public static string TimePeriodsToString(this List<TimePeriod> lst) {
       var results = new List<string>();
       var sorted = lst.OrderBy(p => p.StartTime);
       foreach (var tp in sorted) {
@@ -913,7 +913,7 @@ namespace WelraRix.Base.Extensions {
 
     }
 
-    public static int Age(DateTime date, DateTime? atDate = null) {
+    public static int Age(this DateTime date, DateTime? atDate = null) {
       DateTime age = atDate ?? DateTime.Today;
 
       var age1 = DateTimeEx.YearsGap(date, age);
@@ -922,7 +922,7 @@ namespace WelraRix.Base.Extensions {
       return age1;
     }
 
-    public static int MonthsGap(DateTime lowerDate, DateTime upperDate) {
+    public static int MonthsGap(this DateTime lowerDate, DateTime upperDate) {
       if (lowerDate >= upperDate) return 0;
 
       var diff = upperDate.Subtract(lowerDate);
@@ -937,7 +937,7 @@ namespace WelraRix.Base.Extensions {
     /// <summary>
     /// Expects "age|date". Returns null when there is no '|'.
     /// </summary>
-    public static int? AgeAt_Age(string ageAt) {
+    public static int? AgeAt_Age(this string ageAt) {
       if (!ageAt._Contains("|")) return null;
 
       return ageAt.Split('|')[0].Trim()._Int();
@@ -947,7 +947,7 @@ namespace WelraRix.Base.Extensions {
     /// <summary>
     /// The part after '|' is read by FromIsoString.
     /// </summary>
-    public static DateTime? AgeAt_RecordedDate(string ageAt) {
+    public static DateTime? AgeAt_RecordedDate(this string ageAt) {
       if (!ageAt._Contains("|")) return null;
       var parts = ageAt.Split('|');
       var date = parts[1].Trim();

@@ -180,7 +180,7 @@ namespace WelraRix.Base.Extensions {
 			return enumValue.ToString();
 		}
 		// --------------------------------------------------------------------------------------
-		public static T GetValueFromDescription<T>(string description, T notFoundValue) {
+		public static T GetValueFromDescription<T>(this string description, T notFoundValue) {
 			var type = typeof(T);
 			foreach (var field in type.GetFields()) {
 				var attribute = Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute)) as DescriptionAttribute;

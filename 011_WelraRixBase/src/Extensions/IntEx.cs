@@ -37,7 +37,7 @@ namespace WelraRix.Base.Extensions {
 			return (value ?? 0) == 0;
 		}
 		// --------------------------------------------------------------------------------------
-		public static int BetweenRange(int value, int min, int max) {
+		public static int BetweenRange(this int value, int min, int max) {
 			if (value < min)
 				return min;
 			if (value > max)
@@ -55,6 +55,10 @@ namespace WelraRix.Base.Extensions {
 		// --------------------------------------------------------------------------------------
 		public static bool IsOdd(this int value) {
 			return value % 2 != 0;
+		}
+		// --------------------------------------------------------------------------------------
+		public static int _IfNull(this int? value, int nullValue) {
+			return value ?? nullValue;
 		}
 		// --------------------------------------------------------------------------------------
 		public static int FirstWithValue(params int?[] args) {

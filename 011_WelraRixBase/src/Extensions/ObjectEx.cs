@@ -47,7 +47,7 @@ namespace WelraRix.Base.Extensions
         /// <param name="fullFileName">XML file contains serialized object</param>
         /// <param name="objType">Type of the serialized object</param>
         /// <returns></returns>
-        public static object _FromXmlFile(string fullFileName, Type objType)
+        public static object _FromXmlFile(this string fullFileName, Type objType)
         {
             using (TextReader reader = new StreamReader(fullFileName))
             {
@@ -347,7 +347,7 @@ namespace WelraRix.Base.Extensions
         /// </summary>
         /// <param name="obj"></param>
         /// <returns></returns>
-        public static System.Collections.Specialized.NameValueCollection ObjectToNameValueCollection(Object obj)
+        public static System.Collections.Specialized.NameValueCollection ObjectToNameValueCollection(this Object obj)
         {
             // ParseQueryString on an empty string returns a collection whose ToString produces
             // URL-encoded query text.
@@ -381,7 +381,7 @@ namespace WelraRix.Base.Extensions
         }
 
 
-        public static void PopulateObjectFromNameValueCollection(System.Collections.Specialized.NameValueCollection col, Object obj)
+        public static void PopulateObjectFromNameValueCollection(this System.Collections.Specialized.NameValueCollection col, Object obj)
         {
             Type t = obj.GetType();
             // Get all the properties

@@ -250,6 +250,11 @@ namespace WelraRix.Base.Extensions
             return FormatExNoTrim(format, args).Trim();
         }
 
+        public static String _FormatEx(this String format, params Object[] args)
+        {
+            return FormatEx(format, args);
+        }
+
         public static String FormatTimeSpan(TimeSpan ts, Boolean incSeconds = false, Boolean incMilliSeconds = false)
         {
             string output;
@@ -537,19 +542,19 @@ namespace WelraRix.Base.Extensions
             return (Int32)Decimal(data.ToString());
         }
 
-        public static Decimal Val(object data)
+        public static Decimal Val(this object data)
         {
             if (data == null)
                 return 0;
             return StringEx.Val(data.ToString());
         }
 
-        public static Decimal Val(string txt)
+        public static Decimal Val(this string txt)
         {
             return Val(txt, 0);
         }
 
-        public static Decimal Val(string txt, Decimal defaultValue)
+        public static Decimal Val(this string txt, Decimal defaultValue)
         {
             if (txt == null)
                 return defaultValue;
@@ -635,7 +640,7 @@ namespace WelraRix.Base.Extensions
 
         }
 
-        public static string TrimLeadingNonLetter(string txt)
+        public static string TrimLeadingNonLetter(this string txt)
         {
             for (int loop = 0; loop < txt.Length; loop++)
             {
@@ -668,7 +673,7 @@ namespace WelraRix.Base.Extensions
         }
 
         //see also - Split(CsvText, char c)
-        public static List<string> SplitCsv(string CsvText, bool pIncBlanks)
+        public static List<string> SplitCsv(this string CsvText, bool pIncBlanks = false)
         {
             var output = new List<string>();
 
@@ -696,7 +701,7 @@ namespace WelraRix.Base.Extensions
 
         }
 
-        public static List<Int32> SplitCsvInt(string CsvText)
+        public static List<Int32> SplitCsvInt(this string CsvText)
         {
             var output = new List<Int32>();
 
@@ -756,7 +761,7 @@ namespace WelraRix.Base.Extensions
             return output;
         }
 
-        public static bool InCsvList(string csvText, string searchFor)
+        public static bool InCsvList(this string csvText, string searchFor)
         {
             if (searchFor._NullOrEmpty(true))
                 return false;
@@ -796,7 +801,7 @@ namespace WelraRix.Base.Extensions
             return false;
         }
 
-        public static string SplitOnce(string pString, string pParseChar, out string remainder)
+        public static string SplitOnce(this string pString, string pParseChar, out string remainder)
         {
             remainder = "";
             Int32 foundIndex = pString.IndexOf(pParseChar);
@@ -891,7 +896,7 @@ namespace WelraRix.Base.Extensions
             return string.Equals(memberExpression.Member.Name.Trim(), strB.Trim(), StringComparison.InvariantCultureIgnoreCase);
         }
 
-        public static bool Same(object strA, object strB)
+        public static bool Same(this object strA, object strB)
         {
             if (strA == null && strB == null)
                 return true;
@@ -914,7 +919,7 @@ namespace WelraRix.Base.Extensions
             return false;
         }
 
-        public static string NumbersAfter(object pString, string startTxt)
+        public static string NumbersAfter(this object pString, string startTxt)
         {
             string str = pString.ToString();
             int startPos = str.IndexOf(startTxt, StringComparison.InvariantCultureIgnoreCase) + startTxt.Length;
@@ -930,12 +935,12 @@ namespace WelraRix.Base.Extensions
             return output;
         }
 
-        public static string NumbersAfter(object pString, char pStartChar)
+        public static string NumbersAfter(this object pString, char pStartChar)
         {
             return NumbersAfter(pString, pStartChar.ToString());
         }
 
-        public static string NumbersBefore(object pString, char pChar)
+        public static string NumbersBefore(this object pString, char pChar)
         {
             string str = pString.ToString();
             int startPos = str.IndexOf(pChar) - 1;
@@ -965,13 +970,13 @@ namespace WelraRix.Base.Extensions
             return output;
         }
 
-        public static String FirstItem(string pString, string pParseChar)
+        public static String FirstItem(this string pString, string pParseChar)
         {
             string remainder = "";
             return FirstItem(pString, pParseChar, out remainder);
         }
 
-        public static string FirstItem(string pString, string pParseChar, out string pRemainder)
+        public static string FirstItem(this string pString, string pParseChar, out string pRemainder)
         {
             if (pString == null)
             {
@@ -990,7 +995,7 @@ namespace WelraRix.Base.Extensions
             return pString.Substring(0, foundIndex).Trim();
         }
 
-        public static Boolean ToBool(Object value, Boolean defaultValue)
+        public static Boolean ToBool(this Object value, Boolean defaultValue)
         {
             if (value == null)
                 return defaultValue;
@@ -1019,7 +1024,7 @@ namespace WelraRix.Base.Extensions
         /// <summary>
         /// Convert value to DBNull.Value if cannot be converted to a date
         /// </summary>
-        public static Object ToDateTimeDB(Object value)
+        public static Object ToDateTimeDB(this Object value)
         {
             if (value == null)
                 return DBNull.Value;
@@ -1033,12 +1038,12 @@ namespace WelraRix.Base.Extensions
             }
         }
 
-        public static Boolean ToBool(Object value)
+        public static Boolean ToBool(this Object value)
         {
             return ToBool(value, false);
         }
 
-        public static int ToInt(string value, int defaultValue = 0)
+        public static int ToInt(this string value, int defaultValue = 0)
         {
             if (value == null)
                 return defaultValue;
@@ -1046,7 +1051,7 @@ namespace WelraRix.Base.Extensions
             return value.ToString()._Int();
         }
 
-        public static decimal ToDecimnal(string value, decimal defaultValue = 0)
+        public static decimal ToDecimnal(this string value, decimal defaultValue = 0)
         {
             if (value == null)
                 return defaultValue;
@@ -1124,7 +1129,7 @@ namespace WelraRix.Base.Extensions
             return Char.IsNumber(str.ToCharArray()[0]);
         }
 
-        public static string NumbersAtStart(object str)
+        public static string NumbersAtStart(this object str)
         {
             if (str == null)
                 return null;
@@ -1141,7 +1146,7 @@ namespace WelraRix.Base.Extensions
             return output;
         }
 
-        public static string NumbersOnly(object str)
+        public static string NumbersOnly(this object str)
         {
             if (str == null)
                 return null;
@@ -1149,7 +1154,7 @@ namespace WelraRix.Base.Extensions
             return Regex.Replace(str.ToString(), "[^0-9]", "");
         }
 
-        public static string TextBetween(string pString, string pStartBracket, string pEndBracket)
+        public static string TextBetween(this string pString, string pStartBracket, string pEndBracket)
         {
             if (pString == null)
                 return null;
@@ -1183,7 +1188,7 @@ namespace WelraRix.Base.Extensions
         }
 
         //everything before beforeTxt
-        public static string TextBefore(string txt, string beforeTxt)
+        public static string TextBefore(this string txt, string beforeTxt)
         {
             if (txt == null)
                 return null;
@@ -1194,7 +1199,7 @@ namespace WelraRix.Base.Extensions
         }
 
         //everything after afterTxt
-        public static string TextAfter(string txt, string afterTxt)
+        public static string TextAfter(this string txt, string afterTxt)
         {
             if (txt == null)
                 return null;
@@ -1209,7 +1214,7 @@ namespace WelraRix.Base.Extensions
             return JoinAsLinesNoBlanks(args.ToList());
         }
 
-        public static string JoinAsLinesNoBlanks(List<string> pData)
+        public static string JoinAsLinesNoBlanks(this List<string> pData)
         {
             var lst = new List<string>();
             foreach (var line in pData)
@@ -1244,7 +1249,7 @@ namespace WelraRix.Base.Extensions
             return output;
         }
 
-        public static string Join(List<string> pData, string joinChars, bool includeBlankLines = false)
+        public static string Join(this List<string> pData, string joinChars, bool includeBlankLines = false)
         {
             if (pData == null)
                 return null;
@@ -1275,14 +1280,14 @@ namespace WelraRix.Base.Extensions
             return Regex.Replace(html, @"<[^>]*>", string.Empty);
         }
 
-        public static string ToCSV(List<int> lst)
+        public static string ToCSV(this List<int> lst)
         {
             if (lst == null)
                 return null;
             return string.Join(",", lst.Select(p => p.ToString()).ToArray());
         }
 
-        public static string ToCSV(List<string> lst)
+        public static string ToCSV(this List<string> lst)
         {
             if (lst == null)
                 return null;
@@ -1400,7 +1405,7 @@ namespace WelraRix.Base.Extensions
             return Regex.Replace(str, "[a-z][A-Z]", m => m.Value[0].ToString() + " " + char.ToLower(m.Value[1]));
         }
 
-        public static bool IsEmailAddress(string email)
+        public static bool IsEmailAddress(this string email)
         {
             if (email == null)
                 return false;
@@ -1415,7 +1420,7 @@ namespace WelraRix.Base.Extensions
             }
         }
 
-        public static Dictionary<string, string> ParseCsvToDictionaryStringSting(string str, bool includeBlanks)
+        public static Dictionary<string, string> ParseCsvToDictionaryStringSting(this string str, bool includeBlanks)
         {
             return ParseStringToDictionary(str, includeBlanks, ',');
         }
@@ -1586,7 +1591,7 @@ namespace WelraRix.Base.Extensions
             return (prefix + " (" + caption + ": " + value + ") " + suffix).Trim();
         }
 
-        public static string CreateHashSignature(string txt, string salt)
+        public static string CreateHashSignature(this string txt, string salt)
         {
             var hmac = new System.Security.Cryptography.HMACSHA256(System.Text.Encoding.UTF8.GetBytes(txt));
             return Convert.ToBase64String(hmac.ComputeHash(System.Text.Encoding.UTF8.GetBytes(salt)));
@@ -1654,7 +1659,7 @@ namespace WelraRix.Base.Extensions
             return (int.Parse(ReverseString(AlphaToInt(s).ToString("000000000"))) - 1) / 10;
         }
 
-        public static string BuildUrl(string baseUrl, string toAppend)
+        public static string BuildUrl(this string baseUrl, string toAppend)
         {
             baseUrl = baseUrl.TrimEnd('/');
             if (toAppend == null || string.IsNullOrEmpty(toAppend.Trim()))
@@ -1675,7 +1680,7 @@ namespace WelraRix.Base.Extensions
             return cleanName;
         }
 
-        public static string ToAlphaNumericWithAllowedChars(string str, char[] allowedCharacters)
+        public static string ToAlphaNumericWithAllowedChars(this string str, params char[] allowedCharacters)
         {
             if (str == null)
                 return null;
@@ -1707,7 +1712,7 @@ namespace WelraRix.Base.Extensions
             return newStr;
         }
 
-        public static String ToHtml(String source)
+        public static String ToHtml(this String source)
         {
             if (source == null)
                 return null;
@@ -1724,7 +1729,7 @@ namespace WelraRix.Base.Extensions
                 return source.Replace(Environment.NewLine, "<br />");
         }
 
-        public static Boolean IsUrl(String url)
+        public static Boolean IsUrl(this String url)
         {
             try
             {
@@ -1783,7 +1788,7 @@ namespace WelraRix.Base.Extensions
             }
         }
 
-        public static bool IsIsoDate(String str)
+        public static bool IsIsoDate(this String str)
         {
             if (str == null)
                 return false;
