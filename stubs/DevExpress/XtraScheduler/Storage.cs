@@ -73,10 +73,14 @@ namespace DevExpress.XtraScheduler
         }
     }
 
-    public class PersistentObjectCollection : List<IPersistentObject>
+    public class PersistentObjectCollection : IEnumerable
     {
-        public PersistentObjectCollection() { }
-        public PersistentObjectCollection(IEnumerable<IPersistentObject> items) : base(items) { }
+        protected readonly List<IPersistentObject> Items = new List<IPersistentObject>();
+
+        public int Count { get { return Items.Count; } }
+        public IPersistentObject this[int index] { get { return Items[index]; } }
+        public void Add(IPersistentObject item) { Items.Add(item); }
+        IEnumerator IEnumerable.GetEnumerator() { return Items.GetEnumerator(); }
     }
 
     public class Appointment : IPersistentObject
@@ -163,9 +167,9 @@ namespace DevExpress.XtraScheduler
         }
     }
 
-    public class Resource : IPersistentObject
+    public class SchedulerResource : IPersistentObject
     {
-        public static readonly Resource Empty = new Resource();
+        public static readonly SchedulerResource Empty = new SchedulerResource();
 
         public object Id { get; internal set; }
         public string Caption { get; internal set; }
@@ -176,10 +180,18 @@ namespace DevExpress.XtraScheduler
         public object GetSourceObject(ISchedulerStorageBase storage) { return RowHandle; }
     }
 
-    public class AppointmentBaseCollection : List<Appointment>
+    public class AppointmentBaseCollection : PersistentObjectCollection, IEnumerable<Appointment>
     {
         public AppointmentBaseCollection() { }
-        public AppointmentBaseCollection(IEnumerable<Appointment> items) : base(items) { }
+        public AppointmentBaseCollection(IEnumerable<Appointment> items) { Items.AddRange(items); }
+
+        public new Appointment this[int index] { get { return (Appointment)Items[index]; } }
+        public void Add(Appointment apt) { Items.Add(apt); }
+        public bool Remove(Appointment apt) { return Items.Remove(apt); }
+        public bool Contains(Appointment apt) { return Items.Contains(apt); }
+        public void Clear() { Items.Clear(); }
+        public void RemoveAll(Predicate<Appointment> match) { Items.RemoveAll(i => match((Appointment)i)); }
+        public IEnumerator<Appointment> GetEnumerator() { return Items.Cast<Appointment>().GetEnumerator(); }
     }
 
     public class AppointmentMappingInfo
@@ -298,17 +310,17 @@ namespace DevExpress.XtraScheduler
     {
     }
 
-    public class ResourceDataStorage : IEnumerable<Resource>
+    public class ResourceDataStorage : IEnumerable<SchedulerResource>
     {
         private object _dataSource;
-        internal readonly List<Resource> Items = new List<Resource>();
+        internal readonly List<SchedulerResource> Items = new List<SchedulerResource>();
         internal SchedulerDataStorage Storage;
 
         public ResourceMappingInfo Mappings { get; } = new ResourceMappingInfo();
         public DXColorSavingType ColorSaving { get; set; }
         public bool AutoReload { get; set; }
         public int Count { get { return Items.Count; } }
-        public Resource this[int index] { get { return Items[index]; } }
+        public SchedulerResource this[int index] { get { return Items[index]; } }
 
         public object DataSource
         {
@@ -322,7 +334,7 @@ namespace DevExpress.XtraScheduler
             foreach (var row in RowField.Rows(_dataSource))
             {
                 var color = RowField.Get(row, Mappings.Color);
-                Items.Add(new Resource
+                Items.Add(new SchedulerResource
                 {
                     RowHandle = row,
                     Id = RowField.Get(row, Mappings.Id),
@@ -333,12 +345,12 @@ namespace DevExpress.XtraScheduler
             Storage?.OnDataChanged();
         }
 
-        public Resource GetResourceById(object id)
+        public SchedulerResource GetResourceById(object id)
         {
-            return Items.FirstOrDefault(r => Equals(r.Id, id) || string.Equals(Convert.ToString(r.Id), Convert.ToString(id))) ?? Resource.Empty;
+            return Items.FirstOrDefault(r => Equals(r.Id, id) || string.Equals(Convert.ToString(r.Id), Convert.ToString(id))) ?? SchedulerResource.Empty;
         }
 
-        public IEnumerator<Resource> GetEnumerator() { return Items.GetEnumerator(); }
+        public IEnumerator<SchedulerResource> GetEnumerator() { return Items.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
@@ -394,13 +406,13 @@ namespace DevExpress.XtraScheduler
 
         internal void OnChanged(Appointment apt)
         {
-            AppointmentsChanged?.Invoke(this, new PersistentObjectsEventArgs(new PersistentObjectCollection { apt }));
+            AppointmentsChanged?.Invoke(this, new PersistentObjectsEventArgs(new AppointmentBaseCollection { apt }));
             OnDataChanged();
         }
 
         internal void OnInserted(Appointment apt)
         {
-            AppointmentsInserted?.Invoke(this, new PersistentObjectsEventArgs(new PersistentObjectCollection { apt }));
+            AppointmentsInserted?.Invoke(this, new PersistentObjectsEventArgs(new AppointmentBaseCollection { apt }));
             OnDataChanged();
         }
 
@@ -413,7 +425,7 @@ namespace DevExpress.XtraScheduler
 
         internal void OnDeleted(Appointment apt)
         {
-            AppointmentsDeleted?.Invoke(this, new PersistentObjectsEventArgs(new PersistentObjectCollection { apt }));
+            AppointmentsDeleted?.Invoke(this, new PersistentObjectsEventArgs(new AppointmentBaseCollection { apt }));
             OnDataChanged();
         }
     }

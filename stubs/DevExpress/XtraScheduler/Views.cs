@@ -135,7 +135,7 @@ namespace DevExpress.XtraScheduler
         public abstract SchedulerViewType Type { get; }
         public virtual SchedulerViewInfoBase ViewInfo { get { return Control.Painter.ViewInfo; } }
         public TimeInterval SelectedInterval { get { return Control.SelectedInterval; } }
-        public Resource SelectedResource { get { return Control.SelectedResource; } }
+        public SchedulerResource SelectedResource { get { return Control.SelectedResource; } }
 
         public virtual TimeIntervalCollection GetVisibleIntervals()
         {
@@ -146,12 +146,12 @@ namespace DevExpress.XtraScheduler
 
         public void SelectAppointment(Appointment apt) { Control.SelectAppointment(apt); }
 
-        public void SetSelection(TimeInterval interval, Resource resource) { Control.SetSelection(interval, resource); }
+        public void SetSelection(TimeInterval interval, SchedulerResource resource) { Control.SetSelection(interval, resource); }
     }
 
     public class DayView : SchedulerViewBase
     {
-        private TimeSpan _topRowTime;
+        private TimeSpan? _topRowTime;
 
         public DayView(SchedulerControl control) : base(control) { }
 
@@ -176,7 +176,7 @@ namespace DevExpress.XtraScheduler
 
         public TimeSpan TopRowTime
         {
-            get { return _topRowTime; }
+            get { return _topRowTime ?? (ShownTime.Start <= WorkTime.Start && WorkTime.Start < ShownTime.End ? WorkTime.Start : ShownTime.Start); }
             set { _topRowTime = value; Control.Invalidate(); }
         }
 
@@ -272,7 +272,7 @@ namespace DevExpress.XtraScheduler
         public UsedAppointmentType AllowAppointmentDragBetweenResources { get; set; } = UsedAppointmentType.All;
         public UsedAppointmentType AllowAppointmentResize { get; set; } = UsedAppointmentType.All;
         public UsedAppointmentType AllowAppointmentCopy { get; set; } = UsedAppointmentType.All;
-        public UsedAppointmentType AllowAppointmentMultiSelect { get; set; } = UsedAppointmentType.All;
+        public bool AllowAppointmentMultiSelect { get; set; } = true;
         public UsedAppointmentType AllowInplaceEditor { get; set; } = UsedAppointmentType.All;
         public AppointmentConflictsMode AllowAppointmentConflicts { get; set; }
         public AllowDisplayAppointmentForm AllowDisplayAppointmentForm { get; set; }

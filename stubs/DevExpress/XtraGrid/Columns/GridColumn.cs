@@ -90,14 +90,15 @@ namespace DevExpress.XtraGrid.Columns
                 }
                 else
                 {
-                    visibleIndex = value ? Math.Max(visibleIndex, 0) : -1;
+                    // Shown without a place yet: it goes after the columns already shown when it joins a view.
+                    visibleIndex = value ? (visibleIndex >= 0 ? visibleIndex : int.MaxValue) : -1;
                 }
             }
         }
 
         public int VisibleIndex
         {
-            get { return OwnerView != null ? OwnerView.GetColumnVisibleIndex(this) : visibleIndex; }
+            get { return OwnerView != null ? OwnerView.GetColumnVisibleIndex(this) : (visibleIndex == int.MaxValue ? 0 : visibleIndex); }
             set
             {
                 if (OwnerView != null)

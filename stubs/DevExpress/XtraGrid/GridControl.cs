@@ -1,0 +1,296 @@
+// Stand-in for DevExpress.XtraGrid (not served here): GridControl hosting a DataGridView; its MainView
+// (a GridView) fills the DataGridView from DataSource and raises the view's events.
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid
+{
+    public class GridControl : UserControl, ISupportInitialize
+    {
+        public const int InvalidRowHandle = int.MinValue;
+        public const int NewItemRowHandle = int.MinValue + 1;
+
+        private object dataSource;
+        private BaseView mainView;
+        private int initCount;
+
+        public GridControl()
+        {
+            Grid = new GridDataView();
+            Grid.Dock = DockStyle.Fill;
+            Footer = new Panel { Dock = DockStyle.Bottom, Height = 22, Visible = false, BackColor = SystemColors.Control };
+            Caption = new Label { Dock = DockStyle.Top, Height = 22, Visible = false, TextAlign = ContentAlignment.MiddleCenter, BackColor = SystemColors.ControlLight };
+            Controls.Add(Grid);
+            Controls.Add(Footer);
+            Controls.Add(Caption);
+            ViewCollection = new ViewRepositoryCollection(this);
+            LevelTree = new GridLevelNode();
+            Size = new Size(400, 200);
+
+            Grid.KeyDown += (s, e) => OnKeyDown(e);
+            Grid.KeyUp += (s, e) => OnKeyUp(e);
+            Grid.KeyPress += (s, e) => OnKeyPress(e);
+            Grid.Click += (s, e) => OnClick(e);
+            Grid.DoubleClick += (s, e) => OnDoubleClick(e);
+            Grid.MouseDown += (s, e) => OnMouseDown(ToClient(e));
+            Grid.MouseUp += (s, e) => OnMouseUp(ToClient(e));
+            Grid.MouseMove += (s, e) => OnMouseMove(ToClient(e));
+            Grid.DragEnter += (s, e) => OnDragEnter(e);
+            Grid.DragOver += (s, e) => OnDragOver(e);
+            Grid.DragDrop += (s, e) => OnDragDrop(e);
+            Grid.DragLeave += (s, e) => OnDragLeave(e);
+        }
+
+        internal GridDataView Grid { get; }
+        internal Panel Footer { get; }
+        internal Label Caption { get; }
+
+        public ViewRepositoryCollection ViewCollection { get; }
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public GridControlNavigator EmbeddedNavigator { get; } = new GridControlNavigator();
+        public GridLevelNode LevelTree { get; }
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+
+        public event KeyEventHandler EditorKeyUp;
+        public event ViewOperationEventHandler ViewRegistered;
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                if (ReferenceEquals(dataSource, value))
+                {
+                    return;
+                }
+                dataSource = value;
+                (mainView as ColumnView)?.OnDataSourceChanged();
+            }
+        }
+
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set
+            {
+                if (mainView == value)
+                {
+                    return;
+                }
+                (mainView as ColumnView)?.Detach();
+                mainView = value;
+                if (mainView != null)
+                {
+                    if (!ViewCollection.Contains(mainView))
+                    {
+                        ViewCollection.Add(mainView);
+                    }
+                    if (mainView.GridControl != this)
+                    {
+                        mainView.GridControl = this;
+                    }
+                    (mainView as ColumnView)?.Attach();
+                }
+            }
+        }
+
+        public BaseView DefaultView
+        {
+            get { return mainView; }
+        }
+
+        public BaseView FocusedView
+        {
+            get { return mainView; }
+        }
+
+        public override bool AllowDrop
+        {
+            get { return base.AllowDrop; }
+            set { base.AllowDrop = value; Grid.AllowDrop = value; }
+        }
+
+        internal bool IsInitializing
+        {
+            get { return initCount > 0; }
+        }
+
+        public void BeginInit()
+        {
+            initCount++;
+        }
+
+        public void EndInit()
+        {
+            if (initCount > 0 && --initCount == 0)
+            {
+                (mainView as ColumnView)?.Attach();
+            }
+        }
+
+        public void ForceInitialize()
+        {
+            (mainView as ColumnView)?.Attach();
+        }
+
+        public void RefreshDataSource()
+        {
+            (mainView as ColumnView)?.RefreshData();
+        }
+
+        public void ExportToXlsx(string filePath)
+        {
+            (mainView as ColumnView)?.ExportToXlsx(filePath);
+        }
+
+        public void ExportToXlsx(string filePath, DevExpress.XtraPrinting.XlsxExportOptionsEx options)
+        {
+            (mainView as ColumnView)?.ExportToXlsx(filePath);
+        }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            Grid.Focus();
+        }
+
+        // A list given straight to DataSource follows the position kept by the form's BindingContext once the grid is on the form.
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            base.OnBindingContextChanged(e);
+            if (dataSource != null && !(dataSource is ICurrencyManagerProvider))
+            {
+                (mainView as ColumnView)?.OnDataSourceChanged();
+            }
+        }
+
+        internal void RaiseEditorKeyUp(KeyEventArgs e)
+        {
+            EditorKeyUp?.Invoke(this, e);
+        }
+
+        internal void RaiseViewRegistered(BaseView view)
+        {
+            ViewRegistered?.Invoke(this, new ViewOperationEventArgs(view));
+        }
+
+        // The DataGridView sits inside the control; its mouse points are given in the control's own coordinates.
+        internal MouseEventArgs ToClient(MouseEventArgs e)
+        {
+            return new MouseEventArgs(e.Button, e.Clicks, e.X + Grid.Left, e.Y + Grid.Top, e.Delta);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                (mainView as ColumnView)?.Detach();
+            }
+            base.Dispose(disposing);
+        }
+    }
+
+    // The DataGridView the grid shows; double buffered, as the views repaint it often.
+    internal class GridDataView : DataGridView
+    {
+        public GridDataView()
+        {
+            DoubleBuffered = true;
+        }
+    }
+
+    public class GridControlNavigator
+    {
+        public Padding Margin { get; set; }
+        public bool Visible { get; set; }
+    }
+
+    public class ViewRepositoryCollection : Collection<BaseView>
+    {
+        private readonly GridControl owner;
+
+        internal ViewRepositoryCollection(GridControl owner)
+        {
+            this.owner = owner;
+        }
+
+        public void AddRange(BaseView[] views)
+        {
+            foreach (BaseView v in views)
+            {
+                if (!Contains(v))
+                {
+                    Add(v);
+                }
+            }
+        }
+
+        protected override void InsertItem(int index, BaseView item)
+        {
+            base.InsertItem(index, item);
+            owner.RaiseViewRegistered(item);
+        }
+    }
+
+    public class GridLevelNode
+    {
+        public GridLevelNode()
+        {
+            Nodes = new GridLevelNodeCollection();
+        }
+
+        public GridLevelNodeCollection Nodes { get; }
+        public string RelationName { get; set; }
+        public BaseView LevelTemplate { get; set; }
+    }
+
+    public class GridLevelNodeCollection : Collection<GridLevelNode>
+    {
+        public void AddRange(GridLevelNode[] nodes)
+        {
+            foreach (GridLevelNode n in nodes)
+            {
+                Add(n);
+            }
+        }
+    }
+
+    public class ViewOperationEventArgs : EventArgs
+    {
+        public ViewOperationEventArgs(BaseView view)
+        {
+            View = view;
+        }
+
+        public BaseView View { get; }
+    }
+
+    public delegate void ViewOperationEventHandler(object sender, ViewOperationEventArgs e);
+
+    public enum ColumnGroupInterval
+    {
+        Default,
+        Value,
+        Date,
+        DateMonth,
+        DateYear,
+        DateRange,
+        Alphabetical,
+        DisplayText
+    }
+
+    public enum ColumnSortMode
+    {
+        Default,
+        Value,
+        DisplayText,
+        Custom
+    }
+}
