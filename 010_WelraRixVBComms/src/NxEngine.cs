@@ -781,7 +781,7 @@ namespace WelraRix.VB.Comms
 
             stockManagementDTO.AdjustmentID = (int)Math.Round(Conversion.Val(arrParams[0]));
 
-            CacheManager.DoAppRequest(stockManagementDTO, WelraRix.DTO.Application.AppRoutes.rtlProcessAdjustments);
+            CacheManager.DoAppRequest(stockManagementDTO, WelraRix.DTO.Application.AppRoutes.Application_StockAdjustmentProcess);
 
             return true;
         }
@@ -817,7 +817,7 @@ namespace WelraRix.VB.Comms
                 {
                     stockManagementDTO.SaleID = (int)Math.Round(Conversion.Val(arrParams[1]));
                 }
-                CacheManager.DoAppRequest(stockManagementDTO, WelraRix.DTO.Application.AppRoutes.rtlPosSaleCompleted);
+                CacheManager.DoAppRequest(stockManagementDTO, WelraRix.DTO.Application.AppRoutes.Application_PosCompleted);
             }
 
             return true;
@@ -838,7 +838,7 @@ namespace WelraRix.VB.Comms
 			// Element 2 is a flag, and the backend warning is returned in element 1.
 			stockManagementDTO.ForceTransaction = Conversions.ToBoolean(arrParams[2]);
             
-			stockManagementDTO = (WelraRix.DTO.Application.StockManagementDTO)CacheManager.DoAppRequest(stockManagementDTO, WelraRix.DTO.Application.AppRoutes.rtlProcessPurchases);
+			stockManagementDTO = (WelraRix.DTO.Application.StockManagementDTO)CacheManager.DoAppRequest(stockManagementDTO, WelraRix.DTO.Application.AppRoutes.Application_StockPurchaseProcess);
             
             arrParams[1] = stockManagementDTO.Warning;
 
@@ -858,7 +858,7 @@ namespace WelraRix.VB.Comms
 
             stockManagementDTO.TransferID = (int)Math.Round(Conversion.Val(arrParams[0]));
 
-            CacheManager.DoAppRequest(stockManagementDTO, WelraRix.DTO.Application.AppRoutes.rtlProcessTransfers);
+            CacheManager.DoAppRequest(stockManagementDTO, WelraRix.DTO.Application.AppRoutes.Application_StockTransferProcess);
 
             return true;
         }
@@ -871,7 +871,7 @@ namespace WelraRix.VB.Comms
         {
             var dto = new WelraRix.DTO.System.AppBaseDTO();
             CacheManager.PopulateAppDTO(dto);
-            CacheManager.DoAppRequest(dto, WelraRix.DTO.Application.AppRoutes.checkCustomerCodes);
+            CacheManager.DoAppRequest(dto, WelraRix.DTO.Application.AppRoutes.Application_DbCheckCustomer);
             return true;
         }
 
@@ -886,7 +886,7 @@ namespace WelraRix.VB.Comms
             if (!CacheManager.IsLastFunctionExecuted("BalanceAccounts"))
             {
                 CacheManager.PopulateAppDTO(baseDTO);
-                CacheManager.DoAppRequest(baseDTO, WelraRix.DTO.Application.AppRoutes.balanceAccounts);
+                CacheManager.DoAppRequest(baseDTO, WelraRix.DTO.Application.AppRoutes.Application_BalanceAccounts);
             }
             return true;
         }
@@ -922,7 +922,7 @@ namespace WelraRix.VB.Comms
                         dto.ID = (int)Math.Round(Conversion.Val(arrParams[0]));
                     }
 
-                    CacheManager.DoAppRequest(dto, WelraRix.DTO.Application.AppRoutes.balanceBooking);
+                    CacheManager.DoAppRequest(dto, WelraRix.DTO.Application.AppRoutes.Application_BalanceBooking);
                 }
             }
             return true;
@@ -940,7 +940,7 @@ namespace WelraRix.VB.Comms
             // The request uses a 300 timeout argument.
             CacheManager.PushChangesToServer();
             CacheManager.PopulateAppDTO(dto);
-            dto = (WelraRix.DTO.System.AppBaseDTO)CacheManager.DoAppRequest(dto, WelraRix.DTO.Application.AppRoutes.rollAccountPeriod, true, 300); 
+            dto = (WelraRix.DTO.System.AppBaseDTO)CacheManager.DoAppRequest(dto, WelraRix.DTO.Application.AppRoutes.Application_RollAccountPeriod, true, 300); 
 
             // The only result returned is the error text, in element 0.
             arrParams[0] = dto.Error;
@@ -961,7 +961,7 @@ namespace WelraRix.VB.Comms
 
             inVanillicaInvoicingDataObj.CheckInvoiceNumFrom = Conversions.ToInteger(arrParams[(int)eCheckParams.InvoiceNumToCheck]);
             CacheManager.PopulateAppDTO(inVanillicaInvoicingDataObj);
-            inVanillicaInvoicingDataObj = (WelraRix.DTO.Application.InvoiceBalanceCheckDTO)CacheManager.DoAppRequest(inVanillicaInvoicingDataObj, WelraRix.DTO.Application.AppRoutes.checkInvoiceBookingBalance);
+            inVanillicaInvoicingDataObj = (WelraRix.DTO.Application.InvoiceBalanceCheckDTO)CacheManager.DoAppRequest(inVanillicaInvoicingDataObj, WelraRix.DTO.Application.AppRoutes.Application_CheckInvoiceBookingBalance);
 
             // Sized to the number of checks, so no results gives an empty array. In that case the
             // else branch stores null instead.
@@ -1003,7 +1003,7 @@ namespace WelraRix.VB.Comms
             var dto = new WelraRix.DTO.System.AppBaseDTO();
             CacheManager.PopulateAppDTO(dto);
             dto.ID = (int)Math.Round(Conversion.Val(arrParams[0]));
-            CacheManager.DoAppRequest(dto, WelraRix.DTO.Application.AppRoutes.balanceCustomer);
+            CacheManager.DoAppRequest(dto, WelraRix.DTO.Application.AppRoutes.Application_BalanceCustomer);
             return true;
         }
 
@@ -1026,11 +1026,11 @@ namespace WelraRix.VB.Comms
 
             if (deleteEmpty)
             {
-                CacheManager.DoAppRequest(dtoIn, WelraRix.DTO.Application.AppRoutes.reBalanceResAvailDeleteEmpty);
+                CacheManager.DoAppRequest(dtoIn, WelraRix.DTO.Application.AppRoutes.Application_DeleteEmptyServiceAvail);
             }
             else
             {
-                CacheManager.DoAppRequest(dtoIn, WelraRix.DTO.Application.AppRoutes.reBalanceResAvail);
+                CacheManager.DoAppRequest(dtoIn, WelraRix.DTO.Application.AppRoutes.Application_ReBalanceServiceResAvail);
             }
             return true;
         }
@@ -1327,7 +1327,7 @@ namespace WelraRix.VB.Comms
             var operatorSettings = new WelraRix.DTO.Public.AccommodationAvailDTO();
             operatorSettings.Availability.Add(dayStatus);
 
-            CacheManager.DoDirectorRequest(operatorSettings, WelraRix.DTO.Director.DirectorRoutes.setAccommodationAvailability);
+            CacheManager.DoDirectorRequest(operatorSettings, WelraRix.DTO.Director.DirectorRoutes.DtoRouter_SetAccommodationAvailability);
 
             return true;
         }
@@ -1348,7 +1348,7 @@ namespace WelraRix.VB.Comms
             legacyAvailDetailDTO.gkSectorCodeStart = arrParams[2].ToString();
             legacyAvailDetailDTO.gkSectorCodeEnd = arrParams[3].ToString();
 
-            legacyAvailDetailDTO = (WelraRix.DTO.Application.LegacyAvailDetailDTO)CacheManager.DoAppRequest(legacyAvailDetailDTO, WelraRix.DTO.Application.AppRoutes.nxGetAvailDetail);
+            legacyAvailDetailDTO = (WelraRix.DTO.Application.LegacyAvailDetailDTO)CacheManager.DoAppRequest(legacyAvailDetailDTO, WelraRix.DTO.Application.AppRoutes.Application_GetLegacyAvailDetail);
 
             var xml = new System.IO.StringWriter();
             // Only the first table is returned. The schema is written with it so the client can
@@ -1371,7 +1371,7 @@ namespace WelraRix.VB.Comms
 
 			reservationDTO.DepartureKey = arrParams[2].ToString();
             reservationDTO.AccountCode = arrParams[3].ToString();
-			reservationDTO = (WelraRix.DTO.Public.ReservationDTO)CacheManager.DoAppRequest(reservationDTO, WelraRix.DTO.Application.AppRoutes.getTemplateBooking);
+			reservationDTO = (WelraRix.DTO.Public.ReservationDTO)CacheManager.DoAppRequest(reservationDTO, WelraRix.DTO.Application.AppRoutes.Application_GetTemplateBooking);
             
             var xml = new System.IO.StringWriter();
 			var dt = ConvertToDataTable(reservationDTO.ReservationItems);
@@ -1412,7 +1412,7 @@ namespace WelraRix.VB.Comms
                 }
             }
 
-            serviceSectorsDTO = (WelraRix.DTO.Application.ServiceSectorsDTO)CacheManager.DoAppRequest(serviceSectorsDTO, WelraRix.DTO.Application.AppRoutes.getServiceSectorsForServiceAvailIDs);
+            serviceSectorsDTO = (WelraRix.DTO.Application.ServiceSectorsDTO)CacheManager.DoAppRequest(serviceSectorsDTO, WelraRix.DTO.Application.AppRoutes.Application_GetSectorPlaces);
             
             int sectorArrayIndex = 0;
             // The array starts with one slot. When no service has sectors, the caller receives a
@@ -1518,7 +1518,7 @@ namespace WelraRix.VB.Comms
                 reservationDTO.UserCode = Conversions.ToString(itemParams[(int)SimpleBookingE.UserCode]);
             }
 
-			reservationDTO = (WelraRix.DTO.Public.ReservationDTO)CacheManager.DoAppRequest(reservationDTO, WelraRix.DTO.Application.AppRoutes.saveSimpleBooking);
+			reservationDTO = (WelraRix.DTO.Public.ReservationDTO)CacheManager.DoAppRequest(reservationDTO, WelraRix.DTO.Application.AppRoutes.Application_SaveBooking);
 
 			arrParams[(int)SimpleBookingParamsE.WarningMessage] = reservationDTO.Warning;
             arrParams[(int)SimpleBookingParamsE.ErrDesc] = reservationDTO.Error;
@@ -1548,7 +1548,7 @@ namespace WelraRix.VB.Comms
 
             balanceBookingCostsDTO.TransDateTime = Conversions.ToDate(arrParams[2]);
 
-			balanceBookingCostsDTO = (WelraRix.DTO.Application.BalanceBookingCostsDTO)CacheManager.DoAppRequest(balanceBookingCostsDTO, WelraRix.DTO.Application.AppRoutes.insertTourBookSummary, true, 120);
+			balanceBookingCostsDTO = (WelraRix.DTO.Application.BalanceBookingCostsDTO)CacheManager.DoAppRequest(balanceBookingCostsDTO, WelraRix.DTO.Application.AppRoutes.Application_InsertTourBookSummary, true, 120);
 
             arrParams[0] = balanceBookingCostsDTO.Error;
 
@@ -1576,7 +1576,7 @@ namespace WelraRix.VB.Comms
             
             balanceBookingCostsDTO.TransDateTime = Conversions.ToDate(arrParams[2]);
             
-			balanceBookingCostsDTO = (WelraRix.DTO.Application.BalanceBookingCostsDTO)CacheManager.DoAppRequest(balanceBookingCostsDTO, WelraRix.DTO.Application.AppRoutes.balanceBookingCosts, true, 120);
+			balanceBookingCostsDTO = (WelraRix.DTO.Application.BalanceBookingCostsDTO)CacheManager.DoAppRequest(balanceBookingCostsDTO, WelraRix.DTO.Application.AppRoutes.Application_BalanceBookingCosts, true, 120);
 
             arrParams[0] = balanceBookingCostsDTO.Error;
             
@@ -1674,7 +1674,7 @@ namespace WelraRix.VB.Comms
 
 			invoicingDTO.AccountInvoices.Add(accountInvoice);
 
-			invoicingDTO = (WelraRix.DTO.Application.InvoicingDTO)CacheManager.DoAppRequest(invoicingDTO, WelraRix.DTO.Application.AppRoutes.nxCreateInvoice);
+			invoicingDTO = (WelraRix.DTO.Application.InvoicingDTO)CacheManager.DoAppRequest(invoicingDTO, WelraRix.DTO.Application.AppRoutes.Application_SaveLegacyInvoices);
 
 			arrParams[0] = invoicingDTO.Error;
 			// Results are read from the first invoice only, the one added above, into elements 15
@@ -1871,7 +1871,7 @@ namespace WelraRix.VB.Comms
 			}
 			
 			legacyBookingDTO = (WelraRix.DTO.Application.LegacyBookingDTO)CacheManager.DoAppRequest(
-				legacyBookingDTO, WelraRix.DTO.Application.AppRoutes.saveLegacyBooking, false, 0
+				legacyBookingDTO, WelraRix.DTO.Application.AppRoutes.Application_SaveLegacyBooking, false, 0
 			);
 
 			// A null error is returned as an empty string.
@@ -1936,7 +1936,7 @@ namespace WelraRix.VB.Comms
             var appBaseDTO = new WelraRix.DTO.System.AppBaseDTO();
             CacheManager.PopulateAppDTO(appBaseDTO);
             appBaseDTO.ID = Conversions.ToInteger(arrParams[0]);
-            appBaseDTO = (WelraRix.DTO.System.AppBaseDTO)CacheManager.DoAppRequest(appBaseDTO, WelraRix.DTO.Application.AppRoutes.setBookingCheckinCode);
+            appBaseDTO = (WelraRix.DTO.System.AppBaseDTO)CacheManager.DoAppRequest(appBaseDTO, WelraRix.DTO.Application.AppRoutes.Application_SetBookingCheckinCode);
             arrParams[1] = appBaseDTO.Key;
             return true;
         }
@@ -1951,7 +1951,7 @@ namespace WelraRix.VB.Comms
             var appBaseDTO = new WelraRix.DTO.System.AppBaseDTO();
             CacheManager.PopulateAppDTO(appBaseDTO);
             appBaseDTO.ID = Conversions.ToInteger(arrParams[0]);
-            appBaseDTO = (WelraRix.DTO.System.AppBaseDTO)CacheManager.DoAppRequest(appBaseDTO, WelraRix.DTO.Application.AppRoutes.clearBookingCheckinCode);
+            appBaseDTO = (WelraRix.DTO.System.AppBaseDTO)CacheManager.DoAppRequest(appBaseDTO, WelraRix.DTO.Application.AppRoutes.Application_ClearBookingCheckinCode);
             return true;
         }
 
@@ -1971,7 +1971,7 @@ namespace WelraRix.VB.Comms
             // The single name in element 1 fills both first and last name.
             customerDTO.FirstName = Conversions.ToString(arrParams[1]);
 			customerDTO.TourCode = Conversions.ToString(arrParams[2]);
-			customerDTO = (WelraRix.DTO.Application.CustomerDTO)(WelraRix.DTO.System.AppBaseDTO)CacheManager.DoAppRequest(customerDTO, WelraRix.DTO.Application.AppRoutes.newCustomer);
+			customerDTO = (WelraRix.DTO.Application.CustomerDTO)(WelraRix.DTO.System.AppBaseDTO)CacheManager.DoAppRequest(customerDTO, WelraRix.DTO.Application.AppRoutes.Application_NewCustomer);
 			return true;
 		}
 
@@ -2045,7 +2045,7 @@ namespace WelraRix.VB.Comms
 				customerDTO.Active = false;
 			}	
 				
-			customerDTO = (WelraRix.DTO.Application.CustomerDTO)CacheManager.DoAppRequest(customerDTO, WelraRix.DTO.Application.AppRoutes.saveCustomer);
+			customerDTO = (WelraRix.DTO.Application.CustomerDTO)CacheManager.DoAppRequest(customerDTO, WelraRix.DTO.Application.AppRoutes.Application_UpdateCustomer);
 
 			// Element 0 receives the error, element 2 the saved ID and element 3 the customer
 			// code.
@@ -2067,7 +2067,7 @@ namespace WelraRix.VB.Comms
             CacheManager.PopulateAppDTO(appBaseDTO);
             appBaseDTO.ID = Conversions.ToInteger(arrParams[0]);
             appBaseDTO.Key = Conversions.ToString(arrParams[1]);
-			appBaseDTO = (WelraRix.DTO.System.AppBaseDTO)CacheManager.DoAppRequest(appBaseDTO, WelraRix.DTO.Application.AppRoutes.cloneCustomer);
+			appBaseDTO = (WelraRix.DTO.System.AppBaseDTO)CacheManager.DoAppRequest(appBaseDTO, WelraRix.DTO.Application.AppRoutes.Application_CloneCustomer);
 			return true;
         }
 	
@@ -2082,7 +2082,7 @@ namespace WelraRix.VB.Comms
             var appBaseDTO = new WelraRix.DTO.System.AppBaseDTO();
             CacheManager.PopulateAppDTO(appBaseDTO);
             appBaseDTO.ID = Conversions.ToInteger(arrParams[0]);
-            appBaseDTO = (WelraRix.DTO.System.AppBaseDTO)CacheManager.DoAppRequest(appBaseDTO, WelraRix.DTO.Application.AppRoutes.buildSectorPricingMatrix);
+            appBaseDTO = (WelraRix.DTO.System.AppBaseDTO)CacheManager.DoAppRequest(appBaseDTO, WelraRix.DTO.Application.AppRoutes.Application_BuildSectorPricingMatrix);
                       
             return true;
         }
@@ -2097,7 +2097,7 @@ namespace WelraRix.VB.Comms
             var appBaseDTO = new WelraRix.DTO.System.AppBaseDTO();
             CacheManager.PopulateAppDTO(appBaseDTO);
             appBaseDTO.ID = Conversions.ToInteger(arrParams[0]);
-            appBaseDTO = (WelraRix.DTO.System.AppBaseDTO)CacheManager.DoAppRequest(appBaseDTO, WelraRix.DTO.Application.AppRoutes.splitBooking);      
+            appBaseDTO = (WelraRix.DTO.System.AppBaseDTO)CacheManager.DoAppRequest(appBaseDTO, WelraRix.DTO.Application.AppRoutes.Application_SplitBooking);      
             
             return true;
         }
@@ -2112,7 +2112,7 @@ namespace WelraRix.VB.Comms
             var appBaseDTO = new WelraRix.DTO.System.AppBaseDTO();
             CacheManager.PopulateAppDTO(appBaseDTO);
             appBaseDTO.Key = Conversions.ToString(arrParams[0]);
-            appBaseDTO = (WelraRix.DTO.System.AppBaseDTO)CacheManager.DoAppRequest(appBaseDTO, WelraRix.DTO.Application.AppRoutes.sendSystemInviteTokens);
+            appBaseDTO = (WelraRix.DTO.System.AppBaseDTO)CacheManager.DoAppRequest(appBaseDTO, WelraRix.DTO.Application.AppRoutes.Application_SendSystemInviteTokens);
             return true;
         }
 
@@ -2125,7 +2125,7 @@ namespace WelraRix.VB.Comms
         {
             var name = Conversions.ToString(arrParams[0]);
             var errorMessage = "";
-            LegacyFunctions.OpenCashDrawerWithKicker(name, ref errorMessage);
+            LegacyFunctions.OpenCashDrawerWithKicker(name, out errorMessage);
             arrParams[1] = errorMessage;
             return true;
         }
@@ -3597,7 +3597,7 @@ namespace WelraRix.VB.Comms
 			WelraRix.DTO.Application.PersonalCheckinDTO personalCheckinDTO = new WelraRix.DTO.Application.PersonalCheckinDTO();
 			personalCheckinDTO.TourBookID = (int)Math.Round(Conversion.Val(arrParams[1]));
 			personalCheckinDTO.ID = (int)Math.Round(Conversion.Val(arrParams[2]));
-			personalCheckinDTO = (WelraRix.DTO.Application.PersonalCheckinDTO)CacheManager.DoAppRequest(personalCheckinDTO, WelraRix.DTO.Application.AppRoutes.copyPersonalCheckin);
+			personalCheckinDTO = (WelraRix.DTO.Application.PersonalCheckinDTO)CacheManager.DoAppRequest(personalCheckinDTO, WelraRix.DTO.Application.AppRoutes.Application_CopyPersonalCheckin);
 			arrParams[0] = personalCheckinDTO.Error;
 			return true;
 		}
@@ -3614,7 +3614,7 @@ namespace WelraRix.VB.Comms
             bool pIsSecondary = false;
             bool isPrimary = false;
 
-            LegacyFunctions.IsServerPrimaryOrSecondary(ref pIsSecondary, ref isPrimary);
+            LegacyFunctions.IsServerPrimaryOrSecondary(out pIsSecondary, out isPrimary);
 			arrParams[0] = pIsSecondary;
 			arrParams[1] = isPrimary;
 			return true;
@@ -3629,7 +3629,7 @@ namespace WelraRix.VB.Comms
             // The checked cast throws if the value does not fit in an int.
             long note = Conversions.ToLong(arrParams[0]);
 
-			LegacyFunctions.GetDetailsFromOnlineExNote(checked((int)note), ref pCustomNote, ref pLeft, ref pSelect, ref pRight);
+			LegacyFunctions.GetDetailsFromOnlineExNote(checked((int)note), out pCustomNote, out pLeft, out pSelect, out pRight);
 
 			arrParams[1] = pCustomNote;
 			arrParams[2] = pLeft;

@@ -52,7 +52,7 @@ namespace WelraRix.Tests.Base
         [Fact]
         public void MessagesAreFormattedJoinedAndCut()
         {
-            Assert.Equal("Customer\r\nnote".Replace("\r\n", System.Environment.NewLine), "Customer{/}note"._FormatEx());
+            Assert.Equal("Customer" + System.Environment.NewLine + "note", "Customer{/}note ".FormatEx());
             Assert.Equal("Seat taken", ("Seat taken" + System.Environment.NewLine + "at line 3").FirstItem(System.Environment.NewLine));
             Assert.Equal("a, c", new List<string> { "a", " ", "c" }.Join(", "));
             Assert.Equal("a\n \nc", new List<string> { "a", " ", "c" }.Join("\n", true));
