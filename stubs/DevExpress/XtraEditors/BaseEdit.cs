@@ -110,6 +110,15 @@ namespace DevExpress.XtraEditors
             OnEditValueChanged();
         }
 
+        // For grids and trees that open an in-place editor on a cell: shows the cell's value without raising
+        // EditValueChanged.
+        internal void SetEditValueSilent(object value)
+        {
+            editValue = value is DBNull ? null : value;
+            UpdateDisplay();
+            IsModified = false;
+        }
+
         protected virtual void UpdateDisplay()
         {
         }

@@ -201,8 +201,6 @@ namespace DevExpress.XtraEditors
     {
         private BorderStyles borderStyle;
 
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-
         public new BorderStyles BorderStyle
         {
             get { return borderStyle; }
@@ -222,14 +220,12 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class XtraScrollableControl : ScrollableControl
+    public class XtraScrollableControl : Panel
     {
         public XtraScrollableControl()
         {
             AutoScroll = true;
         }
-
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     // A popup the designer attaches to a form to show HTML templates; here it keeps its settings only.

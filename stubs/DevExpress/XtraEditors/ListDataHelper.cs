@@ -40,6 +40,26 @@ namespace DevExpress.XtraEditors
             {
                 return row;
             }
+            return GetFieldValue(FindProperty(dataSource, row, field), row);
+        }
+
+        public static object GetFieldValue(PropertyDescriptor pd, object row)
+        {
+            if (pd == null || row == null)
+            {
+                return null;
+            }
+            object v = pd.GetValue(row);
+            return v is DBNull ? null : v;
+        }
+
+        // The descriptor of a field of the source's rows; null when the rows have no such field.
+        public static PropertyDescriptor FindProperty(object dataSource, object row, string field)
+        {
+            if (row == null || string.IsNullOrEmpty(field))
+            {
+                return null;
+            }
             PropertyDescriptor pd = null;
             try
             {
@@ -52,12 +72,7 @@ namespace DevExpress.XtraEditors
             {
                 pd = TypeDescriptor.GetProperties(row).Find(field, true);
             }
-            if (pd == null)
-            {
-                return null;
-            }
-            object v = pd.GetValue(row);
-            return v is DBNull ? null : v;
+            return pd;
         }
 
         // The row whose key field equals the value, comparing numbers by value whatever their type.
@@ -69,10 +84,21 @@ namespace DevExpress.XtraEditors
             {
                 return null;
             }
+            PropertyDescriptor pd = null;
+            bool whole = string.IsNullOrEmpty(keyField);
             for (int i = 0; i < list.Count; i++)
             {
                 object row = list[i];
-                if (ValuesEqual(GetFieldValue(dataSource, row, keyField), key))
+                if (row == null)
+                {
+                    continue;
+                }
+                if (!whole && (pd == null || !pd.ComponentType.IsInstanceOfType(row) && !(row is ICustomTypeDescriptor)))
+                {
+                    pd = FindProperty(dataSource, row, keyField);
+                }
+                object value = whole ? row : pd == null ? null : GetFieldValue(pd, row);
+                if (ValuesEqual(value, key))
                 {
                     index = i;
                     return row;

@@ -44,7 +44,6 @@ namespace DevExpress.XtraEditors
         public BaseFormIconOptions IconOptions { get; }
         public UserLookAndFeel LookAndFeel { get; }
         public FormBorderEffect FormBorderEffect { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class XtraMessageShowingArgs : EventArgs

@@ -26,8 +26,12 @@ namespace DevExpress.XtraGrid
             Grid.Dock = DockStyle.Fill;
             Footer = new Panel { Dock = DockStyle.Bottom, Height = 22, Visible = false, BackColor = SystemColors.Control };
             Caption = new Label { Dock = DockStyle.Top, Height = 22, Visible = false, TextAlign = ContentAlignment.MiddleCenter, BackColor = SystemColors.ControlLight };
+            FindPanel = new Panel { Dock = DockStyle.Top, Height = 28, Visible = false, Padding = new Padding(4) };
+            FindBox = new TextBox { Dock = DockStyle.Fill };
+            FindPanel.Controls.Add(FindBox);
             Controls.Add(Grid);
             Controls.Add(Footer);
+            Controls.Add(FindPanel);
             Controls.Add(Caption);
             ViewCollection = new ViewRepositoryCollection(this);
             LevelTree = new GridLevelNode();
@@ -50,6 +54,8 @@ namespace DevExpress.XtraGrid
         internal GridDataView Grid { get; }
         internal Panel Footer { get; }
         internal Label Caption { get; }
+        internal Panel FindPanel { get; }
+        internal TextBox FindBox { get; }
 
         public ViewRepositoryCollection ViewCollection { get; }
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();

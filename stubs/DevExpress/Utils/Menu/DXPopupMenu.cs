@@ -221,7 +221,8 @@ namespace DevExpress.Utils.Menu
         {
             var item = new ToolStripMenuItem(Caption, Image);
             item.Enabled = Enabled;
-            item.DropDownOpening += (s, e) => OnClick();
+            item.Click += (s, e) => OnClick();
+            item.DropDownOpening += (s, e) => OnBeforePopup();
             Fill(item.DropDownItems, Items);
             return item;
         }

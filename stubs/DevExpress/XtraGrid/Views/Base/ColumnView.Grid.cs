@@ -25,7 +25,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private bool attached, hooked, syncingPosition, hasPending, skipPush;
         private int suppress, lastFocusedHandle = GridControl.InvalidRowHandle;
         private object lastFocusedRow, pendingValue, listEditorValue;
-        private string editStartText;
+        private string editStartText, findText = "";
         private Point editingCell = new Point(-1, -1);
         private ComboBox listEditor;
         private int listEditorHandle;
@@ -75,6 +75,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual bool AllowSortOn { get { return true; } }
         internal virtual bool ColumnAutoWidthOn { get { return true; } }
         internal virtual bool NewItemRowOn { get { return false; } }
+        internal virtual string PreviewField { get { return null; } }
 
         // The empty last row where the user starts a new record; shown when the list can make one.
         internal bool ShowsNewItemRow
@@ -196,6 +197,8 @@ namespace DevExpress.XtraGrid.Views.Base
             g.GotFocus += Grid_GotFocus;
             g.HandleCreated += Grid_HandleCreated;
             GridControl.Footer.Paint += Footer_Paint;
+            GridControl.FindBox.TextChanged += FindBox_TextChanged;
+            g.RowPostPaint += Grid_RowPostPaint;
         }
 
         private void Unhook()
@@ -238,6 +241,8 @@ namespace DevExpress.XtraGrid.Views.Base
             g.DragOver -= Grid_BehaviorDragOver;
             g.DragDrop -= Grid_BehaviorDragDrop;
             GridControl.Footer.Paint -= Footer_Paint;
+            GridControl.FindBox.TextChanged -= FindBox_TextChanged;
+            g.RowPostPaint -= Grid_RowPostPaint;
             suppress++;
             g.RowCount = 0;
             g.Columns.Clear();
@@ -266,6 +271,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.Columns.Clear();
                 ApplyViewOptions(g);
                 g.MultiSelect = MultiSelectOn;
+                GridControl.FindPanel.Visible = OptionsFind.AllowFindPanel && OptionsFind.AlwaysVisible;
+                if (!string.IsNullOrEmpty(PreviewField))
+                {
+                    g.RowTemplate.Height += PreviewHeight;
+                }
                 foreach (GridColumn c in OrderedVisible())
                 {
                     if (!ShowGroupedColumnsOn && GetGroupIndex(c) >= 0)
@@ -622,7 +632,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (IsAttached && Grid.RowCount > 0)
                 {
-                    Grid.FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(value, Grid.RowCount - 1));
+                    ScrollTo(Math.Max(0, Math.Min(value, Grid.RowCount - 1)));
                 }
             }
         }
@@ -638,7 +648,19 @@ namespace DevExpress.XtraGrid.Views.Base
             int vi = display.IndexOf(rowHandle);
             if (IsAttached && vi >= 0 && vi < Grid.RowCount && !Grid.Rows[vi].Displayed)
             {
-                Grid.FirstDisplayedScrollingRowIndex = vi;
+                ScrollTo(vi);
+            }
+        }
+
+        private void ScrollTo(int visibleIndex)
+        {
+            try
+            {
+                Grid.FirstDisplayedScrollingRowIndex = visibleIndex;
+            }
+            catch (InvalidOperationException)
+            {
+                // The grid cannot scroll before it is shown; the row stays where it is.
             }
         }
 
@@ -947,6 +969,10 @@ namespace DevExpress.XtraGrid.Views.Base
             if (app.Options.UseFont)
             {
                 style.Font = app.Font;
+            }
+            if (!string.IsNullOrEmpty(PreviewField))
+            {
+                style.Padding = new Padding(0, 0, 0, PreviewHeight);
             }
             Type type = GetColumnType(c);
             bool number = type != typeof(string) && type != typeof(object) && (Nullable.GetUnderlyingType(type) ?? type).IsPrimitive || type == typeof(decimal) || type == typeof(decimal?);
@@ -1714,6 +1740,36 @@ namespace DevExpress.XtraGrid.Views.Base
         public Rectangle ViewRect
         {
             get { return GridControl != null ? Grid.Bounds : Rectangle.Empty; }
+        }
+
+        // Preview and find panel ------------------------------------------------------------------------
+
+        private int PreviewHeight
+        {
+            get { return Grid.Font.Height + 4; }
+        }
+
+        // The preview line: the PreviewFieldName text drawn under the row's cells.
+        private void Grid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            string field = PreviewField;
+            int h = HandleAt(e.RowIndex);
+            if (string.IsNullOrEmpty(field) || !IsDataRow(h))
+            {
+                return;
+            }
+            string text = Convert.ToString(GetRowCellValue(h, field), CultureInfo.CurrentCulture);
+            int left = e.RowBounds.Left + (Grid.RowHeadersVisible ? Grid.RowHeadersWidth : 0) + 8;
+            var r = new Rectangle(left, e.RowBounds.Bottom - PreviewHeight - 1, Math.Max(0, e.RowBounds.Right - left), PreviewHeight);
+            bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            TextRenderer.DrawText(e.Graphics, text, Grid.Font, r, selected ? SystemColors.HighlightText : Color.SteelBlue,
+                TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+        }
+
+        private void FindBox_TextChanged(object sender, EventArgs e)
+        {
+            findText = GridControl.FindBox.Text.Trim();
+            BuildRows();
         }
 
         // Footer ---------------------------------------------------------------------------------------

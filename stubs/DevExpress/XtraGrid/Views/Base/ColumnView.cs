@@ -28,6 +28,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private readonly Dictionary<string, bool> expandedKeys = new Dictionary<string, bool>();
         private readonly Dictionary<object, Dictionary<GridColumn, object>> unboundValues = new Dictionary<object, Dictionary<GridColumn, object>>();
         private int[] parentOf = new int[0];
+        private List<GridColumn> findColumns;
         private int groupCount;
         private IList list;
         private PropertyDescriptorCollection listProps;
@@ -351,8 +352,16 @@ namespace DevExpress.XtraGrid.Views.Base
                 {
                     return;
                 }
-                pd.SetValue(GetOwner(row, column.FieldName), ConvertValue(value, pd.PropertyType, row is DataRowView));
-                (row as DataRowView)?.EndEdit();
+                settingValue++;
+                try
+                {
+                    pd.SetValue(GetOwner(row, column.FieldName), ConvertValue(value, pd.PropertyType, row is DataRowView));
+                    (row as DataRowView)?.EndEdit();
+                }
+                finally
+                {
+                    settingValue--;
+                }
             }
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
             OnRowChanged(rowHandle);
@@ -623,12 +632,16 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void List_ListChanged(object sender, ListChangedEventArgs e)
         {
-            if (e.ListChangedType == ListChangedType.ItemChanged && e.PropertyDescriptor != null)
+            if (e.ListChangedType == ListChangedType.ItemChanged)
             {
                 int handle = dataRows.IndexOf(e.NewIndex);
                 if (handle >= 0)
                 {
                     OnRowChanged(handle);
+                }
+                if (SortInfo.Count > 0 || CustomRowFilter != null)
+                {
+                    ScheduleRebuild();
                 }
                 return;
             }
@@ -648,7 +661,38 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 OnColumnsChanged();
             }
+            if (settingValue > 0 || IsEditing)
+            {
+                ScheduleRebuild();
+                return;
+            }
             BuildRows();
+        }
+
+        private bool rebuildPending;
+        private int settingValue;
+
+        // A change made while a cell is being written is shown once the grid is done with that cell.
+        private void ScheduleRebuild()
+        {
+            if (rebuildPending)
+            {
+                return;
+            }
+            if (!IsAttached || !GridControl.Grid.IsHandleCreated)
+            {
+                if (settingValue == 0)
+                {
+                    BuildRows();
+                }
+                return;
+            }
+            rebuildPending = true;
+            GridControl.Grid.BeginInvoke(new Action(() =>
+            {
+                rebuildPending = false;
+                BuildRows();
+            }));
         }
 
         private void Manager_PositionChanged(object sender, EventArgs e)
@@ -688,6 +732,7 @@ namespace DevExpress.XtraGrid.Views.Base
             object focusedRow = GetFocusedRow();
             int focusedBefore = lastFocusedHandle;
             dataRows.Clear();
+            findColumns = findText.Length > 0 ? OrderedVisible() : null;
             if (list != null)
             {
                 for (int i = 0; i < list.Count; i++)
@@ -706,6 +751,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private bool RowPassesFilter(int listIndex)
         {
+            if (findColumns != null && !findColumns.Any(c => FormatValue(c, c.ColumnEdit, GetListSourceRowCellValue(listIndex, c), listIndex)
+                .IndexOf(findText, StringComparison.CurrentCultureIgnoreCase) >= 0))
+            {
+                return false;
+            }
             if (CustomRowFilter == null)
             {
                 return true;

@@ -96,6 +96,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.AllowAddRows != DefaultBoolean.False; }
         }
 
+        internal override string PreviewField
+        {
+            get { return OptionsView.ShowPreview ? PreviewFieldName : null; }
+        }
+
         internal override bool ShowFooterOn
         {
             get { return OptionsView.ShowFooter; }
