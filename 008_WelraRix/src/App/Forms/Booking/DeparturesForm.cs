@@ -12,126 +12,6 @@ namespace WelraRix.App.Forms.Booking
         System.Collections.Generic.List<WelraRix.Server.Database.BusinessObjects.BookingBO.BookingSummary> _BookingSummaries = new System.Collections.Generic.List<WelraRix.Server.Database.BusinessObjects.BookingBO.BookingSummary>();
         private WelraRix.App.Data.Booking.BookingController BookingController = new WelraRix.App.Data.Booking.BookingController();
 
-        private System.ComponentModel.IContainer components;
-        private DevExpress.XtraLayout.LayoutControl layoutControl1;
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
-        private DevExpress.XtraEditors.SimpleButton btnRefresh;
-        private WelraRix.App.UiControls.GridEx gridAvail;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewAvail;
-        private System.Windows.Forms.BindingSource departureObjBindingSource;
-        private WelraRix.App.UiControls.DropListEx dlbAvailProduct;
-        private WelraRix.App.UiControls.DropListEx dlbSectorTo;
-        private WelraRix.App.UiControls.DropListEx dlbSectorFrom;
-        private WelraRix.App.UiControls.GridEx grdCheckin;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView3;
-        private WelraRix.App.UiControls.GridEx grdSearch;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewSearch;
-        private DevExpress.XtraLayout.TabbedControlGroup tabbedControl;
-        private DevExpress.XtraLayout.LayoutControlGroup tabSearch;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
-        private DevExpress.XtraLayout.LayoutControlGroup tabAvailability;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
-        private DevExpress.XtraLayout.LayoutControlGroup tabCheckin;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem8;
-        private System.Windows.Forms.BindingSource bsSearch;
-        private DevExpress.XtraGrid.Columns.GridColumn colSearchBookID;
-        private DevExpress.XtraGrid.Columns.GridColumn colProductSearch;
-        private DevExpress.XtraGrid.Columns.GridColumn colProductDateTimeSearch;
-        private DevExpress.XtraGrid.Columns.GridColumn colAgentSearch;
-        private DevExpress.XtraGrid.Columns.GridColumn colVoucher;
-        private DevExpress.XtraGrid.Columns.GridColumn colSaleTypeE;
-        private DevExpress.XtraGrid.Columns.GridColumn colBookStatusE;
-        private DevExpress.XtraGrid.Columns.GridColumn colBookingName;
-        private WelraRix.App.UiControls.DropListEx dlbCheckinService;
-        private System.Windows.Forms.BindingSource bsCheckin;
-        private DevExpress.XtraGrid.Columns.GridColumn colCheckinBookID;
-        private DevExpress.XtraGrid.Columns.GridColumn colProductCheckin;
-        private DevExpress.XtraGrid.Columns.GridColumn colProductDateTime2;
-        private DevExpress.XtraGrid.Columns.GridColumn colAgentCheckin;
-        private DevExpress.XtraGrid.Columns.GridColumn colVoucher1;
-        private DevExpress.XtraGrid.Columns.GridColumn colSaleTypeE1;
-        private DevExpress.XtraGrid.Columns.GridColumn colBookStatusE1;
-        private DevExpress.XtraGrid.Columns.GridColumn colBookingName1;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem11;
-        private WelraRix.App.UiControls.TextEx txtAvailDays;
-        private WelraRix.App.UiControls.DateEx dateAvail;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem13;
-        private DevExpress.XtraLayout.LayoutControlItem layoutSectorTo;
-        private DevExpress.XtraLayout.LayoutControlItem layoutSectorFrom;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemAvailDays;
-        private DevExpress.XtraGrid.Columns.GridColumn colDepartureCode;
-        private DevExpress.XtraGrid.Columns.GridColumn colAvailPlaces;
-        private DevExpress.XtraGrid.Columns.GridColumn colProductName;
-        private DevExpress.XtraGrid.Columns.GridColumn colProductCode;
-        private DevExpress.XtraGrid.Columns.GridColumn colDepartureDateTime;
-        private DevExpress.XtraGrid.Columns.GridColumn colPickupDateTime;
-        private DevExpress.XtraGrid.Columns.GridColumn colBookable;
-        private DevExpress.XtraGrid.Columns.GridColumn colNote;
-        private DevExpress.XtraGrid.Columns.GridColumn colBookMsg;
-        private DevExpress.XtraGrid.Columns.GridColumn colConfirmed;
-        private DevExpress.XtraGrid.Columns.GridColumn colProdDate;
-        private WelraRix.App.UiControls.DropListEx dlbProductSearch;
-        private WelraRix.App.UiControls.DropListEx dlbAgentSearch;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem15;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem16;
-        private DevExpress.XtraGrid.Columns.GridColumn colSearchProdDate;
-        private DevExpress.XtraGrid.Columns.GridColumn colCheckinBalanceInc;
-        private WelraRix.App.UiControls.DropListEx dlbOperators;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem9;
-        private DevExpress.XtraGrid.Columns.GridColumn colSearchBalanceInc;
-        private DevExpress.XtraGrid.Columns.GridColumn colCheckinPickup;
-        private DevExpress.XtraGrid.Columns.GridColumn colCheckinPax;
-        private DevExpress.XtraGrid.Columns.GridColumn ColSearchPax;
-        private DevExpress.XtraEditors.LabelControl lblBuildNote;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem18;
-        private DevExpress.XtraEditors.SimpleButton btnToPos;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem19;
-        private DevExpress.XtraGrid.Columns.GridColumn colSearchDeparture;
-        private DevExpress.XtraEditors.LabelControl lblBookingSummary;
-        private DevExpress.XtraEditors.CheckButton chkAttention;
-        private DevExpress.XtraEditors.CheckButton chkCancelled;
-        private DevExpress.XtraEditors.CheckButton chkAll;
-        private DevExpress.XtraEditors.CheckButton chkActive;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem24;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem21;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem22;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem20;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem23;
-        private DevExpress.XtraEditors.LabelControl lblCheckinSummary;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem7;
-        private WelraRix.App.UiControls.CheckBoxEx chkGroupByProduct;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem10;
-        private WelraRix.App.UiControls.CheckBoxEx chkShowCharters;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem12;
-        private DevExpress.XtraEditors.SimpleButton btnAutoPost;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem29;
-        private DevExpress.XtraEditors.CheckButton chkOutstanding;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem14;
-        private DevExpress.XtraEditors.LabelControl lblBookingSummarySearch;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem17;
-        private DevExpress.XtraEditors.LabelControl lblPlaces;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
-        private DevExpress.XtraEditors.LabelControl lblServicesFound;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem6;
-        private DevExpress.XtraGrid.Columns.GridColumn colOperatorNote;
-        private DevExpress.XtraGrid.Columns.GridColumn colOpsNote;
-        private DevExpress.XtraGrid.Columns.GridColumn colPickup;
-        private DevExpress.XtraGrid.Columns.GridColumn colEmail;
-        private DevExpress.XtraGrid.Columns.GridColumn colPhone;
-        private DevExpress.XtraGrid.Columns.GridColumn colCheckinEmail;
-        private DevExpress.XtraGrid.Columns.GridColumn colCheckinPhone;
-        private DevExpress.XtraGrid.Columns.GridColumn colCapacity;
-        private DevExpress.XtraGrid.Columns.GridColumn colTakenPlaces;
-        private DevExpress.XtraGrid.Columns.GridColumn colLocalDateTime;
-        private DevExpress.XtraEditors.SimpleButton btnEmailText;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem25;
-        private System.Windows.Forms.Timer TimerGetSummaries;
-        private DevExpress.XtraGrid.Columns.GridColumn colSummary;
-        private DevExpress.XtraGrid.Columns.GridColumn colDropoff;
-        private DevExpress.XtraGrid.Columns.GridColumn colOrigin;
-
         #endregion
 
         #region Constructors
@@ -604,11 +484,6 @@ namespace WelraRix.App.Forms.Booking
         #endregion
 
         #region Helper classes
-        class Poke_AddBookingToCustomer
-        {
-            public int Pk_Customer { get; set; }
-            public string GkCustomerCode { get; set; }
-        }
         #endregion
 
     }

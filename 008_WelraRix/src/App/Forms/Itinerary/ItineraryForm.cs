@@ -14,6 +14,11 @@ namespace WelraRix.App.Forms.Itinerary
 {
     public partial class ItineraryForm : Shell.NxForm
     {
+        public ItineraryForm()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Populates booking form widgets with departure details and booking items - 
         /// however already-existing items retain qty and other edits.

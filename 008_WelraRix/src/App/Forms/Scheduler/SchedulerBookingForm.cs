@@ -44,6 +44,10 @@ namespace WelraRix.App.Forms.Scheduler
     using System.Windows.Forms;
     public partial class SchedulerBookingForm : NxForm
     {
+        public SchedulerBookingForm()
+        {
+            InitializeComponent();
+        }
 
         public class Poke_Edit
         {

@@ -33,26 +33,6 @@ namespace WelraRix.App.Forms.Stock
         /// make each event fire its handler twice.
         /// </summary>
         private bool _eventsWired = false;
-        private DropListEx ListMonth;
-        private BindingSource bsPurchase;
-        private BindingSource bsTransferItems;
-        private BindingSource bsTransfer;
-        private BindingSource bsAdjustment;
-        private BindingSource bsAdjustmentItems;
-        private DevExpress.XtraEditors.DropDownButton btnPrintFunctions;
-        private DevExpress.XtraEditors.DropDownButton btnFunctions;
-        private BindingSource bsCreditNote;
-        private DevExpress.XtraEditors.DropDownButton btnTransferFunctions;
-        private DevExpress.XtraEditors.DropDownButton btnAdjustmentFunctions;
-        private DevExpress.XtraEditors.DropDownButton btnCreditReports;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewSummary;
-        private BindingSource bsSummary;
-        private GridColumn colFk_SummaryPurchase;
-        private DevExpress.XtraEditors.DropDownButton btnCreditFunctions;
-        private StockAPI _StockAPI;
-        private WelraRix.Server.Database.RetailPurchase retailPurchase;
-        private WelraRix.Server.Database.RetailTransfer retailTransfer;
-        private WelraRix.Server.Database.RetailAdjustment retailAdjustment;
 
         /// <summary>
         /// UPDATES the status of the transfer in the database then refreshes the grid

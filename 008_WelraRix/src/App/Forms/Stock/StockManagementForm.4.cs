@@ -11,11 +11,6 @@ namespace WelraRix.App.Forms.Stock
         #region Private Properties
 
 
-        /// <summary>
-        /// Current Retail Purchase Business Object instance
-        /// </summary>
-        private RetailPurchase CurrentPurchase { get; }
-
         private async Task NavigateToTransfer(int transferID)
         {
 
@@ -108,7 +103,6 @@ namespace WelraRix.App.Forms.Stock
             return false;
         }
 
-        private enum eSelectedTab { Unknown, Purchase, Transfer, Adjustment, Credit };
         /// <summary>
         /// Unknown is returned when the selected page is none of the four tabs.
         /// </summary>

@@ -85,8 +85,6 @@ namespace WelraRix.App.Forms.Stock
         /// </summary>
         Server.Database.BusinessObjects.SetupBO.Device _TillInfo;
 
-        private bool _eventsWired;
-
         string _CurrentSignature = "";
 
         private System.ComponentModel.IContainer components;
