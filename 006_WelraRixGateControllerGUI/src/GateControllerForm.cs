@@ -1,5 +1,3 @@
-using DTO.Helpers;
-using IbisApplication.DTO.Integration;
 using WelraRix.Base.Extensions;
 using WelraRix.Base.Helpers;
 using WelraRix.DTO.Application;

@@ -1,7 +1,7 @@
 // Stand-in for the client's server (NxServer): the gate-scan check. The Gate Controller (006)
 // posts a GateScanDTO to /Application/CheckGateScan, the client's GateScanHelper sends it as
 // AppRoutes.OperationsGateScanCheck. The ticket is a line of a stored till sale (collection
-// "PosTransaction", as PosTransactionDTO with its Items); each accepted scan is kept in "ItemUsage".
+// "posTransactions", as PosTransactionDTO with its Items); each accepted scan is kept in "itemUsages".
 using System;
 using System.Globalization;
 using System.Linq;
@@ -40,7 +40,7 @@ namespace NxServer.Routes
                 return Refuse(dto, InvalidScanData, "Unreadable ticket: " + scanData);
 
             Func<JObject, bool> isTicket = p => pti > 0 ? Json.Long(p, "Pk_PosTransItem") == pti : Json.Same(p, "VoucherReference", voucher);
-            var sale = r.Store["PosTransaction"].First(s => Items(s).Any(isTicket));
+            var sale = r.Store["posTransactions"].First(s => Items(s).Any(isTicket));
             if (sale == null)
                 return Refuse(dto, PosTransItemNotFound, "Ticket not found: " + scanData);
             var item = Items(sale).First(isTicket);
@@ -55,11 +55,11 @@ namespace NxServer.Routes
                 return Refuse(dto, TicketExpired, "Ticket expired on " + expiry.ToString("d MMM yyyy", CultureInfo.InvariantCulture));
 
             int allowed = Math.Max(1, Json.Int(item, "Units"));
-            int used = r.Store["ItemUsage"].Where(p => Json.Long(p, "fk_PosTransItem") == pti).Count;
+            int used = r.Store["itemUsages"].Where(p => Json.Long(p, "fk_PosTransItem") == pti).Count;
             if (used >= allowed)
                 return Refuse(dto, FullyUtilised, string.Format("Ticket already used ({0} of {1})", used, allowed));
 
-            var usage = r.Store["ItemUsage"].Add(new JObject
+            var usage = r.Store["itemUsages"].Add(new JObject
             {
                 ["fk_PosTransItem"] = pti,
                 ["fk_RetailItem"] = Json.Long(item, "Pk_RetailItem"),
