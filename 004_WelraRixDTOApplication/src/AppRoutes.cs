@@ -194,9 +194,13 @@ namespace WelraRix.DTO.Application {
         PaymentGateway_PayOnline_DoPayment,
         PaymentGateway_PersonPxPayOnline_DoPayment,
         /// <summary>
-        /// This is the last member, numbered 172. A new route appended after it takes 173 without
-        /// changing any existing number.
+        /// Numbered 172. Routes appended after it (Receipt_Xoff, 173) change no existing
+        /// number.
         /// </summary>
-        PaymentGateway_PersonPxPay_CreditCardStore
+        PaymentGateway_PersonPxPay_CreditCardStore,
+        /// <summary>
+        /// The X-off report of a till (its takings since the last Z-off, the till left open).
+        /// </summary>
+        Receipt_Xoff
     }
 }

@@ -5,8 +5,7 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using System.Web;
 using System.Net;
-using static WelraRix.Utility.Json;
-using WelraRix.Server.Database.BusinessObjects.ActivityBO;
+using static WelraRix.Server.Database.BusinessObjects.ActivityBO;
 
 namespace WelraRix.InternalAPI
 {
@@ -279,7 +278,7 @@ namespace WelraRix.InternalAPI
             List<Departure> output = null;
             var qs = HttpUtility.ParseQueryString(string.Empty);
             qs.Add("prodCode", prodCode ?? "");
-            // Dates are sent through FormatIsoDate from WelraRix.Utility.Json. Whether any time part
+            // Dates are sent through FormatIsoDate of the API base. Whether any time part
             // changes the key depends on that formatter.
             qs.Add("startDate", FormatIsoDate(startDate));
             qs.Add("endDate", FormatIsoDate(endDate));

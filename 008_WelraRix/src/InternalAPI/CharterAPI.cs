@@ -1,5 +1,5 @@
-using WelraRix.Server.Database.BusinessObjects.BusinessUnitBO;
-using WelraRix.Server.Database.BusinessObjects.CharterBO;
+using static WelraRix.Server.Database.BusinessObjects.BusinessUnitBO;
+using static WelraRix.Server.Database.BusinessObjects.CharterBO;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,7 @@ using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web;
-using WelraRix.Server.Database.BusinessObjects.CheckinBO;
+using static WelraRix.Server.Database.BusinessObjects.CheckinBO;
 using Newtonsoft.Json;
 using WelraRix.InternalAPI;
 using Newtonsoft.Json.Linq;

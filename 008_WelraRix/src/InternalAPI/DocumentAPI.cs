@@ -1,4 +1,4 @@
-using WelraRix.Server.Database.BusinessObjects.DocumentBO;
+using static WelraRix.Server.Database.BusinessObjects.DocumentBO;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Data;

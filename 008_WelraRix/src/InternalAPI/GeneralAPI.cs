@@ -4,13 +4,13 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Net.Http;
 using System.Threading.Tasks;
-using WelraRix.Api.Common;
+using WelraRix.App.App_API;
 using WelraRix.App.Session;
 using WelraRix.Base.Extensions;
 using WelraRix.DTO;
 using WelraRix.DTO.Application;
-using WelraRix.Server.Database.BusinessObjects.GeneralBO;
-using WelraRix.Server.Database.BusinessObjects.PersonBO;
+using static WelraRix.Server.Database.BusinessObjects.GeneralBO;
+using static WelraRix.Server.Database.BusinessObjects.PersonBO;
 
 namespace WelraRix.InternalAPI
 {

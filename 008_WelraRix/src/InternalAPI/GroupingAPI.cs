@@ -4,7 +4,7 @@ using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web;
-using WelraRix.Server.Database.BusinessObjects.GroupingBO;
+using static WelraRix.Server.Database.BusinessObjects.GroupingBO;
 using Newtonsoft.Json;
 
 

@@ -1,4 +1,5 @@
-using WelraRix.Api.Common;
+using System.Net.Http;
+using WelraRix.App.App_API;
 
 namespace WelraRix.InternalAPI
 {
@@ -150,7 +151,7 @@ namespace WelraRix.InternalAPI
         public async System.Threading.Tasks.Task<WelraRix.Server.Database.BusinessObjects.InvoicingBO.InvoiceResult> Put_Invoice(WelraRix.Server.Database.BusinessObjects.InvoicingBO.InvoiceInfo invoiceInfo) {
 
             // Reset the cache
-            _httpClient.ResetCache();
+            _httpClient.ResetCache2();
 
             // Append any parameters to URL
             var queryString = System.Web.HttpUtility.ParseQueryString(string.Empty);
@@ -168,7 +169,7 @@ namespace WelraRix.InternalAPI
         public async System.Threading.Tasks.Task<int> Put_Invoices(WelraRix.Server.Database.BusinessObjects.InvoicingBO.InvoiceBatch model) {
 
             // Reset the cache
-            _httpClient.ResetCache();
+            _httpClient.ResetCache2();
 
             // Append any parameters to URL
             var queryString = System.Web.HttpUtility.ParseQueryString(string.Empty);
@@ -186,7 +187,7 @@ namespace WelraRix.InternalAPI
         public async System.Threading.Tasks.Task<int> Post_Email(WelraRix.Server.Database.BusinessObjects.InvoicingBO.DoEmail model) {
 
             // Reset the cache
-            _httpClient.ResetCache();
+            _httpClient.ResetCache2();
 
             // Append any parameters to URL
             var queryString = System.Web.HttpUtility.ParseQueryString(string.Empty);
@@ -204,7 +205,7 @@ namespace WelraRix.InternalAPI
         public async System.Threading.Tasks.Task<string> Post_EmailProformaInvoice(WelraRix.Server.Database.BusinessObjects.InvoicingBO.ProformaInvoice model) {
 
             // Reset the cache
-            _httpClient.ResetCache();
+            _httpClient.ResetCache2();
 
             // Append any parameters to URL
             var queryString = System.Web.HttpUtility.ParseQueryString(string.Empty);

@@ -6,8 +6,7 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web;
 using WelraRix.Server.Database.BusinessObjects;
-using WelraRix.Server.Database.BusinessObjects.ItineraryBO;
-using WelraRix.Server.Database.SqlEnhanced;
+using static WelraRix.Server.Database.BusinessObjects.ItineraryBO;
 
 namespace WelraRix.InternalAPI
 {

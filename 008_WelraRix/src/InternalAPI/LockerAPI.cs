@@ -3,9 +3,9 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using WelraRix.Server.Database.BusinessObjects.LockerBO;
+using static WelraRix.Server.Database.BusinessObjects.LockerBO;
 using System.Web;
-using WelraRix.Api.Common;
+using WelraRix.App.App_API;
 
 namespace WelraRix.InternalAPI
 {
@@ -32,7 +32,7 @@ namespace WelraRix.InternalAPI
         {
             // Drop cached responses first so that later reads, such as the locker group list, are
             // fetched fresh after this change.
-            _httpClient.ResetCache();
+            _httpClient.ResetCache2();
 
             var query = HttpUtility.ParseQueryString(string.Empty);
             query.Add("ApiVer", ApiVersion);
@@ -51,7 +51,7 @@ namespace WelraRix.InternalAPI
         public async Task<string> Put_ReleaseLocker(int fk_Person, bool clearIdentifier)
         {
             // Clear the cache before the change so stale locker state is not served afterwards.
-            _httpClient.ResetCache();
+            _httpClient.ResetCache2();
 
             var query = HttpUtility.ParseQueryString(string.Empty);
             query.Add("fk_Person", fk_Person.ToString());

@@ -9,7 +9,7 @@ using System.Web;
 
 using WelraRix.Data;
 using WelraRix.Server.Database.BusinessObjects;
-using WelraRix.Server.Database.BusinessObjects.ManageBookingBO;
+using static WelraRix.Server.Database.BusinessObjects.ManageBookingBO;
 using Newtonsoft.Json;
 
 namespace WelraRix.InternalAPI

@@ -1,4 +1,4 @@
-using WelraRix.Server.Database.BusinessObjects.ManifestBO;
+using static WelraRix.Server.Database.BusinessObjects.ManifestBO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System;
@@ -77,13 +77,13 @@ namespace WelraRix.InternalAPI
                     // A 404 is checked before the body is parsed. It is taken to mean the endpoint
                     // does not exist on this server, so the fixed message replaces any
                     // server-supplied one.
-                    if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new DTO.System.NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
+                    if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     var exception = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
                     // BaseAddress is joined directly to the relative path for the log text only.
                     // The exception thrown below carries just the server's message.
                     var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
                     LogCritical("API_ERROR: " + path, text, GetType());
-                    throw new DTO.System.NxApiException(exception.Message);
+                    throw new NxApiException(exception.Message);
                 }
             }
         }
@@ -114,11 +114,11 @@ namespace WelraRix.InternalAPI
                 }
                 else
                 {
-                    if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new DTO.System.NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
+                    if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     var exception = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
                     var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
                     LogCritical("API_ERROR: " + path, text, GetType());
-                    throw new DTO.System.NxApiException(exception.Message);
+                    throw new NxApiException(exception.Message);
                 }
             }
         }
@@ -152,11 +152,11 @@ namespace WelraRix.InternalAPI
                 }
                 else
                 {
-                    if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new DTO.System.NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
+                    if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     var exception = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
                     var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
                     LogCritical("API_ERROR: " + path, text, GetType());
-                    throw new DTO.System.NxApiException(exception.Message);
+                    throw new NxApiException(exception.Message);
                 }
             }
         }
@@ -190,11 +190,11 @@ namespace WelraRix.InternalAPI
                 }
                 else
                 {
-                    if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new DTO.System.NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
+                    if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     var exception = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
                     var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
                     LogCritical("API_ERROR: " + path, text, GetType());
-                    throw new DTO.System.NxApiException(exception.Message);
+                    throw new NxApiException(exception.Message);
                 }
             }
         }
@@ -227,11 +227,11 @@ namespace WelraRix.InternalAPI
                 }
                 else
                 {
-                    if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new DTO.System.NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
+                    if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     var exception = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
                     var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
                     LogCritical("API_ERROR: " + path, text, GetType());
-                    throw new DTO.System.NxApiException(exception.Message);
+                    throw new NxApiException(exception.Message);
                 }
             }
         }
@@ -274,11 +274,11 @@ namespace WelraRix.InternalAPI
                 }
                 else
                 {
-                    if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new DTO.System.NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
+                    if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     var exception = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
                     var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
                     LogCritical("API_ERROR: " + path, text, GetType());
-                    throw new DTO.System.NxApiException(exception.Message);
+                    throw new NxApiException(exception.Message);
                 }
             }
         }

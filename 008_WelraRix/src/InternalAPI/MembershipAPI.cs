@@ -1,4 +1,4 @@
-using WelraRix.Server.Database.BusinessObjects.MembershipBO;
+using static WelraRix.Server.Database.BusinessObjects.MembershipBO;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

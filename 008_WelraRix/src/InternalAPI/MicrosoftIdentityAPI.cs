@@ -1,4 +1,4 @@
-using WelraRix.Server.Database.BusinessObjects.MicrosoftIdentityBO;
+using static WelraRix.Server.Database.BusinessObjects.MicrosoftIdentityBO;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Specialized;

@@ -1,4 +1,4 @@
-using WelraRix.Server.Database.BusinessObjects.OperatorSetupBO;
+using static WelraRix.Server.Database.BusinessObjects.OperatorSetupBO;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

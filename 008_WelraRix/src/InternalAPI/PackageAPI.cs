@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using WelraRix.Server.Database.BusinessObjects.PackageBO;
+using static WelraRix.Server.Database.BusinessObjects.PackageBO;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Newtonsoft.Json;

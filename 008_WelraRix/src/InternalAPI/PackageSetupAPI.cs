@@ -4,7 +4,7 @@ using System.Net.Http;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Web;
-using WelraRix.Server.Database.BusinessObjects.PackageSetupBO;
+using static WelraRix.Server.Database.BusinessObjects.PackageSetupBO;
 
 namespace WelraRix.InternalAPI
 {

@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using WelraRix.Server.Database.BusinessObjects.PatchBO;
+using static WelraRix.Server.Database.BusinessObjects.PatchBO;
 using System;
 using System.Net.Http;
 using System.Collections.Generic;
@@ -7,6 +7,7 @@ using System.Web;
 
 namespace WelraRix.InternalAPI
 {
+    using Data = WelraRix.Server.Database.BusinessObjects.PatchBO.Data;
     /// <summary>
     /// Sends field-level changes for single records. Unlike PackageSetupAPI it keeps its own
     /// HttpClient field, does no logging or caching, and leaves error handling to

@@ -6,7 +6,7 @@ using Newtonsoft.Json;
 using WelraRix.InternalAPI;
 using System.Web;
 using System.Collections.Specialized;
-using WelraRix.Server.Database.BusinessObjects.PermissionBO;
+using static WelraRix.Server.Database.BusinessObjects.PermissionBO;
 
 namespace WelraRix.InternalAPI
 {

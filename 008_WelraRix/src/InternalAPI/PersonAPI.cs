@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Net.Http;
 using System.Threading.Tasks;
 using WelraRix.Server.Database.BusinessObjects;
-using WelraRix.Server.Database.BusinessObjects.PersonBO;
+using static WelraRix.Server.Database.BusinessObjects.PersonBO;
 using Newtonsoft.Json;
 using System.Web;
 using System.Net;

@@ -1,5 +1,4 @@
-using Funcular.IdGenerators;
-using WelraRix.Server.Database.BusinessObjects.PosBO;
+using static WelraRix.Server.Database.BusinessObjects.PosBO;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

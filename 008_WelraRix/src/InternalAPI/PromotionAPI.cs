@@ -1,6 +1,4 @@
-using WelraRix.ClientStateManagement;
-using WelraRix.Server.Database.BusinessObjects.PromotionBO;
-using WelraRix.Server.Database.DataTables.PromotionSales;
+using static WelraRix.Server.Database.BusinessObjects.PromotionBO;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,14 +1,10 @@
-using WelraRix.Controllers;
-using WelraRix.Services;
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web;
 using Newtonsoft.Json;
-using WelraRix.Server.Database.BusinessObjects.AccountBO;
-using WelraRix.Server.Database.BusinessObjects.StaffBO;
-using WelraRix.Service.Interfaces;
-using WelraRix.Api.Common;
+using static WelraRix.Server.Database.BusinessObjects.StaffBO;
+using WelraRix.App.App_API;
 
 namespace WelraRix.InternalAPI
 {
@@ -36,7 +32,7 @@ namespace WelraRix.InternalAPI
             // e.g. "Receipt/SaleReceipt?id=42&ApiVer=…".
             var path = $"{_ApiRoot}/SaleReceipt?" + q.ToString();
 
-            var response = await _httpClient.GetAsync(path, timeoutSeconds: 30);
+            var response = await _httpClient.GetAsync(path, httpTimeout: 30);
             var responseString = await response.Content.ReadAsStringAsync();
 
             return responseString;

@@ -1,4 +1,4 @@
-using WelraRix.Server.Database.BusinessObjects.ReportBO;
+using static WelraRix.Server.Database.BusinessObjects.ReportBO;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -6,7 +6,7 @@ using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web;
-using WelraRix.Api.Common;
+using WelraRix.App.App_API;
 
 namespace WelraRix.InternalAPI
 {

@@ -1,5 +1,5 @@
-using WelraRix.Server.Database.BusinessObjects.ReservationBO;
-using WelraRix.Server.Database.BusinessObjects.SchedulerBO;
+using static WelraRix.Server.Database.BusinessObjects.ReservationBO;
+using static WelraRix.Server.Database.BusinessObjects.SchedulerBO;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-using WelraRix.Server.Database.BusinessObjects.ResourceBO;
+using static WelraRix.Server.Database.BusinessObjects.ResourceBO;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,7 @@ using System.Collections.Specialized;
 using Newtonsoft.Json;
 using System.Web;
 using System.Collections.Generic;
-using WelraRix.Server.Database.BusinessObjects.RetailBO;
+using static WelraRix.Server.Database.BusinessObjects.RetailBO;
 
 
 namespace WelraRix.InternalAPI {

@@ -1,4 +1,4 @@
-using WelraRix.Server.Database.BusinessObjects.SaleBO;
+using static WelraRix.Server.Database.BusinessObjects.SaleBO;
 using Newtonsoft.Json;
 using System;
 using System.Net;

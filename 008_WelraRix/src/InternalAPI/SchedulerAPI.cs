@@ -1,6 +1,4 @@
 using WelraRix.Base.Helpers;
-using WelraRix.BLL2;
-using WelraRix.Server.Database.BusinessObjects.InternalAPI.Scheduler;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-using WelraRix.Server.Database.BusinessObjects.ServiceBO;
+using static WelraRix.Server.Database.BusinessObjects.ServiceBO;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,7 @@ namespace WelraRix.InternalAPI
     using System.Net.Http;
     using System.Threading.Tasks;
     using System.Web;
-    using WelraRix.Server.Database.BusinessObjects.StockBO;
+    using static WelraRix.Server.Database.BusinessObjects.StockBO;
     using Newtonsoft.Json;
 
     /// <summary>

@@ -5,10 +5,11 @@ using System.Web;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Net;
-using WelraRix.Server.Database.BusinessObjects.FileBO;
+using static WelraRix.Server.Database.BusinessObjects.FileBO;
 
 namespace WelraRix.InternalAPI
 {
+    using Data = WelraRix.Server.Database.BusinessObjects.FileBO.Data;
     /// <summary>
     /// Client for the file endpoints under api/app/File. Every call sends ApiVer with the query,
     /// and every call throws NxApiException on any non-success status.

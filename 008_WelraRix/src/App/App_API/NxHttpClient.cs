@@ -23,9 +23,10 @@ namespace WelraRix.App.App_API
 
 		/// <summary>
 		/// Serves a cached response for the same URI when one exists and has not expired; a zero or
-		/// negative cacheDuration skips caching.
+		/// negative cacheDurationSeconds skips caching. httpTimeout (seconds, 0 for the client's own)
+		/// ends a request that takes longer.
 		/// </summary>
-		public async Task<HttpResponseMessage> GetAsync(string requestUri, int cacheDuration)
+		public async Task<HttpResponseMessage> GetAsync(string requestUri, int cacheDurationSeconds = 0, int httpTimeout = 0)
 		{
 			PurgeExpired();
 			var cachedResponse = GetFromCache(requestUri);
@@ -39,11 +40,19 @@ namespace WelraRix.App.App_API
 			}
 			// The fetch goes through the session client rather than this instance, so the cache is
 			// the same whichever instance is called.
-			var response = await App.Session.App_Session.HttpClientDbApi.GetAsync(requestUri);
-
-			if (cacheDuration > 0)
+			HttpResponseMessage response;
+			using (var timeout = new System.Threading.CancellationTokenSource())
 			{
-				AddItemToCache(requestUri, response, cacheDuration);
+				if (httpTimeout > 0)
+				{
+					timeout.CancelAfter(TimeSpan.FromSeconds(httpTimeout));
+				}
+				response = await Session.App_Session.HttpClientDbApi.GetAsync(requestUri, timeout.Token);
+			}
+
+			if (cacheDurationSeconds > 0)
+			{
+				AddItemToCache(requestUri, response, cacheDurationSeconds);
 			}
 
 			await CheckHttpResponse(response);

@@ -1,4 +1,3 @@
-using WelraRix.App.AppCommunication;
 using WelraRix.App.Session;
 using WelraRix.Base.Extensions;
 using WelraRix.DTO.Public;
@@ -98,7 +97,7 @@ namespace WelraRix.App.App_API
         /// <summary>
         /// MUST be called AFTER Response received; can't get these on the fly, it seems (yet)
         /// </summary>        
-        public void LogApi(HttpResponseMessage response, string path, TimeSpan tsRequest, TimeSpan tsTotal, int sendBytes, int receiveBytes)
+        public void LogApi(HttpResponseMessage response, string path, TimeSpan durQueryService, TimeSpan durProcessTotal, int sizeReq, int sizeResp)
         {
             double serverExecution = 0;
             IEnumerable<string> values;
@@ -110,9 +109,9 @@ namespace WelraRix.App.App_API
             }                  
             // Network time is what is left of the request time after server time; it can go
             // negative if the header exceeds it.
-            double responseNetwork = tsRequest.TotalSeconds - serverExecution; // approx network based on dummy action
-            double taskWait = tsTotal.TotalSeconds - tsRequest.TotalSeconds; // Merely feedback, not indicative of real load - for latency, we go by serverExecution
-            App.Communication.LogApiRequest(path, serverExecution, responseNetwork, taskWait, sendBytes, receiveBytes);
+            double responseNetwork = durQueryService.TotalSeconds - serverExecution; // approx network based on dummy action
+            double taskWait = durProcessTotal.TotalSeconds - durQueryService.TotalSeconds; // Merely feedback, not indicative of real load - for latency, we go by serverExecution
+            App.Communication.LogApiRequest(path, serverExecution, responseNetwork, taskWait, sizeReq, sizeResp);
         }
     }
 }

@@ -38,7 +38,7 @@ namespace WelraRix.App.Cache
                 change.TableName = dt.TableName.Replace(";", "").TextBefore("_");
                 // The primary key is taken to be the first column in every cached table.
                 change.PrimaryKeyFieldName = dt.Columns[0].ColumnName;
-                change.Action = DTO.System.AppBaseDTO.DbAction.None;
+                change.Action = DTO.System.AppBaseDTO.DbAction.Invalid;
 
                 switch (dr.RowState)
                 {
@@ -63,9 +63,9 @@ namespace WelraRix.App.Cache
                         }
                         break;
                 }
-                // Modified rows whose compared values all match keep Action None, are not sent and
+                // Modified rows whose compared values all match keep Action Invalid, are not sent and
                 // stay Modified.
-                if (change.Action != DTO.System.AppBaseDTO.DbAction.None)
+                if (change.Action != DTO.System.AppBaseDTO.DbAction.Invalid)
                 {
                     changeDtos.Add(change);
                     // Only rows that produced a record are accepted; deleted rows are removed from
@@ -127,7 +127,7 @@ namespace WelraRix.App.Cache
         private void SetUpdateClientDataChange(DataRow dr, List<DataColumn> validDataColumns, DatabaseChangeDTO.ClientDataChange change)
         {
             // Action is set to Update only when at least one field differs, so an unchanged row
-            // stays None.
+            // stays Invalid.
             change.PrimaryKey = Convert.ToInt32(dr[0]); // PK always first column
 
             foreach (DataColumn dataCol in validDataColumns)

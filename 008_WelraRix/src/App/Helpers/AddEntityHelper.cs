@@ -14,7 +14,7 @@ namespace WelraRix.App.Helpers {
                 PrimaryName = companyName,
                 Active = true
             };
-            var dto = (NewEntityDTO)App.Communication.DoAppRequest(dto0, AppRoutes._10040_AddEntity).ResponseDTO;
+            var dto = (NewEntityDTO)App.Communication.DoAppRequest(dto0, AppRoutes.Application_AddNewEntity).ResponseDTO;
             if (dto.HasErrors) throw new Exception($"The company could not be added for the following reason(s):{Environment.NewLine}{dto.Error}");
             return dto.PrimaryKey_New;
         }
@@ -31,7 +31,7 @@ namespace WelraRix.App.Helpers {
                 IntField = (int)productType,
                 Active = true
             };
-            var dto = (NewEntityDTO)App.Communication.DoAppRequest(dto0, AppRoutes._10040_AddEntity).ResponseDTO;
+            var dto = (NewEntityDTO)App.Communication.DoAppRequest(dto0, AppRoutes.Application_AddNewEntity).ResponseDTO;
             if (dto.HasErrors) throw new Exception($"The product could not be added for the following reason:{Environment.NewLine}{dto.Error}");
             return dto.PrimaryKey_New;
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using App.Threading;
 using WelraRix.App.Data.POS;
 using WelraRix.App.Threading;
 using WelraRix.Base.Extensions;

@@ -1,4 +1,3 @@
-using Ibis.Library;
 using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
 using WelraRix.Eftpos.Base;

@@ -6,7 +6,6 @@ using WelraRix.App.Data.POS;
 using WelraRix.App.Reports;
 using WelraRix.DTO.Public;
 using WelraRix.DTO.Application;
-using static WelraRix.App.Data.POS.PosTransactionObj;
 using System.Drawing.Printing;
 using WelraRix.InternalAPI;
 using DevExpress.XtraPdfViewer;

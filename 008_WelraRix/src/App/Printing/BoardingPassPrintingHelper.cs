@@ -1,5 +1,4 @@
 using WelraRix.App.Data.Booking;
-using WelraRix.App.Tickets.iv200;
 using WelraRix.Base.Extensions;
 
 namespace WelraRix.App.Printing

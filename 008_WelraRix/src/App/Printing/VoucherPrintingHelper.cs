@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static WelraRix.App.Reports.GateTicketReport;
 
 namespace WelraRix.App.Printing {
     /// <summary>

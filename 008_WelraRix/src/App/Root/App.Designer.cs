@@ -287,7 +287,7 @@ namespace WelraRix.App.Root
         private void ResolveSettingsPathMaster()
         {
             string? masterPath = null;
-            if (!WelraRix.Base.Extensions.FileEx.FindFileInDirectoryTree(ExePath, "ibis.ini", ref masterPath))
+            if (!WelraRix.Base.Extensions.FileEx.FindFileInDirectoryTree(ExePath, "ibis.ini", out masterPath))
             { masterPath = ExePath; }
 
             this.SettingsPathMaster = masterPath;
@@ -321,11 +321,15 @@ namespace WelraRix.App.Root
         }
         internal void InitialiseAutoMapper()
         {
-            WelraRix.App.Data.Customer.CustomerController.CreateObjectMappings();
-            WelraRix.App.Data.Search.SearchController.CreateObjectMappings();
-            WelraRix.App.Data.OnlineBooking.OnlineBookingController.CreateObjectMappings();
-            WelraRix.App.Helpers.CustomTicketHelper.CreateObjectMappings();
-            WelraRix.App.Data.POS.PosTransactionController.CreateObjectMappings();
+            // One configuration for all the maps: AutoMapper's static Initialize replaces any earlier one.
+            AutoMapper.Mapper.Initialize(cfg =>
+            {
+                WelraRix.App.Data.Customer.CustomerController.CreateObjectMappings(cfg);
+                WelraRix.App.Data.Search.SearchController.CreateObjectMappings(cfg);
+                WelraRix.App.Helpers.CustomTicketHelper.CreateObjectMappings(cfg);
+                WelraRix.App.Data.POS.PosTransactionController.CreateObjectMappings(cfg);
+                WelraRix.App.Data.Scheduler.SchedulerController.CreateObjectMappings(cfg);
+            });
         }
     }
 

@@ -14,16 +14,16 @@ using WelraRix.DTO.Application;
 using WelraRix.DTO.System;
 using WelraRix.Server.Database;
 using WelraRix.Server.Database.BusinessObjects;
+using WelraRix.Server.Database.Settings;
 using WelraRix.VbForms;
 using Newtonsoft.Json;
 using AppRoutes = WelraRix.DTO.Application.AppRoutes;
-using Ini = WelraRix.App.UiControls.Ini;
 using WelraRix.Utility;
 using Image = System.Drawing.Image;
 using MemoryStream = System.IO.MemoryStream;
 using StringBuilder = System.Text.StringBuilder;
 using System.Net.Http;
-using WelraRix.Api.Common;
+using WelraRix.App.App_API;
 using WelraRix.App.Helpers;
 using System.ComponentModel;
 using WelraRix.Components.Classes;
@@ -31,7 +31,6 @@ using System.Linq;
 using System.Reflection;
 using System.Net;
 using WelraRix.Eftpos.Base;
-using WelraRix.App.Forms.Configuration;
 using WelraRix.Components;
 using WelraRix.App.Communication;
 using WelraRix.App.Exceptions;
@@ -95,7 +94,7 @@ namespace WelraRix.App.Session
             IbisServerCode = ibisServerCode;
             UserSessionData = new UserSessionData();
 
-            NxHttpClient.ResetCache_Static();
+            NxHttpClient.ResetCache();
 
             // In debug mode a second instance is allowed. Otherwise the constructor fails when
             // another process already owns this named mutex.
@@ -458,7 +457,7 @@ namespace WelraRix.App.Session
             Image image = null;
             var dto = (ImageDTO) App.Communication.PopulateBaseDTO(new ImageDTO());
             dto.ImageName = imageName;
-            dto = (ImageDTO)App.Communication.DoAppRequest(dto, AppRoutes.FetchNamedImage).ResponseDTO;
+            dto = (ImageDTO)App.Communication.DoAppRequest(dto, AppRoutes.NxSystem_GetImage).ResponseDTO;
             if (dto.ImageAsBase64._HasValue())
             {
                 byte[] imgData = Convert.FromBase64String(dto.ImageAsBase64);
@@ -767,7 +766,7 @@ namespace WelraRix.App.Session
                 {
                     var dto = (SettingsDTO)App.Communication.PopulateAppDTO(new SettingsDTO());
                     dto.fk_SysUser = UserSessionData.UserID;
-                    dto = (SettingsDTO)App.Communication.DoAppRequest(dto, AppRoutes.UserSettingsRetrieve).ResponseDTO;
+                    dto = (SettingsDTO)App.Communication.DoAppRequest(dto, AppRoutes.NxSystem_GetUserSettings).ResponseDTO;
                     _UserSettings = new List<Setting>();
                     // The list is replaced inside the lock, so the lock guards the empty list
                     // rather than the one returned.
@@ -795,7 +794,7 @@ namespace WelraRix.App.Session
                 }).ToList();
             if (dto.Settings.Count > 0)
             {
-                dto = (SettingsDTO)App.Communication.DoAppRequest(dto, AppRoutes.UserSettingsSave).ResponseDTO;
+                dto = (SettingsDTO)App.Communication.DoAppRequest(dto, AppRoutes.NxSystem_SaveUserSettings).ResponseDTO;
                 // The server reply replaces the whole local list, so the local copy ends up with
                 // only what the server sends back.
                 _UserSettings = dto.Settings.Select(s => new Setting { Name = s.Name, Value = s.Value, IsDirty = false }).ToList();
@@ -944,7 +943,7 @@ namespace WelraRix.App.Session
                     {
                         var dto = (SettingsDTO)App.Communication.PopulateAppDTO(new SettingsDTO());
                         dto.fk_SysUser = UserSessionData.UserID;
-                        dto = (SettingsDTO)App.Communication.DoAppRequest(dto, AppRoutes.UserSettingsRetrieve).ResponseDTO;
+                        dto = (SettingsDTO)App.Communication.DoAppRequest(dto, AppRoutes.NxSystem_GetUserSettings).ResponseDTO;
 
 
                         // _SettingsUser is assigned before CheckUserSettingsImportedFromIni runs.
@@ -989,7 +988,7 @@ namespace WelraRix.App.Session
             var dto = ChangedSettingsDTO(settingsUser, settingsUser.ChangedProperties);
             dto.fk_SysUser = UserSessionData.UserID;
 
-            var responseDTO = (SettingsDTO)App.Communication.DoAppRequest(dto, AppRoutes.UserSettingsSave).ResponseDTO;
+            var responseDTO = (SettingsDTO)App.Communication.DoAppRequest(dto, AppRoutes.NxSystem_SaveUserSettings).ResponseDTO;
             LoadSettings(responseDTO, _SettingsUser);
             _SettingsUser.ChangedProperties.Clear();
         }
@@ -1010,7 +1009,7 @@ namespace WelraRix.App.Session
                     {
                         var dto = (SettingsDTO)App.Communication.PopulateAppDTO(new SettingsDTO());
                         dto.MachineID = LogonDTO.MachineID;
-                        dto = (SettingsDTO)App.Communication.DoAppRequest(dto, AppRoutes.MachineSettingsRetrieve).ResponseDTO;
+                        dto = (SettingsDTO)App.Communication.DoAppRequest(dto, AppRoutes.NxSystem_GetMachineSettings).ResponseDTO;
 
                         // _SettingsMachine must be assigned before the checks below read
                         // SettingsMachine, or the getter would re-enter the fetch.
@@ -1044,7 +1043,7 @@ namespace WelraRix.App.Session
             var dto = ChangedSettingsDTO(settingsMachine, settingsMachine.ChangedProperties);
             dto.MachineID = LogonDTO.MachineID;
 
-            var responseDTO = (SettingsDTO)App.Communication.DoAppRequest(dto, AppRoutes.MachineSettingsSave).ResponseDTO;
+            var responseDTO = (SettingsDTO)App.Communication.DoAppRequest(dto, AppRoutes.NxSystem_SaveMachineSettings).ResponseDTO;
             // The reply is reloaded into the cached _SettingsMachine, not into the argument. When
             // the two objects differ, the argument's ChangedProperties is never cleared.
             LoadSettings(responseDTO, _SettingsMachine);
@@ -1069,7 +1068,7 @@ namespace WelraRix.App.Session
                     try
                     {
                         var dto = (SettingsDTO)App.Communication.PopulateAppDTO(new SettingsDTO());
-                        dto = (SettingsDTO)App.Communication.DoAppRequest(dto, AppRoutes.IbisSettingsRetrieve).ResponseDTO;
+                        dto = (SettingsDTO)App.Communication.DoAppRequest(dto, AppRoutes.NxSystem_GetSystemSettings).ResponseDTO;
 
                         _SettingsIbis = new SettingsIbis();
                         LoadSettings(dto, _SettingsIbis);
@@ -1098,7 +1097,7 @@ namespace WelraRix.App.Session
                 return;
 
             var dto = ChangedSettingsDTO(settings, settings.ChangedProperties);
-            var responseDTO = (SettingsDTO)App.Communication.DoAppRequest(dto, AppRoutes.IbisSettingsSave).ResponseDTO;
+            var responseDTO = (SettingsDTO)App.Communication.DoAppRequest(dto, AppRoutes.NxSystem_SaveSystemSettings).ResponseDTO;
             LoadSettings(responseDTO, _SettingsIbis);
             _SettingsIbis.ChangedProperties.Clear();
 

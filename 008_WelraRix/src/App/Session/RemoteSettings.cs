@@ -8,7 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using WelraRix.DTO.System;
 using WelraRix.DTO.Application;
-using WelraRix.Base.Session;
 using WelraRix.Server.Database.BusinessObjects;
 
 namespace WelraRix.App.Session
@@ -66,7 +65,7 @@ namespace WelraRix.App.Session
             dto.AppReportObjects.Add(appReportObjectName);
             // The DTO is replaced by the server's response, so the filter added above is not on
             // the object checked below.
-            dto = (ReportConfigListDTO)App.Communication.DoAppRequest(dto, AppRoutes.ReportConfigsGetList).ResponseDTO;
+            dto = (ReportConfigListDTO)App.Communication.DoAppRequest(dto, AppRoutes.NxSystem_GetReportConfigForAppReportObject).ResponseDTO;
 
             if (dto.HasErrors)
             {

@@ -1,7 +1,8 @@
+using WelraRix.Base.Extensions;
 using WelraRix.DTO.Application;
 using WelraRix.InternalAPI;
 using WelraRix.Server.Database;
-using WelraRix.Server.Database.BusinessObjects.ReportBO;
+using static WelraRix.Server.Database.BusinessObjects.ReportBO;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -21,9 +22,9 @@ namespace WelraRix.App.Session
 
         private async Task<List<string>> GetStockLabelReportViewsAsync()
         {
-            // The empty filter is passed as is; the list is narrowed here to StockLabel templates
-            // and may come back empty.
-            List<ReportSummary> reportList = await _ReportAPI.Get_ReportList("");
+            // The whole list is fetched and narrowed here to StockLabel templates; it may come
+            // back empty.
+            List<ReportSummary> reportList = await _ReportAPI.Get_ReportList();
             string templateName = SysReport.eTemplate.StockLabel.ToString();
             return reportList.Where(p => p.TemplateName._Same(templateName)).Select(p => p.ViewName).ToList();
         }

@@ -1,10 +1,7 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using WelraRix.Base.Extensions;
-using WelraRix.Base.WinForms;
 using WelraRix.DTO.Public;
-using WelraRix.DTO.Public.Helper.Combo;
-using WelraRix.DTO.Public.Json.System;
 using WelraRix.Utility;
 using System;
 using System.ComponentModel;

@@ -5,8 +5,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using WelraRix.App.UiControls;
 
-namespace WelraRix.App.UiControls
+namespace WelraRix.Components.GUI
 {
     /// <summary>
     /// Base window. It raises events before maximise and minimise, refuses to close while disabled,
@@ -23,7 +24,7 @@ namespace WelraRix.App.UiControls
             this.ResizeEnd += new EventHandler(FormEx_ResizeEnd);
             this.Shown += FormEx_Shown;
 
-            this.Icon = Properties.Resources.ibissquare32bit;
+            this.Icon = WelraRix.App.Properties.Resources.ibissquare32bit;
 
             this.InitializeComponent();
         }
@@ -60,6 +61,12 @@ namespace WelraRix.App.UiControls
         public virtual object ExecuteMethod(FormEx sender, string targetForm, string paramData, object data)
         {
             return null;
+        }
+        /// <summary>
+        /// The reply to an ExecuteMethod this form sent: the form that ran it and what it returned.
+        /// </summary>
+        public virtual void ExecuteMethodReturn(System.Windows.Forms.Form sender, object data)
+        {
         }
         void FormEx_ResizeEnd(object sender, EventArgs e)
         {
@@ -154,6 +161,7 @@ namespace WelraRix.App.UiControls
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;  // user32's system menu is Windows-only
             // The menu is built once when the handle is created. Handlers attached later add no
             // entries.
             if (SaveDefaults == null && SavePosition == null)

@@ -1,3 +1,5 @@
+using WelraRix.Components.GUI;
+
 namespace WelraRix.App.UiControls
 {
     public delegate void _FormHidingEventHandler(object sender, FormHidingEventArgs e);

@@ -255,7 +255,7 @@ namespace WelraRix.App.UiControls
                     Attributes = "G",
                     NameSpace = "PersonDetail",
                     ListOrder = (subtractValue + question.ListOrder) ?? 1000,
-                    Group = "Questions".Append(" - ", question.Grouping)
+                    Group = "Questions"._Append(question.Grouping, " - ")
                 };
 
                 if (field.FieldName._StartsWith("["))

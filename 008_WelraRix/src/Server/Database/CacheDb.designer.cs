@@ -6,7 +6,7 @@ namespace WelraRix.Server.Database
 	using System.Linq.Expressions;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="Cache")]
-	public class CacheDb : System.Data.Linq.DataContext
+	public partial class CacheDb : System.Data.Linq.DataContext
 	{
 		
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();

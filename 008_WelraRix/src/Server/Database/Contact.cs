@@ -9,7 +9,6 @@ namespace WelraRix.Server.Database
 	using System.Net.NetworkInformation;
 	using WelraRix.Base;
 	using WelraRix.Base.Extensions;
-    using WelraRix.Definitions;
 
     [Table(Name="Contact")]
     public partial class Contact : NxTableBASE, INotifyPropertyChanging, INotifyPropertyChanged
@@ -85,6 +84,81 @@ namespace WelraRix.Server.Database
         public Contact()
         {
         }
+
+        #region Extensibility Method Definitions
+        partial void OnContactIDChanging(int value);
+        partial void OnContactIDChanged();
+        partial void OnFk_AddressChanging(System.Nullable<int> value);
+        partial void OnFk_AddressChanged();
+        partial void OnActiveChanging(bool value);
+        partial void OnActiveChanged();
+        partial void OnAddr1Changing(string value);
+        partial void OnAddr1Changed();
+        partial void OnAddr2Changing(string value);
+        partial void OnAddr2Changed();
+        partial void OnAddr3Changing(string value);
+        partial void OnAddr3Changed();
+        partial void OnAddr4Changing(string value);
+        partial void OnAddr4Changed();
+        partial void OnCompanyNameChanging(string value);
+        partial void OnCompanyNameChanged();
+        partial void OnContactCodeChanging(string value);
+        partial void OnContactCodeChanged();
+        partial void OnContactGroupChanging(string value);
+        partial void OnContactGroupChanged();
+        partial void OnContactNameChanging(string value);
+        partial void OnContactNameChanged();
+        partial void OnContactNamesChanging(string value);
+        partial void OnContactNamesChanged();
+        partial void OnContactNoteChanging(string value);
+        partial void OnContactNoteChanged();
+        partial void OnContactSvrCodeChanging(string value);
+        partial void OnContactSvrCodeChanged();
+        partial void OnEmailChanging(string value);
+        partial void OnEmailChanged();
+        partial void OnFaxChanging(string value);
+        partial void OnFaxChanged();
+        partial void OnFirstNameChanging(string value);
+        partial void OnFirstNameChanged();
+        partial void OnGkContactCodeChanging(string value);
+        partial void OnGkContactCodeChanged();
+        partial void OnGstNumChanging(string value);
+        partial void OnGstNumChanged();
+        partial void OnIsCompanyChanging(bool value);
+        partial void OnIsCompanyChanged();
+        partial void OnLastNameChanging(string value);
+        partial void OnLastNameChanged();
+        partial void OnListingManagerChanging(string value);
+        partial void OnListingManagerChanged();
+        partial void OnMobileChanging(string value);
+        partial void OnMobileChanged();
+        partial void OnOnlineChanging(bool value);
+        partial void OnOnlineChanged();
+        partial void OnOperatorTypeEChanging(int value);
+        partial void OnOperatorTypeEChanged();
+        partial void OnPasswordChanging(string value);
+        partial void OnPasswordChanged();
+        partial void OnPhone1Changing(string value);
+        partial void OnPhone1Changed();
+        partial void OnPhone2Changing(string value);
+        partial void OnPhone2Changed();
+        partial void OnRetailTypeEChanging(int value);
+        partial void OnRetailTypeEChanged();
+        partial void OnSaleTypeChanging(string value);
+        partial void OnSaleTypeChanged();
+        partial void OnWebsiteChanging(string value);
+        partial void OnWebsiteChanged();
+        partial void OnPrimaryKeyChanging(int value);
+        partial void OnPrimaryKeyChanged();
+        partial void OnNotTaxRegisteredChanging(bool value);
+        partial void OnNotTaxRegisteredChanged();
+        partial void OnIbisSystemCodeChanging(string value);
+        partial void OnIbisSystemCodeChanged();
+        partial void OnCompanyICodeChanging(string value);
+        partial void OnCompanyICodeChanged();
+        partial void OnWriteTimeChanging(System.Nullable<long> value);
+        partial void OnWriteTimeChanged();
+        #endregion
 
         /// <summary>
         /// The database assigns the identity value. Because of AutoSync.OnInsert, it is read back

@@ -10,7 +10,6 @@ namespace WelraRix.Server.Database
 	using System.Net.NetworkInformation;
     using System.Data.SqlClient;
     using System.Security.Policy;
-    using WelraRix.Definitions;
     using WelraRix.Base;
     using System.Reflection.Emit;
 
@@ -189,6 +188,21 @@ namespace WelraRix.Server.Database
         public Device()
         {
         }
+
+        #region Extensibility Method Definitions
+        partial void OnPrimaryKeyChanging(int value);
+        partial void OnPrimaryKeyChanged();
+        partial void OnFk_LocationChanging(System.Nullable<int> value);
+        partial void OnFk_LocationChanged();
+        partial void OnDeviceNameChanging(string value);
+        partial void OnDeviceNameChanged();
+        partial void OnDeviceTypeEChanging(System.Nullable<int> value);
+        partial void OnDeviceTypeEChanged();
+        partial void OnNetworkDomainChanging(string value);
+        partial void OnNetworkDomainChanged();
+        partial void OnWriteTimeChanging(System.Nullable<long> value);
+        partial void OnWriteTimeChanged();
+        #endregion
         public event PropertyChangingEventHandler PropertyChanging;
 
         public event PropertyChangedEventHandler PropertyChanged;

@@ -1,4 +1,3 @@
-using WelraRix.Server.Helpers;
 using System.ComponentModel;
 using System.Data.Linq.Mapping;
 

@@ -1,4 +1,3 @@
-using WelraRix.Utility.Utility;
 
 namespace WelraRix.Server.Database
 {

@@ -1,4 +1,3 @@
-using WelraRix.Utility.Utility;
 using System.ComponentModel;
 
 namespace WelraRix.Server.Database

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using static WelraRix.Data.EnumExtension;
+using static WelraRix.Server.Database._EnumExtension;
 
 namespace WelraRix.Server.Database
 {

@@ -1,4 +1,4 @@
-using static WelraRix.Data.EnumExtension;
+using static WelraRix.Server.Database._EnumExtension;
 
 namespace WelraRix.Server.Database
 {

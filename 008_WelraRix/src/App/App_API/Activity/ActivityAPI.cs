@@ -1,4 +1,4 @@
-using WelraRix.Server.Database.BusinessObjects.ActivityBO;
+using static WelraRix.Server.Database.BusinessObjects.ActivityBO;
 using System;
 using System.Collections.Generic;
 using System.Data.Linq;

@@ -4,7 +4,7 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using WelraRix.App.Session;
 using WelraRix.Base.Extensions;
-using WelraRix.Server.Database.BusinessObjects.AviationBO;
+using static WelraRix.Server.Database.BusinessObjects.AviationBO;
 
 namespace WelraRix.App.App_API.Aircraft
 {

@@ -1,5 +1,5 @@
 using WelraRix.App.Session;
-using WelraRix.Server.Database.BusinessObjects.AppConfigBO;
+using static WelraRix.Server.Database.BusinessObjects.AppConfigBO;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Funcular.IdGenerators;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using WelraRix.Data;
@@ -10,8 +9,7 @@ using System.Data.SqlTypes;
 using WelraRix.App.Session;
 using WelraRix.Utility;
 using WelraRix.Base.Extensions;
-using WelraRix.App.API;
-using WelraRix.Server.Database.BusinessObjects.AviationBO;
+using static WelraRix.Server.Database.BusinessObjects.AviationBO;
 
 namespace WelraRix.App.App_API.Aviation
 {

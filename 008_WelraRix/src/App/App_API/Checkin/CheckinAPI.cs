@@ -5,10 +5,11 @@ using System.Threading.Tasks;
 using System.Web;
 using WelraRix.Base.Extensions;
 using WelraRix.Server;
-using WelraRix.Server.Database.BusinessObjects.CheckinBO;
+using static WelraRix.Server.Database.BusinessObjects.CheckinBO;
 
 namespace WelraRix.App.App_API.Checkin
 {
+    using Person = WelraRix.Server.Database.BusinessObjects.CheckinBO.Person;
     
     /// <summary>
     /// Client wrapper for the check-in endpoints. Each call goes through the shared session HTTP

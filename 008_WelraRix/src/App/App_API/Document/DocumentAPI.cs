@@ -1,10 +1,7 @@
 using DevExpress.XtraEditors;
-using WelraRix.App.Data.Ibis;
-using WelraRix.App.Data.Ibis.BusinessObjectsHelper;
 using WelraRix.App.Session;
 using WelraRix.Base.Extensions;
-using WelraRix.Server.Database.BusinessObjects.DocumentBO;
-using WelraRix.Server.Database.BusinessObjects.EventBO;
+using static WelraRix.Server.Database.BusinessObjects.DocumentBO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

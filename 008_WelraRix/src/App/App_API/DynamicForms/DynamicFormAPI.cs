@@ -1,17 +1,9 @@
 using WelraRix.App.Forms.Shell.Menu;
 using WelraRix.App.Helpers;
-using WelraRix.App.Services.Logging;
 using WelraRix.App.Session;
-using WelraRix.App.UI_3.WebTabs;
 using WelraRix.Base.Extensions;
-using WelraRix.Base.ListItems;
-using WelraRix.DTO.Nx.Application.DynamicForms;
-using WelraRix.DTO.Public.Standard;
 using WelraRix.Server.Database.BusinessObjects;
-using WelraRix.Server.Database.BusinessObjects.App;
-using WelraRix.Server.Database.BusinessObjects.CoreOltp;
-using WelraRix.Server.Database.BusinessObjects.DynamicFormsBO;
-using WelraRix.Server.PublicApi.Controllers;
+using static WelraRix.Server.Database.BusinessObjects.DynamicFormsBO;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-using ExportBO;
+using static WelraRix.App.App_API.ExportTool.ExportBO;
 using WelraRix.App.App_API;
 using WelraRix.App.Session;
 using WelraRix.Base.Extensions;

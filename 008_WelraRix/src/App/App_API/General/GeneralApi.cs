@@ -1,6 +1,6 @@
 using WelraRix.App.Session;
 using WelraRix.Base.Extensions;
-using WelraRix.Server.Database.BusinessObjects.GeneralBO;
+using static WelraRix.Server.Database.BusinessObjects.GeneralBO;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 
 namespace WelraRix.App.App_API.General
 {
+    using Person = WelraRix.Server.Database.BusinessObjects.PersonBO.Person;
     class GeneralAPI : _Api_BASE
     {
         public async Task<List<BookingHistory>> Get_BookingHistory(int bookID)

@@ -1,7 +1,7 @@
 namespace WelraRix.App.App_API.Image
 {
     using WelraRix.App.Session;
-    using WelraRix.Server.Database.BusinessObjects.ImageBO;
+    using static WelraRix.Server.Database.BusinessObjects.ImageBO;
     using System.Collections.Generic;
     using System.Net.Http;
     using System.Threading.Tasks;

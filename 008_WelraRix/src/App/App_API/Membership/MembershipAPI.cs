@@ -1,5 +1,5 @@
 using WelraRix.Base.Extensions;
-using WelraRix.Server.Database.BusinessObjects.MembershipBO;
+using static WelraRix.Server.Database.BusinessObjects.MembershipBO;
 using WelraRix.App.Session;
 using Newtonsoft.Json;
 using System;
@@ -11,6 +11,7 @@ using System.Web;
 
 namespace WelraRix.App.App_API.Membership
 {
+    using Membership = WelraRix.Server.Database.BusinessObjects.MembershipBO.Membership;
     /// <summary>
     /// Every call goes through the shared App_Session.HttpClientDbApi. Only the write methods call
     /// ResetCache2, and they do it before the request is sent. Keep that order if a new write is

@@ -4,7 +4,7 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using WelraRix.Base.Extensions;
 using WelraRix.Server.Database.BusinessObjects;
-using WelraRix.Server.Database.BusinessObjects.PackageBO;
+using static WelraRix.Server.Database.BusinessObjects.PackageBO;
 
 namespace WelraRix.App.App_API.Package
 {
@@ -16,7 +16,7 @@ namespace WelraRix.App.App_API.Package
 			string uri = $"{_ApiRoot}/departures?packageCode={packageCode}&date={date._ToIsoFormatDateOnly()}&days={days}";
 			// Departure lists are cached for one second, so repeated calls in quick succession
 			// reuse a single request.
-			var response = await App.Session.App_Session.HttpClientDbApi.GetAsync(uri, 1);
+			var response = await Session.App_Session.HttpClientDbApi.GetAsync(uri, 1);
 			var result = await response.Content.ReadAsAsync<List<PackageEx>>();
 			return result;
 		}
@@ -24,7 +24,7 @@ namespace WelraRix.App.App_API.Package
 		{
 			string uri = $"app/Package/summaryList";
 			// Also cached for one second, keyed on the URI alone.
-			var response = await App.Session.App_Session.HttpClientDbApi.GetAsync(uri, 1);
+			var response = await Session.App_Session.HttpClientDbApi.GetAsync(uri, 1);
 			var result = await response.Content.ReadAsAsync<List<PackageSummary>>();
 			return result;
 		}

@@ -1,7 +1,7 @@
 using WelraRix.App.App_API.DynamicForms;
 using WelraRix.App.Session;
-using WelraRix.Server.Database.BusinessObjects.PersonBO;
-using WelraRix.Server.Database.BusinessObjects.DynamicFormsBO;
+using static WelraRix.Server.Database.BusinessObjects.PersonBO;
+using static WelraRix.Server.Database.BusinessObjects.DynamicFormsBO;
 using WelraRix.Base.Extensions;
 using Newtonsoft.Json;
 using System;
@@ -12,6 +12,8 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web;
 namespace WelraRix.App.App_API.Person {
+  using Person = WelraRix.Server.Database.BusinessObjects.PersonBO.Person;
+  using PatchData = WelraRix.Server.Database.BusinessObjects.PersonBO.PatchData;
   internal class PersonAPI:_Api_BASE {
     #region Search
 

@@ -1,6 +1,6 @@
 using WelraRix.App.Session;
 using WelraRix.Base.Extensions;
-using WelraRix.Server.Database.BusinessObjects.PosBO;
+using static WelraRix.Server.Database.BusinessObjects.PosBO;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -9,6 +9,7 @@ using System.Web;
 
 namespace WelraRix.App.App_API.Pos
 {
+    using Person = WelraRix.Server.Database.BusinessObjects.PosBO.Person;
     /// <summary>
     /// Client calls for the POS back-office routes. The three GiftVoucher Put methods call
     /// ResetCache2 before sending.

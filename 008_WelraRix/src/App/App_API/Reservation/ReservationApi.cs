@@ -1,5 +1,5 @@
 using WelraRix.App.Session;
-using WelraRix.Server.Database.BusinessObjects.ReservationBO;
+using static WelraRix.Server.Database.BusinessObjects.ReservationBO;
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;

@@ -6,12 +6,13 @@ using System.Threading.Tasks;
 using System.Web;
 using WelraRix.App.Session;
 using WelraRix.Base.Extensions;
-using WelraRix.Server.Database.BusinessObjects.SchedulerBO;
-using WelraRix.Utility.Comms;
+using static WelraRix.Server.Database.BusinessObjects.SchedulerBO;
 using BookingSearch = WelraRix.Server.Database.BusinessObjects.GeneralBO.BookingSearch;
 
 namespace WelraRix.App.App_API.Scheduler
 {
+    using Membership = WelraRix.Server.Database.BusinessObjects.SchedulerBO.Membership;
+    using Person = WelraRix.Server.Database.BusinessObjects.SchedulerBO.Person;
     /// <summary>
     /// Gateway to the back-office scheduler routes. Every call builds a relative URL under
     /// app/scheduler and goes through App_Session.HttpClientDbApi. Write calls (PUT and POST) pass

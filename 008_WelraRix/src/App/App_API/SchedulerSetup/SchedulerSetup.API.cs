@@ -1,10 +1,9 @@
-using WelraRix.Server.Database.BusinessObjects.SchedulerSetupBO;
+using static WelraRix.Server.Database.BusinessObjects.SchedulerSetupBO;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
-using Funcular.Extensions;
 using WelraRix.App.Session;
 using WelraRix.Base.Extensions;
 

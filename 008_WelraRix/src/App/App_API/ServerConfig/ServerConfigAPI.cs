@@ -7,7 +7,7 @@ using WelraRix.DTO.Application;
 using System;
 using System.Linq.Expressions;
 using System.Management;
-using WelraRix.Api.Common;
+using WelraRix.App.App_API;
 
 namespace WelraRix.App.App_API.ServerConfig
 {

@@ -1,9 +1,8 @@
-using WelraRix.Server.Database.BusinessObjects.StockBO;
+using static WelraRix.Server.Database.BusinessObjects.StockBO;
 using WelraRix.App.Session;
 using System.Threading.Tasks;
 using System;
 using System.Net.Http;
-using WelraRix.Base.Enums;
 using Newtonsoft.Json;
 
 namespace WelraRix.App.App_API.Stock

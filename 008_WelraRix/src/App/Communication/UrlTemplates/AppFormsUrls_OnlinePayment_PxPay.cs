@@ -17,8 +17,8 @@ namespace WelraRix.App.Communication.UrlTemplates
         {
             //Build Get Variables
             NameValueCol.Add("id", posOnlinePayment_NxID);
-            AppRoute = AppRoutes.OnlinePayment_CustomerBillPayment;
-            DirectorRoute = DirectorRoutes.None;
+            AppRoute = AppRoutes.PaymentGateway_PayOnline_DoPayment;
+            DirectorRoute = DirectorRoutes.Not_Set;
         }
     }
 }

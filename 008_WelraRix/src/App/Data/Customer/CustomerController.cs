@@ -9,34 +9,34 @@ namespace WelraRix.App.Data.Customer
 {
     class CustomerController
     {
-        public static void CreateObjectMappings()
+        public static void CreateObjectMappings(AutoMapper.IMapperConfigurationExpression cfg)
         {
             // Maps must be registered once before any Map call in this class; each later CreateMap
             // for the same type pair replaces the earlier one.
-            Mapper.CreateMap<CustomerSearchObj, DTO.Application.CustomerSearchDTO>();
+            cfg.CreateMap<CustomerSearchObj, DTO.Application.CustomerSearchDTO>();
 
             // This registration replaces the one above, so Customers is never sent to the server;
             // results come back only through the reverse map.
-            Mapper.CreateMap<CustomerSearchObj, DTO.Application.CustomerSearchDTO>()
+            cfg.CreateMap<CustomerSearchObj, DTO.Application.CustomerSearchDTO>()
                 .ForMember(obj => obj.Customers, opt => { opt.Ignore(); });
 
-            Mapper.CreateMap<CustomerObj, DTO.Application.CustomerDTO>();
-            Mapper.CreateMap<CustomerObj.Member, DTO.Application.CustomerDTO.Member>();
-            Mapper.CreateMap<CustomerObj.LoyaltyProgram, DTO.Application.CustomerDTO.LoyaltyProgram>();
+            cfg.CreateMap<CustomerObj, DTO.Application.CustomerDTO>();
+            cfg.CreateMap<CustomerObj.Member, DTO.Application.CustomerDTO.Member>();
+            cfg.CreateMap<CustomerObj.LoyaltyProgram, DTO.Application.CustomerDTO.LoyaltyProgram>();
 
             // Replaces the plain map above, so HistoryItems never travels to the server; it is
             // only filled from server data.
-            Mapper.CreateMap<CustomerObj, DTO.Application.CustomerDTO>()
+            cfg.CreateMap<CustomerObj, DTO.Application.CustomerDTO>()
               .ForMember(obj => obj.HistoryItems, opt => { opt.Ignore(); });
 
-            Mapper.CreateMap<DTO.Application.CustomerSearchDTO, CustomerSearchObj>();
-            Mapper.CreateMap<DTO.Application.CustomerSearchDTO.Customer, CustomerSearchObj.Customer>();
-            Mapper.CreateMap<DTO.Application.CustomerSearchDTO.Person, CustomerSearchObj.Person>();
+            cfg.CreateMap<DTO.Application.CustomerSearchDTO, CustomerSearchObj>();
+            cfg.CreateMap<DTO.Application.CustomerSearchDTO.Customer, CustomerSearchObj.Customer>();
+            cfg.CreateMap<DTO.Application.CustomerSearchDTO.Person, CustomerSearchObj.Person>();
 
-            Mapper.CreateMap<DTO.Application.CustomerDTO, CustomerObj>();
-            Mapper.CreateMap<DTO.Application.CustomerDTO.Member, CustomerObj.Member>();
-            Mapper.CreateMap<DTO.Application.CustomerDTO.LoyaltyProgram, CustomerObj.LoyaltyProgram>();
-            Mapper.CreateMap<DTO.Application.CustomerDTO.HistoryItem, CustomerObj.HistoryItem>();
+            cfg.CreateMap<DTO.Application.CustomerDTO, CustomerObj>();
+            cfg.CreateMap<DTO.Application.CustomerDTO.Member, CustomerObj.Member>();
+            cfg.CreateMap<DTO.Application.CustomerDTO.LoyaltyProgram, CustomerObj.LoyaltyProgram>();
+            cfg.CreateMap<DTO.Application.CustomerDTO.HistoryItem, CustomerObj.HistoryItem>();
         }
 
         public CustomerSearchObj SearchCustomers(CustomerSearchObj searchObj)
@@ -48,7 +48,7 @@ namespace WelraRix.App.Data.Customer
             // to null.
             var searchResultDTO = 
                 (DTO.Application.CustomerSearchDTO)App.Communication.DoAppRequest(
-                searchDTO, DTO.Application.AppRoutes.QueryCustomers).ResponseDTO;
+                searchDTO, DTO.Application.AppRoutes.Application_SearchCustomers).ResponseDTO;
 
             var resultObj = 
                 Mapper.Map<DTO.Application.CustomerSearchDTO, CustomerSearchObj>(searchResultDTO);
@@ -62,7 +62,7 @@ namespace WelraRix.App.Data.Customer
 
             var resultDTO =
                 (DTO.Application.CustomerDTO)App.Communication.DoAppRequest(
-                    reqDTO, DTO.Application.AppRoutes.GetCustomer).ResponseDTO;
+                    reqDTO, DTO.Application.AppRoutes.Application_GetCustomer).ResponseDTO;
 
             var resultObj = Mapper.Map<DTO.Application.CustomerDTO, CustomerObj>(resultDTO);
             return resultObj;
@@ -76,7 +76,7 @@ namespace WelraRix.App.Data.Customer
 
             var resultDTO =
                 (DTO.Application.CustomerDTO)App.Communication.DoAppRequest(
-                    reqDTO, DTO.Application.AppRoutes.GetCustomer2).ResponseDTO;
+                    reqDTO, DTO.Application.AppRoutes.Application_GetCustomerByLoyalty).ResponseDTO;
 
             var resultObj = Mapper.Map<DTO.Application.CustomerDTO, CustomerObj>(resultDTO);
             return resultObj;
@@ -91,7 +91,7 @@ namespace WelraRix.App.Data.Customer
             // null rather than an exception.
             var resultDTO =
                 (DTO.Application.CustomerDTO)App.Communication.DoAppRequest(
-                    custDTO, DTO.Application.AppRoutes.UpdateCustomer, throwExceptions).ResponseDTO;
+                    custDTO, DTO.Application.AppRoutes.Application_UpdateCustomer, throwExceptions).ResponseDTO;
 
             var resultObj = 
                 Mapper.Map<DTO.Application.CustomerDTO, CustomerObj>(resultDTO);
@@ -107,8 +107,8 @@ namespace WelraRix.App.Data.Customer
             // above Hide are listed, sorted by display text.
             meta.MarketingRegions = 
                 App.Cache.DB.TourInfoDef.Where(t =>
-                t.InfoTypeE == (int)TourInfoDef.eInfoType.Region &&
-                t.OnlinePolicyE > (int)TourInfoDef.eOnlinePolicy.Hide)
+                t.InfoTypeE == (int)TourInfoDef.eInfoType.Country &&
+                t.OnlinePolicyE > (int)TourInfoDef.eOnlinePolicy.Inactive)
                 .OrderBy(t => t.DisplayTxt)
                 .Select(t => new CustomerMeta.MarketingRegion
                 {

@@ -16,6 +16,8 @@ namespace WelraRix.App.Data.Customer
             LoyaltyPrograms = new List<LoyaltyProgram>();
         }
 
+        public int ID { get; set; }
+        public string Error { get; set; }
         public List<Member> Members { get; set; }
         public List<HistoryItem> HistoryItems { get; set; }
         public List<LoyaltyProgram> LoyaltyPrograms { get; set; }

@@ -75,7 +75,7 @@ namespace WelraRix.App.Data.OnlineBooking
             AgentSessionSimpleDTO dto = new AgentSessionSimpleDTO();
             dto = (AgentSessionSimpleDTO)App.Communication.PopulateBaseDTO(dto);
 
-            return (AgentSessionSimpleDTO)App.Communication.DoAppRequest(dto, AppRoutes.CheckOnlineBookings, true).ResponseDTO;
+            return (AgentSessionSimpleDTO)App.Communication.DoAppRequest(dto, AppRoutes.Application_GetUnlinkedTransactionGUIDs, true).ResponseDTO;
         }
 
         public override OnlineAuthObj CreateAuthData()
@@ -171,7 +171,7 @@ namespace WelraRix.App.Data.OnlineBooking
                     transChecks.TransactionChecks.Add(transCheck);
                 }
 
-                var dto = (OnlineTransactionCheckDTO)App.Communication.DoAppRequest(transChecks, AppRoutes.CheckOnlineTransactions, true).ResponseDTO;
+                var dto = (OnlineTransactionCheckDTO)App.Communication.DoAppRequest(transChecks, AppRoutes.Application_CheckOnlineTransactionGUIDs, true).ResponseDTO;
                 foreach (OnlineTransactionCheckDTO.TransactionGUIDCheck transCheck in dto.TransactionChecks)
                 {
                     // Only transactions the server reports as not created are handled, so running
@@ -222,7 +222,7 @@ namespace WelraRix.App.Data.OnlineBooking
             ibisReservation.BookingID = 0;
             ibisReservation.CustomerID = customerID;
 
-            var resResponse = (ReservationDTO)App.Communication.DoAppRequest(ibisReservation, AppRoutes.CreateOnlineBooking, true).ResponseDTO;
+            var resResponse = (ReservationDTO)App.Communication.DoAppRequest(ibisReservation, AppRoutes.Application_SaveOnlineBooking, true).ResponseDTO;
             if (resResponse.HasErrors)
             {
                 error = resResponse.Error;

@@ -1,3 +1,4 @@
+using WelraRix.Base.Extensions;
 using WelraRix.Server.Database;
 using System;
 

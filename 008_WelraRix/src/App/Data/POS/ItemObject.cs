@@ -1,4 +1,4 @@
-using WelraRix.Server.Database.BusinessObjects.PosBO;
+using static WelraRix.Server.Database.BusinessObjects.PosBO;
 
 namespace WelraRix.App.Data.POS
 {

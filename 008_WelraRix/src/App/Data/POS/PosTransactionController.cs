@@ -10,14 +10,14 @@ namespace WelraRix.App.Data.POS
 {
     class PosTransactionController
     {
-        public static void CreateObjectMappings()
+        public static void CreateObjectMappings(AutoMapper.IMapperConfigurationExpression cfg)
         {
-            Mapper.CreateMap<PosTransactionDTO, PosTransactionObj>();
-            Mapper.CreateMap<PosTransactionDTO.Item, PosTransactionObj.Item>();
-            Mapper.CreateMap<PosTransactionDTO.Payment, PosTransactionObj.Payment>();
-            Mapper.CreateMap<PosTransactionObj, PosTransactionDTO>();
-            Mapper.CreateMap<PosTransactionObj.Item, PosTransactionDTO.Item>();
-            Mapper.CreateMap<PosTransactionObj.Payment, PosTransactionDTO.Payment>();
+            cfg.CreateMap<PosTransactionDTO, PosTransactionObj>();
+            cfg.CreateMap<PosTransactionDTO.Item, PosTransactionObj.Item>();
+            cfg.CreateMap<PosTransactionDTO.Payment, PosTransactionObj.Payment>();
+            cfg.CreateMap<PosTransactionObj, PosTransactionDTO>();
+            cfg.CreateMap<PosTransactionObj.Item, PosTransactionDTO.Item>();
+            cfg.CreateMap<PosTransactionObj.Payment, PosTransactionDTO.Payment>();
 
         }
 
@@ -29,7 +29,7 @@ namespace WelraRix.App.Data.POS
                 NxGuid = nxGuid
             };
             var response = App.Communication.DoAppRequest(dto,
-                AppRoutes.PosTransaction, true);
+                AppRoutes.Application_GetTransaction, true);
             PosTransactionObj obj = Mapper.Map<PosTransactionDTO, PosTransactionObj>((PosTransactionDTO)response.ResponseDTO);
 
             // A transaction on hold takes this machine's till name, so whichever till reopens it
@@ -59,7 +59,7 @@ namespace WelraRix.App.Data.POS
             var dto = Mapper.Map<PosTransactionObj, PosTransactionDTO>(transaction);
             dto.UpdateCustomerMembership = updateCustomerMembership;
             var response = App.Communication.DoAppRequest(dto,
-                AppRoutes.PosTransactionSave, true);
+                AppRoutes.Application_SaveTransaction, true);
             var returnTransactionDTO = (PosTransactionDTO)response.ResponseDTO;
 
             PosTransactionObj obj = Mapper.Map<PosTransactionDTO, PosTransactionObj>(returnTransactionDTO);
@@ -92,7 +92,7 @@ namespace WelraRix.App.Data.POS
         {
             var dto = Mapper.Map<PosTransactionObj, PosTransactionDTO>(transaction);
             var response = App.Communication.DoAppRequest(dto,
-                AppRoutes.CalculatePromotion, true);
+                AppRoutes.Application_TransactionPromotion, true);
             var returnTransactionDTO = (PosTransactionDTO)response.ResponseDTO;
 
             PosTransactionObj obj = Mapper.Map<PosTransactionDTO, PosTransactionObj>(returnTransactionDTO);
@@ -138,7 +138,7 @@ namespace WelraRix.App.Data.POS
             {
                 VoucherReference = voucherRef
             };
-            var response = App.Communication.DoAppRequest(dto, AppRoutes.GiftVoucher, true);
+            var response = App.Communication.DoAppRequest(dto, AppRoutes.Application_GetGiftVoucher, true);
             return (GiftVoucherDTO)response.ResponseDTO;
         }
     }

@@ -2,6 +2,7 @@ using DevExpress.XtraScheduler;
 using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
 using WelraRix.Components.GUI;
+using WelraRix.App.UiControls;
 using WelraRix.DTO.Application;
 using WelraRix.DTO.Public;
 using WelraRix.Server.Database;

@@ -19,19 +19,19 @@ namespace WelraRix.App.Data.Scheduler
         /// Call once before any mapping below is used; GetSchedulerItems and GetSchedulerNotes
         /// depend on these maps.
         /// </summary>
-        public static void CreateObjectMappings()
+        public static void CreateObjectMappings(AutoMapper.IMapperConfigurationExpression cfg)
         {
             // Wire up the view models
-            AutoMapper.Mapper.CreateMap<SchedulerDTO.Reservation, SchedulerBookingObj>();
+            cfg.CreateMap<SchedulerDTO.Reservation, SchedulerBookingObj>();
             // This second map for the same pair replaces the plain one above, so ID is filled from
             // PrimaryKey.
-            AutoMapper.Mapper.CreateMap<SchedulerDTO.Reservation, SchedulerBookingObj>()
+            cfg.CreateMap<SchedulerDTO.Reservation, SchedulerBookingObj>()
                 .ForMember(dest => dest.ID, opt => opt.MapFrom(origin => origin.PrimaryKey));
-            AutoMapper.Mapper.CreateMap<SchedulerDTO.ScheduleNote, SchedulerNoteObj>();
+            cfg.CreateMap<SchedulerDTO.ScheduleNote, SchedulerNoteObj>();
             // Replaces the plain note map; a note's ID comes from fk_AvailableResource, and
             // SetNote and DeleteNotes send that same value back as both PrimaryKey and
             // fk_AvailableResource.
-            AutoMapper.Mapper.CreateMap<SchedulerDTO.ScheduleNote, SchedulerNoteObj>()
+            cfg.CreateMap<SchedulerDTO.ScheduleNote, SchedulerNoteObj>()
                 .ForMember(dest => dest.ID, opt => opt.MapFrom(origin => origin.fk_AvailableResource));
         }
 
@@ -90,7 +90,7 @@ namespace WelraRix.App.Data.Scheduler
             // 00:00 to 6 Mar 00:00.
             transmitDTO.EndDate = transmitDTO.StartDate.AddDays(1);
 
-            SchedulerDTO result = (SchedulerDTO )App.Communication.DoAppRequest(transmitDTO, AppRoutes.GetCalendarItems).ResponseDTO;
+            SchedulerDTO result = (SchedulerDTO )App.Communication.DoAppRequest(transmitDTO, AppRoutes.Application_GetSchedulerItems).ResponseDTO;
 
             List<SchedulerNoteObj> notes = AutoMapper.Mapper.Map<List<SchedulerDTO.ScheduleNote>, List<SchedulerNoteObj>>(result.ScheduleNotes);
             List<SchedulerBookingObj> bookings = AutoMapper.Mapper.Map<List<SchedulerDTO.Reservation>, List<SchedulerBookingObj>>(result.Reservations);
@@ -130,7 +130,7 @@ namespace WelraRix.App.Data.Scheduler
             transmitDTO.StartDate = forDate.Date;
             transmitDTO.EndDate = transmitDTO.StartDate.AddDays(1);
 
-            SchedulerDTO result = (SchedulerDTO )App.Communication.DoAppRequest(transmitDTO, AppRoutes.GetCalendarItemsNotes).ResponseDTO;
+            SchedulerDTO result = (SchedulerDTO )App.Communication.DoAppRequest(transmitDTO, AppRoutes.Application_GetSchedulerAppointments).ResponseDTO;
 
             return AutoMapper.Mapper.Map<List<SchedulerDTO.ScheduleNote>, List<SchedulerNoteObj>>(result.ScheduleNotes);
         }
@@ -154,7 +154,7 @@ namespace WelraRix.App.Data.Scheduler
                 fk_ProductOnlineGroup = note.Fk_ProductOnlineGroup
             });
 
-            transmitDTO = (SchedulerDTO)App.Communication.DoAppRequest(transmitDTO, AppRoutes.SaveCalendarItem).ResponseDTO;
+            transmitDTO = (SchedulerDTO)App.Communication.DoAppRequest(transmitDTO, AppRoutes.Application_SetSchedulerAppointments).ResponseDTO;
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace WelraRix.App.Data.Scheduler
                 });
             }
 
-            transmitDTO = (SchedulerDTO)App.Communication.DoAppRequest(transmitDTO, AppRoutes.SaveCalendarItem).ResponseDTO;
+            transmitDTO = (SchedulerDTO)App.Communication.DoAppRequest(transmitDTO, AppRoutes.Application_SetSchedulerAppointments).ResponseDTO;
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace WelraRix.App.Data.Scheduler
             transmitDTO.StartDate = sourceDate;
             transmitDTO.CopyToDate = destinationDate;
 
-            SchedulerDTO result = (SchedulerDTO )App.Communication.DoAppRequest(transmitDTO, AppRoutes.CopyScheduler).ResponseDTO;
+            SchedulerDTO result = (SchedulerDTO )App.Communication.DoAppRequest(transmitDTO, AppRoutes.Application_CopySchedulerAppointments).ResponseDTO;
 
             return 0;
         }
@@ -212,7 +212,7 @@ namespace WelraRix.App.Data.Scheduler
                 Fk_Resource = reservation.ResourceID,
             });
 
-            transmitDTO = (SchedulerDTO)App.Communication.DoAppRequest(transmitDTO, AppRoutes.SetBookingResourceTime).ResponseDTO;
+            transmitDTO = (SchedulerDTO)App.Communication.DoAppRequest(transmitDTO, AppRoutes.Application_SetSchedulerReservations).ResponseDTO;
         }
     }
 }

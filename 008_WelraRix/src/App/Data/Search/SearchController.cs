@@ -6,17 +6,17 @@ namespace WelraRix.App.Data.Search
 {
     class SearchController
     {
-        public static void CreateObjectMappings()
+        public static void CreateObjectMappings(AutoMapper.IMapperConfigurationExpression cfg)
         {
             // The first plain map is replaced by the next one with the same type pair, so only the
             // mapping that ignores Bookings takes effect when sending.
-            Mapper.CreateMap<SearchBookingObj, SearchBookingsDTO>();
+            cfg.CreateMap<SearchBookingObj, SearchBookingsDTO>();
             // Bookings is left out when sending a search, so only the criteria go to the server;
             // the reverse map below still fills Bookings from the response.
-            Mapper.CreateMap<SearchBookingObj, SearchBookingsDTO>()
+            cfg.CreateMap<SearchBookingObj, SearchBookingsDTO>()
                 .ForMember(obj => obj.Bookings, opt => { opt.Ignore(); });
-            Mapper.CreateMap<SearchBookingsDTO, SearchBookingObj>();
-            Mapper.CreateMap<SearchBookingsDTO.Booking, SearchBookingObj.Booking>();
+            cfg.CreateMap<SearchBookingsDTO, SearchBookingObj>();
+            cfg.CreateMap<SearchBookingsDTO.Booking, SearchBookingObj.Booking>();
         }
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace WelraRix.App.Data.Search
         {
             var dto = Mapper.Map<CustomerSearchObj, CustomerSearchDTO>(searchObj);
             var response = App.Communication.DoAppRequest(dto,
-                AppRoutes.CustomerSearch, true);
+                AppRoutes.Application_SearchCustomers, true);
             return Mapper.Map<CustomerSearchDTO, CustomerSearchObj>((CustomerSearchDTO)response.ResponseDTO);
         }
 
@@ -35,7 +35,7 @@ namespace WelraRix.App.Data.Search
         {
             var dto = Mapper.Map<SearchBookingObj,SearchBookingsDTO>(searchObj);
             var response = App.Communication.DoAppRequest(dto,
-                AppRoutes.BookingSearch, true);
+                AppRoutes.Application_SearchBookings, true);
             return Mapper.Map<SearchBookingsDTO,SearchBookingObj>((SearchBookingsDTO)response.ResponseDTO);
         }
     }

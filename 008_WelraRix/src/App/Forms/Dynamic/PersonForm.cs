@@ -23,9 +23,9 @@ using WelraRix.App.App_API.DynamicForms;
 using WelraRix.App.App_API.Person;
 using WelraRix.App.App_API.Pos;
 
-using WelraRix.App.Forms.Booking.DeparturesForm;
+using static WelraRix.App.Forms.Booking.DeparturesForm;
 using WelraRix.App.Forms.Dynamic.Helpers;
-using WelraRix.App.Forms.Pos.PosForm;
+using static WelraRix.App.Forms.Pos.PosForm;
 using WelraRix.App.Forms.Shell;
 
 using WelraRix.App.Printing;
@@ -33,8 +33,8 @@ using WelraRix.App.Printing;
 using WelraRix.Base.Extensions;
 
 using WelraRix.Components.Classes;
-using WelraRix.Server.Database.BusinessObjects.PersonBO;
-using WelraRix.Server.Database.BusinessObjects.PosBO;
+using static WelraRix.Server.Database.BusinessObjects.PersonBO;
+using static WelraRix.Server.Database.BusinessObjects.PosBO;
 
 namespace WelraRix.App.Forms.Dynamic
 {

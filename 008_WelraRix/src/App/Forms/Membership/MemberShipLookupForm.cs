@@ -17,7 +17,7 @@ using WelraRix.Components.Classes;
 using WelraRix.DTO.Application;
 using WelraRix.DTO.System;
 using WelraRix.InternalAPI;
-using WelraRix.Server.Database.BusinessObjects.MembershipBO;
+using static WelraRix.Server.Database.BusinessObjects.MembershipBO;
 using Newtonsoft.Json;
 
 namespace WelraRix.App.Forms.Membership {
@@ -96,7 +96,7 @@ namespace WelraRix.App.Forms.Membership {
             // call the api and get the image and return an image object
             ImageDTO requestDTO = (ImageDTO)App.Communication.PopulateBaseDTO(new ImageDTO());
             requestDTO.ImageName = imageName;
-            NxBaseResponse response = App.Communication.DoAppRequest(requestDTO, AppRoutes.Image_GetByName, true, true);
+            NxBaseResponse response = App.Communication.DoAppRequest(requestDTO, AppRoutes.NxSystem_GetImage, true, true);
 
             ImageDTO imageDTO = (ImageDTO)response.ResponseDTO;
             // An empty Base64 string means no picture, and null leaves the card's picture field

@@ -5,7 +5,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using WelraRix.App.App_API.Membership;
 using WelraRix.App.App_API.Person;
-using WelraRix.App.Classes;
 using WelraRix.App.Forms.Person;
 using WelraRix.App.Forms.Shell;
 using WelraRix.App.UiControls;

@@ -1,5 +1,4 @@
 using DevExpress.XtraGrid.Columns;
-using Funcular.IdGenerators.Snowflake;
 using WelraRix.Base.Extensions;
 using WelraRix.Components.GUI;
 using WelraRix.DTO.Application;

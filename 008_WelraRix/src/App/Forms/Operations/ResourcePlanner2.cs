@@ -24,6 +24,7 @@ using WelraRix.Components.GUI;
 using WelraRix.DTO.Application;
 using WelraRix.DTO.Public;
 using WelraRix.Server.Database;
+using Aircraft = WelraRix.App.Data.Operations.Aircraft;
 
 namespace WelraRix.App.Forms.Operations
 {

@@ -3,7 +3,7 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;
 using WelraRix.App.Session;
-using WelraRix.Server.Database.BusinessObjects.ResourceBO;
+using static WelraRix.Server.Database.BusinessObjects.ResourceBO;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,12 +15,12 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Menu;
 using WelraRix.Server.Database.BusinessObjects;
 using WelraRix.InternalAPI;
-using WelraRix.App.Forms.Bookings;
 using WelraRix.Base.Extensions;
 using WelraRix.App.Forms.Shell;
 
 namespace WelraRix.App.Forms.Operations
 {
+    using Booking = WelraRix.Server.Database.BusinessObjects.ResourceBO.Booking;
     public class ResourcePlannerForm : Shell.NxForm
     {
         ResourceAPI _ResourceAPI = new ResourceAPI(App_Session.HttpClientApi);

@@ -14,14 +14,13 @@ using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
 using WelraRix.Components.GUI;
 using WelraRix.InternalAPI;
-using WelraRix.Server.Database.BusinessObjects.MembershipBO;
+using static WelraRix.Server.Database.BusinessObjects.MembershipBO;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using TeleSales;
 
 using Form = System.Windows.Forms.Form;
 

@@ -4,18 +4,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using WelraRix.App.Forms.Client;
 
 using WelraRix.Base.Extensions;
-using WelraRix.Base.Utilities;
 using WelraRix.DTO.Application;
-using WelraRix.DTO.Application.ApiResponse;
 using WelraRix.DTO.Public;
-using WelraRix.Eftpos.Abstractions;
-using WelraRix.Locking;
 using WelraRix.Server.Database.BusinessObjects;
-using WelraRix.Server.Database.BusinessObjects.ClientBO;
-using WelraRix.Websocket;
 
 namespace WelraRix.App.Forms.Person
 {

@@ -6,8 +6,8 @@ using DevExpress.XtraGrid.Columns;
 
 using DevExpress.XtraLayout;
 using WelraRix.App.Forms.Shell;
-using WelraRix.Server.Database.BusinessObjects.MembershipBO;
-using WelraRix.Server.Database.BusinessObjects.PersonBO;
+using static WelraRix.Server.Database.BusinessObjects.MembershipBO;
+using static WelraRix.Server.Database.BusinessObjects.PersonBO;
 
 namespace WelraRix.App.Forms.Person
 {

@@ -15,7 +15,7 @@ using WelraRix.Base;
 using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
 using WelraRix.InternalAPI;
-using WelraRix.Server.Database.BusinessObjects.PosBO;
+using static WelraRix.Server.Database.BusinessObjects.PosBO;
 
 namespace WelraRix.App.Forms.Person
 {

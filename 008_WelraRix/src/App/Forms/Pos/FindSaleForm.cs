@@ -17,12 +17,9 @@ using WelraRix.App.UiControls;
 using WelraRix.Base.Extensions;
 using WelraRix.DTO.Application;
 using WelraRix.DTO.System;
-using WelraRix.EftposAbstract;
 using WelraRix.InternalAPI;
 using WelraRix.Server.Database;
 using WelraRix.Server.Database.BusinessObjects;
-using WelraRix.Server.DataInterfaces.POS;
-using WelraRix.Updater.DTOs;
 
 
 

@@ -9,7 +9,7 @@ using WelraRix.App.UiControls;
 using WelraRix.Base.Extensions;
 using WelraRix.Components.GUI;
 using WelraRix.DTO.Application;
-using WelraRix.Server.Database.BusinessObjects.PosBO;
+using static WelraRix.Server.Database.BusinessObjects.PosBO;
 using WelraRix.InternalAPI;
 using System;
 using System.Collections.Generic;

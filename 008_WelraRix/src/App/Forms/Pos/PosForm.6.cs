@@ -9,22 +9,18 @@ using WelraRix.App.Communication.UrlTemplates;
 
 using WelraRix.App.Data.POS;
 using WelraRix.App.Forms.Shell;
-using WelraRix.App.Forms.Shell.popPassword;
+using static WelraRix.App.Forms.Shell.popPassword;
 using WelraRix.App.Printing;
 using WelraRix.App.Session;
 using WelraRix.Base.Extensions;
 using WelraRix.DTO.Application;
 using WelraRix.Server.Database;
-using WelraRix.Utility.Extensions;
 using WelraRix.Utility;
 using WelraRix.App.Helpers;
-using WelraRix.App.Interfaces;
-using WelraRix.App.Utilities;
 using WelraRix.Components.Classes;
 using WelraRix.Components.GUI;
 using WelraRix.DTO.Director;
 using WelraRix.DTO.System;
-using WelraRix.Server.Database.Types;
 
 
 namespace WelraRix.App.Forms.Pos

@@ -12,10 +12,8 @@ using WelraRix.App.Forms.Shell;
 using WelraRix.App.Helpers;
 using WelraRix.App.Printing;
 using WelraRix.Base.Extensions;
-using WelraRix.Communication;
 using WelraRix.Components.Classes;
 using WelraRix.Components.GUI;
-using WelraRix.Components.HOD;
 using WelraRix.Components.Interfaces;
 using WelraRix.DTO.Application;
 using WelraRix.DTO.Director;
@@ -27,8 +25,6 @@ using System.Linq;
 using System.Text;
 using System.ComponentModel;
 using WelraRix.Utility;
-using WelraRix.Components.New.NxExtenders;
-using WelraRix.Components.New.Defaults;
 
 namespace WelraRix.App.Forms.Pos {
 	public partial class PosForm : WelraRix.App.Forms.Shell.NxForm {

@@ -4,18 +4,13 @@ using System.Data;
 using System.Windows.Forms;
 using System.Linq;
 using WelraRix.Base.Extensions;
-using WelraRix.Cache;
 using WelraRix.Server.Database;
 using WelraRix.Eftpos.Base;
 using WelraRix.Components.Classes;
-using WelraRix.Server.Database.Avail;
 using WelraRix.App.Data.POS;
 using WelraRix.InternalAPI;
-using WelraRix.Server.Client;
 using WelraRix.App.Forms.Shell;
-using WelraRix.App.ManagedGUIs.Common;
 using WelraRix.Components.GUI;
-using WelraRix.App.CustomerControls.Pos;
 
 namespace WelraRix.App.Forms.Pos
 {

@@ -10,8 +10,6 @@ using DevExpress.XtraEditors;
 using WelraRix.Base.Extensions;
 using WelraRix.Server.Database;
 using WelraRix.App.Helpers;
-using WelraRix.Binding.Admin;
-using WelraRix.App.Forms.Categories;
 
 namespace WelraRix.App.Forms.Pos
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
-using WelraRix.App.Common;
 using WelraRix.App.Communication.UrlTemplates;
 using WelraRix.App.Components;
 using WelraRix.App.Helpers;
@@ -15,8 +14,8 @@ using WelraRix.App.Properties;
 using WelraRix.App.Session;
 using WelraRix.Base.Extensions;
 using WelraRix.InternalAPI;
-using WelraRix.Server.Database.BusinessObjects.PersonBO;
-using WelraRix.Server.Database.BusinessObjects.PosBO;
+using static WelraRix.Server.Database.BusinessObjects.PersonBO;
+using static WelraRix.Server.Database.BusinessObjects.PosBO;
 
 namespace WelraRix.App.Forms.Pos
 {

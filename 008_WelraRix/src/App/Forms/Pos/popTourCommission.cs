@@ -14,9 +14,9 @@ using System
 using WelraRix.App.Components;
 using WelraRix.Base.Extensions;
 using WelraRix.InternalAPI;
-using WelraRix.Server.Database.BusinessObjects.BookingBO;
-using WelraRix.Server.Database.BusinessObjects.PosBO;
-using WelraRix.Server.Database.BusinessObjects.SaleBO;
+using static WelraRix.Server.Database.BusinessObjects.BookingBO;
+using static WelraRix.Server.Database.BusinessObjects.PosBO;
+using static WelraRix.Server.Database.BusinessObjects.SaleBO;
 
 #endregion
 

@@ -10,14 +10,15 @@ using WelraRix.App.App_API.General;
 using WelraRix.App.App_API.Scheduler;
 using WelraRix.App.Forms;
 using WelraRix.App.Forms.Booking;
-using WelraRix.App.Forms.Booking.DeparturesForm;
+using static WelraRix.App.Forms.Booking.DeparturesForm;
 using WelraRix.App.Forms.Customer;
 using WelraRix.App.Forms.Pos;
 using WelraRix.Base;
 using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
 using WelraRix.DTO.System;
-using WelraRix.Server.Database.BusinessObjects.SchedulerBO;
+using static WelraRix.Server.Database.BusinessObjects.SchedulerBO;
+using BookingMeta = WelraRix.Server.Database.BusinessObjects.BookingBO.BookingMeta;
 
 namespace WelraRix.App.Forms.Scheduler {
     public class BookingPopup : WelraRix.Components.GUI.FormEx {

@@ -3,7 +3,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using WelraRix.App.App_API.SchedulerSetup;
 using WelraRix.Components.GUI;
-using WelraRix.Server.Database.BusinessObjects.SchedulerSetupBO;
+using static WelraRix.Server.Database.BusinessObjects.SchedulerSetupBO;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTreeList.Nodes;

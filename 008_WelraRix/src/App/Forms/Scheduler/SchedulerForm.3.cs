@@ -7,23 +7,13 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using WelraRix.App.Forms.Itinerary;
 using WelraRix.App.Forms.Shell;
-using WelraRix.App.Forms.Tour;
-using WelraRix.App.Managers.Product;
 using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
-using WelraRix.DTO.Rest.Resource;
 using WelraRix.Server.Database;
-using WelraRix.Server.Database.BusinessObjects.SchedulerBO;
-using WelraRix.Server.Database.Common;
+using static WelraRix.Server.Database.BusinessObjects.SchedulerBO;
 using WelraRix.DTO;
 using WelraRix.InternalAPI;
-using WelraRix.Server.Database.IbisLinq;
-using WelraRix.UXCore.Interfaces;
-using WelraRix.UXCore.Classes;
-using WelraRix.UXCore.Utility;
 using WelraRix.Utility;
-using WelraRix.VbForms.Additional;
-using WelraRix.VbForms.Reports;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -32,7 +22,6 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static WelraRix.App.Forms.Tour.BookingsListForm;
 
 namespace WelraRix.App.Forms.Scheduler
 {

@@ -3,7 +3,7 @@ using DevExpress.XtraTreeList;
 using WelraRix.Base.Extensions;
 using WelraRix.Base.Helpers;
 using WelraRix.InternalAPI;
-using WelraRix.Server.Database.BusinessObjects.SchedulerBO;
+using static WelraRix.Server.Database.BusinessObjects.SchedulerBO;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,12 +1,11 @@
 using DevExpress.Utils.Menu;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Drawing;
-using Funcular.IdGenerators;
 using WelraRix.App.App_API.SchedulerSetup;
 using WelraRix.App.Session;
 using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
-using WelraRix.Server.Database.BusinessObjects.SchedulerSetupBO;
+using static WelraRix.Server.Database.BusinessObjects.SchedulerSetupBO;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -11,7 +11,7 @@ using WelraRix.App.UiControls;
 using WelraRix.Base;
 using WelraRix.Base.Extensions;
 using WelraRix.Base.Helpers;
-using WelraRix.Server.Database.BusinessObjects.SchedulerBO;
+using static WelraRix.Server.Database.BusinessObjects.SchedulerBO;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -21,15 +21,17 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Departure = WelraRix.Server.Database.BusinessObjects.ActivityBO.Departure;
 using Product = WelraRix.Server.Database.BusinessObjects.SchedulerBO.Product;
+using BookingMeta = WelraRix.Server.Database.BusinessObjects.BookingBO.BookingMeta;
 
 namespace WelraRix.App.Forms.Scheduler
 {
+    using Customer = WelraRix.Server.Database.BusinessObjects.SchedulerBO.Customer;
     public partial class popHire : PopupForm2
     {
         private BookingMeta _bookingMeta = null;
         private BookingDataset _bookingData;
 
-        public Server.Database.BusinessObjects.PersonBO.PersonSearch SelectedPerson { get; set; }
+        public Server.Database.BusinessObjects.PersonBO.Search SelectedPerson { get; set; }
 
         private SchedulerAPI _SchedulerAPI = new SchedulerAPI();
         private ActivityAPI _ActivityAPI = new ActivityAPI();

@@ -6,10 +6,10 @@ using WelraRix.App.Forms.Shell;
 using WelraRix.Base;
 using WelraRix.Base.Extensions;
 using WelraRix.InternalAPI;
-using WelraRix.Server.Database.BusinessObjects.ItineraryBO;
-using WelraRix.Server.Database.BusinessObjects.PosBO;
-using WelraRix.Server.Database.BusinessObjects.ResourceBO;
-using WelraRix.Server.Database.BusinessObjects.ServiceBO;
+using static WelraRix.Server.Database.BusinessObjects.ItineraryBO;
+using static WelraRix.Server.Database.BusinessObjects.PosBO;
+using static WelraRix.Server.Database.BusinessObjects.ResourceBO;
+using static WelraRix.Server.Database.BusinessObjects.ServiceBO;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -25,7 +25,7 @@ using WelraRix.App.UiControls;
 
 namespace WelraRix.App.Forms.Service
 {
-    public class ServiceAvailForm : App.Forms.Shell.NxForm
+    public class ServiceAvailForm : NxForm
     {
         public ServiceAPI _ServiceAPI = new ServiceAPI(App_Session.HttpClientApi);
         private ResourceAPI _ResourceAPI = new ResourceAPI(App_Session.HttpClientApi);

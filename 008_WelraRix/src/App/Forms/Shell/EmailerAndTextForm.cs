@@ -218,9 +218,9 @@ namespace WelraRix.App.Forms.Shell
             dto.AdHocMergeText = memoExMergeTextEmail.Text;
             switch (action)
             {
-                case EmailDTO.eAction.Templates:
+                case EmailDTO.eAction.GetViews:
                     break;
-                case EmailDTO.eAction.View:
+                case EmailDTO.eAction.Render:
                     // View needs a focused row; with an empty recipient grid focusedRow is null
                     // and the next line throws.
                     var focusedRow = gridViewEmail.GetRow(gridViewEmail.FocusedRowHandle) as EmailMessageBO.CommunicationDetail;
@@ -228,7 +228,7 @@ namespace WelraRix.App.Forms.Shell
                     dto.FullName = focusedRow.PersonName;
                     dto.SendToAddress = focusedRow.EmailAddress;
                     break;
-                case EmailDTO.eAction.SendListEmails:
+                case EmailDTO.eAction.Send:
                     // Only ticked rows that have an address are sent; rows without one are marked
                     // Failed after the send instead.
                     foreach (var recipient in (bsEmailRecipients.DataSource as List<EmailMessageBO.CommunicationDetail>).Where(p => p.Selected && !StringEx.Empty(p.EmailAddress)).ToList())
@@ -479,19 +479,19 @@ namespace WelraRix.App.Forms.Shell
             switch (templateType)
             {
                 case EmailMessageBO.eTemplateName.AgentVouchersEmail:
-                    appRouteEnum = AppRoutes.Communication_Email_AgentVouchers;
+                    appRouteEnum = AppRoutes.Email_AgentVouchers;
                     break;
                 case EmailMessageBO.eTemplateName.BookingConfirmationEmail:
-                    appRouteEnum = AppRoutes.Communication_Email_BookingConfirmation;
+                    appRouteEnum = AppRoutes.Email_BookingConfirmation;
                     break;
                 case EmailMessageBO.eTemplateName.BookingThankyouEmail:
-                    appRouteEnum = AppRoutes.Communication_Email_BookingThankyou;
+                    appRouteEnum = AppRoutes.Email_BookingThankyou;
                     break;
                 case EmailMessageBO.eTemplateName.ProformaInvoiceEmail:
-                    appRouteEnum = AppRoutes.Communication_Email_ProformaInvoice;
+                    appRouteEnum = AppRoutes.Email_ProformaInvoice;
                     break;
                 case EmailMessageBO.eTemplateName.SaleReceiptEmail:
-                    appRouteEnum = AppRoutes.Communication_Email_SaleReceipt;
+                    appRouteEnum = AppRoutes.Email_SaleReceipt;
                     break;
                 default: throw new Exception($"Code has not been implemented for the Email template type '{templateType}'");
             }
@@ -511,7 +511,7 @@ namespace WelraRix.App.Forms.Shell
                 // Captured before the list is rebuilt so the same position can be reselected for
                 // the new template type.
                 var currentIndex = listBoxEmailTemplates.SelectedIndex;
-                var dto = CreateEmailDTO(EmailDTO.eAction.Templates);
+                var dto = CreateEmailDTO(EmailDTO.eAction.GetViews);
                 var appRouteEnum = GetAppRouteForEmailTemplate();
                 var responseDto = (EmailDTO)App.Communication.DoAppRequest(dto, appRouteEnum, true, true).ResponseDTO;
                 var templates = new List<EmailTemplate>();
@@ -576,7 +576,7 @@ namespace WelraRix.App.Forms.Shell
                     // Shows a placeholder page so the previous recipient's email is not left on
                     // screen while the new one renders.
                     nxWebBrowser.NavigateToString("<h3>Loading. Please wait.....<h3/>");
-                    var dto = CreateEmailDTO(EmailDTO.eAction.View);
+                    var dto = CreateEmailDTO(EmailDTO.eAction.Render);
                     dto.ViewName = template.ViewName;
                     var appRouteEnum = GetAppRouteForEmailTemplate();
                     var response = (EmailDTO)App.Communication.DoAppRequest(dto, appRouteEnum, true, true).ResponseDTO;
@@ -612,7 +612,7 @@ namespace WelraRix.App.Forms.Shell
                 var template = listBoxEmailTemplates.SelectedItem as EmailTemplate;
                 if (template != null)
                 {
-                    var dto = CreateEmailDTO(EmailDTO.eAction.SendListEmails);
+                    var dto = CreateEmailDTO(EmailDTO.eAction.Send);
                     // With no ticked recipient that has an address, no request is made, but blank
                     // addresses are still flagged below.
                     if (dto.EmailDetails.Any())

@@ -29,7 +29,7 @@ using WelraRix.App.Threading;
 using WelraRix.Components.Classes;
 using WelraRix.Components.GUI;
 using WelraRix.InternalAPI;
-using WelraRix.Server.Database.BusinessObjects.MicrosoftIdentityBO;
+using static WelraRix.Server.Database.BusinessObjects.MicrosoftIdentityBO;
 
 namespace WelraRix.App.Forms.Shell
 {
@@ -285,9 +285,9 @@ namespace WelraRix.App.Forms.Shell
             App.Director.RecordLogonAttempt(selectedConnection.ServerCode, this.txtLogonName.Text, downloadURL);
             
             // Validate connection type
-            if (selectedConnection.ConnectionMethodE == ServerConnectionMethodsE.Unknown)
+            if (selectedConnection.ConnectionMethodE == App_Session.ConnectionMethodE.Unknown)
             {
-                throw new Exception("Connection method unknown - ServerConnectionMethodsE.Unknown");
+                throw new Exception("Connection method unknown - ConnectionMethodE.Unknown");
             }
 
             this.appLogin = new NxLogin();
@@ -599,7 +599,7 @@ namespace WelraRix.App.Forms.Shell
                 return;
             }
 
-            if (aResult.Text._NullOrEmpty(treatWhiteSpaceAsEmpty: true))
+            if (aResult.Text._NullOrEmpty(trim: true))
             {
                 return;
             }

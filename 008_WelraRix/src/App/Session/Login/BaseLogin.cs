@@ -2,11 +2,8 @@ using System;
 using System.Linq;
 using System.Linq.Expressions;
 
-using WelraRix.App.Data.RDS;
 using WelraRix.App.Helpers;
-using WelraRix.App.Security;
 using WelraRix.Base.Extensions;
-using WelraRix.Base.Common;
 
 using WelraRix.Components.Classes;
 using WelraRix.Components.GUI;
@@ -14,9 +11,7 @@ using WelraRix.Components.Interfaces;
 
 using WelraRix.DTO.Application;
 using WelraRix.DTO.Director;
-using WelraRix.Server.Data;
 
-using MentoBui_Nx;
 using System.Windows.Forms;
 using WelraRix.VB.Comms;
 

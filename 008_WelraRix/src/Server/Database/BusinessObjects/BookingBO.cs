@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using WelraRix.Base.Extensions;
 using WelraRix.Base.Helpers;
 using static WelraRix.Server.Database.BusinessObjects.BookingBO;
-using WelraRix.Definitions;
 using WelraRix.Utility;
 using Newtonsoft.Json;
 using System.Xml.Serialization;

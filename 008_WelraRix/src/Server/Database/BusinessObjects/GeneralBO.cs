@@ -1,4 +1,3 @@
-using WelraRix.DTO.Public.RemoteApplication;
 using System;
 using System.Data.Linq;
 using System.Data.Linq.SqlClient;

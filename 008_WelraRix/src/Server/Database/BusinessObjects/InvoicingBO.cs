@@ -1,5 +1,3 @@
-using WelraRix.Utility.Extensions;
-using WelraRix.Utility.Helpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -339,13 +339,13 @@ namespace WelraRix.Server.Database.BusinessObjects
 					}
 					if (CardRef.HasValue())
 					{
-						// Append joins with the given separator; what it does on an empty start
-						// string depends on that extension.
-						Summary = Summary.Append(" ", String.Format("Card={0}", CardRef));
+						// Append joins with the given separator; on an empty start string it gives
+						// the appended text alone.
+						Summary = StringEx.Append(Summary, " ", String.Format("Card={0}", CardRef));
 					}
 					if (StatusE < 1)
 					{
-						Summary = Summary.Append(" - ", Status);
+						Summary = StringEx.Append(Summary, " - ", Status);
 					}
 					return Summary;
 				}

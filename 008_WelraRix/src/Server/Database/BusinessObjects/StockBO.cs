@@ -103,7 +103,7 @@ namespace WelraRix.Server.Database.BusinessObjects
                     // even though the type is nullable.
                     return 
                         // Credits:: This one deals with RETURNS TO SUPPLIERS
-                        this.IsCredit || this.Status >= WelraRix.Server.Database.RetailPurchase.eStatus.Partial
+                        this.IsCredit || this.Status >= WelraRix.Server.Database.RetailPurchase.eStatus.Delivered
                         ? Items.Sum(p => p.UnitCostEx * p.UnitsDelivered)
 
                         // This one deals with "LOST SALES" 

@@ -3,8 +3,6 @@ using Newtonsoft.Json;
 using WelraRix.Server;
 using DevExpress.Utils.Filtering;
 using System.Data.SqlTypes;
-using WelraRix.Definitions.Reports;
-using WelraRix.Base.ParameterEncryption;
 
 namespace WelraRix.Server.Database.Settings
 {

@@ -33,6 +33,13 @@ namespace WelraRix.App.Forms.Shell.Menu
             DontRunExecute.Add("ibisretail.purchase.purchase");
             DontRunExecute.Add("ibisretail.transfer");
         }
+        /// <summary>
+        /// The buttons added through AddMenuButton call clickDelegate when clicked.
+        /// </summary>
+        public NxMenuHelper(ClickDelegate clickDelegate) : this()
+        {
+            _clickDelegate = clickDelegate;
+        }
         public bool CanRunExecuteForScreen(string screenKey)
         {
             // A null screenKey returns true, since it never equals a listed key.
@@ -94,6 +101,38 @@ namespace WelraRix.App.Forms.Shell.Menu
             return menuButtonList;
         }
         #endregion "Private Properties"
+        #region "Menu Buttons"
+        /// <summary>
+        /// Adds a button for the key (a badly formed key throws) under the page, group and
+        /// sub-item captions, hidden unless available or always available. A key added before
+        /// keeps its first button, which is returned.
+        /// </summary>
+        public NxMenuButton AddMenuButton(string key, string caption, string pageCaption, string groupCaption, string subItemCaption, int sysMenuID, string hotKey, bool available)
+        {
+            NxMenuButton nxMenuButton = GetMenuButton(key);
+            if (nxMenuButton != null)
+            {
+                return nxMenuButton;
+            }
+            BarButtonItem barButtonItem = new BarButtonItem(null, caption) { Name = key, Tag = key };
+            nxMenuButton = new NxMenuButton(barButtonItem, pageCaption, groupCaption ?? "", subItemCaption ?? "");
+            nxMenuButton.SysMenuID = sysMenuID;
+            nxMenuButton.HotKey = hotKey;
+            nxMenuButton.Available = available || nxMenuButton.AlwaysAvailable();
+            barButtonItem.ItemClick += new ItemClickEventHandler(_clickDelegate.Invoke);
+            _nxMenuButtons.Add(key, nxMenuButton);
+            return nxMenuButton;
+        }
+
+        /// <summary>
+        /// The button of the key, whatever its case, or null.
+        /// </summary>
+        public NxMenuButton GetMenuButton(string key)
+        {
+            return MenuButtonList.Where(p => key._Same(p.Key)).FirstOrDefault();
+        }
+        #endregion "Menu Buttons"
+
         #region "Dock Bar Manipulation"
         /// <summary>
         /// Show the item on the status bar, adding a link for it if there is none yet.

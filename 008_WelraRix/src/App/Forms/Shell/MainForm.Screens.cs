@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace WelraRix.App.Forms.Shell
+{
+    public partial class MainForm
+    {
+        /// <summary>
+        /// A screen of the "welrarix" module: its eNxForms value and how it is made.
+        /// </summary>
+        private class Screen
+        {
+            public Screen(eNxForms nxFormEnum, Func<Form> create)
+            {
+                this.NxFormEnum = nxFormEnum;
+                this.Create = create;
+            }
+
+            public eNxForms NxFormEnum { get; private set; }
+            public Func<Form> Create { get; private set; }
+        }
+
+        /// <summary>
+        /// The screens of the "welrarix" module by their name in the key (welrarix.&lt;name&gt;,
+        /// the eNxForms name or menu code, '_' read as ':'), any case. A key not listed is told
+        /// to the user as a screen not available.
+        /// </summary>
+        private static readonly Dictionary<string, Screen> Screens = new Dictionary<string, Screen>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "EmailerAndText", new Screen(eNxForms.EmailerAndText, () => new EmailerAndTextForm()) },
+        };
+    }
+}

@@ -1,0 +1,48 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using System.Collections;
+using System.Linq;
+
+namespace WelraRix.App.Helpers
+{
+    /// <summary>
+    /// Small editor helpers shared by the screens.
+    /// </summary>
+    public static class UiHelper
+    {
+        private const string ClearButtonTag = "clear";
+
+        /// <summary>
+        /// Adds a clear button to the editor; pressing it sets the editor's value to clearValue.
+        /// </summary>
+        public static void AddClearButton(this ButtonEdit edit, object clearValue = null)
+        {
+            if (edit.Properties.Buttons.Cast<EditorButton>().Any(p => ClearButtonTag.Equals(p.Tag)))
+                return;
+
+            var button = new EditorButton(ButtonPredefines.Delete);
+            button.Tag = ClearButtonTag;
+            button.ToolTip = "Clear";
+            edit.Properties.Buttons.Add(button);
+            edit.ButtonClick += (sender, e) =>
+            {
+                if (ClearButtonTag.Equals(e.Button.Tag))
+                    edit.EditValue = clearValue;
+            };
+        }
+
+        /// <summary>
+        /// Sizes a look-up's drop-down to its rows (up to 20) and to the width of its columns.
+        /// </summary>
+        public static void SizeListBox(RepositoryItemLookUpEdit lookUp)
+        {
+            IList rows = lookUp.DataSource as IList;
+            int count = rows != null ? rows.Count : 0;
+            lookUp.DropDownRows = System.Math.Max(1, System.Math.Min(count, 20));
+            int width = lookUp.Columns.Cast<LookUpColumnInfo>().Where(p => p.Visible).Sum(p => p.Width);
+            if (width > 0)
+                lookUp.PopupWidth = width + 20;
+        }
+    }
+}
