@@ -51,14 +51,14 @@ namespace WelraRix.Components.Classes
 			return ShowMessage(owner, message, caption, buttons, MessageBoxIcon.Error);
 		}
 
-		public static DialogResult Warning(IWin32Window owner, string message, string caption)
+		public static DialogResult Warning(IWin32Window owner, string message, string caption = "Warning")
 		{
 			var buttons = new[] {DialogResult.OK};
 
 			return ShowMessage(owner, message, caption, buttons, MessageBoxIcon.Exclamation);
 		}
 
-		public static DialogResult OKCancel1(IWin32Window owner, string message, string caption, bool defaultOK)
+		public static DialogResult OKCancel1(IWin32Window owner, string message, string caption, bool defaultOK = true)
 		{
 			var buttons = new[] {DialogResult.OK, DialogResult.Cancel};
 
@@ -68,7 +68,7 @@ namespace WelraRix.Components.Classes
 			return ShowMessage(owner, message, caption, buttons, MessageBoxIcon.Question, defaultButtonIndex);
 		}
 
-		public static DialogResult YesNo(IWin32Window owner, string message, string caption, bool defaultYes,
+		public static DialogResult YesNo(IWin32Window owner, string message, string caption, bool defaultYes = true,
 			string yesButtonCaption = null, string noButtonCaption = null,
 			MessageBoxIcon icon = MessageBoxIcon.Question)
 		{
@@ -78,7 +78,7 @@ namespace WelraRix.Components.Classes
 				null, icon);
 		}
 
-		public static DialogResult YesNoCancel(IWin32Window owner, string message, string caption, bool defaultYes,
+		public static DialogResult YesNoCancel(IWin32Window owner, string message, string caption, bool defaultYes = true,
 			string yesButtonCaption = null, string noButtonCaption = null, string cancelButtonCaption = null)
 		{
 			var buttons = new[] {DialogResult.Yes, DialogResult.No, DialogResult.Cancel};

@@ -8,7 +8,11 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using WelraRix.Components.Classes;
+using WelraRix.Components.Interfaces;
 using WelraRix.DTO.Application;
+using WelraRix.DTO.Director;
+using WelraRix.DTO.Public;
 using WelraRix.DTO.System;
 using WelraRix.Server.Database;
 
@@ -20,8 +24,10 @@ namespace WelraRix.App.Cache
     /// SaveDataTableChanges) and sent by PushChangesToServer; what changed on the server comes
     /// back by its tracking key (UpdateCache, and any reply that carries ServerDataChanges).
     /// </summary>
-    internal class App_Cache : IDisposable
+    internal class App_Cache : IDisposable, IDataController
     {
+        private readonly Dictionary<int, int> _keyTranslations = new Dictionary<int, int>();
+        private string _lastFunctionExecuted;
         private readonly List<DatabaseChangeDTO.ClientDataChange> _pendingChanges = new List<DatabaseChangeDTO.ClientDataChange>();
         private readonly HashSet<int> _insertedKeys = new HashSet<int>();
         private readonly List<CacheLogItem> _logItems = new List<CacheLogItem>();
@@ -348,12 +354,178 @@ namespace WelraRix.App.Cache
             var reply = (DatabaseChangeDTO)App.Communication.DoAppRequest(dto, AppRoutes.NxSystem_PushDbChanges, true, true).ResponseDTO;
             logItem.RecordTimeTaken();
             AddLogItem(logItem);
+            lock (_keyTranslations)
+            {
+                foreach (var change in reply.ClientChanges.Where(p => p.Successful && p.TempKey < 0))
+                {
+                    _keyTranslations[change.TempKey] = change.PrimaryKey;
+                }
+            }
             var failed = reply.ClientChanges.Where(p => !p.Successful).ToList();
             if (failed.Count > 0)
             {
                 throw new Exception(string.Join(Environment.NewLine, failed.Select(p => $"{p.TableName} {p.PrimaryKey}: {p.Message}")));
             }
             return reply;
+        }
+        #endregion
+
+        #region NxEngine (IDataController)
+        /// <summary>
+        /// The server's key for a row pushed with a temporary key, or the key itself while the
+        /// server has not given one.
+        /// </summary>
+        public int GetTemporaryKeyTranslation(int temporaryKey)
+        {
+            lock (_keyTranslations)
+            {
+                return _keyTranslations.TryGetValue(temporaryKey, out int key) ? key : temporaryKey;
+            }
+        }
+
+        /// <summary>
+        /// Has the server make (or replace) a view of its database under the given name.
+        /// </summary>
+        public void CreateServerDbView(string viewName, string serverQuery)
+        {
+            var dto = (CreateViewDTO)App.Communication.PopulateAppDTO(new CreateViewDTO());
+            dto.ViewName = viewName;
+            dto.ViewSQL = serverQuery;
+            App.Communication.DoAppRequest(dto, AppRoutes.NxSystem_CreateDbView, true, true);
+        }
+
+        public bool CacheExists(string tableName)
+        {
+            if (!File.Exists(CacheDbFileNamePath))
+            {
+                return false;
+            }
+            using (var connection = OpenConnection())
+            {
+                return SqlCeHelper.TableList(connection).Any(p => p.Equals(tableName, StringComparison.OrdinalIgnoreCase));
+            }
+        }
+
+        /// <summary>
+        /// Query reads through a command of its own, outside any transaction, so it already reads
+        /// rows a transaction has not committed.
+        /// </summary>
+        public void AllowDirtyDataQuery()
+        {
+        }
+
+        public void CacheReset()
+        {
+            UpdateCache(true);
+        }
+
+        /// <summary>
+        /// Fills the DTO's data set from the server (its filter fields say which rows) and writes
+        /// each of its tables into the cache file, replacing a table of the same name, for the
+        /// VB6 screens to query.
+        /// </summary>
+        public void SetLegacyTempCache(LegacyTempCacheDTO legacyTempCacheDTO)
+        {
+            App.Communication.PopulateAppDTO(legacyTempCacheDTO);
+            var reply = (LegacyTempCacheDTO)App.Communication.DoAppRequest(legacyTempCacheDTO, AppRoutes.Application_GetLegacyTempCache, true, true).ResponseDTO;
+            legacyTempCacheDTO.DataSet = reply.DataSet;
+            legacyTempCacheDTO.LoadDateTime = DateTime.Now;
+            if (reply.DataSet == null)
+            {
+                return;
+            }
+            using (var connection = OpenConnection())
+            {
+                var tables = SqlCeHelper.TableList(connection);
+                foreach (DataTable table in reply.DataSet.Tables)
+                {
+                    if (tables.Any(p => p.Equals(table.TableName, StringComparison.OrdinalIgnoreCase)))
+                    {
+                        Execute(connection, $"DROP TABLE [{table.TableName}]");
+                    }
+                    var columns = table.Columns.Cast<DataColumn>().Select(c => $"[{c.ColumnName}] {DbType(c.DataType)}");
+                    Execute(connection, $"CREATE TABLE [{table.TableName}] ({string.Join(", ", columns)})");
+                }
+            }
+            foreach (DataTable table in reply.DataSet.Tables)
+            {
+                SqlCeHelper.SetTableDataFromDataset(CeDbLocal.ConnectionString, table);
+            }
+        }
+
+        private static string DbType(Type type)
+        {
+            if (type == typeof(int) || type == typeof(short) || type == typeof(byte)) return "int";
+            if (type == typeof(long)) return "bigint";
+            if (type == typeof(bool)) return "bit";
+            if (type == typeof(decimal) || type == typeof(double) || type == typeof(float)) return "numeric(19,4)";
+            if (type == typeof(DateTime)) return "datetime";
+            return "nvarchar(4000)";
+        }
+
+        /// <summary>
+        /// True when the function named was also the last one asked about, so a step that
+        /// NxEngine runs twice in a row is done once.
+        /// </summary>
+        public bool IsLastFunctionExecuted(string functionName)
+        {
+            bool last = _lastFunctionExecuted == functionName;
+            _lastFunctionExecuted = functionName;
+            return last;
+        }
+
+        AppBaseDTO IDataController.PopulateAppDTO(AppBaseDTO dto)
+        {
+            return App.Communication.PopulateAppDTO(dto);
+        }
+
+        public BaseDTO PopulateBaseDTO(BaseDTO dto)
+        {
+            return App.Communication.PopulateBaseDTO(dto);
+        }
+
+        /// <summary>
+        /// The reply's DTO; with showErrors a failed request or refusal is shown to the user.
+        /// </summary>
+        public BaseDTO DoAppRequest(BaseDTO dto, AppRoutes route, bool showErrors = true, int timeoutSeconds = 0)
+        {
+            var request = App.Communication.DoAppRequest(dto, route, false, false, timeoutSeconds);
+            string error = request.Error ?? request.ResponseDTO?.Error;
+            if (showErrors && !string.IsNullOrEmpty(error))
+            {
+                NxDialogExtra.Critical(null, error, route.ToString());
+            }
+            return request.ResponseDTO;
+        }
+
+        public BaseDTO DoDirectorRequest(BaseDTO dto, DirectorRoutes route)
+        {
+            return App.Communication.DoDirectorRequest(dto, route).ResponseDTO;
+        }
+
+        public void WriteToLog(string message)
+        {
+            AddLogItem(new CacheLogItem("NxEngine") { Data = message });
+        }
+
+        public void RecordUsage(string usageType, string description, decimal numberOfMinutes)
+        {
+            App.Forms?.RecordAppUsage(usageType, description, numberOfMinutes * 60);
+        }
+
+        public void ShowLogForm()
+        {
+            new Forms.Shell.HttpRequestLogForm().Show();
+        }
+
+        /// <summary>
+        /// A system setting of the session by its property name, as text; "" for none.
+        /// </summary>
+        public string GetSystemProperty(string propertyName)
+        {
+            object settings = App.Session?.SysSettings;
+            var property = settings?.GetType().GetProperty(propertyName);
+            return property?.GetValue(settings)?.ToString() ?? "";
         }
         #endregion
 

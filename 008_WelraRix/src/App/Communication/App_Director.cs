@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
 using WelraRix.App.Helpers;
+using WelraRix.Components.Interfaces;
 using WelraRix.DTO.Director;
 using WelraRix.DTO.Public;
 
@@ -13,7 +14,7 @@ namespace WelraRix.App.Communication
     /// use), logons and logoffs, errors, request timings and screen usage. The records go one
     /// after the other on a background thread, so a slow Director never holds the screens up.
     /// </summary>
-    public class App_Director
+    public class App_Director : IDtoRouter
     {
         private Task _queue = Task.FromResult(0);
         private readonly object _queueLock = new object();
@@ -171,6 +172,41 @@ namespace WelraRix.App.Communication
             dto.Notes = downloadURL;
             return dto;
         }
+
+        #region Operator DTO router (IDtoRouter)
+        // Public DTOs for another operator's server, sent through the Director, which forwards them
+        // by their Redirection* fields; the reply's DTO (its Error set on a refusal) comes back.
+        public ReservationDTO GetBooking(ReservationDTO booking)
+        {
+            return (ReservationDTO)Route(booking, DirectorRoutes.DtoRouter_GetBooking);
+        }
+
+        public ReservationDTO SaveBooking(ReservationDTO booking)
+        {
+            return (ReservationDTO)Route(booking, DirectorRoutes.DtoRouter_SaveBooking);
+        }
+
+        public ReservationDTO GetTemplateBooking(ReservationDTO booking)
+        {
+            return (ReservationDTO)Route(booking, DirectorRoutes.DtoRouter_GetTemplateBooking);
+        }
+
+        public OperatorInfoDTO GetOperatorInfo(OperatorInfoDTO operatorInfo)
+        {
+            return (OperatorInfoDTO)Route(operatorInfo, DirectorRoutes.DtoRouter_GetOperatorInfo);
+        }
+
+        public AvailabilityDTO GetAvailability(AvailabilityDTO availability)
+        {
+            return (AvailabilityDTO)Route(availability, DirectorRoutes.DtoRouter_GetAvailability);
+        }
+
+        private static BaseDTO Route(BaseDTO dto, DirectorRoutes route)
+        {
+            App.Communication.PopulateBaseDTO(dto);
+            return App.Communication.DoDirectorRequest(dto, route).ResponseDTO;
+        }
+        #endregion
 
         /// <summary>
         /// Queues the record after those before it; a failure is written to the trace only.

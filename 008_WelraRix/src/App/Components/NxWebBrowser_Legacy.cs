@@ -1,5 +1,6 @@
 using WelraRix.App.Communication;
 using WelraRix.App.Communication.UrlTemplates;
+using WelraRix.App.Helpers;
 using WelraRix.Base.Extensions;
 using WelraRix.DTO.Application;
 using WelraRix.DTO.Director;

@@ -1,12 +1,8 @@
 using WelraRix.App.Exceptions;
 using WelraRix.App.UiControls;
-using WelraRix.Base.Constants;
 using WelraRix.Base.Extensions;
-using WelraRix.Base.Interfaces;
-using WelraRix.Base.Utilities;
 using WelraRix.Components.GUI;
 using WelraRix.DTO.Public;
-using WelraRix.DTO.Public.Events;
 using WelraRix.VB.Comms;
 using DevExpress.Utils.Gesture;
 using WelraRix.App.Helpers;
@@ -23,7 +19,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using WelraRix.VbForms.Director;
 
 namespace WelraRix.App.Forms
 {

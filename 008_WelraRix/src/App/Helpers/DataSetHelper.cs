@@ -1,7 +1,7 @@
 using WelraRix.App.App_API.DynamicForms;
 using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
-using WelraRix.Server.Database.BusinessObjects.DynamicFormsBO;
+using static WelraRix.Server.Database.BusinessObjects.DynamicFormsBO;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,9 +1,5 @@
 using WelraRix.App.Root;
-using WelraRix.Base.Constants;
 using WelraRix.Base.Extensions;
-using WelraRix.Base.Interfaces;
-using WelraRix.Base.ObjectBase;
-using WelraRix.Base.Utilities;
 using System;
 using System.Data.SqlClient;
 using System.Diagnostics;
@@ -202,7 +198,7 @@ namespace WelraRix.App.Helpers
         public static string ChangeUriToValidHttps(string uriName)
         {
             // Only change urls on our own domain.
-            if (!uriName.Contains(Constants.NxSDomain))
+            if (!uriName.Contains(App.Root.Constants.NxSDomain))
             {
                 return uriName;
             }

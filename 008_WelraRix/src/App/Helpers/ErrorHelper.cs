@@ -1,6 +1,4 @@
-using Ibis.Library;
 using WelraRix.App.Communication;
-using WelraRix.App.Enums;
 using WelraRix.Base.Extensions;
 using WelraRix.DTO.Director;
 using System;
@@ -420,7 +418,7 @@ namespace WelraRix.App.Helpers
                 dto.ErrorMessage = logError.Error;
                 dto.CallStack = logError.CallStack;
 
-                dto = (ErrorDTO)App.Communication.DoDirectorRequest(dto, DirectorRoutes.CreateServerError).ResponseDTO;
+                dto = (ErrorDTO)App.Communication.DoDirectorRequest(dto, DirectorRoutes.ApplicationErrorLog_Record).ResponseDTO;
             }
             catch (Exception ex)
             {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using WelraRix.App.App_API.ExportTool.ExportBO;
+using static WelraRix.App.App_API.ExportTool.ExportBO;
 using WelraRix.App.Session;
 using WelraRix.Base.Extensions;
 
@@ -220,7 +220,7 @@ namespace WelraRix.App.Helpers
         {
           splitDelimiter = delimiter;
         }
-        List<string> columnHeaders = allColumns.Split(splitDelimiter, true);
+        List<string> columnHeaders = allColumns.Split(new[] { splitDelimiter }, StringSplitOptions.None).ToList();
         using (StreamWriter sw = new StreamWriter(fullFileName, true))
         {
           foreach (DataRow dr in data.Rows)
@@ -287,7 +287,7 @@ namespace WelraRix.App.Helpers
       string formatString = null;
       // A field reads "column|format<width", e.g. "Total|0.00<10" pads or cuts the value to 10
       // characters.
-      var column = fieldData.SplitOnce(FormatChar_FormattingSplit.ToString(), ref formatString);
+      var column = fieldData.SplitOnce(FormatChar_FormattingSplit.ToString(), out formatString);
       if(dr.Table.Columns[column] == null )
       {
         throw new Exception($"The name '{column}' does not exist in the query");
@@ -382,8 +382,8 @@ namespace WelraRix.App.Helpers
       foreach (var field in fields)
       {
         string formatString = null;
-        var fieldSansBrace = field.SplitOnce(FormatChar_FieldEnd.ToString(), ref formatString);
-        string columnName = fieldSansBrace.SplitOnce(FormatChar_FormattingSplit.ToString(), ref formatString);
+        var fieldSansBrace = field.SplitOnce(FormatChar_FieldEnd.ToString(), out formatString);
+        string columnName = fieldSansBrace.SplitOnce(FormatChar_FormattingSplit.ToString(), out formatString);
         string value = "";
         formatString = FixVB6DateFormat(formatString);
         switch (columnName)

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Mask;
 
 namespace WelraRix.App.Helpers
 {

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WelraRix.Base.Extensions;
-using WelraRix.Base.FastReflection;
 using WelraRix.Components.Classes;
 using WelraRix.DTO.Application;
 using WelraRix.DTO.Public;

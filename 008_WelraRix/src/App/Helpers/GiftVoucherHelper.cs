@@ -26,7 +26,7 @@ namespace WelraRix.App.Helpers
         {
             var send = (GiftVoucherDTO)App.Communication.PopulateAppDTO(new GiftVoucherDTO());
             send.PosTransItemID = posTransItemID;
-            var reply = (GiftVoucherDTO)App.Communication.DoAppRequest(send, AppRoutes.GiftVoucherPrintDetails, true, true, 0).ResponseDTO;
+            var reply = (GiftVoucherDTO)App.Communication.DoAppRequest(send, AppRoutes.Application_GetGiftVoucher, true, true, 0).ResponseDTO;
 
             var data = new GiftVoucherReport.ReportData();
             data.VoucherForName = reply.VoucherForName;
@@ -47,7 +47,7 @@ namespace WelraRix.App.Helpers
 
             // A server template id is used only when the system is set to print with the email
             // template and an id above zero came back; otherwise the "default" report is printed.
-            if (App.Session.SysSettings.POS_PrintGiftVoucher == App.Session.SettingsSystem.GiftVoucherPrinting.EmailTemplate &&
+            if (App.Session.SysSettings.POS_PrintGiftVoucher == WelraRix.Server.Database.Settings.SettingsSystem.GiftVoucherPrinting.EmailTemplate &&
                 reply.VoucherTemplateID > 0)
             {
                 reportname = reply.VoucherTemplateID.ToString();

@@ -35,7 +35,7 @@ namespace WelraRix.App.Helpers
             }
             var imageDTO = (ImageDTO)App.Communication.PopulateBaseDTO(new ImageDTO());
             imageDTO.ImageName = imageName;
-            imageDTO = (ImageDTO)App.Communication.DoAppRequest(imageDTO, AppRoutes.GetImageByName).ResponseDTO;
+            imageDTO = (ImageDTO)App.Communication.DoAppRequest(imageDTO, AppRoutes.NxSystem_GetImage).ResponseDTO;
             // if there is an error maybe the Image doesn't exist with name (EXPECTED BEHAVIOUR)
             // Clear Current ImageID
             if (imageDTO.ImageAsBase64.Empty())
@@ -68,7 +68,7 @@ namespace WelraRix.App.Helpers
                     NxDialogExtra.Critical(null, $"The image is too large to be saved ({imageDTO.ImageAsBase64.Length} KB). Max file size = {maxFileSizeKB} KB", "Image Too Large");
                     return b;
                 }
-                var responseDTO = (ImageDTO)App.Communication.DoAppRequest(imageDTO, AppRoutes.InsertOrUpdateImage).ResponseDTO;
+                var responseDTO = (ImageDTO)App.Communication.DoAppRequest(imageDTO, AppRoutes.NxSystem_SetImage).ResponseDTO;
                 if (responseDTO.HasErrors)
                 {
                     NxDialogExtra.Critical(null, $"An error occurred trying to save the image: {responseDTO.Error}", "Unexpected error");

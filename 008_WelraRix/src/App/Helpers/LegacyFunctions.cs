@@ -1,8 +1,6 @@
 using WelraRix.App.Communication;
-using WelraRix.App.Data.POS;
 using WelraRix.App.UiControls;
 using WelraRix.Base.Extensions;
-using WelraRix.DTO.Common.Requests;
 using WelraRix.DTO.Application;
 using WelraRix.DTO.Public;
 using WelraRix.Server.Database;
@@ -12,24 +10,18 @@ using System;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
-using System.Printing;
 using System.Windows.Forms;
 using System.Web;
 using WelraRix.DTO.System;
 using WelraRix.App.Data;
-using WelraRix.Components.PosClassic.Model.Barcode;
 using WelraRix.App.Printing;
 using WelraRix.App.Session;
-using WelraRix.Components.Repositories;
-using WelraRix.Components.Models.Enums;
 using Newtonsoft.Json;
-using WelraRix.Components.Helpers;
 using WelraRix.App.Communication.UrlTemplates;
-using WelraRix.DTO.Common;
 
 namespace WelraRix.App.Helpers
 {
-    public class LegacyFunctions : Components.Interfaces.ILegacyFunctions
+    public class LegacyFunctions : WelraRix.Components.Interfaces.ILegacyFunctions
     {
         /// <summary>
         /// Reports are always handed to the thermal printer asynchronously, so PrintReport does not
@@ -56,7 +48,7 @@ namespace WelraRix.App.Helpers
                         int pk = (int)args[1];
                         string copyType = args[2].ToString();
                         string created = args[3].ToString();
-                        urlObj = new UrlTemplates.ReportsUrl_SaleReceipt(pk, copyType, created);
+                        urlObj = new ReportsUrl_SaleReceipt(pk, copyType, created);
                     }
                     break;
 
@@ -67,7 +59,7 @@ namespace WelraRix.App.Helpers
                         // Ticket reports take a boxed bool at index 2, while receipts read index 2
                         // and 3 as strings.
                         bool summary = (bool)args[2];
-                        urlObj = new UrlTemplates.ReportsUrl_Ticket(pk, summary);
+                        urlObj = new ReportsUrl_Ticket(pk, summary);
                     }
                     break;
 
@@ -76,7 +68,7 @@ namespace WelraRix.App.Helpers
                     {
                         int pk = (int)args[1];
                         bool summary = (bool)args[2];
-                        urlObj = new UrlTemplates.ReportsUrl_TicketComponent(pk, summary);
+                        urlObj = new ReportsUrl_TicketComponent(pk, summary);
                     }
                     break;
 
@@ -101,7 +93,7 @@ namespace WelraRix.App.Helpers
 
                 // Fire and forget: true means the request was queued, not that the stock movement
                 // succeeded.
-                App.Threading.DoAppRequestAsync(dtoStock, AppRoutes.POS_SaleCompleted);  // no need to wait for response
+                App.Threading.DoAppRequestAsync(dtoStock, AppRoutes.Application_StockSaleProcess);  // no need to wait for response
 
                 return true;
             }

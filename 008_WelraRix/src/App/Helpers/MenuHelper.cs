@@ -2,11 +2,8 @@ using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using WelraRix.App.Enums;
 using WelraRix.Base.Extensions;
 using System;
-using WelraRix.Components.Repositories;
-using WelraRix.Components.Security;
 using System.ComponentModel;
 using System.Reflection;
 

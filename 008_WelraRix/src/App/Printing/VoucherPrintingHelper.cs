@@ -4,6 +4,7 @@ using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
 using WelraRix.DTO.Application;
 using WelraRix.Server.Database;
+using static WelraRix.App.Reports.GateTicketReport;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -174,7 +175,7 @@ namespace WelraRix.App.Printing {
             var urlMaker = new Communication.UrlTemplates.ReportsUrl_RetailVoucher(transaction.Pk_PosTransaction, isDuplicate, singleTicket) {
             };
             ThermalReport.Print(urlMaker, 
-            printDirect: true, 
+            async: true, 
             printerName: printerName
                 );
             
@@ -185,7 +186,7 @@ namespace WelraRix.App.Printing {
             string printerName = App.Session.SettingsMachine.VoucherPrinter;
             var urlMaker = new Communication.UrlTemplates.ReportsUrl_EventTicket(transaction.Pk_PosTransaction, isDuplicate, singleTicket);
             ThermalReport.Print(urlMaker,
-            printDirect: true,
+            async: true,
             printerName: printerName
                );
         }

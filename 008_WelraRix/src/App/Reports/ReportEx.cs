@@ -69,7 +69,7 @@ namespace WelraRix.App.Reports
             App.Communication.PopulateBaseDTO(msg);
             msg.AppReportObject = AppObjectName;
             msg.ViewName = viewName;
-            msg = (ReportConfigDTO)App.Communication.DoAppRequest(msg, WelraRix.DTO.Application.AppRoutes.SystemReportGet).ResponseDTO;
+            msg = (ReportConfigDTO)App.Communication.DoAppRequest(msg, WelraRix.DTO.Application.AppRoutes.NxSystem_GetReportConfig).ResponseDTO;
 
             if (msg.ReportData._HasValue())
             {
@@ -105,7 +105,7 @@ namespace WelraRix.App.Reports
             msg.AppReportObject = AppObjectName;
             msg.ViewName = viewName;
             msg.ReportData = sr.ReadToEnd();
-            msg = (ReportConfigDTO)App.Communication.DoAppRequest(msg, WelraRix.DTO.Application.AppRoutes.SystemReportSet).ResponseDTO;
+            msg = (ReportConfigDTO)App.Communication.DoAppRequest(msg, WelraRix.DTO.Application.AppRoutes.NxSystem_SetReportConfig).ResponseDTO;
         }
 
         /// <summary>

@@ -322,13 +322,14 @@ namespace WelraRix.App.Root
         internal void InitialiseAutoMapper()
         {
             // One configuration for all the maps: AutoMapper's static Initialize replaces any earlier one.
+            // Each class with a static CreateObjectMappings(cfg) (the Customer, Search, POS and Scheduler controllers) adds its maps.
             AutoMapper.Mapper.Initialize(cfg =>
             {
-                WelraRix.App.Data.Customer.CustomerController.CreateObjectMappings(cfg);
-                WelraRix.App.Data.Search.SearchController.CreateObjectMappings(cfg);
-                WelraRix.App.Helpers.CustomTicketHelper.CreateObjectMappings(cfg);
-                WelraRix.App.Data.POS.PosTransactionController.CreateObjectMappings(cfg);
-                WelraRix.App.Data.Scheduler.SchedulerController.CreateObjectMappings(cfg);
+                foreach (var type in typeof(App_Root).Assembly.GetTypes())
+                {
+                    var method = type.GetMethod("CreateObjectMappings", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static, null, new[] { typeof(AutoMapper.IMapperConfigurationExpression) }, null);
+                    method?.Invoke(null, new object[] { cfg });
+                }
             });
         }
     }

@@ -108,6 +108,15 @@ namespace WelraRix.App.App_API.Scheduler
             var returnValue = await response.Content.ReadAsAsync<SchedulerMeta>();
             return returnValue;
         }
+        public async Task<WelraRix.Server.Database.BusinessObjects.BookingBO.BookingMeta> Get_Booking_Meta()
+        {
+            // The booking lists (accounts, default account, marketing regions, extra info) that
+            // the booking popups fill their drop lists from.
+            string endpoint = $"app/booking/meta";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, 60);
+            var returnValue = await response.Content.ReadAsAsync<WelraRix.Server.Database.BusinessObjects.BookingBO.BookingMeta>();
+            return returnValue;
+        }
 
         /// <summary>
         /// Start and end dates are sent as IsoDateOnly format strings
@@ -283,7 +292,7 @@ namespace WelraRix.App.App_API.Scheduler
             return returnValue;
         }
 
-        public async Task<List<Person>> Get_PersonSearch(string searchString)
+        public async Task<List<Customer>> Get_PersonSearch(string searchString)
         {
             // searchString is URL-encoded, so the outer string.Format never sees a brace, and free
             // text cannot break the query.
@@ -291,7 +300,7 @@ namespace WelraRix.App.App_API.Scheduler
                 $"app/scheduler/person/search?searchString={HttpUtility.UrlEncode(searchString)}"
             );
             HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, 0);
-            var returnValue = await response.Content.ReadAsAsync<List<Person>>();
+            var returnValue = await response.Content.ReadAsAsync<List<Customer>>();
             return returnValue;
         }
 

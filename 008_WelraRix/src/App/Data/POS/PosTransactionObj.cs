@@ -61,6 +61,7 @@ namespace WelraRix.App.Data.POS
             public int Pk_ItineraryComponent { get; set; }
             public int Pk_PosTransaction_Redeem { get; set; }
             public int Fk_Promotion { get; set; }
+            public DateTime? BookDateTime { get; set; }
 
             /// <summary>
             /// The cached retail item of the line (PosTransactionController.LoadRetailItems).
@@ -81,11 +82,6 @@ namespace WelraRix.App.Data.POS
             public decimal LineTotalInc
             {
                 get { return LineTotalEx + LineTax + LineRounding; }
-            }
-
-            public decimal UnitPriceInc
-            {
-                get { return Units == 0 ? 0 : Math.Round((UnitListPriceEx * Units + LineTax + LineDiscountEx * (LineTotalEx == 0 ? 0 : LineTax / LineTotalEx)) / Units, 2); }
             }
         }
 
@@ -108,22 +104,49 @@ namespace WelraRix.App.Data.POS
             public string MerchantRef { get; set; }
             public int Fk_Person { get; set; }
             public int Fk_Account { get; set; }
+
+            private PosPayType.eBehaviour? _payBehaviour;
+
+            /// <summary>
+            /// How the pay type behaves (cash, EFTPOS, …): given when the payment is added, else
+            /// that of the cached pay type of its PayCode.
+            /// </summary>
+            public PosPayType.eBehaviour PayBehaviour
+            {
+                get
+                {
+                    if (_payBehaviour == null)
+                    {
+                        var payType = App.Cache.DB.PosPayType.Where(p => p.PayCode == PayCode).ToList().FirstOrDefault();
+                        _payBehaviour = payType?.Behaviour ?? PosPayType.eBehaviour.Undefined;
+                    }
+                    return _payBehaviour.Value;
+                }
+                set { _payBehaviour = value; }
+            }
         }
 
         public class Customer
         {
             public int Pk_Customer { get; set; }
-            public string Name { get; set; }
+            public string FirstName { get; set; }
+            public string LastName { get; set; }
             public string Email { get; set; }
-            public string MembershipCode { get; set; }
+            public string Phone { get; set; }
+            public string PostalAddress { get; set; }
+            public bool HasStoredCC { get; set; }
         }
 
         public class Person
         {
             public int Pk_Person { get; set; }
-            public string Name { get; set; }
+            public string FullName { get; set; }
+            public string FirstName { get; set; }
+            public string LastName { get; set; }
             public string Email { get; set; }
             public string Phone { get; set; }
+            public string PostalAddress { get; set; }
+            public bool HasStoredCC { get; set; }
         }
 
         /// <summary>
@@ -139,11 +162,14 @@ namespace WelraRix.App.Data.POS
             public decimal LineTotal { get; set; }
             public string LineType { get; set; }
             public string Discount { get; set; }
+            public Item Obj { get; set; }
         }
 
         #endregion
 
-        public event EventHandler _StatusChange;
+        public delegate void StatusChangeHandler(object sender, PosTransaction.eStatus newStatus, PosTransaction.eStatus oldStatus);
+
+        public event StatusChangeHandler _StatusChange;
 
         public PosTransactionObj()
         {
@@ -161,7 +187,7 @@ namespace WelraRix.App.Data.POS
             PosGuid = NxGuid;
             TransDateTime = DateTime.Now;
             TillName = App.Session?.SettingsMachine?.TillName;
-            UserCode = App.Session?.UserCode;
+            UserCode = App.Session?.User?.UserCode;
         }
 
         #region Fields of PosTransactionDTO
@@ -199,19 +225,17 @@ namespace WelraRix.App.Data.POS
         public bool SaveHadErrors { get; set; }
         public eEmailPrintReceipt EmailOrPrintReceipt { get; set; }
 
-        public bool IsReverseSale
-        {
-            get { return Pk_PosTransaction_ReversalOf != 0; }
-        }
+        public bool IsReverseSale { get; set; }
 
         public PosTransaction.eStatus Status
         {
             get { return (PosTransaction.eStatus)PosStatusE; }
             set
             {
-                if (PosStatusE == (int)value) return;
+                var oldStatus = Status;
+                if (oldStatus == value) return;
                 PosStatusE = (int)value;
-                _StatusChange?.Invoke(this, EventArgs.Empty);
+                _StatusChange?.Invoke(this, value, oldStatus);
             }
         }
 
@@ -374,8 +398,20 @@ namespace WelraRix.App.Data.POS
                 Units = p.Units,
                 LineTotal = Math.Round(p.LineTotalInc, 2),
                 LineType = p.ItemType.ToString(),
-                Discount = p.LineDiscountEx == 0 ? "" : p.DiscountNote
+                Discount = p.LineDiscountEx == 0 ? "" : p.DiscountNote,
+                Obj = p
             }).ToList();
+        }
+
+        /// <summary>
+        /// The lines of the sale as printed on a voucher: units, description and, unless noPrice,
+        /// the line's total.
+        /// </summary>
+        public List<string> SummaryForVoucher(bool noPrice)
+        {
+            return Items.OrderBy(p => p.SequenceNum)
+                .Select(p => noPrice ? $"{p.Units} x {p.Description}" : $"{p.Units} x {p.Description}  {p.LineTotalInc:$0.00}")
+                .ToList();
         }
 
         #endregion
@@ -395,7 +431,8 @@ namespace WelraRix.App.Data.POS
                 Reference = reference,
                 AccountCode = accountCode,
                 Fk_Person = fk_Person ?? 0,
-                Fk_Account = fk_Account ?? 0
+                Fk_Account = fk_Account ?? 0,
+                PayBehaviour = payType.Behaviour
             };
             Payments.Add(payment);
             if (!PosTransaction.Status_Completed.Contains(Status))

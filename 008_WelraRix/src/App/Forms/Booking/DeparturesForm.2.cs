@@ -186,7 +186,7 @@ namespace WelraRix.App.Forms.Booking
                 // that case they are added separately below as placeholder rows.
                 if (!this.chkShowCharters.Checked)
                 {
-                    query = query.Where(p => p.ProdTypeE != (int)Product.eType.CharterService);
+                    query = query.Where(p => p.ProdTypeE != (int)Product.eType.Charter);
                 }
                 prods = StringEx.Join(query.Select(p => p.ProdCode).ToList(), ",", false);
             }
@@ -212,7 +212,7 @@ namespace WelraRix.App.Forms.Booking
             // departure code, and CreateBooking makes the departure when that row is used.
             if (this.chkShowCharters.Checked)
             {
-                var serviceQuery = App.Cache.DB.Product.Where(p => p.ProdTypeE == (int)Product.eType.CharterService && p.Active);
+                var serviceQuery = App.Cache.DB.Product.Where(p => p.ProdTypeE == (int)Product.eType.Charter && p.Active);
                 var operatorObj = (Contact)this.dlbOperators._Selected;
                 if (operatorObj != null)
                 {
@@ -506,13 +506,13 @@ namespace WelraRix.App.Forms.Booking
         {
             this.dateAvail.EditValue = dateAvail.DateStart.AddDays(-1);
             // The 500 ms delay lets several quick day steps share one refresh.
-            TriggerDelayedRefresh(delayMilliseconds: 500);
+            TriggerDelayedRefresh(delayMS: 500);
         }
 
         private void btnAvailForward_Click(object sender, EventArgs e)
         {
             this.dateAvail.EditValue = dateAvail.DateStart.AddDays(1);
-            TriggerDelayedRefresh(delayMilliseconds: 500);
+            TriggerDelayedRefresh(delayMS: 500);
         }
 
         private void MakeLegacyBooking(DepartureObj departure)
@@ -524,7 +524,7 @@ namespace WelraRix.App.Forms.Booking
             dto.gkSectorCodeEnd = "";
             // The request object is replaced by the server response. Only its first table is
             // passed on to the legacy screen.
-            dto = (LegacyAvailDetailDTO)App.Communication.DoAppRequest(dto, AppRoutes.ProductAvailGet).ResponseDTO;
+            dto = (LegacyAvailDetailDTO)App.Communication.DoAppRequest(dto, AppRoutes.Application_GetLegacyAvailDetail).ResponseDTO;
 
             StringWriter stringWriter = new StringWriter();
             var tblBooking = dto.Dataset.Tables[0];

@@ -15,7 +15,6 @@ using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
 using WelraRix.Components.GUI;
 using WelraRix.Server.Database;
-using static WelraRix.Server.Database.BusinessObjects.BookingBO;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,6 +25,7 @@ using System.Timers;
 using System.Windows.Forms;
 
 namespace WelraRix.App.Forms.Booking;
+using Service = WelraRix.Server.Database.Service;
 
 public partial class DeparturesForm : FormEx
 {
@@ -179,7 +179,7 @@ public partial class DeparturesForm : FormEx
 
     private void btnAutoPost_Click(object sender, EventArgs e)
     {
-        RefreshCheckin(bAutoPost: true);
+        RefreshCheckin(autoPostDebtors: true);
     }
 
     private void bsSearch_CurrentChanged(object sender, EventArgs e)

@@ -85,6 +85,13 @@ namespace WelraRix.App.Forms.Booking
             WelraRix.App.Helpers.UiHelper.AddClearButton(this.dlbSectorTo);
             WelraRix.App.Helpers.UiHelper.AddClearButton(this.dlbAgentSearch);
             WelraRix.App.Helpers.UiHelper.AddClearButton(this.dlbCheckinService);
+            // The filters and the search buttons are wired here; the designer attaches none of them.
+            this.dlbOperators.EditValueChanged += new System.EventHandler(this.dlbOperators_EditValueChanged);
+            foreach (var edit in new DevExpress.XtraEditors.BaseEdit[] { this.dlbAvailProduct, this.dlbSectorFrom, this.dlbSectorTo, this.txtAvailDays, this.chkShowCharters, this.dlbProductSearch, this.dlbAgentSearch, this.dlbCheckinService })
+                edit.EditValueChanged += new System.EventHandler(this.Controls_EditValueChanged);
+            foreach (var chk in new[] { this.chkAll, this.chkActive, this.chkCancelled, this.chkAttention, this.chkOutstanding })
+                chk.CheckedChanged += new System.EventHandler(this.chkSearch_CheckedChanged);
+            this.chkGroupByProduct.CheckStateChanged += new System.EventHandler(this.chkGroupByProduct_CheckStateChanged);
             // Activated is wired last, after every grid and control is set up.
             this.Activated += new System.EventHandler(this.AvailabilityForm_Activated);
 
@@ -163,7 +170,7 @@ namespace WelraRix.App.Forms.Booking
         {
             foreach (var kp in source)
             {
-                var existingValue = update.ValueOrDefault(kp.Key);
+                var existingValue = update.ValueOrDefault(kp.Key, 0);
                 update[kp.Key] = kp.Value + existingValue;
             }
         }
@@ -459,6 +466,37 @@ namespace WelraRix.App.Forms.Booking
         private int LastOperatorIDSelected { get; set; }
         private string CallBackScreen { get;  set; }
         private Poke_AddBookingToCustomer AddToCustomerObj { get; set; }
+
+        /// <summary>
+        /// The first activation fills the operator and agent look-ups from the cache and puts back
+        /// the saved defaults (operator, product, charters, tab); later activations change nothing.
+        /// </summary>
+        private void AvailabilityForm_Activated(object sender, System.EventArgs e)
+        {
+            if (_FormActivated)
+                return;
+            _FormActivated = true;
+
+            using (var db = App.Cache.DB)
+            {
+                var operatorCodes = db.Account.Where(p => p.IsOperator && p.Active).Select(p => p.GkContactCode).ToList();
+                var operators = db.Contact.Where(p => p.Active && operatorCodes.Contains(p.GkContactCode)).OrderBy(p => p.ContactName).ToList();
+                this.dlbOperators._SetLookup(operators, "GkContactCode", "ContactName", "---    All Operators    ---");
+                var agents = db.Account.Where(p => p.Active && p.AccountTypeE == (int)WelraRix.Server.Database.Account.eType.Debtor).OrderBy(p => p.AccountName).ToList();
+                this.dlbAgentSearch._SetLookup(agents, "AccountCode", "AccountName", "---    All Agents    ---");
+            }
+
+            var defaults = App.Session.LoadSetting(new DeparturesForm.Defaults());
+            this.dlbOperators.EditValue = defaults.ContactCode;
+            SetProductLists();
+            this.dlbAvailProduct.EditValue = defaults.ProdCode;
+            this.chkShowCharters.Checked = defaults.ShowCharters;
+            var tab = new[] { this.tabAvailability, this.tabSearch, this.tabCheckin }.FirstOrDefault(p => p.Text == defaults.SelectedTab);
+            if (tab != null)
+            {
+                this.tabbedControl.SelectedTabPage = tab;
+            }
+        }
 
         private void dlbOperators_EditValueChanged(object sender, System.EventArgs e)
         {

@@ -373,7 +373,7 @@ Their age recorded at check-in is: {0}", _OnsiteCheckin.Age), "Incorrect age");
             string medicalSummary = "";
             foreach (string item in LstMedicalConditions.CheckedItems)
             {
-                medicalSummary = medicalSummary.Append("|", item);
+                medicalSummary = StringEx.Append(medicalSummary, "|", item);
             }
             // EndEdit pushes any pending edits from the bound controls into the bound object
             // before it is read.

@@ -38,6 +38,8 @@ using static WelraRix.Server.Database.BusinessObjects.PosBO;
 
 namespace WelraRix.App.Forms.Dynamic
 {
+	using Person = WelraRix.Server.Database.BusinessObjects.PersonBO.Person;
+	using Customer = WelraRix.Server.Database.BusinessObjects.PersonBO.Customer;
 	public partial class PersonForm : NxForm
 	{
 		private DynamicFormModel _DynamicFormModel;
@@ -321,14 +323,14 @@ namespace WelraRix.App.Forms.Dynamic
 		private async Task PrepareVerticalGrid()
 		{
 
-			List<DetailQuestion> questions = await this._PersonAPI.Get_Questions().ConfigureAwait(true);
+			List<PersonQuestion> questions = await this._PersonAPI.Get_Questions().ConfigureAwait(true);
 			this.DetailVGrid.Rows.Clear();
 			string grp = null;
 			DataTable dt = new DataTable("details");
 			// Only active questions are shown, and codes starting with "[" are left out. Sorting
 			// by grouping makes each group's questions contiguous, which the category check below
 			// depends on.
-			foreach(DetailQuestion question in questions.Where(p => p.Active).Where(p => !p.Code.StartsWith("[")).OrderBy(p => p.Grouping).ThenBy(p => p.Caption))
+			foreach(PersonQuestion question in questions.Where(p => p.Active).Where(p => !p.Code.StartsWith("[")).OrderBy(p => p.Grouping).ThenBy(p => p.Caption))
 			{
 
 				// A category row is added each time the grouping changes. Without the sort, a
@@ -343,7 +345,7 @@ namespace WelraRix.App.Forms.Dynamic
 
 				EditorRow row = new EditorRow();
 				row.Name = $"rowDetail{question.Code}";
-				row.Properties.Caption = new[] { question.Caption, question.Question }.FirstWithValue();
+				row.Properties.Caption = StringEx.FirstWithValue(question.Caption, question.Question);
 				row.Properties.FieldName = question.Code;
 				row.Tag = question;
 				row.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Near;
@@ -361,7 +363,7 @@ namespace WelraRix.App.Forms.Dynamic
 			this.DetailVGrid.DataSource = dt;
 
 		}
-		private async Task<Type> SetEditor(EditorRow row, DetailQuestion question)
+		private async Task<Type> SetEditor(EditorRow row, PersonQuestion question)
 		{
 			// A question with no Answers is a plain text field.
 			if(question.Answers._NullOrEmpty())

@@ -16,7 +16,6 @@ using WelraRix.App.Forms.Person;
 using WelraRix.App.Forms.Shell;
 using WelraRix.App.Helpers;
 using WelraRix.App.Properties;
-using WelraRix.App.Utils;
 using WelraRix.App.UiControls;
 using WelraRix.Server.Database.BusinessObjects;
 using WelraRix.InternalAPI;

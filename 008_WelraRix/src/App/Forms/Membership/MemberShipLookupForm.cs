@@ -120,7 +120,7 @@ namespace WelraRix.App.Forms.Membership {
             foreach (PersonCard personOnCard in BsPersonCard.DataSource as List<PersonCard>) {
                 // Uses the card's own PhotoRef when it has one, otherwise "psn-" plus the person
                 // key, e.g. "psn-42".
-                string photoRef = new[] {personOnCard.PhotoRef, $"psn-{personOnCard.Fk_Person}" }.FirstWithValue();
+                string photoRef = StringEx.FirstWithValue(personOnCard.PhotoRef, $"psn-{personOnCard.Fk_Person}");
                 var img = GetImage(photoRef);
                 personOnCard.Image = img;
                 // Rebinds after each picture so every photo appears as soon as it arrives.

@@ -107,7 +107,7 @@ namespace WelraRix.App.Forms.Membership
                             // OldValue is taken from the still-empty date before line 108 assigns
                             // the new one. Moving the assignment earlier would make OldValue equal
                             // NewValue.
-                            DynamicFormsBO.PatchData patch = new DynamicFormsBO.PatchData
+                            PersonBO.PatchData patch = new PersonBO.PatchData
                             {
                                 PrimaryKey = person.Fk_Person,
                                 FieldName = "DateOfBirth",
@@ -120,7 +120,7 @@ namespace WelraRix.App.Forms.Membership
                             // below works on the same object the patch describes.
                             person.DateOfBirth = popDOB.Date;
 
-                            await _PersonAPI.Put_Patch(new List<DynamicFormsBO.PatchData> { patch });
+                            await _PersonAPI.Put_Patch(new List<PersonBO.PatchData> { patch });
                         }
                     }
 

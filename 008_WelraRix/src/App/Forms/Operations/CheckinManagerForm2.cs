@@ -22,7 +22,7 @@ namespace WelraRix.App.Forms.Operations
 		{
 			InitializeComponent();
 			CheckinMetaDTO meta = (CheckinMetaDTO)App.Communication.PopulateBaseDTO(new CheckinMetaDTO());
-			meta = (CheckinMetaDTO)App.Communication.DoAppRequest(meta, AppRoutes.CreateServiceForm_Get_08000053, true, true).ResponseDTO;
+			meta = (CheckinMetaDTO)App.Communication.DoAppRequest(meta, AppRoutes.Application_GetCheckinMeta, true, true).ResponseDTO;
 			this.ConfigureControls(meta);
 			this.grdServiceRes._SetColTextHyperlink(this.colCheckinNum);
 			this.grdServiceRes._RowColumnHit += this.grdServiceRes__RowColumnHit;
@@ -87,12 +87,12 @@ namespace WelraRix.App.Forms.Operations
 					itemData.ServiceResAvailID = serviceRes.ServiceResAvailID;
 					// The queue's current contents are fetched first and the person appended,
 					// because the set request sends the whole list back.
-					itemData = (CheckinServiceResourceDTO)App.Communication.DoAppRequest(itemData, AppRoutes.CheckinViewData_Get_08000059, true, true).ResponseDTO;
+					itemData = (CheckinServiceResourceDTO)App.Communication.DoAppRequest(itemData, AppRoutes.Application_GetCheckinServiceResAvail, true, true).ResponseDTO;
 
 					// Nothing stops adding a person already in the list; the tree only shows
 					// people with no queue, which limits this to stale data.
 					itemData.BookPersonList.Add(new CheckinServiceResourceDTO.BookPerson { TourBookPersonID = draggedBookingPerson.TourBookPersonID });
-					App.Communication.DoAppRequest(itemData, AppRoutes.CheckinViewData_Set_08000060, true, true);
+					App.Communication.DoAppRequest(itemData, AppRoutes.Application_SetCheckinServiceResAvail, true, true);
 					this.RefreshData();
 				}
 			}
@@ -128,7 +128,7 @@ namespace WelraRix.App.Forms.Operations
 		private void ConfigureControls(CheckinMetaDTO dto)
 		{
 			var _ = new CheckinMetaDTO.KeyValuePair();
-			this.grdServiceRes._SetDropList(this.colResourceID, dto.Resources, p => _.Key, p => _.Value);
+			this.grdServiceRes._SetDropList(this.colResourceID, dto.Resources, nameof(_.Key), nameof(_.Value));
 		}
 
 		private void btnRefresh_Click(object sender, EventArgs e)
@@ -146,7 +146,7 @@ namespace WelraRix.App.Forms.Operations
 			// The request is asynchronous, so the grid and tree update later in
 			// GetDTO_DoCompletedTask, not on return.
 			viewData.WorkingDate = dteWorkingDate.DateStart;
-			App.Threading.DoAppRequestAsync(viewData, AppRoutes.CheckinList_Get_08000054, GetDTO_DoCompletedTask, SetUiState);
+			App.Threading.DoAppRequestAsync(viewData, AppRoutes.Application_GetCheckinList, GetDTO_DoCompletedTask, SetUiState);
 		}
 
 		private void SetUiState(bool enabled)

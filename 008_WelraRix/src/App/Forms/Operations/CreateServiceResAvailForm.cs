@@ -33,7 +33,7 @@ namespace WelraRix.App.Forms.Operations
             dto.StartDateTime = DateTime.Now;
             // The server response replaces dto, so ServiceResAvailID, CheckinNum and the other
             // server-filled fields come from the saved record, not from this request.
-            dto = (CheckinServiceResourceDTO)App.Communication.DoAppRequest(dto, AppRoutes.SaveServiceResAvail).ResponseDTO;
+            dto = (CheckinServiceResourceDTO)App.Communication.DoAppRequest(dto, AppRoutes.Application_SetCheckinServiceResAvail).ResponseDTO;
             WriteDtoToControls();
         }
 
@@ -55,7 +55,7 @@ namespace WelraRix.App.Forms.Operations
             dto.ServiceResAvailID = serviceResAvailID;
             // Loads the record with the same DTO type that the save route returns, so the rest of
             // the form handles both constructors alike.
-            dto = (CheckinServiceResourceDTO)App.Communication.DoAppRequest(dto, AppRoutes.GetServiceResAvail).ResponseDTO;
+            dto = (CheckinServiceResourceDTO)App.Communication.DoAppRequest(dto, AppRoutes.Application_GetCheckinServiceResAvail).ResponseDTO;
             WriteDtoToControls();
         }
 
@@ -80,16 +80,16 @@ namespace WelraRix.App.Forms.Operations
         {
             var meta = (CheckinMetaDTO)App.Communication.PopulateBaseDTO(new CheckinMetaDTO());
             meta = (CheckinMetaDTO)App.Communication.DoAppRequest(
-                meta, AppRoutes.GetServiceResAvailMeta, true, true, 0).ResponseDTO;
+                meta, AppRoutes.Application_GetCheckinMeta, true, true, 0).ResponseDTO;
             dlbResource._SetLookup(meta.Resources, "Key", "Value", "");
             // Managers use their text as both key and display, which is why SaveForm reads
             // dlbResManager.Text rather than an ID.
             dlbResManager._SetLookup(meta.ResourceManagers, "Value", "Value", "");
             var lst = (SysListDTO)App.Communication.PopulateBaseDTO(new SysListDTO());
-            lst.ListIDsToGet.Add((int)SysListsEnum.ServiceResAvailStatus);
-            lst = (SysListDTO)App.Communication.DoAppRequest(lst, AppRoutes.SysListGet).ResponseDTO;
+            lst.ListIDsToGet.Add((int)WelraRix.Server.Database.SysList.SysListID.ServiceDeliveryStatus);
+            lst = (SysListDTO)App.Communication.DoAppRequest(lst, AppRoutes.NxSystem_GetSysList).ResponseDTO;
 
-            var statusList = lst.Items.Where(p => p.ListID == (int)SysListsEnum.ServiceResAvailStatus).ToList();
+            var statusList = lst.Items.Where(p => p.ListID == (int)WelraRix.Server.Database.SysList.SysListID.ServiceDeliveryStatus).ToList();
             dlbStatus._SetLookup(statusList, "ID", "ListText", "");
             dlbCertificatePrinter._ListPrinters(true, false);
 
@@ -153,7 +153,7 @@ namespace WelraRix.App.Forms.Operations
             dto.ResourceConfig = txtResourceConfig.Text;
             dto.lst_DeliveryStatus = dlbStatus._Int;
             dto = (CheckinServiceResourceDTO)App.Communication.DoAppRequest(
-             dto, AppRoutes.SaveServiceResAvail,true,true).ResponseDTO;
+             dto, AppRoutes.Application_SetCheckinServiceResAvail,true,true).ResponseDTO;
             WriteDtoToControls();
         }
 

@@ -79,7 +79,7 @@ namespace WelraRix.App.Forms.Operations
         {
             CheckinListDTO dto = (CheckinListDTO)App.Communication.PopulateAppDTO(new CheckinListDTO());
             dto.WorkingDate = dteWorkingDate.DateStart;
-            App.Threading.DoAppRequestAsync(dto, AppRoutes.GetAircraftResources, GetDTO_DoCompletedTask, SetUiState);
+            App.Threading.DoAppRequestAsync(dto, AppRoutes.Application_GetCheckinList, GetDTO_DoCompletedTask, SetUiState);
         }
 
 
@@ -637,7 +637,7 @@ namespace WelraRix.App.Forms.Operations
                 .ToList();
 
 
-            App.Communication.DoAppRequest(dto, AppRoutes.SaveAircraftResources);
+            App.Communication.DoAppRequest(dto, AppRoutes.Application_SetTourBookPersonService);
             // Reloads after saving so that keys and edit flags come from the server again.
             RefreshData();
             RefreshServiceAvail();

@@ -17,6 +17,7 @@ using WelraRix.Server.Database.BusinessObjects;
 using WelraRix.InternalAPI;
 using WelraRix.Base.Extensions;
 using WelraRix.App.Forms.Shell;
+using WelraRix.App.Forms.Pos;
 
 namespace WelraRix.App.Forms.Operations
 {

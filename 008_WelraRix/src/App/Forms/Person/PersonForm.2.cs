@@ -26,6 +26,7 @@ using Form = System.Windows.Forms.Form;
 
 namespace WelraRix.App.Forms.Person
 {
+    using Membership = WelraRix.Server.Database.BusinessObjects.MembershipBO.Membership;
     /// <summary>
     /// Person/customer search page
     /// </summary>
@@ -89,7 +90,7 @@ namespace WelraRix.App.Forms.Person
 
                 await PersonCtrl.Initialise();
 
-                DynamicVGridHelper.FormatVGrid(VGridMembership, _PersonMembershipDFM);
+                DynamicVGridHelper.FormatVGrid(VGridMembership, _PersonMembershipDFM, false);
                 await DynamicVGridHelper.LoadLists(_PersonMembershipDFM, VGridMembership, _DynamicFormAPI);
                 VGridMembership.DataSource = bsPersonMembership;
                 txtSearch.Focus();

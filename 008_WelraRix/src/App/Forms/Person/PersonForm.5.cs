@@ -11,6 +11,8 @@ using static WelraRix.Server.Database.BusinessObjects.PersonBO;
 
 namespace WelraRix.App.Forms.Person
 {
+    using Membership = WelraRix.Server.Database.BusinessObjects.MembershipBO.Membership;
+    using Search = WelraRix.Server.Database.BusinessObjects.PersonBO.Search;
     public partial class PersonForm : NxForm
     {
 

@@ -77,6 +77,7 @@ namespace WelraRix.App.Forms.Person
     using DevExpress.XtraGrid;
     using PersonSearch = WelraRix.Server.Database.BusinessObjects.PersonBO.Search;
     using MembershipSearch = WelraRix.Server.Database.BusinessObjects.MembershipBO.Search;
+    using Membership = WelraRix.Server.Database.BusinessObjects.MembershipBO.Membership;
 
     public partial class PersonForm : NxForm
     {
@@ -164,8 +165,8 @@ namespace WelraRix.App.Forms.Person
             gridviewMemberships.RowClick += gridviewMemberships_RowClick;
             // The "Use this" and "Add" columns are fixed to 80 and 50 pixels, so they neither
             // stretch nor collapse when the grid resizes.
-            GridColumn useThisColumn = gridviewMemberships.AddHyperlinkColumn("Use this");
-            GridColumn addColumn = gridviewMemberships.AddHyperlinkColumn("Add");
+            GridColumn useThisColumn = GridViewHelper.AddHyperlinkColumn(gridviewMemberships, "Use this");
+            GridColumn addColumn = GridViewHelper.AddHyperlinkColumn(gridviewMemberships, "Add");
             useThisColumn.MinWidth = useThisColumn.MaxWidth = 80;
             useThisColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             addColumn.MinWidth = addColumn.MaxWidth = 50;

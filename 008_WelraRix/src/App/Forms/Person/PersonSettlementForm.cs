@@ -102,52 +102,52 @@ namespace WelraRix.App.Forms.Person
             DetailView.OptionsView.ShowIndicator = false;
             DetailView.OptionsView.ShowVerticalLines = DevExpress.Utils.DefaultBoolean.False;
             DetailView.OptionsView.AllowCellMerge = true;
-            DetailView.HideColumnForField("ItemPlu");
-            DetailView.HideColumnForField("Fk_Person");
-            DetailView.HideColumnForField("TillName");
-            DetailView.HideColumnForField("TransDateTime");
-            DetailView.CaptionsAlignCentre();
+            GridViewHelper.HideColumnForField(DetailView, "ItemPlu");
+            GridViewHelper.HideColumnForField(DetailView, "Fk_Person");
+            GridViewHelper.HideColumnForField(DetailView, "TillName");
+            GridViewHelper.HideColumnForField(DetailView, "TransDateTime");
+            GridViewHelper.CaptionsAlignCentre(DetailView);
 
-            var ColPOS = DetailView.ColCellAlign("Fk_PosTransaction", DevExpress.Utils.HorzAlignment.Center);
+            var ColPOS = GridViewHelper.ColCellAlign(DetailView, "Fk_PosTransaction", DevExpress.Utils.HorzAlignment.Center);
             ColPOS.Width = 50;
             ColPOS.Caption = "POS #";
 
-            var ColSummary = DetailView.ColForField("Summary");
+            var ColSummary = GridViewHelper.ColForField(DetailView, "Summary");
             ColSummary.Width = 150;
 
-            var ColDescription = DetailView.ColForField("Description");
+            var ColDescription = GridViewHelper.ColForField(DetailView, "Description");
             ColDescription.OptionsColumn.AllowMerge = DevExpress.Utils.DefaultBoolean.False;
             ColDescription.Caption = "Item";
             ColDescription.Width = 200;
 
-            var ColUnits = DetailView.ColCellAlign("Units", DevExpress.Utils.HorzAlignment.Center);
+            var ColUnits = GridViewHelper.ColCellAlign(DetailView, "Units", DevExpress.Utils.HorzAlignment.Center);
             ColUnits.OptionsColumn.AllowMerge = DevExpress.Utils.DefaultBoolean.False;
             ColUnits.Width = 40;
 
-            var ColLineTotal = DetailView.ColForField("LineValueInc");
+            var ColLineTotal = GridViewHelper.ColForField(DetailView, "LineValueInc");
             ColLineTotal.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             ColLineTotal.DisplayFormat.FormatString = "c2";
             ColLineTotal.OptionsColumn.AllowMerge = DevExpress.Utils.DefaultBoolean.False;
             ColLineTotal.Width = 80;
             ColLineTotal.Caption = "Total";
 
-            var ColSettlement = DetailView.ColForField("Settlement");
+            var ColSettlement = GridViewHelper.ColForField(DetailView, "Settlement");
             ColSettlement.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             ColSettlement.DisplayFormat.FormatString = "c2";
             ColSettlement.OptionsColumn.AllowMerge = DevExpress.Utils.DefaultBoolean.False;
             ColSettlement.Width = 80;
             ColSettlement.Caption = "Account";
 
-            DetailView.CaptionForField("Summary", "Time");
+            GridViewHelper.CaptionForField(DetailView, "Summary", "Time");
 
             // Each column is moved to the far right in turn, so the final left-to-right order is
             // Time, Item, Units, Total, Account.
-            DetailView.MoveColFarRight("Summary");
-            DetailView.ColumnWidthForField("Summary", 100);
-            DetailView.MoveColFarRight("Description");
-            DetailView.MoveColFarRight("Units");
-            DetailView.MoveColFarRight("LineValueInc");
-            DetailView.MoveColFarRight("Settlement");
+            GridViewHelper.MoveColFarRight(DetailView, "Summary");
+            GridViewHelper.ColumnWidthForField(DetailView, "Summary", 100);
+            GridViewHelper.MoveColFarRight(DetailView, "Description");
+            GridViewHelper.MoveColFarRight(DetailView, "Units");
+            GridViewHelper.MoveColFarRight(DetailView, "LineValueInc");
+            GridViewHelper.MoveColFarRight(DetailView, "Settlement");
 
         }
 
@@ -174,7 +174,7 @@ namespace WelraRix.App.Forms.Person
                 // Later scans are appended after a comma, so several scanned codes collect into
                 // one search.
                 var Prefix = txtSearch.Text.Empty() ? "~" : "";
-                var Code = txtSearch.Text.Append(",", txtScan.Text);
+                var Code = txtSearch.Text._Append(txtScan.Text, ",");
                 txtSearch.EditValue = Prefix + Code;
                 txtScan.EditValue = null;
                 timerScanSearch.Enabled = true;

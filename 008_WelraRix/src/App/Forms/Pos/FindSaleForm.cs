@@ -242,7 +242,7 @@ namespace WelraRix.App.Forms.Pos
 			action.ID = data.Pk_PosTransaction;
 			// After printing, the server is told the tickets were printed, and the print count it
 			// returns in Key is stored on the loaded transaction.
-			action = (AppBaseDTO)App.Communication.DoAppRequest(action, AppRoutes.PosTransaction_MarkTicketsPrinted, true, true, 0).ResponseDTO;
+			action = (AppBaseDTO)App.Communication.DoAppRequest(action, AppRoutes.Application_IncrementTransactionPrintCount, true, true, 0).ResponseDTO;
 			data.PrintCount = action.Key._Int();
 		}
 

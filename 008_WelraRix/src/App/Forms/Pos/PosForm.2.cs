@@ -283,7 +283,7 @@ namespace WelraRix.App.Forms.Pos
         private void AddEftposPayment(EftposAction eftposAction)
         { 
             PosPayType efPayType = null;
-            var qrBehaviour = new List<int>() {(int)PosPayType.ePayBehaviour.Alipay,(int)PosPayType.ePayBehaviour.Wechatpay};
+            var qrBehaviour = new List<int>() {(int)PosPayType.eBehaviour.EftposQRDisplay,(int)PosPayType.eBehaviour.EftposQRScan};
             // Pay type lookup order: QR pay code, then the generic QR code, then the card type,
             // then the generic EFTPOS code, then any EFTPOS pay type. Codes are compared in lower
             // case.
@@ -300,15 +300,15 @@ namespace WelraRix.App.Forms.Pos
             if (efPayType == null) 
             {
                 var cardType = string.IsNullOrWhiteSpace(eftposAction.CardType) ? "" : eftposAction.CardType.ToLower();  
-                efPayType = App.Cache.DB.PosPayType.FirstOrDefault(p => p.PayBehaviourE == PosPayType.ePayBehaviour.Eftpos && p.PayCode.ToLower() == cardType);
+                efPayType = App.Cache.DB.PosPayType.FirstOrDefault(p => p.PayBehaviourE == (int)PosPayType.eBehaviour.Eftpos && p.PayCode.ToLower() == cardType);
             }
             if (efPayType == null)
             {
-                efPayType = App.Cache.DB.PosPayType.FirstOrDefault(p => p.PayBehaviourE == PosPayType.ePayBehaviour.Eftpos && p.PayCode.ToLower() == PayTypePayCode_Eftpos);
+                efPayType = App.Cache.DB.PosPayType.FirstOrDefault(p => p.PayBehaviourE == (int)PosPayType.eBehaviour.Eftpos && p.PayCode.ToLower() == PayTypePayCode_Eftpos);
             }
             if (efPayType == null)
             {
-                efPayType = App.Cache.DB.PosPayType.FirstOrDefault(p => p.PayBehaviourE == PosPayType.ePayBehaviour.Eftpos);
+                efPayType = App.Cache.DB.PosPayType.FirstOrDefault(p => p.PayBehaviourE == (int)PosPayType.eBehaviour.Eftpos);
             }
 
             if (eftposAction.AmountSurcharge != decimal.Zero)
@@ -600,7 +600,7 @@ namespace WelraRix.App.Forms.Pos
                 return;
             }
 
-            if(revTran.Status == PosTransaction.eStatus.UnknownError) { return; }
+            if(revTran.Status == PosTransaction.eStatus.Invalid) { return; }
             if(revTran.IsVoid)
             {
                 NxDialogExtra.Exclamation(this, "This sale is void and cannot be reversed", "Sale not reversable");
@@ -706,7 +706,7 @@ namespace WelraRix.App.Forms.Pos
             using (var frm = new popForExAmount())
             {
                 // Only foreign pay types are offered, in display order.
-                List<PosPayType> exPayTypes = App.Cache.DB.PosPayType.Where(p => p.PayBehaviourE == PosPayType.ePayBehaviour.Foreign).OrderBy(p => p.DisplayOrder).ToList();
+                List<PosPayType> exPayTypes = App.Cache.DB.PosPayType.Where(p => p.PayBehaviourE == (int)PosPayType.eBehaviour.ForexCash).OrderBy(p => p.DisplayOrder).ToList();
                 frm.ShowAsDialogue(Transaction.Balance, exPayTypes);
 
                 if (frm.DialogResult == DialogResult.OK)
@@ -746,11 +746,11 @@ namespace WelraRix.App.Forms.Pos
             List<RetailItem> discounts = null;
             if (action == ePosAction.DiscountLine)
             {
-                discounts = App.Cache.DB.RetailItem.Where(p => p.ItemTypeE == RetailItem.eItemType.LinePercentageDiscount && p.Active).OrderBy(p => p.ItemDesc).ToList();
+                discounts = App.Cache.DB.RetailItem.Where(p => p.ItemTypeE == (int)RetailItem.eItemType.DiscountLine && p.Active).OrderBy(p => p.ItemDesc).ToList();
             }
             else
             {
-                discounts = App.Cache.DB.RetailItem.Where(p => p.ItemTypeE == RetailItem.eItemType.SalePercentageDiscount && p.Active).OrderBy(p => p.ItemDesc).ToList();
+                discounts = App.Cache.DB.RetailItem.Where(p => p.ItemTypeE == (int)RetailItem.eItemType.DiscountSale && p.Active).OrderBy(p => p.ItemDesc).ToList();
             }
             using (popDiscounts frm = new popDiscounts())
             {

@@ -97,7 +97,7 @@ namespace WelraRix.App.Forms.Pos
                 if (this.CurrentTransactionClosed)
                 {
                     var transaction = this._posController.GetTransaction(id, token);
-                    if (transaction.Status != PosTransaction.eStatus._Invalid)
+                    if (transaction.Status != PosTransaction.eStatus.Invalid)
                     {
                         this.Transaction = transaction;
                         this.Transaction._StatusChange += Transaction__StatusChange;
@@ -263,7 +263,7 @@ namespace WelraRix.App.Forms.Pos
             // filter and order in both loops.
             foreach (var p in people.Where(p => p.Identifier.HasValue()).OrderBy(p => p.FirstName))
             {
-                msg = msg.Append("\n", $"{p.FullName}   ({p.Identifier})".Trim());
+                msg = msg._Append($"{p.FullName}   ({p.Identifier})".Trim(), "\n");
             }
             if (msg.HasValue())
             {
@@ -296,7 +296,7 @@ namespace WelraRix.App.Forms.Pos
         {
             // No-sale, already void or invalid transactions have nothing to void, so only the
             // optional new transaction is started.
-            if (Transaction.TransactionType == PosTransaction.eTransactionType.NoSale || Transaction.IsVoid || Transaction.TransactionType == PosTransaction.eTransactionType._Invalid)
+            if (Transaction.TransactionType == PosTransaction.eTransactionType.NoSale || Transaction.IsVoid || Transaction.TransactionType == PosTransaction.eTransactionType.Invalid)
             {
                 return this.RefreshIfNew(newTransaction);
             }
@@ -514,7 +514,7 @@ namespace WelraRix.App.Forms.Pos
 
             var dto = new AppBaseDTO();
             dto.ID = this.Transaction.Pk_PosTransaction;
-            dto = (AppBaseDTO)App.Communication.DoAppRequest(dto, AppRoutes.SaleGetTickets).ResponseDTO;
+            dto = (AppBaseDTO)App.Communication.DoAppRequest(dto, AppRoutes.Application_GetTicket).ResponseDTO;
             this.Transaction.PrintCount = dto.Key._Int();
 
             var admissionTickets = this.Transaction.Items.Where(p => p.ItemType == RetailItem.eItemType.Admission).ToList();

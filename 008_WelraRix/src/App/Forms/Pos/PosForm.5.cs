@@ -3,6 +3,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using WelraRix.App.Data.Customer;
 using WelraRix.App.Data.POS;
+using WelraRix.Base.Extensions;
 using WelraRix.App.Forms.Customer;
 using WelraRix.Components.Classes;
 using WelraRix.DTO.Application;
@@ -283,7 +284,7 @@ namespace WelraRix.App.Forms.Pos
                 // A completing, completed or void sale cannot take a new person directly.
                 // RefreshIfNew decides whether it can be replaced, and the person is set only if
                 // it allows that.
-                if (Transaction.Status >= PosTransaction.eStatus.Completing || Transaction.IsVoid)
+                if (Transaction.Status >= PosTransaction.eStatus.Completed || Transaction.IsVoid)
                 {
                     okToChange = RefreshIfNew(true);
                 }
@@ -448,7 +449,7 @@ namespace WelraRix.App.Forms.Pos
             var bookings2 = new DTO.Application.BookingForPos2DTO(bookingIDType);
             bookings2.BookingIDs = bookings.Select(p => p.BookNum).ToList();
             //Remove existing items with this
-            var bookingdto = (DTO.Application.BookingForPos2DTO)App.Communication.DoAppRequest(bookings2, DTO.Application.AppRoutes.BookingForPos2, true, true, 0).ResponseDTO;
+            var bookingdto = (DTO.Application.BookingForPos2DTO)App.Communication.DoAppRequest(bookings2, DTO.Application.AppRoutes.Application_BookingForPos2, true, true, 0).ResponseDTO;
 
             // All existing lines for every returned booking are removed before any are added. A
             // booking with several lines is then not deleted partway through being added.

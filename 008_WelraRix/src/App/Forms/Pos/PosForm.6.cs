@@ -205,7 +205,7 @@ namespace WelraRix.App.Forms.Pos
             emailData.Pk_Customer = PK_Customer;
             // The result is cast straight to EmailDTO, so any other response type gives null and
             // fails at the HasErrors check.
-            var dto = App.Communication.DoAppRequest(emailData, AppRoutes.Email2_PosTransSetCustomer, true, true).ResponseDTO as EmailDTO;
+            var dto = App.Communication.DoAppRequest(emailData, AppRoutes.Email_SetCustomerForPosTransaction, true, true).ResponseDTO as EmailDTO;
             if (dto.HasErrors)
             {
                 isCustomerSet = false;
@@ -467,7 +467,7 @@ namespace WelraRix.App.Forms.Pos
                     
                     //* 5.1
                     var dtoRequest = new AppBaseDTO();
-                    var dataResult = App.Communication.DoAppRequest(dtoRequest, AppRoutes.System_ScreenDataSetup2ConfigureTill, true, true);
+                    var dataResult = App.Communication.DoAppRequest(dtoRequest, AppRoutes.Application_UpdateRetailLocationFromDevice, true, true);
                     var dto = dataResult.ResponseDTO as AppBaseDTO;
                     if (dto.HasErrors)
                         throw new Exceptions.NxServerException($"An error occurred updating the RetailLocation table:{Environment.NewLine}{dto.Error}");
@@ -710,7 +710,7 @@ namespace WelraRix.App.Forms.Pos
 
             // Finished, posted, void, unset or untyped transactions are replaced by a new one; a
             // New transaction only takes on the current user.
-            if (Transaction.Status == PosTransaction.eStatus.Unset || Transaction.Status == PosTransaction.eStatus.Completed ||
+            if (Transaction.Status == PosTransaction.eStatus.Invalid || Transaction.Status == PosTransaction.eStatus.Completed ||
                 Transaction.Status == PosTransaction.eStatus.Posted || (int)Transaction.TransactionType == 0 || Transaction.IsVoid)
             {
                 Timer_CheckTransactionStatus.Enabled = false;

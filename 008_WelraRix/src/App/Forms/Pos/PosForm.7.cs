@@ -386,7 +386,7 @@ namespace WelraRix.App.Forms.Pos {
 			onlineRequest.TxnData1 = "Sale";
 			// The server creates the online payment record first. Its id builds the payment page
 			// shown in the dialog.
-			var onlineResponse = (OnlinePaymentDTO)App.Communication.DoAppRequest(onlineRequest, WelraRix.DTO.Application.AppRoutes.IService_PosTransPayOnlineCreate).ResponseDTO;
+			var onlineResponse = (OnlinePaymentDTO)App.Communication.DoAppRequest(onlineRequest, WelraRix.DTO.Application.AppRoutes.Application_NewOnlinePayment).ResponseDTO;
 			var urlBase = new AppFormsUrls_OnlinePayment_PersonPxPayOnline(onlineResponse.PosTransPayOnline_NxID);
 			OnlinePaymentDTO onlineResult;
 			using(var pop = new popPxPay()) {
@@ -394,7 +394,7 @@ namespace WelraRix.App.Forms.Pos {
 			}
 			// The status is fetched from the server again after the dialog closes, whether the
 			// user paid or cancelled. A payment is added only when the server reports success.
-			onlineResult = (OnlinePaymentDTO)App.Communication.DoAppRequest(onlineResponse, WelraRix.DTO.Application.AppRoutes.IService_PosTransPayOnlineRefresh).ResponseDTO;
+			onlineResult = (OnlinePaymentDTO)App.Communication.DoAppRequest(onlineResponse, WelraRix.DTO.Application.AppRoutes.Application_GetOnlinePaymentResult).ResponseDTO;
 			if(onlineResult.PaymentSuccessful) {
 				// The amount settled, not the amount requested, is recorded as the payment.
 				Transaction.AddPayment(payType, onlineResult.AmountSettled, onlineResult.MerchantReference);

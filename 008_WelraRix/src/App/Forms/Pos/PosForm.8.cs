@@ -281,7 +281,7 @@ namespace WelraRix.App.Forms.Pos
                     {
                         // A finished sale does not open a new second-screen form, but an open one
                         // is still refreshed.
-                        if (transaction.Status >= PosTransaction.eStatus.Purchased)
+                        if (transaction.Status >= PosTransaction.eStatus.Completed)
                             return;
 
                         nxForm = new popSecondPosDisplay();

@@ -19,8 +19,11 @@ using WelraRix.Components.Classes;
 using WelraRix.DTO.System;
 using static WelraRix.Server.Database.BusinessObjects.SchedulerBO;
 using BookingMeta = WelraRix.Server.Database.BusinessObjects.BookingBO.BookingMeta;
+using eSaleType = WelraRix.Server.Database.TourBooking.eSaleType;
+using eBookStatus = WelraRix.Server.Database.TourBooking.eStatus;
 
 namespace WelraRix.App.Forms.Scheduler {
+    using Membership = WelraRix.Server.Database.BusinessObjects.SchedulerBO.Membership;
     public class BookingPopup : WelraRix.Components.GUI.FormEx {
 
         public enum eFunctionsMenu {
@@ -161,7 +164,7 @@ namespace WelraRix.App.Forms.Scheduler {
             _bookingData.Booking.Fk_Account = _bookingMeta.Defaults.Fk_Account;
             var account = _bookingMeta.Accounts.Where(p => p.Fk_Account == _bookingMeta.Defaults.Fk_Account).SingleOrDefault();
             if (account != null) {
-                _bookingData.Booking.SaleType = SchedulerBooking.SaleTypeFromAccountType(account.AccountType);
+                _bookingData.Booking.SaleType = SaleTypeFromAccountType(account.AccountSaleType);
             }
 
             // Show it
@@ -386,7 +389,7 @@ namespace WelraRix.App.Forms.Scheduler {
         private async void LstAccount_EditValueChanged(object sender, EventArgs e) {
             var account = _bookingMeta.Accounts.Where(p => p.Fk_Account == (int)AccountList.EditValue).SingleOrDefault();
             if (account == null) return;
-            this.lstSaleType.EditValue = (int)SchedulerBooking.SaleTypeFromAccountType(account.AccountType);
+            this.lstSaleType.EditValue = (int)SaleTypeFromAccountType(account.AccountSaleType);
             // Reload the pricing in case it has changed for the agent chosen.
             await LoadPricing(account.Fk_Account);
         }
@@ -622,7 +625,7 @@ namespace WelraRix.App.Forms.Scheduler {
 
             var dto = new AppBaseDTO();
             dto.ID = bookID;
-            var z = App.Communication.DoAppRequest(dto, WelraRix.DTO.Application.AppRoutes.Post_Booking_CancelPostings).ResponseDTO;
+            var z = App.Communication.DoAppRequest(dto, WelraRix.DTO.Application.AppRoutes.Application_ClearBookAccPosting).ResponseDTO;
 
             _bookingData = await _SchedulerApi.Get_Booking_Dataset(bookID);
             ShowBookingDataset();
@@ -630,7 +633,7 @@ namespace WelraRix.App.Forms.Scheduler {
 
         private async Task PostToInvoice() {
             int bookID = _bookingData.Booking.Fk_Booking;
-            using (WelraRix.App.Forms.Booking.PostToAccountForm frm = new WelraRix.App.Forms.Booking.PostToAccountForm()) {
+            using (var frm = new WelraRix.App.Forms.Operations.PostToInvoiceForm()) {
                 frm.ExecuteMethod(this, "welrarix.posttoaccount", "LoadBooking", bookID);
                 frm.ShowAsDialogue();
                 if (frm.DialogResult == DialogResult.OK) {

@@ -191,7 +191,7 @@ namespace WelraRix.App.Forms.Scheduler
                         var colResID = (int)this.SchedulerControl.SelectedResource.Id;
                         bool first = true;
 
-                        if (_columnMode == eColumnMode.Director)
+                        if (_columnMode == eColumnMode.Manager)
                         {
                             var man = _managersAll.Where(p => p.Fk_SysUser == colResID).FirstOrDefault();
 
@@ -285,7 +285,7 @@ namespace WelraRix.App.Forms.Scheduler
             // Only the id for the current column mode is set; the other stays 0.
             int newDirector = 0;
             int newResource = 0;
-            if (_columnMode == eColumnMode.Director)
+            if (_columnMode == eColumnMode.Manager)
             {
                 newDirector = newColID;
             }
@@ -307,7 +307,7 @@ namespace WelraRix.App.Forms.Scheduler
                 };
                 // Only the column being dropped on changes; the other assignment is carried over
                 // from the existing booking.
-                if (_columnMode == eColumnMode.Director)
+                if (_columnMode == eColumnMode.Manager)
                 {
                     toSave.Fk_SysUser = newColID;
                 }
@@ -333,7 +333,7 @@ namespace WelraRix.App.Forms.Scheduler
                     var dataset = await this._SchedulerAPI.Get_Booking_Dataset(_bookingToReschedule.Fk_Booking);
                     dataset.Booking.Status = eStatus.Active;
                     dataset.Booking.StartDateTime = newTime;
-                    if (_columnMode == eColumnMode.Director)
+                    if (_columnMode == eColumnMode.Manager)
                     {
                         dataset.Booking.Fk_SysUser = newColID;
                         // Dropping on a manager column clears the resource, and the reverse below
@@ -358,7 +358,7 @@ namespace WelraRix.App.Forms.Scheduler
                     update.Fk_TourBookService = _bookingToReschedule.Fk_TourBookService;
                     update.StartDateTime = newTime;
                     update.UserCode_ChangedBy = _currentUserCode;
-                    if (_columnMode == eColumnMode.Director)
+                    if (_columnMode == eColumnMode.Manager)
                     {
                         update.Fk_SysUser = newColID;
                     }
@@ -456,7 +456,7 @@ namespace WelraRix.App.Forms.Scheduler
                     // product sends 0.
                     poke.Fk_Product = product?.Fk_Product ?? 0;
                 }
-                App.Forms.PokeForm(this, eNxForms.Itinerary, poke, null, bringToFront: true, modal: true);
+                App.Forms.PokeForm(this, eNxForms.Itinerary, poke, null, true, toForeGround: true);
             }
             finally
             {
@@ -473,7 +473,7 @@ namespace WelraRix.App.Forms.Scheduler
             // reloads, so headers and bookings load once per switch.
             if (sender is CheckButton btn && btn.Checked)
             {
-                _columnMode = btn == btnByManager ? eColumnMode.Director : eColumnMode.Resource;
+                _columnMode = btn == btnByManager ? eColumnMode.Manager : eColumnMode.Resource;
                 await LoadColumnsHeaders();
                 await ShowBookings(false);
             }
@@ -491,7 +491,7 @@ namespace WelraRix.App.Forms.Scheduler
             {
                 return;
             }
-            using (var form = new PostToAccountForm())
+            using (var form = new WelraRix.App.Forms.Operations.PostToInvoiceForm())
             {
                 form.ExecuteMethod(this, "welrarix.posttoaccount", "LoadBooking", itm.Fk_Booking);
                 form.ShowAsDialogue();
@@ -557,7 +557,7 @@ namespace WelraRix.App.Forms.Scheduler
                 }
             }
             poke.ReturnFocus = true;
-            App.Forms.PokeForm(this, eNxForms.NxPos, poke, null, bringToFront: true, modal: true);
+            App.Forms.PokeForm(this, eNxForms.NxPos, poke, null, true, toForeGround: true);
 
         }
         #endregion Button events

@@ -11,6 +11,7 @@ using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
 using WelraRix.Server.Database;
 using static WelraRix.Server.Database.BusinessObjects.SchedulerBO;
+using Resource = WelraRix.Server.Database.BusinessObjects.SchedulerBO.Resource;
 using WelraRix.DTO;
 using WelraRix.InternalAPI;
 using WelraRix.Utility;
@@ -71,7 +72,7 @@ namespace WelraRix.App.Forms.Scheduler
                 return;
 
             // Cancelled bookings stay in the results but are drawn struck out.
-            if (BookingXldLogic.BookingIsXld(t.BookStatusE))
+            if (BookingIsXld(t.BookStatusE))
                 e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Strikeout);
         }
 
@@ -319,7 +320,7 @@ namespace WelraRix.App.Forms.Scheduler
             }
 
             // Making the change ok...
-            if (this.ValidateBookingChange(bookingOriginal, res.StartDateTime, res.Fk_SysUser, res.Fk_Resource))
+            if (this.ValidateBookingChange(bookingOriginal, res.StartDateTime, res.Fk_SysUser, res.Fk_Resource, 0))
             {
                 // The stored booking service row gets the new time and assignment, stamped with
                 // the current user.

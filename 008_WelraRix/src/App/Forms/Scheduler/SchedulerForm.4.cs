@@ -38,6 +38,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Resource = WelraRix.Server.Database.BusinessObjects.SchedulerBO.Resource;
 using Manager = WelraRix.Server.Database.BusinessObjects.SchedulerBO.Manager;
+using Product = WelraRix.Server.Database.BusinessObjects.SchedulerBO.Product;
 
 namespace WelraRix.App.Forms.Scheduler
 {
@@ -54,7 +55,7 @@ namespace WelraRix.App.Forms.Scheduler
             if (!booking.Start.SameDate(newDateTime))
                 message += string.Format("Date {0:ddd d MMMM yyyy}  =>  {1:ddd d MMMM yyyy}\r\n",
                     booking.Start, newDateTime);
-            if (newDateTime.TimeDiffSignificant(booking.Start))
+            if (DateTimeEx.TimeDiffSignificant(newDateTime, booking.Start))
                 message += string.Format("Time:    {0:t}  =>  {1:t}\r\n", booking.Start, newDateTime);
 
             if (newEndTime.HasValue)
@@ -227,7 +228,7 @@ namespace WelraRix.App.Forms.Scheduler
                 // The availability entry must contain both the start and end of the cell. The
                 // first match wins.
                 var resourceAv = _ResourceAvailability.Where(p => p.Fk_Resource == resource.Fk_Resource
-                && p.StartDateTime.DateTimeInRange(p.EndDateTime, cell.Interval.Start) && p.StartDateTime.DateTimeInRange(p.EndDateTime, cell.Interval.End) ).FirstOrDefault();
+                && DateTimeEx.DateTimeInRange(p.StartDateTime, p.EndDateTime, cell.Interval.Start) && DateTimeEx.DateTimeInRange(p.StartDateTime, p.EndDateTime, cell.Interval.End) ).FirstOrDefault();
                 if (resourceAv != null)
                 {
                     Color cellColor = cell.Appearance.BackColor;
@@ -261,7 +262,7 @@ namespace WelraRix.App.Forms.Scheduler
                     // Only the first cell of an availability block gets the separator line and
                     // note text. Setting Handled stops the default drawing from painting over
                     // them.
-                    if (resourceAv.StartDateTime.SameTime(cell.Interval.Start))
+                    if (DateTimeEx.SameTime(resourceAv.StartDateTime, cell.Interval.Start))
                     {
                         System.Drawing.Rectangle cellBounds = e.Bounds;
                         e.DrawDefault();

@@ -10,6 +10,7 @@ using WelraRix.Base.Extensions;
 using WelraRix.Server.Database;
 using WelraRix.Server.Database.BusinessObjects;
 using static WelraRix.Server.Database.BusinessObjects.SchedulerBO;
+using Product = WelraRix.Server.Database.BusinessObjects.SchedulerBO.Product;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Services;
 using DevExpress.XtraEditors.Controls;

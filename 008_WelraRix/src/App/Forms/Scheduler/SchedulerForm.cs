@@ -52,7 +52,7 @@ namespace WelraRix.App.Forms.Scheduler
         /// This stays null until a search or FindBooking replaces it with a list.
         /// </summary>
         private List<int> _highlightAppointments;
-        private readonly List<TimeAvailability> _highlightProductTimes = new List<TimeAvailability>();
+        private List<TimeAvailability> _highlightProductTimes = new List<TimeAvailability>();
         private string _CheckinCode_Highlight;
 
         private eScreenMode _screenMode = eScreenMode.Appointment;
@@ -468,7 +468,7 @@ namespace WelraRix.App.Forms.Scheduler
             // current selection.
             var a = ((DevExpress.Utils.Menu.DXMenuItem)sender).Tag as Appointment;
             var booking = a.RowHandle as SchedulerItem;
-            await EditBooking(booking);
+            await EditBooking(booking, null);
         }
 
         private void SchedulerMenu_AddReservation(object sender, EventArgs e)

@@ -22,6 +22,8 @@ using System.Windows.Forms;
 using Departure = WelraRix.Server.Database.BusinessObjects.ActivityBO.Departure;
 using Product = WelraRix.Server.Database.BusinessObjects.SchedulerBO.Product;
 using BookingMeta = WelraRix.Server.Database.BusinessObjects.BookingBO.BookingMeta;
+using eSaleType = WelraRix.Server.Database.TourBooking.eSaleType;
+using eBookStatus = WelraRix.Server.Database.TourBooking.eStatus;
 
 namespace WelraRix.App.Forms.Scheduler
 {
@@ -85,8 +87,8 @@ namespace WelraRix.App.Forms.Scheduler
         {
             this.lstSaleType._SetFromEnum<eSaleType>();
             this.AccountList._SetLookup(_bookingMeta.Accounts, nameof(Account.Fk_Account), nameof(Account.Name));
-            this.lstMarketingRegion._SetLookup(_bookingMeta.MarketingRegions, nameof(MarketingRegion.Name), nameof(MarketingRegion.Name));
-            this.lstExtraInfo._SetLookup(_bookingMeta.ExtraInfo, nameof(ExtraInfo.Name), nameof(ExtraInfo.Name));
+            this.lstMarketingRegion._SetLookup(_bookingMeta.MarketingRegions, nameof(MetaData.Name), nameof(MetaData.Name));
+            this.lstExtraInfo._SetLookup(_bookingMeta.ExtraInfo, nameof(MetaData.Name), nameof(MetaData.Name));
 
             var products = await this._SchedulerAPI.Get_Products_Hire();
             this.ProductList._SetLookup(products, nameof(Server.Database.BusinessObjects.SchedulerBO.Product.Fk_Product), nameof(Server.Database.BusinessObjects.SchedulerBO.Product.Name));
@@ -193,7 +195,7 @@ namespace WelraRix.App.Forms.Scheduler
             if (TransportCheckbox.Checked)
             {
                 var departures = await _ActivityAPI.Get_AvailabilityProduct("transport", startDate, startDate.AddDays(7));
-                data = data.Where(p => departures.Any(d => p.StartDateTime.SameDateTime(d.ProdDateTime))).ToList();
+                data = data.Where(p => departures.Any(d => DateTimeEx.SameDateTime(p.StartDateTime, d.ProdDateTime))).ToList();
             }
             this.DeparturesGrid.DataSource = this.DataToTable(data, startDate);
 
@@ -480,7 +482,7 @@ namespace WelraRix.App.Forms.Scheduler
             // the list. Otherwise it keeps its default value.
             if (account != null)
             {
-                this._bookingData.Booking.SaleType = account.AccountType.SaleTypeFromAccountType();
+                this._bookingData.Booking.SaleType = SaleTypeFromAccountType(account.AccountSaleType);
             }
             this.AccountList.EditValue = this._bookingData.Booking.Fk_Account;
             this.lstSaleType.EditValue = ((int)this._bookingData.Booking.SaleType);

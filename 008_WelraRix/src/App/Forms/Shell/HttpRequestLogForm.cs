@@ -36,6 +36,12 @@ namespace WelraRix.App.Forms.Shell
             this.grdRequests.RowHeadersVisible = false;
             this.grdRequests.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.grdRequests.DataSource = this._items;
+            this.grdRequests.DataBindingComplete += (s, e) =>
+            {
+                DataGridViewColumn pathColumn = this.grdRequests.Columns["Path"];
+                if (pathColumn != null)
+                    pathColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            };
             this.Controls.Add(this.grdRequests);
 
             var pnlButtons = new Panel { Dock = DockStyle.Bottom, Height = 40 };

@@ -560,7 +560,9 @@ namespace WelraRix.App.Forms.Shell
         }
 
         /// <summary>
-        /// The icon of the name a menu item gives (e.g. "AccountList_32px"), or null for none.
+        /// The icon of the name a menu item gives (e.g. "AccountList_32px"), or null for none:
+        /// also when the icons' resources are not in the build, which leaves the menu without
+        /// pictures.
         /// </summary>
         public Image LoadImage(string icon)
         {
@@ -568,7 +570,14 @@ namespace WelraRix.App.Forms.Shell
             {
                 return null;
             }
-            return WelraRix.Icons.Resources.GetImage(icon);
+            try
+            {
+                return WelraRix.Icons.Resources.GetImage(icon);
+            }
+            catch (System.Resources.MissingManifestResourceException)
+            {
+                return null;
+            }
         }
 
         private static void SplitKey(string key, out string module, out string progCode, out string menuData)

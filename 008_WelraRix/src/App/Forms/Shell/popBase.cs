@@ -81,9 +81,22 @@ namespace WelraRix.App.Forms.Shell
         {
             if (owner == null || owner == this || !owner.Visible)
                 owner = Form.ActiveForm != this ? Form.ActiveForm : null;
-            if (this._editor != null)
-                this.ActiveControl = this._editor;
             return owner != null ? this.ShowDialog(owner) : this.ShowDialog();
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            this.FocusEditor();
+        }
+
+        private void FocusEditor()
+        {
+            if (this._editor == null)
+                return;
+            // The editor's own inner box takes the keys where it has one.
+            Control target = this._editor.Controls.Count > 0 && this._editor.Controls[0].CanFocus ? this._editor.Controls[0] : this._editor;
+            target.Focus();
         }
 
         private void ArrangeControls()
@@ -91,7 +104,7 @@ namespace WelraRix.App.Forms.Shell
             int width = Math.Max(300, this._editor != null ? this._editor.Width + 2 * Gap : 0);
             this.lblMessage.MaximumSize = new Size(width - 2 * Gap, 0);
             int top = Gap;
-            if (this.lblMessage.Visible && this.lblMessage.Text.Length > 0)
+            if (!string.IsNullOrEmpty(this.lblMessage.Text))
                 top = this.lblMessage.Top + this.lblMessage.GetPreferredSize(new Size(width - 2 * Gap, 0)).Height + Gap;
             if (this._editor != null)
             {
@@ -108,6 +121,7 @@ namespace WelraRix.App.Forms.Shell
             if (!this.ValidateInput())
             {
                 this.DialogResult = DialogResult.None;
+                this.FocusEditor();
                 return;
             }
             this.DialogResult = this.btnOK.DialogResult == DialogResult.None ? DialogResult.OK : this.btnOK.DialogResult;

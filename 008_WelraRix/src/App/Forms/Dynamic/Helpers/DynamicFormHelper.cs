@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using WelraRix.App.Forms.Shell;
 using WelraRix.Base.Extensions;
-using static WelraRix.Base.Extensions.FormEx;
 using WelraRix.App.App_API.DynamicForms;
 using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraGrid.Columns;

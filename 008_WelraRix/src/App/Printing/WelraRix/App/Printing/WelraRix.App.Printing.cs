@@ -1,4 +1,5 @@
 using WelraRix.App.Session;
+using WelraRix.Server.Database.Settings;
 using System;
 
 namespace WelraRix.App.Printing.WelraRix.App.Printing

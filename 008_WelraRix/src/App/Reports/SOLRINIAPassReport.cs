@@ -1,0 +1,29 @@
+using System;
+using WelraRix.App.Data.Reports;
+
+namespace WelraRix.App.Reports
+{
+    /// <summary>
+    /// The pass printed for a guest at check-in: name, origin, booking, departure, gender,
+    /// medical code, age, weight and options. Its layout is the system report saved for it.
+    /// </summary>
+    public class SOLRINIAPassReport : ReportEx
+    {
+        public class ReportData : IReportData
+        {
+            public string CustomerName { get; set; }
+            public string Country { get; set; }
+            public int UniqueID { get; set; }
+            public int BookingID { get; set; }
+            public string ProductName { get; set; }
+            public DateTime ProductDate { get; set; }
+            public DateTime ProductTime { get; set; }
+            public string Gender { get; set; }
+            public string MedicalConditionCode { get; set; }
+            public int Age { get; set; }
+            public int WeightKg { get; set; }
+            public string BookingSequenceNum { get; set; }
+            public string OptionSummary { get; set; }
+        }
+    }
+}
