@@ -25,7 +25,7 @@ namespace WelraRix.InternalAPI
         }
 
         const string _ApiRoot = "api/app/Service";
-        public async Task<List<Service>> Get_Services(bool activeOnly = false)
+        public async Task<List<Service>> Get_Services(bool activeOnly = false, int fk_Contact = 0)
         {
             DateTime startDateTime = DateTime.Now;
             // Cache lifetime is given in the unit CacheAdd expects. 0 disables both the cache
@@ -37,6 +37,7 @@ namespace WelraRix.InternalAPI
             // bool.ToString gives "True" or "False", and that exact text becomes part of the cache
             // key.
             qsb.Add(nameof(activeOnly), activeOnly.ToString());
+            qsb.Add(nameof(fk_Contact), fk_Contact.ToString());
             qsb.Add("ApiVer", ApiVersion);
             var path = _ApiRoot + $"/Services?" + qsb.ToString();
             this.Log("API_GET " + path, null, this.GetType(), nameof(Get_Services));
@@ -500,5 +501,99 @@ namespace WelraRix.InternalAPI
             return output;
         }
 
+        /// <summary>
+        /// Copies the services of one day template onto another on the server.
+        /// </summary>
+        public async Task<string> Put_CopyTemplate(int fk_ServiceTemplateFrom, int fk_ServiceTemplateTo)
+        {
+            CacheReset();
+            var qsb = HttpUtility.ParseQueryString(string.Empty);
+            qsb.Add(nameof(fk_ServiceTemplateFrom), fk_ServiceTemplateFrom.ToString());
+            qsb.Add(nameof(fk_ServiceTemplateTo), fk_ServiceTemplateTo.ToString());
+            qsb.Add("ApiVer", ApiVersion);
+            var path = _ApiRoot + $"/CopyTemplate?" + qsb.ToString();
+            this.Log("API_PUT " + path, null, this.GetType(), nameof(Put_CopyTemplate));
+            HttpResponseMessage response = await _httpClient.PutAsync(path, null);
+            return await ReadResponse<string>(response, path, nameof(Put_CopyTemplate));
+        }
+
+        /// <summary>
+        /// The day templates of the legacy system, which can be imported into a template.
+        /// </summary>
+        public async Task<List<Template>> Get_LegacyTemplates()
+        {
+            var qsb = HttpUtility.ParseQueryString(string.Empty);
+            qsb.Add("ApiVer", ApiVersion);
+            var path = _ApiRoot + $"/LegacyTemplates?" + qsb.ToString();
+            this.Log("API_GET " + path, null, this.GetType(), nameof(Get_LegacyTemplates));
+            HttpResponseMessage response = await _httpClient.GetAsync(path);
+            return await ReadResponse<List<Template>>(response, path, nameof(Get_LegacyTemplates));
+        }
+
+        /// <summary>
+        /// The services of a legacy day template of the operator, as rows of the template
+        /// fk_ServiceTemplate (not saved).
+        /// </summary>
+        public async Task<List<ServiceAvail>> Get_LegacyTemplate(int fk_LegacyTemplate, int fk_ServiceTemplate, int fk_Contact)
+        {
+            var qsb = HttpUtility.ParseQueryString(string.Empty);
+            qsb.Add(nameof(fk_LegacyTemplate), fk_LegacyTemplate.ToString());
+            qsb.Add(nameof(fk_ServiceTemplate), fk_ServiceTemplate.ToString());
+            qsb.Add(nameof(fk_Contact), fk_Contact.ToString());
+            qsb.Add("ApiVer", ApiVersion);
+            var path = _ApiRoot + $"/LegacyTemplate?" + qsb.ToString();
+            this.Log("API_GET " + path, null, this.GetType(), nameof(Get_LegacyTemplate));
+            HttpResponseMessage response = await _httpClient.GetAsync(path);
+            return await ReadResponse<List<ServiceAvail>>(response, path, nameof(Get_LegacyTemplate));
+        }
+
+        /// <summary>
+        /// Has the server recount the taken places of the services of the date.
+        /// </summary>
+        public async Task<string> Method_RebalanceServiceAvail(DateTime date)
+        {
+            CacheReset();
+            var qsb = HttpUtility.ParseQueryString(string.Empty);
+            qsb.Add(nameof(date), FormatIsoDate(date));
+            qsb.Add("ApiVer", ApiVersion);
+            var path = _ApiRoot + $"/RebalanceServiceAvail?" + qsb.ToString();
+            this.Log("API_PUT " + path, null, this.GetType(), nameof(Method_RebalanceServiceAvail));
+            HttpResponseMessage response = await _httpClient.PutAsync(path, null);
+            return await ReadResponse<string>(response, path, nameof(Method_RebalanceServiceAvail));
+        }
+
+        /// <summary>
+        /// The logged changes to the services of the date.
+        /// </summary>
+        public async Task<List<History>> Get_History(DateTime date)
+        {
+            var qsb = HttpUtility.ParseQueryString(string.Empty);
+            qsb.Add(nameof(date), FormatIsoDate(date));
+            qsb.Add("ApiVer", ApiVersion);
+            var path = _ApiRoot + $"/History?" + qsb.ToString();
+            this.Log("API_GET " + path, null, this.GetType(), nameof(Get_History));
+            HttpResponseMessage response = await _httpClient.GetAsync(path);
+            return await ReadResponse<List<History>>(response, path, nameof(Get_History));
+        }
+
+        /// <summary>
+        /// The reply's JSON as T; a failure is logged and thrown as NxApiException, a 404 as the
+        /// wrong server or version.
+        /// </summary>
+        private async Task<T> ReadResponse<T>(HttpResponseMessage response, string path, string methodName)
+        {
+            var jsonString = await response.Content.ReadAsStringAsync();
+            if (response.IsSuccessStatusCode)
+            {
+                Log($"API {jsonString.Length} bytes", null, this.GetType(), methodName);
+                return JsonConvert.DeserializeObject<T>(jsonString);
+            }
+            if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
+                throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
+            JsonErrorMsg error = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+            var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
+            LogCritical("API_ERROR: " + path, m, this.GetType(), methodName);
+            throw new NxApiException(error.Message);
+        }
     }
 }

@@ -14,6 +14,7 @@ namespace DevExpress.XtraEditors
     public class TextEdit : BaseEdit
     {
         private readonly TextBoxMaskBox box = new TextBoxMaskBox();
+        private readonly Label prompt = new Label { ForeColor = SystemColors.GrayText, Visible = false, AutoSize = false, Padding = Padding.Empty, Margin = Padding.Empty };
         private bool updating;
 
         public TextEdit()
@@ -23,8 +24,23 @@ namespace DevExpress.XtraEditors
             box.TextChanged += Box_TextChanged;
             box.Enter += (s, e) => UpdateDisplay();
             box.Leave += (s, e) => UpdateDisplay();
+            prompt.Click += (s, e) => box.Focus();
+            box.Resize += (s, e) => UpdatePrompt();
+            box.Controls.Add(prompt);
             InnerControl = box;
             Height = box.PreferredHeight;
+        }
+
+        // The grey NullValuePrompt text over an empty box that has no focus.
+        private void UpdatePrompt()
+        {
+            string text = Properties.NullValuePrompt;
+            bool show = !string.IsNullOrEmpty(text) && box.Visible && box.Text.Length == 0 && !box.Focused && !box.Multiline;
+            prompt.Text = text ?? "";
+            prompt.BackColor = box.BackColor;
+            prompt.Font = box.Font;
+            prompt.Bounds = new Rectangle(2, 2, Math.Max(0, box.ClientSize.Width - 4), Math.Max(0, box.ClientSize.Height - 4));
+            prompt.Visible = show;
         }
 
         protected override RepositoryItem CreateRepositoryItem()
@@ -87,6 +103,7 @@ namespace DevExpress.XtraEditors
             string text = box.Focused ? GetEditText(EditValue) : GetDisplayText(EditValue);
             if (box.Text == text)
             {
+                UpdatePrompt();
                 return;
             }
             updating = true;
@@ -98,6 +115,7 @@ namespace DevExpress.XtraEditors
             {
                 updating = false;
             }
+            UpdatePrompt();
         }
 
         // The text shown while the user edits: the edit format, or the value as it is.

@@ -1,3 +1,4 @@
+using DevExpress.LookAndFeel;
 using System;
 using System.Windows.Forms;
 
@@ -10,6 +11,13 @@ namespace WelraRix.App.Content
     public class ContentBase : UserControl
     {
         private bool _readOnly;
+
+        public ContentBase()
+        {
+            this.LookAndFeel = new UserLookAndFeel(this);
+        }
+
+        public UserLookAndFeel LookAndFeel { get; private set; }
 
         public bool Initialised { get; private set; }
 

@@ -95,7 +95,7 @@ namespace WelraRix.App.Helpers
 
             // The reply is cast straight to GateScanDTO, so a response of another type throws
             // here.
-            var reply = (GateScanDTO)App.Communication.DoAppRequest(request, AppRoutes.OperationsGateScanCheck, true, false, 0).ResponseDTO;
+            var reply = (GateScanDTO)App.Communication.DoAppRequest(request, AppRoutes.Application_CheckGateScan, true, false, 0).ResponseDTO;
             if (reply.Message.HasValue())
             {
                 results.Add(reply.Message);

@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using SettingsMachine = WelraRix.App.Session.SettingsMachine;
 
 namespace WelraRix.App.Printing {
     /// <summary>

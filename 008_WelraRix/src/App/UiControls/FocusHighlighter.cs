@@ -25,12 +25,18 @@ namespace WelraRix.App.UiControls
 
         internal bool Enabled { get; set; }
 
+        // An editor shows its value in the box it hosts, so that box is the one coloured.
+        private Control Target
+        {
+            get { return this._control.Controls.Count > 0 ? this._control.Controls[0] : this._control; }
+        }
+
         private void Control_Enter(object sender, EventArgs e)
         {
             if (!this.Enabled || this._highlighted)
                 return;
-            this._normalColor = this._control.BackColor;
-            this._control.BackColor = HighlightColor;
+            this._normalColor = this.Target.BackColor;
+            this.Target.BackColor = HighlightColor;
             this._highlighted = true;
         }
 
@@ -38,7 +44,7 @@ namespace WelraRix.App.UiControls
         {
             if (!this._highlighted)
                 return;
-            this._control.BackColor = this._normalColor;
+            this.Target.BackColor = this._normalColor;
             this._highlighted = false;
         }
     }

@@ -58,7 +58,7 @@ namespace WelraRix.App.UiControls
         public bool _ShowExpandButton { get; set; }
         public bool _SummariesInGroupingRow { get; set; }
         public bool _ViewExpanded { get; set; }
-        public bool _HideGroupCaptionHeader { get; set; }
+        public bool? _HideGroupCaptionHeader { get; set; }
         public bool _IncludeGroupRowsInMultiSelect { get; set; }
         public string _CheckBoxSelectorFieldName { get; set; }
         public IbisLayouts _IbisLayout { get; set; }
@@ -91,7 +91,7 @@ namespace WelraRix.App.UiControls
             view.OptionsBehavior.Editable = this._Editable;
             view.OptionsBehavior.AllowDeleteRows = this._AllowDelete ? DefaultBoolean.True : DefaultBoolean.False;
             view.OptionsView.AllowCellMerge = this._AllowMerge;
-            view.OptionsView.ShowGroupPanel = !this._HideGroupCaptionHeader;
+            view.OptionsView.ShowGroupPanel = this._HideGroupCaptionHeader != true;
             view.OptionsView.ShowGroupExpandCollapseButtons = this._ShowExpandButton || view.OptionsView.ShowGroupExpandCollapseButtons;
             view.OptionsBehavior.AutoExpandAllGroups = this._ViewExpanded;
 
@@ -205,6 +205,7 @@ namespace WelraRix.App.UiControls
                 foreach (object row in rows)
                     list.Remove(row);
             }
+            this._lastHitInfo = null;
             view.RefreshData();
             e.Handled = true;
         }

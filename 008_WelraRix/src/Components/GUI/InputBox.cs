@@ -35,6 +35,8 @@ namespace WelraRix.Components.GUI
             using (var form = new InputBoxForm(prompt, title, defaultText, validator))
             {
                 Form owner = Form.ActiveForm;
+                if (owner == null)
+                    form.StartPosition = FormStartPosition.CenterScreen;
                 DialogResult result = owner != null ? form.ShowDialog(owner) : form.ShowDialog();
                 return new InputBoxResult
                 {

@@ -10,8 +10,9 @@ using WelraRix.App.Session;
 using WelraRix.Utility;
 using WelraRix.Base.Extensions;
 using static WelraRix.Server.Database.BusinessObjects.AviationBO;
+using WelraRix.App.App_API;
 
-namespace WelraRix.App.App_API.Aviation
+namespace WelraRix.InternalAPI
 {
     #region Reservations and operations
 
@@ -22,6 +23,12 @@ namespace WelraRix.App.App_API.Aviation
     /// </summary>
     public class AviationAPI : _Api_BASE
     {
+        /// <summary>
+        /// Callers hand in the session's client; the requests below go through App_Session.HttpClientDbApi.
+        /// </summary>
+        public AviationAPI(HttpClient httpClient)
+        {
+        }
 
         #region GET
 
@@ -48,14 +55,11 @@ namespace WelraRix.App.App_API.Aviation
             return staff;
         }
 
-        /// <summary>
-        /// Named in full so the AviationBO Settings type is the one used.
-        /// </summary>
-        public async Task<Server.Database.BusinessObjects.AviationBO.Settings> Get_Settings()
+        public async Task<Server.Database.Settings.Settings_Aviation> Get_Settings()
         {
             string url = $"app/Aviation/Settings";
             var listResp = await App_Session.HttpClientDbApi.GetAsync(url, 60);
-            var settings = await listResp.Content.ReadAsAsync<Server.Database.BusinessObjects.AviationBO.Settings>();
+            var settings = await listResp.Content.ReadAsAsync<Server.Database.Settings.Settings_Aviation>();
             return settings;
         }
 
@@ -163,7 +167,7 @@ namespace WelraRix.App.App_API.Aviation
         /// <summary>
         /// Returns the new booking the server created, not the one passed by ID.
         /// </summary>
-        public async Task<Booking> Post_DuplicateBooking(int bookID)
+        public async Task<Booking> Post_BookingDuplicate(int bookID)
         {
             App_Session.HttpClientDbApi.ResetCache2();
             string url = $"app/Aviation/booking/duplicate?bookID={bookID}";
@@ -210,7 +214,7 @@ namespace WelraRix.App.App_API.Aviation
             return acConfigs;
         }
 
-        public async Task<List<PersonFlight>> Get_PeopleOnFlight(int fk_Flight)
+        public async Task<List<PersonFlight>> Get_PeopleFlight(int fk_Flight)
         {
             string url = $"app/Aviation/people/flight?fk_Flight={fk_Flight}";
             var listResp = await App_Session.HttpClientDbApi.GetAsync(url);
@@ -320,7 +324,7 @@ namespace WelraRix.App.App_API.Aviation
         /// All three IDs go in the query string and no body is sent; the reply is the flight's full
         /// config list.
         /// </summary>
-        public async Task<List<FlightConfig>> Put_FlightConfigStaff(int flightID, int flightConfigID, int staffID)
+        public async Task<List<FlightConfig>> Put_FlightConfig_Staff(int flightID, int flightConfigID, int staffID)
         {
             App_Session.HttpClientDbApi.ResetCache2();
             string url = $"app/Aviation/flight/config/staff?flightID={flightID}&flightConfigID={flightConfigID}&staffID={staffID}";
@@ -374,7 +378,7 @@ namespace WelraRix.App.App_API.Aviation
         /// <summary>
         /// A delivery status update answers with the affected booking.
         /// </summary>
-        public async Task<Booking> Put_Guide_DeliveryStatus(DeliveryStatus deliveryStatus)
+        public async Task<Booking> Put_DeliveryStatus(DeliveryStatus deliveryStatus)
         {
             App_Session.HttpClientDbApi.ResetCache2();
             string url = $"app/Aviation/DeliveryStatus";
@@ -389,7 +393,7 @@ namespace WelraRix.App.App_API.Aviation
 
         #region DELETE
 
-        public async Task<List<FlightConfig>> Clear_FlightConfig(int flightID, List<int> flightConfigIDs)
+        public async Task<List<FlightConfig>> Delete_FlightConfig(int flightID, List<int> flightConfigIDs)
         {
             // The cache is cleared before the DELETE is sent, so any read issued after this call
             // fetches fresh data; it is cleared even when the request then fails, which only costs

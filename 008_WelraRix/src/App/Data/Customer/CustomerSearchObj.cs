@@ -13,6 +13,10 @@ namespace WelraRix.App.Data.Customer
             this.Customers = new List<Customer>();
         }
 
+        /// <summary>
+        /// Customer IDs, comma-joined, when customers are looked up by ID rather than searched.
+        /// </summary>
+        public string Key { get; set; }
         public string FirstNameLike { get; set; }
         public string LastNameLike { get; set; }
         public string EmailLike { get; set; }

@@ -387,9 +387,13 @@ namespace WelraRix.App.Data.POS
             RecalcItem(item);
         }
 
+        /// <summary>
+        /// The grid's rows: the lines ("Items"), the payments ("Payments", their sequence after the
+        /// lines) and the sale's total and balance ("Totals").
+        /// </summary>
         public List<DisplayItem> DisplayData()
         {
-            return Items.OrderBy(p => p.SequenceNum).Select(p => new DisplayItem
+            var list = Items.OrderBy(p => p.SequenceNum).Select(p => new DisplayItem
             {
                 SequenceNum = p.SequenceNum,
                 PLU = p.PluCode.ToString(),
@@ -397,21 +401,21 @@ namespace WelraRix.App.Data.POS
                 Price = p.Units == 0 ? 0 : Math.Round((p.UnitListPriceEx * p.Units + App.Session.TaxCalculator.TaxToAdd(p.UnitListPriceEx * p.Units)) / p.Units, 2),
                 Units = p.Units,
                 LineTotal = Math.Round(p.LineTotalInc, 2),
-                LineType = p.ItemType.ToString(),
+                LineType = "Items",
                 Discount = p.LineDiscountEx == 0 ? "" : p.DiscountNote,
                 Obj = p
             }).ToList();
-        }
-
-        /// <summary>
-        /// The lines of the sale as printed on a voucher: units, description and, unless noPrice,
-        /// the line's total.
-        /// </summary>
-        public List<string> SummaryForVoucher(bool noPrice)
-        {
-            return Items.OrderBy(p => p.SequenceNum)
-                .Select(p => noPrice ? $"{p.Units} x {p.Description}" : $"{p.Units} x {p.Description}  {p.LineTotalInc:$0.00}")
-                .ToList();
+            int sequence = list.Count;
+            foreach (var payment in Payments.OrderBy(p => p.SequenceNum))
+            {
+                list.Add(new DisplayItem { SequenceNum = ++sequence, Item = $"{payment.PayCode} {payment.Reference}".Trim(), LineTotal = payment.Amount, LineType = "Payments" });
+            }
+            if (Items.Any() || Payments.Any())
+            {
+                list.Add(new DisplayItem { SequenceNum = ++sequence, Item = "Total", LineTotal = Math.Round(TotalValue, 2), LineType = "Totals" });
+                list.Add(new DisplayItem { SequenceNum = ++sequence, Item = Balance < 0 ? "Change" : "Balance", LineTotal = Math.Round(Math.Abs(Balance), 2), LineType = "Totals" });
+            }
+            return list;
         }
 
         #endregion

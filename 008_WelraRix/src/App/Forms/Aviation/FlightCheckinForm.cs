@@ -10,9 +10,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
-using Ibis.Types;
-using WelraRix.Api.APIServices;
-using WelraRix.App.Controllers;
 using WelraRix.App.Forms.Itinerary;
 using WelraRix.App.Forms.Shell;
 using WelraRix.App.Helpers;
@@ -22,10 +19,10 @@ using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
 using WelraRix.InternalAPI;
 using WelraRix.Server.Database;
-using WelraRix.Server.Database.BusinessObjects.AviationBO;
-using WelraRix.Server.Database.BusinessObjects.BookingBO;
-using WelraRix.Server.Database.BusinessObjects.CheckinBO;
-using WelraRix.Server.Database.BusinessObjects.ReservationBO;
+using static WelraRix.Server.Database.BusinessObjects.AviationBO;
+using static WelraRix.Server.Database.BusinessObjects.BookingBO;
+using static WelraRix.Server.Database.BusinessObjects.CheckinBO;
+using static WelraRix.Server.Database.BusinessObjects.ReservationBO;
 using WelraRix.Utility;
 using System;
 using System.Collections.Generic;
@@ -36,13 +33,15 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WelraRix.App.Forms.Person;
-using WelraRix.Server.Database.BusinessObjects.SystemBO;
 using WelraRix.App.UiControls;
-using Booking = WelraRix.Server.Database.BusinessObjects.AviationBO.Booking;
 using CheckinBO = WelraRix.Server.Database.BusinessObjects.CheckinBO;
 
 namespace WelraRix.App.Forms.Aviation
 {
+    using Booking = WelraRix.Server.Database.BusinessObjects.AviationBO.Booking;
+    using BookingPerson = WelraRix.Server.Database.BusinessObjects.AviationBO.BookingPerson;
+    using ManifestLocation = WelraRix.Server.Database.BusinessObjects.AviationBO.ManifestLocation;
+    using ListItem = WelraRix.Server.Database.BusinessObjects.AviationBO.ListItem;
     public partial class FlightCheckinForm : NxForm
     {
         AviationAPI _AviationAPI = new AviationAPI(App_Session.HttpClientApi);
@@ -485,12 +484,12 @@ namespace WelraRix.App.Forms.Aviation
                     // CertsRequired is parsed as CSV key/value pairs with case-insensitive keys.
                     // G1, G2 and G3 feed the three guide lines, and E1 and E2 feed the traveller's
                     // extras. A missing key contributes an empty string.
-                    var certs = new Dictionary<string, string>(StringEx.ParseCsvToDictionaryStringSting(tbp.CertsRequired), StringComparer.OrdinalIgnoreCase);
-                    guide1 = guide1.Append(",", certs.ValueOrDefault("G1", ""));
-                    guide2 = guide2.Append(",", certs.ValueOrDefault("G2", ""));
-                    guide3 = guide3.Append(",", certs.ValueOrDefault("G3", ""));
-                    extras = extras.Append(",", certs.ValueOrDefault("E1", ""));
-                    extras = extras.Append(",", certs.ValueOrDefault("E2", ""));
+                    var certs = new Dictionary<string, string>(StringEx.ParseCsvToDictionaryStringSting(tbp.CertsRequired, false), StringComparer.OrdinalIgnoreCase);
+                    guide1 = StringEx.Append(guide1, ",", certs.ValueOrDefault("G1", ""));
+                    guide2 = StringEx.Append(guide2, ",", certs.ValueOrDefault("G2", ""));
+                    guide3 = StringEx.Append(guide3, ",", certs.ValueOrDefault("G3", ""));
+                    extras = StringEx.Append(extras, ",", certs.ValueOrDefault("E1", ""));
+                    extras = StringEx.Append(extras, ",", certs.ValueOrDefault("E2", ""));
 
                     // Option codes are kept once each, compared with _SameTim, in first-seen order
                     // within the group.
@@ -768,14 +767,14 @@ namespace WelraRix.App.Forms.Aviation
                 {
                     Fk_TourBooking = pk_TourBooking
                 };
-                App.Forms.PokeForm(this, eNxForms.Itinerary, pokeEditBooking, null, fromAnotherForm: true, setCaptionAsPoked: true);
+                App.Forms.PokeForm(this, eNxForms.Itinerary, pokeEditBooking, null, openIfRequired: true);
             }
             else
             {
                 string screenKey = "ibistour.booking";
                 object[] param = { pk_TourBooking };
                 App.Forms.MdiParent.ShowForm(screenKey, true);
-                WelraRix.Components.GUI.FormEx frm = new Components.GUI.FormEx { ScreenKey = screenKey };
+                WelraRix.Components.GUI.FormEx frm = new WelraRix.Components.GUI.FormEx { ScreenKey = screenKey };
                 App.Forms.MdiParent.Execute(frm, screenKey, "Array_TourBookID", param);
             }
         }
@@ -1025,8 +1024,7 @@ namespace WelraRix.App.Forms.Aviation
                 };
                 await App.Forms.PokeFormAsync(this,
                     eNxForms.SignedAgreement, poke,
-                    null, fromAnotherForm: true,
-                    closeCallerIfNotModal: false);
+                    null, openIfRequired: true);
             }
         }
     }

@@ -1,4 +1,4 @@
-using WelraRix.Server.Database.BusinessObjects.AviationBO;
+using static WelraRix.Server.Database.BusinessObjects.AviationBO;
 
 namespace WelraRix.App.Forms.Aviation
 {

@@ -10,7 +10,7 @@ using WelraRix.App.Forms.Shell;
 using WelraRix.App.UiControls;
 using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
-using WelraRix.Server.Database.BusinessObjects.AviationBO;
+using static WelraRix.Server.Database.BusinessObjects.AviationBO;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Registrator;
@@ -20,11 +20,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraLayout.Customization;
 using DevExpress.Utils.DragDrop;
-using WelraRix.App.ReportController;
-using WelraRix.App.ReportController.TwoXRBooking;
-using WelraRix.Server.Database.CustomerBO;
-using WelraRix.Server.Database.Director.Container;
-using WelraRix.Server.Database.Flight;
+using static WelraRix.Server.Database.Flight;
 using WelraRix.Server.Database.Settings;
 using DevExpress.XtraReports.UI;
 
@@ -490,7 +486,7 @@ namespace WelraRix.App.Forms.Aviation
 
                 // pass the ids off therefore api gets deletion
 
-                var flightConfigs = await _AviationAPI.Delete_FlightConfig(flightConfig.Fk_Flight, idList._JoinCSV());
+                var flightConfigs = await _AviationAPI.Delete_FlightConfig(flightConfig.Fk_Flight, idList);
 
                 // remove selected seat
 

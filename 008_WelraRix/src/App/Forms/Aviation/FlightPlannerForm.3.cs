@@ -3,21 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
-using Funcular.IdGenerators;
-using WelraRix.App.Classes.Host;
-using WelraRix.App.Classes.Messages;
 using WelraRix.App.Helpers;
 using WelraRix.Base.Extensions;
-using WelraRix.Base.Services;
 using WelraRix.Components.Classes;
-using WelraRix.Definitions.Classes;
-using WelraRix.Server.Database.BusinessObjects.AviationBO;
-using WelraRix.Server.Database.Flight;
+using static WelraRix.Server.Database.BusinessObjects.AviationBO;
+using static WelraRix.Server.Database.Flight;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Drawing;
-using WelraRix.Aviation;
-using WelraRix.Base.Objects;
 using DevExpress.XtraScheduler.UI;
 using WelraRix.App.Forms.Shell;
 using WelraRix.App.UiControls;
@@ -230,7 +223,7 @@ namespace WelraRix.App.Forms.Aviation
                 str = str.Replace("---", "&nbsp;&nbsp;&nbsp;&nbsp;");
                 this.FlightConfigCaption.Text =
                     str.FormatEx(flight.FlightNum, flight.CallSign, flight.Pilot, flight.TakeOffDateTime.ToString("HH:mm"));
-                var fcRows = await _AviationAPI.Get_FlightConfig(flight.Fk_Flight);
+                var fcRows = await _AviationAPI.Get_FlightConfigs(flight.Fk_Flight);
                 RefreshFlightConfigs(fcRows);
                 eFlightStatus status = (eFlightStatus)flight.StatusE;
                 SetStatusRadioButtons(status);
@@ -357,7 +350,7 @@ namespace WelraRix.App.Forms.Aviation
             {
                 // Departed flights show no balance. The button switches to editing product
                 // delivery instead, matching CogSummaryButton_Click.
-                if (flightItem.StatusE == (int)eFlightStatus.Departed)
+                if (flightItem.StatusE == (int)eFlightStatus.InProgress)
                 {
                     this.CogSummaryButton.Text = "Edit product delivery/quality";
                     this.CogSummaryButton.Appearance.BackColor = Color.LightGray;
@@ -397,7 +390,7 @@ namespace WelraRix.App.Forms.Aviation
         {
             FlightListItem flightItem = this.FlightsBS.Current as FlightListItem;
 
-            if (flightItem != null && flightItem.StatusE == (int)eFlightStatus.Departed)
+            if (flightItem != null && flightItem.StatusE == (int)eFlightStatus.InProgress)
             {
                 using (ProductDeliveryStatusForm frm = new ProductDeliveryStatusForm())
                 {

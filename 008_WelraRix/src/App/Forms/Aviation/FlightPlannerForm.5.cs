@@ -23,10 +23,8 @@ using WelraRix.Base;
 using WelraRix.Base.Classes;
 using WelraRix.Components;
 using WelraRix.Components.Classes;
-using WelraRix.Definitions;
-using WelraRix.Definitions.Miscellaneous;
 using WelraRix.Server.Database;
-using WelraRix.Server.Database.BusinessObjects.AviationBO;
+using static WelraRix.Server.Database.BusinessObjects.AviationBO;
 using WelraRix.VB.Comms;
 using Newtonsoft.Json;
 

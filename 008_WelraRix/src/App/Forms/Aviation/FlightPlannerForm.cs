@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using WelraRix.DTO.Public;
-using WelraRix.Server.Database.BusinessObjects.AviationBO;
+using static WelraRix.Server.Database.BusinessObjects.AviationBO;
 using DevExpress.XtraGrid.Columns;
 using WelraRix.DTO.Director;
 using WelraRix.Utility;
@@ -35,8 +35,8 @@ namespace WelraRix.App.Forms.Aviation
         private List<Aircraft> _AirCraft;
         private List<Staff> _Staff;
         private List<FlightConfig> _FlightConfigs;
-        private readonly List<ProdBookingColourAlloc> _ProdBookingColourAlloc = new List<ProdBookingColourAlloc>();
-        private readonly List<int> _StaffId_Used = new List<int>();
+        private List<ProdBookingColourAlloc> _ProdBookingColourAlloc = new List<ProdBookingColourAlloc>();
+        private List<int> _StaffId_Used = new List<int>();
         private GridHelper_MouseHover _GridHelper_MouseHover;
         private FlightConfig _DragDropFlightConfig;
         private GridHelper_Hyperlink _GridHelper_Hyperlink;
@@ -176,45 +176,12 @@ namespace WelraRix.App.Forms.Aviation
             _GridHelper_Hyperlink = new GridHelper_Hyperlink(UnAllocatedGrid, colFk_TourBooking);
         }
 
-        private async void Form_Shown(object sender, EventArgs e)
+        private void Form_Shown(object sender, EventArgs e)
         {
-
-            ManifestLocation location = await _AviationAPI.Get_ManifestLocations(PublicServiceType.Parasailing);
-            if (location != null)
-            {
-                // Events are held off while the single location is bound, so loading the data
-                // source raises no change handler. The selection is made only after events are
-                // back on.
-                LocationList._DisableEvents = true;
-                LocationList._SetDataSource(typeof(ManifestLocation), "Fk_Contact", null, new List<ManifestLocation>() { location });
-                LocationList._DisableEvents = false;
-                LocationList._Selected = location;
-            }
-
-            await RefreshData();
-
-            // The hub client name carries this machine's prefix, so each station gets its own name
-            // on the shared "aviation" hub.
-            _SignalRClient = new SignalRClient($"aviation_stage_{Session.App_Session.MachineNamePrefix}", "aviation", false, false);
-            _SignalRClient.SessionToken = InternalAPI.Shared.GetToken();
-
-            Stopwatch watch = Stopwatch.StartNew();
-
-            this.Text += $"--{Session.App_Session.MachineNamePrefix}";
-
-            _SignalRClient.OnMessageReceived += SignalRClient_OnMessageReceived;
-            _SignalRClient.OnSignalRStateChanged += SignalRClient_OnSignalRStateChanged;
-            _SignalRClient.OnAppErrorReceived += _SignalRClient_OnAppErrorReceived; ;
-
-            // The flag stays true only while the hub connection is being started. It goes back to
-            // false whether or not the connection succeeds.
-            _SignalRconnecting = true;
-            bool okToContinue = await _SignalRClient.CreateAndStartHubConnectionAsync();
-            _SignalRconnecting = false;
-
-            watch.Stop();
-            _ = watch.ElapsedMilliseconds;
-
+            // Loads the locations (the till's one selected), enumerations, aircraft, staff and
+            // flights, then wires the grids; its Timer1 joins the hub through the SignalR client
+            // (LoadSignalR), once.
+            FunctionCalledOnceOnLoad();
         }
        
         /// <summary>
@@ -357,7 +324,7 @@ namespace WelraRix.App.Forms.Aviation
 
 
             GridView view = sender as GridView;
-            Booking booking = view.GetRow(e.RowHandle) as Booking;
+            PassengerGroup booking = view.GetRow(e.RowHandle) as PassengerGroup;
             if (booking != null)
             {
                 if (e.Column == colFk_TourBooking)

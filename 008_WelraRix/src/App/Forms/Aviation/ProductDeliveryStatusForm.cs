@@ -7,7 +7,7 @@ using WelraRix.App.Helpers;
 using WelraRix.App.Session;
 using WelraRix.Base.Extensions;
 using WelraRix.InternalAPI;
-using WelraRix.Server.Database.BusinessObjects.AviationBO;
+using static WelraRix.Server.Database.BusinessObjects.AviationBO;
 using WelraRix.Server.Database.Settings;
 
 namespace WelraRix.App.Forms.Aviation

@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors;
-using WelraRix.Server.Database.BusinessObjects.PersonBO;
+using static WelraRix.Server.Database.BusinessObjects.PersonBO;
 using System;
 using System.Drawing;
 using System.Linq;
@@ -59,7 +59,7 @@ namespace WelraRix.App.Forms.Aviation
                 {
                     // Uses the question text as caption, falling back to the code; with no
                     // matching question the caption stays unset.
-                    row.Properties.Caption = new[] { question.Question, dtl.Code }.FirstWithValue();
+                    row.Properties.Caption = StringEx.FirstWithValue(question.Question, dtl.Code);
                 }
                 if (dtl.Value.IsIsoDate())
                 {

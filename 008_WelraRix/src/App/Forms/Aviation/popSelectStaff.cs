@@ -9,7 +9,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using WelraRix.App.Components;
 using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
-using WelraRix.Server.Database.BusinessObjects.AviationBO;
+using static WelraRix.Server.Database.BusinessObjects.AviationBO;
 
 namespace WelraRix.App.Forms.Aviation
 {

@@ -477,14 +477,11 @@ namespace WelraRix.App.Forms.Booking
                 return;
             _FormActivated = true;
 
-            using (var db = App.Cache.DB)
-            {
-                var operatorCodes = db.Account.Where(p => p.IsOperator && p.Active).Select(p => p.GkContactCode).ToList();
-                var operators = db.Contact.Where(p => p.Active && operatorCodes.Contains(p.GkContactCode)).OrderBy(p => p.ContactName).ToList();
-                this.dlbOperators._SetLookup(operators, "GkContactCode", "ContactName", "---    All Operators    ---");
-                var agents = db.Account.Where(p => p.Active && p.AccountTypeE == (int)WelraRix.Server.Database.Account.eType.Debtor).OrderBy(p => p.AccountName).ToList();
-                this.dlbAgentSearch._SetLookup(agents, "AccountCode", "AccountName", "---    All Agents    ---");
-            }
+            var operatorCodes = App.Cache.DB.Account.Where(p => p.IsOperator && p.Active).Select(p => p.GkContactCode).ToList();
+            var operators = App.Cache.DB.Contact.Where(p => p.Active).ToList().Where(p => operatorCodes.Contains(p.GkContactCode)).OrderBy(p => p.ContactName).ToList();
+            this.dlbOperators._SetLookup(operators, "GkContactCode", "ContactName", "---    All Operators    ---");
+            var agents = App.Cache.DB.Account.Where(p => p.Active && p.AccountTypeE == (int)WelraRix.Server.Database.Account.eType.Debtor).OrderBy(p => p.AccountName).ToList();
+            this.dlbAgentSearch._SetLookup(agents, "AccountCode", "AccountName", "---    All Agents    ---");
 
             var defaults = App.Session.LoadSetting(new DeparturesForm.Defaults());
             this.dlbOperators.EditValue = defaults.ContactCode;

@@ -1,4 +1,5 @@
 using WelraRix.App.Forms.Shell;
+using WelraRix.Components.Classes;
 using WelraRix.App.Session;
 using WelraRix.InternalAPI;
 using WelraRix.Server.Database.BusinessObjects;

@@ -81,7 +81,7 @@ namespace WelraRix.App.Forms.Pos
                     };
                     // Only the row's Fk_GiftVoucher is passed. The detail form loads the rest
                     // itself.
-                    await App_Forms.PokeFormAsync(this, eNxForms.GiftVoucherDetail, f, null, true, false);
+                    await App.Forms.PokeFormAsync(this, eNxForms.GiftVoucherDetail, f, null, true, false);
                 }
                 else if (hi.Column == colBalance)
                 {
@@ -92,7 +92,7 @@ namespace WelraRix.App.Forms.Pos
                     };
                     // The voucher reference and current balance are passed to the till for
                     // redemption.
-                    App_Forms.PokeForm(this, eNxForms.NxPos, f, null, true, false);
+                    App.Forms.PokeForm(this, eNxForms.NxPos, f, null, true, false);
                 }
                 else if (hi.Column == colFk_PosKeyList)
                 {
@@ -103,7 +103,7 @@ namespace WelraRix.App.Forms.Pos
                     // The stored key list is passed through unchanged as the CSV of transactions
                     // to find.
                     f.Csv_PosTransactionID = gvObj.Fk_PosKeyList;
-                    await App_Forms.PokeFormAsync(this, eNxForms.FindSale, f, null, true, false);
+                    await App.Forms.PokeFormAsync(this, eNxForms.FindSale, f, null, true, false);
                 }
 
             }
@@ -112,7 +112,7 @@ namespace WelraRix.App.Forms.Pos
 
         private void Form_SavePosition(object sender, EventArgs e)
         {
-            App_Session.SaveFormPosition(this, true);
+            App.Session.SaveFormPosition(this, true);
         }
 
         private async void TimerRefresh_Tick(object sender, EventArgs e)

@@ -93,7 +93,7 @@ namespace WelraRix.App.Forms.Pos
             {
                 // The row and editor show the value returned by the server, not the typed text. If
                 // the call throws, the row keeps its old note.
-                var res = Components.GUI.InputBox.Show("Private note", "Note", gv.Note);
+                var res = WelraRix.Components.GUI.InputBox.Show("Private note", "Note", gv.Note);
 
                 if (res.OK)
                 {
@@ -184,7 +184,7 @@ namespace WelraRix.App.Forms.Pos
                 if (hit.Column == colFk_PosTransaction)
                 {
                     PosForm.Poke_OpenSale p = new PosForm.Poke_OpenSale { PK_PosTransaction = gv.Fk_PosTransaction};
-                    App.Forms.PokeForm(this, eNxForms.NxPos, p);
+                    App.Forms.PokeForm(this, eNxForms.NxPos, p, null, true);
                 }
                 else if(hit.Column == colRedeemedBySale)
                 {
@@ -194,12 +194,12 @@ namespace WelraRix.App.Forms.Pos
                     if(gv.RedeemedBySale == 0)
                     {
                         PosForm.Poke_RedeemTransItem p = new PosForm.Poke_RedeemTransItem { PK_PosTransaction = gv.Fk_PosTransaction, PK_PosTransItem = gv.Fk_PosTransItem, VoucherRef = gv.Voucher, GiftVoucherBalance = gv.Balance };
-                        App.Forms.PokeForm(this, eNxForms.NxPos, p);
+                        App.Forms.PokeForm(this, eNxForms.NxPos, p, null, true);
                     }
                     else
                     {
                         PosForm.Poke_OpenSale p = new PosForm.Poke_OpenSale { PK_PosTransaction = gv.RedeemedBySale };
-                        App.Forms.PokeForm(this, eNxForms.NxPos, p);
+                        App.Forms.PokeForm(this, eNxForms.NxPos, p, null, true);
                     }
                 }
             }

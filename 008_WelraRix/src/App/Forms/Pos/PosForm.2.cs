@@ -671,7 +671,7 @@ namespace WelraRix.App.Forms.Pos
             txtAction.EditValue = null;
         }
 
-        private void DoVoucherScan(string details, bool showSuccess)
+        private void DoVoucherScan(string details, bool showSuccess = true)
         {
             var scanData = details.Replace("%", "pti=");            
             // Empty scan data is reported and no gate check runs.

@@ -19,6 +19,7 @@ using WelraRix.Components.Classes;
 using WelraRix.Components.GUI;
 using WelraRix.DTO.System;
 using WelraRix.DTO.Application;
+using SettingsMachine = WelraRix.App.Session.SettingsMachine;
 
 namespace WelraRix.App.Forms.Pos
 {
@@ -120,7 +121,7 @@ namespace WelraRix.App.Forms.Pos
                 }
 
                 // Poke to open find sale form
-                await App.Forms.PokeFormAsync(this, eNxForms.FindSale, args, null, blockUntilPoked: true, showFormIfHidden: false);
+                await App.Forms.PokeFormAsync(this, eNxForms.FindSale, args, null, openIfRequired: true, toForeGround: false);
             }
         }
 
@@ -129,7 +130,7 @@ namespace WelraRix.App.Forms.Pos
         /// </summary>
         private void ItemLookup()
         {
-            App.Forms.PokeForm(this, eNxForms.ItemLookup, null, null, blockUntilPoked: true, showFormIfHidden: false);
+            App.Forms.PokeForm(this, eNxForms.ItemLookup, null, null, openIfRequired: true, toForeGround: false);
         }
 
         private void TryCloseSale()
@@ -241,7 +242,7 @@ namespace WelraRix.App.Forms.Pos
                 pokeRefresh.BookIDs = this.Transaction.Items.Where(p => p.Pk_TourBooking > 0).Select(p => p.Pk_TourBooking).ToList();
                 if (pokeRefresh.BookIDs.Any())
                 {
-                    App.Forms.PokeForm(this, eNxForms.Itinerary, pokeRefresh, null, blockUntilPoked: false, showFormIfHidden: true);
+                    App.Forms.PokeForm(this, eNxForms.Itinerary, pokeRefresh, null, openIfRequired: false, toForeGround: true);
                 }
             } 
             else
@@ -274,7 +275,7 @@ namespace WelraRix.App.Forms.Pos
                     {
                         // With Ibis locker integration the locker is released. Otherwise the
                         // identifier is cleared by storing an empty string.
-                        if (App.Session.SettingsIbis.LockerIntegration_Implementation == SettingsIbis.eLockerIntegration_Implementation.Ibis)
+                        if (App.Session.SettingsIbis.LockerIntegration_Implementation != WelraRix.Server.Database.BusinessObjects.LockerBO.eLockerIntegrationType.None)
                         {
                             await this._LockerAPI.Put_ReleaseLocker(p.Fk_Person, true);
                         }

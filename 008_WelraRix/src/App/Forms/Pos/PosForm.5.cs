@@ -187,7 +187,7 @@ namespace WelraRix.App.Forms.Pos
         public override void Poke(System.Windows.Forms.Form sender, object data, object result)
         {
             var nxsender = sender as WelraRix.App.Forms.Shell.NxForm;
-            var nxform = sender as Components.GUI.FormEx;
+            var nxform = sender as WelraRix.Components.GUI.FormEx;
 
             if ((data as WelraRix.App.Forms.Pos.PosForm.Poke_OpenSale) != null)
             {
@@ -336,7 +336,7 @@ namespace WelraRix.App.Forms.Pos
                 // one loader. No prices are supplied here, so amounts come from the server.
                 var bookings1 = bookings.PK_TourBookings.Select(p => new WelraRix.App.Forms.Pos.PosForm.LegacyBookingData() { BookNum = p }).ToList();
 
-                this.LoadBookings(bookings1, DTO.Application.BookingForPos2DTO.eBookingIDType.TourBookings);
+                this.LoadBookings(bookings1, DTO.Application.BookingForPos2DTO.eBookingIDType.TourBookID);
 
                 if (nxform != null)
                 {
@@ -363,7 +363,7 @@ namespace WelraRix.App.Forms.Pos
             {
                 var bookings = (data as List<WelraRix.App.Forms.Pos.PosForm.LegacyBookingData>);
                 // Legacy lists carry their own inc-tax prices, which override the server amounts.
-                this.LoadBookings(bookings, DTO.Application.BookingForPos2DTO.eBookingIDType.TourBookings, true);
+                this.LoadBookings(bookings, DTO.Application.BookingForPos2DTO.eBookingIDType.TourBookID, true);
             }
 
             if ((data as WelraRix.App.Forms.Pos.PosForm.Poke_TourBookAccount) != null)

@@ -21,6 +21,7 @@ using WelraRix.Components.Classes;
 using WelraRix.Components.GUI;
 using WelraRix.DTO.Director;
 using WelraRix.DTO.System;
+using SettingsMachine = WelraRix.App.Session.SettingsMachine;
 
 
 namespace WelraRix.App.Forms.Pos
@@ -520,12 +521,12 @@ namespace WelraRix.App.Forms.Pos
 
         public void AskCountry()
         {
-            var countryList = App.Cache.DB.TourInfoDef.Where(p => p.InfoTypeE == (int)TourInfoDef.eInfoType.Country && p.OnlinePolicyE != (int)TourInfoDef.eOnlinePolicy.NotShown).Select(p => p.DisplayTxt).ToList();
+            var countryList = App.Cache.DB.TourInfoDef.Where(p => p.InfoTypeE == (int)TourInfoDef.eInfoType.Country && p.OnlinePolicyE != (int)TourInfoDef.eOnlinePolicy.Inactive).Select(p => p.DisplayTxt).ToList();
             countryList.Sort();
 
             if (App.Session.SysSettings.POS_RecordExtraInfo)
             {
-                var extraInfoDefinitions = App.Cache.DB.TourInfoDef.Where(p => p.InfoTypeE == (int)TourInfoDef.eInfoType.ExtraInformation && p.OnlinePolicyE != (int)TourInfoDef.eOnlinePolicy.NotShown).Select(p => p.DisplayTxt).ToList();
+                var extraInfoDefinitions = App.Cache.DB.TourInfoDef.Where(p => p.InfoTypeE == (int)TourInfoDef.eInfoType.ExtraInfo && p.OnlinePolicyE != (int)TourInfoDef.eOnlinePolicy.Inactive).Select(p => p.DisplayTxt).ToList();
                 extraInfoDefinitions.Sort();
 
                 // A blank first entry lets the user leave country or extra info unset.
@@ -571,7 +572,7 @@ namespace WelraRix.App.Forms.Pos
             }
             else if (BookingDataSets || paramData._Same("AddItemsToSale") || multipleAmountsToOneItem)
             {
-                var idType = DTO.Application.BookingForPos2DTO.eBookingIDType.Booking;
+                var idType = DTO.Application.BookingForPos2DTO.eBookingIDType.TourBookID;
                 object[,] values = null;
                 if(BookingDataSets)
                 {
@@ -605,7 +606,7 @@ namespace WelraRix.App.Forms.Pos
                     }
 
                     var pos = new LegacyBookingData();
-                    kvList.SetProperties(pos, true);
+                    ObjectEx.SetProperties(kvList, pos, true);
                     bookings.Add(pos);
                 }
 

@@ -368,7 +368,7 @@ namespace WelraRix.App.Forms.Pos {
 					if(bAdded) {
 						string msg = "Do you want to link a customer to this transaction now ?";
 						if (this.YesNo(msg, "Link to customer ?", true) == System.Windows.Forms.DialogResult.Yes) {
-							ShowCustomerForm();
+							ShowCustomerForm("");
 						}
 					}
 				}

@@ -711,7 +711,7 @@ namespace WelraRix.App.Forms.Pos
 
             // If the sale can already be completed, completing it takes the place of taking
             // another payment.
-            if (CompleteSale(promptUser: true))
+            if (CompleteSale(askUser: true))
             {
                 return;
             }

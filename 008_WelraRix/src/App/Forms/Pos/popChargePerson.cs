@@ -57,7 +57,7 @@ namespace WelraRix.App.Forms.Pos
             if (this.TabControl.SelectedTabPage == this.TransactionsTab)
             {
                 // Voided transactions are left out of the list and the balance.
-                var transactions = await this._PosAPI.Get_PersonSettlement(this.Fk_Person, showVoids: false);
+                var transactions = await this._PosAPI.Get_PersonSettlement(this.Fk_Person, includeVoids: false);
                 // The highest FK_PosTransaction comes first, so the first row's Balance is taken
                 // as the current balance. An empty list shows 0.
                 transactions = transactions.OrderByDescending(p => p.FK_PosTransaction).ToList();

@@ -103,6 +103,7 @@ namespace WelraRix.App.Forms.Pos
             // btnOK
             //
             this.btnOK.Name = "btnOK";
+            this.btnOK.TabIndex = 100;
             this.btnOK.Text = "OK";
             this.btnOK.Click += this.BtnOK_Click;
             this.layoutOK.Control = this.btnOK;
@@ -115,6 +116,7 @@ namespace WelraRix.App.Forms.Pos
             //
             this.btnCancel.DialogResult = DialogResult.Cancel;
             this.btnCancel.Name = "btnCancel";
+            this.btnCancel.TabIndex = 101;
             this.btnCancel.Text = "Cancel";
             this.layoutCancel.Control = this.btnCancel;
             this.layoutCancel.Location = new Point(241, 140);

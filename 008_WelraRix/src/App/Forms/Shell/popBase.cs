@@ -81,6 +81,8 @@ namespace WelraRix.App.Forms.Shell
         {
             if (owner == null || owner == this || !owner.Visible)
                 owner = Form.ActiveForm != this ? Form.ActiveForm : null;
+            if (owner == null)
+                this.StartPosition = FormStartPosition.CenterScreen;
             return owner != null ? this.ShowDialog(owner) : this.ShowDialog();
         }
 

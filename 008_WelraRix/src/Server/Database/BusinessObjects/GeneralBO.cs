@@ -6,7 +6,7 @@ using WelraRix.DTO.Application;
 
 namespace WelraRix.Server.Database.BusinessObjects
 {
-    public class GeneralBO
+    public partial class GeneralBO
     {
         public GeneralBO() { }
 

@@ -60,6 +60,15 @@ namespace WelraRix.Server.Database.BusinessObjects
             public string ResGroup { get; set; }
             public string Driver { get; set; }
             public string DepartureNote { get; set; }
+            public string ServiceCode { get; set; }
+            /// <summary>
+            /// Changed on the screen and not saved yet.
+            /// </summary>
+            public bool IsEdited { get; set; }
+            /// <summary>
+            /// Marked for deletion; the next save deletes it on the server.
+            /// </summary>
+            public bool IsDeleted { get; set; }
         }
         public class CalendarDay
         {
@@ -127,6 +136,22 @@ namespace WelraRix.Server.Database.BusinessObjects
             public string Note { get; set; }
             public int? Colour { get; set; }
             public bool Active { get; set; }
+            /// <summary>
+            /// The date the template's services are kept under.
+            /// </summary>
+            public DateTime ServiceDate { get; set; }
+        }
+        /// <summary>
+        /// One change to a service's availability, as the server logged it.
+        /// </summary>
+        public class History
+        {
+            public DateTime LogDateTime { get; set; }
+            public string UserCode { get; set; }
+            public string ServiceCode { get; set; }
+            public DateTime ServiceDateTime { get; set; }
+            public int LogActionE { get; set; }
+            public string Detail { get; set; }
         }
     }
 }

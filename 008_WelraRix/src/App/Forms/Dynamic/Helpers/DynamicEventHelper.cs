@@ -369,7 +369,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 				if (row != null)
 				{
 					for (int i = 0; i < change.FieldNames.Count; i++)
-						row.RowError = change.Message.Append(", ");
+						row.RowError = row.RowError._Append(change.Message);
 					// Rows left without an error are accepted, so only rows that failed stay
 					// pending.
 					if (string.IsNullOrEmpty(row.RowError))

@@ -43,7 +43,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
             controlPanel.Width = 250;
             if (!controlPanel.Name.ToLower().EndsWith("tab"))
                 controlPanel.Text = "";
-            controlPanel.Padding = new Padding(0, 0, 0, 4);
+            controlPanel.Padding = new DevExpress.XtraLayout.Utils.Padding(0, 0, 0, 4);
 
             // set the header picture
             var allControls = DynamicFormHelper.AllControlsOnForm(form);
@@ -87,11 +87,11 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
                     layoutGroup.Move(lastGroup, InsertType.Bottom);
 
                 // set look of group header
-                layoutGroup.Spacing = new Padding(0);
+                layoutGroup.Spacing = new DevExpress.XtraLayout.Utils.Padding(0);
                 if (string.IsNullOrWhiteSpace(fieldGroup.Key))
                 {
                     // no group
-                    layoutGroup.Padding = new Padding(2);
+                    layoutGroup.Padding = new DevExpress.XtraLayout.Utils.Padding(2);
                     layoutGroup.TextVisible = false;
                     layoutGroup.GroupBordersVisible = false;
                     layoutGroup.GroupStyle = DevExpress.Utils.GroupStyle.Card;
@@ -99,7 +99,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
                 else
                 {
                     // grouped
-                    layoutGroup.Padding = new Padding(2, 2, 10, 10);
+                    layoutGroup.Padding = new DevExpress.XtraLayout.Utils.Padding(2, 2, 10, 10);
                     layoutGroup.OptionsItemText.TextAlignMode = TextAlignModeGroup.AlignLocal;
                     layoutGroup.ExpandButtonVisible = true;
                     layoutGroup.ExpandOnDoubleClick = true;
@@ -159,7 +159,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
                     DevExpress.XtraLayout.LayoutControlItem dividerItem = new LayoutControlItem();
                     dividerItem.Name = $"labelContainer_{fieldDef.FieldName}";
                     dividerItem.Control = divider;
-                    dividerItem.Padding = new Padding(0,0,10, 3);
+                    dividerItem.Padding = new DevExpress.XtraLayout.Utils.Padding(0,0,10, 3);
                     dividerItem.Parent = containerControl;
                     dividerItem.TextVisible = false;
                 }
@@ -299,7 +299,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
                         intText.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                         intText.Properties.Mask.MaskType = MaskType.Numeric;
                         intText.Properties.Mask.EditMask = "n0";
-                        intText.Properties.Padding = new Padding(0, 0, 20, 0);
+                        intText.Properties.Padding = new System.Windows.Forms.Padding(0, 0, 20, 0);
                         ctrl = intText;
                         break;
                     case "percent":
@@ -309,7 +309,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
                         percentText.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                         percentText.Properties.Mask.MaskType = MaskType.Numeric;
                         percentText.Properties.Mask.EditMask = "p0";
-                        percentText.Properties.Padding = new Padding(0, 0, 10, 0);
+                        percentText.Properties.Padding = new System.Windows.Forms.Padding(0, 0, 10, 0);
                         ctrl = percentText;
                         break;
                     case "percent2":
@@ -319,7 +319,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
                         percent2Text.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                         percent2Text.Properties.Mask.EditMask = "p2";
                         percent2Text.Properties.Mask.MaskType = MaskType.Numeric;
-                        percent2Text.Properties.Padding = new Padding(0, 0, 10, 0);
+                        percent2Text.Properties.Padding = new System.Windows.Forms.Padding(0, 0, 10, 0);
                         ctrl = percent2Text;
                         break;
                     case "currency":
@@ -329,7 +329,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
                         currencyText.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                         currencyText.Properties.Mask.EditMask = "c2";
                         currencyText.Properties.Mask.MaskType = MaskType.Numeric;
-                        currencyText.Properties.Padding = new Padding(0, 0, 10, 0);
+                        currencyText.Properties.Padding = new System.Windows.Forms.Padding(0, 0, 10, 0);
                         ctrl = currencyText;
                         break;
                     case "currency4":
@@ -339,7 +339,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
                         currencyText4.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                         currencyText4.Properties.Mask.EditMask = "c4";
                         currencyText4.Properties.Mask.MaskType = MaskType.Numeric;
-                        currencyText4.Properties.Padding = new Padding(0, 0, 10, 0);
+                        currencyText4.Properties.Padding = new System.Windows.Forms.Padding(0, 0, 10, 0);
                         ctrl = currencyText4;
                         break;
                     case "kvp":

@@ -1,0 +1,81 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using WelraRix.Components.Classes;
+
+namespace WelraRix.App.Forms.Dynamic.Helpers
+{
+    /// <summary>
+    /// Asks for the fields of a new row of a dynamic form's table (the form model's fields, in
+    /// list order) and adds the row, under a temporary key, to the table. NewRow is the row
+    /// added, or null when the user cancels.
+    /// </summary>
+    public class NewRecordForm : XtraForm
+    {
+        private readonly TableLayoutPanel _Fields = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true, Padding = new Padding(8) };
+        private DataTable _Table;
+
+        public NewRecordForm()
+        {
+            Text = "New record";
+            StartPosition = FormStartPosition.CenterParent;
+            Size = new System.Drawing.Size(420, 480);
+            var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 40 };
+            var cancel = new SimpleButton { Text = "Cancel", DialogResult = DialogResult.Cancel };
+            var ok = new SimpleButton { Text = "OK" };
+            ok.Click += Ok_Click;
+            buttons.Controls.Add(cancel);
+            buttons.Controls.Add(ok);
+            Controls.Add(_Fields);
+            Controls.Add(buttons);
+            AcceptButton = ok;
+            CancelButton = cancel;
+        }
+
+        public DataRow NewRow { get; private set; }
+
+        public void ShowAsDialogue(Form parent, DynamicEventHelper helper, DataTable dt, object newRecordParams)
+        {
+            _Table = dt;
+            Text = "New " + (helper.FormModel?.FormCaption ?? dt.TableName);
+            var fields = (helper.FormModel?.Fields ?? new System.Collections.Generic.List<App_API.DynamicForms.DynamicFormModel.FieldDef>())
+                .Where(f => dt.Columns.Contains(f.FieldName) && !f.FieldName.Equals("PrimaryKey", StringComparison.OrdinalIgnoreCase))
+                .OrderBy(f => f.ListOrder);
+            foreach (var field in fields)
+            {
+                _Fields.Controls.Add(new Label { Text = string.IsNullOrEmpty(field.Caption) ? field.FieldName : field.Caption, AutoSize = true, Anchor = AnchorStyles.Left });
+                _Fields.Controls.Add(new TextEdit { Name = field.FieldName, Width = 240 });
+            }
+            ShowDialog(parent);
+        }
+
+        private void Ok_Click(object sender, EventArgs e)
+        {
+            var row = _Table.NewRow();
+            if (_Table.Columns.Contains("PrimaryKey"))
+            {
+                row["PrimaryKey"] = App.Cache.NextTemporaryKey;
+            }
+            foreach (var edit in _Fields.Controls.OfType<TextEdit>().Where(p => !string.IsNullOrEmpty(p.Text)))
+            {
+                var column = _Table.Columns[edit.Name];
+                try
+                {
+                    row[column] = Convert.ChangeType(edit.Text, column.DataType, CultureInfo.CurrentCulture);
+                }
+                catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException)
+                {
+                    NxDialogExtra.Exclamation(this, $"'{edit.Text}' is not a valid value for {column.ColumnName}.", Text);
+                    edit.Focus();
+                    return;
+                }
+            }
+            _Table.Rows.Add(row);
+            NewRow = row;
+            DialogResult = DialogResult.OK;
+        }
+    }
+}

@@ -1,0 +1,574 @@
+// Stand-in for the client's server (NxServer): the routes of the departures, check-in and
+// operations screens. Collections:
+//   serviceAvail {Pk_ServiceAvail, Fk_Service, ServiceCode, ServiceName, ServiceDateTime, MaxPlaces,
+//                 CheckinRequired, OperatorID, Confirmed, Note}   one run of a service
+//   departures   {DepartureCode, Fk_ServiceAvail, Fk_Product, ProductCode, ProductName, ProductTypeE,
+//                 GkContactCode, ProductDateTime, PickupDateTime, DepartureDateTime, SectorCodeStart,
+//                 SectorCodeEnd, Note}                            a product sold on a run
+//   tourBookings {Pk_TourBooking, DepartureCode, ProdCode, ProductName, ProductTypeE, ProductDateTime,
+//                 OperatorID, AccountCode, Voucher, SaleTypeE, BookStatusE, FirstName, LastName,
+//                 BookingName, Email, Phone, Pickup, Dropoff, OperatorNote, Places, AmountInc,
+//                 BalanceInc, Attention, CountryOrigin, ExtraInfo, CustomerType}
+//   serviceResources {Fk_ServiceResource, ResourceName, Group, Note}, serviceResAvail (check-in
+//   queues), bookPersons (people of bookings), sysLists {ID, ListID, ListText}, users {PIN}, and for
+//   the resource planner operators, resourceBookings and resourceAvail (ResourceBO shapes).
+// A run's places are shared by its departures: taken = places of its active bookings.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using NxServer.Server;
+
+namespace NxServer.Routes
+{
+    public class DeparturesRoutes : IRouteFile
+    {
+        // TourBooking.eStatus Active, CheckedIn and Completed.
+        private static readonly int[] ActiveStatuses = { 10, 15, 16 };
+        private const int CheckedIn = 15;
+        private const int CharterProductType = 50;
+        // TourBooking.eSaleType AgentAll: the balance is owed by the agent's account.
+        private const int AgentAllSaleType = 10;
+
+        public void Register(RouteTable routes)
+        {
+            routes.Rpc(GetAvailability, "Public_GetAvailability");
+            routes.Rpc(CreateCharterService, "Application_CreateCharterService");
+            routes.Rpc(BookingSearch, "Application_BookingSearch");
+            routes.Rpc(ServiceAvailList, "Application_ServiceAvailList");
+            routes.Rpc(BookingCheckinList, "Application_BookingCheckinList");
+            routes.Rpc(BookingCheckin, "Application_BookingCheckin");
+            routes.Rpc(CheckinMeta, "Application_GetCheckinMeta");
+            routes.Rpc(CheckinList, "Application_GetCheckinList");
+            routes.Rpc(GetCheckinServiceResAvail, "Application_GetCheckinServiceResAvail");
+            routes.Rpc(SetCheckinServiceResAvail, "Application_SetCheckinServiceResAvail");
+            routes.Rpc(GetSysList, "NxSystem_GetSysList");
+            routes.Rpc(SetResourceLoads, "Application_SetTourBookPersonService");
+            routes.Rpc(r => QueueReceipt(r, "Boarding pass"), "Receipt_BoardingPassByService");
+            routes.Rpc(r => QueueReceipt(r, "Photo and video"), "Receipt_PhotoVideoForBooking");
+
+            routes.Map("GET", "api/app/Staff/UserForPIN", UserForPIN);
+            routes.Map("GET", "api/app/Resource/ServiceResources", r => r.Store["serviceResources"].All());
+            routes.Map("GET", "api/app/Resource/ServiceResAvail", ResourceServiceResAvail);
+            routes.Map("PUT", "api/app/Resource/ServiceAvailResource", PutServiceAvailResource);
+            routes.Map("GET", "api/app/Resource/OperatorCodes", r => r.Store["operators"].All());
+            routes.Map("GET", "api/app/Resource/Bookings", ResourceBookings);
+            routes.Map("PUT", "api/app/Resource/BookServiceResource", PutBookServiceResource);
+        }
+
+        #region Helpers
+        internal static DateTime Date(JObject item, string field)
+        {
+            DateTime value;
+            return DateTime.TryParse(Json.Str(item, field), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out value) ? value : DateTime.MinValue;
+        }
+
+        private static List<string> Csv(string text)
+        {
+            return (text ?? "").Split(',').Select(p => p.Trim()).Where(p => p.Length > 0).ToList();
+        }
+
+        private static bool IsActive(JObject booking)
+        {
+            return ActiveStatuses.Contains(Json.Int(booking, "BookStatusE"));
+        }
+
+        private static List<JObject> BookingsOfRun(Store store, int pkServiceAvail)
+        {
+            var codes = store["departures"].Where(p => Json.Int(p, "Fk_ServiceAvail") == pkServiceAvail).Select(p => Json.Str(p, "DepartureCode")).ToList();
+            return store["tourBookings"].Where(p => codes.Contains(Json.Str(p, "DepartureCode"), StringComparer.OrdinalIgnoreCase));
+        }
+
+        private static int TakenPlaces(Store store, int pkServiceAvail)
+        {
+            return BookingsOfRun(store, pkServiceAvail).Where(IsActive).Sum(p => Json.Int(p, "Places"));
+        }
+
+        private static JObject Refuse(JObject dto, string message)
+        {
+            Json.Set(dto, "Error", message);
+            return dto;
+        }
+
+        private static string BookingName(JObject booking)
+        {
+            return Json.Str(booking, "BookingName") ?? $"{Json.Str(booking, "FirstName")} {Json.Str(booking, "LastName")}".Trim();
+        }
+        #endregion
+
+        #region Departures and availability
+        /// <summary>
+        /// AvailabilityDTO: the departures from WorkingDate for SearchDays, of the products in
+        /// ProductCode (a CSV; all when empty), on the sectors given, charters left out with
+        /// HideCharterProducts.
+        /// </summary>
+        private static object GetAvailability(Request r)
+        {
+            var dto = r.BodyObject;
+            var start = Date(dto, "WorkingDate").Date;
+            var end = start.AddDays(Math.Max(1, Json.Int(dto, "SearchDays")));
+            var codes = Csv(Json.Str(dto, "ProductCode"));
+            var sectorFrom = Json.Str(dto, "SectorCodeStart");
+            var sectorTo = Json.Str(dto, "SectorCodeEnd");
+            bool hideCharters = Json.Bool(dto, "HideCharterProducts");
+
+            var runs = r.Store["serviceAvail"].All().ToDictionary(p => Json.Int(p, "Pk_ServiceAvail"));
+            var departures = r.Store["departures"].Where(p =>
+            {
+                var when = Date(p, "ProductDateTime");
+                return when >= start && when < end
+                    && (codes.Count == 0 || codes.Contains(Json.Str(p, "ProductCode"), StringComparer.OrdinalIgnoreCase))
+                    && (string.IsNullOrEmpty(sectorFrom) || Json.Same(p, "SectorCodeStart", sectorFrom))
+                    && (string.IsNullOrEmpty(sectorTo) || Json.Same(p, "SectorCodeEnd", sectorTo))
+                    && !(hideCharters && Json.Int(p, "ProductTypeE") == CharterProductType);
+            });
+
+            var list = new JArray();
+            foreach (var departure in departures.OrderBy(p => Date(p, "ProductDateTime")))
+            {
+                JObject run;
+                runs.TryGetValue(Json.Int(departure, "Fk_ServiceAvail"), out run);
+                int total = Json.Int(run, "MaxPlaces");
+                int taken = run == null ? 0 : TakenPlaces(r.Store, Json.Int(run, "Pk_ServiceAvail"));
+                list.Add(new JObject
+                {
+                    ["Fk_Product"] = Json.Int(departure, "Fk_Product"),
+                    ["DepartureCode"] = Json.Str(departure, "DepartureCode"),
+                    ["TotalPlaces"] = total,
+                    ["TakenPlaces"] = taken,
+                    ["AvailPlaces"] = Math.Max(0, total - taken),
+                    ["ProductName"] = Json.Str(departure, "ProductName"),
+                    ["ProductCode"] = Json.Str(departure, "ProductCode"),
+                    ["ProductDateTime"] = Json.Get(departure, "ProductDateTime"),
+                    ["DepartureDateTime"] = Json.Get(departure, "DepartureDateTime") ?? Json.Get(departure, "ProductDateTime"),
+                    ["PickupDateTime"] = Json.Get(departure, "PickupDateTime") ?? Json.Get(departure, "ProductDateTime"),
+                    ["Note"] = Json.Str(departure, "Note"),
+                    ["ServiceConfirmed"] = Json.Bool(run, "Confirmed"),
+                    ["GkContactCode"] = Json.Str(departure, "GkContactCode"),
+                });
+            }
+            Json.Set(dto, "Departures", list);
+            Json.Set(dto, "Error", null);
+            return dto;
+        }
+
+        /// <summary>
+        /// CharterServiceDTO: a new run of the service at ServiceDateTime for Places, with a
+        /// departure of ProdCode on it; answers its codes.
+        /// </summary>
+        private static object CreateCharterService(Request r)
+        {
+            var dto = r.BodyObject;
+            int places = Json.Int(dto, "Places");
+            var prodCode = Json.Str(dto, "ProdCode");
+            if (places < 1) return Refuse(dto, "A charter needs at least one place.");
+            if (string.IsNullOrEmpty(prodCode)) return Refuse(dto, "No product was given for the charter.");
+            var when = Date(dto, "ServiceDateTime");
+            var template = r.Store["departures"].First(p => Json.Same(p, "ProductCode", prodCode));
+            var run = r.Store["serviceAvail"].Add(new JObject
+            {
+                ["Fk_Service"] = Json.Int(dto, "Pk_Service"),
+                ["ServiceCode"] = prodCode,
+                ["ServiceName"] = Json.Str(template, "ProductName") ?? prodCode,
+                ["ServiceDateTime"] = when,
+                ["MaxPlaces"] = places,
+                ["Note"] = Json.Str(dto, "Note"),
+            }, "Pk_ServiceAvail");
+            int pk = Json.Int(run, "Pk_ServiceAvail");
+            var code = $"{prodCode}-{when:yyyyMMdd-HHmm}-{pk}";
+            r.Store["departures"].Add(new JObject
+            {
+                ["DepartureCode"] = code,
+                ["Fk_ServiceAvail"] = pk,
+                ["Fk_Product"] = Json.Int(template, "Fk_Product"),
+                ["ProductCode"] = prodCode,
+                ["ProductName"] = Json.Str(template, "ProductName") ?? prodCode,
+                ["ProductTypeE"] = CharterProductType,
+                ["GkContactCode"] = Json.Str(template, "GkContactCode"),
+                ["ProductDateTime"] = when,
+                ["Note"] = Json.Str(dto, "Note"),
+            });
+            Json.Set(dto, "DepartureCode", code);
+            Json.Set(dto, "DepartureCodeLegacy", pk.ToString());
+            Json.Set(dto, "Error", null);
+            return dto;
+        }
+        #endregion
+
+        #region Search
+        /// <summary>
+        /// BookingSearchDTO: the bookings departing in [StartDateTime, EndDateTime), of the agent
+        /// account, the products (CSV) and the operator when given.
+        /// </summary>
+        private static object BookingSearch(Request r)
+        {
+            var dto = r.BodyObject;
+            var start = Date(dto, "StartDateTime");
+            var end = Date(dto, "EndDateTime");
+            var agent = Json.Str(dto, "AccountCodeAgent");
+            var codes = Csv(Json.Str(dto, "ProdCodes"));
+            int operatorId = Json.Int(dto, "OperatorID");
+            var found = r.Store["tourBookings"].Where(p =>
+            {
+                var when = Date(p, "ProductDateTime");
+                return when >= start && when < end
+                    && (string.IsNullOrEmpty(agent) || Json.Same(p, "AccountCode", agent))
+                    && (codes.Count == 0 || codes.Contains(Json.Str(p, "ProdCode"), StringComparer.OrdinalIgnoreCase))
+                    && (operatorId == 0 || Json.Int(p, "OperatorID") == operatorId);
+            });
+            Json.Set(dto, "Bookings", new JArray(found.OrderBy(p => Date(p, "ProductDateTime")).Select(BookingRow)));
+            Json.Set(dto, "Error", null);
+            return dto;
+        }
+
+        private static JObject BookingRow(JObject booking)
+        {
+            var row = new JObject();
+            foreach (var field in new[] { "Pk_TourBooking", "ProdCode", "ProductName", "ProductDateTime", "ProductTypeE", "AccountCode", "Voucher", "SaleTypeE",
+                "BookStatusE", "Email", "Phone", "Pickup", "Dropoff", "OperatorNote", "Places", "Attention", "AmountInc", "BalanceInc", "CountryOrigin" })
+            {
+                var value = Json.Get(booking, field);
+                if (value != null && value.Type != JTokenType.Null) row[field] = value.DeepClone();
+            }
+            row["BookingName"] = BookingName(booking);
+            row["BookingSummary"] = $"{BookingName(booking)}, {Json.Int(booking, "Places")} place(s) on {Json.Str(booking, "ProductName")}";
+            return row;
+        }
+        #endregion
+
+        #region Check-in
+        /// <summary>
+        /// ServiceAvailListDTO: the runs in [StartDateTime, EndDateTime) of the operator (when not
+        /// 0); with CheckinRequired only the runs that need a check-in.
+        /// </summary>
+        private static object ServiceAvailList(Request r)
+        {
+            var dto = r.BodyObject;
+            var start = Date(dto, "StartDateTime");
+            var end = Date(dto, "EndDateTime");
+            int operatorId = Json.Int(dto, "OperatorID");
+            bool checkinRequired = Json.Bool(dto, "CheckinRequired");
+            var runs = r.Store["serviceAvail"].Where(p =>
+            {
+                var when = Date(p, "ServiceDateTime");
+                return when >= start && when < end
+                    && (operatorId == 0 || Json.Int(p, "OperatorID") == operatorId)
+                    && (!checkinRequired || Json.Bool(p, "CheckinRequired"));
+            });
+            var services = new JArray();
+            foreach (var run in runs.OrderBy(p => Date(p, "ServiceDateTime")))
+            {
+                var active = BookingsOfRun(r.Store, Json.Int(run, "Pk_ServiceAvail")).Where(IsActive).ToList();
+                services.Add(new JObject
+                {
+                    ["Pk_Service"] = Json.Int(run, "Fk_Service"),
+                    ["Pk_ServiceAvail"] = Json.Int(run, "Pk_ServiceAvail"),
+                    ["ServiceCode"] = Json.Str(run, "ServiceCode"),
+                    ["ServiceName"] = Json.Str(run, "ServiceName"),
+                    ["ServiceDateTime"] = Json.Get(run, "ServiceDateTime"),
+                    ["BookingCount"] = active.Count,
+                    ["MaxPlaces"] = Json.Int(run, "MaxPlaces"),
+                    ["TakenPlaces"] = active.Sum(p => Json.Int(p, "Places")),
+                    ["CheckinRequired"] = Json.Bool(run, "CheckinRequired"),
+                });
+            }
+            Json.Set(dto, "Services", services);
+            Json.Set(dto, "Error", null);
+            return dto;
+        }
+
+        /// <summary>
+        /// BookingCheckinDTO: the bookings on the run Pk_ServiceAvail. With AutoPostDebtors the
+        /// balance of each active agent-account booking is posted to its account first.
+        /// </summary>
+        private static object BookingCheckinList(Request r)
+        {
+            var dto = r.BodyObject;
+            int pk = Json.Int(dto, "Pk_ServiceAvail");
+            var bookings = BookingsOfRun(r.Store, pk);
+            if (Json.Bool(dto, "AutoPostDebtors"))
+            {
+                var posted = bookings.Where(p => IsActive(p) && Json.Int(p, "SaleTypeE") == AgentAllSaleType && !string.IsNullOrEmpty(Json.Str(p, "AccountCode")))
+                    .Select(p => Json.Int(p, "Pk_TourBooking")).ToList();
+                r.Store["tourBookings"].Update(p => posted.Contains(Json.Int(p, "Pk_TourBooking")), p => Json.Set(p, "BalanceInc", 0m));
+                bookings = BookingsOfRun(r.Store, pk);
+            }
+            Json.Set(dto, "Bookings", new JArray(bookings.OrderBy(BookingName).Select(BookingRow)));
+            Json.Set(dto, "Error", null);
+            return dto;
+        }
+
+        /// <summary>
+        /// BookingCheckinDTO: without CheckinData answers the booking's check-in data; with it,
+        /// stores the fields given (a null leaves the field as it is).
+        /// </summary>
+        private static object BookingCheckin(Request r)
+        {
+            var dto = r.BodyObject;
+            int pk = Json.Int(dto, "Pk_TourBooking");
+            var bookings = r.Store["tourBookings"];
+            var booking = bookings.Find("Pk_TourBooking", pk);
+            if (booking == null) return Refuse(dto, $"Booking {pk} was not found.");
+            var fields = new[] { "FirstName", "LastName", "Email", "Phone", "Voucher", "BookStatusE", "CountryOrigin", "ExtraInfo", "CustomerType" };
+            var data = Json.Get(dto, "CheckinData") as JObject;
+            if (data == null)
+            {
+                data = new JObject { ["Pk_TourBooking"] = pk };
+                foreach (var field in fields) data[field] = Json.Get(booking, field)?.DeepClone();
+                Json.Set(dto, "CheckinData", data);
+            }
+            else
+            {
+                int status = Json.Int(data, "BookStatusE");
+                if (status == CheckedIn && !IsActive(booking))
+                {
+                    return Refuse(dto, $"Booking {pk} is not active and cannot be checked in.");
+                }
+                bookings.Update(p => Json.Int(p, "Pk_TourBooking") == pk, p =>
+                {
+                    foreach (var field in fields)
+                    {
+                        var value = Json.Get(data, field);
+                        if (value != null && value.Type != JTokenType.Null) Json.Set(p, field, value);
+                    }
+                });
+            }
+            Json.Set(dto, "Error", null);
+            return dto;
+        }
+        #endregion
+
+        #region Check-in queues and resources
+        /// <summary>
+        /// CheckinMetaDTO: the resources and their managers.
+        /// </summary>
+        private static object CheckinMeta(Request r)
+        {
+            var dto = r.BodyObject;
+            var resources = r.Store["serviceResources"].All();
+            Json.Set(dto, "Resources", new JArray(resources.Select(p => new JObject { ["Key"] = Json.Int(p, "Fk_ServiceResource"), ["Value"] = Json.Str(p, "ResourceName") })));
+            var managers = r.Store["serviceResAvail"].All().Select(p => Json.Str(p, "ResourceManager")).Where(p => !string.IsNullOrEmpty(p)).Distinct().OrderBy(p => p);
+            Json.Set(dto, "ResourceManagers", new JArray(managers.Select((p, i) => new JObject { ["Key"] = i + 1, ["Value"] = p })));
+            Json.Set(dto, "Error", null);
+            return dto;
+        }
+
+        /// <summary>
+        /// CheckinListDTO: the check-in queues (serviceResAvail) of WorkingDate and the people
+        /// (bookPersons) of that day's bookings, each with the queue they are on (0 for none).
+        /// </summary>
+        private static object CheckinList(Request r)
+        {
+            var dto = r.BodyObject;
+            var day = Date(dto, "WorkingDate").Date;
+            var queues = r.Store["serviceResAvail"].Where(p => Date(p, "StartDateTime").Date == day);
+            Json.Set(dto, "ServiceResourceAvailList", new JArray(queues.OrderBy(p => Json.Int(p, "CheckinNum"))));
+            var bookings = r.Store["tourBookings"].Where(p => Date(p, "ProductDateTime").Date == day);
+            var people = new JArray();
+            foreach (var booking in bookings)
+            {
+                int pk = Json.Int(booking, "Pk_TourBooking");
+                foreach (var person in r.Store["bookPersons"].Where(p => Json.Int(p, "TourBookID") == pk))
+                {
+                    person["IsActive"] = IsActive(booking);
+                    person["Departure"] = Json.Str(booking, "ProductName");
+                    people.Add(person);
+                }
+            }
+            Json.Set(dto, "BookPersonList", people);
+            Json.Set(dto, "Error", null);
+            return dto;
+        }
+
+        /// <summary>
+        /// CheckinServiceResourceDTO: the queue ServiceResAvailID with its people.
+        /// </summary>
+        private static object GetCheckinServiceResAvail(Request r)
+        {
+            var dto = r.BodyObject;
+            int id = Json.Int(dto, "ServiceResAvailID");
+            var queue = r.Store["serviceResAvail"].Find("ServiceResAvailID", id);
+            if (queue == null) return Refuse(dto, $"Check-in queue {id} was not found.");
+            return QueueDto(r.Store, dto, queue);
+        }
+
+        /// <summary>
+        /// CheckinServiceResourceDTO: saves the queue (a new one, numbered after the others, when
+        /// ServiceResAvailID is 0) and puts the people listed on it; people taken off the list
+        /// leave it.
+        /// </summary>
+        private static object SetCheckinServiceResAvail(Request r)
+        {
+            var dto = r.BodyObject;
+            var queues = r.Store["serviceResAvail"];
+            int id = Json.Int(dto, "ServiceResAvailID");
+            JObject queue = id == 0 ? null : queues.Find("ServiceResAvailID", id);
+            if (id != 0 && queue == null) return Refuse(dto, $"Check-in queue {id} was not found.");
+            if (queue == null)
+            {
+                int next = queues.All().Select(p => Json.Int(p, "CheckinNum")).DefaultIfEmpty(0).Max() + 1;
+                queue = new JObject { ["CheckinNum"] = next, ["StartDateTime"] = Json.Get(dto, "StartDateTime") };
+            }
+            foreach (var field in new[] { "ServiceResourceID", "ResourceManager", "ResourceConfig" })
+            {
+                queue[field] = Json.Get(dto, field)?.DeepClone();
+            }
+            queue["DeliveryStatus"] = Json.Int(dto, "lst_DeliveryStatus");
+            queue = queues.Save(queue, "ServiceResAvailID");
+            id = Json.Int(queue, "ServiceResAvailID");
+
+            var listed = (Json.Get(dto, "BookPersonList") as JArray ?? new JArray()).OfType<JObject>().Select(p => Json.Int(p, "TourBookPersonID")).ToList();
+            var persons = r.Store["bookPersons"];
+            persons.Update(p => Json.Int(p, "ServiceResAvailID") == id && !listed.Contains(Json.Int(p, "TourBookPersonID")), p => Json.Set(p, "ServiceResAvailID", 0));
+            persons.Update(p => listed.Contains(Json.Int(p, "TourBookPersonID")), p => Json.Set(p, "ServiceResAvailID", id));
+            return QueueDto(r.Store, dto, queue);
+        }
+
+        private static JObject QueueDto(Store store, JObject dto, JObject queue)
+        {
+            int id = Json.Int(queue, "ServiceResAvailID");
+            Json.Set(dto, "ServiceResAvailID", id);
+            foreach (var field in new[] { "ServiceResourceID", "ResourceManager", "ResourceConfig", "CheckinNum", "StartDateTime" })
+            {
+                var value = Json.Get(queue, field);
+                if (value != null && value.Type != JTokenType.Null) Json.Set(dto, field, value);
+            }
+            Json.Set(dto, "lst_DeliveryStatus", Json.Int(queue, "DeliveryStatus"));
+            var people = store["bookPersons"].Where(p => Json.Int(p, "ServiceResAvailID") == id);
+            Json.Set(dto, "BookPersonList", new JArray(people));
+            Json.Set(dto, "ActivityCount", people.Count);
+            var first = people.FirstOrDefault();
+            Json.Set(dto, "PersonName", Json.Str(first, "PersonName"));
+            var booking = first == null ? null : store["tourBookings"].Find("Pk_TourBooking", Json.Int(first, "TourBookID"));
+            Json.Set(dto, "ProductName", Json.Str(booking, "ProductName"));
+            Json.Set(dto, "VoucherPromotion", Json.Str(booking, "Voucher"));
+            Json.Set(dto, "ComponentNames", string.Join(", ", people.Select(p => Json.Str(p, "ProdComp")).Where(p => !string.IsNullOrEmpty(p)).Distinct()));
+            Json.Set(dto, "Error", null);
+            return dto;
+        }
+
+        /// <summary>
+        /// The passes (HTML, one section each) of the people on the check-in queue id.
+        /// </summary>
+        private static object QueueReceipt(Request r, string title)
+        {
+            int id = r.QInt("id");
+            var queue = r.Store["serviceResAvail"].Find("ServiceResAvailID", id);
+            if (queue == null) throw new ApiError(404, $"Check-in queue {id} was not found.");
+            var html = new System.Text.StringBuilder("<html><body>");
+            foreach (var person in r.Store["bookPersons"].Where(p => Json.Int(p, "ServiceResAvailID") == id))
+            {
+                var booking = r.Store["tourBookings"].Find("Pk_TourBooking", Json.Int(person, "TourBookID"));
+                html.Append($"<h2>{title}</h2><p>{System.Web.HttpUtility.HtmlEncode(Json.Str(person, "PersonName"))}</p>")
+                    .Append($"<p>Booking {Json.Int(person, "TourBookID")} - {System.Web.HttpUtility.HtmlEncode(Json.Str(booking, "ProductName"))}</p>")
+                    .Append($"<p>{Date(booking, "ProductDateTime"):ddd d MMM yyyy HH:mm}  Check-in #{Json.Int(queue, "CheckinNum")}</p>")
+                    .Append($"<p>{System.Web.HttpUtility.HtmlEncode(Json.Str(person, "OptionCode"))} {System.Web.HttpUtility.HtmlEncode(Json.Str(person, "OptionDetail"))}</p><hr/>");
+            }
+            html.Append("</body></html>");
+            return new Reply { ContentType = "text/html; charset=utf-8", Body = System.Text.Encoding.UTF8.GetBytes(html.ToString()) };
+        }
+
+        /// <summary>
+        /// CheckinListDTO from the resource planner: saves the runs listed (new ones, with a
+        /// negative or 0 ServiceResAvailID, get a key) and puts each person listed on its run.
+        /// </summary>
+        private static object SetResourceLoads(Request r)
+        {
+            var dto = r.BodyObject;
+            var queues = r.Store["serviceResAvail"];
+            var newKeys = new Dictionary<int, int>();
+            foreach (var run in (Json.Get(dto, "ServiceResourceAvailList") as JArray ?? new JArray()).OfType<JObject>())
+            {
+                int id = Json.Int(run, "ServiceResAvailID");
+                var stored = id > 0 ? queues.Find("ServiceResAvailID", id) : null;
+                var copy = (JObject)run.DeepClone();
+                if (stored == null) Json.Set(copy, "ServiceResAvailID", 0);
+                var saved = queues.Save(copy, "ServiceResAvailID");
+                newKeys[id] = Json.Int(saved, "ServiceResAvailID");
+            }
+            foreach (var person in (Json.Get(dto, "BookPersonList") as JArray ?? new JArray()).OfType<JObject>())
+            {
+                int personId = Json.Int(person, "TourBookPersonID");
+                int run = Json.Int(person, "ServiceResAvailID");
+                int key;
+                if (newKeys.TryGetValue(run, out key)) run = key;
+                r.Store["bookPersons"].Update(p => Json.Int(p, "TourBookPersonID") == personId, p =>
+                {
+                    Json.Set(p, "ServiceResAvailID", run);
+                    Json.Set(p, "Note", Json.Str(person, "Note"));
+                });
+            }
+            Json.Set(dto, "Error", null);
+            return dto;
+        }
+
+        /// <summary>
+        /// SysListDTO: the pick-list entries of the lists asked for.
+        /// </summary>
+        private static object GetSysList(Request r)
+        {
+            var dto = r.BodyObject;
+            var ids = (Json.Get(dto, "ListIDsToGet") as JArray ?? new JArray()).Select(p => (int)p).ToList();
+            Json.Set(dto, "Items", new JArray(r.Store["sysLists"].Where(p => ids.Contains(Json.Int(p, "ListID")))));
+            Json.Set(dto, "Error", null);
+            return dto;
+        }
+
+        /// <summary>
+        /// The till user of a PIN, or 404.
+        /// </summary>
+        private static object UserForPIN(Request r)
+        {
+            int pin = r.QInt("pin");
+            var user = pin == 0 ? null : r.Store["users"].First(p => Json.Int(p, "PIN") == pin && !Json.Bool(p, "Inactive"));
+            if (user == null) throw new ApiError(404, "No user has that PIN.");
+            return new JObject { ["Fk_SysUser"] = Json.Int(user, "Fk_SysUser"), ["UserCode"] = Json.Str(user, "UserCode"), ["PublicName"] = Json.Str(user, "PublicName") ?? Json.Str(user, "FullName") };
+        }
+
+        /// <summary>
+        /// The resource runs (ResourceBO.ServiceResAvail) of a day, of the operator's resources.
+        /// </summary>
+        private static object ResourceServiceResAvail(Request r)
+        {
+            DateTime day;
+            DateTime.TryParse(r.Q("date"), CultureInfo.InvariantCulture, DateTimeStyles.None, out day);
+            int contact = r.QInt("fk_Contact");
+            return r.Store["resourceAvail"].Where(p => Date(p, "DateTime").Date == day.Date && (contact == 0 || Json.Int(p, "Fk_Contact") == 0 || Json.Int(p, "Fk_Contact") == contact));
+        }
+
+        /// <summary>
+        /// The booked services (ResourceBO.Booking, resourceBookings) of a day, of the operator's
+        /// services when fk_Contact is not 0.
+        /// </summary>
+        private static object ResourceBookings(Request r)
+        {
+            DateTime day;
+            DateTime.TryParse(r.Q("date"), CultureInfo.InvariantCulture, DateTimeStyles.None, out day);
+            int contact = r.QInt("fk_Contact");
+            return r.Store["resourceBookings"].Where(p => Date(p, "ServiceDateTime").Date == day.Date && (contact == 0 || Json.Int(p, "Fk_Contact") == contact));
+        }
+
+        /// <summary>
+        /// Puts a booked service on a resource run (0 takes it off); answers how many changed.
+        /// </summary>
+        private static object PutBookServiceResource(Request r)
+        {
+            int service = r.QInt("fk_TourBookService");
+            int run = r.QInt("fk_ServiceResAvail");
+            if (run != 0 && r.Store["resourceAvail"].Find("Fk_ServiceResAvail", run) == null) throw new ApiError(400, $"No resource run {run}.");
+            return r.Store["resourceBookings"].Update(p => Json.Int(p, "Fk_TourBookService") == service, p => Json.Set(p, "Fk_ServiceResAvail", run == 0 ? null : (object)run)).Count;
+        }
+
+        /// <summary>
+        /// Saves a resource run (a new one when Fk_ServiceResAvail is 0); answers its key.
+        /// </summary>
+        private static object PutServiceAvailResource(Request r)
+        {
+            var model = r.BodyObject;
+            if (Json.Int(model, "Fk_ServiceResource") == 0) throw new ApiError(400, "The resource run has no resource.");
+            return Json.Int(r.Store["resourceAvail"].Save(model, "Fk_ServiceResAvail"), "Fk_ServiceResAvail");
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,602 @@
+// Stand-in for the client's server (NxServer): customers, people, memberships and the e-mails and
+// text messages sent to a booking's customers. Collections: customers (CustomerDTO rows), persons
+// (PersonBO.Person rows), personDetails (Fk_Person, Code, Value, Alert), personQuestions,
+// personHistory (what was done to a person, newest first), memberships (plans), personMemberships
+// (a person's membership with its CardRef), personMembershipPersons (the people on it),
+// emailTemplates and textMessageTemplates (seeded), emailsSent and textMessagesSent (what went
+// out; nothing is delivered). A booking's recipients are the persons its bookings row names.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using NxServer.Server;
+
+namespace NxServer.Routes
+{
+    public class PeopleRoutes : IRouteFile
+    {
+        // CRUDaction and the DbAction numbers of the client's AppBaseDTO.
+        private const int Delete = 3;
+
+        public void Register(RouteTable routes)
+        {
+            // Customers: DTO routes of CustomerController.
+            routes.Rpc(SearchCustomers, "Application_SearchCustomers");
+            routes.Rpc(r => CustomerReply(r, r.Store["customers"].Find("ID", Json.Long(r.BodyObject, "ID")), "No customer has the ID " + Json.Long(r.BodyObject, "ID") + "."), "Application_GetCustomer");
+            routes.Rpc(r => CustomerReply(r, r.Store["customers"].First(c => CardsOf(c).Any(p => SameCard(Json.Str(p, "CardNumber"), Json.Str(r.BodyObject, "Key")))), "No customer holds the card '" + Json.Str(r.BodyObject, "Key") + "'."), "Application_GetCustomerByLoyalty");
+            routes.Rpc(UpdateCustomer, "Application_UpdateCustomer");
+
+            // People: api/app/Person (InternalAPI.PersonAPI and App_API PersonAPI).
+            routes.Map("GET", "api/app/Person/search", r => SearchPersons(r.Store, r.Q("searchString"), r.QInt("resultCount")));
+            routes.Map("GET", "api/app/Person/searchCC", r => SearchPersons(r.Store, r.Q("searchString"), r.QInt("resultCount")));
+            routes.Map("GET", "api/app/Person/IDs/search", r => SearchPersons(r.Store, r.Q("searchString"), r.QInt("resultCount")).Select(p => Json.Long(p, "Fk_Person")).ToList());
+            routes.Map("GET", "api/app/Person", r => PersonOrRefuse(r.Store, r.QInt("fk_Person")));
+            routes.Map("GET", "api/app/General/Person", r => PersonOrRefuse(r.Store, r.QInt("fk_Person")));
+            routes.Map("GET", "api/app/Person/Persons", r => Persons(r.Store, r.Q("ids")));
+            routes.Map("GET", "api/app/Person/PersonsAll", r => Persons(r.Store, r.Q("ids")));
+            routes.Map("PUT", "api/app/Person/New", NewPerson);
+            routes.Map("PUT", "api/app/Person", r => SavePerson(r.Store, r.BodyObject, "Details edited"));
+            routes.Map("PUT", "api/app/Person/Identifier", SetIdentifier);
+            routes.Map("GET", "api/app/Person/ByIdentifier", r => r.Store["persons"].First(p => !string.IsNullOrEmpty(r.Q("identifier")) && Json.Same(p, "Identifier", r.Q("identifier"))));
+            routes.Map("GET", "api/app/Person/details", r => Details(r.Store, r.QInt("fk_Person")));
+            routes.Map("GET", "api/app/Person/personDetail", r => Details(r.Store, r.QInt("fk_Person")));
+            routes.Map("PUT", "api/app/Person/personDetail", SetDetails);
+            routes.Map("GET", "api/app/Person/Alerts", r => Details(r.Store, r.QInt("fk_Person")).Where(p => Json.Bool(p, "Alert")).ToList());
+            routes.Map("PUT", "api/app/Person/Method/CheckPersonAlerts", r => Details(r.Store, r.QInt("fk_Person")).Count(p => Json.Bool(p, "Alert")));
+            routes.Map("GET", "api/app/Person/Questions", r => r.Store["personQuestions"].All().OrderBy(p => Json.Int(p, "ListOrder")).ToList());
+            routes.Map("GET", "api/app/Person/History", r => r.Store["personHistory"].Where(p => Json.Int(p, "Fk_Person") == r.QInt("fk_Person")).AsEnumerable().Reverse().OrderByDescending(p => Json.Str(p, "DateTime")).ToList());
+            routes.Map("PUT", "api/app/Person/Patch", Patch);
+            routes.Map("GET", "api/app/Person/customer", r => new JObject { ["Fk_Customer"] = r.QInt("fk_Person"), ["Person"] = PersonOrRefuse(r.Store, r.QInt("fk_Person")), ["HasAlerts"] = Details(r.Store, r.QInt("fk_Person")).Any(p => Json.Bool(p, "Alert")) });
+
+            // Memberships: api/app/Membership (InternalAPI.MembershipAPI).
+            routes.Map("GET", "api/app/Membership/Memberships", r => r.QInt("fk_Person") == 0
+                ? r.Store["memberships"].All()
+                : r.Store["memberships"].Where(m => MembershipsOf(r.Store, r.QInt("fk_Person")).Any(pm => Json.Int(pm, "Fk_Membership") == Json.Int(m, "Fk_Membership"))));
+            routes.Map("GET", "api/app/Membership/List", r => r.Store["memberships"].Where(m => r.Q("activeOnly") == "False" || Json.Bool(m, "Active")));
+            routes.Map("GET", "api/app/Membership/List/Membership", r => r.Store["memberships"].All().Select(m => new JObject { ["Key"] = Json.Int(m, "Fk_Membership"), ["Value"] = Json.Str(m, "Name") }).ToList());
+            routes.Map("GET", "api/app/Membership/Membership", r => r.Store["memberships"].Find("Fk_Membership", r.QInt("fk_Membership")));
+            routes.Map("GET", "api/app/Membership/personCard", r => Cards(r.Store, pm => Json.Int(pm, "Fk_PersonMembership") == r.QInt("fk_PersonMembership")));
+            routes.Map("GET", "api/app/Membership/personCard/search", r => Cards(r.Store, pm => SameCard(Json.Str(pm, "CardRef"), r.Q("cardRef"))));
+            routes.Map("GET", "api/app/Membership/search/card", r => Cards(r.Store, pm => SameCard(Json.Str(pm, "CardRef"), r.Q("cardRef"))));
+            routes.Map("GET", "api/app/Membership/search/card/person", r => Cards(r.Store, pm => SameCard(Json.Str(pm, "CardRef"), r.Q("cardRef"))));
+            routes.Map("GET", "api/app/Membership/Dataset/PersonMembership", r => Dataset(r.Store, r.QInt("fk_PersonMembership")));
+            routes.Map("PUT", "api/app/Membership/Relationship", r => Relate(r.Store, r.QInt("fk_Person"), r.QInt("fk_PersonMembership"), r.Q("isChild") == "True"));
+            routes.Map("DELETE", "api/app/Membership/Relationship", r => r.Store["personMembershipPersons"].Remove(p => Json.Int(p, "Fk_Person") == r.QInt("fk_Person") && Json.Int(p, "Fk_PersonMembership") == r.QInt("fk_PersonMembership")));
+            routes.Map("PUT", "api/app/Membership/PersonMembership", r => PatchRows(r.Store, r.BodyArray, "PersonMembership", "personMemberships", "Fk_PersonMembership"));
+
+            // Signed agreements (SignedAgreementForm; check-in keeps them).
+            routes.Map("PUT", "api/app/Checkin/SignedAgreement", SaveAgreement);
+            routes.Map("GET", "api/app/Checkin/AgreementsForPerson", r => r.Store["signedAgreements"].Where(a => Json.Int(a, "Fk_Person") == r.QInt("fk_Person"))
+                .OrderByDescending(a => Json.Str(a, "DateTimeAdded")).Select(a => { a["DateAdded"] = Json.Get(a, "DateTimeAdded"); a.Remove("Signature"); return a; }).ToList());
+            routes.Map("GET", "api/app/Checkin/SignedAgreement", r => r.Store["signedAgreements"].Find("Fk_SignedAgreement", r.QInt("fk_SignedAgreement")));
+            routes.Map("GET", "api/app/Checkin/Pdf", AgreementPdf);
+
+            // E-mail and text messages to a booking's customers (EmailerAndTextForm).
+            routes.Map("GET", "api/app/email/emaildetails", r => Recipients(r.Store, r.Q("bookIdCSV")));
+            routes.Map("GET", "api/app/textmessage/phonedetails", r => Recipients(r.Store, r.Q("bookIdCSV")));
+            routes.Map("GET", "api/app/textmessage/templates", r => r.Store["textMessageTemplates"].Where(t => Json.Int(t, "TemplateTypeE") == r.QInt("type") && Json.Bool(t, "Active")));
+            routes.Map("PUT", "api/app/textmessage/sendmultiplemessages", SendTexts);
+            routes.Rpc(r => Email(r, "AgentVouchers"), "Email_AgentVouchers");
+            routes.Rpc(r => Email(r, "BookingConfirmation"), "Email_BookingConfirmation");
+            routes.Rpc(r => Email(r, "BookingThankyou"), "Email_BookingThankyou");
+            routes.Rpc(r => Email(r, "ProformaInvoice"), "Email_ProformaInvoice");
+            routes.Rpc(r => Email(r, "SaleReceipt"), "Email_SaleReceipt");
+        }
+
+        #region Customers
+
+        private static object SearchCustomers(Request r)
+        {
+            var dto = r.BodyObject;
+            var ids = (Json.Str(dto, "Key") ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToList();
+            var found = r.Store["customers"].Where(c =>
+                (ids.Count == 0 || ids.Contains(Json.Long(c, "ID").ToString())) &&
+                Like(c, "FirstName", Json.Str(dto, "FirstNameLike")) &&
+                Like(c, "LastName", Json.Str(dto, "LastNameLike")) &&
+                Like(c, "Email", Json.Str(dto, "EmailLike")) &&
+                Like(c, "Phone", Json.Str(dto, "PhoneLike")) &&
+                Like(c, "PostalAddress", Json.Str(dto, "PostAddressLike")) &&
+                (string.IsNullOrEmpty(Json.Str(dto, "CardNumber")) || CardsOf(c).Any(p => SameCard(Json.Str(p, "CardNumber"), Json.Str(dto, "CardNumber")))));
+            Json.Set(dto, "Customers", new JArray(found.OrderBy(c => Json.Str(c, "LastName")).ThenBy(c => Json.Str(c, "FirstName")).Select(c => new JObject
+            {
+                ["ID"] = Json.Long(c, "ID"),
+                ["FirstName"] = Json.Str(c, "FirstName"),
+                ["LastName"] = Json.Str(c, "LastName"),
+                ["Email"] = Json.Str(c, "Email"),
+                ["IsActive"] = Json.Bool(c, "Active"),
+                ["Phone"] = Json.Str(c, "Phone"),
+                ["PostAddress"] = Json.Str(c, "PostalAddress"),
+                ["PostAddressFormatted"] = (Json.Str(c, "PostalAddress") ?? "").Replace("\r", "").Replace("\n", ", "),
+            })));
+            var personIds = (Json.Get(dto, "PersonIDs") as JArray ?? new JArray()).Select(t => t.Value<long>()).ToList();
+            Json.Set(dto, "Persons", new JArray(r.Store["persons"].Where(p => personIds.Contains(Json.Long(p, "Fk_Person"))).Select(p => new JObject
+            {
+                ["Pk_Person"] = Json.Long(p, "Fk_Person"),
+                ["FirstName"] = Json.Str(p, "FirstName"),
+                ["LastName"] = Json.Str(p, "LastName"),
+                ["FullName"] = (Json.Str(p, "FirstName") + " " + Json.Str(p, "LastName")).Trim(),
+                ["Email"] = Json.Str(p, "Email"),
+                ["Phone"] = Json.Str(p, "PhoneMobile"),
+                ["IsActive"] = Json.Bool(p, "Active"),
+            })));
+            Json.Set(dto, "SearchResultMessage", found.Count == 0 ? "No customers match the search." : found.Count + " customer(s) found.");
+            return dto;
+        }
+
+        private static object CustomerReply(Request r, JObject customer, string notFound)
+        {
+            if (customer != null) return customer;
+            var dto = r.BodyObject;
+            Json.Set(dto, "Error", notFound);
+            return dto;
+        }
+
+        /// <summary>
+        /// Saves the customer: a new one (ID 0) gets the next ID, members and loyalty rows marked
+        /// for deletion go, the others are kept with an ID; a customer needs a last name.
+        /// </summary>
+        private static object UpdateCustomer(Request r)
+        {
+            var dto = r.BodyObject;
+            if (string.IsNullOrWhiteSpace(Json.Str(dto, "LastName")))
+            {
+                Json.Set(dto, "Error", "A customer needs a last name.");
+                return dto;
+            }
+            foreach (var list in new[] { "Members", "LoyaltyPrograms" })
+            {
+                var rows = (Json.Get(dto, list) as JArray ?? new JArray()).OfType<JObject>().Where(p => Json.Int(p, "CRUDaction") != Delete).ToList();
+                long next = rows.Select(p => Json.Long(p, "ID")).DefaultIfEmpty(0).Max();
+                foreach (var row in rows)
+                {
+                    if (Json.Long(row, "ID") == 0) Json.Set(row, "ID", ++next);
+                    Json.Set(row, "CRUDaction", 0);
+                }
+                Json.Set(dto, list, new JArray(rows));
+            }
+            Json.Set(dto, "CRUDaction", 0);
+            Json.Set(dto, "Error", null);
+            Json.Set(dto, "LastChangeTime", DateTime.Now);
+            return r.Store["customers"].Save(dto, "ID");
+        }
+
+        private static IEnumerable<JObject> CardsOf(JObject customer)
+        {
+            return (Json.Get(customer, "LoyaltyPrograms") as JArray ?? new JArray()).OfType<JObject>();
+        }
+
+        #endregion
+
+        #region People
+
+        private static List<JObject> SearchPersons(Store store, string text, int count)
+        {
+            var words = (text ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            return store["persons"].Where(p => words.All(w => new[] { "FirstName", "LastName", "Email", "PhoneMobile", "Identifier", "NxID" }
+                    .Any(f => (Json.Str(p, f) ?? "").IndexOf(w, StringComparison.OrdinalIgnoreCase) >= 0)))
+                .OrderBy(p => Json.Str(p, "LastName")).ThenBy(p => Json.Str(p, "FirstName"))
+                .Take(count > 0 ? count : 20)
+                .Select(p => new JObject
+                {
+                    ["Fk_Person"] = Json.Long(p, "Fk_Person"),
+                    ["NxID"] = Json.Str(p, "NxID"),
+                    ["FirstName"] = Json.Str(p, "FirstName"),
+                    ["LastName"] = Json.Str(p, "LastName"),
+                    ["EmailAddress"] = Json.Str(p, "Email"),
+                    ["PhoneNumber"] = Json.Str(p, "PhoneMobile"),
+                    ["Identifier"] = Json.Str(p, "Identifier"),
+                    ["Balance"] = Json.Get(p, "Balance") ?? 0,
+                    ["Memberships"] = Json.Str(p, "Memberships"),
+                }).ToList();
+        }
+
+        private static JObject PersonOrRefuse(Store store, int fk_Person)
+        {
+            var person = store["persons"].Find("Fk_Person", fk_Person);
+            if (person == null) throw new ApiError(404, $"No person has the key {fk_Person}.");
+            return person;
+        }
+
+        private static List<JObject> Persons(Store store, string ids)
+        {
+            var keys = (ids ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToList();
+            return store["persons"].Where(p => keys.Contains(Json.Long(p, "Fk_Person").ToString()));
+        }
+
+        /// <summary>
+        /// Adds a person; first and last name are required. The reply serves both client forms
+        /// of Put_New (the person, or the LoginResult with IsValid).
+        /// </summary>
+        private static object NewPerson(Request r)
+        {
+            var person = r.BodyObject;
+            if (string.IsNullOrWhiteSpace(Json.Str(person, "FirstName")) || string.IsNullOrWhiteSpace(Json.Str(person, "LastName")))
+                throw new ApiError(400, "A person needs a first and a last name.");
+            Json.Set(person, "Fk_Person", 0);
+            Json.Set(person, "DateTimeAdded", DateTime.Now);
+            var saved = SavePerson(r.Store, person, "Added");
+            Json.Set(saved, "NxID", "P" + Json.Long(saved, "Fk_Person"));
+            r.Store["persons"].Update(p => Json.Long(p, "Fk_Person") == Json.Long(saved, "Fk_Person"), p => Json.Set(p, "NxID", Json.Str(saved, "NxID")));
+            Json.Set(saved, "FullName", (Json.Str(saved, "FirstName") + " " + Json.Str(saved, "LastName")).Trim());
+            Json.Set(saved, "EmailAddress", Json.Str(saved, "Email"));
+            Json.Set(saved, "IsValid", true);
+            return saved;
+        }
+
+        private static JObject SavePerson(Store store, JObject person, string what)
+        {
+            if (Json.Long(person, "Fk_Person") != 0) PersonOrRefuse(store, Json.Int(person, "Fk_Person"));
+            Json.Set(person, "DateTimeLastEdit", DateTime.Now);
+            var saved = store["persons"].Save(person, "Fk_Person");
+            AddHistory(store, Json.Int(saved, "Fk_Person"), what);
+            return saved;
+        }
+
+        private static object SetIdentifier(Request r)
+        {
+            int fk_Person = r.QInt("fk_Person");
+            string identifier = (r.Q("identifier") ?? "").Trim();
+            PersonOrRefuse(r.Store, fk_Person);
+            var holder = identifier.Length == 0 ? null : r.Store["persons"].First(p => Json.Same(p, "Identifier", identifier) && Json.Int(p, "Fk_Person") != fk_Person);
+            if (holder != null)
+                throw new ApiError(409, $"The identifier '{identifier}' is already given to {Json.Str(holder, "FirstName")} {Json.Str(holder, "LastName")}.");
+            r.Store["persons"].Update(p => Json.Int(p, "Fk_Person") == fk_Person, p => Json.Set(p, "Identifier", identifier.Length == 0 ? null : identifier));
+            AddHistory(r.Store, fk_Person, identifier.Length == 0 ? "Identifier removed" : "Identifier set to " + identifier);
+            return PersonOrRefuse(r.Store, fk_Person);
+        }
+
+        private static List<JObject> Details(Store store, int fk_Person)
+        {
+            return store["personDetails"].Where(p => Json.Int(p, "Fk_Person") == fk_Person);
+        }
+
+        /// <summary>
+        /// Replaces the answers given; an answer to a question whose AlertRule matches it is an
+        /// alert (the rule lists the alerting answers, separated by '|').
+        /// </summary>
+        private static object SetDetails(Request r)
+        {
+            int fk_Person = r.QInt("fk_Person");
+            PersonOrRefuse(r.Store, fk_Person);
+            foreach (var detail in r.BodyArray.OfType<JObject>())
+            {
+                var code = Json.Str(detail, "Code");
+                var question = r.Store["personQuestions"].Find("Code", code);
+                var rule = question == null ? null : Json.Str(question, "AlertRule");
+                var value = Json.Str(detail, "Value");
+                bool alert = !string.IsNullOrEmpty(rule) && !string.IsNullOrEmpty(value) && rule.Split('|').Any(a => a.Trim().Equals(value.Trim(), StringComparison.OrdinalIgnoreCase));
+                r.Store["personDetails"].Remove(p => Json.Int(p, "Fk_Person") == fk_Person && Json.Same(p, "Code", code));
+                if (!string.IsNullOrEmpty(value))
+                    r.Store["personDetails"].Add(new JObject { ["Fk_Person"] = fk_Person, ["Code"] = code, ["Value"] = value, ["Alert"] = alert });
+            }
+            AddHistory(r.Store, fk_Person, "Details answered");
+            return PersonOrRefuse(r.Store, fk_Person);
+        }
+
+        private static object Patch(Request r)
+        {
+            return PatchRows(r.Store, r.BodyArray, "Person", "persons", "Fk_Person");
+        }
+
+        /// <summary>
+        /// Applies PatchData rows (TableName, PrimaryKey, FieldName, NewValue) to the rows of one
+        /// table; a row that is not there is refused. Returns how many fields changed.
+        /// </summary>
+        private static int PatchRows(Store store, JArray patches, string table, string collection, string idField)
+        {
+            int changed = 0;
+            foreach (var patch in patches.OfType<JObject>())
+            {
+                if (!string.Equals(Json.Str(patch, "TableName") ?? table, table, StringComparison.OrdinalIgnoreCase))
+                    throw new ApiError(400, $"Only {table} rows can be changed here.");
+                long key = Json.Long(patch, "PrimaryKey");
+                var rows = store[collection].Update(p => Json.Long(p, idField) == key, p => Json.Set(p, Json.Str(patch, "FieldName"), Json.Get(patch, "NewValue")));
+                if (rows.Count == 0) throw new ApiError(404, $"No {table} has the key {key}.");
+                if (table == "Person") AddHistory(store, (int)key, $"{Json.Str(patch, "FieldName")} changed from '{Json.Str(patch, "OldValue")}' to '{Json.Str(patch, "NewValue")}'");
+                changed += rows.Count;
+            }
+            return changed;
+        }
+
+        private static void AddHistory(Store store, int fk_Person, string description)
+        {
+            store["personHistory"].Add(new JObject { ["Fk_Person"] = fk_Person, ["Area"] = "Person", ["DateTime"] = DateTime.Now.ToString("s"), ["Description"] = description });
+        }
+
+        #endregion
+
+        #region Memberships
+
+        private static List<JObject> MembershipsOf(Store store, int fk_Person)
+        {
+            var joined = store["personMembershipPersons"].Where(p => Json.Int(p, "Fk_Person") == fk_Person).Select(p => Json.Int(p, "Fk_PersonMembership")).ToList();
+            return store["personMemberships"].Where(pm => Json.Int(pm, "Fk_Person") == fk_Person || joined.Contains(Json.Int(pm, "Fk_PersonMembership")));
+        }
+
+        /// <summary>
+        /// One PersonCard for each person on each matching membership: the holder and the people
+        /// joined to it, with the plan's name, discount and promo codes.
+        /// </summary>
+        private static List<JObject> Cards(Store store, Func<JObject, bool> match)
+        {
+            var cards = new List<JObject>();
+            foreach (var pm in store["personMemberships"].Where(match))
+            {
+                var plan = store["memberships"].Find("Fk_Membership", Json.Int(pm, "Fk_Membership")) ?? new JObject();
+                var people = new[] { new JObject { ["Fk_Person"] = Json.Int(pm, "Fk_Person") } }
+                    .Concat(store["personMembershipPersons"].Where(p => Json.Int(p, "Fk_PersonMembership") == Json.Int(pm, "Fk_PersonMembership")));
+                foreach (var member in people)
+                {
+                    var person = store["persons"].Find("Fk_Person", Json.Int(member, "Fk_Person"));
+                    if (person == null) continue;
+                    cards.Add(new JObject
+                    {
+                        ["Fk_PersonMembership"] = Json.Int(pm, "Fk_PersonMembership"),
+                        ["Fk_PersonMembershipPerson"] = Json.Int(member, "Fk_PersonMembershipPerson"),
+                        ["Fk_Membership"] = Json.Int(pm, "Fk_Membership"),
+                        ["Fk_Person"] = Json.Int(person, "Fk_Person"),
+                        ["FirstName"] = Json.Str(person, "FirstName"),
+                        ["LastName"] = Json.Str(person, "LastName"),
+                        ["EmailAddress"] = Json.Str(person, "Email"),
+                        ["PhoneMobile"] = Json.Str(person, "PhoneMobile"),
+                        ["PhotoRef"] = Json.Str(person, "PhotoRef"),
+                        ["DateOfBirth"] = Json.Get(person, "DateOfBirth"),
+                        ["CardRef"] = Json.Str(pm, "CardRef"),
+                        ["StartDate"] = Json.Get(pm, "StartDate"),
+                        ["EndDate"] = Json.Get(pm, "EndDate"),
+                        ["StatusE"] = Json.Int(pm, "StatusE"),
+                        ["MembershipName"] = Json.Str(plan, "Name"),
+                        ["PromoCodes"] = Json.Str(plan, "PromoCodes"),
+                        ["DiscountPLU"] = Json.Get(plan, "DiscountPLU"),
+                        ["BehaviourE"] = Json.Int(plan, "BehaviourE"),
+                        ["GroupTypeE"] = Json.Int(plan, "GroupTypeE"),
+                        ["Pax"] = people.Count(),
+                    });
+                }
+            }
+            return cards;
+        }
+
+        private static JObject Dataset(Store store, int fk_PersonMembership)
+        {
+            var pm = store["personMemberships"].Find("Fk_PersonMembership", fk_PersonMembership);
+            if (pm == null) throw new ApiError(404, $"No membership has the key {fk_PersonMembership}.");
+            var joined = store["personMembershipPersons"].Where(p => Json.Int(p, "Fk_PersonMembership") == fk_PersonMembership);
+            var keys = joined.Select(p => Json.Int(p, "Fk_Person")).Concat(new[] { Json.Int(pm, "Fk_Person") }).ToList();
+            return new JObject
+            {
+                ["PersonMemberships"] = new JArray(pm),
+                ["PersonMembershipPersons"] = new JArray(joined),
+                ["Memberships"] = new JArray(store["memberships"].Where(m => Json.Int(m, "Fk_Membership") == Json.Int(pm, "Fk_Membership"))),
+                ["Persons"] = new JArray(store["persons"].Where(p => keys.Contains(Json.Int(p, "Fk_Person")))),
+            };
+        }
+
+        /// <summary>
+        /// Joins a person to a membership as an adult or a child, within the plan's limits.
+        /// </summary>
+        private static int Relate(Store store, int fk_Person, int fk_PersonMembership, bool isChild)
+        {
+            PersonOrRefuse(store, fk_Person);
+            var pm = store["personMemberships"].Find("Fk_PersonMembership", fk_PersonMembership);
+            if (pm == null) throw new ApiError(404, $"No membership has the key {fk_PersonMembership}.");
+            var joined = store["personMembershipPersons"].Where(p => Json.Int(p, "Fk_PersonMembership") == fk_PersonMembership);
+            if (Json.Int(pm, "Fk_Person") == fk_Person || joined.Any(p => Json.Int(p, "Fk_Person") == fk_Person))
+                throw new ApiError(409, "That person is already on this membership.");
+            var plan = store["memberships"].Find("Fk_Membership", Json.Int(pm, "Fk_Membership"));
+            int limit = plan == null ? 0 : Json.Int(plan, isChild ? "Children" : "Adults");
+            int taken = joined.Count(p => Json.Bool(p, "IsChild") == isChild) + (isChild ? 0 : 1);
+            if (plan != null && taken >= limit)
+                throw new ApiError(409, $"The membership has no room for another {(isChild ? "child" : "adult")}.");
+            var row = store["personMembershipPersons"].Add(new JObject
+            {
+                ["Fk_PersonMembership"] = fk_PersonMembership,
+                ["Fk_Person"] = fk_Person,
+                ["CardRef"] = Json.Str(pm, "CardRef"),
+                ["IsChild"] = isChild,
+            }, "Fk_PersonMembershipPerson");
+            AddHistory(store, fk_Person, "Joined membership " + Json.Str(pm, "CardRef"));
+            return Json.Int(row, "Fk_PersonMembershipPerson");
+        }
+
+        #endregion
+
+        #region Signed agreements
+
+        private static object SaveAgreement(Request r)
+        {
+            var agreement = r.BodyObject;
+            var person = PersonOrRefuse(r.Store, Json.Int(agreement, "Fk_Person"));
+            if (string.IsNullOrWhiteSpace(Json.Str(agreement, "Agreement")))
+                throw new ApiError(400, "There is no agreement text to keep.");
+            Json.Set(agreement, "FirstName", Json.Str(agreement, "FirstName") ?? Json.Str(person, "FirstName"));
+            Json.Set(agreement, "LastName", Json.Str(agreement, "LastName") ?? Json.Str(person, "LastName"));
+            if (Json.Get(agreement, "DateTimeAdded") == null || Json.Str(agreement, "DateTimeAdded").StartsWith("0001"))
+                Json.Set(agreement, "DateTimeAdded", DateTime.Now.ToString("s"));
+            var saved = r.Store["signedAgreements"].Save(agreement, "Fk_SignedAgreement");
+            AddHistory(r.Store, Json.Int(saved, "Fk_Person"), "Signed " + (Json.Str(saved, "Context") ?? "an agreement"));
+            return Json.Int(saved, "Fk_SignedAgreement");
+        }
+
+        /// <summary>
+        /// The agreement as a one-page PDF (base64): who signed, when, and the agreement's text.
+        /// </summary>
+        private static object AgreementPdf(Request r)
+        {
+            var a = r.Store["signedAgreements"].Find("Fk_SignedAgreement", r.QInt("fk_SignedAgreement"));
+            if (a == null) throw new ApiError(404, "No signed agreement has the key " + r.QInt("fk_SignedAgreement") + ".");
+            var lines = new List<string> { (Json.Str(a, "Context") ?? "Agreement"), $"Signed by {Json.Str(a, "FirstName")} {Json.Str(a, "LastName")} on {Json.Str(a, "DateTimeAdded")}", "" };
+            foreach (var paragraph in (Json.Str(a, "Agreement") ?? "").Replace("\r", "").Split('\n'))
+            {
+                var rest = paragraph;
+                do { lines.Add(rest.Length > 90 ? rest.Substring(0, 90) : rest); rest = rest.Length > 90 ? rest.Substring(90) : ""; } while (rest.Length > 0);
+            }
+            return Convert.ToBase64String(Pdf(lines));
+        }
+
+        private static byte[] Pdf(List<string> lines)
+        {
+            var text = new System.Text.StringBuilder("BT /F1 11 Tf 50 800 Td 14 TL\n");
+            foreach (var line in lines.Take(52))
+                text.Append("(" + line.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") '\n");
+            text.Append("ET");
+            var objects = new[]
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 5 0 R >> >> /Contents 4 0 R >>",
+                $"<< /Length {text.Length} >>\nstream\n{text}\nendstream",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
+            };
+            var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objects.Length; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append($"{i + 1} 0 obj\n{objects[i]}\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n");
+            offsets.ForEach(o => pdf.Append(o.ToString("D10") + " 00000 n \n"));
+            pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
+            return System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(pdf.ToString());
+        }
+
+        #endregion
+
+        #region E-mail and text messages
+
+        /// <summary>
+        /// The people of the bookings listed (bookings rows with BookID or Fk_TourBooking, naming
+        /// Fk_Person and any Persons), one line each, numbered by UniqueID.
+        /// </summary>
+        private static List<JObject> Recipients(Store store, string bookIdCsv)
+        {
+            var list = new List<JObject>();
+            foreach (var id in (bookIdCsv ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0))
+            {
+                var booking = store["bookings"].First(b => Json.Same(b, "BookID", id) || Json.Same(b, "Fk_TourBooking", id));
+                if (booking == null) continue;
+                var keys = new[] { Json.Int(booking, "Fk_Person") }
+                    .Concat((Json.Get(booking, "Persons") as JArray ?? new JArray()).Select(t => t is JObject o ? Json.Int(o, "Fk_Person") : t.Value<int>()))
+                    .Where(k => k > 0).Distinct();
+                foreach (var person in keys.Select(k => store["persons"].Find("Fk_Person", k)).Where(p => p != null))
+                {
+                    list.Add(new JObject
+                    {
+                        ["UniqueID"] = list.Count + 1,
+                        ["Selected"] = true,
+                        ["ID"] = int.Parse(id),
+                        ["GroupName"] = Json.Str(booking, "BookingName") ?? ("Booking " + id),
+                        ["PersonName"] = (Json.Str(person, "FirstName") + " " + Json.Str(person, "LastName")).Trim(),
+                        ["EmailAddress"] = Json.Str(person, "Email"),
+                        ["PhoneNumber"] = Json.Str(person, "PhoneMobile"),
+                        ["MessageStatus"] = 99,
+                        ["TextMessageStatus"] = 99,
+                    });
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The EmailDTO routes: GetViews lists the type's templates, Render merges the chosen view
+        /// for the focused person, Send keeps one merged e-mail for each recipient with an address.
+        /// </summary>
+        private static object Email(Request r, string type)
+        {
+            var dto = r.BodyObject;
+            var templates = r.Store["emailTemplates"].Where(t => Json.Same(t, "TemplateType", type));
+            switch (Json.Int(dto, "Action"))
+            {
+                case 0:
+                    Json.Set(dto, "Templates", new JArray(templates.Select(t => new JObject { ["ViewName"] = Json.Str(t, "ViewName"), ["Subject"] = Json.Str(t, "Subject"), ["From"] = Json.Str(t, "From") })));
+                    return dto;
+                case 1:
+                    Json.Set(dto, "EmailAsHtml", Merge(View(templates, dto), Json.Str(dto, "FullName"), Json.Str(dto, "AdHocMergeText")));
+                    return dto;
+                default:
+                    var view = View(templates, dto);
+                    foreach (var detail in (Json.Get(dto, "EmailDetails") as JArray ?? new JArray()).OfType<JObject>())
+                    {
+                        var address = Json.Str(detail, "PersonEmail") ?? "";
+                        bool valid = address.Contains("@") && address.IndexOf('.', address.IndexOf('@')) > 0;
+                        if (valid)
+                        {
+                            r.Store["emailsSent"].Add(new JObject
+                            {
+                                ["To"] = address,
+                                ["Name"] = Json.Str(detail, "PersonName"),
+                                ["ID"] = Json.Int(detail, "ID"),
+                                ["TemplateType"] = type,
+                                ["Subject"] = Json.Str(view, "Subject"),
+                                ["Html"] = Merge(view, Json.Str(detail, "PersonName"), Json.Str(dto, "AdHocMergeText")),
+                                ["DateTime"] = DateTime.Now.ToString("s"),
+                            });
+                        }
+                        Json.Set(detail, "MessageStatusE", valid ? 2 : 4);
+                        Json.Set(detail, "SendResultDetails", valid ? "Sent to " + address : "'" + address + "' is not an e-mail address.");
+                    }
+                    return dto;
+            }
+        }
+
+        private static JObject View(List<JObject> templates, JObject dto)
+        {
+            var view = templates.FirstOrDefault(t => Json.Same(t, "ViewName", Json.Str(dto, "ViewName")));
+            if (view == null) throw new ApiError(400, $"There is no e-mail view '{Json.Str(dto, "ViewName")}'.");
+            return view;
+        }
+
+        private static string Merge(JObject view, string fullName, string mergeText)
+        {
+            return (Json.Str(view, "Body") ?? "").Replace("{FullName}", fullName ?? "").Replace("{MergeText}", mergeText ?? "");
+        }
+
+        /// <summary>
+        /// Keeps one text message for each detail with a phone number, merged from the template.
+        /// </summary>
+        private static object SendTexts(Request r)
+        {
+            var body = r.BodyObject;
+            var template = r.Store["textMessageTemplates"].Find("Pk_TextMessageTemplate", Json.Int(body, "TemplateID"));
+            if (template == null) throw new ApiError(400, "Please choose a text message template.");
+            var details = (Json.Get(body, "Details") as JArray ?? new JArray()).OfType<JObject>().ToList();
+            foreach (var detail in details)
+            {
+                var phone = new string((Json.Str(detail, "PhoneNumber") ?? "").Where(c => char.IsDigit(c) || c == '+').ToArray());
+                bool valid = phone.Count(char.IsDigit) >= 6;
+                if (valid)
+                {
+                    r.Store["textMessagesSent"].Add(new JObject
+                    {
+                        ["To"] = phone,
+                        ["Name"] = Json.Str(detail, "PersonName"),
+                        ["ID"] = Json.Int(detail, "ID"),
+                        ["Text"] = (Json.Str(template, "TemplateFormat") ?? "").Replace("{MergeText}", Json.Str(body, "AdHocMergeText") ?? "").Replace("{PersonName}", Json.Str(detail, "PersonName") ?? ""),
+                        ["DateTime"] = DateTime.Now.ToString("s"),
+                    });
+                }
+                Json.Set(detail, "TextMessageStatus", valid ? 1 : 0);
+                Json.Set(detail, "SendResultDetails", valid ? "Sent to " + phone : "No mobile number.");
+            }
+            return details;
+        }
+
+        #endregion
+
+        private static bool Like(JObject item, string field, string text)
+        {
+            return string.IsNullOrWhiteSpace(text) || (Json.Str(item, field) ?? "").IndexOf(text.Trim(), StringComparison.OrdinalIgnoreCase) >= 0;
+        }
+
+        /// <summary>
+        /// Card numbers match on their digits and letters alone, so spaces and dashes don't count.
+        /// </summary>
+        private static bool SameCard(string a, string b)
+        {
+            Func<string, string> plain = s => new string((s ?? "").Where(char.IsLetterOrDigit).ToArray());
+            return plain(a).Length > 0 && plain(a).Equals(plain(b), StringComparison.OrdinalIgnoreCase);
+        }
+    }
+}

@@ -1,0 +1,577 @@
+// Stand-in for the client's server (NxServer): the till's sales. A sale the till saves
+// (PosTransactionDTO with its Items and Payments) is kept in the collection posTransactions, its
+// lines and payments numbered; gift vouchers sold are kept in giftVouchers and a voucher redeemed
+// loses the amount taken. The receipts and till reports (X-off, Z-off, day, user and tour sales)
+// are plain HTML pages made from the stored sales. Persons charged, tour commissions, vouchers and
+// the held sales that FindSaleForm lists are read from the same store.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Net;
+using System.Text;
+using Newtonsoft.Json.Linq;
+using NxServer.Server;
+
+namespace NxServer.Routes
+{
+    public class PosSaleRoutes : IRouteFile
+    {
+        // PosTransaction.eStatus and eTransactionType of the client, RetailItem.eItemType.GiftVoucher.
+        private const int StatusHold = 30, StatusCompleted = 50, StatusZoff = 60, StatusPosted = 70;
+        private const int TypeSale = 10, TypeNoSale = 20, TypeZoff = 30;
+        private const int ItemGiftVoucher = 90;
+
+        public void Register(RouteTable routes)
+        {
+            routes.Rpc(SaveTransaction, "Application_SaveTransaction");
+            routes.Rpc(GetTransaction, "Application_GetTransaction");
+            routes.Rpc(GetGiftVoucher, "Application_GetGiftVoucher");
+            routes.Rpc(IncrementPrintCount, "Application_IncrementTransactionPrintCount");
+            routes.Rpc(UpdateRetailLocationFromDevice, "Application_UpdateRetailLocationFromDevice");
+
+            routes.Rpc(SaleReceipt, "Receipt_SaleReceipt", "Receipt_SaleReceiptA4");
+            routes.Rpc(r => TillReport(r, false), "Receipt_Xoff");
+            routes.Rpc(r => TillReport(r, true), "Receipt_Zoff");
+            routes.Rpc(r => SalesReport(r, "Revenue by till", p => Json.Str(p, "TillName")), "Receipt_DaySales");
+            routes.Rpc(r => SalesReport(r, "Revenue by user", p => Json.Str(p, "UserCode")), "Receipt_UserSales");
+            routes.Rpc(r => SalesReport(r, "Revenue by tour", p => Json.Str(p, "TourCode") ?? "(no tour)"), "Receipt_TourSales");
+
+            routes.Map("GET", "api/app/Pos/TransactionSummaries", TransactionSummaries);
+            routes.Map("GET", "api/app/Pos/person/settlement", PersonSettlement);
+            routes.Map("GET", "api/app/POS/person/settlement", PersonSettlement);
+            routes.Map("GET", "api/app/Pos/GiftVouchers", r => r.Store["giftVouchers"].Where(p => r.QInt("monthID") != 0 || Json.Get(p, "CloseDate") == null || Json.Get(p, "CloseDate").Type == JTokenType.Null).Select(PosGiftVoucher).ToList());
+            routes.Map("GET", "api/app/GiftVoucher", r => r.Store["giftVouchers"].First(p => (r.QInt("fk_Giftvoucher") != 0 && Json.Int(p, "Fk_GiftVoucher") == r.QInt("fk_Giftvoucher")) || (!string.IsNullOrEmpty(r.Q("voucherRef")) && Json.Same(p, "VoucherReference", r.Q("voucherRef")))));
+            routes.Map("GET", "api/app/GiftVoucher/ForPosTransItem", r => r.Store["giftVouchers"].Find("Fk_PosTransItem_Issue", r.QInt("fk_PosTransItem")));
+            routes.Map("PUT", "api/app/GiftVoucher", PutGiftVoucher);
+            routes.Map("GET", "api/app/GiftVoucher/VoucherSearch", r => SearchVouchers(r, r.Q("txt"), null, true));
+            routes.Map("GET", "api/app/GiftVoucher/Search", r => SearchVouchers(r, r.Q("purchaserSearch"), r.Q("recipientSearch"), r.Q("searchClosed") == "True"));
+            routes.Map("GET", "api/app/Pos/TourCommissions", TourCommissions);
+            routes.Map("PUT", "api/app/Pos/CalculateTourCommissions", CalculateTourCommissions);
+            routes.Map("PUT", "api/app/Sale/CommissionSettlement", SettleCommissions);
+        }
+
+        #region Sales
+
+        private static JObject SaveTransaction(Request r)
+        {
+            var dto = r.BodyObject;
+            var sales = r.Store["posTransactions"];
+            lock (sales)
+            {
+                int nextItem = NextKey(sales, "Items", "Pk_PosTransItem");
+                int nextPayment = NextKey(sales, "Payments", "Pk_PosTransPayment");
+                foreach (var item in Lines(dto, "Items").Where(p => Json.Int(p, "Pk_PosTransItem") == 0)) Json.Set(item, "Pk_PosTransItem", nextItem++);
+                foreach (var payment in Lines(dto, "Payments").Where(p => Json.Int(p, "Pk_PosTransPayment") == 0)) Json.Set(payment, "Pk_PosTransPayment", nextPayment++);
+                if (DateOf(dto, "TransDateTime") == DateTime.MinValue) Json.Set(dto, "TransDateTime", DateTime.Now);
+                if (string.IsNullOrEmpty(Json.Str(dto, "UserCode"))) Json.Set(dto, "UserCode", UserCodeOf(r));
+                dto.Remove("Error");
+                var before = sales.Find("Pk_PosTransaction", Json.Int(dto, "Pk_PosTransaction"));
+                var saved = sales.Save(dto, "Pk_PosTransaction");
+                bool completed = Json.Int(saved, "PosStatusE") == StatusCompleted && (before == null || Json.Int(before, "PosStatusE") != StatusCompleted);
+                if (completed) CompleteSale(r.Store, saved);
+                if (Json.Int(saved, "PosTransE") == TypeZoff && completed) CloseTill(r.Store, saved);
+                return saved;
+            }
+        }
+
+        /// <summary>
+        /// On completion: a voucher for each gift voucher sold, and the amount taken off each
+        /// voucher redeemed (a gift voucher line below zero naming the voucher).
+        /// </summary>
+        private static void CompleteSale(Store store, JObject sale)
+        {
+            var vouchers = store["giftVouchers"];
+            foreach (var item in Lines(sale, "Items").Where(p => Json.Int(p, "ItemTypeE") == ItemGiftVoucher))
+            {
+                decimal value = LineTotalInc(item);
+                if (value > 0)
+                {
+                    int pkItem = Json.Int(item, "Pk_PosTransItem");
+                    string reference = string.IsNullOrEmpty(Json.Str(item, "VoucherReference")) ? "GV" + pkItem : Json.Str(item, "VoucherReference");
+                    vouchers.Add(new JObject
+                    {
+                        ["VoucherReference"] = reference,
+                        ["Fk_PosTransaction_Issue"] = Json.Int(sale, "Pk_PosTransaction"),
+                        ["Fk_PosTransItem_Issue"] = pkItem,
+                        ["Fk_Person_Purchaser"] = Json.Int(sale, "Pk_Person"),
+                        ["Fk_RetailItem"] = Json.Int(item, "Pk_RetailItem"),
+                        ["ItemDesc"] = Json.Str(item, "Description"),
+                        ["RecipientFirstName"] = Json.Str(item, "VoucherToFirstName"),
+                        ["RecipientLastName"] = Json.Str(item, "VoucherToLast"),
+                        ["Message"] = Json.Str(item, "VoucherMessage"),
+                        ["PurchaseDate"] = Json.Get(sale, "TransDateTime"),
+                        ["ExpiryDate"] = Json.Get(item, "VoucherExpiry"),
+                        ["PriceEx"] = Json.Get(item, "UnitListPriceEx"),
+                        ["Value"] = value,
+                        ["Balance"] = value,
+                    }, "Fk_GiftVoucher");
+                }
+                else if (value < 0)
+                {
+                    string reference = Json.Str(item, "VoucherReference");
+                    int redeemItem = Json.Int(item, "Pk_PosTransItem_Redeem");
+                    vouchers.Update(p => (!string.IsNullOrEmpty(reference) && Json.Same(p, "VoucherReference", reference)) || (redeemItem != 0 && Json.Int(p, "Fk_PosTransItem_Issue") == redeemItem), p =>
+                    {
+                        decimal balance = Dec(p, "Balance") + value;
+                        Json.Set(p, "Balance", balance);
+                        Json.Set(p, "RedeemedBySale", Json.Int(sale, "Pk_PosTransaction"));
+                        if (balance <= 0)
+                        {
+                            Json.Set(p, "CloseBalance", balance);
+                            Json.Set(p, "CloseDate", Json.Get(sale, "TransDateTime"));
+                        }
+                    });
+                }
+            }
+        }
+
+        /// <summary>
+        /// A Z-off closes the till's completed sales since its last Z-off: they take the Z-off
+        /// status and the Z-off's key.
+        /// </summary>
+        private static void CloseTill(Store store, JObject zoff)
+        {
+            string till = Json.Str(zoff, "TillName");
+            int pk = Json.Int(zoff, "Pk_PosTransaction");
+            store["posTransactions"].Update(p => p != null && Json.Int(p, "Pk_PosTransaction") != pk && Json.Same(p, "TillName", till) && Json.Int(p, "PosStatusE") == StatusCompleted, p =>
+            {
+                Json.Set(p, "PosStatusE", StatusZoff);
+                Json.Set(p, "Fk_PosTransaction_Zoff", pk);
+            });
+        }
+
+        private static JObject GetTransaction(Request r)
+        {
+            var dto = r.BodyObject;
+            int pk = Json.Int(dto, "Pk_PosTransaction");
+            string guid = Json.Str(dto, "NxGuid");
+            var sale = r.Store["posTransactions"].First(p => (pk != 0 && Json.Int(p, "Pk_PosTransaction") == pk) || (pk == 0 && !string.IsNullOrEmpty(guid) && Json.Same(p, "NxGuid", guid)));
+            if (sale == null)
+            {
+                Json.Set(dto, "Error", pk != 0 ? $"Sale {pk} was not found." : $"Sale {guid} was not found.");
+                return dto;
+            }
+            return sale;
+        }
+
+        private static JObject IncrementPrintCount(Request r)
+        {
+            var dto = r.BodyObject;
+            int pk = Json.Int(dto, "ID");
+            var changed = r.Store["posTransactions"].Update(p => Json.Int(p, "Pk_PosTransaction") == pk, p => Json.Set(p, "PrintCount", Json.Int(p, "PrintCount") + 1));
+            if (!changed.Any()) Json.Set(dto, "Error", $"Sale {pk} was not found.");
+            else Json.Set(dto, "Key", Json.Int(changed[0], "PrintCount").ToString());
+            return dto;
+        }
+
+        /// <summary>
+        /// The till of this session's machine (its device) joins the retail location of the device's
+        /// location.
+        /// </summary>
+        private static JObject UpdateRetailLocationFromDevice(Request r)
+        {
+            var dto = r.BodyObject;
+            string machine = Json.Str(r.RequireSession(), "MachineName");
+            var device = r.Store["Device"].First(p => Json.Same(p, "DeviceName", machine)) ?? r.Store["Device"].All().FirstOrDefault();
+            if (device == null)
+            {
+                Json.Set(dto, "Error", "No device is set up for this till.");
+                return dto;
+            }
+            string till = Json.Str(device, "DeviceName");
+            var location = r.Store["Location"].Find("PrimaryKey", Json.Int(device, "fk_Location"));
+            var retail = r.Store["RetailLocation"].Find("LocationCode", Json.Str(location, "LocationCode") ?? till);
+            if (retail == null)
+            {
+                r.Store["RetailLocation"].Add(new JObject { ["LocationCode"] = Json.Str(location, "LocationCode") ?? till, ["LocationDesc"] = Json.Str(location, "LocationName") ?? till, ["TillNames"] = till, ["Active"] = true }, "LocationID");
+            }
+            else if (!(Json.Str(retail, "TillNames") ?? "").Split(',').Any(t => t.Trim().Equals(till, StringComparison.OrdinalIgnoreCase)))
+            {
+                r.Store["RetailLocation"].Update(p => Json.Int(p, "LocationID") == Json.Int(retail, "LocationID"), p => Json.Set(p, "TillNames", string.Join(",", new[] { Json.Str(p, "TillNames"), till }.Where(t => !string.IsNullOrEmpty(t)))));
+            }
+            return dto;
+        }
+
+        /// <summary>
+        /// The sales of a day (selection 1: all; 2: held; 3: the ids listed), newest first.
+        /// </summary>
+        private static object TransactionSummaries(Request r)
+        {
+            DateTime day = QDate(r, "date");
+            int days = Math.Max(1, r.QInt("days"));
+            var ids = (r.Q("csv_PosTransactionID") ?? "").Split(',').Select(p => p.Trim()).Where(p => p.Length > 0).ToList();
+            int selection = r.QInt("selection");
+            return r.Store["posTransactions"].Where(p =>
+                    ids.Any() ? ids.Contains(Json.Int(p, "Pk_PosTransaction").ToString())
+                    : DateOf(p, "TransDateTime").Date >= day.Date && DateOf(p, "TransDateTime").Date < day.Date.AddDays(days) && (selection != 2 || Json.Int(p, "PosStatusE") == StatusHold))
+                .OrderByDescending(p => Json.Int(p, "Pk_PosTransaction"))
+                .Select(p => new JObject
+                {
+                    ["PK_PosTransaction"] = Json.Int(p, "Pk_PosTransaction"),
+                    ["TransDateTime"] = Json.Get(p, "TransDateTime"),
+                    ["Till"] = Json.Str(p, "TillName"),
+                    ["UserCode"] = Json.Str(p, "UserCode"),
+                    ["ValueInc"] = Lines(p, "Items").Sum(LineTotalInc),
+                    ["StatusE"] = Json.Int(p, "PosStatusE"),
+                    ["TransTypeE"] = Json.Int(p, "PosTransE"),
+                    ["Note"] = Json.Str(p, "Note"),
+                    ["IsVoid"] = Json.Bool(p, "IsVoid"),
+                    ["NxGuid"] = Json.Str(p, "NxGuid"),
+                }).ToList();
+        }
+
+        #endregion
+
+        #region Persons and tours
+
+        /// <summary>
+        /// What was charged to the person (a payment naming the person) and settled since, oldest
+        /// first with the running balance, returned newest first.
+        /// </summary>
+        private static object PersonSettlement(Request r)
+        {
+            int person = r.QInt("fk_Person");
+            bool includeVoids = r.Q("includeVoids") == "True";
+            var rows = new List<JObject>();
+            decimal balance = 0;
+            foreach (var sale in r.Store["posTransactions"].Where(p => includeVoids || !Json.Bool(p, "IsVoid")).OrderBy(p => Json.Int(p, "Pk_PosTransaction")))
+            {
+                if (Json.Int(sale, "PosStatusE") < StatusCompleted) continue;
+                foreach (var payment in Lines(sale, "Payments").Where(p => Json.Int(p, "Fk_Person") == person && person != 0))
+                {
+                    decimal charge = Dec(payment, "Amount");
+                    if (!Json.Bool(sale, "IsVoid")) balance += charge;
+                    rows.Add(new JObject
+                    {
+                        ["FK_Person"] = person,
+                        ["FK_PosTransaction"] = Json.Int(sale, "Pk_PosTransaction"),
+                        ["FK_PosTransPayment"] = Json.Int(payment, "Pk_PosTransPayment"),
+                        ["TransDateTime"] = Json.Get(sale, "TransDateTime"),
+                        ["PayDateTime"] = Json.Get(payment, "PayDateTime"),
+                        ["Till"] = Json.Str(sale, "TillName"),
+                        ["UserCode"] = Json.Str(sale, "UserCode"),
+                        ["SaleValueInc"] = Lines(sale, "Items").Sum(LineTotalInc),
+                        ["ChargeValue"] = charge,
+                        ["Balance"] = balance,
+                        ["Note"] = Json.Str(sale, "Note"),
+                        ["IsVoid"] = Json.Bool(sale, "IsVoid"),
+                        ["NxGuid"] = Json.Str(sale, "NxGuid"),
+                    });
+                }
+            }
+            rows.Reverse();
+            return rows;
+        }
+
+        /// <summary>
+        /// The commission of each completed sale of the day with the tour code (all tours when
+        /// none): the rate of the tour's account (tourCommissionRates: TourCode, Rate percent,
+        /// Fk_Account or Fk_Person, Name) applied to the sale's total.
+        /// </summary>
+        private static object CalculateTourCommissions(Request r)
+        {
+            var commissions = r.Store["tourCommissions"];
+            int pkSale = r.QInt("fk_PosTransaction");
+            string tourCode = r.Q("tourCode");
+            if (pkSale != 0)
+            {
+                r.Store["posTransactions"].Update(p => Json.Int(p, "Pk_PosTransaction") == pkSale, p => Json.Set(p, "TourCode", tourCode));
+            }
+            DateTime day = pkSale != 0 ? DateTime.MinValue : QDate(r, "date");
+            int count = 0;
+            foreach (var sale in r.Store["posTransactions"].Where(p => Json.Int(p, "PosStatusE") >= StatusCompleted && !Json.Bool(p, "IsVoid") && !string.IsNullOrEmpty(Json.Str(p, "TourCode"))
+                && (pkSale != 0 ? Json.Int(p, "Pk_PosTransaction") == pkSale : DateOf(p, "TransDateTime").Date == day.Date && (string.IsNullOrEmpty(tourCode) || Json.Same(p, "TourCode", tourCode)))))
+            {
+                int pk = Json.Int(sale, "Pk_PosTransaction");
+                var rate = r.Store["tourCommissionRates"].Find("TourCode", Json.Str(sale, "TourCode"));
+                if (rate == null || commissions.Find("Fk_PosTransaction", pk) != null) continue;
+                decimal amount = Math.Round(Lines(sale, "Items").Sum(LineTotalInc) * Dec(rate, "Rate") / 100m, 2);
+                commissions.Add(new JObject
+                {
+                    ["Fk_PosTransaction"] = pk,
+                    ["TourCode"] = Json.Str(sale, "TourCode"),
+                    ["TransDateTime"] = Json.Get(sale, "TransDateTime"),
+                    ["Fk_Account"] = Json.Get(rate, "Fk_Account"),
+                    ["Fk_Person"] = Json.Get(rate, "Fk_Person"),
+                    ["PersonName"] = Json.Str(rate, "PersonName"),
+                    ["AccountName"] = Json.Str(rate, "AccountName"),
+                    ["Note"] = $"Tour {Json.Str(sale, "TourCode")} sale {pk}",
+                    ["Amount"] = amount,
+                }, "Fk_PosCommission");
+                count++;
+            }
+            return $"{count} commission(s) calculated";
+        }
+
+        private static object TourCommissions(Request r)
+        {
+            DateTime day = QDate(r, "date");
+            string tourCode = r.Q("tourCode");
+            return r.Store["tourCommissions"].Where(p => DateOf(p, "TransDateTime").Date == day.Date && (string.IsNullOrEmpty(tourCode) || Json.Same(p, "TourCode", tourCode)));
+        }
+
+        /// <summary>
+        /// Marks the commissions listed as settled (CommissionSettlement.Fk_PosCommissions) and keeps
+        /// the settlement; its key is returned.
+        /// </summary>
+        private static object SettleCommissions(Request r)
+        {
+            var settlement = r.BodyObject;
+            var keys = (Json.Get(settlement, "Fk_PosCommissions") as JArray ?? new JArray()).Select(p => (int)p).ToList();
+            if (!keys.Any()) throw new ApiError(400, "No commissions to settle.");
+            var open = r.Store["tourCommissions"].Where(p => keys.Contains(Json.Int(p, "Fk_PosCommission")) && Json.Int(p, "Fk_PosTransItem_Settlement") == 0);
+            if (open.Count != keys.Count) throw new ApiError(400, "A commission listed is unknown or already settled.");
+            Json.Set(settlement, "Amount", open.Sum(p => Dec(p, "Amount")));
+            var saved = r.Store["commissionSettlements"].Add(settlement, "Fk_CommissionSettlement");
+            int pk = Json.Int(saved, "Fk_CommissionSettlement");
+            r.Store["tourCommissions"].Update(p => keys.Contains(Json.Int(p, "Fk_PosCommission")), p => Json.Set(p, "Fk_PosTransItem_Settlement", pk));
+            return pk;
+        }
+
+        #endregion
+
+        #region Gift vouchers
+
+        private static JObject GetGiftVoucher(Request r)
+        {
+            var dto = r.BodyObject;
+            string reference = Json.Str(dto, "VoucherReference");
+            int pkItem = Json.Int(dto, "PosTransItemID");
+            var voucher = r.Store["giftVouchers"].First(p => (!string.IsNullOrEmpty(reference) && Json.Same(p, "VoucherReference", reference)) || (pkItem != 0 && Json.Int(p, "Fk_PosTransItem_Issue") == pkItem));
+            if (voucher == null)
+            {
+                Json.Set(dto, "Error", "The gift voucher was not found.");
+                return dto;
+            }
+            var purchaser = r.Store["persons"].Find("Fk_Person", Json.Int(voucher, "Fk_Person_Purchaser"));
+            Json.Set(dto, "VoucherReference", Json.Str(voucher, "VoucherReference"));
+            Json.Set(dto, "PosTransItemID", Json.Int(voucher, "Fk_PosTransItem_Issue"));
+            Json.Set(dto, "PosTransID", Json.Int(voucher, "Fk_PosTransaction_Issue"));
+            Json.Set(dto, "VoucherForName", $"{Json.Str(voucher, "RecipientFirstName")} {Json.Str(voucher, "RecipientLastName")}".Trim());
+            Json.Set(dto, "PurchaserName", $"{Json.Str(purchaser, "FirstName")} {Json.Str(purchaser, "LastName")}".Trim());
+            Json.Set(dto, "ItemName", Json.Str(voucher, "ItemDesc"));
+            Json.Set(dto, "VoucherMessage", Json.Str(voucher, "Message"));
+            Json.Set(dto, "VoucherValue", Dec(voucher, "Value"));
+            Json.Set(dto, "Balance", Dec(voucher, "Balance"));
+            Json.Set(dto, "PurchaseDate", Json.Get(voucher, "PurchaseDate"));
+            if (Json.Get(voucher, "ExpiryDate") != null && Json.Get(voucher, "ExpiryDate").Type != JTokenType.Null) Json.Set(dto, "ExpiryDate", Json.Get(voucher, "ExpiryDate"));
+            return dto;
+        }
+
+        private static object PutGiftVoucher(Request r)
+        {
+            var voucher = r.BodyObject;
+            int pk = Json.Int(voucher, "Fk_GiftVoucher");
+            var changed = r.Store["giftVouchers"].Update(p => Json.Int(p, "Fk_GiftVoucher") == pk, p =>
+            {
+                foreach (var field in new[] { "Message", "Note", "ExpiryDate", "RecipientFirstName", "RecipientLastName", "DeliveryMethod", "DeliveryAddress" })
+                {
+                    if (voucher.GetValue(field, StringComparison.OrdinalIgnoreCase) != null) Json.Set(p, field, Json.Get(voucher, field));
+                }
+            });
+            if (!changed.Any()) throw new ApiError(404, $"Gift voucher {pk} was not found.");
+            return pk;
+        }
+
+        private static object SearchVouchers(Request r, string purchaser, string recipient, bool includeClosed)
+        {
+            var persons = r.Store["persons"];
+            return r.Store["giftVouchers"].Where(p => includeClosed || Dec(p, "Balance") > 0).Select(p =>
+            {
+                var buyer = persons.Find("Fk_Person", Json.Int(p, "Fk_Person_Purchaser"));
+                return new JObject
+                {
+                    ["Fk_GiftVoucher"] = Json.Int(p, "Fk_GiftVoucher"),
+                    ["Fk_Person_Purchaser"] = Json.Int(p, "Fk_Person_Purchaser"),
+                    ["VoucherReference"] = Json.Str(p, "VoucherReference"),
+                    ["PurchaserFullName"] = $"{Json.Str(buyer, "FirstName")} {Json.Str(buyer, "LastName")}".Trim(),
+                    ["PurchaserEmail"] = Json.Str(buyer, "Email"),
+                    ["RecipientFirstName"] = Json.Str(p, "RecipientFirstName"),
+                    ["RecipientLastName"] = Json.Str(p, "RecipientLastName"),
+                    ["Balance"] = Dec(p, "Balance"),
+                    ["Value"] = Dec(p, "Value"),
+                    ["Note"] = Json.Str(p, "Note"),
+                    ["ExpiryDate"] = Json.Get(p, "ExpiryDate"),
+                };
+            }).Where(p => (string.IsNullOrEmpty(purchaser) || Contains(p, purchaser, "VoucherReference", "PurchaserFullName", "PurchaserEmail", "RecipientFirstName", "RecipientLastName"))
+                && (string.IsNullOrEmpty(recipient) || Contains(p, recipient, "RecipientFirstName", "RecipientLastName"))).ToList();
+        }
+
+        private static JObject PosGiftVoucher(JObject p)
+        {
+            return new JObject
+            {
+                ["Fk_PosTransaction"] = Json.Int(p, "Fk_PosTransaction_Issue"),
+                ["Fk_PosTransItem"] = Json.Int(p, "Fk_PosTransItem_Issue"),
+                ["ItemName"] = Json.Str(p, "ItemDesc"),
+                ["CustomerName"] = $"{Json.Str(p, "RecipientFirstName")} {Json.Str(p, "RecipientLastName")}".Trim(),
+                ["Fk_Person"] = Json.Int(p, "Fk_Person_Purchaser"),
+                ["Voucher"] = Json.Str(p, "VoucherReference"),
+                ["RedeemedBySale"] = Json.Int(p, "RedeemedBySale"),
+                ["Value"] = Dec(p, "Value"),
+                ["Balance"] = Dec(p, "Balance"),
+                ["SaleDateTime"] = Json.Get(p, "PurchaseDate"),
+                ["ExpiryDate"] = Json.Get(p, "ExpiryDate"),
+                ["Fk_RetailItem"] = Json.Int(p, "Fk_RetailItem"),
+                ["PriceEx"] = Dec(p, "PriceEx"),
+                ["VoucherMessage"] = Json.Str(p, "Message"),
+                ["Note"] = Json.Str(p, "Note"),
+            };
+        }
+
+        #endregion
+
+        #region Receipts and reports
+
+        private static object SaleReceipt(Request r)
+        {
+            var sale = r.Store["posTransactions"].Find("Pk_PosTransaction", r.QInt("id"));
+            if (sale == null) throw new ApiError(404, $"Sale {r.QInt("id")} was not found.");
+            var html = new StringBuilder();
+            Para(html, r.Q("header"));
+            Para(html, $"Receipt {Json.Int(sale, "Pk_PosTransaction")}   {DateOf(sale, "TransDateTime"):d MMM yyyy HH:mm}");
+            Para(html, $"Till {Json.Str(sale, "TillName")}   User {Json.Str(sale, "UserCode")}");
+            if (Json.Bool(sale, "IsVoid")) Para(html, "*** VOID ***");
+            html.Append("<table>");
+            foreach (var item in Lines(sale, "Items").OrderBy(p => Json.Int(p, "SequenceNum")))
+            {
+                Row(html, $"{Json.Int(item, "Units")} x {Json.Str(item, "Description")}", LineTotalInc(item));
+                if (Dec(item, "LineDiscountEx") != 0) Row(html, "  discount " + Json.Str(item, "DiscountNote"), null);
+            }
+            decimal total = Lines(sale, "Items").Sum(LineTotalInc);
+            Row(html, "TOTAL", total);
+            Row(html, "  incl. tax", Lines(sale, "Items").Sum(p => Dec(p, "LineTax")));
+            foreach (var payment in Lines(sale, "Payments").OrderBy(p => Json.Int(p, "SequenceNum")))
+            {
+                Row(html, $"{Json.Str(payment, "PayCode")} {Json.Str(payment, "Reference")}".Trim(), Dec(payment, "Amount"));
+            }
+            html.Append("</table>");
+            Para(html, Json.Str(sale, "Note"));
+            Para(html, r.Q("footer"));
+            return Page(html);
+        }
+
+        /// <summary>
+        /// The till's takings since its last Z-off, by pay code: the X-off reads them (till named by
+        /// tillName), the Z-off reads those it closed (the Z-off sale named by id).
+        /// </summary>
+        private static object TillReport(Request r, bool zoff)
+        {
+            List<JObject> sales;
+            string till;
+            if (zoff)
+            {
+                var z = r.Store["posTransactions"].Find("Pk_PosTransaction", r.QInt("id"));
+                if (z == null) throw new ApiError(404, $"Z-off {r.QInt("id")} was not found.");
+                till = Json.Str(z, "TillName");
+                sales = r.Store["posTransactions"].Where(p => Json.Int(p, "Fk_PosTransaction_Zoff") == r.QInt("id"));
+            }
+            else
+            {
+                till = r.Q("tillName");
+                sales = r.Store["posTransactions"].Where(p => Json.Same(p, "TillName", till) && Json.Int(p, "PosStatusE") == StatusCompleted);
+            }
+            sales = sales.Where(p => !Json.Bool(p, "IsVoid")).ToList();
+            var html = new StringBuilder();
+            Para(html, (zoff ? "Z-OFF" : "X-OFF") + $" till {till}   {DateTime.Now:d MMM yyyy HH:mm}");
+            html.Append("<table>");
+            foreach (var group in sales.SelectMany(p => Lines(p, "Payments")).GroupBy(p => Json.Str(p, "PayCode") ?? "").OrderBy(g => g.Key))
+            {
+                Row(html, group.Key, group.Sum(p => Dec(p, "Amount")));
+            }
+            Row(html, "Sales", sales.Where(p => Json.Int(p, "PosTransE") != TypeNoSale).Sum(p => Lines(p, "Items").Sum(LineTotalInc)));
+            Row(html, "Transactions", sales.Count(p => Json.Int(p, "PosTransE") != TypeNoSale && Json.Int(p, "PosTransE") != TypeZoff));
+            Row(html, "No sales", sales.Count(p => Json.Int(p, "PosTransE") == TypeNoSale));
+            html.Append("</table>");
+            return Page(html);
+        }
+
+        private static object SalesReport(Request r, string title, Func<JObject, string> groupOf)
+        {
+            DateTime day = QDate(r, "date");
+            var sales = r.Store["posTransactions"].Where(p => DateOf(p, "TransDateTime").Date == day.Date && Json.Int(p, "PosStatusE") >= StatusCompleted && !Json.Bool(p, "IsVoid") && Json.Int(p, "PosTransE") != TypeNoSale && Json.Int(p, "PosTransE") != TypeZoff);
+            var html = new StringBuilder();
+            Para(html, $"{title}   {day:d MMM yyyy}");
+            html.Append("<table>");
+            foreach (var group in sales.GroupBy(p => groupOf(p) ?? "").OrderBy(g => g.Key))
+            {
+                Row(html, $"{group.Key} ({group.Count()})", group.Sum(p => Lines(p, "Items").Sum(LineTotalInc)));
+            }
+            Row(html, $"Total ({sales.Count})", sales.Sum(p => Lines(p, "Items").Sum(LineTotalInc)));
+            html.Append("</table>");
+            return Page(html);
+        }
+
+        private static void Para(StringBuilder html, string text)
+        {
+            if (!string.IsNullOrEmpty(text)) html.Append("<p>").Append(WebUtility.HtmlEncode(text)).Append("</p>");
+        }
+
+        private static void Row(StringBuilder html, string text, decimal? amount)
+        {
+            html.Append("<tr><td>").Append(WebUtility.HtmlEncode(text)).Append("</td><td>")
+                .Append(amount.HasValue ? amount.Value.ToString("0.00", CultureInfo.InvariantCulture) : "").Append("</td></tr>");
+        }
+
+        private static Reply Page(StringBuilder body)
+        {
+            return new Reply { ContentType = "text/html; charset=utf-8", Body = Encoding.UTF8.GetBytes("<html><body>" + body + "</body></html>") };
+        }
+
+        #endregion
+
+        #region Helpers
+
+        private static IEnumerable<JObject> Lines(JObject sale, string field)
+        {
+            return (Json.Get(sale, field) as JArray ?? new JArray()).OfType<JObject>();
+        }
+
+        /// <summary>
+        /// A line's total as the till works it out: list price times units, less the discount,
+        /// plus the tax and the rounding (PosTransactionObj.Item.LineTotalInc).
+        /// </summary>
+        private static decimal LineTotalInc(JObject item)
+        {
+            return Dec(item, "UnitListPriceEx") * Json.Int(item, "Units") - Dec(item, "LineDiscountEx") + Dec(item, "LineTax") + Dec(item, "LineRounding");
+        }
+
+        private static decimal Dec(JObject item, string field)
+        {
+            var value = Json.Get(item, field);
+            return value == null || value.Type == JTokenType.Null ? 0m : value.Value<decimal>();
+        }
+
+        private static int NextKey(Collection sales, string lines, string key)
+        {
+            return sales.All().SelectMany(p => Lines(p, lines)).Select(p => Json.Int(p, key)).DefaultIfEmpty(0).Max() + 1;
+        }
+
+        private static DateTime DateOf(JObject item, string field)
+        {
+            DateTime value;
+            return DateTime.TryParse(Json.Str(item, field), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out value) ? value : DateTime.MinValue;
+        }
+
+        private static DateTime QDate(Request r, string key)
+        {
+            DateTime value;
+            return DateTime.TryParse(r.Q(key), CultureInfo.InvariantCulture, DateTimeStyles.None, out value) ? value : DateTime.Today;
+        }
+
+        private static string UserCodeOf(Request r)
+        {
+            var session = r.Session;
+            var user = session == null ? null : r.Store["users"].Find("Fk_SysUser", Json.Int(session, "Fk_SysUser"));
+            return Json.Str(user, "UserCode");
+        }
+
+        private static bool Contains(JObject item, string text, params string[] fields)
+        {
+            return fields.Any(f => (Json.Str(item, f) ?? "").IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
+        }
+
+        #endregion
+    }
+}
