@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Identity.Client;
 using WelraRix.App.Forms.Shell;
@@ -28,6 +29,10 @@ namespace WelraRix.App
             Application.SetCompatibleTextRenderingDefault(false);
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
             Application.ThreadException += (sender, e) => ShowError(e.Exception);
+            // Mono's WinForms context drops what a posted callback throws (an async event handler's
+            // error among them); this one hands it to ThreadException, as .NET's does.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new UiSynchronizationContext());
 
             App.Root = new App_Root();
             LogAppState("Program - Start");
@@ -45,6 +50,36 @@ namespace WelraRix.App
                 ErrorHelper.WriteErrorToFile(ex);
             }
             NxDialogExtra.Critical(Form.ActiveForm, ex.GetBaseException().Message, "WelraRix");
+        }
+
+        private sealed class UiSynchronizationContext : SynchronizationContext
+        {
+            private readonly WindowsFormsSynchronizationContext _inner = new WindowsFormsSynchronizationContext();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                _inner.Post(s =>
+                {
+                    try
+                    {
+                        d(s);
+                    }
+                    catch (Exception ex)
+                    {
+                        Application.OnThreadException(ex);
+                    }
+                }, state);
+            }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                _inner.Send(d, state);
+            }
+
+            public override SynchronizationContext CreateCopy()
+            {
+                return this;
+            }
         }
 
         /// <summary>

@@ -26,6 +26,7 @@ namespace DevExpress.XtraLayout
         private bool arranging;
         private Font boldFont;
         private readonly HashSet<Control> hiddenByLayout = new HashSet<Control>();
+        private readonly HashSet<Control> placedByLayout = new HashSet<Control>();
         private readonly HashSet<Control> disabledByLayout = new HashSet<Control>();
         private readonly List<CaptionInfo> captions = new List<CaptionInfo>();
         private readonly List<FrameInfo> frames = new List<FrameInfo>();
@@ -757,17 +758,20 @@ namespace DevExpress.XtraLayout
             return fallback;
         }
 
-        // Hides what the layout hides and shows again only what the layout hid.
+        // Hides what the layout hides and shows again only what the layout hid. As in DevExpress, the
+        // layout decides the visibility a control is placed with (a designer's Visible = false does not
+        // hide it); a control hidden in code after that stays hidden.
         private void ShowControl(Control control, bool show)
         {
+            bool first = placedByLayout.Add(control);
             if (show)
             {
-                if (hiddenByLayout.Remove(control))
+                if (hiddenByLayout.Remove(control) || first)
                 {
                     control.Visible = true;
                 }
             }
-            else if (OwnState(control, MonoVisible, 0x2, control.Visible))
+            else if (first || OwnState(control, MonoVisible, 0x2, control.Visible))
             {
                 hiddenByLayout.Add(control);
                 control.Visible = false;

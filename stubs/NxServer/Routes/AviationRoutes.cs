@@ -166,7 +166,8 @@ namespace NxServer.Routes
 
         /// <summary>
         /// A new flight for the day and location: the next flight number, taking off when the
-        /// day's last flight lands (or at the next full hour), landing FlightDuration later.
+        /// day's last flight lands, but not before half an hour from now (today) or 08:00 (another
+        /// day), landing FlightDuration later.
         /// </summary>
         private static object FlightTemplate(Request r)
         {
@@ -174,7 +175,9 @@ namespace NxServer.Routes
             var date = DateArg(r, "date");
             var flights = Flights(r.Store, locationID, date);
             var last = flights.OrderBy(f => Date(f, "LandingDateTime")).LastOrDefault();
-            var takeOff = last != null ? Date(last, "LandingDateTime") : date.AddHours(Math.Max(8, DateTime.Now.Date == date ? DateTime.Now.Hour + 1 : 8));
+            var now = DateTime.Now;
+            var soonest = now.Date == date ? now.Date.AddMinutes(Math.Ceiling(now.TimeOfDay.TotalMinutes / 10) * 10 + 30) : date.AddHours(8);
+            var takeOff = last != null && Date(last, "LandingDateTime") > soonest ? Date(last, "LandingDateTime") : soonest;
             int duration = Json.Int(Settings(r.Store), "FlightDuration");
             return new JObject
             {

@@ -74,10 +74,15 @@ namespace NxServer.Routes
                 return Map.TryGetValue(column, out field) ? field : column;
             }
 
-            public IEnumerable<Column> Served => Columns.Where(c => Field(c.Name) != "" && !c.Name.Equals("WriteTime", StringComparison.OrdinalIgnoreCase));
+            public IEnumerable<Column> Served => Columns.Where(c => Field(c.Name) != "" && !IsWriteTime(c));
         }
 
         private static readonly List<Table> Tables = Schema.Select(Parse).ToList();
+
+        private static bool IsWriteTime(Column column)
+        {
+            return column.Name.Equals("WriteTime", StringComparison.OrdinalIgnoreCase);
+        }
 
         private static Table Parse(string text)
         {
@@ -128,7 +133,8 @@ namespace NxServer.Routes
             {
                 ["TableName"] = t.Name,
                 ["PrimaryKeyFieldName"] = t.Key,
-                ["FieldInfoList"] = new JArray(t.Columns.Select(c => new JObject { ["FieldName"] = c.Name, ["DbType"] = c.DbType, ["IsPrimaryKey"] = c.Name == t.Key })),
+                // WriteTime is not served, so the cache fills it itself: 0.
+                ["FieldInfoList"] = new JArray(t.Columns.Select(c => new JObject { ["FieldName"] = c.Name, ["DbType"] = IsWriteTime(c) ? c.DbType + " DEFAULT 0" : c.DbType, ["IsPrimaryKey"] = c.Name == t.Key })),
             })));
             Json.Set(dto, "ServerTrackingKey", TrackingKey(r.Store));
             return dto;

@@ -11,7 +11,8 @@
 //                 BalanceInc, Attention, CountryOrigin, ExtraInfo, CustomerType}
 //   serviceResources {Fk_ServiceResource, ResourceName, Group, Note}, serviceResAvail (check-in
 //   queues), bookPersons (people of bookings), sysLists {ID, ListID, ListText}, users {PIN}, and for
-//   the resource planner operators, resourceBookings and resourceAvail (ResourceBO shapes).
+//   the resource planner operators, resourceBookings and resourceAvail (ResourceBO shapes); the
+//   on-site check-in (popCheckinSOLRINIA) onsiteCheckins (CheckinBO.OnsiteCheckin) and checkinMeta.
 // A run's places are shared by its departures: taken = places of its active bookings.
 using System;
 using System.Collections.Generic;
@@ -49,6 +50,9 @@ namespace NxServer.Routes
             routes.Rpc(r => QueueReceipt(r, "Photo and video"), "Receipt_PhotoVideoForBooking");
 
             routes.Map("GET", "api/app/Staff/UserForPIN", UserForPIN);
+            routes.Map("GET", "api/app/Checkin/CheckinMeta", r => r.Store["checkinMeta"].All().FirstOrDefault() ?? new JObject());
+            routes.Map("GET", "api/app/Checkin/OnsiteCheckin", GetOnsiteCheckin);
+            routes.Map("PUT", "api/app/Checkin/OnsiteCheckin", PutOnsiteCheckin);
             routes.Map("GET", "api/app/Resource/ServiceResources", r => r.Store["serviceResources"].All());
             routes.Map("GET", "api/app/Resource/ServiceResAvail", ResourceServiceResAvail);
             routes.Map("PUT", "api/app/Resource/ServiceAvailResource", PutServiceAvailResource);
@@ -513,6 +517,49 @@ namespace NxServer.Routes
             Json.Set(dto, "Items", new JArray(r.Store["sysLists"].Where(p => ids.Contains(Json.Int(p, "ListID")))));
             Json.Set(dto, "Error", null);
             return dto;
+        }
+
+        /// <summary>
+        /// The on-site check-in of a guest (onsiteCheckins, by Fk_TourBookPerson), or 404.
+        /// </summary>
+        private static object GetOnsiteCheckin(Request r)
+        {
+            int id = r.QInt("fk_TourBookPerson");
+            var item = r.Store["onsiteCheckins"].Find("Fk_TourBookPerson", id);
+            if (item == null) throw new ApiError(404, $"No check-in for guest {id}.");
+            return item;
+        }
+
+        /// <summary>
+        /// With a body: saves the guest's check-in and answers it. Without one (Fk_TourBookPerson
+        /// in the query): gives the guest the next check-in code of the day, "SC" and a three
+        /// digit number (a guest keeps the code they have), and answers the code.
+        /// </summary>
+        private static object PutOnsiteCheckin(Request r)
+        {
+            var items = r.Store["onsiteCheckins"];
+            if (r.Body == null)
+            {
+                int id = r.QInt("Fk_TourBookPerson");
+                lock (items)
+                {
+                    var item = items.Find("Fk_TourBookPerson", id);
+                    if (item == null) throw new ApiError(404, $"No check-in for guest {id}.");
+                    var code = Json.Str(item, "CheckinCode");
+                    if (string.IsNullOrEmpty(code))
+                    {
+                        var day = Date(item, "ProductDateTime").Date;
+                        int count = items.Where(p => Date(p, "ProductDateTime").Date == day && !string.IsNullOrEmpty(Json.Str(p, "CheckinCode"))).Count();
+                        code = $"SC{count + 1:000}";
+                        items.Update(p => Json.Int(p, "Fk_TourBookPerson") == id, p => Json.Set(p, "CheckinCode", code));
+                    }
+                    return code;
+                }
+            }
+            var model = r.BodyObject;
+            if (Json.Int(model, "Fk_TourBookPerson") == 0) throw new ApiError(400, "The check-in names no guest.");
+            Json.Set(model, "CheckedInBy", r.Q("historyUserCode"));
+            return items.Save(model, "Fk_TourBookPerson");
         }
 
         /// <summary>

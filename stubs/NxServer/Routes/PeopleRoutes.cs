@@ -74,7 +74,7 @@ namespace NxServer.Routes
             // E-mail and text messages to a booking's customers (EmailerAndTextForm).
             routes.Map("GET", "api/app/email/emaildetails", r => Recipients(r.Store, r.Q("bookIdCSV")));
             routes.Map("GET", "api/app/textmessage/phonedetails", r => Recipients(r.Store, r.Q("bookIdCSV")));
-            routes.Map("GET", "api/app/textmessage/templates", r => r.Store["textMessageTemplates"].Where(t => Json.Int(t, "TemplateTypeE") == r.QInt("type") && Json.Bool(t, "Active")));
+            routes.Map("GET", "api/app/textmessage/templates", r => r.Store["textMessageTemplates"].Where(t => (Json.Same(t, "TemplateTypeE", r.Q("type")) || Json.Same(t, "TemplateType", r.Q("type"))) && Json.Bool(t, "Active")));
             routes.Map("PUT", "api/app/textmessage/sendmultiplemessages", SendTexts);
             routes.Rpc(r => Email(r, "AgentVouchers"), "Email_AgentVouchers");
             routes.Rpc(r => Email(r, "BookingConfirmation"), "Email_BookingConfirmation");

@@ -30,7 +30,7 @@ namespace NxServer.Routes
             routes.Rpc(IncrementPrintCount, "Application_IncrementTransactionPrintCount");
             routes.Rpc(UpdateRetailLocationFromDevice, "Application_UpdateRetailLocationFromDevice");
 
-            routes.Rpc(SaleReceipt, "Receipt_SaleReceipt", "Receipt_SaleReceiptA4");
+            routes.Rpc(SaleReceipt, "Receipt_SaleReceipt", "Receipt_SaleReceiptA4", "api_Receipt_SaleReceipt");
             routes.Rpc(r => TillReport(r, false), "Receipt_Xoff");
             routes.Rpc(r => TillReport(r, true), "Receipt_Zoff");
             routes.Rpc(r => SalesReport(r, "Revenue by till", p => Json.Str(p, "TillName")), "Receipt_DaySales");
@@ -49,6 +49,7 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Pos/TourCommissions", TourCommissions);
             routes.Map("PUT", "api/app/Pos/CalculateTourCommissions", CalculateTourCommissions);
             routes.Map("PUT", "api/app/Sale/CommissionSettlement", SettleCommissions);
+            routes.Map("POST", "api/app/Document/Email", SendEmail);
         }
 
         #region Sales
@@ -424,6 +425,25 @@ namespace NxServer.Routes
 
         #region Receipts and reports
 
+        /// <summary>
+        /// An ad-hoc e-mail (a receipt the till sends): kept in emailsSent as the People routes keep
+        /// theirs; an address that is no e-mail address is refused.
+        /// </summary>
+        private static object SendEmail(Request r)
+        {
+            var email = r.BodyObject;
+            var address = Json.Str(email, "ToAddress") ?? "";
+            if (!(address.Contains("@") && address.IndexOf('.', address.IndexOf('@')) > 0)) throw new ApiError(400, $"'{address}' is not an e-mail address.");
+            r.Store["emailsSent"].Add(new JObject
+            {
+                ["To"] = address,
+                ["Subject"] = Json.Str(email, "Subject"),
+                ["Html"] = Json.Str(email, "Message"),
+                ["DateTime"] = DateTime.Now.ToString("s"),
+            });
+            return "Sent to " + address;
+        }
+
         private static object SaleReceipt(Request r)
         {
             var sale = r.Store["posTransactions"].Find("Pk_PosTransaction", r.QInt("id"));
@@ -481,8 +501,8 @@ namespace NxServer.Routes
                 Row(html, group.Key, group.Sum(p => Dec(p, "Amount")));
             }
             Row(html, "Sales", sales.Where(p => Json.Int(p, "PosTransE") != TypeNoSale).Sum(p => Lines(p, "Items").Sum(LineTotalInc)));
-            Row(html, "Transactions", sales.Count(p => Json.Int(p, "PosTransE") != TypeNoSale && Json.Int(p, "PosTransE") != TypeZoff));
-            Row(html, "No sales", sales.Count(p => Json.Int(p, "PosTransE") == TypeNoSale));
+            Row(html, $"Transactions ({sales.Count(p => Json.Int(p, "PosTransE") != TypeNoSale && Json.Int(p, "PosTransE") != TypeZoff)})", null);
+            Row(html, $"No sales ({sales.Count(p => Json.Int(p, "PosTransE") == TypeNoSale)})", null);
             html.Append("</table>");
             return Page(html);
         }

@@ -60,6 +60,7 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Scheduler/memberships", r => new JArray());
             routes.Map("GET", "api/app/Scheduler/transactions", r => new JArray());
             routes.Map("GET", "api/app/Scheduler/timeAvailability", TimeAvailability);
+            routes.Map("GET", "api/app/Scheduler/hire/availability", HireAvailability);
 
             // Bookings
             routes.Map("GET", "api/app/Scheduler/bookings", r => Items(r, null, false));
@@ -171,6 +172,28 @@ namespace NxServer.Routes
             var history = Json.Get(record, "History") as JArray ?? new JArray();
             history.Add(new JObject { ["DateTime"] = DateTime.Now, ["HistoryTxt"] = text });
             Json.Set(record, "History", history);
+        }
+
+        /// <summary>
+        /// The resources a product is booked on: those linked to it, else all resources of its kind.
+        /// </summary>
+        private static List<int> ProductResources(Store store, JObject product)
+        {
+            int fk_Product = Json.Int(product, "Fk_Product");
+            var linked = store["resourceProducts"].Where(p => Json.Int(p, "Fk_Product") == fk_Product && Json.Bool(p, "Active")).Select(p => Json.Int(p, "Fk_Resource")).ToList();
+            return linked.Count > 0 ? linked : store["schedulerResources"].Where(p => SameKind(p, Json.Str(product, "Kind"))).Select(p => Json.Int(p, "Fk_Resource")).ToList();
+        }
+
+        /// <summary>
+        /// Of the resources given, those with bookable time covering the slot and no active booking
+        /// in it (the bookings listed in exclude left out).
+        /// </summary>
+        private static List<int> FreeResources(Store store, List<int> resources, DateTime start, DateTime end, ICollection<int> exclude)
+        {
+            var times = store["resourceAvailability"].Where(p => Json.Int(p, "StatusE") < FirstUnavailableStatus);
+            var bookings = ActiveBookings(store, 0).Select(Booking).Where(b => !exclude.Contains(Json.Int(b, "Fk_Booking"))).ToList();
+            return resources.Where(id => times.Any(t => Json.Int(t, "Fk_Resource") == id && Date(t, "StartDateTime") <= start && Date(t, "EndDateTime") >= end)
+                && !bookings.Any(b => Json.Int(b, "Fk_Resource") == id && Overlaps(Date(b, "StartDateTime"), Date(b, "EndDateTime"), start, end))).ToList();
         }
 
         private static List<JObject> ActiveBookings(Store store, int excludeBookID)
@@ -334,10 +357,7 @@ namespace NxServer.Routes
             var slots = new Dictionary<DateTime, JObject>();
             foreach (var product in products)
             {
-                int fk_Product = Json.Int(product, "Fk_Product");
-                var linked = store["resourceProducts"].Where(p => Json.Int(p, "Fk_Product") == fk_Product && Json.Bool(p, "Active")).Select(p => Json.Int(p, "Fk_Resource")).ToList();
-                if (linked.Count == 0)
-                    linked = store["schedulerResources"].Where(p => SameKind(p, Json.Str(product, "Kind"))).Select(p => Json.Int(p, "Fk_Resource")).ToList();
+                var linked = ProductResources(store, product);
                 var length = TimeSpan.FromMinutes(Minutes(product));
                 for (var day = QDate(r, "startDate").Date; day <= QDate(r, "endDate").Date; day = day.AddDays(1))
                 {
@@ -346,8 +366,7 @@ namespace NxServer.Routes
                         for (var start = Date(window, "StartDateTime"); start + length <= Date(window, "EndDateTime"); start += length)
                         {
                             var end = start + length;
-                            var freeResources = linked.Where(id => resourceTimes.Any(t => Json.Int(t, "Fk_Resource") == id && Date(t, "StartDateTime") <= start && Date(t, "EndDateTime") >= end)
-                                && !bookings.Any(b => Json.Int(b, "Fk_Resource") == id && Overlaps(Date(b, "StartDateTime"), Date(b, "EndDateTime"), start, end))).ToList();
+                            var freeResources = FreeResources(store, linked, start, end, new int[0]);
                             if (freeResources.Count == 0)
                                 continue;
                             var freeManagers = managerTimes.Where(t => Date(t, "StartDateTime") <= start && Date(t, "EndDateTime") >= end).Select(t => Json.Int(t, "Fk_SysUser")).Distinct()
@@ -367,6 +386,45 @@ namespace NxServer.Routes
                 }
             }
             return slots.Values.OrderBy(p => Date(p, "StartDateTime")).ToList();
+        }
+
+        /// <summary>
+        /// A hire product's start times from startDate to endDate: in steps of its duration through
+        /// the bookable time of its resources, with how many are free (the bookings in
+        /// excludeBookings not counted) and the hire's departure code.
+        /// </summary>
+        private static object HireAvailability(Request r)
+        {
+            var product = r.Store["schedulerProducts"].Find("Code", r.Q("prodCode"));
+            if (product == null)
+                throw new ApiError(400, "There is no product '" + r.Q("prodCode") + "'.");
+            var exclude = (r.Q("excludeBookings") ?? "").Split(',').Select(p => p.Trim()).Where(p => p.Length > 0).Select(int.Parse).ToList();
+            var resources = ProductResources(r.Store, product);
+            int capacity = r.Store["schedulerResources"].Where(p => resources.Contains(Json.Int(p, "Fk_Resource"))).Select(p => Json.Int(p, "MaxPlaces")).DefaultIfEmpty(0).Max();
+            var length = TimeSpan.FromMinutes(Minutes(product));
+            var starts = new SortedSet<DateTime>();
+            foreach (var window in r.Store["resourceAvailability"].Where(p => resources.Contains(Json.Int(p, "Fk_Resource")) && Json.Int(p, "StatusE") < FirstUnavailableStatus
+                && Date(p, "StartDateTime").Date >= QDate(r, "startDate").Date && Date(p, "StartDateTime").Date <= QDate(r, "endDate").Date))
+            {
+                for (var start = Date(window, "StartDateTime"); start + length <= Date(window, "EndDateTime"); start += length)
+                    starts.Add(start);
+            }
+            return starts.Select(start =>
+            {
+                var free = FreeResources(r.Store, resources, start, start + length, exclude);
+                return new JObject
+                {
+                    ["DepartureCode"] = "hire." + start.ToString("yyyyMMddTHHmm", CultureInfo.InvariantCulture) + "." + Json.Str(product, "Code"),
+                    ["StartDateTime"] = start,
+                    ["EndDateTime"] = start + length,
+                    ["Fk_Product"] = Json.Int(product, "Fk_Product"),
+                    ["ProdCode"] = Json.Str(product, "Code"),
+                    ["Units"] = free.Count,
+                    ["Fk_Resources"] = new JArray(free),
+                    ["MaxResourceCapacity"] = capacity,
+                    ["Summary"] = free.Count + " of " + resources.Count + " free",
+                };
+            }).ToList();
         }
 
         #endregion
@@ -486,9 +544,25 @@ namespace NxServer.Routes
             if (Date(booking, "EndDateTime") <= Date(booking, "StartDateTime"))
                 throw new ApiError(400, "The booking must end after it starts.");
 
+            // Status and SaleType are the client's typed views of BookStatusE and SaleTypeE; only the
+            // numbers are kept, so a later status change is not undone by a stale view.
+            foreach (var view in booking.Properties().Where(p => p.Name.Equals("Status", StringComparison.OrdinalIgnoreCase) || p.Name.Equals("SaleType", StringComparison.OrdinalIgnoreCase)).ToList())
+                view.Remove();
             int bookID = Json.Int(booking, "Fk_Booking");
+            var product = Product(r.Store, Json.Int(booking, "Fk_Product"));
+            // A hire is booked on the first of the product's resources that is free for it.
+            if (Json.Int(booking, "Fk_Resource") <= 0 && Json.Same(product, "Kind", "Hire"))
+            {
+                var free = FreeResources(r.Store, ProductResources(r.Store, product), Date(booking, "StartDateTime"), Date(booking, "EndDateTime"), new[] { bookID });
+                if (free.Count == 0)
+                    throw new ApiError(400, "No " + Json.Str(product, "Name") + " is free at " + Date(booking, "StartDateTime").ToString("ddd d MMM h:mm tt", CultureInfo.InvariantCulture) + ".");
+                Json.Set(booking, "Fk_Resource", free[0]);
+            }
             var record = bookID > 0 ? FindBooking(r.Store, bookID) : new JObject();
-            var customer = SaveCustomer(r.Store, Json.Get(dto, "Customer") as JObject, booking) ?? Json.Get(record, "Customer") as JObject ?? new JObject();
+            // An existing customer picked for the booking comes as its NxID only, with no customer.
+            var picked = new[] { Json.Str(booking, "NxID_Customer"), Json.Str(booking, "NxID_Person") }.Where(p => !string.IsNullOrEmpty(p))
+                .Select(p => r.Store["schedulerCustomers"].Find("NxID", p)).FirstOrDefault(p => p != null);
+            var customer = SaveCustomer(r.Store, Json.Get(dto, "Customer") as JObject, booking) ?? picked ?? Json.Get(record, "Customer") as JObject ?? new JObject();
             if (bookID <= 0)
             {
                 bookID = r.Store["schedulerBookings"].All().Select(p => Json.Int(Booking(p), "Fk_Booking")).DefaultIfEmpty(1000).Max() + 1;

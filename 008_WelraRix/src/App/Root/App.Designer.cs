@@ -241,21 +241,22 @@ namespace WelraRix.App.Root
                 string[] iniUserFiles = Array.Empty<string>();
                 string[] iniMasterFiles = new DirectoryInfo(App.Root.SettingsPathMaster!)
                     .GetFiles("*.ini")
-                    .Select(o => o.Name.ToLower())
+                    .Select(o => o.Name)
                     .ToArray();
 
                 if (App.Root.UseIniFileUser)
                 {
                     iniUserFiles = new DirectoryInfo(App.Root.SettingsPathUser!)
                            .GetFiles("*.ini")
-                           .Select(o => o.Name.ToLower())
+                           .Select(o => o.Name)
                            .ToArray();
                 }
 
-                string[] iniFiles = iniUserFiles.Union(iniMasterFiles).ToArray();
+                // The names as the files are spelt (a case-sensitive file system finds no other spelling).
+                string[] iniFiles = iniUserFiles.Union(iniMasterFiles, StringComparer.OrdinalIgnoreCase).ToArray();
                 string[] ignoreFiles = new string[] { "ibis.ini".ToLower(), "eftpos.ini".ToLower(), "AutoUpdateCheck.ini".ToLower(), "Updater.ini".ToLower() };
 
-                foreach (string file in iniFiles.Where(p => !ignoreFiles.Contains(p)))
+                foreach (string file in iniFiles.Where(p => !ignoreFiles.Contains(p.ToLower())))
                 {
                     //create filenames
                     string userIni, masterIni;
@@ -323,6 +324,7 @@ namespace WelraRix.App.Root
         {
             // One configuration for all the maps: AutoMapper's static Initialize replaces any earlier one.
             // Each class with a static CreateObjectMappings(cfg) (the Customer, Search, POS and Scheduler controllers) adds its maps.
+            AutoMapper.Mapper.Reset();
             AutoMapper.Mapper.Initialize(cfg =>
             {
                 foreach (var type in typeof(App_Root).Assembly.GetTypes())

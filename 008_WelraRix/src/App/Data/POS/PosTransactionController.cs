@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace WelraRix.App.Data.POS
 {
-    class PosTransactionController
+    public class PosTransactionController
     {
         public static void CreateObjectMappings(AutoMapper.IMapperConfigurationExpression cfg)
         {

@@ -418,6 +418,17 @@ namespace WelraRix.App.Data.POS
             return list;
         }
 
+        /// <summary>
+        /// The lines of the sale as printed on a voucher: units, description and, unless noPrice,
+        /// the line's total.
+        /// </summary>
+        public List<string> SummaryForVoucher(bool noPrice)
+        {
+            return Items.OrderBy(p => p.SequenceNum)
+                .Select(p => noPrice ? $"{p.Units} x {p.Description}" : $"{p.Units} x {p.Description}  {p.LineTotalInc:$0.00}")
+                .ToList();
+        }
+
         #endregion
 
         #region Payments

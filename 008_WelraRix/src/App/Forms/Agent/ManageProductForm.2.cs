@@ -9,9 +9,9 @@ using WelraRix.Components.GUI;
 using WelraRix.DTO.Application;
 using WelraRix.DTO.Public;
 using WelraRix.InternalAPI;
-using WelraRix.Server.Consts;
 using WelraRix.Server.Database;
-using WelraRix.Server.Database.BusinessObjects.ProductSetupBO;
+using static WelraRix.Server.Database.BusinessObjects.ProductSetupBO;
+using PriceSeasonOption = WelraRix.Server.Database.BusinessObjects.ProductSetupBO.PriceSeasonOption;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -349,7 +349,7 @@ namespace WelraRix.App.Forms.Agent
             };
             // The copy runs on the server; the returned DTO is discarded and the local cache is
             // refreshed instead, so the reloaded grids show the copied pricing.
-            _ = (PriceSeasonCopyDTO)App.Communication.DoAppRequest(request, AppRoutes.PriceSeasonCopy, true, true, 0).ResponseDTO;
+            _ = (PriceSeasonCopyDTO)App.Communication.DoAppRequest(request, AppRoutes.Application_CopyPriceSeason, true, true, 0).ResponseDTO;
             App.Cache.UpdateCache(true);
             await LoadDataForCurrentContact();
             ShowDataForCurrentContact(0);
@@ -411,7 +411,7 @@ namespace WelraRix.App.Forms.Agent
                     "Delete price season starting: {0:ddd d MMMM yyyy}".FormatEx(priceSeason.SeasonStart), 
                     "Delete pricing season", 
                     false,
-                    messageIcon: MessageBoxIcon.Question) == DialogResult.Yes)
+                    icon: MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // The options are deleted before the season itself, and both are queued before a
                 // single push, so the server receives the whole deletion together.
@@ -453,7 +453,7 @@ namespace WelraRix.App.Forms.Agent
                     "Update commission to {0} on season starting: {1:ddd d MMMM yyyy}".FormatEx(commission, season.SeasonStart), 
                     "Update commission", 
                     false,
-                    messageIcon: MessageBoxIcon.Question) == DialogResult.Yes)
+                    icon: MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // Grid values are read into the lines first so edits not yet committed are not
                 // lost when the rate is applied.

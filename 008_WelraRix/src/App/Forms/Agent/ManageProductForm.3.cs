@@ -8,7 +8,6 @@ namespace WelraRix.App.Forms.Agent
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraGrid.Repository;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraLayout;
@@ -17,7 +16,8 @@ namespace WelraRix.App.Forms.Agent
     using WelraRix.Components.GUI;
     using WelraRix.Server.Database;
     using WelraRix.Server.Database.BusinessObjects;
-    using WelraRix.Server.Database.BusinessObjects.ProductSetupBO;
+    using static WelraRix.Server.Database.BusinessObjects.ProductSetupBO;
+    using PriceSeasonOption = WelraRix.Server.Database.BusinessObjects.ProductSetupBO.PriceSeasonOption;
     using UiControls;
     using System;
     using System.Collections.Generic;

@@ -16,13 +16,10 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraReports.UI;
-using Funcular.IdGenerators;
-using WelraRix.App.Managers.Templates;
 using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
 using WelraRix.Components.GUI;
 using WelraRix.Server.Database;
-using static WelraRix.Server.Database.AgentTask;
 
 namespace WelraRix.App.Forms.Agent
 {
@@ -81,13 +78,13 @@ namespace WelraRix.App.Forms.Agent
 			var data = _ExecutMethodData.Data;
 
 			((TabbedGroup)tabsProductDetail).SelectedTabPageIndex = 0;
-			if (paramData._Same("gkcontactCode", ignoreCase: true))
+			if (paramData._Same("gkcontactCode", caseInsensitive: true))
 			{
 				mainTabControl.SelectedTabPageIndex = 1;
-				var b = await ShowForContact(data as string, 0);
+				var b = await ShowForContact(data as string, 0, 0);
 				return;
 			}
-			else if (paramData._Same("gkProdCode", ignoreCase: true))
+			else if (paramData._Same("gkProdCode", caseInsensitive: true))
 			{
 				mainTabControl.SelectedTabPageIndex = 0;//Product tab
 				var gkProdCode = data as string;
@@ -104,7 +101,7 @@ namespace WelraRix.App.Forms.Agent
 				}
 				var b = await ShowForContact(prod.GkContactCode, 0, prod.PrimaryKey);
 			}
-			else if (paramData._Same("AddProduct", ignoreCase: true)) {
+			else if (paramData._Same("AddProduct", caseInsensitive: true)) {
 			using (var pf = new popAddOperatorProduct())
 			{
 				var dataArr = data as object[];
@@ -112,9 +109,9 @@ namespace WelraRix.App.Forms.Agent
 				// branch.
 				var gkContactCode = dataArr[0] == null ? "" : dataArr[0].ToString();
 					// bool.Parse throws unless the second element renders as "True" or "False". A
-					// true value creates a Detergent instead of a Product.
+					// true value creates an open-dated product instead of an activity.
 					var hideSoft = bool.Parse(dataArr[1].ToString());
-					var productType = hideSoft ? Product.eType.Detergent: Product.eType.Product;
+					var productType = hideSoft ? Product.eType.OpenDate: Product.eType.Activity;
 						// An empty code or the "zzz" code opens the dialog with contact ID 0, so
 						// no company is preselected.
 						if (string.IsNullOrEmpty(gkContactCode) || gkContactCode == "zzz") {

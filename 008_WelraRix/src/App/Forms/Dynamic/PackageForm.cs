@@ -4,7 +4,7 @@ using WelraRix.App.Forms.Dynamic.Helpers;
 using WelraRix.App.Forms.Shell;
 using WelraRix.App.Helpers;
 using WelraRix.InternalAPI;
-using WelraRix.Server.Database.BusinessObjects.PackageBO;
+using static WelraRix.Server.Database.BusinessObjects.PackageBO;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -1172,7 +1172,7 @@ namespace WelraRix.App.Forms.Dynamic
         }
 
         public DynamicFormAPI _DynamicFormAPI = new WelraRix.App.App_API.DynamicForms.DynamicFormAPI();
-        public PackageAPI _PackageAPI = new WelraRix.InternalAPI.PackageAPI(App.Session.App_Session.HttpClientApi);
+        public PackageAPI _PackageAPI = new WelraRix.InternalAPI.PackageAPI(WelraRix.App.Session.App_Session.HttpClientApi);
 
         public DynamicFormModel _DynamicFormModel_Package;
         private DynamicEventHelper _DynamicEventHelper_Package;
@@ -1312,7 +1312,7 @@ namespace WelraRix.App.Forms.Dynamic
             // Package layout first: the grid, the detail panel and the data query below all depend
             // on this model.
             _DynamicFormModel_Package
-            = await _DynamicFormAPI.Get_TableLayout<DynamicFormModel>(DynamicFormAPI.TableNames.Package);
+            = await _DynamicFormAPI.Get_TableLayout(DynamicFormAPI.TableNames.Package);
 
             DynamicFormHelper.SizeForm(_DynamicFormModel_Package, this);
 
@@ -1344,7 +1344,7 @@ namespace WelraRix.App.Forms.Dynamic
 
             // The option helper must exist before WireEvents, which hooks its AddButton_Click.
             _DynamicFormModel_Option
-                = await _DynamicFormAPI.Get_TableLayout<DynamicFormModel>(DynamicFormAPI.TableNames.PackageOption);
+                = await _DynamicFormAPI.Get_TableLayout(DynamicFormAPI.TableNames.PackageOption);
 
             // Format the grids and the detail panels based on the dynamic form config
             await GridPackageOptions.FormatGrid(_DynamicFormModel_Option);
@@ -1532,12 +1532,12 @@ namespace WelraRix.App.Forms.Dynamic
             }
 
             // New component rows are created with the selected package as their parameter.
-            this._DynamicEventHelper_Component.NewRecordParams = new z<int>(Fk_Package);
+            this._DynamicEventHelper_Component.NewRecordParams = new { Fk_Package };
         }
         private async System.Threading.Tasks.Task ConfigureComponentGrid(int Fk_Package)
         {
             this._DynamicFormModel_Component
-                = await this._DynamicFormAPI.Get_TableLayout<DynamicFormModel>(DynamicFormAPI.TableNames.PackageComponent);
+                = await this._DynamicFormAPI.Get_TableLayout(DynamicFormAPI.TableNames.PackageComponent);
 
             await this.GridComponents.FormatGrid(_DynamicFormModel_Component);
             this.LayoutControlRHS1.FormatPanel(this.ScrollingDetailPanel2, _DynamicFormModel_Component, this);
@@ -1569,7 +1569,7 @@ namespace WelraRix.App.Forms.Dynamic
             DataTable dataSource = await _DynamicFormAPI.Get_TableData(_DynamicFormModel_Option, $"{"Fk_Package"}={Fk_Package}");
             _BindingSource_Option.DataSource = dataSource;
 
-            this._DynamicEventHelper_Option.NewRecordParams = new z<int>(Fk_Package);
+            this._DynamicEventHelper_Option.NewRecordParams = new { Fk_Package };
         }
         private async System.Threading.Tasks.Task LoadPricingTab()
         {

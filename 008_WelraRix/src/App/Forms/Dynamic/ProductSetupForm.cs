@@ -14,10 +14,9 @@ namespace WelraRix.App.Forms.Dynamic {
     using WelraRix.Base;
     using WelraRix.Base.Extensions;
     using WelraRix.Components.Classes;
-    using WelraRix.DataAccess;
     using WelraRix.InternalAPI;
-    using WelraRix.Server.Database.BusinessObjects.OperatorSetupBO;
-    using WelraRix.Server.Database.BusinessObjects.ReportBO;
+    using static WelraRix.Server.Database.BusinessObjects.OperatorSetupBO;
+    using static WelraRix.Server.Database.BusinessObjects.ReportBO;
     using Newtonsoft.Json;
     using System;
     using System.Collections.Generic;
@@ -201,7 +200,7 @@ namespace WelraRix.App.Forms.Dynamic {
                 _BindingSource1.DataSource = table;
                 _BindingSource1.Sort = $"Priority";
                 productLabel.Text = $"{product.Name}";
-                this._DynamicEventHelper.NewRecordParams = new n<int>(product.Fk_Product);
+                this._DynamicEventHelper.NewRecordParams = new { ProductID = product.Fk_Product };
             }
         }
         /// <summary>

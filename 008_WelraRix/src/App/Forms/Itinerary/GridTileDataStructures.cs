@@ -1,4 +1,4 @@
-using WelraRix.Server.Database.BusinessObjects.BookingBO;
+using static WelraRix.Server.Database.BusinessObjects.BookingBO;
 using System;
 
 namespace WelraRix.App.Forms.Itinerary

@@ -1,22 +1,11 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using WelraRix.App.ClassesGeneral;
-using WelraRix.App.Forms.Migrated.ItinBooking;
 using WelraRix.App.Forms.Shell;
 using System.Media;
 using DevExpress.Data.ExpressionEditor;
 using DevExpress.XtraEditors;
-using WelraRix.App.Extensions;
-using WelraRix.App.IOM;
-using WelraRix.App.Settings;
-using WelraRix.Server.Database.BusinessObjects.BookingBO;
-using WelraRix.Server.Database.BusinessObjects.ClassRetail;
-using WelraRix.Server.Database.BusinessObjects.ItineraryBO;
-using WelraRix.Server.Database.Definitions.Enums;
-using WelraRix.Server.Database.Definitions.TypeObjects;
-using WelraRix.Server.Database.Utilities.Json;
-using WelraRix.Server.Database.Utilities.XtraGrid;
-using WelraRix.Server.UiToSql;
+using static WelraRix.Server.Database.BusinessObjects.BookingBO;
+using static WelraRix.Server.Database.BusinessObjects.ItineraryBO;
 
 namespace WelraRix.App.Forms.Itinerary
 {

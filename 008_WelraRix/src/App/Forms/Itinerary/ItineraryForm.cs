@@ -2,7 +2,7 @@ using WelraRix.Base.Extensions;
 using WelraRix.Base.Helpers;
 using WelraRix.Components.Classes;
 using WelraRix.Components.GUI;
-using WelraRix.Server.Database.BusinessObjects.BookingBO;
+using static WelraRix.Server.Database.BusinessObjects.BookingBO;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,6 +12,7 @@ using System.Windows.Forms;
 
 namespace WelraRix.App.Forms.Itinerary
 {
+    using Booking = WelraRix.Server.Database.BusinessObjects.BookingBO.Booking;
     public partial class ItineraryForm : Shell.NxForm
     {
         public ItineraryForm()

@@ -1,7 +1,8 @@
-using WelraRix.Server.Database.BusinessObjects.ItineraryBO;
+using static WelraRix.Server.Database.BusinessObjects.ItineraryBO;
 
 namespace WelraRix.App.Forms.Itinerary
 {
+    using Person = WelraRix.Server.Database.BusinessObjects.ItineraryBO.Person;
     /// <summary>
     /// One row of the itinerary tree. ID and ParentID link rows into the hierarchy, and Tag holds
     /// the wrapper object the row stands for.

@@ -1,8 +1,8 @@
 using DevExpress.XtraEditors;
 using WelraRix.App.Forms.Shell;
 using WelraRix.App.Session;
-using WelraRix.Server.Database.BusinessObjects.ItineraryBO;
-using WelraRix.Server.Database.BusinessObjects.BookingBO;
+using static WelraRix.Server.Database.BusinessObjects.ItineraryBO;
+using static WelraRix.Server.Database.BusinessObjects.BookingBO;
 using WelraRix.Server.Database.BusinessObjects;
 using WelraRix.InternalAPI;
 using System;
@@ -10,9 +10,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraVerticalGrid;
-using WelraRix.App.Forms.Shared;
-using WelraRix.App.Forms.Common.Gridview;
-using WelraRix.App.Forms.Common;
 using WelraRix.Base.Extensions;
 
 namespace WelraRix.App.Forms.Itinerary

@@ -12,11 +12,9 @@ using WelraRix.App.Forms.Shell;
 using WelraRix.App.Helpers;
 using WelraRix.App.Session;
 using WelraRix.DTO.Public;
-using WelraRix.DTO.Public.Dtos;
 using WelraRix.InternalAPI;
-using WelraRix.Server.Database.BusinessObjects.PackageSetupBO;
-using WelraRix.Server.Database.Dbsets;
-using WelraRix.Server.Database.Package;
+using static WelraRix.Server.Database.BusinessObjects.PackageSetupBO;
+using static WelraRix.Server.Database.Package;
 
 
 namespace WelraRix.App.Forms.Packaging
@@ -268,7 +266,7 @@ namespace WelraRix.App.Forms.Packaging
             // For per-person packages, each price code gets its own line: the sum of its product
             // prices plus the full retail amount. For example, code A with products at $40 and $25
             // and retail of $13.50 shows "A - $78.50".
-            if (packageType == ePackageStyle.PerPerson)
+            if (packageType == ePackageStyle.Individual)
             {
                 var groups = options.GroupBy(p => p.Code);
                 foreach (var codes in groups)
@@ -322,7 +320,7 @@ namespace WelraRix.App.Forms.Packaging
                 _BindingSource_Package.CurrentChanged -= _BindingSource_Package_CurrentChanged;
                 int pos = _BindingSource_Package.Position;
                 _BindingSource_Package.EndEdit();
-                await _DynamicEventHelper_Package.DoSave(_BindingSource_Package, saveNetwork: true);
+                await _DynamicEventHelper_Package.DoSave(_BindingSource_Package, showDialogues: true);
                 // Restores the position after the save so the same package stays focused and
                 // selected in the grid.
                 _BindingSource_Package.Position = pos;

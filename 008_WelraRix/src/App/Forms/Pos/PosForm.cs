@@ -363,6 +363,10 @@ namespace WelraRix.App.Forms.Pos
                 return false;
             }
 
+            if (App.Session.EftposController == null)
+            {
+                EftposHelper.InitialiseEftpos();
+            }
             if (App.Session.EftposController == null || !App.Session.EftposController.IsInitialised)
             {
                 ShowEftposInitialisationError();

@@ -19,6 +19,7 @@ using WelraRix.Components.Classes;
 using WelraRix.DTO.System;
 using static WelraRix.Server.Database.BusinessObjects.SchedulerBO;
 using BookingMeta = WelraRix.Server.Database.BusinessObjects.BookingBO.BookingMeta;
+using Account = WelraRix.Server.Database.BusinessObjects.BookingBO.Account;
 using eSaleType = WelraRix.Server.Database.TourBooking.eSaleType;
 using eBookStatus = WelraRix.Server.Database.TourBooking.eStatus;
 

@@ -22,6 +22,7 @@ using System.Windows.Forms;
 using Departure = WelraRix.Server.Database.BusinessObjects.ActivityBO.Departure;
 using Product = WelraRix.Server.Database.BusinessObjects.SchedulerBO.Product;
 using BookingMeta = WelraRix.Server.Database.BusinessObjects.BookingBO.BookingMeta;
+using Account = WelraRix.Server.Database.BusinessObjects.BookingBO.Account;
 using eSaleType = WelraRix.Server.Database.TourBooking.eSaleType;
 using eBookStatus = WelraRix.Server.Database.TourBooking.eStatus;
 

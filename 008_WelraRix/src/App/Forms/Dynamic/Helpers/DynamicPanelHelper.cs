@@ -22,7 +22,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 {
     // dynamcic utilities
 
-    class DynamicPanelHelper
+    static class DynamicPanelHelper
     {
         public class BoundPair
         {
@@ -33,7 +33,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
         /// This builds one layout group per field group, fills each group with editors, and returns
         /// every control paired with its field definition for binding.
         /// </summary>
-        public static List<BoundPair> FormatPanel(LayoutControl layoutParent, LayoutControlGroup controlPanel, DynamicFormModel model, NxForm form)
+        public static List<BoundPair> FormatPanel(this LayoutControl layoutParent, LayoutControlGroup controlPanel, DynamicFormModel model, NxForm form)
         {
             // add the fields to the control
             // return list of bound controls and their field definitions
@@ -495,7 +495,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
                 await LoadList(API, fieldDef, ctrl);
             }
         }
-        public static async Task LoadLists(LayoutControl layoutParent, DynamicFormModel layout, DynamicFormAPI API)
+        public static async Task LoadLists(this LayoutControl layoutParent, DynamicFormModel layout, DynamicFormAPI API)
         {
             var allControls = DynamicBindingHelper.CollectAllControls(layoutParent);
             // loop the controls to find lists

@@ -95,7 +95,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers {
         /// The editor type is matched case-insensitively, and a null type is treated as empty. Any
         /// unknown type returns null, so the caller drops the field.
         /// </summary>
-        private static RepositoryItem CreateEditor(DynamicFormModel.FieldDef fld) {
+        internal static RepositoryItem CreateEditor(DynamicFormModel.FieldDef fld) {
             // Create a new editor for this particular property field
             var tp = (fld.Editor ?? "").ToLower();
             switch (tp) {

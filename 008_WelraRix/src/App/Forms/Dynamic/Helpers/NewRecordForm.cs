@@ -10,13 +10,15 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 {
     /// <summary>
     /// Asks for the fields of a new row of a dynamic form's table (the form model's fields, in
-    /// list order) and adds the row, under a temporary key, to the table. NewRow is the row
-    /// added, or null when the user cancels.
+    /// list order) and adds the row, under a temporary key, to the table. The new-record
+    /// parameters (an object whose properties name columns, e.g. the parent's key) fill their
+    /// columns and are not asked for. NewRow is the row added, or null when the user cancels.
     /// </summary>
     public class NewRecordForm : XtraForm
     {
         private readonly TableLayoutPanel _Fields = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true, Padding = new Padding(8) };
         private DataTable _Table;
+        private object _NewRecordParams;
 
         public NewRecordForm()
         {
@@ -40,9 +42,12 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
         public void ShowAsDialogue(Form parent, DynamicEventHelper helper, DataTable dt, object newRecordParams)
         {
             _Table = dt;
+            _NewRecordParams = newRecordParams;
+            var fixedColumns = newRecordParams?.GetType().GetProperties().Select(p => p.Name).ToList() ?? new System.Collections.Generic.List<string>();
             Text = "New " + (helper.FormModel?.FormCaption ?? dt.TableName);
             var fields = (helper.FormModel?.Fields ?? new System.Collections.Generic.List<App_API.DynamicForms.DynamicFormModel.FieldDef>())
-                .Where(f => dt.Columns.Contains(f.FieldName) && !f.FieldName.Equals("PrimaryKey", StringComparison.OrdinalIgnoreCase))
+                .Where(f => dt.Columns.Contains(f.FieldName) && !f.FieldName.Equals("PrimaryKey", StringComparison.OrdinalIgnoreCase)
+                    && !fixedColumns.Contains(f.FieldName, StringComparer.OrdinalIgnoreCase))
                 .OrderBy(f => f.ListOrder);
             foreach (var field in fields)
             {
@@ -58,6 +63,10 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
             if (_Table.Columns.Contains("PrimaryKey"))
             {
                 row["PrimaryKey"] = App.Cache.NextTemporaryKey;
+            }
+            foreach (var property in _NewRecordParams?.GetType().GetProperties().Where(p => _Table.Columns.Contains(p.Name)) ?? Enumerable.Empty<System.Reflection.PropertyInfo>())
+            {
+                row[property.Name] = property.GetValue(_NewRecordParams) ?? DBNull.Value;
             }
             foreach (var edit in _Fields.Controls.OfType<TextEdit>().Where(p => !string.IsNullOrEmpty(p.Text)))
             {
