@@ -65,7 +65,10 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Checkin/bookings", CheckinBookings);
             routes.Map("PUT", "api/app/Checkin/ExpandTourBookPerson", ExpandTourBookPerson);
             routes.Map("PUT", "api/app/Checkin/CheckBookingStatus", CheckBookingStatus);
-            routes.Map("GET", "api/app/Checkin/Booking/PersonsCheckedin", r => new JArray());
+            routes.Map("GET", "api/app/Checkin/Booking/PersonsCheckedin", PersonsCheckedin);
+            // The people the person screens keep (collection persons), as the check-in reads them.
+            routes.Map("GET", "api/app/Checkin/persons", r => r.Store["persons"].Where(p => (r.Q("personIDs") ?? "").Split(',').Contains(Json.Str(p, "Fk_Person"))));
+            routes.Map("GET", "api/app/Checkin/person", r => r.Store["persons"].Find("Fk_Person", r.QInt("fk_Person")));
         }
 
         #region Helpers
@@ -571,6 +574,27 @@ namespace NxServer.Routes
                 Json.Set(summary, "TourBookGuideCount", guides);
                 Json.Set(summary, "CheckinCount", persons.Count(p => Json.Int(p, "Fk_SignedAgreement") > 0));
                 list.Add(summary);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The booking's people who have signed an agreement (collection signedAgreements, the
+        /// latest of each), as the check-in screen links them.
+        /// </summary>
+        private static object PersonsCheckedin(Request r)
+        {
+            int bookID = r.QInt("fk_TourBooking");
+            var list = new List<JObject>();
+            foreach (var person in r.Store["aviationBookPersons"].Where(p => Json.Int(p, "Fk_TourBooking") == bookID && Json.Int(p, "Fk_Person") > 0))
+            {
+                var agreement = r.Store["signedAgreements"].Where(a => Json.Int(a, "Fk_Person") == Json.Int(person, "Fk_Person")).OrderBy(a => Json.Str(a, "DateTimeAdded")).LastOrDefault();
+                if (agreement == null) continue;
+                list.Add(new JObject
+                {
+                    ["Fk_Person"] = Json.Int(person, "Fk_Person"), ["Fk_SignedAgreement"] = Json.Int(agreement, "Fk_SignedAgreement"),
+                    ["FirstName"] = Json.Str(agreement, "FirstName"), ["LastName"] = Json.Str(agreement, "LastName"), ["OptionCode"] = Json.Str(person, "OptionCode")
+                });
             }
             return list;
         }

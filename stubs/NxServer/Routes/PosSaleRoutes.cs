@@ -453,7 +453,6 @@ namespace NxServer.Routes
             Para(html, $"Receipt {Json.Int(sale, "Pk_PosTransaction")}   {DateOf(sale, "TransDateTime"):d MMM yyyy HH:mm}");
             Para(html, $"Till {Json.Str(sale, "TillName")}   User {Json.Str(sale, "UserCode")}");
             if (Json.Bool(sale, "IsVoid")) Para(html, "*** VOID ***");
-            html.Append("<table>");
             foreach (var item in Lines(sale, "Items").OrderBy(p => Json.Int(p, "SequenceNum")))
             {
                 Row(html, $"{Json.Int(item, "Units")} x {Json.Str(item, "Description")}", LineTotalInc(item));
@@ -466,7 +465,6 @@ namespace NxServer.Routes
             {
                 Row(html, $"{Json.Str(payment, "PayCode")} {Json.Str(payment, "Reference")}".Trim(), Dec(payment, "Amount"));
             }
-            html.Append("</table>");
             Para(html, Json.Str(sale, "Note"));
             Para(html, r.Q("footer"));
             return Page(html);
@@ -495,7 +493,6 @@ namespace NxServer.Routes
             sales = sales.Where(p => !Json.Bool(p, "IsVoid")).ToList();
             var html = new StringBuilder();
             Para(html, (zoff ? "Z-OFF" : "X-OFF") + $" till {till}   {DateTime.Now:d MMM yyyy HH:mm}");
-            html.Append("<table>");
             foreach (var group in sales.SelectMany(p => Lines(p, "Payments")).GroupBy(p => Json.Str(p, "PayCode") ?? "").OrderBy(g => g.Key))
             {
                 Row(html, group.Key, group.Sum(p => Dec(p, "Amount")));
@@ -503,7 +500,6 @@ namespace NxServer.Routes
             Row(html, "Sales", sales.Where(p => Json.Int(p, "PosTransE") != TypeNoSale).Sum(p => Lines(p, "Items").Sum(LineTotalInc)));
             Row(html, $"Transactions ({sales.Count(p => Json.Int(p, "PosTransE") != TypeNoSale && Json.Int(p, "PosTransE") != TypeZoff)})", null);
             Row(html, $"No sales ({sales.Count(p => Json.Int(p, "PosTransE") == TypeNoSale)})", null);
-            html.Append("</table>");
             return Page(html);
         }
 
@@ -513,25 +509,27 @@ namespace NxServer.Routes
             var sales = r.Store["posTransactions"].Where(p => DateOf(p, "TransDateTime").Date == day.Date && Json.Int(p, "PosStatusE") >= StatusCompleted && !Json.Bool(p, "IsVoid") && Json.Int(p, "PosTransE") != TypeNoSale && Json.Int(p, "PosTransE") != TypeZoff);
             var html = new StringBuilder();
             Para(html, $"{title}   {day:d MMM yyyy}");
-            html.Append("<table>");
             foreach (var group in sales.GroupBy(p => groupOf(p) ?? "").OrderBy(g => g.Key))
             {
                 Row(html, $"{group.Key} ({group.Count()})", group.Sum(p => Lines(p, "Items").Sum(LineTotalInc)));
             }
             Row(html, $"Total ({sales.Count})", sales.Sum(p => Lines(p, "Items").Sum(LineTotalInc)));
-            html.Append("</table>");
             return Page(html);
         }
 
+        /// <summary>
+        /// The pages are lines of fixed-width text, each ended by a break, as the till's thermal
+        /// printer (HtmlToThermalReport) and its report window read them.
+        /// </summary>
         private static void Para(StringBuilder html, string text)
         {
-            if (!string.IsNullOrEmpty(text)) html.Append("<p>").Append(WebUtility.HtmlEncode(text)).Append("</p>");
+            if (!string.IsNullOrEmpty(text)) html.Append(WebUtility.HtmlEncode(text)).Append("<br/>");
         }
 
         private static void Row(StringBuilder html, string text, decimal? amount)
         {
-            html.Append("<tr><td>").Append(WebUtility.HtmlEncode(text)).Append("</td><td>")
-                .Append(amount.HasValue ? amount.Value.ToString("0.00", CultureInfo.InvariantCulture) : "").Append("</td></tr>");
+            string value = amount.HasValue ? amount.Value.ToString("0.00", CultureInfo.InvariantCulture) : "";
+            html.Append(WebUtility.HtmlEncode((text ?? "").PadRight(30) + value.PadLeft(10))).Append("<br/>");
         }
 
         private static Reply Page(StringBuilder body)

@@ -3,7 +3,7 @@
 // Collections (seeded from data/<name>.json, the rest kept from what the client sends):
 //   schedulerResources {Fk_Resource, Name, Group, Description, MaxPlaces, UseOrder, Kind}
 //   schedulerManagers  {Fk_SysUser, Code, Name, Description}
-//   schedulerProducts  {Fk_Product, Code, Name, Group, Group2, Duration (minutes), KeyWords, Kind,
+//   schedulerProducts  {Fk_Product, Code, Name, Group, Group2, Duration (minutes), KeyWords, ProdTypeE,
 //                       Prices [{OptionCode, OptionName, UnitPriceInc, PlacesPerUnit}]}
 //   schedulerAccounts  {Fk_Account, Code, Name, AccountTypeE, Note}
 //   schedulerCustomers {Fk_Customer, Fk_Person, NxID, FirstName, LastName, PhoneNumber, EmailAddress,
@@ -17,8 +17,8 @@
 //   scheduleNotes    {PrimaryKey, fk_AvailableResource, Fk_Resource, StartDateTime, EndDateTime, Note,
 //                       AllDay, fk_ProductOnlineGroup}  the notes of the scheduler board
 //   schedulerEmails  {BookID, SentAt}   booking confirmations asked for (nothing is delivered)
-// Kind is "Appointment", "Hire" or "Activity": the scheduler screen that shows the resource,
-// product or booking. Availability with StatusE below 100 is bookable time.
+// A resource's Kind is "Appointment", "Hire" or "Activity": the scheduler screen that shows it; a
+// product's is its ProdTypeE (Product.eType Appointment 80, Hire 40, Activity 10). Availability with StatusE below 100 is bookable time.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -138,9 +138,26 @@ namespace NxServer.Routes
             return start1 < end2 && start2 < end1;
         }
 
+        // Product.eType of the scheduler's products.
+        private static readonly Dictionary<int, string> ProductKinds = new Dictionary<int, string> { { 10, "Activity" }, { 40, "Hire" }, { 80, "Appointment" } };
+
         private static bool SameKind(JObject item, string kind)
         {
             return kind == null || Json.Same(item, "Kind", kind);
+        }
+
+        /// <summary>
+        /// The screen a product is booked on, from its ProdTypeE.
+        /// </summary>
+        private static string ProductKind(JObject product)
+        {
+            string kind;
+            return ProductKinds.TryGetValue(Json.Int(product, "ProdTypeE"), out kind) ? kind : null;
+        }
+
+        private static bool ProductOfKind(JObject product, string kind)
+        {
+            return kind == null || string.Equals(ProductKind(product), kind, StringComparison.OrdinalIgnoreCase);
         }
 
         private static JObject Booking(JObject record)
@@ -181,7 +198,7 @@ namespace NxServer.Routes
         {
             int fk_Product = Json.Int(product, "Fk_Product");
             var linked = store["resourceProducts"].Where(p => Json.Int(p, "Fk_Product") == fk_Product && Json.Bool(p, "Active")).Select(p => Json.Int(p, "Fk_Resource")).ToList();
-            return linked.Count > 0 ? linked : store["schedulerResources"].Where(p => SameKind(p, Json.Str(product, "Kind"))).Select(p => Json.Int(p, "Fk_Resource")).ToList();
+            return linked.Count > 0 ? linked : store["schedulerResources"].Where(p => SameKind(p, ProductKind(product) ?? "")).Select(p => Json.Int(p, "Fk_Resource")).ToList();
         }
 
         /// <summary>
@@ -252,7 +269,7 @@ namespace NxServer.Routes
 
         private static List<JObject> Products(Store store, string kind)
         {
-            return store["schedulerProducts"].Where(p => SameKind(p, kind)).OrderBy(p => Json.Str(p, "Name")).ToList();
+            return store["schedulerProducts"].Where(p => ProductOfKind(p, kind)).OrderBy(p => Json.Str(p, "Name")).ToList();
         }
 
         private static object ProductGroups(Request r)
@@ -492,7 +509,7 @@ namespace NxServer.Routes
                     var booking = Booking(p);
                     var start = Date(booking, "StartDateTime");
                     bool isCancelled = Json.Int(booking, "BookStatusE") == Cancelled;
-                    return start >= from && start < to && isCancelled == cancelled && SameKind(Product(r.Store, Json.Int(booking, "Fk_Product")), kind);
+                    return start >= from && start < to && isCancelled == cancelled && ProductOfKind(Product(r.Store, Json.Int(booking, "Fk_Product")), kind);
                 })
                 .Select(p => Item(r.Store, p)).OrderBy(p => Date(p, "Start")).ToList();
         }
@@ -551,7 +568,7 @@ namespace NxServer.Routes
             int bookID = Json.Int(booking, "Fk_Booking");
             var product = Product(r.Store, Json.Int(booking, "Fk_Product"));
             // A hire is booked on the first of the product's resources that is free for it.
-            if (Json.Int(booking, "Fk_Resource") <= 0 && Json.Same(product, "Kind", "Hire"))
+            if (Json.Int(booking, "Fk_Resource") <= 0 && ProductKind(product) == "Hire")
             {
                 var free = FreeResources(r.Store, ProductResources(r.Store, product), Date(booking, "StartDateTime"), Date(booking, "EndDateTime"), new[] { bookID });
                 if (free.Count == 0)
@@ -730,7 +747,7 @@ namespace NxServer.Routes
                 {
                     var booking = Booking(p);
                     var customer = Json.Get(p, "Customer") as JObject ?? new JObject();
-                    return Date(booking, "StartDateTime") >= from && SameKind(Product(r.Store, Json.Int(booking, "Fk_Product")), kind) &&
+                    return Date(booking, "StartDateTime") >= from && ProductOfKind(Product(r.Store, Json.Int(booking, "Fk_Product")), kind) &&
                         (Json.Same(booking, "Fk_Booking", text) || Json.Same(booking, "CheckinCode", text) ||
                          new[] { Json.Str(booking, "BookName"), Json.Str(customer, "PhoneNumber"), Json.Str(customer, "EmailAddress") }.Any(f => (f ?? "").IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0));
                 })

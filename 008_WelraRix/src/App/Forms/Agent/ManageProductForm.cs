@@ -376,6 +376,8 @@ namespace WelraRix.App.Forms.Agent
 
         private async void TimerExecuteMethod_Tick(object sendr, EventArgs e)
         {
+            // Turned off first, so the timer does not run the load again while it awaits.
+            TimerExecuteMethod.Enabled = false;
             // Data is expected to be a company code string. Any other type gives null here.
             string gkContactCode = _ExecutMethodData.Data as string;
 
@@ -394,9 +396,6 @@ namespace WelraRix.App.Forms.Agent
             await ShowForContact(gkContactCode, 0, lastSavedProdID);
 
             (_ExecutMethodData.sender as FormEx).ExecuteMethodReturn(this, null);
-
-            // The timer is turned off only after loading and the reply to the caller are done.
-            TimerExecuteMethod.Enabled = false;
         }
 
 

@@ -150,7 +150,7 @@ namespace WelraRix.App.Forms.Membership
 						EmailAddress = row.EmailAddress,
 						Fk_Person = row.Fk_Person,
 					};
-					await App.Forms.PokeFormAsync(this, eNxForms.Person, poke);
+					await App.Forms.PokeFormAsync(this, eNxForms.Person, poke, null, true);
 				}
 			}
 		}
@@ -231,7 +231,7 @@ namespace WelraRix.App.Forms.Membership
 			{
 				Fk_PersonMemberships = dataList.Where(p => p.Selected).Select(p => p.Fk_PersonMembership).ToList(),
 			};
-			await App.Forms.PokeFormAsync(this, eNxForms.DocEditor, poke);
+			await App.Forms.PokeFormAsync(this, eNxForms.DocEditor, poke, null, true);
 		}
 
 		async Task RefreshData()

@@ -490,7 +490,7 @@ namespace WelraRix.App.Forms.Person
             // Only the person key is handed over. The POS form looks the person up itself.
             var poke = new PosForm.Poke_SetPerson { Fk_Person = row.Fk_Person };
 
-            App.Forms.PokeForm(this, eNxForms.NxPos, poke);
+            App.Forms.PokeForm(this, eNxForms.NxPos, poke, null, true);
         }
 
         #endregion Event Handling

@@ -93,7 +93,7 @@ namespace WelraRix.App.Forms.Person
 			if(bsPersonSearch.Current is WelraRix.Server.Database.BusinessObjects.PersonBO.Search pers)
 			{
 				var poke = new Forms.Itinerary.ItineraryForm.Poke_Person() { Fk_Person = pers.Fk_Person, FirstName = pers.FirstName, LastName = pers.LastName, EmailAddress = pers.EmailAddress};
-				await App.Forms.PokeFormAsync(this, eNxForms.Itinerary,  poke);
+				await App.Forms.PokeFormAsync(this, eNxForms.Itinerary,  poke, null, true);
 			}
 
 		}
@@ -122,7 +122,7 @@ namespace WelraRix.App.Forms.Person
 			if (PersonCtrl.Fk_Person > 0)
 			{
 				var poke = new SignedAgreementForm.Poke_Person() { Fk_Person = PersonCtrl.Fk_Person, Name = PersonCtrl.FullName}; 
-				await App.Forms.PokeFormAsync(this, eNxForms.SignedAgreement, poke);
+				await App.Forms.PokeFormAsync(this, eNxForms.SignedAgreement, poke, null, true);
 			}
 		}
 

@@ -308,7 +308,7 @@ namespace WelraRix.App.Forms.Person
             po.Pk_Customer = customerforperson.Fk_Customer;
             
 
-            App.Forms.PokeForm(this, eNxForms.Departures, po, true);
+            App.Forms.PokeForm(this, eNxForms.Departures, po, true, true);
         }
 
         private async void BtnValidateMembership_Click(object sender, EventArgs e)
@@ -376,7 +376,7 @@ namespace WelraRix.App.Forms.Person
 
             var po = new PosForm.Poke_OpenSale();
             po.PK_PosTransaction = sale.FK_PosTransaction;
-            App.Forms.PokeForm(this, eNxForms.NxPos, po);
+            App.Forms.PokeForm(this, eNxForms.NxPos, po, null, true);
 
         }
 

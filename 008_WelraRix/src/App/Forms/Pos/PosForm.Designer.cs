@@ -265,6 +265,7 @@ namespace WelraRix.App.Forms.Pos
             // PosForm
             // 
             this.ClientSize = new System.Drawing.Size(1200, 760);
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Controls.Add(this.tableLayoutPanel1);
             this.Name = "PosForm";
             this.Text = "Point of sale";

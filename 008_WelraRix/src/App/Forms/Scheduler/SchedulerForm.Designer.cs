@@ -168,84 +168,84 @@ namespace WelraRix.App.Forms.Scheduler
             this.LayoutControl.Location = new System.Drawing.Point(0, 0);
             this.LayoutControl.Name = "LayoutControl";
             this.LayoutControl.Root = this.Root;
-            this.LayoutControl.Size = new System.Drawing.Size(1280, 760);
+            this.LayoutControl.Size = new System.Drawing.Size(1020, 630);
             // 
             // Root: left column (date navigator over the tabs), top row of buttons, calendar
             // 
             this.Root.GroupBordersVisible = false;
             this.Root.Name = "Root";
             this.Root.Padding = new DevExpress.XtraLayout.Utils.Padding(5, 5, 5, 5);
-            this.Root.Size = new System.Drawing.Size(1280, 760);
+            this.Root.Size = new System.Drawing.Size(1020, 630);
             this.Root.TextVisible = false;
             this.Root.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem2, this.tabLHS, this.layoutControlItem19, this.layoutControlItem11, this.btnByManagerLayout,
             this.ResourceRadioGroupContainer, this.layoutControlItem4, this.emptySpaceItem1, this.layoutControlItem23,
             this.layoutControlItem21, this.layoutControlItem1});
-            SetItem(this.layoutControlItem2, this.dateNavigator1, 0, 0, 280, 244);
+            SetItem(this.layoutControlItem2, this.dateNavigator1, 0, 0, 238, 220);
             this.tabLHS.Name = "tabLHS";
-            this.tabLHS.Location = new System.Drawing.Point(0, 244);
-            this.tabLHS.Size = new System.Drawing.Size(280, 506);
+            this.tabLHS.Location = new System.Drawing.Point(0, 220);
+            this.tabLHS.Size = new System.Drawing.Size(238, 401);
             this.tabLHS.TabPages.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.tabNewBooking, this.tabBooking, this.tabExistingBookings });
             this.tabLHS.SelectedTabPage = this.tabBooking;
-            SetItem(this.layoutControlItem19, this.txtCaption, 280, 0, 150, 30);
-            SetItem(this.layoutControlItem11, this.btnByResource, 430, 0, 100, 30);
-            SetItem(this.btnByManagerLayout, this.btnByManager, 530, 0, 100, 30);
-            SetItem(this.ResourceRadioGroupContainer, this.ResourceRadioGroup, 630, 0, 300, 30);
-            SetItem(this.layoutControlItem4, this.BookNumText, 930, 0, 120, 30);
+            SetItem(this.layoutControlItem19, this.txtCaption, 238, 0, 290, 27);
+            SetItem(this.layoutControlItem11, this.btnByResource, 528, 0, 70, 27);
+            SetItem(this.btnByManagerLayout, this.btnByManager, 598, 0, 70, 27);
+            SetItem(this.ResourceRadioGroupContainer, this.ResourceRadioGroup, 668, 0, 150, 27);
+            SetItem(this.layoutControlItem4, this.BookNumText, 818, 0, 75, 27);
             this.layoutControlItem4.Text = "Book#";
             this.layoutControlItem4.TextVisible = true;
-            this.layoutControlItem4.TextSize = new System.Drawing.Size(40, 13);
+            this.layoutControlItem4.TextSize = new System.Drawing.Size(34, 12);
             this.emptySpaceItem1.Name = "emptySpaceItem1";
-            this.emptySpaceItem1.Location = new System.Drawing.Point(1050, 0);
-            this.emptySpaceItem1.Size = new System.Drawing.Size(20, 30);
-            SetItem(this.layoutControlItem23, this.btnRefresh, 1070, 0, 100, 30);
-            SetItem(this.layoutControlItem21, this.btnPrintSchedule, 1170, 0, 100, 30);
-            SetItem(this.layoutControlItem1, this.SchedulerControl, 280, 30, 990, 720);
+            this.emptySpaceItem1.Location = new System.Drawing.Point(893, 0);
+            this.emptySpaceItem1.Size = new System.Drawing.Size(3, 27);
+            SetItem(this.layoutControlItem23, this.btnRefresh, 896, 0, 58, 27);
+            SetItem(this.layoutControlItem21, this.btnPrintSchedule, 954, 0, 58, 27);
+            SetItem(this.layoutControlItem1, this.SchedulerControl, 238, 27, 774, 594);
             // 
             // tabNewBooking: the products that can be booked
             // 
             this.tabNewBooking.Name = "tabNewBooking";
             this.tabNewBooking.Text = "New";
-            this.tabNewBooking.Size = new System.Drawing.Size(262, 465);
+            this.tabNewBooking.Size = new System.Drawing.Size(223, 364);
             this.tabNewBooking.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlItem3 });
-            SetItem(this.layoutControlItem3, this.ProductsTree, 0, 0, 262, 465);
+            SetItem(this.layoutControlItem3, this.ProductsTree, 0, 0, 223, 364);
             // 
             // tabBooking: the focused booking
             // 
             this.tabBooking.Name = "tabBooking";
             this.tabBooking.Text = "Booking";
-            this.tabBooking.Size = new System.Drawing.Size(262, 465);
+            this.tabBooking.Size = new System.Drawing.Size(223, 364);
             this.tabBooking.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem12, this.layoutControlItem13, this.layoutControl_TreeDetails, this.layoutControl_txtBookingData,
             this.btnToPosContainer, this.btnInvoiceContainer, this.layoutControlItem22});
-            SetItem(this.layoutControlItem12, this.txtProduct, 0, 0, 262, 22);
-            SetItem(this.layoutControlItem13, this.txtDateTime, 0, 22, 262, 22);
-            SetItem(this.layoutControl_TreeDetails, this.BookingDetailsTree, 0, 44, 262, 250);
-            SetItem(this.layoutControl_txtBookingData, this.txtBookingData, 0, 294, 262, 80);
-            SetItem(this.btnToPosContainer, this.btnToPos, 0, 374, 131, 30);
-            SetItem(this.btnInvoiceContainer, this.btnInvoice, 131, 374, 131, 30);
-            SetItem(this.layoutControlItem22, this.BookingsTree, 0, 404, 262, 61);
+            SetItem(this.layoutControlItem12, this.txtProduct, 0, 0, 223, 20);
+            SetItem(this.layoutControlItem13, this.txtDateTime, 0, 20, 223, 20);
+            SetItem(this.layoutControl_TreeDetails, this.BookingDetailsTree, 0, 40, 223, 180);
+            SetItem(this.layoutControl_txtBookingData, this.txtBookingData, 0, 220, 223, 68);
+            SetItem(this.btnToPosContainer, this.btnToPos, 0, 288, 111, 26);
+            SetItem(this.btnInvoiceContainer, this.btnInvoice, 111, 288, 112, 26);
+            SetItem(this.layoutControlItem22, this.BookingsTree, 0, 314, 223, 50);
             // 
             // tabExistingBookings: booking search
             // 
             this.tabExistingBookings.Name = "tabExistingBookings";
             this.tabExistingBookings.Text = "Search";
-            this.tabExistingBookings.Size = new System.Drawing.Size(262, 465);
+            this.tabExistingBookings.Size = new System.Drawing.Size(223, 364);
             this.tabExistingBookings.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlGroup1 });
             this.layoutControlGroup1.Name = "layoutControlGroup1";
             this.layoutControlGroup1.GroupBordersVisible = false;
             this.layoutControlGroup1.TextVisible = false;
             this.layoutControlGroup1.Location = new System.Drawing.Point(0, 0);
-            this.layoutControlGroup1.Size = new System.Drawing.Size(262, 465);
+            this.layoutControlGroup1.Size = new System.Drawing.Size(223, 364);
             this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlItem7, this.layoutControlItem8 });
-            SetItem(this.layoutControlItem7, this.txtSearch, 0, 0, 262, 26);
-            SetItem(this.layoutControlItem8, this.SearchTree, 0, 26, 262, 439);
+            SetItem(this.layoutControlItem7, this.txtSearch, 0, 0, 223, 23);
+            SetItem(this.layoutControlItem8, this.SearchTree, 0, 23, 223, 341);
             // 
             // SchedulerForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1280, 760);
+            this.ClientSize = new System.Drawing.Size(1020, 630);
             this.Controls.Add(this.LayoutControl);
             this.Name = "SchedulerForm";
             this.Text = "Scheduler";

@@ -329,10 +329,12 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 			// server stored.
 			string filter = $"PrimaryKey IN({IntEx._JoinCSV(keys)})";
 			var updatedData = await _DynamicFormAPI.Get_TableData(_DynamicFormModel, filter);
-			foreach (int key in keys)
+			foreach (var change in DatabaseChangeDTO.ClientChanges)
 			{
+				int key = change.PrimaryKey;
 				var r_new = updatedData.Select($"PrimaryKey={key}").FirstOrDefault();
-				var r_old = dt.Select($"PrimaryKey={key}").FirstOrDefault();
+				// A new row is still under its temporary key (TempKey) until it takes the server's.
+				var r_old = dt.Select($"PrimaryKey={(change.TempKey < 0 ? change.TempKey : key)}").FirstOrDefault();
 				// A key that the server did not return is removed locally as not saved.
 				if (r_new == null && r_old != null)
 				{ 
@@ -353,6 +355,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 					}
 					else
 					{
+						r_old["PrimaryKey"] = r_new["PrimaryKey"];
 						CopyRowValues(dt, r_new, r_old);
 						r_old.AcceptChanges();
 					}

@@ -12,13 +12,15 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
     /// Asks for the fields of a new row of a dynamic form's table (the form model's fields, in
     /// list order) and adds the row, under a temporary key, to the table. The new-record
     /// parameters (an object whose properties name columns, e.g. the parent's key) fill their
-    /// columns and are not asked for. NewRow is the row added, or null when the user cancels.
+    /// columns and are not asked for; fields left empty take their defaults. NewRow is the row
+    /// added, or null when the user cancels.
     /// </summary>
     public class NewRecordForm : XtraForm
     {
         private readonly TableLayoutPanel _Fields = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true, Padding = new Padding(8) };
         private DataTable _Table;
         private object _NewRecordParams;
+        private DynamicEventHelper _Helper;
 
         public NewRecordForm()
         {
@@ -43,6 +45,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
         {
             _Table = dt;
             _NewRecordParams = newRecordParams;
+            _Helper = helper;
             var fixedColumns = newRecordParams?.GetType().GetProperties().Select(p => p.Name).ToList() ?? new System.Collections.Generic.List<string>();
             Text = "New " + (helper.FormModel?.FormCaption ?? dt.TableName);
             var fields = (helper.FormModel?.Fields ?? new System.Collections.Generic.List<App_API.DynamicForms.DynamicFormModel.FieldDef>())
@@ -60,6 +63,10 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
         private void Ok_Click(object sender, EventArgs e)
         {
             var row = _Table.NewRow();
+            if (_Helper?.FormModel != null)
+            {
+                DynamicBindingHelper.SetDefaults(_Helper.FormModel, row);
+            }
             if (_Table.Columns.Contains("PrimaryKey"))
             {
                 row["PrimaryKey"] = App.Cache.NextTemporaryKey;

@@ -1,0 +1,187 @@
+extern alias welrarixapp;
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using welrarixapp::WelraRix.App.App_API;
+using welrarixapp::WelraRix.App.Data.Booking;
+using welrarixapp::WelraRix.App.Printing;
+using welrarixapp::WelraRix.App.Session;
+using welrarixapp::WelraRix.InternalAPI;
+using welrarixapp::WelraRix.Server.Database;
+using WelraRix.Base.Extensions;
+using Xunit;
+using static welrarixapp::WelraRix.Server.Database.BusinessObjects.AviationBO;
+using Flight = welrarixapp::WelraRix.Server.Database.BusinessObjects.AviationBO.Flight;
+using Aircraft = welrarixapp::WelraRix.Server.Database.Aircraft;
+using App = welrarixapp::WelraRix.App.App;
+
+namespace WelraRix.Tests.Aviation
+{
+    /// <summary>
+    /// The aviation jobs through the API classes the flight planner, product delivery and
+    /// pre-flight check-in screens call, against the server stand-in.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class AviationTests : IDisposable
+    {
+        private readonly AviationServer Server = new AviationServer();
+        private readonly AviationAPI Aviation = new AviationAPI(App_Session.HttpClientApi);
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        /// <summary>
+        /// A booking checked in with its tandem: the traveller (LoadOrder 2, 80 kg) and Guide 1 who
+        /// needs a TANDEM certificate.
+        /// </summary>
+        private void AddCheckedInTandem()
+        {
+            Server.Store["aviationBookGuides"].Add(JObject.Parse("{ Fk_TourBookGuide: 11, Fk_TourBooking: 701, GroupName: 'Ana Rua', PersonName: 'Guide 1', ListOrder: 1, IsGuide: true, CertsRequired: 'TANDEM', DeliveryStatusE: 1 }"));
+            Server.Store["aviationBookGuides"].Add(JObject.Parse("{ Fk_TourBookGuide: 12, Fk_TourBooking: 701, GroupName: 'Ana Rua', PersonName: 'Ana Rua', ListOrder: 2, IsGuide: false, PersonWeight: 80, Options: 'TAN12', DeliveryStatusE: 1 }"));
+        }
+
+        /// <summary>
+        /// The flight planner's "add flight" (popSetupFlight on the template) and its allocation of
+        /// the unallocated group: seats in the left column, Guide 1 flown by Tia.
+        /// </summary>
+        private async Task<Flight> PlanFlightWithTandem()
+        {
+            var flight = await Aviation.Get_FlightTemplate(1, Server.Day);
+            flight.Fk_Aircraft = 1;
+            flight.Fk_Staff_Pilot = 1;
+            flight = await Aviation.Put_Flight(flight);
+
+            var group = (await Aviation.Get_People_UnAssigned(Server.Day, 3)).Single();
+            var seats = (await Aviation.Get_FlightConfigs(flight.Fk_Flight)).Where(p => p.LateralPos == "L").OrderBy(p => p.RowNum).ToList();
+            int i = 0;
+            foreach (var person in group.Details.OrderBy(p => p.LoadOrder))
+            {
+                person.Fk_FlightConfig = seats[i++].Fk_FlightConfig;
+            }
+            group.Details.Single(p => p.IsGuide).Fk_Staff = 2;
+            group.Fk_Flight = flight.Fk_Flight;
+            await Aviation.Put_FlightConfig(group);
+            return flight;
+        }
+
+        [Fact]
+        public async Task PlanADaysFlight_SetUpAllocateAndBalanceByZone()
+        {
+            AddCheckedInTandem();
+            var template = await Aviation.Get_FlightTemplate(1, Server.Day);
+            Assert.Equal(1, template.FlightNum);
+            Assert.Equal(20, (template.LandingDateTime - template.TakeOffDateTime).TotalMinutes);
+            template.Fk_Aircraft = 1;
+            var refused = await Assert.ThrowsAsync<ApiException>(() => Aviation.Put_Flight(template));
+            Assert.Contains("pilot", refused.Message);
+
+            var group = Assert.Single(await Aviation.Get_People_UnAssigned(Server.Day, 3));
+            Assert.Equal(80, group.Weight);
+            Assert.Equal("Ana Rua", group.PersonName);
+            Assert.Equal("TANDEM", group.CertsRequired);
+
+            var flight = await PlanFlightWithTandem();
+            Assert.Empty(await Aviation.Get_People_UnAssigned(Server.Day, 3));
+            var listed = Assert.Single(await Aviation.Get_Flights(1, Server.Day));
+            Assert.Equal("ZK-SKY", listed.CallSign);
+            Assert.Equal("Pat Pilot", listed.Pilot);
+
+            // No fuel yet: the balance (2200 tare, pilot 80+5, Tia 75+15, Ana 80) is refused.
+            var summary = await Aviation.Get_FlightSummary(flight.Fk_Flight);
+            Assert.Equal(2455m, summary.TotalWeight);
+            Assert.Equal(1, summary.Passengers);
+            Assert.Equal(170m, summary.ZoneItems.Single(p => p.Zone == "A").CarriedWeight);
+            Assert.Contains("Fuel weight has not been set.", summary.FlightValidText());
+
+            flight = await Aviation.Get_Flight(flight.Fk_Flight);
+            flight.FuelWeight = 300;
+            await Aviation.Put_Flight(flight);
+            summary = await Aviation.Get_FlightSummary(flight.Fk_Flight);
+            Assert.Null(summary.FlightValidText());
+            Assert.InRange(summary.COG, summary.COG_Min, summary.COG_Max);
+
+            // Tom in the free seat of row 1 puts zone A over its 250 kg.
+            var seat = (await Aviation.Get_FlightConfigs(flight.Fk_Flight)).Single(p => p.RowNum == 1 && p.LateralPos == "R");
+            await Aviation.Put_FlightConfig_Staff(flight.Fk_Flight, seat.Fk_FlightConfig, 3);
+            summary = await Aviation.Get_FlightSummary(flight.Fk_Flight);
+            Assert.Contains("Zone A carries 260 kg, over its limit of 250 kg.", summary.FlightValidText());
+        }
+
+        [Fact]
+        public async Task ProductDelivery_OfTheFlightsPeople()
+        {
+            AddCheckedInTandem();
+            var flight = await PlanFlightWithTandem();
+            await Aviation.Post_SetFlightStatus(flight.Fk_Flight, (int)welrarixapp::WelraRix.Server.Database.Flight.eFlightStatus.InProgress);
+
+            var settings = await Aviation.Get_Settings();
+            Assert.Equal(new[] { "OK", "DNJ", "RWA" }, settings.DeliveryResultList.SplitCsv(false));
+
+            var people = await Aviation.Get_PeopleFlight(flight.Fk_Flight);
+            Assert.Equal(new[] { "Ana Rua", "Tia" }, people.Select(p => p.PersonName).OrderBy(p => p).ToArray());
+            var ana = people.Single(p => p.PersonName == "Ana Rua");
+            await Aviation.Put_DeliveryStatus(new DeliveryStatus { Fk_FlightConfig = ana.Fk_FlightConfig, DeliveryResult = "DNJ" });
+
+            ana = (await Aviation.Get_PeopleFlight(flight.Fk_Flight)).Single(p => p.PersonName == "Ana Rua");
+            Assert.Equal("DNJ", ana.DeliveryResult);
+            Assert.Equal((int)Aircraft.eDeliveryStatus.Completed, ana.DeliveryStatusE);
+            await Assert.ThrowsAsync<ApiException>(() => Aviation.Put_DeliveryStatus(new DeliveryStatus { Fk_FlightConfig = 999, DeliveryResult = "OK" }));
+        }
+
+        [Fact]
+        public async Task PreFlightCheckin_WeightsAgreementsAndBoardingPasses()
+        {
+            var checkin = new CheckinAPI(App_Session.HttpClientApi);
+            var summary = Assert.Single(await checkin.Get_Bookings(Server.Day, 1, 3, ""));
+            Assert.Equal(701, summary.Fk_TourBooking);
+
+            Assert.Equal(1, await checkin.Method_ExpandTourBookPerson(701));
+            var booking = await Aviation.Get_Booking(701);
+            Assert.Equal(2, booking.BookingPersons.Count);
+            var ana = booking.BookingPersons[0];
+            var mia = booking.BookingPersons[1];
+            Assert.Null(ana.PersonWeight);
+            ana.PersonWeight = 70;
+            ana.Fk_SignedAgreement = 41;
+            mia.PersonName = "Mia Rua";
+            mia.PersonWeight = 55;
+            booking = await Aviation.Put_TourBookPerson(new Booking { Fk_TourBooking = 701, BookingPersons = booking.BookingPersons });
+            Assert.Equal(new int?[] { 70, 55 }, booking.BookingPersons.Select(p => p.PersonWeight).ToArray());
+            // Mia has not signed her agreement yet.
+            Assert.Equal("Active", await checkin.Method_CheckBookingStatus(701));
+
+            mia = booking.BookingPersons[1];
+            mia.Fk_SignedAgreement = 42;
+            await Aviation.Put_TourBookPerson(new Booking { Fk_TourBooking = 701, BookingPersons = booking.BookingPersons });
+            Assert.Equal("CheckedIn", await checkin.Method_CheckBookingStatus(701));
+
+            // The manifest lines the check-in saves are what the flight planner then allocates.
+            var guides = booking.BookingPersons.Select(p => new BookingGuide { GroupName = p.PersonName, PersonName = p.PersonName, ListOrder = 2, PersonWeight = p.Weight, DeliveryStatusE = 1 }).ToList();
+            await Aviation.Put_TourBookGuide(new Booking { Fk_TourBooking = 701, BookingGuide = guides });
+            Assert.Equal(new[] { 55, 70 }, (await Aviation.Get_People_UnAssigned(Server.Day, 3)).Select(p => p.Weight.Value).OrderBy(p => p).ToArray());
+            Assert.Empty(await checkin.Get_Bookings(Server.Day, 1, 3, ""));
+
+            // Its boarding passes go to the voucher (label) printer.
+            string folder = Path.Combine(Path.GetTempPath(), "avpasses" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
+            try
+            {
+                var obj = new BookingObj { FirstName = "Ana", LastName = "Rua", ProductName = "Tandem 12000ft" };
+                obj.Items = new[] { new BookingObj.Item { Name = "TAN12", Units = 2 }, new BookingObj.Item { Name = "VIDEO", Units = 0 } }.ToList();
+                new BoardingPassPrintingHelper().PrintPasses(obj);
+                string pass = File.ReadAllText(Directory.GetFiles(folder, "PassPrinter*.prn").Single());
+                Assert.Contains("Ana Rua", pass);
+                Assert.Contains("TAN12", pass);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+        }
+    }
+}

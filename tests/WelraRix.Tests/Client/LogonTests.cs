@@ -1,0 +1,87 @@
+extern alias welrarixapp;
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using NxServer.Server;
+using welrarixapp::WelraRix.App.Exceptions;
+using welrarixapp::WelraRix.App.Session;
+using welrarixapp::WelraRix.App.Session.Login;
+using Xunit;
+using App = welrarixapp::WelraRix.App.App;
+
+namespace WelraRix.Tests.Client
+{
+    /// <summary>
+    /// The client's logon as the logon form runs it (App.CreateSession, NxLogin.Logon and
+    /// SystemInitialize), against the server stand-in with its shipped seed.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class LogonTests : IDisposable
+    {
+        private readonly HttpHost _Host;
+        private readonly string _IniFile;
+
+        public LogonTests()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var store = new Store();
+            store.LoadSeed(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
+            _Host = new HttpHost(port, store, RouteTable.Discover());
+            _Host.Start();
+
+            // What Program.Main makes first, then the server ini the logon form's list offers.
+            string serverCode = "LOGONTEST" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            _IniFile = Path.Combine(StartRoot(), serverCode + ".ini");
+            File.WriteAllLines(_IniFile, new[] { "[WelraRix-05]", "NxConnectionURL=http://127.0.0.1:" + port });
+            string error;
+            Assert.True(App.CreateSession(serverCode, App_Session.ConnectionMethodE.Nx, out error), error);
+        }
+
+        /// <summary>
+        /// Makes App.Root as Program.Main does; gives its settings folder.
+        /// </summary>
+        internal static string StartRoot()
+        {
+            var appType = typeof(App);
+            var rootType = appType.Assembly.GetType("WelraRix.App.Root.App_Root");
+            var root = Activator.CreateInstance(rootType, true);
+            appType.GetProperty("Root", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).SetValue(null, root);
+            return (string)rootType.GetProperty("SettingsPath").GetValue(root);
+        }
+
+        public void Dispose()
+        {
+            App.DestroySession();
+            _Host.Stop();
+            File.Delete(_IniFile);
+        }
+
+        [Fact]
+        public void Logon_WithTheSeededUser_GivesASessionAndItsCache()
+        {
+            var login = new NxLogin();
+            login.Logon(null, App.Session.Settings, "admin", "welrarix", null, false);
+
+            Assert.Equal(1, App.Session.UserSessionData.UserID);
+            Assert.Equal("ADM", App.CurrentUserCode);
+
+            // The cache is built from the server's schema and rows; the session reads its user there.
+            login.SystemInitialize(null, App.Session.Settings, false);
+            Assert.Equal("admin", App.Session.User.LogonName);
+            Assert.False(App.Session.IsIbisUser);
+        }
+
+        [Fact]
+        public void Logon_WithAWrongPassword_GivesTheServersMessage()
+        {
+            var ex = Assert.Throws<NxLogonException>(() => new NxLogin().Logon(null, App.Session.Settings, "admin", "wrong", null, false));
+
+            Assert.Equal("Invalid logon name or password.", ex.Message);
+        }
+    }
+}

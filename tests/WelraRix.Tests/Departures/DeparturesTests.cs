@@ -1,0 +1,136 @@
+extern alias welrarixapp;
+using System;
+using System.Linq;
+using welrarixapp::WelraRix.App.Communication.UrlTemplates;
+using welrarixapp::WelraRix.App.Data.Booking;
+using WelraRix.DTO.Application;
+using welrarixapp::WelraRix.Server.Database;
+using Xunit;
+using App = welrarixapp::WelraRix.App.App;
+
+namespace WelraRix.Tests.Departures
+{
+    /// <summary>
+    /// The departures screen's jobs through its controller, as DeparturesForm calls it, against the
+    /// server stand-in.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class DeparturesTests : IDisposable
+    {
+        private readonly DeparturesServer Server = new DeparturesServer();
+        private readonly BookingController Controller = new BookingController();
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        [Fact]
+        public void DayView_ShowsEachDepartureWithThePlacesLeftOnItsRun()
+        {
+            var departures = Controller.GetAvailability(Server.Day, 1, null, null, null, true);
+
+            Assert.Equal(new[] { "JET-0900", "JETL-0900", "RAFT-1300" }, departures.Select(p => p.DepartureCode).OrderBy(p => p).ToArray());
+            var jet = departures.Single(p => p.DepartureCode == "JET-0900");
+            // 3 + 2 active places on the run of 10; the cancelled booking does not count.
+            Assert.Equal(10, jet.TotalPlaces);
+            Assert.Equal(5, jet.TakenPlaces);
+            Assert.Equal(5, jet.AvailPlaces);
+            Assert.True(jet.Confirmed);
+            Assert.Equal(Server.Day.Date, jet.ProdDate);
+
+            var filtered = Controller.GetAvailability(Server.Day, 1, "RAFT1", null, null, true);
+            Assert.Equal("RAFT-1300", Assert.Single(filtered).DepartureCode);
+            Assert.Empty(Controller.GetAvailability(Server.Day.AddDays(1), 1, null, null, null, true));
+        }
+
+        [Fact]
+        public void SearchBookings_ByAgentAndProduct()
+        {
+            var all = Controller.BookingSearch(Server.Day, 1, null, null, 0);
+            Assert.Equal(4, all.Count);
+
+            var agent = Controller.BookingSearch(Server.Day, 1, "AGENTA", null, 0);
+            var booking = Assert.Single(agent);
+            Assert.Equal(501, booking.Pk_TourBooking);
+            Assert.Equal("Ana Rua", booking.BookingName);
+            Assert.Equal(TourBooking.eStatus.Active, booking.Status);
+            Assert.Equal(300m, booking.BalanceInc);
+
+            var products = Controller.BookingSearch(Server.Day, 1, null, "JETLUNCH,RAFT1", 0);
+            Assert.Equal(new[] { 502, 504 }, products.Select(p => p.Pk_TourBooking).OrderBy(p => p).ToArray());
+            Assert.Empty(Controller.BookingSearch(Server.Day.AddDays(-1), 1, null, null, 0));
+        }
+
+        [Fact]
+        public void CharterDeparture_IsCreatedAndOffered()
+        {
+            var when = Server.Day.AddHours(15);
+            string code = Controller.CreateCharterService(7, when, 4, "Private group", "JET1", false);
+
+            Assert.False(string.IsNullOrEmpty(code));
+            var departure = Controller.GetAvailability(Server.Day, 1, "JET1", null, null, false).Single(p => p.DepartureCode == code);
+            Assert.Equal(when, departure.ProductDateTime);
+            Assert.Equal(4, departure.AvailPlaces);
+            // Hidden where charters are not shown.
+            Assert.DoesNotContain(Controller.GetAvailability(Server.Day, 1, "JET1", null, null, true), p => p.DepartureCode == code);
+        }
+
+        [Fact]
+        public void CheckIn_APassengerOfTheDaysService()
+        {
+            var services = Controller.GetServiceAvailList(Server.Day, false, true, 0);
+            Assert.Equal(2, services.Count);
+            int jetRun = services.First().Key;
+            Assert.Equal(1, jetRun);
+
+            var list = Controller.GetCheckinList(jetRun, false);
+            Assert.Equal(new[] { 501, 502, 503 }, list.Select(p => p.Pk_TourBooking).OrderBy(p => p).ToArray());
+
+            var data = Controller.GetBookingCheckin(502);
+            Assert.Equal("Ben", data.FirstName);
+            data.Phone = "021 555 0102";
+            data.BookStatusE = (int)TourBooking.eStatus.CheckedIn;
+            Controller.UpdateBooking(data);
+
+            var after = Controller.GetCheckinList(jetRun, false).Single(p => p.Pk_TourBooking == 502);
+            Assert.Equal(TourBooking.eStatus.CheckedIn, after.Status);
+            Assert.Equal("021 555 0102", after.Phone);
+
+            // Undoing the check-in (the menu's "Make Active") sends only the key and the status.
+            Controller.UpdateBooking(new BookingCheckinDTO.CheckinClass { Pk_TourBooking = 502, BookStatusE = (int)TourBooking.eStatus.Active });
+            after = Controller.GetCheckinList(jetRun, false).Single(p => p.Pk_TourBooking == 502);
+            Assert.Equal(TourBooking.eStatus.Active, after.Status);
+            Assert.Equal("021 555 0102", after.Phone);
+        }
+
+        [Fact]
+        public void CheckIn_OfAnUnknownBookingIsRefused()
+        {
+            var ex = Assert.ThrowsAny<Exception>(() => Controller.GetBookingCheckin(999));
+            Assert.Contains("999", ex.Message);
+        }
+
+        [Fact]
+        public void CheckinQueue_PeopleAreQueuedAndTheirBoardingPassesPrint()
+        {
+            // CheckinManagerForm2's "create service" → CreateServiceResAvailForm saves a queue of
+            // the ticked people.
+            var dto = (CheckinServiceResourceDTO)App.Communication.PopulateAppDTO(new CheckinServiceResourceDTO());
+            dto.BookPersonList = new[] { 9001, 9002 }.Select(p => new CheckinServiceResourceDTO.BookPerson { TourBookPersonID = p }).ToList();
+            dto.StartDateTime = Server.Day.AddHours(9);
+            dto = (CheckinServiceResourceDTO)App.Communication.DoAppRequest(dto, AppRoutes.Application_SetCheckinServiceResAvail, true, true).ResponseDTO;
+            Assert.True(dto.ServiceResAvailID > 0);
+            Assert.Equal(2, dto.ActivityCount);
+
+            var listDto = (CheckinListDTO)App.Communication.PopulateAppDTO(new CheckinListDTO());
+            listDto.WorkingDate = Server.Day;
+            listDto = (CheckinListDTO)App.Communication.DoAppRequest(listDto, AppRoutes.Application_GetCheckinList, true, true).ResponseDTO;
+            Assert.All(listDto.BookPersonList, p => Assert.Equal(dto.ServiceResAvailID, p.ServiceResAvailID));
+
+            string passes = App.Communication.DoReportRequest(new ReportsUrl_BoardingPassByService(dto.ServiceResAvailID));
+            Assert.Contains("Ana Rua", passes);
+            Assert.Contains("Mia Rua", passes);
+        }
+    }
+}

@@ -1,0 +1,166 @@
+extern alias welrarixapp;
+
+using System;
+using System.IO;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using NxServer.Server;
+using Xunit;
+using App = welrarixapp::WelraRix.App.App;
+using App_Session = welrarixapp::WelraRix.App.Session.App_Session;
+using CRUDactionType = welrarixapp::WelraRix.App.Data.Customer.CRUDactionType;
+using CustomerObj = welrarixapp::WelraRix.App.Data.Customer.CustomerObj;
+using CustomerSearchObj = welrarixapp::WelraRix.App.Data.Customer.CustomerSearchObj;
+using AppRoutes = WelraRix.DTO.Application.AppRoutes;
+using EmailDTO = WelraRix.DTO.Application.EmailDTO;
+using EmailMessageAPI = welrarixapp::WelraRix.App.App_API.Email.EmailMessageAPI;
+using TextMessageApi = welrarixapp::WelraRix.App.App_API.TextMessage.TextMessageApi;
+using TextMessageBO = welrarixapp::WelraRix.App.App_API.TextMessage.TextMessageBO;
+
+namespace WelraRix.Tests.People
+{
+    /// <summary>
+    /// The customer jobs through the client's CustomerController, as ManageCustomersForm uses it,
+    /// and the e-mails and texts of EmailerAndTextForm, in a client session opened on the server
+    /// stand-in.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class CustomerTests : IDisposable
+    {
+        private const string ServerCode = "PEOPLETEST";
+        private readonly HttpHost Server;
+        private readonly Store Store = new Store();
+        private readonly string SettingsFolder = Path.Combine(Path.GetTempPath(), "people-test-" + Guid.NewGuid().ToString("N"));
+        private readonly object Controller;
+        private readonly Type ControllerType;
+        private readonly Type CustomerType;
+
+        public CustomerTests()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            Server = new HttpHost(port, Store, RouteTable.Discover());
+            Server.Start();
+
+            // What Program.Main and the logon do: App.Root, its AutoMapper maps, then the session
+            // of the server code, whose ini names the server.
+            // The settings folder is a temp folder here, where the program would use its own.
+            var client = typeof(App).Assembly;
+            Directory.CreateDirectory(SettingsFolder);
+            File.WriteAllLines(Path.Combine(SettingsFolder, ServerCode + ".ini"), new[]
+            {
+                "[Client connection]", "ConnectionMethod=3 - Nx", "[WelraRix-05]", "NxConnectionURL=http://127.0.0.1:" + port,
+            });
+            var root = Activator.CreateInstance(client.GetType("WelraRix.App.Root.App_Root"), true);
+            root.GetType().GetProperty("SettingsPathMaster").SetValue(root, SettingsFolder);
+            root.GetType().GetProperty("SettingsPath").SetValue(root, SettingsFolder);
+            typeof(App).GetProperty("Root", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, root);
+            try
+            {
+                root.GetType().GetMethod("InitialiseAutoMapper", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(root, null);
+            }
+            catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
+            {
+                // AutoMapper takes its maps once a process; an earlier test gave it the same ones.
+            }
+            string error;
+            Assert.True(App.CreateSession(ServerCode, App_Session.ConnectionMethodE.Nx, out error), error);
+
+            ControllerType = client.GetType("WelraRix.App.Data.Customer.CustomerController");
+            CustomerType = client.GetType("WelraRix.App.Data.Customer.CustomerObj");
+            Controller = Activator.CreateInstance(ControllerType, true);
+        }
+
+        public void Dispose()
+        {
+            App.DestroySession();
+            Server.Stop();
+            Directory.Delete(SettingsFolder, true);
+        }
+
+        /// <summary>
+        /// A CustomerController method (the class is internal to the client).
+        /// </summary>
+        private T Call<T>(string method, params object[] args)
+        {
+            return (T)ControllerType.GetMethod(method).Invoke(Controller, args);
+        }
+
+        [Fact]
+        public void SearchAddAndEditACustomer()
+        {
+            var added = Call<CustomerObj>("UpdateCustomer", new CustomerObj { FirstName = "Ann", LastName = "Lee", Email = "ann@example.com", Active = true, CRUDaction = CRUDactionType.Update }, true);
+            Assert.True(added.ID > 0);
+
+            var found = Call<CustomerSearchObj>("SearchCustomers", new CustomerSearchObj { LastNameLike = "lee" });
+            Assert.Equal("ann@example.com", Assert.Single(found.Customers).Email);
+
+            var customer = Call<CustomerObj>("GetCustomer", added.ID);
+            customer.Phone = "021 555 0101";
+            customer.Members.Add(new CustomerObj.Member { Name = "Ann Lee", CRUDaction = CRUDactionType.Update });
+            customer.CRUDaction = CRUDactionType.Update;
+            Call<CustomerObj>("UpdateCustomer", customer, true);
+
+            var edited = Call<CustomerObj>("GetCustomer", added.ID);
+            Assert.Equal("021 555 0101", edited.Phone);
+            Assert.True(Assert.Single(edited.Members).ID > 0);
+
+            edited.Members[0].CRUDaction = CRUDactionType.Delete;
+            Assert.Empty(Call<CustomerObj>("UpdateCustomer", edited, true).Members);
+        }
+
+        [Fact]
+        public void ACustomerWithoutALastNameIsNotSaved()
+        {
+            var refused = Call<CustomerObj>("UpdateCustomer", new CustomerObj { FirstName = "Ann", CRUDaction = CRUDactionType.Update }, true);
+            Assert.Equal("A customer needs a last name.", refused.Error);
+            Assert.Empty(Call<CustomerSearchObj>("SearchCustomers", new CustomerSearchObj { FirstNameLike = "Ann" }).Customers);
+        }
+
+        [Fact]
+        public void ACustomerIsFoundByTheirLoyaltyCard()
+        {
+            var customer = new CustomerObj { FirstName = "Raj", LastName = "Patel", Active = true, CRUDaction = CRUDactionType.Update };
+            customer.LoyaltyPrograms.Add(new CustomerObj.LoyaltyProgram { LoyaltyProgramName = "Gold", CardNumber = "4000 1234", Active = true, ExpiryDate = DateTime.Today.AddYears(1), CRUDaction = CRUDactionType.Update });
+            int id = Call<CustomerObj>("UpdateCustomer", customer, true).ID;
+
+            var byCard = Call<CustomerObj>("GetCustomerByLoyalty", "4000-1234");
+            Assert.Equal(id, byCard.ID);
+            Assert.Equal("40001234", Assert.Single(byCard.LoyaltyPrograms).CardNumberNumOnly);
+            Assert.NotNull(Call<CustomerObj>("GetCustomerByLoyalty", "9999").Error);
+        }
+
+        [Fact]
+        public async Task EmailAndTextABookingsCustomers()
+        {
+            Store["persons"].Add(JObject.Parse("{ Fk_Person: 1, FirstName: 'Ann', LastName: 'Lee', Email: 'ann@example.com', PhoneMobile: '021 555 0101' }"));
+            Store["persons"].Add(JObject.Parse("{ Fk_Person: 2, FirstName: 'Tom', LastName: 'Lee' }"));
+            Store["bookings"].Add(JObject.Parse("{ BookID: 500, BookingName: 'Lee party', Fk_Person: 1, Persons: [ 2 ] }"));
+            Store["emailTemplates"].Add(JObject.Parse("{ TemplateType: 'BookingConfirmation', ViewName: 'Standard', Subject: 'Confirmed', Body: 'Dear {FullName}, {MergeText}' }"));
+            Store["textMessageTemplates"].Add(JObject.Parse("{ Pk_TextMessageTemplate: 1, TemplateType: 'BookingConfirmation', TemplateFormat: 'Hi {PersonName}. {MergeText}', Active: true }"));
+
+            var recipients = await new EmailMessageAPI().Get_EmailDetailsForBookings(new List<int> { 500 });
+            Assert.Equal(new[] { "Ann Lee", "Tom Lee" }, recipients.Select(p => p.PersonName).ToArray());
+
+            var views = (EmailDTO)App.Communication.DoAppRequest(new EmailDTO { Action = (int)EmailDTO.eAction.GetViews }, AppRoutes.Email_BookingConfirmation, true, true).ResponseDTO;
+            var send = new EmailDTO { Action = (int)EmailDTO.eAction.Send, ViewName = Assert.Single(views.Templates).ViewName, AdHocMergeText = "Meet at 9." };
+            recipients.ForEach(p => send.AddEmailDetail(p.ID, p.UniqueID, p.PersonName, p.EmailAddress));
+            var sent = (EmailDTO)App.Communication.DoAppRequest(send, AppRoutes.Email_BookingConfirmation, true, false, 120).ResponseDTO;
+            Assert.Equal(new[] { 2, 4 }, sent.EmailDetails.Select(d => d.MessageStatusE).ToArray());
+            Assert.Equal("Dear Ann Lee, Meet at 9.", Json.Str(Assert.Single(Store["emailsSent"].All()), "Html"));
+
+            var phones = await new TextMessageApi().Get_PhoneDetailsForBookings(new List<int> { 500 });
+            var template = Assert.Single(await new TextMessageApi().Get_TemplatesForType(TextMessageBO.eTemplateType.BookingConfirmation));
+            var texted = await new TextMessageApi().Put_SendMultipleTextMessages(phones, template.Pk_TextMessageTemplate, "Meet at 9.", TextMessageBO.eCommunicationType.Booking);
+            Assert.Equal(new[] { TextMessageBO.eMessageStatus.Pending, TextMessageBO.eMessageStatus.Failed }, texted.Select(d => d.TextMessageStatus).ToArray());
+            Assert.Equal("Hi Ann Lee. Meet at 9.", Json.Str(Assert.Single(Store["textMessagesSent"].All()), "Text"));
+        }
+    }
+}

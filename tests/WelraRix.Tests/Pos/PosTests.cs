@@ -1,0 +1,388 @@
+extern alias welrarixapp;
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using Newtonsoft.Json.Linq;
+using NxServer.Server;
+using welrarixapp::WelraRix.App.Communication.UrlTemplates;
+using welrarixapp::WelraRix.App.Data.POS;
+using welrarixapp::WelraRix.App.Session;
+using welrarixapp::WelraRix.App.Session.Login;
+using welrarixapp::WelraRix.InternalAPI;
+using welrarixapp::WelraRix.Server.Database;
+using Xunit;
+using App = welrarixapp::WelraRix.App.App;
+using SaleBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.SaleBO;
+
+namespace WelraRix.Tests.Pos
+{
+    /// <summary>
+    /// The till's jobs through the classes the till screen joins (PosTransactionObj for the sale,
+    /// PosTransactionController to save and load it, the POS API classes and the report templates),
+    /// logged on to the server stand-in with its shipped seed (TILL1, its items and pay types).
+    /// </summary>
+    [Collection("ClientSession")]
+    public class PosTests : IDisposable
+    {
+        private readonly HttpHost _Host;
+        private readonly Store Store = new Store();
+        private readonly string _IniFile;
+        private readonly PosTransactionController Controller = new PosTransactionController();
+        // AutoMapper's static maps can be made once a process.
+        private static readonly System.Collections.Generic.List<bool> MapsMade = new System.Collections.Generic.List<bool>();
+
+        public PosTests()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            Store.LoadSeed(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
+            _Host = new HttpHost(port, Store, RouteTable.Discover());
+            _Host.Start();
+
+            var appType = typeof(App);
+            var rootType = appType.Assembly.GetType("WelraRix.App.Root.App_Root");
+            var root = Activator.CreateInstance(rootType, true);
+            appType.GetProperty("Root", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).SetValue(null, root);
+            // The object maps Program.Main makes (App.Root.Initialise), without the root's timers.
+            lock (MapsMade)
+            {
+                if (!MapsMade.Contains(true))
+                {
+                    rootType.GetMethod("InitialiseAutoMapper", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(root, null);
+                    MapsMade.Add(true);
+                }
+            }
+            string serverCode = "POSTEST" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            _IniFile = Path.Combine((string)rootType.GetProperty("SettingsPath").GetValue(root), serverCode + ".ini");
+            File.WriteAllLines(_IniFile, new[] { "[WelraRix-05]", "NxConnectionURL=http://127.0.0.1:" + port });
+            string error;
+            Assert.True(App.CreateSession(serverCode, App_Session.ConnectionMethodE.Nx, out error), error);
+            var login = new NxLogin();
+            login.Logon(null, App.Session.Settings, "admin", "welrarix", null, false);
+            login.SystemInitialize(null, App.Session.Settings, false);
+        }
+
+        public void Dispose()
+        {
+            App.DestroySession();
+            _Host.Stop();
+            File.Delete(_IniFile);
+        }
+
+        /// <summary>
+        /// A table of the client's local cache (App.Cache.DB, internal to the client), as the till
+        /// reads its items and pay types.
+        /// </summary>
+        private static System.Collections.Generic.IEnumerable<T> CacheTable<T>(string table)
+        {
+            var cache = typeof(App).GetProperty("Cache", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+            var db = cache.GetType().GetProperty("DB").GetValue(cache);
+            return (System.Collections.Generic.IEnumerable<T>)db.GetType().GetProperty(table).GetValue(db);
+        }
+
+        private static RetailItem Item(int plu)
+        {
+            return CacheTable<RetailItem>("RetailItem").Single(p => p.PLUcode == plu);
+        }
+
+        private static PosPayType PayType(string payCode)
+        {
+            return CacheTable<PosPayType>("PosPayType").Single(p => p.PayCode == payCode);
+        }
+
+        /// <summary>
+        /// A sale of coffee ($5.00) and a muffin ($4.00) as the till builds it.
+        /// </summary>
+        private static PosTransactionObj CoffeeAndMuffin()
+        {
+            var sale = new PosTransactionObj(PosTransaction.eTransactionType.Sale);
+            sale.AddItem(Item(100), 1);
+            sale.AddItem(Item(101), 1);
+            return sale;
+        }
+
+        private PosTransactionObj Complete(PosTransactionObj sale)
+        {
+            sale.Status = PosTransaction.eStatus.Completed;
+            return Controller.SaveTransaction(sale, false);
+        }
+
+        private static string Report(UrlTemplateBase url)
+        {
+            return App.Communication.DoReportRequest(url);
+        }
+
+        [Fact]
+        public void CashSale_OfTwoItems_GivesChangeAndIsStored()
+        {
+            var sale = CoffeeAndMuffin();
+            Assert.Equal(9.00m, Math.Round(sale.TotalValue, 2));
+
+            sale.AddPayment(PayType("Cash"), 20m, "");
+            Assert.Equal(-11.00m, Math.Round(sale.Balance, 2));
+            // As the till closes a cash sale: the change goes back as a cash payment.
+            sale.AddPayment(PayType("Cash"), Math.Round(sale.Balance, 2), "Change returned");
+            Assert.Equal(0m, Math.Round(sale.Balance, 2));
+            var saved = Complete(sale);
+
+            Assert.True(saved.Pk_PosTransaction > 0);
+            Assert.False(saved.SaveHadErrors);
+            var loaded = Controller.GetTransaction(saved.Pk_PosTransaction);
+            Assert.Equal(PosTransaction.eStatus.Completed, loaded.Status);
+            Assert.Equal(new[] { "Coffee", "Muffin" }, loaded.Items.OrderBy(p => p.SequenceNum).Select(p => p.Description).ToArray());
+            Assert.All(loaded.Items, p => Assert.NotNull(p.RetailItem));
+            Assert.Equal(9.00m, Math.Round(loaded.TotalValue, 2));
+            Assert.Equal(new[] { 20m, -11m }, loaded.Payments.OrderBy(p => p.SequenceNum).Select(p => p.Amount).ToArray());
+
+            // What the gate controller reads: the sale, shaped as PosTransactionDTO with its items.
+            var stored = Store["posTransactions"].Find("Pk_PosTransaction", saved.Pk_PosTransaction);
+            Assert.Equal("TILL1", (string)stored["TillName"]);
+            Assert.Equal(2, ((JArray)stored["Items"]).Count);
+        }
+
+        [Fact]
+        public void EftposSale_IsPaidInFullAndTotalledByPayType()
+        {
+            var cash = CoffeeAndMuffin();
+            cash.AddPayment(PayType("Cash"), 9m, "");
+            Complete(cash);
+            var card = new PosTransactionObj(PosTransaction.eTransactionType.Sale);
+            card.AddItem(Item(200), 2);
+            var payment = card.AddPayment(PayType("Eftpos"), Math.Round(card.Balance, 2), "TXN-0042");
+            Assert.Equal(PosPayType.eBehaviour.Eftpos, payment.PayBehaviour);
+            Assert.Equal(0m, Math.Round(card.Balance, 2));
+            var saved = Complete(card);
+
+            Assert.Equal("TXN-0042", Controller.GetTransaction(saved.Pk_PosTransaction).Payments.Single().Reference);
+            string xoff = Report(new ReportsUrl_Xoff("TILL1"));
+            Assert.Contains("Eftpos", xoff);
+            Assert.Contains("60.00", xoff);
+            Assert.Contains("Cash", xoff);
+            Assert.Contains("9.00", xoff);
+        }
+
+        [Fact]
+        public void LineDiscount_TakesThePercentageOffThatLineOnly()
+        {
+            var sale = CoffeeAndMuffin();
+            var coffee = sale.Items.First();
+            sale.ApplyDiscountToItem(coffee, Item(900).ExtraInfo, Item(900));
+
+            Assert.Equal(4.50m, Math.Round(coffee.LineTotalInc, 2));
+            Assert.Equal(4.00m, Math.Round(sale.Items.Last().LineTotalInc, 2));
+            Assert.Equal(8.50m, Math.Round(sale.TotalValue, 2));
+            Assert.Equal(Item(900).PrimaryKey, coffee.Pk_Item_Discount);
+
+            // An item that allows no discount keeps its price.
+            var voucher = sale.AddItem(Item(500), 1, 10m);
+            sale.ApplyDiscountToItem(voucher, "10%", Item(900));
+            Assert.Equal(0m, voucher.LineDiscountEx);
+            // An empty rate clears the discount.
+            sale.ApplyDiscountToItem(coffee, "");
+            Assert.Equal(5.00m, Math.Round(coffee.LineTotalInc, 2));
+        }
+
+        [Fact]
+        public void ReverseSale_RefundsEachLineWithItsDiscount()
+        {
+            var original = CoffeeAndMuffin();
+            original.ApplyDiscountToItem(original.Items.First(), "10", Item(900));
+            original.AddPayment(PayType("Cash"), Math.Round(original.Balance, 2), "");
+            var saved = Complete(original);
+
+            // As the till reverses a sale: each line again with the units and discount negated.
+            var sold = Controller.GetTransaction(saved.Pk_PosTransaction);
+            var reversal = new PosTransactionObj(PosTransaction.eTransactionType.Refund) { IsReverseSale = true, Pk_PosTransaction_ReversalOf = sold.Pk_PosTransaction };
+            foreach (var line in sold.Items)
+            {
+                var item = reversal.AddItem(line.RetailItem, -line.Units, line.UnitListPriceEx, 1);
+                reversal.ApplyDiscountToItem(item, -line.LineDiscountEx, line.Pk_Item_Discount, line.DiscountNote);
+            }
+            Assert.Equal(-Math.Round(sold.TotalValue, 2), Math.Round(reversal.TotalValue, 2));
+            reversal.AddPayment(PayType("Cash"), Math.Round(reversal.Balance, 2), "Refund");
+            var refunded = Complete(reversal);
+
+            Assert.Equal(sold.Pk_PosTransaction, Controller.GetTransaction(refunded.Pk_PosTransaction).Pk_PosTransaction_ReversalOf);
+            Assert.Contains("Total (2)", Report(new ReportsUrl_DaySales(DateTime.Today)));
+            Assert.Contains("0.00", Report(new ReportsUrl_DaySales(DateTime.Today)));
+        }
+
+        [Fact]
+        public void NoSale_WithAReason_IsCountedOnTheXoff()
+        {
+            var noSale = new PosTransactionObj(PosTransaction.eTransactionType.NoSale) { Note = "Change for the float" };
+            var saved = Complete(noSale);
+
+            Assert.Equal("Change for the float", Controller.GetTransaction(saved.Pk_PosTransaction).Note);
+            Assert.Contains("No sales (1)", Report(new ReportsUrl_Xoff("TILL1")));
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task HeldSale_IsListedAndBroughtBack()
+        {
+            var sale = CoffeeAndMuffin();
+            sale.Status = PosTransaction.eStatus.Hold;
+            var held = Controller.SaveTransaction(sale, false);
+            Complete(CoffeeAndMuffin());
+
+            // FindSaleForm's list of held sales (selection 2) for the day.
+            var list = await new PosAPI(App_Session.HttpClientApi).Get_TransactionSummaries(2, DateTime.Today);
+            Assert.Equal(held.Pk_PosTransaction, Assert.Single(list).PK_PosTransaction);
+            var back = Controller.GetTransaction(held.Pk_PosTransaction);
+            Assert.Equal(PosTransaction.eStatus.Hold, back.Status);
+            Assert.Equal(App.Session.SettingsMachine.TillName, back.TillName);
+            Assert.Equal(2, back.Items.Count);
+        }
+
+        [Fact]
+        public void Zoff_ClosesTheTillsSales()
+        {
+            var sale = CoffeeAndMuffin();
+            sale.AddPayment(PayType("Cash"), 9m, "");
+            var sold = Complete(sale);
+            var zoff = Complete(new PosTransactionObj(PosTransaction.eTransactionType.Zoff));
+
+            string report = Report(new ReportsUrl_Zoff(zoff.Pk_PosTransaction));
+            Assert.Contains("Z-OFF till TILL1", report);
+            Assert.Contains("9.00", report);
+            Assert.Equal(PosTransaction.eStatus.Zoff, Controller.GetTransaction(sold.Pk_PosTransaction).Status);
+            // The next X-off starts from nothing.
+            Assert.DoesNotContain("9.00", Report(new ReportsUrl_Xoff("TILL1")));
+        }
+
+        [Fact]
+        public void SalesReports_ByUserAndTour()
+        {
+            var sale = CoffeeAndMuffin();
+            sale.TourCode = "BUS1";
+            sale.AddPayment(PayType("Cash"), 9m, "");
+            Complete(sale);
+
+            Assert.Contains("ADM (1)", Report(new ReportsUrl_UserSales(DateTime.Today)));
+            Assert.Contains("BUS1 (1)", Report(new ReportsUrl_TourSales(DateTime.Today)));
+            Assert.DoesNotContain("BUS1", Report(new ReportsUrl_TourSales(DateTime.Today.AddDays(-1))));
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task GiftVoucher_IsSoldListedAndRedeemed()
+        {
+            var sale = new PosTransactionObj(PosTransaction.eTransactionType.Sale);
+            var voucherLine = sale.AddItem(Item(500), 1, Math.Round(App.Session.TaxCalculator.RemoveTax(50m), 4));
+            voucherLine.VoucherToFirstName = "Kiri";
+            voucherLine.VoucherToLast = "Ngata";
+            sale.AddPayment(PayType("Cash"), Math.Round(sale.Balance, 2), "");
+            Complete(sale);
+
+            var listed = Assert.Single(await new GiftVoucherAPI(App_Session.HttpClientApi).Get_VoucherSearch("Kiri"));
+            Assert.Equal(50.00m, Math.Round(listed.Balance, 2));
+            var voucher = Controller.GetGiftVoucher(listed.VoucherReference);
+            Assert.Equal("Kiri Ngata", voucher.VoucherForName);
+
+            // Redeemed at the till: a negative voucher line naming the voucher pays for a T-shirt.
+            var redeem = new PosTransactionObj(PosTransaction.eTransactionType.Sale);
+            redeem.AddItem(Item(200), 1);
+            var use = redeem.AddItem(Item(500), -1, Math.Round(App.Session.TaxCalculator.RemoveTax(30m), 4));
+            use.VoucherReference = voucher.VoucherReference;
+            Assert.Equal(0m, Math.Round(redeem.Balance, 2));
+            Complete(redeem);
+
+            Assert.Equal(20.00m, Math.Round(Assert.Single(await new GiftVoucherAPI(App_Session.HttpClientApi).Get_VoucherSearch("Kiri")).Balance, 2));
+            Assert.Single(await new PosAPI(App_Session.HttpClientApi).Get_GiftVouchers(0));
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task ChargeToPerson_ThenSettleTheirBalance()
+        {
+            var sale = CoffeeAndMuffin();
+            sale.AddPayment(PayType("Charge"), 9m, "Ana Rua", null, 77, null);
+            Complete(sale);
+            var api = new PosAPI(App_Session.HttpClientApi);
+            Assert.Equal(9.00m, Math.Round((await api.Get_PersonSettlement(77)).First().Balance, 2));
+
+            // PersonSettlementForm's settlement: the person's balance paid off at the till.
+            var settle = new PosTransactionObj(PosTransaction.eTransactionType.Sale) { Pk_Person = 77 };
+            settle.AddPayment(PayType("Charge"), -9m, "Settlement", null, 77, null);
+            settle.AddPayment(PayType("Cash"), 9m, "");
+            Complete(settle);
+
+            api.CacheReset();
+            var rows = await api.Get_PersonSettlement(77);
+            Assert.Equal(2, rows.Count);
+            Assert.Equal(0m, rows.First().Balance);
+            Assert.Empty(await api.Get_PersonSettlement(78));
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task ChargeToAccount_IsOnTheAccountPayment()
+        {
+            var sale = CoffeeAndMuffin();
+            var account = CacheTable<Account>("Account").Single(p => p.AccountCode == "HOTEL");
+            Assert.True(account.AccountUse(Account.eAccUse.PosAccount));
+            sale.AddPayment(PayType("Account"), 9m, "Charge to: HOTEL", account.AccountCode, null, account.PrimaryKey);
+            var saved = Complete(sale);
+
+            var payment = Controller.GetTransaction(saved.Pk_PosTransaction).Payments.Single();
+            Assert.Equal("HOTEL", payment.AccountCode);
+            Assert.Equal(account.PrimaryKey, payment.Fk_Account);
+            Assert.Contains("Account", Report(new ReportsUrl_Xoff("TILL1")));
+            await System.Threading.Tasks.Task.CompletedTask;
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task TourCommission_IsCalculatedAndSettled()
+        {
+            var sale = new PosTransactionObj(PosTransaction.eTransactionType.Sale) { TourCode = "BUS1" };
+            sale.AddItem(Item(200), 2);
+            sale.AddPayment(PayType("Cash"), 60m, "");
+            Complete(sale);
+            var api = new PosAPI(App_Session.HttpClientApi);
+
+            await api.Method_CalculateTourCommissions(DateTime.Today, "BUS1");
+            var commission = Assert.Single(await api.Get_TourCommissions(DateTime.Today, "BUS1"));
+            Assert.Equal(6.00m, commission.Amount);
+            Assert.Equal(6.00m, commission.Unsettled);
+
+            await new SaleAPI(App_Session.HttpClientApi).Put_CommissionSettlement(new SaleBO.CommissionSettlement { Fk_Account = 1, UserCode = "ADM", TillName = "TILL1", Fk_PosCommissions = new System.Collections.Generic.List<int> { commission.Fk_PosCommission } });
+            Assert.Null(Assert.Single(await api.Get_TourCommissions(DateTime.Today, "BUS1")).Unsettled);
+            // Settled once only.
+            await Assert.ThrowsAnyAsync<Exception>(() => new SaleAPI(App_Session.HttpClientApi).Put_CommissionSettlement(new SaleBO.CommissionSettlement { Fk_PosCommissions = new System.Collections.Generic.List<int> { commission.Fk_PosCommission } }));
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task Receipt_IsPrintedAndEmailed()
+        {
+            var sale = CoffeeAndMuffin();
+            sale.AddPayment(PayType("Cash"), 10m, "");
+            sale.AddPayment(PayType("Cash"), -1m, "Change returned");
+            var saved = Complete(sale);
+
+            string html = await new ReceiptAPI(App_Session.HttpClientApi).Get_SalesReceiptHTML(saved.Pk_PosTransaction);
+            Assert.Contains("1 x Coffee", html);
+            Assert.Contains("9.00", html);
+
+            string folder = Path.Combine(Path.GetTempPath(), "posprint" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
+            try
+            {
+                Assert.True(welrarixapp::WelraRix.App.Printing.ThermalReport.Print(new ReportsUrl_SaleReceipt(saved.Pk_PosTransaction, "", "Thank you"), false, "Thermal.txt"));
+                string printed = File.ReadAllText(Directory.GetFiles(folder).Single());
+                Assert.Contains("Muffin", printed);
+                Assert.Contains("Thank you", printed);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
+            }
+
+            var documents = new DocumentAPI(App_Session.HttpClientApi);
+            await documents.Post_Email(new welrarixapp::WelraRix.Server.Database.BusinessObjects.DocumentBO.Email { ToAddress = "ana@example.com", Subject = "Your receipt", Message = html });
+            Assert.Equal("ana@example.com", (string)Assert.Single(Store["emailsSent"].All())["To"]);
+            await Assert.ThrowsAnyAsync<Exception>(() => documents.Post_Email(new welrarixapp::WelraRix.Server.Database.BusinessObjects.DocumentBO.Email { ToAddress = "not an address", Message = html }));
+        }
+    }
+}

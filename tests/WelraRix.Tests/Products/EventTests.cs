@@ -1,0 +1,76 @@
+extern alias welrarixapp;
+using System;
+using System.Data;
+using System.Linq;
+using System.Threading.Tasks;
+using welrarixapp::WelraRix.App.App_API.DynamicForms;
+using Xunit;
+
+namespace WelraRix.Tests.Products
+{
+    /// <summary>
+    /// The event and booking-list setup (EventForm, TourInfoDefForm): their dynamic form
+    /// definitions, rows added and saved as the screens' save does, and read back.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class EventTests : IDisposable
+    {
+        private readonly ProductServer Server = new ProductServer();
+        private readonly DynamicFormAPI Api = new DynamicFormAPI();
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        [Fact]
+        public async Task AnEventWithItsTicketPricing_AndABookingListEntry()
+        {
+            var events = await Api.Get_TableLayout(DynamicFormAPI.TableNames.Event);
+            var table = await Api.Get_TableData(events, "Active=1");
+            var row = table.NewRow();
+            row["PrimaryKey"] = Server.TempKey;
+            row["Code"] = "JAZZ";
+            row["Name"] = "Jazz on the wharf";
+            row["StartDateTime"] = new DateTime(2027, 2, 6, 19, 30, 0);
+            row["Active"] = true;
+            table.Rows.Add(row);
+            Server.SaveTable(table);
+
+            var saved = (await Api.Get_TableData(events, "Active=1")).Rows.Cast<DataRow>().Single();
+            Assert.Equal("Jazz on the wharf", saved["Name"]);
+            Assert.Equal(new DateTime(2027, 2, 6, 19, 30, 0), saved["StartDateTime"]);
+            int fk_Event = (int)saved["PrimaryKey"];
+            Assert.True(fk_Event > 0);
+
+            // The pricing tab: a ticket's price for this event.
+            var pricing = await Api.Get_TableLayout(DynamicFormAPI.TableNames.EventItem);
+            var items = await Api.Get_TableData(pricing, $"fk_Event={fk_Event}");
+            Assert.Equal(0, items.Rows.Count);
+            var item = items.NewRow();
+            item["PrimaryKey"] = Server.TempKey;
+            item["fk_Event"] = fk_Event;
+            item["fk_RetailItem"] = 3;
+            item["PriceEx"] = 26.087m;
+            item["CheckinRuleE"] = 0;
+            item["Active"] = true;
+            items.Rows.Add(item);
+            Server.SaveTable(items);
+            Assert.Equal(26.087m, (await Api.Get_TableData(pricing, $"fk_Event={fk_Event}")).Rows.Cast<DataRow>().Single()["PriceEx"]);
+            Assert.Equal(0, (await Api.Get_TableData(pricing, $"fk_Event={fk_Event + 1}")).Rows.Count);
+
+            // A booking-list entry (a country offered on bookings).
+            var lists = await Api.Get_TableLayout(DynamicFormAPI.TableNames.TourInfoDef);
+            var entries = await Api.Get_TableData(lists, "InfoTypeE=1");
+            var entry = entries.NewRow();
+            entry["PrimaryKey"] = Server.TempKey;
+            entry["InfoTypeE"] = 1;
+            entry["DisplayTxt"] = "New Zealand";
+            entry["OnlinePolicyE"] = 0;
+            entry["UseInternal"] = false;
+            entries.Rows.Add(entry);
+            Server.SaveTable(entries);
+            Assert.Equal("New Zealand", (await Api.Get_TableData(lists, "InfoTypeE=1")).Rows.Cast<DataRow>().Single()["DisplayTxt"]);
+        }
+    }
+}

@@ -1,0 +1,245 @@
+extern alias welrarixapp;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using welrarixapp::WelraRix.App.App_API;
+using welrarixapp::WelraRix.App.App_API.Scheduler;
+using welrarixapp::WelraRix.App.App_API.SchedulerSetup;
+using welrarixapp::WelraRix.App.App_API.TextMessage;
+using welrarixapp::WelraRix.App.Data.Scheduler;
+using welrarixapp::WelraRix.App.Session;
+using welrarixapp::WelraRix.Server.Database;
+using Newtonsoft.Json.Linq;
+using WelraRix.Base.Helpers;
+using Xunit;
+using static welrarixapp::WelraRix.Server.Database.BusinessObjects.SchedulerBO;
+using Setup = welrarixapp::WelraRix.Server.Database.BusinessObjects.SchedulerSetupBO;
+using TextBO = welrarixapp::WelraRix.App.App_API.TextMessage.TextMessageBO;
+
+namespace WelraRix.Tests.Scheduler
+{
+    /// <summary>
+    /// The scheduler's jobs through the API classes and controller its screens call (SchedulerForm,
+    /// BookingPopup, popHire, SchedulerSetupForm, ProductRelationshipForm, ManageSchedulerNotes),
+    /// against the server stand-in.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class SchedulerTests : IDisposable
+    {
+        private const int Massage = 1, Kayak = 3, Room1 = 1, Room2 = 2, KayakA = 3, KayakB = 4, Jo = 2;
+        private readonly SchedulerServer Server = new SchedulerServer();
+        private readonly SchedulerAPI Api = new SchedulerAPI();
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        /// <summary>
+        /// What BookingPopup.SaveBooking sends for a new booking: the product, times, resource and
+        /// manager, the default account, the customer typed in and the priced units.
+        /// </summary>
+        private async Task<BookingDataset> Book(int fk_Product, string prodCode, int fk_Resource, int fk_SysUser, int hour, int minutes, Customer customer)
+        {
+            var meta = await Api.Get_Booking_Meta();
+            var prices = await Api.Get_Pricing(prodCode, Server.Day, meta.Defaults.Fk_Account);
+            prices[0].Units = 1;
+            var data = new BookingDataset();
+            data.Booking = new SchedulerBooking
+            {
+                Fk_Product = fk_Product,
+                StartDateTime = Server.Day.AddHours(hour),
+                EndDateTime = Server.Day.AddHours(hour).AddMinutes(minutes),
+                Fk_Resource = fk_Resource,
+                Fk_SysUser = fk_SysUser,
+                Fk_Account = meta.Defaults.Fk_Account,
+                BookName = (customer.FirstName + " " + customer.LastName).Trim(),
+                NxID_Person = customer.NxID,
+                Status = TourBooking.eStatus.Active,
+            };
+            data.Customer = customer;
+            data.Items = prices.Where(p => p.Units > 0).ToList();
+            data.UserCode = "ADM";
+            return await Api.Put_Booking(data);
+        }
+
+        private Task<BookingDataset> BookWalkIn(int hour, int fk_Resource = Room1)
+        {
+            return Book(Massage, "MASSAGE60", fk_Resource, Jo, hour, 60, new Customer { FirstName = "Wiremu", LastName = "Hona", PhoneNumber = "027 444 1234" });
+        }
+
+        [Fact]
+        public async Task DayView_ShowsTheDaysBookingsUnderTheirResources()
+        {
+            await BookWalkIn(10, Room2);
+            var scheduler = new welrarixapp::WelraRix.InternalAPI.SchedulerAPI(App_Session.HttpClientApi);
+
+            var columns = await scheduler.Get_Resources_Appointment();
+            var bookings = await scheduler.Get_Bookings_Appointment(Server.Day, Server.Day.AddDays(1));
+
+            Assert.Equal(new[] { "Treatment Room 1", "Treatment Room 2" }, columns.Select(p => p.Name).ToArray());
+            var item = Assert.Single(bookings);
+            Assert.Equal(Room2, item.Fk_Resource);
+            Assert.Equal("Treatment Room 2", item.Resource);
+            Assert.Equal(Server.Day.AddHours(10), item.Start);
+            Assert.Equal("Wiremu Hona", item.FullName);
+            Assert.Equal(120m, item.BalanceInc);
+            Assert.Empty(await scheduler.Get_Bookings_Appointment(Server.Day.AddDays(1), Server.Day.AddDays(2)));
+        }
+
+        [Fact]
+        public async Task BookAppointment_ForAnExistingCustomer()
+        {
+            var customer = Assert.Single(await Api.Get_PersonSearch("ngata"));
+
+            var saved = await Book(Massage, "MASSAGE60", Room1, Jo, 9, 60, customer);
+
+            Assert.True(saved.Booking.Fk_Booking > 0);
+            Assert.Equal(customer.Fk_Customer, saved.Customer.Fk_Customer);
+            var reloaded = await Api.Get_Booking_Dataset(saved.Booking.Fk_Booking);
+            Assert.Equal("Aroha Ngata", reloaded.Booking.BookName);
+            Assert.Equal(TourBooking.eStatus.Active, reloaded.Booking.Status);
+            Assert.Equal("Direct sales", reloaded.Account.Name);
+            Assert.Equal(120m, Assert.Single(reloaded.Items).LineTotal);
+            // The customer was kept, not added again.
+            Assert.Single(await Api.Get_PersonSearch("Aroha"));
+        }
+
+        [Fact]
+        public async Task BookAppointment_WithoutACustomerName_IsRefused()
+        {
+            var ex = await Assert.ThrowsAsync<ApiException>(() => Book(Massage, "MASSAGE60", Room1, Jo, 9, 60, new Customer { PhoneNumber = "021 1" }));
+            Assert.Contains("name", ex.Message);
+        }
+
+        [Fact]
+        public async Task BookHire_TakesTheNextFreeKayakUntilNoneIsLeft()
+        {
+            // Both kayaks are out for hire from 9 to 1; the hire runs two hours.
+            foreach (var kayak in new[] { KayakA, KayakB })
+                Server.Store["resourceAvailability"].Add(JObject.FromObject(new { NxID = Guid.NewGuid().ToString("N"), Fk_Resource = kayak, StartDateTime = Server.Day.AddHours(9), EndDateTime = Server.Day.AddHours(13), StatusE = 0 }));
+            var slots = await Api.Get_HireAvailability("KAYAK2H", Server.Day, Server.Day.AddDays(6), null);
+            Assert.Equal(new[] { 9, 11 }, slots.Select(p => p.StartDateTime.Hour).ToArray());
+            Assert.All(slots, p => Assert.Equal(2, p.Units));
+
+            // What popHire books for the slot picked: the hire's product and time, no resource.
+            var key = new DepartureKeyHelper(slots[0].DepartureCode);
+            var first = await Book(Kayak, key.ProdCode, 0, 0, key.ProductDateTime.Hour, 120, new Customer { FirstName = "Sam", LastName = "Reed", PhoneNumber = "021 999 888" });
+            var second = await Book(Kayak, key.ProdCode, 0, 0, key.ProductDateTime.Hour, 120, new Customer { FirstName = "Ana", LastName = "Rua", PhoneNumber = "021 777 666" });
+
+            Assert.Equal(KayakA, first.Booking.Fk_Resource);
+            Assert.Equal(KayakB, second.Booking.Fk_Resource);
+            Assert.Equal(0, (await Api.Get_HireAvailability("KAYAK2H", Server.Day, Server.Day, null))[0].Units);
+            await Assert.ThrowsAsync<ApiException>(() => Book(Kayak, key.ProdCode, 0, 0, 9, 120, new Customer { FirstName = "Late", LastName = "Comer" }));
+            Assert.Equal(2, (await Api.Get_Bookings_Hire(Server.Day, Server.Day.AddDays(1))).Count);
+            Assert.Empty(await Api.Get_Bookings_Appointment(Server.Day, Server.Day.AddDays(1)));
+        }
+
+        [Fact]
+        public async Task MoveBooking_ToAnotherTimeAndResource_AfterTheClashCheck()
+        {
+            var first = await BookWalkIn(9, Room1);
+            var second = await BookWalkIn(11, Room2);
+            var item = (await Api.Get_Bookings_Appointment(Server.Day, Server.Day.AddDays(1))).Single(p => p.Fk_Booking == second.Booking.Fk_Booking);
+
+            // Dragging the second booking onto the first one's room and hour is reported.
+            var clash = await Api.Put_CheckBookingSaveable(new BookingSaveTest { Fk_Booking_Existing = item.Fk_Booking, Fk_Product = Massage, Fk_Resource = Room1, StartDateTime = Server.Day.AddHours(9).AddMinutes(30), EndDateTime = Server.Day.AddHours(10).AddMinutes(30) });
+            Assert.Contains("booking " + first.Booking.Fk_Booking, clash.Response);
+            var free = await Api.Put_CheckBookingSaveable(new BookingSaveTest { Fk_Booking_Existing = item.Fk_Booking, Fk_Product = Massage, Fk_Resource = Room1, StartDateTime = Server.Day.AddHours(14), EndDateTime = Server.Day.AddHours(15) });
+            Assert.True(string.IsNullOrEmpty(free.Response));
+
+            var moved = await Api.Put_BookServiceResourceTime(new BookServiceResourceTime { Fk_TourBookService = item.Fk_TourBookService, Fk_Resource = Room1, Fk_SysUser = Jo, StartDateTime = free.StartDateTime, EndDateTime = free.EndDateTime, UserCode_ChangedBy = "ADM" });
+
+            Assert.Equal(Room1, moved.Booking.Fk_Resource);
+            var after = (await Api.Get_Bookings_Appointment(Server.Day, Server.Day.AddDays(1))).Single(p => p.Fk_Booking == second.Booking.Fk_Booking);
+            Assert.Equal(Server.Day.AddHours(14), after.Start);
+            Assert.Equal("Treatment Room 1", after.Resource);
+        }
+
+        [Fact]
+        public async Task ChangeStatus_ChecksTheBookingIn()
+        {
+            var saved = await BookWalkIn(9);
+            var scheduler = new welrarixapp::WelraRix.InternalAPI.SchedulerAPI(App_Session.HttpClientApi);
+
+            var item = await scheduler.Put_Booking_ActiveStatus(saved.Booking.Fk_Booking, (int)TourBooking.eStatus.CheckedIn);
+
+            Assert.Equal(TourBooking.eStatus.CheckedIn, item.BookStatus);
+            Assert.True(BookStatus_IsActive(item.BookStatusE));
+            Assert.Equal(TourBooking.eStatus.CheckedIn, (await Api.Get_Booking_Dataset(saved.Booking.Fk_Booking)).Booking.Status);
+        }
+
+        [Fact]
+        public async Task CancelBooking_WithAReason_MovesItToTheCancelledList()
+        {
+            var saved = await BookWalkIn(9);
+
+            await Assert.ThrowsAsync<ApiException>(() => Api.Put_BookingCancelled(saved.Booking.Fk_Booking, 0));
+            var cancelled = await Api.Put_BookingCancelled(saved.Booking.Fk_Booking, 3);
+
+            Assert.True(BookingIsXld(cancelled.Booking.BookStatusE));
+            Assert.Empty(await Api.Get_Bookings_Appointment(Server.Day, Server.Day.AddDays(1)));
+            var xld = Assert.Single(await Api.Get_Bookings_Cancelled(Server.Day, Server.Day.AddDays(1)));
+            Assert.Equal(0m, xld.BalanceInc);
+        }
+
+        [Fact]
+        public void Notes_AreAddedEditedAndDeleted()
+        {
+            var controller = new SchedulerController();
+            controller.SetNote(new SchedulerNoteObj { StartDateTime = Server.Day.AddHours(8), EndDateTime = Server.Day.AddHours(9), Fk_Resource = Room1, Note = "Room 1 deep clean" });
+
+            var note = Assert.Single(controller.GetSchedulerNotes(Server.Day));
+            Assert.Equal("Room 1 deep clean", note.Subject);
+            Assert.Equal(Room1, note.ResourceID);
+            note.Note = "Room 1 closed";
+            controller.SetNote(note);
+
+            var edited = Assert.Single(controller.GetSchedulerNotes(Server.Day));
+            Assert.Equal(note.ID, edited.ID);
+            Assert.Equal("Room 1 closed", edited.Subject);
+            controller.DeleteNotes(new List<SchedulerNoteObj> { edited });
+            Assert.Empty(controller.GetSchedulerNotes(Server.Day));
+        }
+
+        [Fact]
+        public async Task TextMessage_ForABooking_IsSentToItsCustomer()
+        {
+            var saved = await BookWalkIn(9);
+            var api = new TextMessageApi();
+
+            var message = Assert.Single(await api.Get_MessagesForBookingConfirmation(saved.Booking.Fk_Booking));
+            Assert.Equal("027 444 1234", message.PhoneNumber);
+            Assert.StartsWith("Hi Wiremu Hona", message.Text);
+
+            var sent = await api.Put_SendTextMessage(message);
+            Assert.Equal(TextBO.eMessageStatus.Pending, sent.MessageStatus);
+            Assert.Equal("64274441234", sent.InternationalPhoneNumber);
+
+            message.PhoneNumber = "";
+            Assert.Equal(TextBO.eMessageStatus.Failed, (await api.Put_SendTextMessage(message)).MessageStatus);
+        }
+
+        [Fact]
+        public async Task Setup_AvailabilityCopyAndProductLinks_GiveTheBookableTimes()
+        {
+            var setup = new SchedulerSetupAPI();
+            var monday = Server.Day.AddDays(((int)DayOfWeek.Monday - (int)Server.Day.DayOfWeek + 7) % 7);
+            await setup.Put_ProductResource(new Setup.ResourceProduct { Fk_Product = Massage, Fk_Resource = Room2, Active = true });
+            await setup.Put_ResourceAvailability(new Setup.ResourceAvailability { NxID = Guid.NewGuid().ToString("N"), Fk_Resource = Room2, StartDateTime = monday.AddHours(9), EndDateTime = monday.AddHours(12), Status = Setup.eResourceManagerStatus.Available_internal });
+
+            // Copying Monday onto the rest of the week, weekdays only; Monday itself is a duplicate.
+            var copy = new Setup.CopyAvailability { SourceDate = monday, DestinationStartDate = monday, DestinationEndDate = monday.AddDays(6), Fk_Resources_ToCopy = new List<int> { Room2 }, CopyMonday = true, CopyTuesday = true, CopyWednesday = true, CopyThursday = true, CopyFriday = true };
+            var result = await setup.Put_ResourceAvailability_Copy(copy);
+
+            Assert.Equal(4, result.CopyCount);
+            Assert.Equal(1, result.FailDuplicateCount);
+            Assert.Equal(5, (await setup.Get_ResourceAvailability(monday, monday.AddDays(6))).Count);
+            Assert.Equal(Room2, Assert.Single(await setup.Get_Relationship_ProductResource(Massage)).Fk_Resource);
+            var times = await Api.Get_TimeAvailability(monday.AddDays(1), monday.AddDays(1), "MASSAGE60");
+            Assert.Equal(new[] { 9, 10, 11 }, times.Select(p => p.StartDateTime.Hour).ToArray());
+            Assert.All(times, p => Assert.Equal(new List<int> { Room2 }, p.Fk_Resources));
+        }
+    }
+}
