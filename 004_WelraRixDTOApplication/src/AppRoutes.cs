@@ -201,6 +201,14 @@ namespace WelraRix.DTO.Application {
         /// <summary>
         /// The X-off report of a till (its takings since the last Z-off, the till left open).
         /// </summary>
-        Receipt_Xoff
+        Receipt_Xoff,
+        /// <summary>
+        /// A booking's status changed at the till.
+        /// </summary>
+        BookingStatusChange,
+        /// <summary>
+        /// Sets a gift voucher inactive.
+        /// </summary>
+        Pos_SetGiftVoucherInActive
     }
 }

@@ -12,7 +12,10 @@
 //   serviceResources {Fk_ServiceResource, ResourceName, Group, Note}, serviceResAvail (check-in
 //   queues), bookPersons (people of bookings), sysLists {ID, ListID, ListText}, users {PIN}, and for
 //   the resource planner operators, resourceBookings and resourceAvail (ResourceBO shapes); the
-//   on-site check-in (popCheckinSOLRINIA) onsiteCheckins (CheckinBO.OnsiteCheckin) and checkinMeta.
+//   on-site check-in (popCheckinSOLRINIA) onsiteCheckins (CheckinBO.OnsiteCheckin) and checkinMeta;
+//   for service availability services {Fk_Service, Code, Name, Active, Fk_Contact}, serviceTemplates
+//   {Fk_ServiceTemplate, Name, Fk_Contact, ServiceDate} (a template's runs are serviceAvail rows with
+//   its Fk_ServiceTemplate), serviceAvailLog, legacyTemplates, legacyTemplateServices, dayNotes.
 // A run's places are shared by its departures: taken = places of its active bookings.
 using System;
 using System.Collections.Generic;
@@ -28,6 +31,10 @@ namespace NxServer.Routes
         // TourBooking.eStatus Active, CheckedIn and Completed.
         private static readonly int[] ActiveStatuses = { 10, 15, 16 };
         private const int CheckedIn = 15;
+        private static readonly Dictionary<int, string> StatusNames = new Dictionary<int, string>
+        {
+            { 0, "Default" }, { 5, "Unconfirmed" }, { 10, "Active" }, { 15, "CheckedIn" }, { 16, "Completed" }, { 20, "Cancelled" }, { 30, "Transferred" }, { 40, "NoService" },
+        };
         private const int CharterProductType = 50;
         // TourBooking.eSaleType AgentAll: the balance is owed by the agent's account.
         private const int AgentAllSaleType = 10;
@@ -50,6 +57,7 @@ namespace NxServer.Routes
             routes.Rpc(r => QueueReceipt(r, "Photo and video"), "Receipt_PhotoVideoForBooking");
 
             routes.Map("GET", "api/app/Staff/UserForPIN", UserForPIN);
+            routes.Map("GET", "api/app/Booking/booking/summaries", BookingSummaries);
             routes.Map("GET", "api/app/Checkin/CheckinMeta", r => r.Store["checkinMeta"].All().FirstOrDefault() ?? new JObject());
             routes.Map("GET", "api/app/Checkin/OnsiteCheckin", GetOnsiteCheckin);
             routes.Map("PUT", "api/app/Checkin/OnsiteCheckin", PutOnsiteCheckin);
@@ -59,6 +67,26 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Resource/OperatorCodes", r => r.Store["operators"].All());
             routes.Map("GET", "api/app/Resource/Bookings", ResourceBookings);
             routes.Map("PUT", "api/app/Resource/BookServiceResource", PutBookServiceResource);
+
+            routes.Map("GET", "api/app/Service/Services", r => r.Store["services"].Where(p =>
+                (!bool.Parse(r.Q("activeOnly") ?? "false") || Json.Bool(p, "Active")) && (r.QInt("fk_Contact") == 0 || Json.Int(p, "Fk_Contact") == r.QInt("fk_Contact"))));
+            routes.Map("GET", "api/app/Service/ServiceAvail", GetServiceAvail);
+            routes.Map("GET", "api/app/Service/BookingServices", BookingServices);
+            routes.Map("PUT", "api/app/Service/ServiceAvail", PutServiceAvail);
+            routes.Map("GET", "api/app/Service/Templates", r => r.Store["serviceTemplates"].Where(p => r.QInt("fk_Operator") == 0 || Json.Int(p, "Fk_Contact") == r.QInt("fk_Operator")));
+            routes.Map("GET", "api/app/Service/ServiceTemplate", r => RunRows(r.Store, r.Store["serviceAvail"].Where(p => Json.Int(p, "Fk_ServiceTemplate") == r.QInt("fk_ServiceTemplate")), Csv(r.Q("fk_Service_CSV"))));
+            routes.Map("PUT", "api/app/Service/ApplyTemplate", ApplyTemplate);
+            routes.Map("PUT", "api/app/Service/CopyTemplate", CopyTemplate);
+            routes.Map("GET", "api/app/Service/LegacyTemplates", r => r.Store["legacyTemplates"].All());
+            routes.Map("GET", "api/app/Service/LegacyTemplate", LegacyTemplate);
+            routes.Map("PUT", "api/app/Service/RebalanceServiceAvail", r => RunRows(r.Store, DayRuns(r.Store, QDate(r, "date"), QDate(r, "date")), new List<string>()).Count.ToString());
+            routes.Map("GET", "api/app/Service/History", r => r.Store["serviceAvailLog"].Where(p => Date(p, "ServiceDateTime").Date == QDate(r, "date").Date));
+            routes.Map("GET", "api/app/Itinerary/DayNotes", r => r.Store["dayNotes"].Where(p => Date(p, "DateTime").Date >= QDate(r, "date").Date));
+            routes.Map("PUT", "api/app/Itinerary/DayNote", r =>
+            {
+                if (string.IsNullOrWhiteSpace(Json.Str(r.BodyObject, "Note"))) throw new ApiError(400, "The day note is empty.");
+                return Json.Int(r.Store["dayNotes"].Save(r.BodyObject, "Fk_DayNote"), "Fk_DayNote");
+            });
         }
 
         #region Helpers
@@ -239,6 +267,43 @@ namespace NxServer.Routes
             row["BookingSummary"] = $"{BookingName(booking)}, {Json.Int(booking, "Places")} place(s) on {Json.Str(booking, "ProductName")}";
             return row;
         }
+
+        /// <summary>
+        /// BookingBO.BookingSummary of each booking departing from startDate to endDate (whole
+        /// days): the places left on its run and its people's options counted by option code.
+        /// </summary>
+        private static object BookingSummaries(Request r)
+        {
+            DateTime start, end;
+            DateTime.TryParse(r.Q("startDate"), CultureInfo.InvariantCulture, DateTimeStyles.None, out start);
+            DateTime.TryParse(r.Q("endDate"), CultureInfo.InvariantCulture, DateTimeStyles.None, out end);
+            var departures = r.Store["departures"].All();
+            var runs = r.Store["serviceAvail"].All();
+            var list = new JArray();
+            foreach (var booking in r.Store["tourBookings"].Where(p => Date(p, "ProductDateTime").Date >= start.Date && Date(p, "ProductDateTime").Date <= end.Date))
+            {
+                var departure = departures.FirstOrDefault(p => Json.Same(p, "DepartureCode", Json.Str(booking, "DepartureCode")));
+                var run = departure == null ? null : runs.FirstOrDefault(p => Json.Int(p, "Pk_ServiceAvail") == Json.Int(departure, "Fk_ServiceAvail"));
+                int pk = Json.Int(booking, "Pk_TourBooking");
+                var options = new JObject();
+                foreach (var grp in r.Store["bookPersons"].Where(p => Json.Int(p, "TourBookID") == pk).GroupBy(p => Json.Str(p, "OptionCode") ?? ""))
+                {
+                    options[grp.Key] = grp.Count();
+                }
+                list.Add(new JObject
+                {
+                    ["Fk_TourBooking"] = pk,
+                    ["Fk_Product"] = Json.Int(departure, "Fk_Product"),
+                    ["ProductDateTime"] = Json.Get(booking, "ProductDateTime"),
+                    ["ProdCode"] = Json.Str(booking, "ProdCode"),
+                    ["PlacesAvail"] = run == null ? null : (JToken)(Json.Int(run, "MaxPlaces") - TakenPlaces(r.Store, Json.Int(run, "Pk_ServiceAvail"))),
+                    ["IsDeposit"] = Json.Int(booking, "SaleTypeE") == 30,
+                    ["IsReferral"] = Json.Int(booking, "SaleTypeE") == 20,
+                    ["Options"] = options,
+                });
+            }
+            return list;
+        }
         #endregion
 
         #region Check-in
@@ -343,6 +408,201 @@ namespace NxServer.Routes
         }
         #endregion
 
+        #region Service availability and day templates
+        private static DateTime QDate(Request r, string key)
+        {
+            DateTime value;
+            DateTime.TryParse(r.Q(key), CultureInfo.InvariantCulture, DateTimeStyles.None, out value);
+            return value;
+        }
+
+        /// <summary>
+        /// The runs of the days from start to end (whole days), not those of day templates.
+        /// </summary>
+        private static List<JObject> DayRuns(Store store, DateTime start, DateTime end)
+        {
+            return store["serviceAvail"].Where(p => Json.Int(p, "Fk_ServiceTemplate") == 0 && Date(p, "ServiceDateTime").Date >= start.Date && Date(p, "ServiceDateTime").Date <= end.Date);
+        }
+
+        /// <summary>
+        /// Runs as ServiceBO.ServiceAvail rows with their taken places, of the services listed (all
+        /// when none are).
+        /// </summary>
+        private static List<JObject> RunRows(Store store, IEnumerable<JObject> runs, List<string> services)
+        {
+            return runs.Where(p => services.Count == 0 || services.Contains(Json.Int(p, "Fk_Service").ToString()))
+                .OrderBy(p => Date(p, "ServiceDateTime"))
+                .Select(p =>
+                {
+                    int pk = Json.Int(p, "Pk_ServiceAvail");
+                    var row = (JObject)p.DeepClone();
+                    row["Fk_ServiceAvail"] = pk;
+                    row["PrimaryKey"] = pk;
+                    row["ServiceID"] = Json.Int(p, "Fk_Service");
+                    row["TakenPlaces"] = TakenPlaces(store, pk);
+                    return row;
+                }).ToList();
+        }
+
+        private static object GetServiceAvail(Request r)
+        {
+            return RunRows(r.Store, DayRuns(r.Store, QDate(r, "startDate"), QDate(r, "endDate")), Csv(r.Q("fk_Service_CSV")));
+        }
+
+        /// <summary>
+        /// ServiceBO.BookService: the bookings holding places on the service's runs of the date.
+        /// </summary>
+        private static object BookingServices(Request r)
+        {
+            var day = QDate(r, "date");
+            var list = new List<JObject>();
+            foreach (var run in DayRuns(r.Store, day, day).Where(p => Json.Int(p, "Fk_Service") == r.QInt("fk_Service")))
+            {
+                foreach (var booking in BookingsOfRun(r.Store, Json.Int(run, "Pk_ServiceAvail")).Where(IsActive))
+                {
+                    int status = Json.Int(booking, "BookStatusE");
+                    list.Add(new JObject
+                    {
+                        ["Fk_TourBooking"] = Json.Int(booking, "Pk_TourBooking"),
+                        ["Fk_Service"] = Json.Int(run, "Fk_Service"),
+                        ["Fk_ServiceAvail"] = Json.Int(run, "Pk_ServiceAvail"),
+                        ["ProductName"] = Json.Str(booking, "ProductName"),
+                        ["BookName"] = BookingName(booking),
+                        ["ServiceDateTime"] = Json.Get(run, "ServiceDateTime"),
+                        ["ServiceMaxPlaces"] = Json.Int(run, "MaxPlaces"),
+                        ["BookStatusE"] = status,
+                        ["BookStatus"] = StatusNames.ContainsKey(status) ? StatusNames[status] : status.ToString(),
+                        ["BookPlaces"] = Json.Int(booking, "Places"),
+                        ["IsActive"] = IsActive(booking),
+                    });
+                }
+            }
+            return list;
+        }
+
+        private static void Log(Request r, JObject run, int action, string detail)
+        {
+            r.Store["serviceAvailLog"].Add(new JObject
+            {
+                ["LogDateTime"] = DateTime.Now,
+                ["UserCode"] = Json.Str(r.Session, "UserCode") ?? Json.Str(r.Store["users"].Find("Fk_SysUser", Json.Int(r.Session, "Fk_SysUser")), "UserCode"),
+                ["ServiceCode"] = Json.Str(run, "ServiceCode"),
+                ["ServiceDateTime"] = Json.Get(run, "ServiceDateTime"),
+                ["LogActionE"] = action,
+                ["Detail"] = detail,
+            });
+        }
+
+        /// <summary>
+        /// Saves the runs sent (ServiceBO.ServiceAvail; a day template's when Fk_ServiceTemplate is
+        /// set): a new one when Fk_ServiceAvail is 0, deleted when IsDeleted. A run with bookings
+        /// is not deleted.
+        /// </summary>
+        private static object PutServiceAvail(Request r)
+        {
+            var runs = r.Store["serviceAvail"];
+            var services = r.Store["services"];
+            int saved = 0;
+            foreach (var row in r.BodyArray.OfType<JObject>())
+            {
+                int pk = Json.Int(row, "Fk_ServiceAvail");
+                if (Json.Bool(row, "IsDeleted"))
+                {
+                    if (pk == 0) continue;
+                    if (BookingsOfRun(r.Store, pk).Any(IsActive)) throw new ApiError(400, $"The service {Json.Str(row, "ServiceCode")} at {Date(row, "ServiceDateTime"):HH:mm} has bookings and was not deleted.");
+                    runs.Remove(p => Json.Int(p, "Pk_ServiceAvail") == pk);
+                    Log(r, row, -1, "Deleted");
+                    saved++;
+                    continue;
+                }
+                var service = services.Find("Fk_Service", Json.Int(row, "Fk_Service"));
+                if (service == null) throw new ApiError(400, "The run names no known service.");
+                var run = pk == 0 ? new JObject() : runs.Find("Pk_ServiceAvail", pk) ?? new JObject();
+                foreach (var field in new[] { "Fk_Service", "Fk_ServiceTemplate", "ServiceDateTime", "MaxPlaces", "OnlinePolicyE", "ResGroup", "Driver", "DepartureNote" })
+                {
+                    run[field] = Json.Get(row, field)?.DeepClone();
+                }
+                run["ServiceCode"] = Json.Str(service, "Code");
+                run["ServiceName"] = Json.Str(service, "Name");
+                run["OperatorID"] = Json.Int(service, "Fk_Contact");
+                Json.Set(run, "Pk_ServiceAvail", pk);
+                run = runs.Save(run, "Pk_ServiceAvail");
+                Log(r, run, pk == 0 ? 1 : 0, $"{Json.Int(run, "MaxPlaces")} places");
+                saved++;
+            }
+            return $"{saved} saved";
+        }
+
+        /// <summary>
+        /// Puts the runs of the day template on the date (its services at their times), but those
+        /// the date has already.
+        /// </summary>
+        private static object ApplyTemplate(Request r)
+        {
+            var date = QDate(r, "date").Date;
+            var runs = r.Store["serviceAvail"];
+            var existing = DayRuns(r.Store, date, date);
+            int added = 0;
+            foreach (var run in runs.Where(p => Json.Int(p, "Fk_ServiceTemplate") == r.QInt("fk_ServiceTemplate")))
+            {
+                var when = date + Date(run, "ServiceDateTime").TimeOfDay;
+                if (existing.Any(p => Json.Int(p, "Fk_Service") == Json.Int(run, "Fk_Service") && Date(p, "ServiceDateTime") == when)) continue;
+                var copy = (JObject)run.DeepClone();
+                copy["Pk_ServiceAvail"] = 0;
+                copy["Fk_ServiceTemplate"] = 0;
+                copy["ServiceDateTime"] = when;
+                Log(r, runs.Add(copy, "Pk_ServiceAvail"), 2, "Template applied");
+                added++;
+            }
+            return $"{added} services added";
+        }
+
+        /// <summary>
+        /// Copies the runs of one day template into another, on the other's date.
+        /// </summary>
+        private static object CopyTemplate(Request r)
+        {
+            int to = r.QInt("fk_ServiceTemplateTo");
+            var target = r.Store["serviceTemplates"].Find("Fk_ServiceTemplate", to);
+            if (target == null) throw new ApiError(400, $"No day template {to}.");
+            var runs = r.Store["serviceAvail"];
+            int copied = 0;
+            foreach (var run in runs.Where(p => Json.Int(p, "Fk_ServiceTemplate") == r.QInt("fk_ServiceTemplateFrom")))
+            {
+                var copy = (JObject)run.DeepClone();
+                copy["Pk_ServiceAvail"] = 0;
+                copy["Fk_ServiceTemplate"] = to;
+                copy["ServiceDateTime"] = Date(target, "ServiceDate").Date + Date(run, "ServiceDateTime").TimeOfDay;
+                runs.Add(copy, "Pk_ServiceAvail");
+                copied++;
+            }
+            return $"{copied} services copied";
+        }
+
+        /// <summary>
+        /// The services of a legacy day template (legacyTemplateServices) of the operator, as
+        /// unsaved rows of the day template fk_ServiceTemplate.
+        /// </summary>
+        private static object LegacyTemplate(Request r)
+        {
+            var target = r.Store["serviceTemplates"].Find("Fk_ServiceTemplate", r.QInt("fk_ServiceTemplate"));
+            var day = Date(target, "ServiceDate").Date;
+            int contact = r.QInt("fk_Contact");
+            return r.Store["legacyTemplateServices"].Where(p => Json.Int(p, "Fk_LegacyTemplate") == r.QInt("fk_LegacyTemplate") && (contact == 0 || Json.Int(p, "Fk_Contact") == contact))
+                .Select(p => new JObject
+                {
+                    ["Fk_ServiceAvail"] = 0,
+                    ["Fk_Service"] = Json.Int(p, "Fk_Service"),
+                    ["ServiceCode"] = Json.Str(p, "ServiceCode"),
+                    ["Fk_ServiceTemplate"] = r.QInt("fk_ServiceTemplate"),
+                    ["ServiceDateTime"] = day + Date(p, "ServiceTime").TimeOfDay,
+                    ["MaxPlaces"] = Json.Int(p, "MaxPlaces"),
+                    ["OnlinePolicyE"] = Json.Int(p, "OnlinePolicyE"),
+                    ["IsEdited"] = true,
+                }).ToList();
+        }
+        #endregion
+
         #region Check-in queues and resources
         /// <summary>
         /// CheckinMetaDTO: the resources and their managers.
@@ -367,6 +627,9 @@ namespace NxServer.Routes
             var dto = r.BodyObject;
             var day = Date(dto, "WorkingDate").Date;
             var queues = r.Store["serviceResAvail"].Where(p => Date(p, "StartDateTime").Date == day);
+            // The status caption is the text of the queue's status in the delivery status list (6).
+            var statuses = r.Store["sysLists"].Where(p => Json.Int(p, "ListID") == 6);
+            queues.ForEach(q => q["DeliveryCaption"] = Json.Str(statuses.FirstOrDefault(p => Json.Int(p, "ID") == Json.Int(q, "DeliveryStatus")), "ListText"));
             Json.Set(dto, "ServiceResourceAvailList", new JArray(queues.OrderBy(p => Json.Int(p, "CheckinNum"))));
             var bookings = r.Store["tourBookings"].Where(p => Date(p, "ProductDateTime").Date == day);
             var people = new JArray();

@@ -1,10 +1,12 @@
 // Stand-in for the client's server (NxServer): customers, people, memberships and the e-mails and
 // text messages sent to a booking's customers. Collections: customers (CustomerDTO rows), persons
 // (PersonBO.Person rows), personDetails (Fk_Person, Code, Value, Alert), personQuestions,
-// personHistory (what was done to a person, newest first), memberships (plans), personMemberships
+// personHistory (what was done to a person, newest first), memberships and Membership (plans; the
+// latter as the membership setup screen saves them through the dynamic forms), personMemberships
 // (a person's membership with its CardRef), personMembershipPersons (the people on it),
 // emailTemplates and textMessageTemplates (seeded), emailsSent and textMessagesSent (what went
-// out; nothing is delivered). A booking's recipients are the persons its bookings row names.
+// out; nothing is delivered). A booking's recipients are its tourBookings contact and the persons
+// its Persons names.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -50,11 +52,11 @@ namespace NxServer.Routes
 
             // Memberships: api/app/Membership (InternalAPI.MembershipAPI).
             routes.Map("GET", "api/app/Membership/Memberships", r => r.QInt("fk_Person") == 0
-                ? r.Store["memberships"].All()
-                : r.Store["memberships"].Where(m => MembershipsOf(r.Store, r.QInt("fk_Person")).Any(pm => Json.Int(pm, "Fk_Membership") == Json.Int(m, "Fk_Membership"))));
-            routes.Map("GET", "api/app/Membership/List", r => r.Store["memberships"].Where(m => r.Q("activeOnly") == "False" || Json.Bool(m, "Active")));
-            routes.Map("GET", "api/app/Membership/List/Membership", r => r.Store["memberships"].All().Select(m => new JObject { ["Key"] = Json.Int(m, "Fk_Membership"), ["Value"] = Json.Str(m, "Name") }).ToList());
-            routes.Map("GET", "api/app/Membership/Membership", r => r.Store["memberships"].Find("Fk_Membership", r.QInt("fk_Membership")));
+                ? Plans(r.Store)
+                : Plans(r.Store).Where(m => MembershipsOf(r.Store, r.QInt("fk_Person")).Any(pm => Json.Int(pm, "Fk_Membership") == Json.Int(m, "Fk_Membership"))).ToList());
+            routes.Map("GET", "api/app/Membership/List", r => Plans(r.Store).Where(m => r.Q("activeOnly") == "False" || Json.Bool(m, "Active")).ToList());
+            routes.Map("GET", "api/app/Membership/List/Membership", r => Plans(r.Store).Select(m => new JObject { ["Key"] = Json.Int(m, "Fk_Membership"), ["Value"] = Json.Str(m, "Name") }).ToList());
+            routes.Map("GET", "api/app/Membership/Membership", r => Plan(r.Store, r.QInt("fk_Membership")));
             routes.Map("GET", "api/app/Membership/personCard", r => Cards(r.Store, pm => Json.Int(pm, "Fk_PersonMembership") == r.QInt("fk_PersonMembership")));
             routes.Map("GET", "api/app/Membership/personCard/search", r => Cards(r.Store, pm => SameCard(Json.Str(pm, "CardRef"), r.Q("cardRef"))));
             routes.Map("GET", "api/app/Membership/search/card", r => Cards(r.Store, pm => SameCard(Json.Str(pm, "CardRef"), r.Q("cardRef"))));
@@ -193,7 +195,7 @@ namespace NxServer.Routes
         private static JObject PersonOrRefuse(Store store, int fk_Person)
         {
             var person = store["persons"].Find("Fk_Person", fk_Person);
-            if (person == null) throw new ApiError(404, $"No person has the key {fk_Person}.");
+            if (person == null) throw new ApiError(400, $"No person has the key {fk_Person}.");
             return person;
         }
 
@@ -291,7 +293,7 @@ namespace NxServer.Routes
                     throw new ApiError(400, $"Only {table} rows can be changed here.");
                 long key = Json.Long(patch, "PrimaryKey");
                 var rows = store[collection].Update(p => Json.Long(p, idField) == key, p => Json.Set(p, Json.Str(patch, "FieldName"), Json.Get(patch, "NewValue")));
-                if (rows.Count == 0) throw new ApiError(404, $"No {table} has the key {key}.");
+                if (rows.Count == 0) throw new ApiError(400, $"No {table} has the key {key}.");
                 if (table == "Person") AddHistory(store, (int)key, $"{Json.Str(patch, "FieldName")} changed from '{Json.Str(patch, "OldValue")}' to '{Json.Str(patch, "NewValue")}'");
                 changed += rows.Count;
             }
@@ -306,6 +308,22 @@ namespace NxServer.Routes
         #endregion
 
         #region Memberships
+
+        /// <summary>
+        /// The membership plans: those kept here and those the membership setup screen saved
+        /// through the dynamic forms (the Membership table, keyed by PrimaryKey).
+        /// </summary>
+        private static List<JObject> Plans(Store store)
+        {
+            var saved = store["Membership"].All();
+            saved.Where(m => Json.Long(m, "Fk_Membership") == 0).ToList().ForEach(m => Json.Set(m, "Fk_Membership", Json.Long(m, "PrimaryKey")));
+            return store["memberships"].All().Concat(saved).ToList();
+        }
+
+        private static JObject Plan(Store store, int fk_Membership)
+        {
+            return Plans(store).FirstOrDefault(m => Json.Int(m, "Fk_Membership") == fk_Membership);
+        }
 
         private static List<JObject> MembershipsOf(Store store, int fk_Person)
         {
@@ -322,7 +340,7 @@ namespace NxServer.Routes
             var cards = new List<JObject>();
             foreach (var pm in store["personMemberships"].Where(match))
             {
-                var plan = store["memberships"].Find("Fk_Membership", Json.Int(pm, "Fk_Membership")) ?? new JObject();
+                var plan = Plan(store, Json.Int(pm, "Fk_Membership")) ?? new JObject();
                 var people = new[] { new JObject { ["Fk_Person"] = Json.Int(pm, "Fk_Person") } }
                     .Concat(store["personMembershipPersons"].Where(p => Json.Int(p, "Fk_PersonMembership") == Json.Int(pm, "Fk_PersonMembership")));
                 foreach (var member in people)
@@ -360,14 +378,14 @@ namespace NxServer.Routes
         private static JObject Dataset(Store store, int fk_PersonMembership)
         {
             var pm = store["personMemberships"].Find("Fk_PersonMembership", fk_PersonMembership);
-            if (pm == null) throw new ApiError(404, $"No membership has the key {fk_PersonMembership}.");
+            if (pm == null) throw new ApiError(400, $"No membership has the key {fk_PersonMembership}.");
             var joined = store["personMembershipPersons"].Where(p => Json.Int(p, "Fk_PersonMembership") == fk_PersonMembership);
             var keys = joined.Select(p => Json.Int(p, "Fk_Person")).Concat(new[] { Json.Int(pm, "Fk_Person") }).ToList();
             return new JObject
             {
                 ["PersonMemberships"] = new JArray(pm),
                 ["PersonMembershipPersons"] = new JArray(joined),
-                ["Memberships"] = new JArray(store["memberships"].Where(m => Json.Int(m, "Fk_Membership") == Json.Int(pm, "Fk_Membership"))),
+                ["Memberships"] = new JArray(Plans(store).Where(m => Json.Int(m, "Fk_Membership") == Json.Int(pm, "Fk_Membership"))),
                 ["Persons"] = new JArray(store["persons"].Where(p => keys.Contains(Json.Int(p, "Fk_Person")))),
             };
         }
@@ -379,11 +397,11 @@ namespace NxServer.Routes
         {
             PersonOrRefuse(store, fk_Person);
             var pm = store["personMemberships"].Find("Fk_PersonMembership", fk_PersonMembership);
-            if (pm == null) throw new ApiError(404, $"No membership has the key {fk_PersonMembership}.");
+            if (pm == null) throw new ApiError(400, $"No membership has the key {fk_PersonMembership}.");
             var joined = store["personMembershipPersons"].Where(p => Json.Int(p, "Fk_PersonMembership") == fk_PersonMembership);
             if (Json.Int(pm, "Fk_Person") == fk_Person || joined.Any(p => Json.Int(p, "Fk_Person") == fk_Person))
                 throw new ApiError(409, "That person is already on this membership.");
-            var plan = store["memberships"].Find("Fk_Membership", Json.Int(pm, "Fk_Membership"));
+            var plan = Plan(store, Json.Int(pm, "Fk_Membership"));
             int limit = plan == null ? 0 : Json.Int(plan, isChild ? "Children" : "Adults");
             int taken = joined.Count(p => Json.Bool(p, "IsChild") == isChild) + (isChild ? 0 : 1);
             if (plan != null && taken >= limit)
@@ -424,7 +442,7 @@ namespace NxServer.Routes
         private static object AgreementPdf(Request r)
         {
             var a = r.Store["signedAgreements"].Find("Fk_SignedAgreement", r.QInt("fk_SignedAgreement"));
-            if (a == null) throw new ApiError(404, "No signed agreement has the key " + r.QInt("fk_SignedAgreement") + ".");
+            if (a == null) throw new ApiError(400, "No signed agreement has the key " + r.QInt("fk_SignedAgreement") + ".");
             var lines = new List<string> { (Json.Str(a, "Context") ?? "Agreement"), $"Signed by {Json.Str(a, "FirstName")} {Json.Str(a, "LastName")} on {Json.Str(a, "DateTimeAdded")}", "" };
             foreach (var paragraph in (Json.Str(a, "Agreement") ?? "").Replace("\r", "").Split('\n'))
             {
@@ -467,30 +485,31 @@ namespace NxServer.Routes
         #region E-mail and text messages
 
         /// <summary>
-        /// The people of the bookings listed (bookings rows with BookID or Fk_TourBooking, naming
-        /// Fk_Person and any Persons), one line each, numbered by UniqueID.
+        /// The people of the bookings listed (tourBookings, by Pk_TourBooking): the booking's
+        /// contact, then any persons its Persons names, one line each, numbered by UniqueID.
         /// </summary>
         private static List<JObject> Recipients(Store store, string bookIdCsv)
         {
             var list = new List<JObject>();
             foreach (var id in (bookIdCsv ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0))
             {
-                var booking = store["bookings"].First(b => Json.Same(b, "BookID", id) || Json.Same(b, "Fk_TourBooking", id));
+                var booking = store["tourBookings"].Find("Pk_TourBooking", id);
                 if (booking == null) continue;
-                var keys = new[] { Json.Int(booking, "Fk_Person") }
-                    .Concat((Json.Get(booking, "Persons") as JArray ?? new JArray()).Select(t => t is JObject o ? Json.Int(o, "Fk_Person") : t.Value<int>()))
-                    .Where(k => k > 0).Distinct();
-                foreach (var person in keys.Select(k => store["persons"].Find("Fk_Person", k)).Where(p => p != null))
+                var people = new[] { booking }.Concat((Json.Get(booking, "Persons") as JArray ?? new JArray())
+                    .Select(t => store["persons"].Find("Fk_Person", t.Value<int>())).Where(p => p != null)
+                    .Select(p => new JObject { ["FirstName"] = Json.Str(p, "FirstName"), ["LastName"] = Json.Str(p, "LastName"), ["Email"] = Json.Str(p, "Email"), ["Phone"] = Json.Str(p, "PhoneMobile") }));
+                foreach (var person in people)
                 {
+                    var name = (Json.Str(person, "FirstName") + " " + Json.Str(person, "LastName")).Trim();
                     list.Add(new JObject
                     {
                         ["UniqueID"] = list.Count + 1,
                         ["Selected"] = true,
-                        ["ID"] = int.Parse(id),
+                        ["ID"] = Json.Int(booking, "Pk_TourBooking"),
                         ["GroupName"] = Json.Str(booking, "BookingName") ?? ("Booking " + id),
-                        ["PersonName"] = (Json.Str(person, "FirstName") + " " + Json.Str(person, "LastName")).Trim(),
+                        ["PersonName"] = name.Length > 0 ? name : Json.Str(booking, "BookingName"),
                         ["EmailAddress"] = Json.Str(person, "Email"),
-                        ["PhoneNumber"] = Json.Str(person, "PhoneMobile"),
+                        ["PhoneNumber"] = Json.Str(person, "Phone"),
                         ["MessageStatus"] = 99,
                         ["TextMessageStatus"] = 99,
                     });

@@ -29,6 +29,8 @@ namespace NxServer.Routes
             routes.Rpc(GetGiftVoucher, "Application_GetGiftVoucher");
             routes.Rpc(IncrementPrintCount, "Application_IncrementTransactionPrintCount");
             routes.Rpc(UpdateRetailLocationFromDevice, "Application_UpdateRetailLocationFromDevice");
+            routes.Rpc(SetGiftVoucherInactive, "Pos_SetGiftVoucherInActive");
+            routes.Rpc(r => { r.Store["bookingStatusChanges"].Add(new JObject { ["Fk_TourBookings"] = Json.Str(r.BodyObject, "Key"), ["DateTime"] = DateTime.Now.ToString("s") }); return r.BodyObject; }, "BookingStatusChange");
 
             routes.Rpc(SaleReceipt, "Receipt_SaleReceipt", "Receipt_SaleReceiptA4", "api_Receipt_SaleReceipt");
             routes.Rpc(r => TillReport(r, false), "Receipt_Xoff");
@@ -357,6 +359,26 @@ namespace NxServer.Routes
             Json.Set(dto, "Balance", Dec(voucher, "Balance"));
             Json.Set(dto, "PurchaseDate", Json.Get(voucher, "PurchaseDate"));
             if (Json.Get(voucher, "ExpiryDate") != null && Json.Get(voucher, "ExpiryDate").Type != JTokenType.Null) Json.Set(dto, "ExpiryDate", Json.Get(voucher, "ExpiryDate"));
+            return dto;
+        }
+
+        /// <summary>
+        /// Closes the voucher of the sale line (GiftVoucherDTO.PosTransItemID) at its balance and
+        /// gives its details for the super sale voucher that replaces it.
+        /// </summary>
+        private static JObject SetGiftVoucherInactive(Request r)
+        {
+            var dto = GetGiftVoucher(r);
+            if (string.IsNullOrEmpty(Json.Str(dto, "Error")))
+            {
+                int pkItem = Json.Int(dto, "PosTransItemID");
+                r.Store["giftVouchers"].Update(p => Json.Int(p, "Fk_PosTransItem_Issue") == pkItem, p =>
+                {
+                    Json.Set(p, "CloseBalance", Dec(p, "Balance"));
+                    Json.Set(p, "CloseDate", DateTime.Now);
+                    Json.Set(p, "Balance", 0m);
+                });
+            }
             return dto;
         }
 

@@ -72,7 +72,9 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Scheduler/bookings/search/{kind}", r => Search(r, r.RouteValues["kind"]));
             routes.Map("GET", "api/app/Scheduler/bookings/related", Related);
             routes.Map("GET", "api/app/Scheduler/booking/dataset", r => Dataset(r.Store, FindBooking(r.Store, r.QInt("bookID"))));
-            routes.Map("GET", "api/app/Scheduler/booking/history/checkin", History);
+            routes.Map("GET", "api/app/Scheduler/booking/history/checkin", r => History(r.Store["schedulerBookings"].First(p => Json.Same(Booking(p), "CheckinCode", r.Q("checkinCode")))));
+            // The booking screen's history tab (GeneralAPI); a booking that is not the scheduler's has none here.
+            routes.Map("GET", "api/app/General/booking/history", r => History(r.Store["schedulerBookings"].First(p => Json.Int(Booking(p), "Fk_Booking") == r.QInt("bookID"))));
             routes.Map("PUT", "api/app/Scheduler/booking", SaveBooking);
             routes.Map("PUT", "api/app/Scheduler/booking/checkSaveable", CheckSaveable);
             routes.Map("PUT", "api/app/Scheduler/booking/serviceResourceTime", MoveBooking);
@@ -357,11 +359,15 @@ namespace NxServer.Routes
                 }).ToList();
         }
 
+        // The scheduler's time cells are 10 minutes; a booking can start at any of them.
+        private static readonly TimeSpan StartStep = TimeSpan.FromMinutes(10);
+
         /// <summary>
-        /// The start times the products matching the filter (code or name, empty for all) can be
-        /// booked at: on each day, in steps of the product's duration, within the bookable time of
-        /// the resources it is linked to (all resources of its kind when it has no links), with the
-        /// resources and the managers that are free for the whole slot.
+        /// The times the products matching the filter (code or name, empty for all) can start: on
+        /// each day, every 10 minutes within the bookable time of the resources it is linked to (all
+        /// resources of its kind when it has no links) where its whole duration fits, with the
+        /// resources and the managers that are free for all of it. Each is an instant (its end is
+        /// its start), as the calendar marks the cell a booking can start in.
         /// </summary>
         private static object TimeAvailability(Request r)
         {
@@ -380,7 +386,7 @@ namespace NxServer.Routes
                 {
                     foreach (var window in resourceTimes.Where(p => linked.Contains(Json.Int(p, "Fk_Resource")) && Date(p, "StartDateTime").Date == day))
                     {
-                        for (var start = Date(window, "StartDateTime"); start + length <= Date(window, "EndDateTime"); start += length)
+                        for (var start = Date(window, "StartDateTime"); start + length <= Date(window, "EndDateTime"); start += StartStep)
                         {
                             var end = start + length;
                             var freeResources = FreeResources(store, linked, start, end, new int[0]);
@@ -391,7 +397,7 @@ namespace NxServer.Routes
                             JObject slot;
                             if (!slots.TryGetValue(start, out slot))
                             {
-                                slot = new JObject { ["StartDateTime"] = start, ["EndDateTime"] = end, ["Fk_Resources"] = new JArray(), ["Fk_Managers"] = new JArray() };
+                                slot = new JObject { ["StartDateTime"] = start, ["EndDateTime"] = start, ["Fk_Resources"] = new JArray(), ["Fk_Managers"] = new JArray() };
                                 slots[start] = slot;
                             }
                             foreach (var id in freeResources.Where(id => !((JArray)slot["Fk_Resources"]).Any(t => t.Value<int>() == id)))
@@ -779,9 +785,8 @@ namespace NxServer.Routes
                 .Select(p => SearchRow(r.Store, p)).OrderBy(p => Date(p, "StartDateTime")).ToList();
         }
 
-        private static object History(Request r)
+        private static object History(JObject record)
         {
-            var record = r.Store["schedulerBookings"].First(p => Json.Same(Booking(p), "CheckinCode", r.Q("checkinCode")));
             if (record == null)
                 return new JArray();
             int bookID = Json.Int(Booking(record), "Fk_Booking");

@@ -21,6 +21,7 @@ namespace WelraRix.Tests.Client
     public class LogonTests : IDisposable
     {
         private readonly HttpHost _Host;
+        private readonly Store _Store = new Store();
         private readonly string _IniFile;
 
         public LogonTests()
@@ -29,9 +30,8 @@ namespace WelraRix.Tests.Client
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
-            var store = new Store();
-            store.LoadSeed(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
-            _Host = new HttpHost(port, store, RouteTable.Discover());
+            _Store.LoadSeed(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
+            _Host = new HttpHost(port, _Store, RouteTable.Discover());
             _Host.Start();
 
             // What Program.Main makes first, then the server ini the logon form's list offers.
@@ -74,6 +74,26 @@ namespace WelraRix.Tests.Client
             login.SystemInitialize(null, App.Session.Settings, false);
             Assert.Equal("admin", App.Session.User.LogonName);
             Assert.False(App.Session.IsIbisUser);
+        }
+
+        [Fact]
+        public void SystemSettings_SavedThroughTheCache_AreKeptByTheServer()
+        {
+            var login = new NxLogin();
+            login.Logon(null, App.Session.Settings, "admin", "welrarix", null, false);
+            login.SystemInitialize(null, App.Session.Settings, false);
+            Assert.Equal("Thank you", App.Session.SysSettings.POS_ReceiptFooter);
+
+            // One setting changed, one set for the first time: an update and an insert pushed.
+            App.Session.SysSettings.POS_ReceiptFooter = "See you soon";
+            App.Session.SysSettings.Email_Stock = "stock@welrarix.example";
+            App.Session.SaveSysSettings();
+
+            Func<string, string> serverValue = name => Json.Str(_Store["settings"].First(p => Json.Same(p, "Scope", "System") && Json.Same(p, "Name", name)), "Value");
+            Assert.Equal("See you soon", serverValue("POS_ReceiptFooter"));
+            Assert.Equal("stock@welrarix.example", serverValue("Email_Stock"));
+            // Read back from the cache, which the push's reply brought up to the server.
+            Assert.Equal("stock@welrarix.example", App.Session.SysSettings.Email_Stock);
         }
 
         [Fact]

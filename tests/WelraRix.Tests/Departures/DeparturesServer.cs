@@ -7,13 +7,14 @@ using System.Reflection;
 using Newtonsoft.Json.Linq;
 using NxServer.Server;
 using welrarixapp::WelraRix.App.Session;
+using welrarixapp::WelraRix.App.Session.Login;
 
 namespace WelraRix.Tests.Departures
 {
     /// <summary>
-    /// The server stand-in on a free port with a day of departures, and the client's session
-    /// (App.Root from the test's folder, App.CreateSession on a server ini that points at it), as
-    /// the client's start makes them.
+    /// The server stand-in on a free port with its seed data and a day of departures, and the
+    /// client's session (App.Root from the test's folder, App.CreateSession on a server ini that
+    /// points at it, the seeded user's logon), as the client's start makes them.
     /// </summary>
     public class DeparturesServer : IDisposable
     {
@@ -30,6 +31,7 @@ namespace WelraRix.Tests.Departures
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
 
+            Store.LoadSeed(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
             Seed();
             _Host = new HttpHost(port, Store, RouteTable.Discover());
             _Host.Start();
@@ -70,6 +72,11 @@ namespace WelraRix.Tests.Departures
             {
                 throw new InvalidOperationException("The client session did not start: " + error);
             }
+            // The API classes' answers are cached across sessions; another test's server left its own.
+            new welrarixapp::WelraRix.InternalAPI.ServiceAPI(App_Session.HttpClientApi).CacheReset();
+            var login = new NxLogin();
+            login.Logon(null, welrarixapp::WelraRix.App.App.Session.Settings, "admin", "welrarix", null, false);
+            login.SystemInitialize(null, welrarixapp::WelraRix.App.App.Session.Settings, false);
         }
 
         public void Dispose()

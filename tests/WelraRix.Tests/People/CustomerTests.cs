@@ -140,9 +140,8 @@ namespace WelraRix.Tests.People
         [Fact]
         public async Task EmailAndTextABookingsCustomers()
         {
-            Store["persons"].Add(JObject.Parse("{ Fk_Person: 1, FirstName: 'Ann', LastName: 'Lee', Email: 'ann@example.com', PhoneMobile: '021 555 0101' }"));
             Store["persons"].Add(JObject.Parse("{ Fk_Person: 2, FirstName: 'Tom', LastName: 'Lee' }"));
-            Store["bookings"].Add(JObject.Parse("{ BookID: 500, BookingName: 'Lee party', Fk_Person: 1, Persons: [ 2 ] }"));
+            Store["tourBookings"].Add(JObject.Parse("{ Pk_TourBooking: 500, BookingName: 'Lee party', FirstName: 'Ann', LastName: 'Lee', Email: 'ann@example.com', Phone: '021 555 0101', Persons: [ 2 ] }"));
             Store["emailTemplates"].Add(JObject.Parse("{ TemplateType: 'BookingConfirmation', ViewName: 'Standard', Subject: 'Confirmed', Body: 'Dear {FullName}, {MergeText}' }"));
             Store["textMessageTemplates"].Add(JObject.Parse("{ Pk_TextMessageTemplate: 1, TemplateType: 'BookingConfirmation', TemplateFormat: 'Hi {PersonName}. {MergeText}', Active: true }"));
 

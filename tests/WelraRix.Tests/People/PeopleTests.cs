@@ -124,6 +124,10 @@ namespace WelraRix.Tests.People
             Assert.Equal(new[] { holder, partner, child }, cards.Select(c => c.Fk_Person).ToArray());
             Assert.All(cards, c => Assert.Equal("Family pass", c.MembershipName));
 
+            await api.Put_PersonMembership(new List<MembershipBO.PatchData> { new MembershipBO.PatchData { TableName = "PersonMembership", PrimaryKey = 5, FieldName = "CardRef", OldValue = "FAM-0042", NewValue = "FAM-0099" } });
+            Assert.Empty(await api.Get_PersonCards_Search("FAM-0042"));
+            Assert.Equal(3, (await api.Get_PersonCards_Search("FAM-0099")).Count);
+
             Assert.Equal("Family pass", Assert.Single(await api.Get_Memberships(child)).Name);
             Assert.Empty(await api.Get_Memberships(await NewPerson("No", "Member")));
         }

@@ -31,8 +31,6 @@ namespace WelraRix.Tests.Pos
         private readonly Store Store = new Store();
         private readonly string _IniFile;
         private readonly PosTransactionController Controller = new PosTransactionController();
-        // AutoMapper's static maps can be made once a process.
-        private static readonly System.Collections.Generic.List<bool> MapsMade = new System.Collections.Generic.List<bool>();
 
         public PosTests()
         {
@@ -49,13 +47,13 @@ namespace WelraRix.Tests.Pos
             var root = Activator.CreateInstance(rootType, true);
             appType.GetProperty("Root", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).SetValue(null, root);
             // The object maps Program.Main makes (App.Root.Initialise), without the root's timers.
-            lock (MapsMade)
+            try
             {
-                if (!MapsMade.Contains(true))
-                {
-                    rootType.GetMethod("InitialiseAutoMapper", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(root, null);
-                    MapsMade.Add(true);
-                }
+                rootType.GetMethod("InitialiseAutoMapper", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(root, null);
+            }
+            catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
+            {
+                // AutoMapper takes its maps once a process; an earlier test gave it the same ones.
             }
             string serverCode = "POSTEST" + Guid.NewGuid().ToString("N").Substring(0, 6);
             _IniFile = Path.Combine((string)rootType.GetProperty("SettingsPath").GetValue(root), serverCode + ".ini");

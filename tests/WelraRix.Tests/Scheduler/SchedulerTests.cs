@@ -237,8 +237,11 @@ namespace WelraRix.Tests.Scheduler
             Assert.Equal(1, result.FailDuplicateCount);
             Assert.Equal(5, (await setup.Get_ResourceAvailability(monday, monday.AddDays(6))).Count);
             Assert.Equal(Room2, Assert.Single(await setup.Get_Relationship_ProductResource(Massage)).Fk_Resource);
+            // The hour's massage can start every 10 minutes from 9:00 to 11:00 in Room 2 only.
             var times = await Api.Get_TimeAvailability(monday.AddDays(1), monday.AddDays(1), "MASSAGE60");
-            Assert.Equal(new[] { 9, 10, 11 }, times.Select(p => p.StartDateTime.Hour).ToArray());
+            Assert.Equal(13, times.Count);
+            Assert.Equal(monday.AddDays(1).AddHours(9), times.First().StartDateTime);
+            Assert.Equal(monday.AddDays(1).AddHours(11), times.Last().StartDateTime);
             Assert.All(times, p => Assert.Equal(new List<int> { Room2 }, p.Fk_Resources));
         }
     }

@@ -11,7 +11,7 @@ namespace WelraRix.App.Forms.Pos
 
         public popNoSaleReason() : base("No sale")
         {
-            txtReason = AddText("Reason", null, true);
+            txtReason = AddText("Reason");
         }
 
         public string Reason()

@@ -19,7 +19,7 @@ namespace WelraRix.App.Forms.Pos
         public popPosDialog(string caption)
         {
             Text = caption;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MinimizeBox = false;
             MaximizeBox = false;

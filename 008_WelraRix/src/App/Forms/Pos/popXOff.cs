@@ -21,6 +21,7 @@ namespace WelraRix.App.Forms.Pos
             txtReport.ReadOnly = true;
             txtReport.Font = new Font(FontFamily.GenericMonospace, 10f);
             AddField(null, txtReport, 520);
+            Shown += (s, e) => txtReport.Select(0, 0);
             try
             {
                 txtReport.Text = DownloadPageText(report.ToString());

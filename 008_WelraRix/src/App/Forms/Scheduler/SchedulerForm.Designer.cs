@@ -115,7 +115,7 @@ namespace WelraRix.App.Forms.Scheduler
             this.txtBookingData.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             this.txtBookingData.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
             this.ProductsTree.Name = "ProductsTree";
-            this.ProductsTree.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { this.treeListColumn1 });
+            // The product column is added when the tree is filled (SchedulerHelpers.FillAndExpandTreeList).
             this.ProductsTree.OptionsView.ShowColumns = false;
             this.treeListColumn1.Caption = "Product";
             this.treeListColumn1.FieldName = "Name";

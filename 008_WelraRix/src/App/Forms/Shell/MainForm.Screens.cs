@@ -29,6 +29,13 @@ namespace WelraRix.App.Forms.Shell
         private static readonly Dictionary<string, Screen> Screens = new Dictionary<string, Screen>(StringComparer.OrdinalIgnoreCase)
         {
             { "EmailerAndText", new Screen(eNxForms.EmailerAndText, () => new EmailerAndTextForm()) },
+            { "NxPos", new Screen(eNxForms.NxPos, () => new Pos.PosForm()) },
+            { "FindSale", new Screen(eNxForms.FindSale, () => new Pos.FindSaleForm()) },
+            { "GiftVoucherDetail", new Screen(eNxForms.GiftVoucherDetail, () => new Pos.GiftVoucherDetailForm()) },
+            { "SignedAgreement", new Screen(eNxForms.SignedAgreement, () => new Person.SignedAgreementForm()) },
+            { "DocEditor", new Screen(eNxForms.DocEditor, () => new Document.DocEditorForm()) },
+            { "FlightPlanner", new Screen(eNxForms.FlightPlanner, () => new Aviation.FlightPlannerForm()) },
+            { "CustomerPreFlight", new Screen(eNxForms.CustomerPreFlight, () => new Aviation.FlightCheckinForm()) },
         };
     }
 }

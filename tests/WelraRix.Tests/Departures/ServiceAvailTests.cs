@@ -1,0 +1,77 @@
+extern alias welrarixapp;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using welrarixapp::WelraRix.App.Session;
+using welrarixapp::WelraRix.InternalAPI;
+using Xunit;
+using static welrarixapp::WelraRix.Server.Database.BusinessObjects.ServiceBO;
+
+namespace WelraRix.Tests.Departures
+{
+    /// <summary>
+    /// The service availability screen's job through its API class, as ServiceAvailForm calls it:
+    /// add services to a day, take them off, and fill a day from a day template.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class ServiceAvailTests : IDisposable
+    {
+        private readonly DeparturesServer Server = new DeparturesServer();
+        private readonly ServiceAPI Api = new ServiceAPI(App_Session.HttpClientApi);
+
+        public ServiceAvailTests()
+        {
+            Server.Store["services"].Add(JObject.Parse("{ Fk_Service: 7, Code: 'JET', Name: 'Jet boat', Active: true, Fk_Contact: 3 }"));
+            Server.Store["services"].Add(JObject.Parse("{ Fk_Service: 8, Code: 'RAFT', Name: 'Rafting', Active: true, Fk_Contact: 4 }"));
+            Server.Store["serviceTemplates"].Add(JObject.Parse("{ Fk_ServiceTemplate: 20, Name: 'Summer weekday', Active: true, Fk_Contact: 3, ServiceDate: '2000-01-03T00:00:00' }"));
+        }
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        private List<ServiceAvail> Day(DateTime day)
+        {
+            return Api.Get_ServiceAvail(day, day, "").GetAwaiter().GetResult();
+        }
+
+        [Fact]
+        public void DayServices_AreAddedAndTakenOff()
+        {
+            var day = Server.Day.AddDays(2);
+            var jet = Api.Get_Services(true, 3).GetAwaiter().GetResult();
+            Assert.Equal("JET", Assert.Single(jet).Code);
+
+            Api.Put_ServiceAvail(new List<ServiceAvail> { new ServiceAvail { Fk_Service = 7, ServiceDateTime = day.AddHours(10), MaxPlaces = 12, OnlinePolicyE = 10 } }).GetAwaiter().GetResult();
+            var added = Assert.Single(Day(day));
+            Assert.Equal("JET", added.ServiceCode);
+            Assert.Equal(12, added.MaxPlaces);
+            Assert.Equal(0, added.TakenPlaces);
+
+            added.IsDeleted = true;
+            Api.Put_ServiceAvail(new List<ServiceAvail> { added }).GetAwaiter().GetResult();
+            Assert.Empty(Day(day));
+        }
+
+        [Fact]
+        public void DayTemplate_FillsADayOnce()
+        {
+            var template = Api.Get_Templates(3).GetAwaiter().GetResult().Single();
+            // A row added in template mode takes the template's date and key.
+            Api.Put_ServiceAvail(new List<ServiceAvail>
+            {
+                new ServiceAvail { Fk_Service = 7, Fk_ServiceTemplate = template.Fk_ServiceTemplate, ServiceDateTime = template.ServiceDate.AddHours(9), MaxPlaces = 10 },
+                new ServiceAvail { Fk_Service = 7, Fk_ServiceTemplate = template.Fk_ServiceTemplate, ServiceDateTime = template.ServiceDate.AddHours(14), MaxPlaces = 10 },
+            }).GetAwaiter().GetResult();
+            Assert.Equal(2, Api.Get_ServiceTemplate(template.Fk_ServiceTemplate, "").GetAwaiter().GetResult().Count);
+
+            var day = Server.Day.AddDays(3);
+            Api.Put_ApplyTemplate(template.Fk_ServiceTemplate, day).GetAwaiter().GetResult();
+            Api.Put_ApplyTemplate(template.Fk_ServiceTemplate, day).GetAwaiter().GetResult();
+
+            Assert.Equal(new[] { day.AddHours(9), day.AddHours(14) }, Day(day).Select(p => p.ServiceDateTime).ToArray());
+        }
+    }
+}
