@@ -79,6 +79,20 @@ namespace WelraRix.VbForms
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// The option analysis rows of the bookings from pStartDate to pEndDate, asked of the server.
+        /// </summary>
+        public System.Collections.Generic.List<View_OptionAnalysisRow> NxGetOptionAnalysisData(DateTime pStartDate, DateTime pEndDate)
+        {
+            string path = $"app/Analysis/OptionAnalysis?startDate={pStartDate:yyyy-MM-dd}&endDate={pEndDate:yyyy-MM-dd}";
+            return System.Threading.Tasks.Task.Run(async () =>
+            {
+                var response = await WelraRix.App.Session.App_Session.HttpClientDbApi.GetAsync(path);
+                response.EnsureSuccessStatusCode();
+                return await System.Net.Http.HttpContentExtensions.ReadAsAsync<System.Collections.Generic.List<View_OptionAnalysisRow>>(response.Content);
+            }).Result;
+        }
+
         public delegate void ClientLogicInRequestEventHandler(bool uiEnabled);
     }
 }

@@ -12,7 +12,7 @@ namespace WelraRix.InternalAPI
     /// <summary>
     /// Stock API calls.
     /// </summary>
-    public class StockAPI : _ApiBASE2
+    public partial class StockAPI : _ApiBASE2
     {
         private const string _ApiRoot = "api/app/Stock";
 

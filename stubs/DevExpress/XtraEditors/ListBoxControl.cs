@@ -66,13 +66,29 @@ namespace DevExpress.XtraEditors
         public virtual object DataSource
         {
             get { return box.DataSource; }
-            set { box.DataSource = value; }
+            set
+            {
+                box.DataSource = value;
+                if (value != null && box.Items.Count > 0 && box.SelectedIndex < 0 && box.SelectionMode != SelectionMode.None)
+                {
+                    box.SelectedIndex = 0;
+                }
+            }
         }
 
+        // Changing the shown member keeps the selected item.
         public string DisplayMember
         {
             get { return box.DisplayMember; }
-            set { box.DisplayMember = value; }
+            set
+            {
+                int index = box.SelectedIndex;
+                box.DisplayMember = value;
+                if (box.SelectedIndex < 0 && index >= 0 && index < box.Items.Count)
+                {
+                    box.SelectedIndex = index;
+                }
+            }
         }
 
         public string ValueMember
@@ -171,6 +187,12 @@ namespace DevExpress.XtraEditors
         {
             base.OnFontChanged(e);
             box.Font = Font;
+        }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            box.Focus();
         }
     }
 

@@ -163,11 +163,27 @@ namespace DevExpress.XtraEditors
             var closed = new ClosedEventArgs(closeMode);
             Closed?.Invoke(this, closed);
             Properties.RaiseClosed(this, closed);
+            ReleaseKeyboard(dd);
+            if (!IsDisposed && (e.CloseReason == ToolStripDropDownCloseReason.CloseCalled || e.CloseReason == ToolStripDropDownCloseReason.Keyboard))
+            {
+                Focus();
+            }
             if (dd != null)
             {
                 dd.BeginInvoke(new Action(dd.Dispose));
             }
             popupContent = null;
+        }
+
+        // Mono routes keys to a shown drop-down until it is dismissed from outside; one closed by a pick would keep
+        // them (and, once disposed, throw from the message loop), so the closed drop-down lets them go.
+        private static void ReleaseKeyboard(ToolStripDropDown dd)
+        {
+            var keyboardActive = typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (dd != null && keyboardActive != null && keyboardActive.PropertyType == typeof(bool))
+            {
+                keyboardActive.SetValue(dd, false);
+            }
         }
     }
 

@@ -101,11 +101,13 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class SimpleButton : Button
+    public class SimpleButton : Button, IButtonControl
     {
         private object imageList;
         private int imageIndex = -1;
         private string toolTip;
+        private DefaultBoolean allowHtmlDraw;
+        private string htmlText;
 
         public SimpleButton()
         {
@@ -121,8 +123,24 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public IStyleController StyleController { get; set; }
-        public DefaultBoolean AllowHtmlDraw { get; set; }
         public bool AllowFocus { get; set; } = true;
+
+        public DefaultBoolean AllowHtmlDraw
+        {
+            get { return allowHtmlDraw; }
+            set { allowHtmlDraw = value; Text = Text; }
+        }
+
+        // A caption allowing HTML is shown without its markup; Text keeps it as given.
+        public override string Text
+        {
+            get { return htmlText ?? base.Text; }
+            set
+            {
+                htmlText = allowHtmlDraw == DefaultBoolean.True ? value : null;
+                base.Text = htmlText != null ? HtmlText.ToPlain(value) : value;
+            }
+        }
 
         public new Image Image
         {
@@ -151,6 +169,15 @@ namespace DevExpress.XtraEditors
         private void ApplyImage()
         {
             ButtonLook.ApplyImage(this, ImageOptions, imageList, imageIndex);
+        }
+
+        // A form's accept or cancel button clicks even when hidden, as long as it is enabled.
+        void IButtonControl.PerformClick()
+        {
+            if (Enabled)
+            {
+                OnClick(EventArgs.Empty);
+            }
         }
 
         protected override void OnTextChanged(EventArgs e)

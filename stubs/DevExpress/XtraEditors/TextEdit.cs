@@ -16,14 +16,16 @@ namespace DevExpress.XtraEditors
         private readonly TextBoxMaskBox box = new TextBoxMaskBox();
         private readonly Label prompt = new Label { ForeColor = SystemColors.GrayText, Visible = false, AutoSize = false, Padding = Padding.Empty, Margin = Padding.Empty };
         private bool updating;
+        private bool editing;
 
         public TextEdit()
         {
             box.BorderStyle = BorderStyle.FixedSingle;
             box.Dock = DockStyle.Fill;
             box.TextChanged += Box_TextChanged;
-            box.Enter += (s, e) => UpdateDisplay();
-            box.Leave += (s, e) => UpdateDisplay();
+            // Mono still reports the old focus state while Enter and Leave run, so these say which text to show.
+            box.Enter += (s, e) => { editing = true; UpdateDisplay(); };
+            box.Leave += (s, e) => { editing = false; UpdateDisplay(); };
             prompt.Click += (s, e) => box.Focus();
             box.Resize += (s, e) => UpdatePrompt();
             box.Controls.Add(prompt);
@@ -35,7 +37,7 @@ namespace DevExpress.XtraEditors
         private void UpdatePrompt()
         {
             string text = Properties.NullValuePrompt;
-            bool show = !string.IsNullOrEmpty(text) && box.Visible && box.Text.Length == 0 && !box.Focused && !box.Multiline;
+            bool show = !string.IsNullOrEmpty(text) && box.Visible && box.Text.Length == 0 && !editing && !box.Multiline;
             prompt.Text = text ?? "";
             prompt.BackColor = box.BackColor;
             prompt.Font = box.Font;
@@ -100,7 +102,7 @@ namespace DevExpress.XtraEditors
 
         protected override void UpdateDisplay()
         {
-            string text = box.Focused ? GetEditText(EditValue) : GetDisplayText(EditValue);
+            string text = editing ? GetEditText(EditValue) : GetDisplayText(EditValue);
             if (box.Text == text)
             {
                 UpdatePrompt();
@@ -163,7 +165,7 @@ namespace DevExpress.XtraEditors
             if (numeric)
             {
                 decimal d;
-                if (decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out d))
+                if (decimal.TryParse(text.Replace(CultureInfo.CurrentCulture.NumberFormat.PercentSymbol, ""), NumberStyles.Any, CultureInfo.CurrentCulture, out d))
                 {
                     if (old != null && IsNumber(old))
                     {
@@ -178,7 +180,7 @@ namespace DevExpress.XtraEditors
                     }
                     return d;
                 }
-                return text;
+                return IsNumber(old) ? old : null;
             }
             if (date)
             {

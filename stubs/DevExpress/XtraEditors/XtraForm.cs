@@ -138,7 +138,7 @@ namespace DevExpress.XtraEditors
                     form.Controls.Add(pic);
                     left = pic.Right + 12;
                 }
-                var label = new Label { Text = args.Text ?? "", AutoSize = true, MaximumSize = new Size(480, 0), Location = new Point(left, 16) };
+                var label = new Label { Text = args.AllowHtmlText == DefaultBoolean.True ? HtmlText.ToPlain(args.Text) : args.Text ?? "", AutoSize = true, MaximumSize = new Size(480, 0), Location = new Point(left, 16) };
                 form.Controls.Add(label);
 
                 var buttons = new Dictionary<DialogResult, SimpleButton>();

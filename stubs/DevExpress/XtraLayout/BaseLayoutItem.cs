@@ -145,6 +145,12 @@ namespace DevExpress.XtraLayout
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public bool AllowHotTrack { get; set; }
         public bool AllowHtmlStringInCaption { get; set; }
+
+        // The caption as shown: without its markup when the caption allows HTML.
+        internal string CaptionText
+        {
+            get { return AllowHtmlStringInCaption ? DevExpress.Utils.HtmlText.ToPlain(Text) : Text; }
+        }
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public AppearanceObject AppearanceItemCaptionDisabled { get; } = new AppearanceObject();
         public BaseLayoutItemOptionsToolTip OptionsToolTip { get; } = new BaseLayoutItemOptionsToolTip();

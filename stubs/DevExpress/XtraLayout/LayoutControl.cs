@@ -468,7 +468,7 @@ namespace DevExpress.XtraLayout
 
         private int MeasureCaption(BaseLayoutItem item)
         {
-            return item.Text.Length == 0 ? 0 : TextRenderer.MeasureText(item.Text, CaptionFont(item), Size.Empty, TextFormatFlags.NoPadding | TextFormatFlags.SingleLine).Width + 2;
+            return item.Text.Length == 0 ? 0 : TextRenderer.MeasureText(item.CaptionText, CaptionFont(item), Size.Empty, TextFormatFlags.NoPadding | TextFormatFlags.SingleLine).Width + 2;
         }
 
         // Items with a place from the designer; the others are laid out in rows below them.
@@ -823,7 +823,7 @@ namespace DevExpress.XtraLayout
                     var fore = !frame.Enabled ? SystemColors.GrayText
                         : frame.Group.AppearanceGroup.Options.UseForeColor ? frame.Group.AppearanceGroup.ForeColor : ForeColor;
                     header.Inflate(-6, 0);
-                    TextRenderer.DrawText(g, frame.Group.Text, GroupFont(frame.Group), header, fore,
+                    TextRenderer.DrawText(g, frame.Group.CaptionText, GroupFont(frame.Group), header, fore,
                         TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
                 }
                 using (var pen = new Pen(color))
@@ -857,7 +857,7 @@ namespace DevExpress.XtraLayout
                 {
                     flags |= TextFormatFlags.HorizontalCenter;
                 }
-                TextRenderer.DrawText(g, item.Text, CaptionFont(item), caption.Bounds, color, flags);
+                TextRenderer.DrawText(g, item.CaptionText, CaptionFont(item), caption.Bounds, color, flags);
             }
             g.ResetTransform();
         }

@@ -43,7 +43,7 @@ namespace DevExpress.XtraLayout
     public class OptionsView
     {
         public Color ItemBorderColor { get; set; }
-        public DefaultBoolean UseDefaultDragAndDropRendering { get; set; }
+        public bool UseDefaultDragAndDropRendering { get; set; }
     }
 
     public class OptionsItemText

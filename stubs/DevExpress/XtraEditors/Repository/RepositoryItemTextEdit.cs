@@ -99,7 +99,7 @@ namespace DevExpress.XtraEditors.Repository
             {
                 return "";
             }
-            if (DisplayFormat.IsEmpty && mask.UseMaskAsDisplayFormat && (IsNumericMask || IsDateMask) && EffectiveEditMask.Length > 0)
+            if (DisplayFormat.IsEmpty && (IsNumericMask || mask.UseMaskAsDisplayFormat && IsDateMask) && EffectiveEditMask.Length > 0)
             {
                 var f = editValue as IFormattable;
                 if (f != null)

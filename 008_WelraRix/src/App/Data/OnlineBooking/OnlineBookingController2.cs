@@ -37,6 +37,18 @@ namespace WelraRix.App.Data.OnlineBooking
         /// How the request data is posted to the provider.
         /// </summary>
         public App_Communication.HttpRequestContentTypeE ContentType { get; set; } = App_Communication.HttpRequestContentTypeE.UrlEncoded;
+
+        /// <summary>
+        /// The booking the provider's page returned (its "ibis-result" element).
+        /// </summary>
+        public WelraRix.DTO.Public.AgentBookingDTO AgentBookingDTO { get; set; }
+
+        /// <summary>
+        /// The page shown while connecting or on an error: {style}, {message}, {RequestURL} and
+        /// {padding} are filled in by the window.
+        /// </summary>
+        public string RequestSummaryHtml { get; set; } =
+            "<html><head><style>{style}</style></head><body>{message}<p>{RequestURL}</p>{padding}</body></html>";
     }
 
     /// <summary>

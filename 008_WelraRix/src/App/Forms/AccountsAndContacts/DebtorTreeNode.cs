@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using WelraRix.Server.Database.BusinessObjects.InvoicingBO;
+using static WelraRix.Server.Database.BusinessObjects.InvoicingBO;
 
 namespace WelraRix.App.Forms.AccountsAndContacts
 {

@@ -478,6 +478,8 @@ namespace WelraRix.App.Forms.AccountsAndContacts
             // 
             this.ImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ImageList.ImageStream")));
             this.ImageList.TransparentColor = System.Drawing.Color.Transparent;
+            // The ImageStream's three node images are not in the tree: blank ones hold their places.
+            if (this.ImageList.Images.Count == 0) this.ImageList.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.ImageList.Images.SetKeyName(0, "Account_Folder_16px.png");
             this.ImageList.Images.SetKeyName(1, "pendinginvoice_16px.png");
             this.ImageList.Images.SetKeyName(2, "person.gif");

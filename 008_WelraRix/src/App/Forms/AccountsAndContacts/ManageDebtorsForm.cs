@@ -2,7 +2,6 @@ using DevExpress.XtraTreeList.Columns;
 using WelraRix.App.Forms.Dynamic.Helpers;
 using WelraRix.App.Helpers;
 using WelraRix.App.Session;
-using WelraRix.App.Forms.Shared;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -17,18 +16,14 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
-using WelraRix.App.Devex;
 using WelraRix.App.UiControls;
 using WelraRix.Base.Classes;
 using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
-using WelraRix.Definitions.Enums.Invoicing;
 using WelraRix.InternalAPI;
-using WelraRix.Server.Database.BusinessObjects.InvoicingBO;
+using static WelraRix.Server.Database.BusinessObjects.InvoicingBO;
 using System.Threading.Tasks;
-using WelraRix.Base.Globals;
 using G = WelraRix.Components.GUI;
-using F = WelraRix.Base.Functions;
 using WelraRix.Components.GUI;
 using WelraRix.App.Forms.Shell;
 
@@ -175,7 +170,7 @@ namespace WelraRix.App.Forms.AccountsAndContacts
         {
             // The business unit shown in the title is the same one passed to every API call on
             // this form.
-            Text +=  $" | {App_Session.BusinessUnit.Name} ({App_Session.BusinessUnit.Code}/{App_Session.BusinessUnit.Fk_BusinessUnit})";
+            Text +=  $" | {App.Session.BusinessUnit.Name} ({App.Session.BusinessUnit.Code}/{App.Session.BusinessUnit.Fk_BusinessUnit})";
             await LoadPendingTree();
         }
 
@@ -200,13 +195,13 @@ namespace WelraRix.App.Forms.AccountsAndContacts
                 if (this.ChkCreditors.IsOn)
                 {
                     // get creditors
-                    items = await this._InvoicingAPI.Get_CreditorItems(startDate, App_Session.BusinessUnit.Fk_BusinessUnit.ToString());
+                    items = await this._InvoicingAPI.Get_CreditorItems(startDate, App.Session.BusinessUnit.Fk_BusinessUnit.ToString());
 
                 }
                 else
                 {
                     // get debtors
-                    items = await this._InvoicingAPI.Get_DebtorItems2(startDate, App_Session.BusinessUnit.Fk_BusinessUnit.ToString());
+                    items = await this._InvoicingAPI.Get_DebtorItems2(startDate, App.Session.BusinessUnit.Fk_BusinessUnit.ToString());
                 }
 
                 var treeItems = new List<DebtorTreeNode>();
@@ -295,7 +290,7 @@ namespace WelraRix.App.Forms.AccountsAndContacts
                     batch.DueDate = this.DateDue.DateStart;
                     batch.InvoiceDate = this.DateSelection.DateStart;
                     batch.InvoiceNote = this.MemoNote.Text;
-                    batch.Fk_BusinessUnit = App_Session.BusinessUnit.Fk_BusinessUnit;
+                    batch.Fk_BusinessUnit = App.Session.BusinessUnit.Fk_BusinessUnit;
                     batch.AsCreditInvoice = this.ChkCreditors.IsOn;
 
                     var requestList = new List<string>();
@@ -350,7 +345,7 @@ namespace WelraRix.App.Forms.AccountsAndContacts
                 // EditValue holds the Value of the chosen MonthList entry, and it is cast straight
                 // to int.
                 int months = (int)this.ListMonth.EditValue;
-                var items = await this._InvoicingAPI.Get_InvoiceList(months, App_Session.BusinessUnit.Fk_BusinessUnit.ToString());
+                var items = await this._InvoicingAPI.Get_InvoiceList(months, App.Session.BusinessUnit.Fk_BusinessUnit.ToString());
 
                 var treeItems = new List<InvoiceTreeNode>();
 

@@ -36,7 +36,7 @@ namespace WelraRix.App.Forms.Booking
             // code. Only active products are included either way.
             if (this.dlbOperators._Selected == null)
             {
-                using (var db = App.Cache.DB)
+                var db = App.Cache.DB;
                 {
                     string companyCode = App.Session.SettingsIbis.Company_CompanyCode;
                     prodList = db.Product

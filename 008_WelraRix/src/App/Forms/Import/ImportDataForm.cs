@@ -1,7 +1,6 @@
 using DevExpress.DataProcessing;
 using DevExpress.Xpo.DB.Helpers;
 using WelraRix.App.Forms.Shell;
-using WelraRix.DTO.Public._330.Organisation;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -13,19 +12,18 @@ using WelraRix.App.Session;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using WelraRix.Base.Extensions;
-using WelraRix.Server.Database.BusinessObjects.ImportBO;
+using static WelraRix.Server.Database.BusinessObjects.ImportBO;
 using DevExpress.XtraGrid.Columns;
 using System.ComponentModel.DataAnnotations;
 using WelraRix.Server.Database.BusinessObjects;
-using WelraRix.App.Utility;
 using _System = System;
-using WelraRix.Base.DateTimeCode;
 using DevExpress.DataAccess.Excel;
 using WelraRix.Base;
 using WelraRix.InternalAPI;
 
 namespace WelraRix.App.Forms.Import
 {
+	using Booking = WelraRix.Server.Database.BusinessObjects.ImportBO.Booking;
 	public partial class ImportDataForm : NxForm
 	{
 		const int _StartRow = 8;
@@ -526,7 +524,7 @@ namespace WelraRix.App.Forms.Import
 				} catch (Exception ex) {
 					// col.Name is the grid column's name rather than the spreadsheet header, and
 					// it is paired with the raw cell text so the user can find the bad value.
-					errMsg = errMsg.Append (" | ", string.Format ("'{0}/{1}' {2}", col.Name, value, ex.Message));
+					errMsg = StringEx.Append (errMsg, " | ", string.Format ("'{0}/{1}' {2}", col.Name, value, ex.Message));
 				}
 			}
 			if (errMsg.HasValue ()) {
@@ -656,7 +654,7 @@ namespace WelraRix.App.Forms.Import
 		{
 			// The grid is exported as displayed (WYSIWYG), including the Result column filled
 			// during the import.
-			using (var sfd = new SaveFileDialog { Filter = "Excel files (*.xlsx)|*.xlsx", FileName = string.Format ("Import {0} {1}.xlsx", className, DateTime.Now._ToFileFormatShort ()) }) {
+			using (var sfd = new SaveFileDialog { Filter = "Excel files (*.xlsx)|*.xlsx", FileName = string.Format ("Import {0} {1}.xlsx", className, DateTime.Now._ToFileFormat ()) }) {
 				if (sfd.ShowDialog () == DialogResult.OK) {
 					DevExpress.XtraPrinting.XlsxExportOptionsEx xlsxExportOptions = new DevExpress.XtraPrinting.XlsxExportOptionsEx () { ExportType = DevExpress.Export.ExportType.WYSIWYG };
 					gridControl.ExportToXlsx (sfd.FileName, xlsxExportOptions);

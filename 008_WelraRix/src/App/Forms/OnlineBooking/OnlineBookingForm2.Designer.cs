@@ -24,7 +24,7 @@ namespace WelraRix.App.Forms.OnlineBooking
             this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
             this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.layoutProgress = new DevExpress.XtraLayout.LayoutControlItem();
-            this.nxWebBrowser = new WelraRix.App.Components.NxWebBrowser();
+            this.nxWebBrowser = new WelraRix.App.Components.NxWebBrowser_Legacy();
             this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
             ((System.ComponentModel.ISupportInitialize)(this.progressBar.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).BeginInit();
@@ -158,7 +158,7 @@ namespace WelraRix.App.Forms.OnlineBooking
 
         #endregion
 
-        private WelraRix.App.Components.NxWebBrowser nxWebBrowser;
+        private WelraRix.App.Components.NxWebBrowser_Legacy nxWebBrowser;
         private DevExpress.XtraEditors.MarqueeProgressBarControl progressBar;
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
         private DevExpress.XtraEditors.SimpleButton btnBack;

@@ -58,7 +58,7 @@ namespace WelraRix.App.Forms.OnlineBooking
 
         private void nxWebBrowser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            WelraRix.App.Components.NxWebBrowser wb = sender as WelraRix.App.Components.NxWebBrowser;
+            WelraRix.App.Components.NxWebBrowser_Legacy wb = sender as WelraRix.App.Components.NxWebBrowser_Legacy;
             if (wb != null)
             {
                 var searchResult = wb.Document.GetElementById("ibis-result");

@@ -6,7 +6,7 @@ using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
 using WelraRix.DTO.Application;
 using WelraRix.Server.Database;
-using WelraRix.Server.Database.BusinessObjects.ManageBookingBO;
+using static WelraRix.Server.Database.BusinessObjects.ManageBookingBO;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -231,7 +231,7 @@ namespace WelraRix.App.Forms.Operations
                 };
                 // The header, debtor and commission lines are each taken as the first posting of
                 // their detail type. A missing header leaves the header text empty.
-                _BookAccountDTO = (BookAccountDTO)App.Communication.DoAppRequest(dto, AppRoutes.BookAccount_Calculate).ResponseDTO;
+                _BookAccountDTO = (BookAccountDTO)App.Communication.DoAppRequest(dto, AppRoutes.Application_GetBookAccountPostings).ResponseDTO;
 
 
                 // Header
@@ -387,7 +387,7 @@ namespace WelraRix.App.Forms.Operations
            
 
             // Execute command and receive result
-            var result = (BookAccountDTO)App.Communication.DoAppRequest(dto, AppRoutes.BookAccount_Post).ResponseDTO;
+            var result = (BookAccountDTO)App.Communication.DoAppRequest(dto, AppRoutes.Application_SetBookAccountPostings).ResponseDTO;
             // Setting the result to OK closes the dialog once the post request returns.
             DialogResult = DialogResult.OK;
         }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using WelraRix.DTO;
 using WelraRix.InternalAPI;
 using WelraRix.App.Helpers;
-using WelraRix.Server.Database.BusinessObjects.ReportBO;
+using static WelraRix.Server.Database.BusinessObjects.ReportBO;
 using WelraRix.Components.Classes;
 using DevExpress.XtraReports.UI;
 using System.Reflection;

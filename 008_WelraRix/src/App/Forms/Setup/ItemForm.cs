@@ -6,15 +6,12 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using WelraRix.App.Classes;
 using WelraRix.App.Forms.Pos;
 using WelraRix.Base.Classes;
 using WelraRix.Base.Extensions;
-using WelraRix.Components.Base;
 using WelraRix.Components.Classes;
 using WelraRix.Components.GUI;
 using WelraRix.DTO.Application;
-using WelraRix.Server.Base;
 using WelraRix.Server.Database;
 
 namespace WelraRix.App.Forms.Setup
@@ -171,7 +168,7 @@ namespace WelraRix.App.Forms.Setup
 
         private void ItemForm_Load(object sender, EventArgs e)
         {
-            dlbSupplier._SetPrimaryKeyLookup(App.Cache.DB.Contact.Where(p => p.RetailTypeE != Contact.eRetailType.NonRetail).OrderBy(p => p.ContactName).ToArray(), "ContactName", "");
+            dlbSupplier._SetPrimaryKeyLookup(App.Cache.DB.Contact.Where(p => p.RetailTypeE != (int)Contact.eRetailType.None).OrderBy(p => p.ContactName).ToArray(), "ContactName", "");
             // The handler is attached after the lookup is filled, so filling the lookup does not
             // trigger a refresh before the group lists and grid are set up.
             dlbSupplier.EditValueChanged +=dlbGroup_EditValueChanged;
@@ -207,7 +204,7 @@ namespace WelraRix.App.Forms.Setup
             CheckSaveChanges();
 
             var supplier = dlbSupplier._Selected as Contact;
-            var retailItemTypes = RetailItem.ItemTypes_Retail.IntList<int>();
+            var retailItemTypes = RetailItem.ItemTypes_Retail;
 
             IQueryable<RetailItem> cache = null;
 
@@ -321,7 +318,7 @@ namespace WelraRix.App.Forms.Setup
                 }
         
 
-                var response = App.Communication.DoAppRequest(checkDTO, AppRoutes.ItemPLUCheck);
+                var response = App.Communication.DoAppRequest(checkDTO, AppRoutes.Application_CheckDuplicatePLUCodes);
                 var dupeCheckDTO = (PLUCheckDTO)response.ResponseDTO;
 
                 if (dupeCheckDTO.HasErrors)

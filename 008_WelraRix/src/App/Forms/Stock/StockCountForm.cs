@@ -8,20 +8,13 @@ using WelraRix.App.Forms.Dynamic.Helpers;
 using WelraRix.App.Forms.Shell;
 using WelraRix.App.Helpers;
 using WelraRix.App.Session;
-using WelraRix.App.UiControls;
 using WelraRix.App.Utility;
+using WelraRix.App.UiControls;
 using WelraRix.Base.Extensions;
-using WelraRix.Base.Services.Logging;
 using WelraRix.Components.Classes;
-using WelraRix.Definitions.EnumsNStructs.OnlyBase;
-using WelraRix.Definitions.PartialDefinitions;
-using WelraRix.Definitions.Reflection;
 using WelraRix.InternalAPI;
-using WelraRix.Server.Database.BusinessObjects.RetailBO;
-using WelraRix.Server.Database.BusinessObjects.StockBO;
-using WelraRix.Server.PublicInterfaces;
-using WelraRix.SignalRClient;
-using WelraRix.Utility.Reflection_n_Json;
+using static WelraRix.Server.Database.BusinessObjects.RetailBO;
+using static WelraRix.Server.Database.BusinessObjects.StockBO;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -108,7 +101,7 @@ namespace WelraRix.App.Forms.Stock
         }
         private async Task PrepareCount()
         {
-            _StockCountModel = await _DynamicFormAPI.Get_TableLayout(DynamicFormAPI.TableNames.StockCount);
+            _StockCountModel = await _DynamicFormAPI.Get_TableLayout("StockCount");
             
             // Handle grid -------------------
             await DynamicGridHelper.FormatGrid(GridStockCount, this._StockCountModel);
@@ -691,7 +684,7 @@ namespace WelraRix.App.Forms.Stock
         {
             // The adjustment id is passed on so the stock management form reopens on the same
             // adjustment, and then this form closes.
-            App.Forms.PokeForm(this, eNxForms.StockManagement, fkAdjustmentID, null, close_p: true, show_p: false);
+            App.Forms.PokeForm(this, eNxForms.StockManagement, fkAdjustmentID, null, true);
 
             this.Close();
         }

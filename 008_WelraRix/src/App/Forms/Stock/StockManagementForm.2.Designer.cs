@@ -1,7 +1,5 @@
-using WelraRix.App.Controls;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using WelraRix.App.Controls.FormElements;
 using WelraRix.App.Forms.Shell;
 
 namespace WelraRix.App.Forms.Stock

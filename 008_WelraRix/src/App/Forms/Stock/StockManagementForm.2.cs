@@ -2,15 +2,13 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using WelraRix.App.Forms.Pos;
-using WelraRix.App.Integrations;
-using WelraRix.App.Integrations.Printing;
 using WelraRix.App.UiControls;
 using WelraRix.Base.Extensions;
 using WelraRix.Components.Classes;
 using WelraRix.DTO.Public;
 using WelraRix.InternalAPI;
 using WelraRix.Server.Database;
-using WelraRix.Server.Database.BusinessObjects.StockBO;
+using static WelraRix.Server.Database.BusinessObjects.StockBO;
 using WelraRix.Utility;
 using Newtonsoft.Json;
 using System;
@@ -18,7 +16,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static WelraRix.App.Forms.Pos.ItemLookupForm;
 
 namespace WelraRix.App.Forms.Stock
 {
@@ -148,7 +145,7 @@ namespace WelraRix.App.Forms.Stock
         /// document is skipped silently. A rejected item shows a dialog and adds nothing. Tabs
         /// without a case here add nothing.
         /// </summary>
-        private void AddItemToCurrent(RetailItem itm)
+        private void AddItemToCurrent(WelraRix.Server.Database.BusinessObjects.StockBO.RetailItem itm)
         {
             switch (CurrentTab)
             {

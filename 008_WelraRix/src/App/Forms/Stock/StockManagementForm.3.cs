@@ -12,13 +12,12 @@ using WelraRix.App.UiControls;
 using WelraRix.Base.Extensions;
 
 using WelraRix.Components.Classes;
-using WelraRix.SignalRClient;
 
 using WelraRix.InternalAPI;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
-using WelraRix.Server.Database.BusinessObjects.StockBO;
+using static WelraRix.Server.Database.BusinessObjects.StockBO;
 using WelraRix.App.Helpers;
 using DevExpress.XtraBars;
 using DevExpress.Utils.Menu;

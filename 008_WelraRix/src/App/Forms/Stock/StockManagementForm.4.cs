@@ -5,7 +5,7 @@ namespace WelraRix.App.Forms.Stock
     using System.Threading.Tasks;
     using WelraRix.App.Forms.Shell;
     using Base.Extensions;
-    using WelraRix.Server.Database.BusinessObjects.StockBO;
+    using static WelraRix.Server.Database.BusinessObjects.StockBO;
     public partial class StockManagementForm : NxForm
     {
         #region Private Properties

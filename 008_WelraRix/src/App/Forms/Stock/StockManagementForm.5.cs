@@ -12,23 +12,10 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using WelraRix.App.Classes;
-using WelraRix.App.Forms.Member;
-using WelraRix.App.Forms.Reports;
-using WelraRix.App.Service;
 using WelraRix.App.UiControls;
 using WelraRix.DTO;
 using WelraRix.DTO.Application;
-using WelraRix.Server.QuickData;
-using WelraRix.Database.BusinessObjects.SysAccess;
-using WelraRix.Server.Security;
-using WelraRix.DTO.Services;
-using WelraRix.DTO.QueryResults;
 using WelraRix.App.Forms.Shell;
-using WelraRix.App.QuickData;
-using WelraRix.App.UiServer;
-using ServiceReference1;
-using WelraRix.DTO.Other;
 
 namespace WelraRix.App.Forms.Stock
 {

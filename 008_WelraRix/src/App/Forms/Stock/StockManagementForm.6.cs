@@ -1,13 +1,8 @@
 #nullable disable
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using WelraRix.App.Classes;
-using WelraRix.Definitions.Definitions;
-using WelraRix.Definitions.Definitions.Enums;
 using WelraRix.DTO.Application;
-using WelraRix.DTO.Application.Reports;
 using WelraRix.DTO.Public;
 using WelraRix.Utility;
-using WelraRix.VbForms.ReportForms.ReportViewers;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -20,17 +15,12 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraLayout;
-using WelraRix.App.Code.Classes;
 using WelraRix.App.Forms.Shell;
 using WelraRix.DTO.Director;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraReports.UI;
-using WelraRix.DTO.Handheld;
 using WelraRix.DTO.System;
-using WelraRix.Forms;
-using WelraRix.Modules.StockTake.Classes;
-using RequestVariable = WelraRix.DTO.Public.RequestVariable;
 
 namespace WelraRix.App.Forms.Stock
 {

@@ -4,19 +4,9 @@ using System.Drawing.Drawing2D;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 
-using WelraRix.Data.Fabric;
-using WelraRix.App.Classes.Common;
-using WelraRix.App.ReportTemplates;
-using WelraRix.App.ReportTemplates.StockForms;
-using WelraRix.DAL.SqlServerProvider;
 using WelraRix.DTO.Application;
 using WelraRix.DTO.Director;
-using WelraRix.DTO.QueryObjects.Stock;
 using WelraRix.DTO.System;
-using WelraRix.Entities.Fabric;
-using WelraRix.Update.API;
-using WelraRix.UI.ComboBox;
-using WelraRix.Utility.FilterHelpers;
 
 using DevExpress.Data;
 using DevExpress.Utils.Drawing.Helpers;
@@ -29,16 +19,9 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
 
-using Funcular.IdGenerators.Snowflake;
 
-using WelraRix.App.Classes;
-using WelraRix.App.Classes.Dialogs;
 using WelraRix.App.Forms.Shell;
-using WelraRix.App.ReportTemplates.StockReports;
-using WelraRix.Definitions.Enums;
 using WelraRix.DTO;
-using WelraRix.Entities.Director;
-using WelraRix.Utility.Extensions;
 
 using Newtonsoft.Json;
 

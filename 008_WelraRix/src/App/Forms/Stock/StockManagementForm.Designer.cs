@@ -22,19 +22,8 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraSpellChecker;
 
-using WelraRix.EditControls.Controls;
-using WelraRix.UI.Survey;
-using WelraRix.DTO.DirectorSet.PublicView;
-using WelraRix.Server.Database.BusinessObjects.ProductBO;
-using WelraRix.EditControls.EditForms;
-using WelraRix.TransactExplorerControls.TransactEditForms;
-using PublicView=WelraRix.DTO.DirectorSet.PublicView;
 using WelraRix.DTO.Director;
-using WelraRix.Server.Database.BusinessObjects.PublicView;
-using WelraRix.Server.Database.BusinessObjects.StockBO;
-using Item = WelraRix.DTO.Public.Item;
-using ItemGroup = WelraRix.Server.Database.BusinessObjects.ProductBO.ItemGroup;
-using ItemSupplier=WelraRix.Server.Database.BusinessObjects.StockBO.ItemSupplier;
+using static WelraRix.Server.Database.BusinessObjects.StockBO;
 using Supplier=WelraRix.Server.Database.BusinessObjects.StockBO.Supplier;
 
 

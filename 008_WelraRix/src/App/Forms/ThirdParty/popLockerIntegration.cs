@@ -10,10 +10,10 @@ using WelraRix.App.Helpers;
 using WelraRix.App.Properties;
 using WelraRix.App.Session;
 using WelraRix.App.UiControls;
-using WelraRix.Base.Extensions.StringEx;
+using static WelraRix.Base.Extensions.StringEx;
 using WelraRix.Components.Classes;
 using WelraRix.InternalAPI;
-using WelraRix.Server.Database.BusinessObjects.LockerBO;
+using static WelraRix.Server.Database.BusinessObjects.LockerBO;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -24,7 +24,7 @@ namespace WelraRix.App.Forms.ThirdParty
 {
     public class popLockerIntegration : PopupForm2
     {
-        private Person LockerPerson { get; set; }
+        private WelraRix.Server.Database.BusinessObjects.LockerBO.Person LockerPerson { get; set; }
         private string PersonIdentifier { get; set; }
         private int MaxFreeLockersToReturn { get; set; }
         private Color InitialBackColour { get; set; }
@@ -143,7 +143,7 @@ namespace WelraRix.App.Forms.ThirdParty
         /// Opening the window through the plain ShowDialog leaves LockerPerson null, and any
         /// selection would then fail when it reads LockerPerson.Fk_Person.
         /// </summary>
-        public void ShowDialog(IWin32Window owner, Person lockerPerson, string personIdentifier, int maxFreeLockersToReturn = 1)
+        public void ShowDialog(IWin32Window owner, WelraRix.Server.Database.BusinessObjects.LockerBO.Person lockerPerson, string personIdentifier, int maxFreeLockersToReturn = 1)
         {
             this.LockerPerson = lockerPerson;
             this.MaxFreeLockersToReturn = maxFreeLockersToReturn;

@@ -250,6 +250,7 @@ namespace WelraRix.Server.Database.BusinessObjects
             public int Fk_RetailAdjustment { get; set; }
 
             public string ItemName { get; set; }
+            public string Supplier { get; set; }
             public string SupplierCode { get; set; }
             public string ItemGroup { get; set; }
             public bool Active { get; set; }

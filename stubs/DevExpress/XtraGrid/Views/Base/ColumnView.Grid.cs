@@ -326,7 +326,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             dc.SortMode = DataGridViewColumnSortMode.Programmatic;
             dc.Resizable = c.OptionsColumn.AllowSize && !c.OptionsColumn.FixedWidth ? DataGridViewTriState.True : DataGridViewTriState.False;
-            dc.ReadOnly = !CanEdit(c, editor);
+            dc.ReadOnly = !CanEdit(c, editor) || CellButtonEditor(editor)?.TextEditStyle == TextEditStyles.HideTextEditor;
             DataGridViewContentAlignment header = ToAlignment(c.AppearanceHeader, DataGridViewContentAlignment.MiddleLeft);
             dc.HeaderCell.Style.Alignment = header;
             if (c.AppearanceHeader.Options.UseFont)
@@ -1023,7 +1023,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void Grid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            if (e.RowIndex < 0 || e.ColumnIndex < 0 || CustomDrawCell == null)
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
             {
                 return;
             }
@@ -1031,6 +1031,15 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumn c = ColumnAt(e.ColumnIndex);
             if (c == null || !IsDataRow(h))
             {
+                return;
+            }
+            RepositoryItemButtonEdit buttonEditor = CellButtonEditor(GetCellEditor(h, c));
+            if (CustomDrawCell == null)
+            {
+                if (buttonEditor != null)
+                {
+                    PaintButtonCell(e, buttonEditor);
+                }
                 return;
             }
             var app = new AppearanceObject();
@@ -1061,6 +1070,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (!Equals(app.Font, font))
                 {
                     e.CellStyle.Font = app.Font;
+                }
+                if (buttonEditor != null && PaintButtonCell(e, buttonEditor))
+                {
+                    return;
                 }
                 if (args.DisplayText != text && !(Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
                 {
@@ -1510,6 +1523,11 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumn c = ColumnAt(e.ColumnIndex);
             if (c != null && IsDataRow(h))
             {
+                if (e.Button == MouseButtons.Left && e.ColumnIndex >= 0)
+                {
+                    Rectangle cell = Grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+                    ClickCellButton(e.ColumnIndex, e.RowIndex, new Point(cell.X + e.X, cell.Y + e.Y));
+                }
                 RowCellClick?.Invoke(this, new RowCellClickEventArgs(mouse, h, c, GetRowCellValue(h, c)));
             }
             RowClick?.Invoke(this, new RowClickEventArgs(mouse, h));
@@ -1517,7 +1535,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void Grid_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !Grid.Columns[e.ColumnIndex].ReadOnly && !Grid.IsCurrentCellInEditMode)
+            RepositoryItemButtonEdit buttonEditor;
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !Grid.Columns[e.ColumnIndex].ReadOnly && !Grid.IsCurrentCellInEditMode
+                && CellButtonAt(e.ColumnIndex, e.RowIndex, Grid.PointToClient(Control.MousePosition), out buttonEditor) == null)
             {
                 Grid.BeginEdit(true);
             }

@@ -1,0 +1,357 @@
+// Stand-in for the client's server (NxServer): the routes of the debtors and invoicing screen
+// (api/app/Invoicing), the option analysis (api/app/Analysis), the locker integration
+// (api/app/Locker, standing in for the third-party locker system) and the report layouts
+// (api/app/Report). Collections:
+//   invoices     {Fk_Invoice, Fk_Account, BatchID, InvoiceDate, DueDate, AccountCode, AccountName,
+//                 EmailAddress, Amount, Lines, Fk_TourBookIDs}   made by PUT Invoices
+//   invoiceEmails (DoEmail as sent), lockerGroups {LockerGroupId, LockerGroupName},
+//   lockers {LockerID, LockerNum, LockerGroupID, Fk_Person, Identifier},
+//   reportViews (ReportBO.ReportTemplate, by Fk_SysReport), reportConfigs (ReportEx layouts:
+//   {SysReportID, AppReportObject, ViewName, ReportData})
+// Debtor items are the agent-account bookings (tourBookings with an AccountCode) that still
+// have a balance: a positive balance is owed to us (debtor), a negative one is owed by us.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using NxServer.Server;
+
+namespace NxServer.Routes
+{
+    public class DebtorRoutes : IRouteFile
+    {
+        public void Register(RouteTable routes)
+        {
+            routes.Map("GET", "api/app/Invoicing/DebtorItems2", r => InvoiceItems(r, true));
+            routes.Map("GET", "api/app/Invoicing/CreditorItems", r => InvoiceItems(r, false));
+            routes.Map("PUT", "api/app/Invoicing/Invoices", PutInvoices);
+            routes.Map("GET", "api/app/Invoicing/InvoiceList", InvoiceList);
+            routes.Map("GET", "api/app/Invoicing/InvoicePDF", InvoicePdf);
+            routes.Map("POST", "api/app/Invoicing/Email", r =>
+            {
+                r.Store["invoiceEmails"].Add(r.BodyObject);
+                int batchId = Json.Int(r.BodyObject, "BatchID");
+                return batchId > 0 ? r.Store["invoices"].Where(p => Json.Int(p, "BatchID") == batchId).Count : 1;
+            });
+
+            routes.Map("GET", "api/app/Analysis/OptionAnalysis", OptionAnalysis);
+
+            routes.Map("GET", "api/app/Locker/LockerGroups", LockerGroups);
+            routes.Map("PUT", "api/app/Locker/TakeLockerFromGroup", TakeLocker);
+            routes.Map("PUT", "api/app/Locker/ReleaseLocker", r =>
+            {
+                int fkPerson = r.QInt("fk_Person");
+                bool clear = string.Equals(r.Q("clearIdentifier"), "true", StringComparison.OrdinalIgnoreCase);
+                int count = r.Store["lockers"].Update(p => Json.Int(p, "Fk_Person") == fkPerson, p =>
+                {
+                    Json.Set(p, "Fk_Person", 0);
+                    if (clear) Json.Set(p, "Identifier", null);
+                }).Count;
+                return $"{count} locker(s) released";
+            });
+
+            routes.Map("GET", "api/app/Report/ReportList", r => r.Store["reportViews"].All()
+                .Select(p => new JObject { ["Fk_SysReport"] = Json.Get(p, "Fk_SysReport"), ["TemplateName"] = Json.Get(p, "TemplateName"), ["ViewName"] = Json.Get(p, "ViewName") }).ToList());
+            routes.Map("GET", "api/app/Report/ReportTemplate", r =>
+                r.Store["reportViews"].Find("Fk_SysReport", r.QInt("fk_SysReport")) ?? throw new ApiError(400, $"No report {r.Q("fk_SysReport")}."));
+            routes.Map("PUT", "api/app/Report/ReportView", r =>
+            {
+                var view = r.BodyObject;
+                if (string.IsNullOrEmpty(Json.Str(view, "ViewName"))) throw new ApiError(400, "The report view has no name.");
+                Json.Set(view, "LastEdit", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+                if (Json.Int(view, "Fk_SysReport") == 0)
+                {
+                    // The designer saves a view by its template and view name.
+                    var same = r.Store["reportViews"].First(p => Json.Same(p, "TemplateName", Json.Str(view, "TemplateName")) && Json.Same(p, "ViewName", Json.Str(view, "ViewName")));
+                    if (same != null) Json.Set(view, "Fk_SysReport", Json.Int(same, "Fk_SysReport"));
+                }
+                return Json.Int(r.Store["reportViews"].Save(view, "Fk_SysReport"), "Fk_SysReport");
+            });
+
+            // ReportConfigDTO: a report's own layout (ReportEx), kept by AppReportObject and ViewName.
+            routes.Rpc(r =>
+            {
+                var dto = r.BodyObject;
+                var config = r.Store["reportConfigs"].First(p => SameConfig(p, dto));
+                Json.Set(dto, "ReportData", config == null ? null : Json.Str(config, "ReportData"));
+                Json.Set(dto, "SysReportID", config == null ? 0 : Json.Int(config, "SysReportID"));
+                return dto;
+            }, "NxSystem_GetReportConfig");
+            routes.Rpc(r =>
+            {
+                var dto = r.BodyObject;
+                if (string.IsNullOrEmpty(Json.Str(dto, "AppReportObject"))) throw new ApiError(400, "No report was named.");
+                var config = r.Store["reportConfigs"].First(p => SameConfig(p, dto));
+                Json.Set(dto, "SysReportID", config == null ? 0 : Json.Int(config, "SysReportID"));
+                Json.Set(dto, "SysReportID", Json.Int(r.Store["reportConfigs"].Save(new JObject
+                {
+                    ["SysReportID"] = Json.Int(dto, "SysReportID"),
+                    ["AppReportObject"] = Json.Str(dto, "AppReportObject"),
+                    ["ViewName"] = Json.Str(dto, "ViewName"),
+                    ["ReportData"] = Json.Str(dto, "ReportData"),
+                }, "SysReportID"), "SysReportID"));
+                return dto;
+            }, "NxSystem_SetReportConfig");
+            routes.Map("PUT", "api/app/Report/CopyView", r =>
+            {
+                var view = r.Store["reportViews"].Find("Fk_SysReport", r.QInt("fk_SysReport")) ?? throw new ApiError(400, $"No report {r.Q("fk_SysReport")}.");
+                Json.Set(view, "Fk_SysReport", 0);
+                Json.Set(view, "ViewName", r.Q("newName"));
+                return Json.Int(r.Store["reportViews"].Add(view, "Fk_SysReport"), "Fk_SysReport");
+            });
+            routes.Map("PUT", "api/app/Report/RenameView", r =>
+            {
+                int id = r.QInt("fk_SysReport");
+                string name = r.Q("newName");
+                return r.Store["reportViews"].Update(p => Json.Int(p, "Fk_SysReport") == id, p => Json.Set(p, "ViewName", name)).Count == 0
+                    ? throw new ApiError(400, $"No report {id}.") : id;
+            });
+        }
+
+        private static bool SameConfig(JObject config, JObject dto)
+        {
+            return Json.Same(config, "AppReportObject", Json.Str(dto, "AppReportObject")) && (Json.Str(config, "ViewName") ?? "") == (Json.Str(dto, "ViewName") ?? "");
+        }
+
+        #region Invoicing
+        private static DateTime QDate(Request r, string key)
+        {
+            DateTime value;
+            return DateTime.TryParse(r.Q(key), CultureInfo.InvariantCulture, DateTimeStyles.None, out value) ? value : DateTime.MaxValue;
+        }
+
+        private static JObject Account(Request r, string accountCode)
+        {
+            return r.Store["Account"].Find("AccountCode", accountCode);
+        }
+
+        private static object InvoiceItems(Request r, bool debtors)
+        {
+            var until = QDate(r, "untilDate");
+            var list = new JArray();
+            foreach (var booking in r.Store["tourBookings"].Where(p => !string.IsNullOrEmpty(Json.Str(p, "AccountCode"))))
+            {
+                decimal balance = Json.Get(booking, "BalanceInc")?.Value<decimal?>() ?? 0m;
+                if ((debtors ? balance <= 0 : balance >= 0) || DeparturesRoutes.Date(booking, "ProductDateTime").Date > until.Date) continue;
+                var account = Account(r, Json.Str(booking, "AccountCode"));
+                list.Add(new JObject
+                {
+                    ["Fk_Account"] = account == null ? 0 : Json.Int(account, "PrimaryKey"),
+                    ["Fk_Tourbooking"] = Json.Int(booking, "Pk_TourBooking"),
+                    ["AccountCode"] = Json.Str(booking, "AccountCode"),
+                    ["AccountName"] = account == null ? Json.Str(booking, "AccountCode") : Json.Str(account, "AccountName"),
+                    ["InvoiceGroup"] = account == null ? null : Json.Str(account, "InvoiceGroup"),
+                    ["Amount"] = balance,
+                    ["ItemName"] = Json.Str(booking, "BookingName"),
+                    ["VoucherRef"] = Json.Str(booking, "Voucher"),
+                    ["Summary"] = $"{Json.Str(booking, "ProductName")} x{Json.Int(booking, "Places")}",
+                    ["DateTime"] = Json.Get(booking, "ProductDateTime"),
+                    ["ProdName"] = Json.Str(booking, "ProductName"),
+                });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// InvoiceBatch: one invoice per request, of the balances of its bookings, which are then
+        /// cleared; all of them in one new batch. Answers the batch's id (0 when nothing was asked).
+        /// </summary>
+        private static object PutInvoices(Request r)
+        {
+            var batch = r.BodyObject;
+            var invoices = r.Store["invoices"];
+            int batchId = invoices.All().Select(p => Json.Int(p, "BatchID")).DefaultIfEmpty(0).Max() + 1;
+            bool asCredit = Json.Bool(batch, "AsCreditInvoice");
+            int made = 0;
+            foreach (var request in (Json.Get(batch, "InvoiceRequests") as JArray ?? new JArray()).OfType<JObject>())
+            {
+                var ids = (Json.Get(request, "Fk_TourBookIDs") as JArray ?? new JArray()).Select(p => p.Value<int>()).ToList();
+                if (ids.Count == 0) continue;
+                var bookings = r.Store["tourBookings"].Where(p => ids.Contains(Json.Int(p, "Pk_TourBooking")));
+                decimal amount = bookings.Sum(p => Json.Get(p, "BalanceInc")?.Value<decimal?>() ?? 0m);
+                int fkAccount = Json.Int(request, "Fk_Account");
+                var account = r.Store["Account"].Find("PrimaryKey", fkAccount)
+                    ?? Account(r, bookings.Select(p => Json.Str(p, "AccountCode")).FirstOrDefault());
+                invoices.Add(new JObject
+                {
+                    ["Fk_Account"] = fkAccount,
+                    ["BatchID"] = batchId,
+                    ["InvoiceDate"] = Json.Get(batch, "InvoiceDate"),
+                    ["DueDate"] = Json.Get(batch, "DueDate"),
+                    ["InvoiceNote"] = Json.Str(batch, "InvoiceNote"),
+                    ["Fk_BusinessUnit"] = Json.Int(batch, "Fk_BusinessUnit"),
+                    ["AccountCode"] = account == null ? bookings.Select(p => Json.Str(p, "AccountCode")).FirstOrDefault() : Json.Str(account, "AccountCode"),
+                    ["AccountName"] = account == null ? null : Json.Str(account, "AccountName"),
+                    ["EmailAddress"] = account == null ? null : Json.Str(account, "Email"),
+                    ["Amount"] = asCredit ? -amount : amount,
+                    ["Lines"] = bookings.Count,
+                    ["Fk_TourBookIDs"] = new JArray(ids),
+                }, "Fk_Invoice");
+                r.Store["tourBookings"].Update(p => ids.Contains(Json.Int(p, "Pk_TourBooking")), p => Json.Set(p, "BalanceInc", 0m));
+                made = batchId;
+            }
+            return made;
+        }
+
+        /// <summary>
+        /// The invoices dated in the month monthID (a period id: year * 12 + month) of the
+        /// business units listed.
+        /// </summary>
+        private static object InvoiceList(Request r)
+        {
+            int period = r.QInt("monthID");
+            var units = (r.Q("businessUnitsCSV") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(p => p.Trim()).ToList();
+            return r.Store["invoices"].Where(p =>
+            {
+                var date = DeparturesRoutes.Date(p, "InvoiceDate");
+                return date.Year * 12 + date.Month == period
+                    && (units.Count == 0 || units.Contains(Json.Int(p, "Fk_BusinessUnit").ToString()));
+            });
+        }
+        /// <summary>
+        /// The invoice with its document: a one-page PDF of its account, dates, bookings and total.
+        /// </summary>
+        private static object InvoicePdf(Request r)
+        {
+            var invoice = r.Store["invoices"].Find("Fk_Invoice", r.QInt("fk_Invoice")) ?? throw new ApiError(400, $"No invoice {r.Q("fk_Invoice")}.");
+            var lines = new List<string>
+            {
+                $"Invoice {Json.Int(invoice, "Fk_Invoice")}   (batch {Json.Int(invoice, "BatchID")})",
+                $"{Json.Str(invoice, "AccountName")} ({Json.Str(invoice, "AccountCode")})",
+                $"Date {DeparturesRoutes.Date(invoice, "InvoiceDate"):d MMM yyyy}   Due {DeparturesRoutes.Date(invoice, "DueDate"):d MMM yyyy}",
+                "",
+            };
+            var ids = (Json.Get(invoice, "Fk_TourBookIDs") as JArray ?? new JArray()).Select(p => p.Value<int>()).ToList();
+            foreach (var booking in r.Store["tourBookings"].Where(p => ids.Contains(Json.Int(p, "Pk_TourBooking"))))
+            {
+                lines.Add($"#{Json.Int(booking, "Pk_TourBooking")}  {Json.Str(booking, "BookingName")}  {Json.Str(booking, "ProductName")}  {DeparturesRoutes.Date(booking, "ProductDateTime"):d MMM yyyy HH:mm}  {Json.Str(booking, "Voucher")}");
+            }
+            lines.Add("");
+            lines.Add($"Total {(Json.Get(invoice, "Amount")?.Value<decimal?>() ?? 0m).ToString("0.00", CultureInfo.InvariantCulture)}");
+            var copy = (JObject)invoice.DeepClone();
+            Json.Set(copy, "PDF_Base64", Convert.ToBase64String(Pdf(lines)));
+            return copy;
+        }
+
+        /// <summary>
+        /// A one-page PDF (A4, Helvetica 11) of the lines of text.
+        /// </summary>
+        private static byte[] Pdf(List<string> lines)
+        {
+            var text = new System.Text.StringBuilder("BT /F1 11 Tf 56 780 Td 14 TL\n");
+            foreach (var line in lines)
+            {
+                text.Append("(").Append(line.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")).Append(") '\n");
+            }
+            text.Append("ET");
+            var objects = new[]
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
+                $"<< /Length {System.Text.Encoding.ASCII.GetByteCount(text.ToString())} >>\nstream\n{text}\nendstream",
+            };
+            var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objects.Length; i++)
+            {
+                offsets.Add(System.Text.Encoding.ASCII.GetByteCount(pdf.ToString()));
+                pdf.Append($"{i + 1} 0 obj\n{objects[i]}\nendobj\n");
+            }
+            int xref = System.Text.Encoding.ASCII.GetByteCount(pdf.ToString());
+            pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n");
+            offsets.ForEach(p => pdf.Append($"{p:0000000000} 00000 n \n"));
+            pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
+            return System.Text.Encoding.ASCII.GetBytes(pdf.ToString());
+        }
+        #endregion
+
+        #region Analysis
+        /// <summary>
+        /// View_OptionAnalysisRow: per booking in [startDate, endDate] and option of its people,
+        /// the people (units and places) and the booking's amount shared among its options.
+        /// </summary>
+        private static object OptionAnalysis(Request r)
+        {
+            DateTime start, end;
+            DateTime.TryParse(r.Q("startDate"), CultureInfo.InvariantCulture, DateTimeStyles.None, out start);
+            if (!DateTime.TryParse(r.Q("endDate"), CultureInfo.InvariantCulture, DateTimeStyles.None, out end)) end = DateTime.MaxValue;
+            var list = new JArray();
+            foreach (var booking in r.Store["tourBookings"].Where(p => DeparturesRoutes.Date(p, "ProductDateTime").Date >= start.Date && DeparturesRoutes.Date(p, "ProductDateTime").Date <= end.Date))
+            {
+                int pk = Json.Int(booking, "Pk_TourBooking");
+                decimal amount = Json.Get(booking, "AmountInc")?.Value<decimal?>() ?? 0m;
+                int places = Json.Int(booking, "Places");
+                var account = Account(r, Json.Str(booking, "AccountCode"));
+                var groups = r.Store["bookPersons"].Where(p => Json.Int(p, "TourBookID") == pk).GroupBy(p => Json.Str(p, "OptionCode") ?? "").ToList();
+                var options = groups.Count == 0
+                    ? new List<Tuple<string, int>> { Tuple.Create("", places) }
+                    : groups.Select(g => Tuple.Create(g.Key, g.Count())).ToList();
+                int people = Math.Max(1, options.Sum(p => p.Item2));
+                foreach (var option in options)
+                {
+                    list.Add(new JObject
+                    {
+                        ["AccountName"] = account == null ? Json.Str(booking, "AccountCode") : Json.Str(account, "AccountName"),
+                        ["AccountGroup"] = account == null ? null : Json.Str(account, "AccountGroup"),
+                        ["ProdName"] = Json.Str(booking, "ProductName"),
+                        ["TourBookID"] = pk,
+                        ["StartDateTime"] = Json.Get(booking, "ProductDateTime"),
+                        ["UserCodeInitial"] = Json.Str(booking, "UserCode"),
+                        ["OptionName"] = option.Item1,
+                        ["SumD_units"] = option.Item2,
+                        ["SumD_Places"] = option.Item2,
+                        ["Sum_AmontInc"] = Math.Round(amount * option.Item2 / people, 2),
+                        ["CountryGroup"] = Json.Str(booking, "CountryOrigin"),
+                        ["DetailTypeE"] = Json.Int(booking, "SaleTypeE"),
+                    });
+                }
+            }
+            return list;
+        }
+        #endregion
+
+        #region Lockers
+        private static object LockerGroups(Request r)
+        {
+            var lockers = r.Store["lockers"].All();
+            return r.Store["lockerGroups"].All().Select(g => new JObject
+            {
+                ["LockerGroupId"] = Json.Str(g, "LockerGroupId"),
+                ["LockerGroupName"] = Json.Str(g, "LockerGroupName"),
+                ["NumAvailableLockers"] = lockers.Count(p => Json.Same(p, "LockerGroupID", Json.Str(g, "LockerGroupId")) && Json.Int(p, "Fk_Person") == 0),
+            }).ToList();
+        }
+
+        /// <summary>
+        /// PersonLocker: gives the person the first free locker of the group; _Message says why
+        /// when there is none.
+        /// </summary>
+        private static object TakeLocker(Request r)
+        {
+            var model = r.BodyObject;
+            string groupId = Json.Str(model, "LockerGroupID");
+            int fkPerson = Json.Int(model, "Fk_Person");
+            if (fkPerson == 0) throw new ApiError(400, "No person was sent.");
+            var free = r.Store["lockers"].Where(p => Json.Same(p, "LockerGroupID", groupId) && Json.Int(p, "Fk_Person") == 0)
+                .OrderBy(p => Json.Str(p, "LockerNum")).FirstOrDefault();
+            if (free == null)
+            {
+                Json.Set(model, "_Message", $"No free locker in group {groupId}.");
+                return model;
+            }
+            string lockerId = Json.Str(free, "LockerID");
+            r.Store["lockers"].Update(p => Json.Same(p, "LockerID", lockerId), p =>
+            {
+                Json.Set(p, "Fk_Person", fkPerson);
+                Json.Set(p, "Identifier", Json.Str(model, "Identifier"));
+            });
+            Json.Set(model, "LockerID", lockerId);
+            Json.Set(model, "LockerNum", Json.Str(free, "LockerNum"));
+            return model;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,162 @@
+extern alias welrarixapp;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using welrarixapp::WelraRix.App.Session;
+using welrarixapp::WelraRix.App.Utility;
+using welrarixapp::WelraRix.InternalAPI;
+using welrarixapp::WelraRix.Server.Database;
+using WelraRix.DTO.Application;
+using WelraRix.Tests.Products;
+using Xunit;
+using App = welrarixapp::WelraRix.App.App;
+using ImportBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.ImportBO;
+using StockBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.StockBO;
+
+namespace WelraRix.Tests.Stock
+{
+    /// <summary>
+    /// The retail item, stock count and import jobs through the classes their screens call
+    /// (ItemForm: the cache and the PLU check; StockCountForm: StockAPI; ImportDataForm:
+    /// ImportAPI), against the server stand-in.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class StockTests : IDisposable
+    {
+        private readonly ProductServer Server = new ProductServer();
+        private readonly ImportAPI Import = new ImportAPI(App_Session.HttpClientApi);
+        private readonly StockAPI Stock = new StockAPI(App_Session.HttpClientApi);
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        /// <summary>The client's cache brought up to the server (App.Cache.UpdateCache).</summary>
+        private void Refresh()
+        {
+            var cache = typeof(App).GetProperty("Cache", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+            cache.GetType().GetMethod("UpdateCache").Invoke(cache, new object[] { false });
+        }
+
+        private async Task<Contact> NewSupplier(string name)
+        {
+            await Import.Put_RetailSupplier(new ImportBO.RetailSupplier { CompanyName = name });
+            Refresh();
+            return Server.Rows<Contact>().Single(p => p.ContactName == name);
+        }
+
+        /// <summary>ItemForm's save: its PLU check, then the new rows through the cache.</summary>
+        private List<PLUCheckDTO.ItemCheck> SaveItems(params RetailItem[] items)
+        {
+            var check = new PLUCheckDTO();
+            check.ItemsToCheck.AddRange(items.Select(p => new PLUCheckDTO.ItemCheck { RetailItemID = p.ItemID, PLUCode = p.PLUcode, ItemDesc = p.ItemDesc, YourChange = true }));
+            var reply = (PLUCheckDTO)App.Communication.DoAppRequest(check, AppRoutes.Application_CheckDuplicatePLUCodes, true, true).ResponseDTO;
+            if (reply.DuplicatePLUs.Any())
+                return reply.DuplicatePLUs;
+            foreach (var item in items)
+                Server.Save(null, item);
+            Server.Push();
+            return reply.DuplicatePLUs;
+        }
+
+        private RetailItem NewItem(Contact supplier, string name, int plu, decimal priceInc)
+        {
+            int key = Server.TempKey;
+            return new RetailItem { ItemID = key, PrimaryKey = key, Fk_Contact = supplier.ContactID, ItemDesc = name, PLUcode = plu, PriceInc = priceInc, ItemTypeE = (int)RetailItem.eItemType.StockItem, Active = true };
+        }
+
+        [Fact]
+        public async Task SetUpTwoRetailItems_ThenADuplicatePluIsRefused()
+        {
+            var supplier = await NewSupplier("Alpine Outfitters");
+            Assert.Equal((int)Contact.eRetailType.NonConsignment, supplier.RetailTypeE);
+
+            Assert.Empty(SaveItems(NewItem(supplier, "Wool beanie", 3101, 29.90m), NewItem(supplier, "Trail map", 3102, 12.50m)));
+            var saved = Server.Rows<RetailItem>().Where(p => p.Fk_Contact == supplier.ContactID).OrderBy(p => p.PLUcode).ToList();
+            Assert.Equal(new[] { "Wool beanie", "Trail map" }, saved.Select(p => p.ItemDesc));
+            Assert.Equal(new[] { 29.90m, 12.50m }, saved.Select(p => p.PriceInc));
+            Assert.True(saved.All(p => p.ItemID > 0));
+
+            // A third item on the beanie's PLU: the check names both and nothing is saved.
+            var duplicates = SaveItems(NewItem(supplier, "Fleece gloves", 3101, 24m));
+            Assert.Equal(new[] { "Fleece gloves", "Wool beanie" }, duplicates.Select(p => p.ItemDesc));
+            Assert.DoesNotContain(Server.Rows<RetailItem>(), p => p.ItemDesc == "Fleece gloves");
+        }
+
+        [Fact]
+        public async Task CountStock_ThenPostTheVarianceAsAnAdjustment()
+        {
+            var supplier = await NewSupplier("Glacier Gifts Ltd");
+            Assert.Empty(SaveItems(NewItem(supplier, "Postcard set", 4101, 8m), NewItem(supplier, "Fridge magnet", 4102, 6m)));
+            var items = Server.Rows<RetailItem>().Where(p => p.Fk_Contact == supplier.ContactID).OrderBy(p => p.PLUcode).ToList();
+
+            // Two stock takes of the same shop: the first finds 5 and 3 where none were on hand,
+            // the second finds 4 postcards of the 5 now on hand.
+            var firstChange = await CountAndPost(items, new[] { new[] { 3, 3 }, new[] { 2, 0 } });
+            Assert.Equal(new[] { 5, 3 }, firstChange);
+            var secondChange = await CountAndPost(items.Take(1).ToList(), new[] { new[] { 4 } });
+            Assert.Equal(new[] { -1 }, secondChange);
+        }
+
+        /// <summary>
+        /// A stock-take adjustment of the items at location 1, one count per person (counts[person]
+        /// [item], 0 left uncounted), the counts taken into the adjustment and the adjustment posted.
+        /// Returns each item's change; a posted adjustment takes no more counts.
+        /// </summary>
+        private async Task<int[]> CountAndPost(List<RetailItem> items, int[][] counts)
+        {
+            var adjustment = new StockBO.RetailAdjustment { Fk_Location = 1, AdjustmentTypeE = (int)RetailAdjustment.eType.Stocktake, UserCode = "admin" };
+            adjustment.Items.AddRange(items.Select(p => new StockBO.RetailAdjustItem { Fk_RetailItem = p.ItemID }));
+            int id = await Stock.Put_RetailAdjustment(adjustment);
+            foreach (var personCounts in counts)
+            {
+                var count = new StockCount { Fk_RetailAdjustment = id, UserCode = "U" + Array.IndexOf(counts, personCounts) };
+                await Stock.Put_StockCount(count);
+                var lines = await Stock.Get_StockCountItems(count.Fk_StockCount);
+                Assert.Equal(items.Select(p => p.ItemDesc), lines.Select(p => p.ItemDesc));
+                for (int i = 0; i < items.Count; i++)
+                {
+                    if (personCounts[i] != 0)
+                        await Stock.Put_StockCountItem(new StockCountItem { Fk_StockCount = count.Fk_StockCount, Fk_RetailItem = items[i].ItemID, Count = personCounts[i] });
+                }
+            }
+            Assert.Equal(counts.Length, (await Stock.Get_StockCounts(id)).Count);
+            await Stock.Put_UpdateStockTakeFromCounts(id);
+            var changes = (await Stock.Get_RetailAdjustment_Items(id)).OrderBy(p => p.PluCode).Select(p => p.UnitsChange).ToArray();
+            await Stock.Put_RetailAdjustment_SetStatus(id, (int)RetailAdjustment.eStatus.Posted);
+            await Assert.ThrowsAnyAsync<Exception>(() => Stock.Put_StockCount(new StockCount { Fk_RetailAdjustment = id, UserCode = "LATE" }));
+            return changes;
+        }
+
+        [Fact]
+        public async Task ImportSuppliersItemsAgentsVouchersAndBookings()
+        {
+            Assert.StartsWith("Added", await Import.Put_RetailSupplier(new ImportBO.RetailSupplier { CompanyName = "Coastal Crafts", City = "Nelson", Email = "sales@coastal.example" }));
+            Assert.StartsWith("Added", await Import.Put_RetailItem(new ImportBO.RetailItem { ItemName = "Driftwood frame", PluCode = 5101, PriceInc = 45m, CostEx = 18m, ContactName = "Coastal Crafts", ItemType = "StockItem", ItemGroup = "Gifts" }));
+            Assert.StartsWith("Added", await Import.Put_RetailItem(new ImportBO.RetailItem { ItemName = "Voucher $50", PluCode = 5190, ItemType = "GiftVoucher" }));
+            Assert.StartsWith("Added", await Import.Put_ContactAccount(new ImportBO.ContactAccount { AccountCode = "TRAVELCO", CompanyName = "TravelCo Agency", SaleType = "Agent", BookingCommission = "15%" }));
+            Assert.StartsWith("Added", await Import.Put_GiftVoucher(new ImportBO.GiftVoucher { VoucherReference = "GV-20001", RetailPlu = 5190, PurchaserLastName = "Ngata", ValueInc = 50m, ExpiryDate = DateTime.Today.AddYears(1) }));
+            int fk_Contact = Server.AddEntity("AddCompany", "Harbour Cruises");
+            int fk_Product = Server.AddEntity("AddProduct", Server.Rows<Contact>().Single(p => p.ContactID == fk_Contact), "Harbour Cruise", Product.eType.Activity);
+            string prodCode = Server.Rows<Product>().Single(p => p.ProductID == fk_Product).ProdCode;
+            Assert.StartsWith("Added", await Import.Put_Booking(new ImportBO.Booking { UniqueReference = "TC-778", BookName = "Smith x2", ProdCode = prodCode, ProdDateTime = DateTime.Today.AddDays(3).AddHours(10), AccountCodeOrName = "TravelCo Agency", BookingValue = 180m, AmountPaid = 50m }));
+
+            Refresh();
+            var supplier = Server.Rows<Contact>().Single(p => p.ContactName == "Coastal Crafts");
+            var frame = Server.Rows<RetailItem>().Single(p => p.PLUcode == 5101);
+            Assert.Equal(supplier.ContactID, frame.Fk_Contact);
+            Assert.Equal(45m, frame.PriceInc);
+            Assert.Equal("15%", Server.Rows<Account>().Single(p => p.AccountCode == "TRAVELCO").Commission);
+
+            // A row already there is refused unless "update existing" is ticked.
+            var ex = await Assert.ThrowsAnyAsync<Exception>(() => Import.Put_RetailItem(new ImportBO.RetailItem { ItemName = "Driftwood frame large", PluCode = 5101, PriceInc = 55m, ItemType = "StockItem" }));
+            Assert.Contains("already exists", ex.Message);
+            Assert.StartsWith("Updated", await Import.Put_RetailItem(new ImportBO.RetailItem { ItemName = "Driftwood frame large", PluCode = 5101, PriceInc = 55m, ItemType = "StockItem", UpdateExisting = true }));
+            await Assert.ThrowsAnyAsync<Exception>(() => Import.Put_Booking(new ImportBO.Booking { UniqueReference = "TC-778", ProdCode = prodCode }));
+            Refresh();
+            Assert.Equal(55m, Server.Rows<RetailItem>().Single(p => p.PLUcode == 5101).PriceInc);
+        }
+    }
+}
