@@ -5,7 +5,7 @@ using System;
 namespace WelraRix.VbForms
 {
     /// <summary>
-    /// Entry points host the application calls; only logon, disposal and the screen-ID FormExecute
+    /// Entry points host the application calls; only logon, disposal, the option analysis data and the screen-ID FormExecute
     /// return normally, the rest throw NotImplementedException.
     /// </summary>
     public class Controller : IDisposable

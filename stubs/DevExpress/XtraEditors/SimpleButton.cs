@@ -128,17 +128,24 @@ namespace DevExpress.XtraEditors
         public DefaultBoolean AllowHtmlDraw
         {
             get { return allowHtmlDraw; }
-            set { allowHtmlDraw = value; Text = Text; }
-        }
-
-        // A caption allowing HTML is shown without its markup; Text keeps it as given.
-        public override string Text
-        {
-            get { return htmlText ?? base.Text; }
             set
             {
-                htmlText = allowHtmlDraw == DefaultBoolean.True ? value : null;
-                base.Text = htmlText != null ? HtmlText.ToPlain(value) : value;
+                allowHtmlDraw = value;
+                if (htmlText != null)
+                {
+                    Text = htmlText;
+                }
+            }
+        }
+
+        // A caption allowing HTML is shown without its markup.
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                htmlText = value;
+                base.Text = allowHtmlDraw == DefaultBoolean.True ? HtmlText.ToPlain(value) : value;
             }
         }
 

@@ -38,8 +38,8 @@ namespace WelraRix.App.App_API
 				cachedData.Seek(0, SeekOrigin.Begin);
 				return cachedResponse;
 			}
-			// The fetch goes through the session client rather than this instance, so the cache is
-			// the same whichever instance is called.
+			// The fetch goes through this instance, as its callers' paths are relative to its base
+			// address ("app/..." on HttpClientDbApi, "api/app/..." on HttpClientApi).
 			HttpResponseMessage response;
 			using (var timeout = new System.Threading.CancellationTokenSource())
 			{
@@ -47,7 +47,7 @@ namespace WelraRix.App.App_API
 				{
 					timeout.CancelAfter(TimeSpan.FromSeconds(httpTimeout));
 				}
-				response = await Session.App_Session.HttpClientDbApi.GetAsync(requestUri, timeout.Token);
+				response = await base.GetAsync(requestUri, timeout.Token);
 			}
 
 			if (cacheDurationSeconds > 0)

@@ -1,0 +1,176 @@
+extern alias welrarixapp;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraReports.UserDesigner;
+using Newtonsoft.Json.Linq;
+using WelraRix.Tests.GateController;
+using welrarixapp::WelraRix.App.Forms.AccountsAndContacts;
+using welrarixapp::WelraRix.App.Forms.Analysis;
+using welrarixapp::WelraRix.App.Forms.Reporting;
+using welrarixapp::WelraRix.App.Reports;
+using welrarixapp::WelraRix.App.Session;
+using welrarixapp::WelraRix.InternalAPI;
+using Xunit;
+using InvoicingBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.InvoicingBO;
+using LockerBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.LockerBO;
+using ReportBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.ReportBO;
+
+namespace WelraRix.Tests.Debtors
+{
+    /// <summary>
+    /// Debtors and invoicing, the option analysis, lockers and report layouts, through the screens
+    /// and API classes the client joins for them, logged on to the server stand-in. The bookings
+    /// and the locker bank are the server's and the locker system's own data, put in their stores.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class DebtorsTests : IDisposable
+    {
+        private readonly DebtorsServer Server = new DebtorsServer();
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        private void AddBooking(int pk, string accountCode, DateTime when, int places, decimal amount, decimal balance)
+        {
+            Server.Store["tourBookings"].Add(new JObject
+            {
+                ["Pk_TourBooking"] = pk, ["AccountCode"] = accountCode, ["ProdCode"] = "JET1", ["ProductName"] = "Jet boat",
+                ["ProductDateTime"] = when, ["BookingName"] = "Rua, Ana", ["Voucher"] = "V" + pk, ["SaleTypeE"] = 10,
+                ["Places"] = places, ["AmountInc"] = amount, ["BalanceInc"] = balance,
+            });
+        }
+
+        [Fact]
+        public void Debtors_AccountBookingsAreInvoicedAndListed()
+        {
+            GateUi.EnsureDisplay();
+            AddBooking(601, "TOURCO", DateTime.Today.AddHours(9), 2, 240m, 240m);
+            AddBooking(602, null, DateTime.Today.AddHours(9), 1, 120m, 120m);
+            AddBooking(603, "HOTEL", DateTime.Today.AddHours(9), 1, 120m, 0m);
+
+            using (var form = DebtorsServer.MakeForm(() => new ManageDebtorsForm()))
+            {
+                DebtorsServer.RunPrivate(form, "LoadPendingTree");
+                var pending = (List<DebtorTreeNode>)DebtorsServer.Field<BindingSource>(form, "bsDebtorTree").DataSource;
+                // Only the account booking that still owes is listed, under its account.
+                var booking = pending.Single(p => p.NodeType == DebtorTreeNode.eNodeType.Booking);
+                Assert.Equal(601, booking.Fk_TourBooking);
+                Assert.Equal(240m, booking.DebtorAmount);
+                Assert.Equal("Acc:TOURCO", booking.ParentID);
+                Assert.Equal("Tour Co Ltd   (TOURCO)", pending.Single(p => p.ID == "Acc:TOURCO").Caption);
+
+                var batch = new InvoicingBO.InvoiceBatch { InvoiceDate = DateTime.Today, DueDate = DateTime.Today.AddDays(20), Fk_BusinessUnit = 1 };
+                batch.InvoiceRequests.Add(new InvoicingBO.InvoiceRequest { Fk_Account = booking.Fk_Account, Fk_TourBookIDs = new List<int> { booking.Fk_TourBooking }, Fk_PosTransactions = new List<int>() });
+                int batchId = new InvoicingAPI(App_Session.HttpClientApi).Put_Invoices(batch).GetAwaiter().GetResult();
+                Assert.True(batchId > 0);
+
+                DebtorsServer.RunPrivate(form, "LoadInvoiceList");
+                var invoices = (List<InvoiceTreeNode>)DebtorsServer.Field<BindingSource>(form, "bsInvoice").DataSource;
+                var invoice = invoices.Single(p => p.Fk_Invoice > 0);
+                Assert.Equal("Tour Co Ltd", invoice.AccountName);
+                Assert.Equal(240m, invoice.Amount);
+                Assert.Equal("Batch:" + batchId, invoice.ParentID);
+                Assert.Equal(240m, invoices.Single(p => p.ID == "Batch:" + batchId).Amount);
+
+                // Once invoiced, the booking owes nothing and leaves the pending tree.
+                DebtorsServer.RunPrivate(form, "LoadPendingTree");
+                pending = (List<DebtorTreeNode>)DebtorsServer.Field<BindingSource>(form, "bsDebtorTree").DataSource;
+                Assert.DoesNotContain(pending, p => p.NodeType == DebtorTreeNode.eNodeType.Booking);
+            }
+        }
+
+        [Fact]
+        public void OptionAnalysis_PivotsTheOptionsOfTheDaysBookings()
+        {
+            GateUi.EnsureDisplay();
+            AddBooking(611, "TOURCO", DateTime.Today.AddHours(9), 3, 300m, 300m);
+            AddBooking(612, "TOURCO", DateTime.Today.AddDays(-10).AddHours(9), 1, 100m, 100m);
+            foreach (var option in new[] { "ADULT", "ADULT", "CHILD" })
+            {
+                Server.Store["bookPersons"].Add(new JObject { ["TourBookID"] = 611, ["OptionCode"] = option });
+            }
+
+            using (var form = DebtorsServer.MakeForm(() => new DrateLorOptionAnalysis(new welrarixapp::WelraRix.VbForms.Controller(), null)))
+            {
+                // The date range starts on today.
+                form.GetType().GetMethod("btnRefresh_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                var rows = (List<DrateLorAnalysisDataWrapper>)DebtorsServer.Field<BindingSource>(form, "BsDrateLorDataWrapper").DataSource;
+
+                Assert.Equal(2, rows.Count);
+                var adult = rows.Single(p => p.OptionName == "ADULT");
+                Assert.Equal(2, adult.Units);
+                Assert.Equal(200m, adult.Amount);
+                Assert.Equal(9, adult.Hour);
+                Assert.Equal("Tour Co Ltd", adult.AccountName);
+                Assert.Equal(100m, rows.Single(p => p.OptionName == "CHILD").Amount);
+            }
+        }
+
+        [Fact]
+        public void Lockers_APersonIsGivenAFreeLockerOfTheGroup()
+        {
+            Server.Store["lockerGroups"].Add(JObject.Parse("{ LockerGroupId: 'G1', LockerGroupName: 'Changing room' }"));
+            Server.Store["lockers"].Add(JObject.Parse("{ LockerID: 'L12', LockerNum: '12', LockerGroupID: 'G1', Fk_Person: 0 }"));
+            Server.Store["lockers"].Add(JObject.Parse("{ LockerID: 'L13', LockerNum: '13', LockerGroupID: 'G1', Fk_Person: 99 }"));
+            var api = new LockerAPI(App_Session.HttpClientApi);
+
+            Assert.Equal(1, api.Get_LockerGroups().GetAwaiter().GetResult().Single().NumAvailableLockers);
+            var taken = api.Put_TakeLockerFromGroup(new LockerBO.PersonLocker { Fk_Person = 5, LockerGroupID = "G1", Identifier = "CARD5" }).GetAwaiter().GetResult();
+            Assert.Equal("12", taken.LockerNum);
+            Assert.False(taken.HasError);
+            Assert.Equal(0, api.Get_LockerGroups().GetAwaiter().GetResult().Single().NumAvailableLockers);
+
+            // The group is full: the refusal comes back in _Message, as the locker window shows it.
+            var refused = api.Put_TakeLockerFromGroup(new LockerBO.PersonLocker { Fk_Person = 6, LockerGroupID = "G1", Identifier = "CARD6" }).GetAwaiter().GetResult();
+            Assert.True(refused.HasError);
+
+            api.Put_ReleaseLocker(5, true).GetAwaiter().GetResult();
+            Assert.Equal(1, api.Get_LockerGroups().GetAwaiter().GetResult().Single().NumAvailableLockers);
+        }
+
+        [Fact]
+        public void ReportLayouts_AreEditedAndSavedThroughTheDesignerCommands()
+        {
+            const string edited = "<XtraReportsLayoutSerializer><Band Name=\"Detail\" HeightF=\"42\" /></XtraReportsLayoutSerializer>";
+
+            // A report's own layout (ReportEx): none saved yet, then saved by the designer's save command.
+            Assert.False(new ReportEx().LoadCustomisation("default"));
+            var report = new ReportEx();
+            report.LoadLayout(new MemoryStream(Encoding.UTF8.GetBytes(edited)));
+            var panel = new XRDesignPanel();
+            panel.OpenReport(report);
+            panel.AddCommandHandler(new SaveCommandHandler(panel, "default"));
+            panel.ExecCommand(ReportCommand.SaveFile);
+            Assert.Equal(ReportState.Saved, panel.ReportState);
+
+            var reopened = new ReportEx();
+            Assert.True(reopened.LoadCustomisation("default"));
+            var saved = new MemoryStream();
+            reopened.SaveLayout(saved);
+            Assert.Equal(edited, Encoding.UTF8.GetString(saved.ToArray()));
+
+            // A report view (DxReportCommandHandler): uploaded under its template and view name.
+            var done = new ManualResetEventSlim();
+            var viewPanel = new XRDesignPanel();
+            viewPanel.OpenReport(reopened);
+            var handler = new DxReportCommandHandler(viewPanel, new ReportBO.ReportSummary { TemplateName = "Invoice", ViewName = "Plain" });
+            handler.SaveCompleted_Event += (s, e) => done.Set();
+            viewPanel.AddCommandHandler(handler);
+            SynchronizationContext.SetSynchronizationContext(null);
+            viewPanel.ExecCommand(ReportCommand.Save);
+            Assert.True(done.Wait(15000));
+
+            var api = new ReportAPI(App_Session.HttpClientApi);
+            var summary = api.Get_ReportList().GetAwaiter().GetResult().Single(p => p.ViewName == "Plain");
+            Assert.Equal("Invoice", summary.TemplateName);
+            Assert.Equal(edited, api.Get_ReportTemplate(summary.Fk_SysReport).GetAwaiter().GetResult().ReportLayoutXML);
+        }
+    }
+}
