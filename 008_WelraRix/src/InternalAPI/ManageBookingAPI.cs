@@ -86,5 +86,41 @@ namespace WelraRix.InternalAPI
             }
             return output;
         }
+
+        /// <summary>
+        /// The booking's financial detail: its product and option lines and its account postings.
+        /// </summary>
+        public async Task<List<FinancialDetail>> Get_BookingFinancialDetail(int fk_TourBooking)
+        {
+            var startDateTime = DateTime.Now;
+            var query = HttpUtility.ParseQueryString(string.Empty);
+            query.Add("fk_TourBooking", fk_TourBooking.ToString());
+            query.Add("ApiVer", ApiVersion);
+            string path = $"{_ApiRoot}/FinancialDetail?{query.ToString()}";
+            List<FinancialDetail> output = null;
+            Log($"API_GET {path}");
+
+            var response = await _httpClient.GetAsync(path);
+            var tsRequest = (DateTime.Now - startDateTime);
+            string content = await response.Content.ReadAsStringAsync();
+            if (response.IsSuccessStatusCode)
+            {
+                output = JsonConvert.DeserializeObject<List<FinancialDetail>>(content);
+                Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s): " + path);
+                LogApi(response, path, tsRequest, DateTime.Now - startDateTime, path.Length, content.Length);
+            }
+            else
+            {
+                if (response.StatusCode == HttpStatusCode.NotFound)
+                {
+                    throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
+                }
+                var jsonError = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonError.Message}";
+                LogCritical("API_ERROR: " + path, msg);
+                throw new NxApiException(jsonError.Message);
+            }
+            return output;
+        }
     }
 }

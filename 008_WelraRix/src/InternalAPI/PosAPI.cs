@@ -963,6 +963,42 @@ namespace WelraRix.InternalAPI
 		}
 
     /// <summary>
+    /// The till (device) of the given name with the operator (Fk_Contact) of its location, or null
+    /// when no device has that name.
+    /// </summary>
+    public async Task<Device> Get_Till(string tillName)
+    {
+      DateTime startDateTime = DateTime.Now;
+      var args = HttpUtility.ParseQueryString(String.Empty);
+      args.Add("tillName", tillName ?? "");
+      args.Add("ApiVer", ApiVersion);
+      var path = $"{_ApiRoot}/Till?{args}";
+      Log($"API_GET {path}");
+      HttpResponseMessage response = await _httpClient.GetAsync(path);
+      TimeSpan tsRequest = DateTime.Now - startDateTime;
+      string content = await response.Content.ReadAsStringAsync();
+      if (response.IsSuccessStatusCode)
+      {
+        Device output = JsonConvert.DeserializeObject<Device>(content);
+        Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s)");
+        TimeSpan tsRequestResponse = DateTime.Now - startDateTime;
+        LogApi(response, path, tsRequest, tsRequestResponse, path.Length, content.Length);
+        return output;
+      }
+      else
+      {
+        if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
+        {
+          throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
+        }
+        JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+        var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
+        LogCritical("API_ERROR: " + path, logMsg);
+        throw new NxApiException(errorMessage.Message);
+      }
+    }
+
+    /// <summary>
     /// Sends the business unit for the multi-business-unit till and returns the server's string
     /// reply. It clears the cache first like the other writes.
     /// </summary>

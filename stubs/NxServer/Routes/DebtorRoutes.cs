@@ -8,6 +8,8 @@
 //   lockers {LockerID, LockerNum, LockerGroupID, Fk_Person, Identifier},
 //   reportViews (ReportBO.ReportTemplate, by Fk_SysReport), reportConfigs (ReportEx layouts:
 //   {SysReportID, AppReportObject, ViewName, ReportData})
+//   tourBookAccounts {pk_TourBookAccount, Fk_TourBooking, AccountCode, Description, UserCode,
+//                 DetailTypeE (TourBookAccount.eType), Amount, InvoiceNumber}   a booking's postings
 // Debtor items are the agent-account bookings (tourBookings with an AccountCode) that still
 // have a balance: a positive balance is owed to us (debtor), a negative one is owed by us.
 using System;
@@ -34,6 +36,10 @@ namespace NxServer.Routes
                 int batchId = Json.Int(r.BodyObject, "BatchID");
                 return batchId > 0 ? r.Store["invoices"].Where(p => Json.Int(p, "BatchID") == batchId).Count : 1;
             });
+
+            routes.Rpc(GetBookAccountPostings, "Application_GetBookAccountPostings");
+            routes.Rpc(SetBookAccountPostings, "Application_SetBookAccountPostings");
+            routes.Map("GET", "api/app/ManageBooking/FinancialDetail", FinancialDetail);
 
             routes.Map("GET", "api/app/Analysis/OptionAnalysis", OptionAnalysis);
 
@@ -265,6 +271,125 @@ namespace NxServer.Routes
             offsets.ForEach(p => pdf.Append($"{p:0000000000} 00000 n \n"));
             pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
             return System.Text.Encoding.ASCII.GetBytes(pdf.ToString());
+        }
+        #endregion
+
+        #region Booking postings
+        private const int HeaderType = 10, DebtorType = 20, CommissionType = 80;
+
+        /// <summary>The DTO's booking; null, with the DTO's Error set, when there is none.</summary>
+        private static JObject Booking(Request r, JObject dto)
+        {
+            int pk = Json.Int(dto, "Pk_TourBooking");
+            var booking = r.Store["tourBookings"].Find("Pk_TourBooking", pk);
+            Json.Set(dto, "Error", booking == null ? $"No booking {pk}." : null);
+            return booking;
+        }
+
+        private static decimal Dec(JObject item, string field)
+        {
+            return Json.Get(item, field)?.Value<decimal?>() ?? 0m;
+        }
+
+        private static decimal Posted(Request r, int pk, int detailType)
+        {
+            return r.Store["tourBookAccounts"].Where(p => Json.Int(p, "Fk_TourBooking") == pk && Json.Int(p, "DetailTypeE") == detailType).Sum(p => Dec(p, "Amount"));
+        }
+
+        /// <summary>
+        /// BookAccountDTO: what posting the booking to the account (AccountCode, else the
+        /// booking's) at the commission rate (CommissionRate, else the account's) still needs:
+        /// the debtor line is the booking value less what was posted to debtors, the commission
+        /// line minus the rate's share of it less the commission posted.
+        /// </summary>
+        private static object GetBookAccountPostings(Request r)
+        {
+            var dto = r.BodyObject;
+            var booking = Booking(r, dto);
+            if (booking == null) return dto;
+            int pk = Json.Int(booking, "Pk_TourBooking");
+            string accountCode = string.IsNullOrEmpty(Json.Str(dto, "AccountCode")) ? Json.Str(booking, "AccountCode") : Json.Str(dto, "AccountCode");
+            var account = Account(r, accountCode);
+            string rateText = string.IsNullOrEmpty(Json.Str(dto, "CommissionRate")) ? (account == null ? null : Json.Str(account, "Commission")) : Json.Str(dto, "CommissionRate");
+            decimal rate;
+            decimal.TryParse((rateText ?? "0").Replace("%", "").Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out rate);
+            decimal value = Dec(booking, "AmountInc");
+            decimal commission = -Math.Round(value * rate / 100m, 2);
+            int saleType = Json.Int(booking, "SaleTypeE");
+            string header = $"{Json.Str(booking, "BookingName")} {Json.Str(booking, "ProductName")} {DeparturesRoutes.Date(booking, "ProductDateTime"):d MMM yyyy}".Trim();
+            Json.Set(dto, "TourBooking_AccountCode", Json.Str(booking, "AccountCode"));
+            Json.Set(dto, "AccountCode", accountCode);
+            Json.Set(dto, "CommissionRate", rate.ToString("0.##", CultureInfo.InvariantCulture));
+            Json.Set(dto, "Voucher", Json.Str(booking, "Voucher"));
+            Json.Set(dto, "BookingHeader", header);
+            Json.Set(dto, "BookingValue", value);
+            Json.Set(dto, "SaleTypeE", saleType > 5 ? saleType : account == null || Json.Int(account, "DefaultSaleTypeE") <= 5 ? 10 : Json.Int(account, "DefaultSaleTypeE"));
+            Json.Set(dto, "DebtorRecordCount", r.Store["tourBookAccounts"].Where(p => Json.Int(p, "Fk_TourBooking") == pk && Json.Int(p, "DetailTypeE") == DebtorType).Count);
+            Json.Set(dto, "Postings", new JArray(
+                new JObject { ["AccountCode"] = accountCode, ["DetailTypeE"] = HeaderType, ["Description"] = header },
+                new JObject { ["AccountCode"] = accountCode, ["DetailTypeE"] = DebtorType, ["Description"] = $"Booking {pk} {Json.Str(booking, "Voucher")}".Trim(), ["Amount"] = value - Posted(r, pk, DebtorType) },
+                new JObject { ["AccountCode"] = accountCode, ["DetailTypeE"] = CommissionType, ["Description"] = $"Commission {rate.ToString("0.##", CultureInfo.InvariantCulture)}%", ["Amount"] = commission - Posted(r, pk, CommissionType) }));
+            return dto;
+        }
+
+        /// <summary>
+        /// BookAccountDTO: stores the postings against the booking, sets its voucher and sale type
+        /// (and its account with SetAccount), and adds the posted amounts to what its account owes.
+        /// </summary>
+        private static object SetBookAccountPostings(Request r)
+        {
+            var dto = r.BodyObject;
+            var booking = Booking(r, dto);
+            if (booking == null) return dto;
+            int pk = Json.Int(booking, "Pk_TourBooking");
+            var postings = (Json.Get(dto, "Postings") as JArray ?? new JArray()).OfType<JObject>().ToList();
+            foreach (var posting in postings)
+            {
+                Json.Set(posting, "Fk_TourBooking", pk);
+                Json.Set(posting, "pk_TourBookAccount", Json.Int(r.Store["tourBookAccounts"].Add(posting, "pk_TourBookAccount"), "pk_TourBookAccount"));
+            }
+            decimal owed = postings.Where(p => Json.Int(p, "DetailTypeE") != HeaderType).Sum(p => Dec(p, "Amount"));
+            r.Store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == pk, p =>
+            {
+                if (Json.Bool(dto, "SetAccount")) Json.Set(p, "AccountCode", Json.Str(dto, "AccountCode"));
+                Json.Set(p, "Voucher", Json.Str(dto, "Voucher"));
+                Json.Set(p, "SaleTypeE", Json.Int(dto, "SaleTypeE"));
+                Json.Set(p, "BalanceInc", Dec(p, "BalanceInc") + owed);
+            });
+            Json.Set(dto, "Postings", new JArray(postings));
+            return dto;
+        }
+
+        /// <summary>
+        /// ManageBookingBO.FinancialDetail: the booking's product line (its detail) and its
+        /// postings, debtor lines under Debtor and the others under Creditor.
+        /// </summary>
+        private static object FinancialDetail(Request r)
+        {
+            int pk = r.QInt("fk_TourBooking");
+            var booking = r.Store["tourBookings"].Find("Pk_TourBooking", pk) ?? throw new ApiError(400, $"No booking {pk}.");
+            int places = Json.Int(booking, "Places");
+            decimal value = Dec(booking, "AmountInc");
+            var list = new JArray(new JObject
+            {
+                ["Fk_TourBooking"] = pk, ["Fk_TourBookDetail"] = pk, ["Grouping"] = "Products",
+                ["Description"] = Json.Str(booking, "ProductName"), ["ProductComponent"] = Json.Str(booking, "ProdCode"),
+                ["Units"] = places, ["UnitRate"] = places == 0 ? value : Math.Round(value / places, 2), ["FullValue"] = value,
+                ["CustomerValue"] = string.IsNullOrEmpty(Json.Str(booking, "AccountCode")) ? value : 0m,
+            });
+            foreach (var posting in r.Store["tourBookAccounts"].Where(p => Json.Int(p, "Fk_TourBooking") == pk))
+            {
+                int type = Json.Int(posting, "DetailTypeE");
+                decimal amount = Dec(posting, "Amount");
+                list.Add(new JObject
+                {
+                    ["Fk_TourBooking"] = pk, ["AccDetailTypeE"] = type, ["Grouping"] = "Account " + Json.Str(posting, "AccountCode"),
+                    ["Description"] = Json.Str(posting, "Description"), ["Details"] = Json.Str(posting, "UserCode"),
+                    ["InvoiceAmount"] = type == HeaderType ? 0m : amount,
+                    ["Debtor"] = type == DebtorType ? amount : 0m, ["Creditor"] = type != DebtorType ? amount : 0m,
+                });
+            }
+            return list;
         }
         #endregion
 

@@ -72,6 +72,8 @@ namespace NxServer.Routes
                 (!bool.Parse(r.Q("activeOnly") ?? "false") || Json.Bool(p, "Active")) && (r.QInt("fk_Contact") == 0 || Json.Int(p, "Fk_Contact") == r.QInt("fk_Contact"))));
             routes.Map("GET", "api/app/Service/ServiceAvail", GetServiceAvail);
             routes.Map("GET", "api/app/Service/BookingServices", BookingServices);
+            routes.Map("GET", "api/app/Service/Bookings", ServiceBookings);
+            routes.Map("GET", "api/app/Pos/Till", Till);
             routes.Map("PUT", "api/app/Service/ServiceAvail", PutServiceAvail);
             routes.Map("GET", "api/app/Service/Templates", r => r.Store["serviceTemplates"].Where(p => r.QInt("fk_Operator") == 0 || Json.Int(p, "Fk_Contact") == r.QInt("fk_Operator")));
             routes.Map("GET", "api/app/Service/ServiceTemplate", r => RunRows(r.Store, r.Store["serviceAvail"].Where(p => Json.Int(p, "Fk_ServiceTemplate") == r.QInt("fk_ServiceTemplate")), Csv(r.Q("fk_Service_CSV"))));
@@ -442,6 +444,52 @@ namespace NxServer.Routes
                     row["TakenPlaces"] = TakenPlaces(store, pk);
                     return row;
                 }).ToList();
+        }
+
+        /// <summary>
+        /// ServiceBO.Booking: the active bookings on the runs in fk_ServiceAvail_CSV.
+        /// </summary>
+        private static object ServiceBookings(Request r)
+        {
+            var result = new List<JObject>();
+            foreach (var pk in Csv(r.Q("fk_ServiceAvail_CSV")).Select(int.Parse))
+            {
+                var run = r.Store["serviceAvail"].First(p => Json.Int(p, "Pk_ServiceAvail") == pk);
+                var departures = r.Store["departures"].Where(p => Json.Int(p, "Fk_ServiceAvail") == pk);
+                result.AddRange(BookingsOfRun(r.Store, pk).Where(IsActive).Select(b => new JObject
+                {
+                    ["Fk_Booking"] = Json.Int(b, "Pk_TourBooking"),
+                    ["Fk_Product"] = departures.Where(d => Json.Same(d, "DepartureCode", Json.Str(b, "DepartureCode"))).Select(d => Json.Int(d, "Fk_Product")).FirstOrDefault(),
+                    ["Fk_Service"] = Json.Int(run, "Fk_Service"),
+                    ["BookName"] = BookingName(b),
+                    ["StartDateTime"] = Json.Get(b, "ProductDateTime") ?? Json.Get(run, "ServiceDateTime"),
+                    ["ProductName"] = Json.Str(b, "ProductName"),
+                }));
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// PosBO.Device: the till (Device) of tillName, with the operator (fk_Contact) of its
+        /// location; null when no device has that name.
+        /// </summary>
+        private static object Till(Request r)
+        {
+            var device = r.Store["Device"].First(p => Json.Same(p, "DeviceName", r.Q("tillName")));
+            if (device == null)
+            {
+                return null;
+            }
+            var location = r.Store["Location"].First(p => Json.Int(p, "PrimaryKey") == Json.Int(device, "fk_Location"));
+            return new JObject
+            {
+                ["PrimaryKey"] = Json.Int(device, "PrimaryKey"),
+                ["DeviceName"] = Json.Str(device, "DeviceName"),
+                ["DeviceTypeE"] = Json.Int(device, "DeviceTypeE"),
+                ["Fk_Location"] = Json.Int(device, "fk_Location"),
+                ["Fk_Contact"] = Json.Int(location, "fk_Contact"),
+                ["Active"] = Json.Get(device, "Active") == null || Json.Bool(device, "Active"),
+            };
         }
 
         private static object GetServiceAvail(Request r)

@@ -5,6 +5,10 @@ using System.Linq;
 using Newtonsoft.Json.Linq;
 using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.InternalAPI;
+using welrarixapp::WelraRix.App.Forms.Service;
+using welrarixapp::WelraRix.App.UiControls;
+using DevExpress.XtraEditors;
+using WelraRix.Tests.GateController;
 using Xunit;
 using static welrarixapp::WelraRix.Server.Database.BusinessObjects.ServiceBO;
 
@@ -53,6 +57,44 @@ namespace WelraRix.Tests.Departures
             added.IsDeleted = true;
             Api.Put_ServiceAvail(new List<ServiceAvail> { added }).GetAwaiter().GetResult();
             Assert.Empty(Day(day));
+        }
+
+        [Fact]
+        public void Screen_OpensOnTheOperatorOfThisMachinesTill()
+        {
+            Server.Store["operators"].Add(JObject.Parse("{ Fk_Contact: 3, Code: 'OPJET', Name: 'Jet boats', Active: true }"));
+            Server.Store["operators"].Add(JObject.Parse("{ Fk_Contact: 4, Code: 'OPRAFT', Name: 'Aardvark rafting', Active: true }"));
+            // TILL1 stands in the shop, whose operator is the jet boat company.
+            Server.Store["Location"].Update(p => p.Value<int>("PrimaryKey") == 1, p => p["fk_Contact"] = 3);
+            var machine = welrarixapp::WelraRix.App.App.Session.SettingsMachine;
+            string tillName = machine.TillName;
+            machine.TillName = "TILL1";
+            object chosen = null;
+            List<string> services = null;
+            try
+            {
+                UiQueue.Show(() => new ServiceAvailForm(), form => GateUi.Field<CheckedListBoxControl>(form, "ServicesCheckList").DataSource != null, form =>
+                {
+                    chosen = GateUi.Field<DropListEx>(form, "drpLstOperator").EditValue;
+                    services = ((IEnumerable<Service>)GateUi.Field<CheckedListBoxControl>(form, "ServicesCheckList").DataSource).Select(p => p.Code).ToList();
+                });
+            }
+            finally
+            {
+                machine.TillName = tillName;
+            }
+
+            Assert.Equal(3, chosen);
+            Assert.Equal(new[] { "JET" }, services);
+        }
+
+        [Fact]
+        public void Manifest_ListsTheActiveBookingsOfTheChosenRuns()
+        {
+            var manifest = Api.Get_Bookings("1").GetAwaiter().GetResult();
+            // Ana (JET-0900) and Ben (JETL-0900) share run 1; Cal's cancelled booking is left off.
+            Assert.Equal(new[] { "Ana Rua", "Ben Tui" }, manifest.Select(p => p.BookName).OrderBy(p => p).ToArray());
+            Assert.Equal(new[] { 70, 71 }, manifest.Select(p => p.Fk_Product).OrderBy(p => p).ToArray());
         }
 
         [Fact]

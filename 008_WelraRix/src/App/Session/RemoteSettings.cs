@@ -966,5 +966,26 @@ namespace WelraRix.App.Session
             }
         }
 
+        private bool _Web_ActivityAvailV2;
+        [Category("System")]
+        [DisplayName("Availability and Space Locking V2")]
+        [Description("New version for resolving Activity availability and space locking")]
+        [DefaultValue(false)]
+        public bool Web_ActivityAvailV2
+        {
+            get
+            {
+                return _Web_ActivityAvailV2;
+            }
+            set
+            {
+                if (value != this._Web_ActivityAvailV2)
+                {
+                    _Web_ActivityAvailV2 = value;
+                    OnPropertyChanged("Web_ActivityAvailV2");
+                }
+            }
+        }
+
     }
 }

@@ -3,6 +3,9 @@ namespace WelraRix.Server.Database
 {
     public class GeoRoute
     {
+        public string Code { get; set; }
+        public string Name { get; set; }
+
         // Enums
         public enum eGeoRouteType
         {

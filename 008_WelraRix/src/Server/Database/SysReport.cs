@@ -42,5 +42,14 @@ namespace WelraRix.Server.Database
             SignedAgreementReport = 16
         }
 
+        /// <summary>
+        /// Who a report is for: customers (boarding passes sent to them) or the operation (manifests).
+        /// </summary>
+        public enum eReportType
+        {
+            Customer,
+            Operational
+        }
+
     }
 }

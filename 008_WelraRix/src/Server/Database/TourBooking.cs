@@ -86,6 +86,27 @@ namespace WelraRix.Server.Database
             Direct = 40
         }
 
+        /// <summary>
+        /// The lines of a booking's account posting, by their TourBookAccount.eType code.
+        /// </summary>
+        public enum eBookingAccountDetail
+        {
+            Header = TourBookAccount.eType.Header,
+            Debtor = TourBookAccount.eType.Debtor,
+            Commission = TourBookAccount.eType.CostOfSaleComm
+        }
+
+        /// <summary>
+        /// The account rows of a booking's financial detail that stand for its invoicing, by their
+        /// TourBookAccount.eType code: the invoice (debtor) line, journal adjustments and payments.
+        /// </summary>
+        public enum TourBookAccount_Type
+        {
+            Tour_Invoice = TourBookAccount.eType.Debtor,
+            Adjustment = TourBookAccount.eType.Journal,
+            [Description("Final payment")] Final_Payment = TourBookAccount.eType.Payment
+        }
+
         public enum eSettlementStatus
         {
             Unknown = 0,

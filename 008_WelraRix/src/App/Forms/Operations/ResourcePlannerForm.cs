@@ -960,6 +960,7 @@ namespace WelraRix.App.Forms.Operations
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
+            if (this.imageList1.Images.Count == 0) this.imageList1.Images.AddRange(System.Linq.Enumerable.Range(0, 10).Select(p => (System.Drawing.Image)new System.Drawing.Bitmap(16, 16)).ToArray());
             this.imageList1.Images.SetKeyName(0, "additem_16x16.png");
             this.imageList1.Images.SetKeyName(1, "Adjustment_16.png");
             this.imageList1.Images.SetKeyName(2, "Adjustment_32.png");

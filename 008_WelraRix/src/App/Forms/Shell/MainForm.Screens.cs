@@ -37,10 +37,12 @@ namespace WelraRix.App.Forms.Shell
             { "FlightPlanner", new Screen(eNxForms.FlightPlanner, () => new Aviation.FlightPlannerForm()) },
             { "CustomerPreFlight", new Screen(eNxForms.CustomerPreFlight, () => new Aviation.FlightCheckinForm()) },
             { "ManageDebtors", new Screen(eNxForms.None, () => new AccountsAndContacts.ManageDebtorsForm()) },
+            { "PostToAccount", new Screen(eNxForms.None, () => new Operations.PostToInvoiceForm()) },
             { "OptionAnalysis", new Screen(eNxForms.None, () => new Analysis.DrateLorOptionAnalysis(App.Session.LegacyFormsController, App.Forms.MdiParent)) },
             { "StockCount", new Screen(eNxForms.None, () => new Stock.StockCountForm()) },
             { "ItemSetup", new Screen(eNxForms.None, () => new Setup.ItemForm()) },
             { "ImportData", new Screen(eNxForms.None, () => new Import.ImportDataForm()) },
+            { "ResourcePlanner", new Screen(eNxForms.None, () => new Operations.ResourcePlannerForm()) },
         };
     }
 }

@@ -75,5 +75,34 @@ namespace WelraRix.Server.Database.BusinessObjects
 
             public bool PostingsNotInvoiced { get; set; }
         }
+
+        /// <summary>
+        /// One row of a booking's financial detail: a line of its products and options
+        /// (Fk_TourBookDetail above zero) or one of its account postings (AccDetailTypeE, a
+        /// TourBookAccount.eType code). The post-to-invoice grid shows these fields by name.
+        /// </summary>
+        public class FinancialDetail
+        {
+            public int Fk_TourBooking { get; set; }
+            public int Fk_TourBookDetail { get; set; }
+            public int AccDetailTypeE { get; set; }
+            public string Grouping { get; set; }
+            public string Description { get; set; }
+            public string ProductComponent { get; set; }
+            public string OptionCode { get; set; }
+            public string OptionName { get; set; }
+            public decimal Units { get; set; }
+            public decimal UnitRate { get; set; }
+            public decimal FullValue { get; set; }
+            public decimal PromoValue { get; set; }
+            public decimal CommValue { get; set; }
+            public decimal CommissionPercentage { get; set; }
+            public decimal CustomerValue { get; set; }
+            public decimal InvoiceAmount { get; set; }
+            public decimal Settlement { get; set; }
+            public decimal Debtor { get; set; }
+            public decimal Creditor { get; set; }
+            public string Details { get; set; }
+        }
     }
 }

@@ -139,6 +139,8 @@ namespace WelraRix.Server.Database.BusinessObjects
 
             public int DeviceTypeE { get; set; }
 
+            public int Fk_Contact { get; set; }
+
             public int Fk_Location { get; set; }
 
             public int PrimaryKey { get; set; }

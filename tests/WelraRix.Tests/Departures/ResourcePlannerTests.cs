@@ -1,0 +1,55 @@
+extern alias welrarixapp;
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using Newtonsoft.Json.Linq;
+using welrarixapp::WelraRix.App.Forms.Operations;
+using Xunit;
+
+namespace WelraRix.Tests.Departures
+{
+    /// <summary>
+    /// The resource planner opened on today for the first operator: the day's booked services not
+    /// on a resource wait in the left tree, each resource run lists the bookings loaded on it.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class ResourcePlannerTests : IDisposable
+    {
+        private readonly DeparturesServer Server = new DeparturesServer();
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        private static TreeList Tree(Form form, string name)
+        {
+            return (TreeList)form.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void Planner_ShowsUnloadedBookingsAndTheLoadsOfEachResource()
+        {
+            string t = DateTime.Today.AddHours(9).ToString("s");
+            Server.Store["operators"].Add(JObject.Parse("{ Fk_Contact: 3, Code: 'OPJET', Name: 'Jet boats', Active: true }"));
+            Server.Store["resourceAvail"].Add(JObject.Parse($"{{ Fk_ServiceResAvail: 40, Fk_ServiceResource: 4, MaxSpace: 8, DateTime: '{t}', Manager: 'Kim', ResourceName: 'Boat 1', Fk_Contact: 3 }}"));
+            Server.Store["resourceBookings"].Add(JObject.Parse($"{{ Fk_TourBooking: 501, Fk_TourBookService: 61, Fk_ServiceAvail: 1, BookName: 'Ana Rua', ServiceName: 'Jet boat', ServiceDateTime: '{t}', Fk_Contact: 3, Options: [ {{ OptionCode: 'ADULT', Units: 3, PlacesPerUnit: 1 }} ] }}"));
+            Server.Store["resourceBookings"].Add(JObject.Parse($"{{ Fk_TourBooking: 502, Fk_TourBookService: 62, Fk_ServiceAvail: 1, Fk_ServiceResAvail: 40, BookName: 'Ben Tui', ServiceName: 'Jet boat', ServiceDateTime: '{t}', Fk_Contact: 3, Options: [ {{ OptionCode: 'ADULT', Units: 2, PlacesPerUnit: 1 }} ] }}"));
+            Server.Store["resourceBookings"].Add(JObject.Parse($"{{ Fk_TourBooking: 503, Fk_TourBookService: 63, Fk_ServiceAvail: 9, BookName: 'Other operator', ServiceName: 'Rafting', ServiceDateTime: '{t}', Fk_Contact: 4 }}"));
+
+            string[] unloaded = null;
+            string[] boat = null;
+            UiQueue.Show(() => new ResourcePlannerForm(), form => Tree(form, "TreeAllocated").Nodes.Count > 0, form =>
+            {
+                // time > service > booking
+                unloaded = Tree(form, "TreeUnSet").Nodes[0].Nodes[0].Nodes.Select(p => p.GetDisplayText(0)).ToArray();
+                var run = Tree(form, "TreeAllocated").Nodes[0];
+                boat = new[] { run.GetDisplayText(0) }.Concat(run.Nodes.Select(p => p.GetDisplayText(0))).ToArray();
+            });
+
+            Assert.Equal(new[] { "#501   Ana Rua" }, unloaded);
+            Assert.Equal(new[] { "Boat 1  09:00 - Kim", "#502   Ben Tui" }, boat);
+        }
+    }
+}

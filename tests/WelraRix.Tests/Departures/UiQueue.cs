@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Concurrent;
+using System.Threading;
+using System.Windows.Forms;
+using WelraRix.Tests.GateController;
+
+namespace WelraRix.Tests.Departures
+{
+    /// <summary>
+    /// Runs a screen on the test's UI thread with its own synchronisation context, which runs what
+    /// the screen's continuations post to it when the test pumps: Mono posts every WinForms
+    /// continuation to the first UI thread of the process, which another test may have ended.
+    /// </summary>
+    internal class UiQueue : SynchronizationContext
+    {
+        private readonly ConcurrentQueue<Tuple<SendOrPostCallback, object>> _Posted = new ConcurrentQueue<Tuple<SendOrPostCallback, object>>();
+
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            _Posted.Enqueue(Tuple.Create(d, state));
+        }
+
+        public bool RunPosted()
+        {
+            Tuple<SendOrPostCallback, object> item;
+            while (_Posted.TryDequeue(out item))
+            {
+                item.Item1(item.Item2);
+            }
+            return true;
+        }
+
+        /// <summary> Opens the form made by create, pumps until done holds, then reads it. </summary>
+        public static void Show<T>(Func<T> create, Func<T, bool> done, Action<T> read) where T : Form
+        {
+            GateUi.EnsureDisplay();
+            GateUi.Run(() =>
+            {
+                var context = new UiQueue();
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(context);
+                try
+                {
+                    using (var form = create())
+                    {
+                        form.Show();
+                        GateUi.PumpUntil(() => context.RunPosted() && done(form));
+                        read(form);
+                    }
+                }
+                finally
+                {
+                    WindowsFormsSynchronizationContext.AutoInstall = true;
+                }
+            });
+        }
+    }
+}
