@@ -43,6 +43,7 @@ namespace WelraRix.App.Forms.Shell
             { "ItemSetup", new Screen(eNxForms.None, () => new Setup.ItemForm()) },
             { "ImportData", new Screen(eNxForms.None, () => new Import.ImportDataForm()) },
             { "ResourcePlanner", new Screen(eNxForms.None, () => new Operations.ResourcePlannerForm()) },
+            { "Availability", new Screen(eNxForms.Availability, () => new Service.ServiceAvailForm()) },
         };
     }
 }
