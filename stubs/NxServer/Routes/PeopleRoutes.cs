@@ -32,10 +32,10 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Person/search", r => SearchPersons(r.Store, r.Q("searchString"), r.QInt("resultCount")));
             routes.Map("GET", "api/app/Person/searchCC", r => SearchPersons(r.Store, r.Q("searchString"), r.QInt("resultCount")));
             routes.Map("GET", "api/app/Person/IDs/search", r => SearchPersons(r.Store, r.Q("searchString"), r.QInt("resultCount")).Select(p => Json.Long(p, "Fk_Person")).ToList());
-            routes.Map("GET", "api/app/Person", r => PersonOrRefuse(r.Store, r.QInt("fk_Person")));
+            routes.Map("GET", "api/app/Person", r => PersonWithDetails(r.Store, r.QInt("fk_Person")));
             routes.Map("GET", "api/app/General/Person", r => PersonOrRefuse(r.Store, r.QInt("fk_Person")));
             routes.Map("GET", "api/app/Person/Persons", r => Persons(r.Store, r.Q("ids")));
-            routes.Map("GET", "api/app/Person/PersonsAll", r => Persons(r.Store, r.Q("ids")));
+            routes.Map("GET", "api/app/Person/PersonsAll", r => Persons(r.Store, r.Q("ids")).Select(p => PersonRow(r.Store, p)).ToList());
             routes.Map("PUT", "api/app/Person/New", NewPerson);
             routes.Map("PUT", "api/app/Person", r => SavePerson(r.Store, r.BodyObject, "Details edited"));
             routes.Map("PUT", "api/app/Person/Identifier", SetIdentifier);
@@ -43,6 +43,7 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Person/details", r => Details(r.Store, r.QInt("fk_Person")));
             routes.Map("GET", "api/app/Person/personDetail", r => Details(r.Store, r.QInt("fk_Person")));
             routes.Map("PUT", "api/app/Person/personDetail", SetDetails);
+            routes.Map("PUT", "api/app/Person/details", r => { SetDetails(r); return PersonWithDetails(r.Store, r.QInt("fk_Person")); });
             routes.Map("GET", "api/app/Person/Alerts", r => Details(r.Store, r.QInt("fk_Person")).Where(p => Json.Bool(p, "Alert")).ToList());
             routes.Map("PUT", "api/app/Person/Method/CheckPersonAlerts", r => Details(r.Store, r.QInt("fk_Person")).Count(p => Json.Bool(p, "Alert")));
             routes.Map("GET", "api/app/Person/Questions", r => r.Store["personQuestions"].All().OrderBy(p => Json.Int(p, "ListOrder")).ToList());
@@ -64,6 +65,12 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Membership/Dataset/PersonMembership", r => Dataset(r.Store, r.QInt("fk_PersonMembership")));
             routes.Map("PUT", "api/app/Membership/Relationship", r => Relate(r.Store, r.QInt("fk_Person"), r.QInt("fk_PersonMembership"), r.Q("isChild") == "True"));
             routes.Map("DELETE", "api/app/Membership/Relationship", r => r.Store["personMembershipPersons"].Remove(p => Json.Int(p, "Fk_Person") == r.QInt("fk_Person") && Json.Int(p, "Fk_PersonMembership") == r.QInt("fk_PersonMembership")));
+            // The person screen's membership grid reads them as the dynamic form PersonMembership
+            // (ahead of ProductRoutes' api/dynamic/{objectName}, which reads the collection of that name).
+            routes.Map("GET", "api/dynamic/PersonMembership", MembershipRows);
+            // The membership items of the till (ItemTypeE 70), as the person screen lists them.
+            routes.Map("GET", "api/app/Membership/RetailItems", r => r.Store["RetailItem"].Where(i => Json.Int(i, "ItemTypeE") == 70)
+                .Select(i => new JObject { ["Fk_RetailItem"] = i["ItemID"], ["Name"] = i["ItemDesc"], ["Description"] = i["ItemDesc"], ["PluCode"] = i["PLUcode"], ["Fk_Membership"] = Json.Int(i, "Fk_Membership") }).ToList());
             routes.Map("PUT", "api/app/Membership/PersonMembership", r => PatchRows(r.Store, r.BodyArray, "PersonMembership", "personMemberships", "Fk_PersonMembership"));
 
             // Signed agreements (SignedAgreementForm; check-in keeps them).
@@ -197,6 +204,43 @@ namespace NxServer.Routes
             var person = store["persons"].Find("Fk_Person", fk_Person);
             if (person == null) throw new ApiError(400, $"No person has the key {fk_Person}.");
             return person;
+        }
+
+        /// <summary>
+        /// The person with their answers as PersonDetails (the person screen's details grid).
+        /// </summary>
+        private static JObject PersonWithDetails(Store store, int fk_Person)
+        {
+            var person = (JObject)PersonOrRefuse(store, fk_Person).DeepClone();
+            person["PersonDetails"] = new JArray(Details(store, fk_Person).Select(d => d.DeepClone()));
+            return person;
+        }
+
+        /// <summary>
+        /// A person as a row of the Person form (the person screens' grid): the key as PrimaryKey
+        /// and each answer as PersonDetail.&lt;Code&gt;.
+        /// </summary>
+        private static JObject PersonRow(Store store, JObject person)
+        {
+            var row = (JObject)person.DeepClone();
+            row["PrimaryKey"] = person["Fk_Person"];
+            row["FullName"] = (Json.Str(person, "FirstName") + " " + Json.Str(person, "LastName")).Trim();
+            foreach (var detail in Details(store, Json.Int(person, "Fk_Person")))
+                row["PersonDetail." + Json.Str(detail, "Code")] = detail["Value"];
+            return row;
+        }
+
+        /// <summary>
+        /// The people's memberships as rows of the PersonMembership form, the key as PrimaryKey;
+        /// the screen's filter is "PrimaryKey=N".
+        /// </summary>
+        private static List<JObject> MembershipRows(Request r)
+        {
+            var filter = System.Text.RegularExpressions.Regex.Match(r.Q("filter") ?? "", @"^\s*PrimaryKey\s*=\s*(\d+)\s*$");
+            if (!string.IsNullOrWhiteSpace(r.Q("filter")) && !filter.Success)
+                throw new ApiError(400, $"The filter '{r.Q("filter")}' cannot be applied to PersonMembership.");
+            return r.Store["personMemberships"].Where(pm => !filter.Success || Json.Int(pm, "Fk_PersonMembership") == int.Parse(filter.Groups[1].Value))
+                .Select(pm => { var row = (JObject)pm.DeepClone(); row["PrimaryKey"] = pm["Fk_PersonMembership"]; return row; }).ToList();
         }
 
         private static List<JObject> Persons(Store store, string ids)

@@ -16,6 +16,7 @@ using App_Session = welrarixapp::WelraRix.App.Session.App_Session;
 using CRUDactionType = welrarixapp::WelraRix.App.Data.Customer.CRUDactionType;
 using CustomerObj = welrarixapp::WelraRix.App.Data.Customer.CustomerObj;
 using CustomerSearchObj = welrarixapp::WelraRix.App.Data.Customer.CustomerSearchObj;
+using PersonBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.PersonBO;
 using AppRoutes = WelraRix.DTO.Application.AppRoutes;
 using EmailDTO = WelraRix.DTO.Application.EmailDTO;
 using EmailMessageAPI = welrarixapp::WelraRix.App.App_API.Email.EmailMessageAPI;
@@ -135,6 +136,22 @@ namespace WelraRix.Tests.People
             Assert.Equal(id, byCard.ID);
             Assert.Equal("40001234", Assert.Single(byCard.LoyaltyPrograms).CardNumberNumOnly);
             Assert.NotNull(Call<CustomerObj>("GetCustomerByLoyalty", "9999").Error);
+        }
+
+        [Fact]
+        public async Task APersonsDetailsEditedOnThePersonScreen_ComeBackWithThePerson()
+        {
+            // The person screen's details grid saves through App_API's PersonAPI (internal).
+            Store["personQuestions"].Add(JObject.Parse("{ Code: 'CanSwim', Caption: 'Can swim', AlertRule: 'No', Active: true }"));
+            Store["persons"].Add(JObject.Parse("{ Fk_Person: 7, FirstName: 'Eve', LastName: 'Moss' }"));
+            var api = Activator.CreateInstance(typeof(App).Assembly.GetType("WelraRix.App.App_API.Person.PersonAPI"), true);
+            var details = new List<PersonBO.PersonDetail> { new PersonBO.PersonDetail { Code = "CanSwim", Value = "No" } };
+
+            var saved = await (Task<PersonBO.Person>)api.GetType().GetMethod("Put_Details").Invoke(api, new object[] { 7, details });
+            Assert.Equal("Eve Moss", saved.FullName);
+            Assert.True(Assert.Single(saved.PersonDetails).Alert);
+            var person = await (Task<PersonBO.Person>)api.GetType().GetMethod("Get_Person").Invoke(api, new object[] { 7 });
+            Assert.Equal("No", Assert.Single(person.PersonDetails).Value);
         }
 
         [Fact]

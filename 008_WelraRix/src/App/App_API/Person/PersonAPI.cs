@@ -132,12 +132,12 @@ namespace WelraRix.App.App_API.Person {
       return result;
     }
 
-    public async Task<PersonDetail> Put_Details(int fk_Person,List<PersonQuestion> items) {
+    public async Task<Person> Put_Details(int fk_Person,List<PersonDetail> items) {
       App_Session.HttpClientDbApi.ResetCache2();
       var uri = string.Format("app/Person/details?fk_Person={0}",fk_Person);
       HttpResponseMessage response = await App_Session.HttpClientDbApi.PutAsJsonAsync(uri,items);
       await CheckHttpResponse(response);
-      var result = await response.Content.ReadAsAsync<PersonDetail>();
+      var result = await response.Content.ReadAsAsync<Person>();
       return result;
     }
 

@@ -32,6 +32,7 @@ namespace WelraRix.App.Forms.Shell
             { "NxPos", new Screen(eNxForms.NxPos, () => new Pos.PosForm()) },
             { "FindSale", new Screen(eNxForms.FindSale, () => new Pos.FindSaleForm()) },
             { "GiftVoucherDetail", new Screen(eNxForms.GiftVoucherDetail, () => new Pos.GiftVoucherDetailForm()) },
+            { "Person", new Screen(eNxForms.Person, () => new Person.PersonForm()) },
             { "SignedAgreement", new Screen(eNxForms.SignedAgreement, () => new Person.SignedAgreementForm()) },
             { "DocEditor", new Screen(eNxForms.DocEditor, () => new Document.DocEditorForm()) },
             { "FlightPlanner", new Screen(eNxForms.FlightPlanner, () => new Aviation.FlightPlannerForm()) },

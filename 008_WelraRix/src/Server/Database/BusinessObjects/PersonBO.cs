@@ -57,6 +57,7 @@ namespace WelraRix.Server.Database.BusinessObjects
             public string MedicalSummary { get; set; }
             public string MedicalNote { get; set; }
             public string PromoCodes { get; set; }
+            public List<PersonDetail> PersonDetails { get; set; }
             //Readonly
             public string FullName { get { return string.Format("{0} {1}", this.FirstName, this.LastName).Trim(); } }
             public int? Age

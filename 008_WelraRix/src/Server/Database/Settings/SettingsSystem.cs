@@ -589,6 +589,10 @@ namespace WelraRix.Server.Database.Settings
         [DefaultValue(false)]
         public bool Customer_EditExpityDate { get; set; }
 
+        [Category(Category_CustomerManagement), DisplayName("Graphics directory")]
+        [Description("Folder where the Manage Customer screen saves customer photos.")]
+        public string Customer_PicDir { get; set; }
+
         #endregion
 
         #region Logon

@@ -1,0 +1,14 @@
+namespace WelraRix.App.Forms.Pos
+{
+    public partial class PosForm
+    {
+        /// <summary>
+        /// Hides or shows the till, as FormEx.HideMe does for the other screens. The customer
+        /// screen calls HideMe(false) to bring the till back when it passes a membership to it.
+        /// </summary>
+        public void HideMe(bool hide)
+        {
+            this.Visible = !hide;
+        }
+    }
+}
