@@ -162,7 +162,9 @@ namespace DevExpress.XtraEditors
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
-            if (autoSizeMode == LabelAutoSizeMode.Vertical)
+            // A layout control gives the label its item's size; fitting it again would fight that
+            // layout without end.
+            if (autoSizeMode == LabelAutoSizeMode.Vertical && !(Parent is DevExpress.XtraLayout.LayoutControl))
             {
                 FitHeight();
             }
