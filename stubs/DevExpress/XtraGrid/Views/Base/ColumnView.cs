@@ -570,7 +570,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 list = manager != null ? manager.List : ListBindingHelper.GetList(ds) as IList;
                 if (list == null && !(ListBindingHelper.GetList(ds) is IList))
                 {
-                    list = new object[] { ListBindingHelper.GetList(ds) };
+                    // A sequence (e.g. an ordered query) is shown as its items; any other object as one row.
+                    var sequence = ListBindingHelper.GetList(ds) as IEnumerable;
+                    list = sequence != null && !(sequence is string) ? new ArrayList(sequence.Cast<object>().ToList()) : new object[] { ListBindingHelper.GetList(ds) };
                 }
                 try
                 {
