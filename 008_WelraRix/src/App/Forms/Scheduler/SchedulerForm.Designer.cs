@@ -145,6 +145,9 @@ namespace WelraRix.App.Forms.Scheduler
             this.treeListColumn2.Name = "treeListColumn2";
             this.BookNumText.Name = "BookNumText";
             this.ResourceRadioGroup.Name = "ResourceRadioGroup";
+            // "All" (no group) until FormatResourceSelection adds the resource groups; the first
+            // column load reads the selected item.
+            this.ResourceRadioGroup.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem { Description = "All", Value = "" });
             this.LayoutControl.Controls.Add(this.SchedulerControl);
             this.LayoutControl.Controls.Add(this.dateNavigator1);
             this.LayoutControl.Controls.Add(this.btnByResource);
