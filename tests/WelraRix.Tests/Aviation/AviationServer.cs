@@ -2,13 +2,10 @@ extern alias welrarixapp;
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using Newtonsoft.Json.Linq;
 using NxServer.Server;
 using welrarixapp::WelraRix.App.Session;
-using welrarixapp::WelraRix.App.Session.Login;
 
 namespace WelraRix.Tests.Aviation
 {
@@ -17,31 +14,17 @@ namespace WelraRix.Tests.Aviation
     /// zones, its staff and a day's tandem bookings, and the client logged on to it (as the
     /// client's start and logon make it).
     /// </summary>
-    public class AviationServer : IDisposable
+    public class AviationServer : ClientServer
     {
-        public readonly Store Store = new Store();
         public readonly DateTime Day = DateTime.Today.AddDays(1);
-        private readonly HttpHost _Host;
-        private readonly string _ServerCode = "AVTEST" + Guid.NewGuid().ToString("N").Substring(0, 6);
-        private string _IniFile;
 
-        public AviationServer()
+        public AviationServer() : base("AVTEST")
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-
-            Seed();
-            _Host = new HttpHost(port, Store, RouteTable.Discover());
-            _Host.Start();
-            StartClient("http://127.0.0.1:" + port);
         }
 
-        private void Seed()
+        /// <summary>The shipped seed (its user to log on with, settings, tax code), without its aviation data.</summary>
+        protected override void LoadSeed()
         {
-            string d = Day.ToString("yyyy-MM-dd");
-            // The shipped seed (its user to log on with, settings, tax code), without its aviation data.
             foreach (var file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"), "*.json").Where(f => !Path.GetFileName(f).StartsWith("aviation")))
             {
                 foreach (var item in JArray.Parse(File.ReadAllText(file)).OfType<JObject>())
@@ -49,6 +32,11 @@ namespace WelraRix.Tests.Aviation
                     Store[Path.GetFileNameWithoutExtension(file)].Add(item);
                 }
             }
+        }
+
+        protected override void Seed()
+        {
+            string d = Day.ToString("yyyy-MM-dd");
             Store["aviationLocations"].Add(JObject.Parse("{ Fk_Location: 1, Fk_Contact: 3, LocationCode: 'DZ1', LocationName: 'Main drop zone', ContactName: 'Sky operator' }"));
             Store["aviationAircraft"].Add(JObject.Parse("{ Fk_Aircraft: 1, CallSign: 'ZK-SKY', TareWeight: 2200, COG: 4.6, MinCOG: 4.45, MaxCOG: 4.85, MaxWeight: 3600, FuelArm: 4.7, PilotArm: 3.6, FuelUnitOfMeasureE: 2 }"));
             for (int row = 1; row <= 5; row++)
@@ -71,36 +59,6 @@ namespace WelraRix.Tests.Aviation
             Store["aviationSettings"].Add(JObject.Parse("{ FlightDuration: 20, PilotGearWeight: 5, TandemGearWeight: 15, DeliveryResultList: 'OK,DNJ,RWA' }"));
             Store["aviationBookings"].Add(JObject.Parse($"{{ Fk_TourBooking: 701, Fk_Contact_Operator: 3, BookName: 'Ana Rua', ProdName: 'Tandem 12000ft', ProdCode: 'TAN12', ProdDateTime: '{d}T09:00:00', Pax: 2, BookStatusE: 10 }}"));
             Store["aviationBookPersons"].Add(JObject.Parse("{ Fk_TourBookPerson: 1, Fk_TourBooking: 701, PersonName: 'Ana Rua', Weight: 0, Places: 1, OptionCode: 'TAN12', CertsRequired: 'G1=TANDEM' }"));
-        }
-
-        /// <summary>
-        /// What Program.Main and the logon form do before a screen opens: the settings root, then a
-        /// session on the server code whose ini names the server's address.
-        /// </summary>
-        private void StartClient(string url)
-        {
-            var appType = typeof(welrarixapp::WelraRix.App.App);
-            var rootType = appType.Assembly.GetType("WelraRix.App.Root.App_Root");
-            var root = Activator.CreateInstance(rootType, true);
-            appType.GetProperty("Root", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).SetValue(null, root);
-            var settingsPath = (string)rootType.GetProperty("SettingsPath").GetValue(root);
-            _IniFile = Path.Combine(settingsPath, _ServerCode + ".ini");
-            File.WriteAllLines(_IniFile, new[] { "[WelraRix-05]", "NxConnectionURL=" + url });
-            string error;
-            if (!welrarixapp::WelraRix.App.App.CreateSession(_ServerCode, App_Session.ConnectionMethodE.Nx, out error))
-            {
-                throw new InvalidOperationException("The client session did not start: " + error);
-            }
-            var login = new NxLogin();
-            login.Logon(null, welrarixapp::WelraRix.App.App.Session.Settings, "admin", "welrarix", null, false);
-            login.SystemInitialize(null, welrarixapp::WelraRix.App.App.Session.Settings, false);
-        }
-
-        public void Dispose()
-        {
-            welrarixapp::WelraRix.App.App.DestroySession();
-            _Host.Stop();
-            if (_IniFile != null && File.Exists(_IniFile)) File.Delete(_IniFile);
         }
     }
 }

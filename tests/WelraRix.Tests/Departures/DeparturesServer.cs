@@ -1,13 +1,10 @@
 extern alias welrarixapp;
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using Newtonsoft.Json.Linq;
 using NxServer.Server;
 using welrarixapp::WelraRix.App.Session;
-using welrarixapp::WelraRix.App.Session.Login;
 
 namespace WelraRix.Tests.Departures
 {
@@ -16,29 +13,15 @@ namespace WelraRix.Tests.Departures
     /// client's session (App.Root from the test's folder, App.CreateSession on a server ini that
     /// points at it, the seeded user's logon), as the client's start makes them.
     /// </summary>
-    public class DeparturesServer : IDisposable
+    public class DeparturesServer : ClientServer
     {
-        public readonly Store Store = new Store();
         public readonly DateTime Day = DateTime.Today.AddDays(1);
-        private readonly HttpHost _Host;
-        private readonly string _ServerCode = "DEPTEST" + Guid.NewGuid().ToString("N").Substring(0, 6);
-        private string _IniFile;
 
-        public DeparturesServer()
+        public DeparturesServer() : base("DEPTEST")
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-
-            Store.LoadSeed(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
-            Seed();
-            _Host = new HttpHost(port, Store, RouteTable.Discover());
-            _Host.Start();
-            StartClient("http://127.0.0.1:" + port);
         }
 
-        private void Seed()
+        protected override void Seed()
         {
             string d = Day.ToString("yyyy-MM-dd");
             Store["serviceAvail"].Add(JObject.Parse($"{{ Pk_ServiceAvail: 1, Fk_Service: 7, ServiceCode: 'JET', ServiceName: 'Jet boat', ServiceDateTime: '{d}T09:00:00', MaxPlaces: 10, CheckinRequired: true, OperatorID: 3, Confirmed: true }}"));
@@ -54,36 +37,11 @@ namespace WelraRix.Tests.Departures
             Store["bookPersons"].Add(JObject.Parse("{ TourBookPersonID: 9002, TourBookID: 501, PersonName: 'Mia Rua', ProdComp: 'JET', OptionCode: 'CHILD', ServiceResAvailID: 0 }"));
         }
 
-        /// <summary>
-        /// What Program.Main and the logon form do before a screen opens: the settings root, then a
-        /// session on the server code whose ini names the server's address.
-        /// </summary>
-        private void StartClient(string url)
+        protected override void Connected(object root)
         {
-            var appType = typeof(welrarixapp::WelraRix.App.App);
-            var rootType = appType.Assembly.GetType("WelraRix.App.Root.App_Root");
-            var root = Activator.CreateInstance(rootType, true);
-            appType.GetProperty("Root", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).SetValue(null, root);
-            var settingsPath = (string)rootType.GetProperty("SettingsPath").GetValue(root);
-            _IniFile = Path.Combine(settingsPath, _ServerCode + ".ini");
-            File.WriteAllLines(_IniFile, new[] { "[WelraRix-05]", "NxConnectionURL=" + url });
-            string error;
-            if (!welrarixapp::WelraRix.App.App.CreateSession(_ServerCode, App_Session.ConnectionMethodE.Nx, out error))
-            {
-                throw new InvalidOperationException("The client session did not start: " + error);
-            }
             // The API classes' answers are cached across sessions; another test's server left its own.
             new welrarixapp::WelraRix.InternalAPI.ServiceAPI(App_Session.HttpClientApi).CacheReset();
-            var login = new NxLogin();
-            login.Logon(null, welrarixapp::WelraRix.App.App.Session.Settings, "admin", "welrarix", null, false);
-            login.SystemInitialize(null, welrarixapp::WelraRix.App.App.Session.Settings, false);
-        }
-
-        public void Dispose()
-        {
-            welrarixapp::WelraRix.App.App.DestroySession();
-            _Host.Stop();
-            if (_IniFile != null && File.Exists(_IniFile)) File.Delete(_IniFile);
+            base.Connected(root);
         }
     }
 }
