@@ -5,8 +5,8 @@ using System;
 namespace WelraRix.VbForms
 {
     /// <summary>
-    /// Entry points host the application calls; only logon, disposal, the option analysis data and the screen-ID FormExecute
-    /// return normally, the rest throw NotImplementedException.
+    /// Entry points host the application calls; only logon, disposal, the option analysis data, the record set raw data and
+    /// the screen-ID FormExecute return normally, the rest throw NotImplementedException.
     /// </summary>
     public class Controller : IDisposable
     {
@@ -74,9 +74,54 @@ namespace WelraRix.VbForms
             return new UserSessionData();
         }
 
+        /// <summary>
+        /// The items as the raw data of a record set (NxData.RawData) that a VB6 screen reads: a
+        /// column for each "Name;Type" of the field list (NxData's type codes, L a whole number as
+        /// N), a row for each item with the value of its property of that name (none left empty).
+        /// </summary>
         public object BuildDatasetRawData(string fiels, object obj)
         {
-            throw new NotImplementedException();
+            var data = new WelraRix.VB.Comms.NxData();
+            var names = new System.Collections.Generic.List<string>();
+            foreach (string field in fiels.Split(','))
+            {
+                string[] parts = field.Split(';');
+                string type = parts.Length > 1 ? parts[1].Trim().ToUpper() : "S";
+                names.Add(parts[0].Trim());
+                data.AddField(parts[0].Trim(), type == "L" ? "N" : type);
+            }
+            data.Name = "Items";
+            foreach (object item in (System.Collections.IEnumerable)obj)
+            {
+                data.AddNew();
+                foreach (string name in names)
+                {
+                    object value = item.GetType().GetProperty(name, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)?.GetValue(item, null);
+                    if (value == null)
+                    {
+                        continue;
+                    }
+                    switch (data.FieldType(name))
+                    {
+                        case 4:
+                            data.set_FieldAsLong(name, Convert.ToInt32(value));
+                            break;
+                        case 8:
+                            data.set_FieldAsDate(name, Convert.ToDateTime(value));
+                            break;
+                        case 5:
+                            data.set_FieldAsCurrency(name, Convert.ToDecimal(value));
+                            break;
+                        case 1:
+                            data.set_FieldAsBoolean(name, Convert.ToBoolean(value));
+                            break;
+                        default:
+                            data.set_FieldAsString(name, Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
+                            break;
+                    }
+                }
+            }
+            return data.RawData;
         }
 
         /// <summary>

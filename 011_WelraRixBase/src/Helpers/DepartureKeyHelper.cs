@@ -21,7 +21,10 @@ namespace WelraRix.Base.Helpers
       Scheduler,
       Scheduler2,
       Ticket,
-      Hire     
+      Hire,
+      TenFour,
+      TransportLine,
+      TransportPermit
     }
 
     public const string Prefix_Departure = "departure";

@@ -9,8 +9,10 @@
 //   aviationStaff      {Fk_Staff, UserCode, FullName, PublicName, Weight, Certifications, Fk_Location, AtWork, WorkNote}
 //   aviationSettings   one item, Settings_Aviation's fields (FlightDuration, gear weights, DeliveryResultList)
 //   aviationFlights, aviationFlightConfigs (one row per seat of a flight's aircraft)
-//   aviationBookings {Fk_TourBooking, Fk_Contact_Operator, BookName, ProdName, ProdCode, Colour, ProdDateTime, Pax, BookStatusE, BalanceInc},
-//   aviationBookPersons (AviationBO.BookingPerson + Fk_TourBooking), aviationBookGuides (AviationBO.BookingGuide + DeliveryResult)
+//   the bookings are those the departures routes keep (tourBookings), read as {Fk_TourBooking, Fk_Contact_Operator,
+//   BookName, ProdName, ProdCode, Colour, ProdDateTime, Pax, BookStatusE, BalanceInc} (see Bookings),
+//   the people of a booking are the departures routes' bookPersons (TourBookPersonID, TourBookID), read as
+//   AviationBO.BookingPerson (see Persons); aviationBookGuides (AviationBO.BookingGuide + DeliveryResult)
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -108,6 +110,27 @@ namespace NxServer.Routes
         private static JObject Settings(Store store)
         {
             return store["aviationSettings"].All().FirstOrDefault() ?? new JObject();
+        }
+
+        /// <summary>
+        /// The bookings (tourBookings, as the departures routes keep them) that match, each read
+        /// with the names the aviation screens use: Fk_TourBooking, the operator (OperatorID, else
+        /// its product's contact) as Fk_Contact_Operator, BookName, ProdName, ProdDateTime and its
+        /// places as Pax.
+        /// </summary>
+        private static List<JObject> Bookings(Store store, Func<JObject, bool> match)
+        {
+            return store["tourBookings"].All().Select(b =>
+            {
+                Json.Set(b, "Fk_TourBooking", Json.Int(b, "Pk_TourBooking"));
+                // A booking saved without its operator has its product's.
+                Json.Set(b, "Fk_Contact_Operator", Json.Int(b, "OperatorID") != 0 ? Json.Int(b, "OperatorID") : Json.Int(store["Product"].Find("ProdCode", Json.Str(b, "ProdCode")), "fk_Contact"));
+                Json.Set(b, "BookName", DeparturesRoutes.BookingName(b));
+                Json.Set(b, "ProdName", Json.Str(b, "ProductName"));
+                Json.Set(b, "ProdDateTime", Json.Get(b, "ProductDateTime"));
+                Json.Set(b, "Pax", Json.Int(b, "Places"));
+                return b;
+            }).Where(match).ToList();
         }
 
         private static JObject RequireFlight(Store store, int flightID)
@@ -436,7 +459,7 @@ namespace NxServer.Routes
         {
             var date = DateArg(r, "date");
             int contact = r.QInt("prodContactID");
-            var bookings = r.Store["aviationBookings"].Where(b => Date(b, "ProdDateTime").Date == date && (contact == 0 || Json.Int(b, "Fk_Contact_Operator") == contact));
+            var bookings = Bookings(r.Store, b => Date(b, "ProdDateTime").Date == date && (contact == 0 || Json.Int(b, "Fk_Contact_Operator") == contact));
             var groups = new List<JObject>();
             foreach (var booking in bookings.OrderBy(b => Date(b, "ProdDateTime")))
             {
@@ -500,14 +523,28 @@ namespace NxServer.Routes
         #region Check-in
         private static JObject Booking(Store store, int bookID)
         {
-            var booking = store["aviationBookings"].Find("Fk_TourBooking", bookID);
+            var booking = Bookings(store, b => Json.Int(b, "Fk_TourBooking") == bookID).FirstOrDefault();
             if (booking == null) throw new ApiError(400, $"Booking {bookID} not found.");
-            booking["BookingPersons"] = new JArray(store["aviationBookPersons"].Where(p => Json.Int(p, "Fk_TourBooking") == bookID).OrderBy(p => Json.Int(p, "Fk_TourBookPerson")));
+            booking["BookingPersons"] = new JArray(Persons(store, bookID).OrderBy(p => Json.Int(p, "Fk_TourBookPerson")));
             booking["BookingGuide"] = new JArray(store["aviationBookGuides"].Where(g => Json.Int(g, "Fk_TourBooking") == bookID).OrderBy(g => Json.Str(g, "GroupName")).ThenBy(g => Json.Int(g, "ListOrder")));
             booking["BookingDetails"] = new JArray();
             booking["HasBookPerson"] = ((JArray)booking["BookingPersons"]).Count > 0;
             booking["HasBookGuide"] = ((JArray)booking["BookingGuide"]).Count > 0;
             return booking;
+        }
+
+        /// <summary>
+        /// The booking's people (bookPersons, as the departures routes keep them), each with the
+        /// keys the aviation screens read: Fk_TourBookPerson and Fk_TourBooking.
+        /// </summary>
+        private static List<JObject> Persons(Store store, int bookID)
+        {
+            return store["bookPersons"].Where(p => Json.Int(p, "TourBookID") == bookID).Select(p =>
+            {
+                Json.Set(p, "Fk_TourBookPerson", Json.Int(p, "TourBookPersonID"));
+                Json.Set(p, "Fk_TourBooking", bookID);
+                return p;
+            }).ToList();
         }
 
         private static object PutBookPersons(Request r)
@@ -517,8 +554,10 @@ namespace NxServer.Routes
             foreach (var person in (r.BodyObject["BookingPersons"] as JArray ?? new JArray()).OfType<JObject>())
             {
                 if (Json.Int(person, "Weight") < 0) throw new ApiError(400, $"The weight of {Json.Str(person, "PersonName")} can't be negative.");
-                Json.Set(person, "Fk_TourBooking", bookID);
-                r.Store["aviationBookPersons"].Save(person, "Fk_TourBookPerson");
+                int id = Json.Int(person, "Fk_TourBookPerson");
+                Json.Set(person, "TourBookID", bookID);
+                // What the departures side keeps of the person (its check-in queue) stays.
+                if (id == 0 || r.Store["bookPersons"].Update(p => Json.Int(p, "TourBookPersonID") == id, p => p.Merge(person)).Count == 0) r.Store["bookPersons"].Add(person, "TourBookPersonID");
             }
             return Booking(r.Store, bookID);
         }
@@ -560,11 +599,11 @@ namespace NxServer.Routes
             int selection = r.QInt("selection");
             string nameLike = r.Q("nameLike") ?? "";
             var list = new List<JObject>();
-            foreach (var b in r.Store["aviationBookings"].Where(b => Date(b, "ProdDateTime").Date == date && (contact == 0 || Json.Int(b, "Fk_Contact_Operator") == contact)))
+            foreach (var b in Bookings(r.Store, b => Date(b, "ProdDateTime").Date == date && (contact == 0 || Json.Int(b, "Fk_Contact_Operator") == contact)))
             {
                 if (nameLike.Length > 0 && (Json.Str(b, "BookName") ?? "").IndexOf(nameLike, StringComparison.OrdinalIgnoreCase) < 0) continue;
                 int bookID = Json.Int(b, "Fk_TourBooking");
-                var persons = r.Store["aviationBookPersons"].Where(p => Json.Int(p, "Fk_TourBooking") == bookID && Json.Int(p, "Places") > 0);
+                var persons = Persons(r.Store, bookID).Where(p => Json.Int(p, "Places") > 0).ToList();
                 int guides = r.Store["aviationBookGuides"].Where(g => Json.Int(g, "Fk_TourBooking") == bookID).Count;
                 if (selection == 1 && guides > 0 || selection == 2 && guides == 0) continue;
                 var summary = (JObject)b.DeepClone();
@@ -586,7 +625,7 @@ namespace NxServer.Routes
         {
             int bookID = r.QInt("fk_TourBooking");
             var list = new List<JObject>();
-            foreach (var person in r.Store["aviationBookPersons"].Where(p => Json.Int(p, "Fk_TourBooking") == bookID && Json.Int(p, "Fk_Person") > 0))
+            foreach (var person in Persons(r.Store, bookID).Where(p => Json.Int(p, "Fk_Person") > 0))
             {
                 var agreement = r.Store["signedAgreements"].Where(a => Json.Int(a, "Fk_Person") == Json.Int(person, "Fk_Person")).OrderBy(a => Json.Str(a, "DateTimeAdded")).LastOrDefault();
                 if (agreement == null) continue;
@@ -607,11 +646,11 @@ namespace NxServer.Routes
         {
             int bookID = r.QInt("fk_TourBooking");
             var booking = Booking(r.Store, bookID);
-            int have = r.Store["aviationBookPersons"].Where(p => Json.Int(p, "Fk_TourBooking") == bookID && Json.Int(p, "Places") > 0).Count;
+            int have = Persons(r.Store, bookID).Count(p => Json.Int(p, "Places") > 0);
             int added = 0;
             for (int i = have; i < Json.Int(booking, "Pax"); i++, added++)
             {
-                r.Store["aviationBookPersons"].Add(new JObject { ["Fk_TourBooking"] = bookID, ["Places"] = 1, ["Weight"] = 0, ["OptionCode"] = Json.Str(booking, "ProdCode") }, "Fk_TourBookPerson");
+                r.Store["bookPersons"].Add(new JObject { ["TourBookID"] = bookID, ["Places"] = 1, ["Weight"] = 0, ["OptionCode"] = Json.Str(booking, "ProdCode") }, "TourBookPersonID");
             }
             return added;
         }
@@ -624,9 +663,9 @@ namespace NxServer.Routes
         {
             int bookID = r.QInt("fk_TourBooking");
             Booking(r.Store, bookID);
-            var persons = r.Store["aviationBookPersons"].Where(p => Json.Int(p, "Fk_TourBooking") == bookID && Json.Int(p, "Places") > 0);
+            var persons = Persons(r.Store, bookID).Where(p => Json.Int(p, "Places") > 0).ToList();
             bool done = persons.Count > 0 && persons.All(p => Json.Int(p, "Weight") > 0 && Json.Int(p, "Fk_SignedAgreement") > 0);
-            r.Store["aviationBookings"].Update(b => Json.Int(b, "Fk_TourBooking") == bookID, b => Json.Set(b, "BookStatusE", done ? 15 : 10));
+            r.Store["tourBookings"].Update(b => Json.Int(b, "Pk_TourBooking") == bookID, b => Json.Set(b, "BookStatusE", done ? 15 : 10));
             return done ? "CheckedIn" : "Active";
         }
         #endregion

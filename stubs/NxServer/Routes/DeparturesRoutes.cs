@@ -4,13 +4,15 @@
 //                 CheckinRequired, OperatorID, Confirmed, Note}   one run of a service
 //   departures   {DepartureCode, Fk_ServiceAvail, Fk_Product, ProductCode, ProductName, ProductTypeE,
 //                 GkContactCode, ProductDateTime, PickupDateTime, DepartureDateTime, SectorCodeStart,
-//                 SectorCodeEnd, Note}                            a product sold on a run
+//                 SectorCodeEnd, Note}                            a product sold on a run; the availability adds one
+//                 for each product whose component (ProductComponent.fk_Service) uses a run's service
 //   tourBookings {Pk_TourBooking, DepartureCode, ProdCode, ProductName, ProductTypeE, ProductDateTime,
 //                 OperatorID, AccountCode, Voucher, SaleTypeE, BookStatusE, FirstName, LastName,
 //                 BookingName, Email, Phone, Pickup, Dropoff, OperatorNote, Places, AmountInc,
 //                 BalanceInc, Attention, CountryOrigin, ExtraInfo, CustomerType}
 //   serviceResources {Fk_ServiceResource, ResourceName, Group, Note}, serviceResAvail (check-in
-//   queues), bookPersons (people of bookings), sysLists {ID, ListID, ListText}, users {PIN}, and for
+//   queues), bookPersons (people of bookings, TourBookPersonID and TourBookID; the aviation routes
+//   keep theirs here too), sysLists {ID, ListID, ListText}, users {PIN}, and for
 //   the resource planner operators, resourceBookings and resourceAvail (ResourceBO shapes); the
 //   on-site check-in (popCheckinSOLRINIA) onsiteCheckins (CheckinBO.OnsiteCheckin) and checkinMeta;
 //   for service availability services {Fk_Service, Code, Name, Active, Fk_Contact}, serviceTemplates
@@ -82,6 +84,7 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Service/LegacyTemplates", r => r.Store["legacyTemplates"].All());
             routes.Map("GET", "api/app/Service/LegacyTemplate", LegacyTemplate);
             routes.Map("PUT", "api/app/Service/RebalanceServiceAvail", r => RunRows(r.Store, DayRuns(r.Store, QDate(r, "date"), QDate(r, "date")), new List<string>()).Count.ToString());
+            routes.Map("GET", "api/dynamic/ObjectSummary", ObjectSummary);
             routes.Map("GET", "api/app/Service/History", r => r.Store["serviceAvailLog"].Where(p => Date(p, "ServiceDateTime").Date == QDate(r, "date").Date));
             routes.Map("GET", "api/app/Itinerary/DayNotes", r => r.Store["dayNotes"].Where(p => Date(p, "DateTime").Date >= QDate(r, "date").Date));
             routes.Map("PUT", "api/app/Itinerary/DayNote", r =>
@@ -125,7 +128,7 @@ namespace NxServer.Routes
             return dto;
         }
 
-        private static string BookingName(JObject booking)
+        internal static string BookingName(JObject booking)
         {
             return Json.Str(booking, "BookingName") ?? $"{Json.Str(booking, "FirstName")} {Json.Str(booking, "LastName")}".Trim();
         }
@@ -147,6 +150,7 @@ namespace NxServer.Routes
             var sectorTo = Json.Str(dto, "SectorCodeEnd");
             bool hideCharters = Json.Bool(dto, "HideCharterProducts");
 
+            AddRunDepartures(r.Store, start, end.AddTicks(-1));
             var runs = r.Store["serviceAvail"].All().ToDictionary(p => Json.Int(p, "Pk_ServiceAvail"));
             var departures = r.Store["departures"].Where(p =>
             {
@@ -185,6 +189,36 @@ namespace NxServer.Routes
             Json.Set(dto, "Departures", list);
             Json.Set(dto, "Error", null);
             return dto;
+        }
+
+        /// <summary>
+        /// Keeps in departures, the first time it is asked for, a departure of each product whose
+        /// component uses the service of a run of the days from start to end, at the run's time.
+        /// Its code is the departure key the booking screens read (departure.yyyyMMddTHHmm.PRODCODE..).
+        /// </summary>
+        private static void AddRunDepartures(Store store, DateTime start, DateTime end)
+        {
+            foreach (var run in DayRuns(store, start, end))
+            {
+                foreach (var component in store["ProductComponent"].Where(p => Json.Int(p, "fk_Service") == Json.Int(run, "Fk_Service")))
+                {
+                    var product = store["Product"].Find("ProductID", Json.Int(component, "ProductID"));
+                    var when = Date(run, "ServiceDateTime");
+                    var code = $"departure.{when:yyyyMMddTHHmm}.{Json.Str(product, "ProdCode")}..";
+                    if (product == null || store["departures"].Find("DepartureCode", code) != null) continue;
+                    store["departures"].Add(new JObject
+                    {
+                        ["DepartureCode"] = code,
+                        ["Fk_ServiceAvail"] = Json.Int(run, "Pk_ServiceAvail"),
+                        ["Fk_Product"] = Json.Int(product, "ProductID"),
+                        ["ProductCode"] = Json.Str(product, "ProdCode"),
+                        ["ProductName"] = Json.Str(product, "ProdName"),
+                        ["ProductTypeE"] = Json.Int(product, "ProdTypeE"),
+                        ["GkContactCode"] = Json.Str(product, "gkContactCode"),
+                        ["ProductDateTime"] = when,
+                    });
+                }
+            }
         }
 
         /// <summary>
@@ -526,6 +560,21 @@ namespace NxServer.Routes
                 }
             }
             return list;
+        }
+
+        /// <summary>
+        /// The text summary of a service run (objectName ServiceAvail): its service, time and places
+        /// taken, then its log (serviceAvailLog), oldest first.
+        /// </summary>
+        private static object ObjectSummary(Request r)
+        {
+            int pk = r.QInt("primaryKey");
+            var run = string.Equals(r.Q("objectName"), "ServiceAvail", StringComparison.OrdinalIgnoreCase) ? r.Store["serviceAvail"].Find("Pk_ServiceAvail", pk) : null;
+            if (run == null) throw new ApiError(404, $"No {r.Q("objectName")} {pk} was found.");
+            var lines = new List<string> { $"{Json.Str(run, "ServiceName")} {Date(run, "ServiceDateTime"):ddd d MMM yyyy HH:mm}", $"{TakenPlaces(r.Store, pk)} of {Json.Int(run, "MaxPlaces")} places taken" };
+            lines.AddRange(r.Store["serviceAvailLog"].Where(p => Json.Same(p, "ServiceCode", Json.Str(run, "ServiceCode")) && Date(p, "ServiceDateTime") == Date(run, "ServiceDateTime"))
+                .OrderBy(p => Date(p, "LogDateTime")).Select(p => $"{Date(p, "LogDateTime"):d MMM HH:mm} {Json.Str(p, "UserCode")} {Json.Str(p, "Detail")}"));
+            return string.Join(Environment.NewLine, lines);
         }
 
         private static void Log(Request r, JObject run, int action, string detail)

@@ -305,23 +305,36 @@ namespace NxServer.Routes
             int fk_Person = r.QInt("fk_Person");
             PersonOrRefuse(r.Store, fk_Person);
             foreach (var detail in r.BodyArray.OfType<JObject>())
-            {
-                var code = Json.Str(detail, "Code");
-                var question = r.Store["personQuestions"].Find("Code", code);
-                var rule = question == null ? null : Json.Str(question, "AlertRule");
-                var value = Json.Str(detail, "Value");
-                bool alert = !string.IsNullOrEmpty(rule) && !string.IsNullOrEmpty(value) && rule.Split('|').Any(a => a.Trim().Equals(value.Trim(), StringComparison.OrdinalIgnoreCase));
-                r.Store["personDetails"].Remove(p => Json.Int(p, "Fk_Person") == fk_Person && Json.Same(p, "Code", code));
-                if (!string.IsNullOrEmpty(value))
-                    r.Store["personDetails"].Add(new JObject { ["Fk_Person"] = fk_Person, ["Code"] = code, ["Value"] = value, ["Alert"] = alert });
-            }
+                SetDetail(r.Store, fk_Person, Json.Str(detail, "Code"), Json.Str(detail, "Value"));
             AddHistory(r.Store, fk_Person, "Details answered");
             return PersonOrRefuse(r.Store, fk_Person);
         }
 
+        private static void SetDetail(Store store, int fk_Person, string code, string value)
+        {
+            var question = store["personQuestions"].Find("Code", code);
+            var rule = question == null ? null : Json.Str(question, "AlertRule");
+            bool alert = !string.IsNullOrEmpty(rule) && !string.IsNullOrEmpty(value) && rule.Split('|').Any(a => a.Trim().Equals(value.Trim(), StringComparison.OrdinalIgnoreCase));
+            store["personDetails"].Remove(p => Json.Int(p, "Fk_Person") == fk_Person && Json.Same(p, "Code", code));
+            if (!string.IsNullOrEmpty(value))
+                store["personDetails"].Add(new JObject { ["Fk_Person"] = fk_Person, ["Code"] = code, ["Value"] = value, ["Alert"] = alert });
+        }
+
+        /// <summary>
+        /// The person screen's patches: PersonDetail rows are the person's answers (the field is
+        /// the question's code), the others change the Person row.
+        /// </summary>
         private static object Patch(Request r)
         {
-            return PatchRows(r.Store, r.BodyArray, "Person", "persons", "Fk_Person");
+            var answers = r.BodyArray.OfType<JObject>().Where(p => Json.Same(p, "TableName", "PersonDetail")).ToList();
+            foreach (var answer in answers)
+            {
+                int fk_Person = Json.Int(answer, "PrimaryKey");
+                PersonOrRefuse(r.Store, fk_Person);
+                SetDetail(r.Store, fk_Person, Json.Str(answer, "FieldName"), Json.Str(answer, "NewValue"));
+                AddHistory(r.Store, fk_Person, $"{Json.Str(answer, "FieldName")} answered '{Json.Str(answer, "NewValue")}'");
+            }
+            return answers.Count + PatchRows(r.Store, new JArray(r.BodyArray.OfType<JObject>().Except(answers)), "Person", "persons", "Fk_Person");
         }
 
         /// <summary>

@@ -218,6 +218,7 @@ namespace NxServer.Routes
             foreach (var option in r.BodyArray.OfType<JObject>())
             {
                 if (Json.Long(option, "PriceSeasonOptionID") <= 0) Json.Set(option, "PriceSeasonOptionID", 0);
+                option.Remove("_Original"); // the client's copy of what it loaded, not a column
                 var stored = r.Store["PriceSeasonOption"].Save(option, "PriceSeasonOptionID");
                 Json.Set(stored, "Fk_PriceSeasonOption", Json.Long(stored, "PriceSeasonOptionID"));
                 r.Store["PriceSeasonOption"].Save(stored, "PriceSeasonOptionID");

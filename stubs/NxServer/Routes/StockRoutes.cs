@@ -1,5 +1,7 @@
 // Stand-in for the client's server (NxServer): the routes of the stock screens (api/app/Stock: stock
-// adjustments, their people's counts and the posting of counts and adjustments), the retail item
+// adjustments, their people's counts and the posting of counts and adjustments; purchases, credits,
+// transfers, their month's summary, the stock at a location, labels and the purchase PDF; the till's
+// device (api/app/Setup/DeviceInfo)), the retail item
 // PLU check (Application_CheckDuplicatePLUCodes) and the data import (api/app/Import: retail
 // suppliers, retail items, agent accounts, gift vouchers and bookings). Retail items and contacts
 // are the cache's tables (RetailItem, Contact, Account), so an import reaches the client's cache;
@@ -38,6 +40,35 @@ namespace NxServer.Routes
             routes.Map("PUT", "api/app/Stock/StockCountItem", SaveStockCountItem);
             routes.Map("PUT", "api/app/Stock/UpdateStockTakeFromCounts", UpdateFromCounts);
             routes.Rpc(CheckDuplicatePLUCodes, "Application_CheckDuplicatePLUCodes");
+
+            routes.Map("DELETE", "api/app/Stock/RetailAdjustment", r => Delete(r.Store, "retailAdjustments", "retailAdjustItems", "Fk_RetailAdjustment", r.QInt("fk_RetailAdjustment"), "AdjustmentStatusE"));
+            routes.Map("GET", "api/app/Setup/DeviceInfo", r => DeviceInfo(r.Store, r.Q("deviceName")));
+            routes.Map("GET", "api/app/Stock/locations", r => r.Store["RetailLocation"].Where(p => !Json.Same(new JObject { ["a"] = r.Q("activeOnly") }, "a", true) || Json.Bool(p, "Active"))
+                .Select(p => new JObject { ["Fk_Location"] = Json.Int(p, "LocationID"), ["Code"] = Json.Str(p, "LocationCode"), ["Name"] = Json.Str(p, "LocationDesc"), ["Active"] = Json.Bool(p, "Active") }).ToList());
+            routes.Map("GET", "api/app/Stock/suppliers", r => r.Store["Contact"].Where(p => Json.Int(p, "RetailTypeE") == RetailTypeStock && (!Json.Same(new JObject { ["a"] = r.Q("activeOnly") }, "a", true) || Json.Bool(p, "Active")))
+                .Select(p => new JObject { ["Fk_Contact"] = Json.Int(p, "ContactID"), ["Code"] = Json.Str(p, "ContactCode"), ["Name"] = Json.Str(p, "ContactName"), ["Phone"] = Json.Str(p, "Phone1"), ["EmailAddress"] = Json.Str(p, "Email"), ["NotTaxRegistered"] = Json.Bool(p, "NotTaxRegistered"), ["Active"] = Json.Bool(p, "Active") })
+                .OrderBy(p => Json.Str(p, "Name")).ToList());
+            routes.Map("GET", "api/app/Stock/ItemForSupplier", r => r.Store["RetailItem"].Where(p => Json.Int(p, "Fk_Contact") == r.QInt("fk_Contact") && (!Json.Same(new JObject { ["a"] = r.Q("activeOnly") }, "a", true) || Json.Bool(p, "Active"))).Select(StockItemOf).ToList());
+            routes.Map("GET", "api/app/Stock/Item", r => StockItemOf(r.Store["RetailItem"].Find("ItemID", r.QInt("fk_RetailItem")) ?? throw new ApiError(400, $"Item {r.QInt("fk_RetailItem")} does not exist.")));
+            routes.Map("GET", "api/app/Stock/ItemSearch", ItemSearch);
+            routes.Map("GET", "api/app/Stock/StockForLocation", r => StockForLocation(r.Store, r.QInt("fk_Location")));
+            routes.Map("GET", "api/app/Stock/StockLabels", r => StockLabels(r.Store, r.Q("pluCodesCSV")));
+            routes.Map("GET", "api/app/Stock/RetailPurchase", r => Document(r.Store, Purchases, r.QInt("id")));
+            routes.Map("PUT", "api/app/Stock/RetailPurchase", r => SaveDocument(r.Store, Purchases, r.BodyObject));
+            routes.Map("DELETE", "api/app/Stock/RetailPurchase", r => Delete(r.Store, "retailPurchases", "retailPurchaseItems", "Fk_RetailPurchase", r.QInt("fk_RetailPurchase"), "PurchaseStatusE"));
+            routes.Map("GET", "api/app/Stock/RetailPurchase/Items", r => Lines(r.Store, Purchases, r.QInt("fk_RetailPurchase")));
+            routes.Map("PUT", "api/app/Stock/RetailPurchase/Items", r => SaveLines(r.Store, Purchases, OpenDocument(r.Store, Purchases, r.QInt("fk_RetailPurchase")), r.BodyArray));
+            routes.Map("POST", "api/app/Stock/RetailPurchase/SetStatus", r => SetStatus(r.Store, Purchases, r.QInt("fk_RetailPurchase"), r.QInt("newStatus")));
+            routes.Map("GET", "api/app/Stock/RetailTransfer", r => Document(r.Store, Transfers, r.QInt("id")));
+            routes.Map("PUT", "api/app/Stock/RetailTransfer", r => SaveDocument(r.Store, Transfers, r.BodyObject));
+            routes.Map("DELETE", "api/app/Stock/RetailTransfer", r => Delete(r.Store, "retailTransfers", "retailTransferItems", "Fk_RetailTransfer", r.QInt("fk_RetailTransfer"), "TransferStatusE"));
+            routes.Map("GET", "api/app/Stock/RetailTransfer/Items", r => Lines(r.Store, Transfers, r.QInt("fk_RetailTransfer")));
+            routes.Map("PUT", "api/app/Stock/RetailTransfer/Items", r => SaveLines(r.Store, Transfers, OpenDocument(r.Store, Transfers, r.QInt("fk_RetailTransfer")), r.BodyArray));
+            routes.Map("POST", "api/app/Stock/RetailTransfer/SetStatus", r => SetStatus(r.Store, Transfers, r.QInt("fk_RetailTransfer"), r.QInt("newStatus")));
+            routes.Map("GET", "api/app/Stock/RetailSummary", r => Summary(r.Store, r.QInt("monthID")));
+            routes.Map("GET", "api/app/Stock/NumberQuery", r => NumberQuery(r.Store, r.QInt("number")));
+            routes.Map("GET", "api/app/Stock/FindMonth", r => FindMonth(r.Store, r.QInt("fk_Purchase"), r.QInt("fk_Transfer"), r.QInt("fk_Adjustment")));
+            routes.Map("GET", "api/app/Stock/PurchaseCreditPdf", r => PurchasePdf(r.Store, r.QInt("fk_RetailPurchase")));
 
             routes.Map("PUT", "api/app/Import/RetailSupplier", ImportSupplier);
             routes.Map("PUT", "api/app/Import/RetailItem", ImportItem);
@@ -239,6 +270,324 @@ namespace NxServer.Routes
             }
             Json.Set(dto, "DuplicatePLUs", duplicates);
             return dto;
+        }
+
+        #endregion
+
+        #region Purchases, credits and transfers
+
+        /// <summary>The tables and fields of one kind of stock document.</summary>
+        private class DocKind
+        {
+            public string Table, LineTable, Key, LineKey, Status, Date, Name;
+        }
+
+        private static readonly DocKind Purchases = new DocKind { Table = "retailPurchases", LineTable = "retailPurchaseItems", Key = "Fk_RetailPurchase", LineKey = "Fk_RetailPurchaseItem", Status = "PurchaseStatusE", Date = "OrderDate", Name = "Purchase" };
+        private static readonly DocKind Transfers = new DocKind { Table = "retailTransfers", LineTable = "retailTransferItems", Key = "Fk_RetailTransfer", LineKey = "Fk_RetailTransferItem", Status = "TransferStatusE", Date = "TransferDate", Name = "Transfer" };
+
+        /// <summary>The client's status values (RetailPurchase/RetailTransfer/RetailAdjustment.eStatus) by value.</summary>
+        private static readonly Dictionary<int, string> StatusNames = new Dictionary<int, string>
+        {
+            { 10, "New" }, { 15, "Approval requested" }, { 16, "Approved" }, { 20, "Ordered" }, { 30, "Delivered" }, { 40, "Completed" }, { 50, "Posted" },
+        };
+
+        private static JObject DeviceInfo(Store store, string deviceName)
+        {
+            var device = store["Device"].First(p => Json.Same(p, "DeviceName", deviceName));
+            if (device == null)
+                return null;
+            return new JObject { ["Fk_Device"] = Json.Int(device, "PrimaryKey"), ["Fk_Location"] = Json.Int(device, "fk_Location"), ["DeviceName"] = Json.Str(device, "DeviceName"), ["DeviceTypeE"] = Json.Int(device, "DeviceTypeE"), ["Active"] = true };
+        }
+
+        /// <summary>A cache RetailItem row as the stock screens' RetailItem.</summary>
+        private static JObject StockItemOf(JObject item)
+        {
+            return new JObject
+            {
+                ["Fk_RetailItem"] = Json.Int(item, "ItemID"), ["Fk_Contact_Supplier"] = Json.Int(item, "Fk_Contact"), ["PluCode"] = Json.Int(item, "PLUcode"), ["Name"] = Json.Str(item, "ItemDesc"),
+                ["ItemGroup"] = Json.Str(item, "ItemGroup"), ["SubGroup"] = Json.Str(item, "SubGroup"), ["SupplierCode"] = Json.Str(item, "SupplierCode"), ["ItemTypeE"] = Json.Int(item, "ItemTypeE"),
+                ["CostEx"] = (decimal?)Json.Get(item, "CostEx") ?? 0m, ["Active"] = Json.Bool(item, "Active"),
+            };
+        }
+
+        /// <summary>Items by PLU code or bar code, or with searchItemDesc by a part of their description.</summary>
+        private static List<JObject> ItemSearch(Request r)
+        {
+            string key = (r.Q("key") ?? "").Trim();
+            bool byDesc = Json.Same(new JObject { ["a"] = r.Q("searchItemDesc") }, "a", true);
+            return r.Store["RetailItem"].Where(p => key.Length > 0 && (Json.Same(p, "PLUcode", key) || Json.Same(p, "BarCode", key)
+                || byDesc && (Json.Str(p, "ItemDesc") ?? "").IndexOf(key, StringComparison.OrdinalIgnoreCase) >= 0)).Select(StockItemOf).ToList();
+        }
+
+        /// <summary>The active stock items with the units on hand at the location (null where it never had any).</summary>
+        private static List<JObject> StockForLocation(Store store, int fk_Location)
+        {
+            var result = new List<JObject>();
+            foreach (var item in store["RetailItem"].Where(p => Json.Bool(p, "Active") && Json.Int(p, "ItemTypeE") == ItemTypes["StockItem"]))
+            {
+                var units = store["stockUnits"].First(p => Json.Int(p, "Fk_RetailItem") == Json.Int(item, "ItemID") && Json.Int(p, "Fk_Location") == fk_Location);
+                var stock = StockItemOf(item);
+                stock.Remove("ItemGroup");
+                stock["Group"] = Json.Str(item, "ItemGroup");
+                stock["Fk_Location"] = fk_Location;
+                stock["SupplierName"] = Json.Str(store["Contact"].Find("ContactID", Json.Int(item, "Fk_Contact")) ?? new JObject(), "ContactName");
+                stock["UnitsAtLocation"] = units == null ? null : (JToken)Json.Int(units, "Units");
+                result.Add(stock);
+            }
+            return result;
+        }
+
+        private static List<JObject> StockLabels(Store store, string pluCodesCSV)
+        {
+            var codes = (pluCodesCSV ?? "").Split(',').Select(p => p.Trim()).Where(p => p.Length > 0).Distinct().ToList();
+            return store["RetailItem"].Where(p => codes.Contains(Json.Str(p, "PLUcode"))).Select(p => new JObject
+            {
+                ["Pk_RetailItem"] = Json.Int(p, "ItemID"), ["PluCode"] = Json.Int(p, "PLUcode"), ["Description"] = Json.Str(p, "ItemDesc"), ["Units"] = 1,
+                ["SellPrice"] = (decimal?)Json.Get(p, "PriceInc") ?? 0m, ["BarCode"] = Json.Str(p, "BarCode"),
+            }).ToList();
+        }
+
+        private static JObject Document(Store store, DocKind kind, int id)
+        {
+            var doc = store[kind.Table].Find(kind.Key, id) ?? throw new ApiError(400, $"{kind.Name} {id} does not exist.");
+            doc["Items"] = new JArray(Lines(store, kind, id));
+            return doc;
+        }
+
+        /// <summary>A document that may still change: one not posted.</summary>
+        private static JObject OpenDocument(Store store, DocKind kind, int id)
+        {
+            var doc = store[kind.Table].Find(kind.Key, id) ?? throw new ApiError(400, $"{kind.Name} {id} does not exist.");
+            if (Json.Int(doc, kind.Status) == Posted)
+                throw new ApiError(400, $"{kind.Name} {id} has been posted and cannot be changed.");
+            return doc;
+        }
+
+        private static object SaveDocument(Store store, DocKind kind, JObject sent)
+        {
+            if (Json.Int(sent, kind.Key) != 0)
+                OpenDocument(store, kind, Json.Int(sent, kind.Key));
+            if (kind == Transfers && Json.Int(sent, "Fk_Location_From") != 0 && Json.Int(sent, "Fk_Location_From") == Json.Int(sent, "Fk_Location_To"))
+                throw new ApiError(400, "A transfer needs two different locations.");
+            var items = sent["Items"] as JArray;
+            sent.Remove("Items");
+            if (Json.Int(sent, kind.Status) == 0)
+                Json.Set(sent, kind.Status, 10);
+            var saved = store[kind.Table].Save(sent, kind.Key);
+            if (items != null)
+                SaveLines(store, kind, saved, items);
+            return Json.Int(saved, kind.Key);
+        }
+
+        /// <summary>The document's lines as sent (a line without an item is none); a line marked _RemoveLine goes, a new line replaces one of the same item.</summary>
+        private static int SaveLines(Store store, DocKind kind, JObject doc, JArray items)
+        {
+            int id = Json.Int(doc, kind.Key);
+            var lines = store[kind.LineTable];
+            foreach (var item in items.OfType<JObject>().Where(p => Json.Int(p, "Fk_RetailItem") != 0))
+            {
+                if (Json.Bool(item, "_RemoveLine"))
+                {
+                    lines.Remove(p => Json.Int(p, kind.Key) == id && Json.Int(p, "Fk_RetailItem") == Json.Int(item, "Fk_RetailItem"));
+                    continue;
+                }
+                Json.Set(item, kind.Key, id);
+                // The client's worked-out edit fields (CostExEdit, UnitsOrderedEdit) are not line
+                // fields: read back, their setters would overwrite the units delivered and the cost.
+                item.Remove("CostExEdit");
+                item.Remove("UnitsOrderedEdit");
+                if (Json.Int(item, kind.LineKey) == 0)
+                    lines.Remove(p => Json.Int(p, kind.Key) == id && Json.Int(p, "Fk_RetailItem") == Json.Int(item, "Fk_RetailItem"));
+                lines.Save(item, kind.LineKey);
+            }
+            return lines.Where(p => Json.Int(p, kind.Key) == id).Count;
+        }
+
+        /// <summary>The document's lines with their items' names and codes.</summary>
+        private static List<JObject> Lines(Store store, DocKind kind, int id)
+        {
+            var lines = store[kind.LineTable].Where(p => Json.Int(p, kind.Key) == id);
+            foreach (var line in lines)
+            {
+                var item = store["RetailItem"].Find("ItemID", Json.Int(line, "Fk_RetailItem")) ?? new JObject();
+                Json.Set(line, "PluCode", Json.Int(item, "PLUcode"));
+                Json.Set(line, "ItemName", Json.Str(item, "ItemDesc"));
+                Json.Set(line, kind == Purchases ? "SupplierCode" : "ItemGroup", Json.Str(item, kind == Purchases ? "SupplierCode" : "ItemGroup"));
+            }
+            return lines;
+        }
+
+        private static void AddUnits(Store store, int fk_RetailItem, int fk_Location, int change)
+        {
+            int units = Units(store, fk_RetailItem, fk_Location) + change;
+            store["stockUnits"].Remove(p => Json.Int(p, "Fk_RetailItem") == fk_RetailItem && Json.Int(p, "Fk_Location") == fk_Location);
+            store["stockUnits"].Add(new JObject { ["Fk_RetailItem"] = fk_RetailItem, ["Fk_Location"] = fk_Location, ["Units"] = units });
+        }
+
+        /// <summary>
+        /// Posting a purchase adds its delivered units at its location, a credit takes them off,
+        /// a transfer moves its units from one location to the other; a transfer's lines of 0
+        /// units go when it is completed.
+        /// </summary>
+        private static object SetStatus(Store store, DocKind kind, int id, int status)
+        {
+            var doc = OpenDocument(store, kind, id);
+            var lines = store[kind.LineTable].Where(p => Json.Int(p, kind.Key) == id);
+            if (kind == Transfers && status >= 40)
+                store[kind.LineTable].Remove(p => Json.Int(p, kind.Key) == id && Json.Int(p, "Units") == 0);
+            if (status == Posted)
+            {
+                foreach (var line in lines)
+                {
+                    int item = Json.Int(line, "Fk_RetailItem");
+                    if (kind == Purchases)
+                        AddUnits(store, item, Json.Int(doc, "Fk_Location"), Json.Bool(doc, "IsCredit") ? -Json.Int(line, "UnitsDelivered") : Json.Int(line, "UnitsDelivered"));
+                    else
+                    {
+                        AddUnits(store, item, Json.Int(doc, "Fk_Location_From"), -Json.Int(line, "Units"));
+                        AddUnits(store, item, Json.Int(doc, "Fk_Location_To"), Json.Int(line, "Units"));
+                    }
+                }
+            }
+            Json.Set(doc, kind.Status, status);
+            if (status >= 40)
+                Json.Set(doc, kind == Purchases ? "CompletedDate" : kind.Date, Json.Get(doc, kind.Date) != null && kind != Purchases ? Json.Get(doc, kind.Date) : (JToken)DateTime.Today);
+            store[kind.Table].Save(doc, kind.Key);
+            return "OK";
+        }
+
+        private static object Delete(Store store, string table, string lineTable, string key, int id, string statusField)
+        {
+            var doc = store[table].Find(key, id) ?? throw new ApiError(400, $"{id} does not exist.");
+            if (Json.Int(doc, statusField) == Posted)
+                throw new ApiError(400, $"{id} has been posted and cannot be deleted.");
+            store[lineTable].Remove(p => Json.Int(p, key) == id);
+            store[table].Remove(p => Json.Int(p, key) == id);
+            return "Deleted";
+        }
+
+        private static string LocationName(Store store, int id)
+        {
+            return Json.Str(store["RetailLocation"].Find("LocationID", id) ?? new JObject(), "LocationDesc");
+        }
+
+        private static bool InMonth(JObject doc, string dateField, int monthID)
+        {
+            var date = (DateTime?)Json.Get(doc, dateField);
+            return date.HasValue && date.Value.Year * 12 + date.Value.Month == monthID;
+        }
+
+        /// <summary>The month's documents, captioned so that they group as purchases, credits, transfers and adjustments.</summary>
+        private static List<JObject> Summary(Store store, int monthID)
+        {
+            var rows = new List<JObject>();
+            foreach (var doc in store["retailPurchases"].Where(p => InMonth(p, "OrderDate", monthID)))
+            {
+                int id = Json.Int(doc, "Fk_RetailPurchase");
+                bool credit = Json.Bool(doc, "IsCredit");
+                var lines = store["retailPurchaseItems"].Where(p => Json.Int(p, "Fk_RetailPurchase") == id);
+                rows.Add(SummaryRow(doc, "PurchaseStatusE", "OrderDate", credit ? "2 Credits" : "1 Purchases",
+                    Json.Str(store["Contact"].Find("ContactID", Json.Int(doc, "Fk_Contact")) ?? new JObject(), "ContactName"), LocationName(store, Json.Int(doc, "Fk_Location")),
+                    lines.Sum(p => Json.Int(p, credit ? "UnitsDelivered" : "UnitsOrdered")), lines.Sum(p => ((decimal?)Json.Get(p, "UnitCostEx") ?? 0m) * Json.Int(p, credit ? "UnitsDelivered" : "UnitsOrdered"))));
+                rows.Last()["Fk_RetailPurchase"] = id;
+                rows.Last()["Purchase_IsCredit"] = credit;
+            }
+            foreach (var doc in store["retailTransfers"].Where(p => InMonth(p, "TransferDate", monthID)))
+            {
+                int id = Json.Int(doc, "Fk_RetailTransfer");
+                var lines = store["retailTransferItems"].Where(p => Json.Int(p, "Fk_RetailTransfer") == id);
+                rows.Add(SummaryRow(doc, "TransferStatusE", "TransferDate", "3 Transfers", LocationName(store, Json.Int(doc, "Fk_Location_From")), LocationName(store, Json.Int(doc, "Fk_Location_To")),
+                    lines.Sum(p => Json.Int(p, "Units")), lines.Sum(p => ((decimal?)Json.Get(p, "UnitCostEx") ?? 0m) * Json.Int(p, "Units"))));
+                rows.Last()["Fk_RetailTransfer"] = id;
+            }
+            foreach (var doc in store["retailAdjustments"].Where(p => InMonth(p, "AdjustmentDate", monthID)))
+            {
+                int id = Json.Int(doc, "Fk_RetailAdjustment");
+                var lines = store["retailAdjustItems"].Where(p => Json.Int(p, "Fk_RetailAdjustment") == id);
+                rows.Add(SummaryRow(doc, "AdjustmentStatusE", "AdjustmentDate", "4 Adjustments", LocationName(store, Json.Int(doc, "Fk_Location")), null,
+                    lines.Sum(p => Json.Int(p, "UnitsChange")), lines.Sum(p => ((decimal?)Json.Get(p, "UnitCostEx") ?? 0m) * Json.Int(p, "UnitsChange"))));
+                rows.Last()["Fk_RetailAdjustment"] = id;
+            }
+            return rows;
+        }
+
+        private static JObject SummaryRow(JObject doc, string statusField, string dateField, string caption, string source, string destination, int units, decimal amount)
+        {
+            string status;
+            StatusNames.TryGetValue(Json.Int(doc, statusField), out status);
+            return new JObject
+            {
+                ["OrderDate"] = Json.Get(doc, dateField), ["Source"] = source, ["Destination"] = destination, ["StatusE"] = Json.Int(doc, statusField), ["Status"] = status,
+                ["UserCode"] = Json.Str(doc, "UserCode"), ["Units"] = units, ["Amount"] = amount, ["Reference"] = Json.Str(doc, "Reference"), ["Caption"] = caption,
+            };
+        }
+
+        private static JObject NumberQuery(Store store, int number)
+        {
+            var purchase = store["retailPurchases"].Find("Fk_RetailPurchase", number);
+            return new JObject
+            {
+                ["Fk_Purchase"] = purchase == null ? 0 : number, ["Purchase_IsCredit"] = purchase != null && Json.Bool(purchase, "IsCredit"),
+                ["Fk_Transfer"] = store["retailTransfers"].Find("Fk_RetailTransfer", number) == null ? 0 : number,
+                ["Fk_Adjustment"] = store["retailAdjustments"].Find("Fk_RetailAdjustment", number) == null ? 0 : number,
+            };
+        }
+
+        private static JToken FindMonth(Store store, int fk_Purchase, int fk_Transfer, int fk_Adjustment)
+        {
+            var doc = fk_Purchase != 0 ? store["retailPurchases"].Find("Fk_RetailPurchase", fk_Purchase)
+                : fk_Transfer != 0 ? store["retailTransfers"].Find("Fk_RetailTransfer", fk_Transfer)
+                : store["retailAdjustments"].Find("Fk_RetailAdjustment", fk_Adjustment);
+            var date = Json.Get(doc, fk_Purchase != 0 ? "OrderDate" : fk_Transfer != 0 ? "TransferDate" : "AdjustmentDate");
+            return date ?? JValue.CreateNull();
+        }
+
+        /// <summary>The purchase or credit as a one-page PDF (Base64): supplier, date, lines and total.</summary>
+        private static string PurchasePdf(Store store, int id)
+        {
+            var doc = Document(store, Purchases, id);
+            var text = new List<string>
+            {
+                (Json.Bool(doc, "IsCredit") ? "Credit note " : "Purchase order ") + id,
+                "Supplier: " + Json.Str(store["Contact"].Find("ContactID", Json.Int(doc, "Fk_Contact")) ?? new JObject(), "ContactName"),
+                "Date: " + ((DateTime?)Json.Get(doc, "OrderDate"))?.ToString("d MMM yyyy"),
+                "",
+            };
+            decimal total = 0;
+            foreach (JObject line in (JArray)doc["Items"])
+            {
+                int units = Json.Int(line, Json.Bool(doc, "IsCredit") ? "UnitsDelivered" : "UnitsOrdered");
+                decimal cost = (decimal?)Json.Get(line, "UnitCostEx") ?? 0m;
+                total += units * cost;
+                text.Add($"{Json.Int(line, "PluCode"),-8} {Json.Str(line, "ItemName"),-40} {units,6} x {cost,10:0.00}");
+            }
+            text.Add("");
+            text.Add($"Total ex tax: {total:0.00}");
+            var content = new System.Text.StringBuilder("BT /F1 11 Tf 50 800 Td 14 TL\n");
+            foreach (string line in text)
+                content.Append("(" + line.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") '\n");
+            content.Append("ET");
+            var objects = new[]
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Courier >>",
+                $"<< /Length {content.Length} >>\nstream\n{content}\nendstream",
+            };
+            var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objects.Length; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append($"{i + 1} 0 obj\n{objects[i]}\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n");
+            foreach (int offset in offsets)
+                pdf.Append($"{offset:D10} 00000 n \n");
+            pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
+            return Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(pdf.ToString()));
         }
 
         #endregion

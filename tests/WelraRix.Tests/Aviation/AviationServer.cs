@@ -57,8 +57,8 @@ namespace WelraRix.Tests.Aviation
             Store["settings"].Add(JObject.Parse("{ Scope: 'Machine', Key: 'default', Name: 'VoucherPrinter', Value: 'PassPrinter' }"));
             Store["settings"].Add(JObject.Parse("{ Scope: 'System', Key: '', Name: 'Printing_BoardingPassLayoutType', Value: '1' }"));
             Store["aviationSettings"].Add(JObject.Parse("{ FlightDuration: 20, PilotGearWeight: 5, TandemGearWeight: 15, DeliveryResultList: 'OK,DNJ,RWA' }"));
-            Store["aviationBookings"].Add(JObject.Parse($"{{ Fk_TourBooking: 701, Fk_Contact_Operator: 3, BookName: 'Ana Rua', ProdName: 'Tandem 12000ft', ProdCode: 'TAN12', ProdDateTime: '{d}T09:00:00', Pax: 2, BookStatusE: 10 }}"));
-            Store["aviationBookPersons"].Add(JObject.Parse("{ Fk_TourBookPerson: 1, Fk_TourBooking: 701, PersonName: 'Ana Rua', Weight: 0, Places: 1, OptionCode: 'TAN12', CertsRequired: 'G1=TANDEM' }"));
+            Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: 701, DepartureCode: 'TAN12-0900', OperatorID: 3, FirstName: 'Ana', LastName: 'Rua', ProductName: 'Tandem 12000ft', ProdCode: 'TAN12', ProductDateTime: '{d}T09:00:00', Places: 2, BookStatusE: 10 }}"));
+            Store["bookPersons"].Add(JObject.Parse("{ TourBookPersonID: 1, TourBookID: 701, PersonName: 'Ana Rua', Weight: 0, Places: 1, OptionCode: 'TAN12', CertsRequired: 'G1=TANDEM' }"));
         }
     }
 }

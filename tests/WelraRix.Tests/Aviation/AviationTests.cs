@@ -11,6 +11,7 @@ using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.InternalAPI;
 using welrarixapp::WelraRix.Server.Database;
 using WelraRix.Base.Extensions;
+using WelraRix.DTO.Application;
 using Xunit;
 using static welrarixapp::WelraRix.Server.Database.BusinessObjects.AviationBO;
 using Flight = welrarixapp::WelraRix.Server.Database.BusinessObjects.AviationBO.Flight;
@@ -130,6 +131,34 @@ namespace WelraRix.Tests.Aviation
             Assert.Equal("DNJ", ana.DeliveryResult);
             Assert.Equal((int)Aircraft.eDeliveryStatus.Completed, ana.DeliveryStatusE);
             await Assert.ThrowsAsync<ApiException>(() => Aviation.Put_DeliveryStatus(new DeliveryStatus { Fk_FlightConfig = 999, DeliveryResult = "OK" }));
+        }
+
+        [Fact]
+        public async Task DepartureBooking_ReachesPreFlightCheckin_AndItsCheckinShowsInDepartures()
+        {
+            string d = Server.Day.ToString("yyyy-MM-dd");
+            Server.Store["serviceAvail"].Add(JObject.Parse($"{{ Pk_ServiceAvail: 1, Fk_Service: 9, ServiceCode: 'TAN', ServiceName: 'Tandem', ServiceDateTime: '{d}T09:00:00', MaxPlaces: 8, CheckinRequired: true, OperatorID: 3 }}"));
+            Server.Store["departures"].Add(JObject.Parse($"{{ DepartureCode: 'TAN12-0900', Fk_ServiceAvail: 1, Fk_Product: 90, ProductCode: 'TAN12', ProductName: 'Tandem 12000ft', ProductTypeE: 10, ProductDateTime: '{d}T09:00:00' }}"));
+            var departures = new BookingController();
+            Assert.Equal(701, Assert.Single(departures.BookingSearch(Server.Day, 1, null, "TAN12", 0)).Pk_TourBooking);
+
+            var checkin = new CheckinAPI(App_Session.HttpClientApi);
+            var summary = Assert.Single(await checkin.Get_Bookings(Server.Day, 0, 3, "rua"));
+            Assert.Equal("Ana Rua", summary.BookName);
+            Assert.Equal(2, summary.Pax);
+            await checkin.Method_ExpandTourBookPerson(701);
+            var persons = (await Aviation.Get_Booking(701)).BookingPersons;
+            persons.ForEach(p => { p.PersonWeight = 70; p.Fk_SignedAgreement = 41; });
+            await Aviation.Put_TourBookPerson(new Booking { Fk_TourBooking = 701, BookingPersons = persons });
+            Assert.Equal("CheckedIn", await checkin.Method_CheckBookingStatus(701));
+            var queue = (CheckinListDTO)App.Communication.PopulateAppDTO(new CheckinListDTO());
+            queue.WorkingDate = Server.Day;
+            queue = (CheckinListDTO)App.Communication.DoAppRequest(queue, AppRoutes.Application_GetCheckinList, true, true).ResponseDTO;
+            Assert.Equal(2, queue.BookPersonList.Count);
+
+            var listed = Assert.Single(departures.GetCheckinList(1, false));
+            Assert.Equal(TourBooking.eStatus.CheckedIn, listed.Status);
+            Assert.Equal(6, departures.GetAvailability(Server.Day, 1, "TAN12", null, null, true).Single().AvailPlaces);
         }
 
         [Fact]

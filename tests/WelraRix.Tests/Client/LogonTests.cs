@@ -1,12 +1,8 @@
 extern alias welrarixapp;
 using System;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using NxServer.Server;
 using welrarixapp::WelraRix.App.Exceptions;
-using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.App.Session.Login;
 using Xunit;
 using App = welrarixapp::WelraRix.App.App;
@@ -20,27 +16,19 @@ namespace WelraRix.Tests.Client
     [Collection("ClientSession")]
     public class LogonTests : IDisposable
     {
-        private readonly HttpHost _Host;
-        private readonly Store _Store = new Store();
-        private readonly string _IniFile;
-
-        public LogonTests()
+        private sealed class LogonServer : ClientServer
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            _Store.LoadSeed(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
-            _Host = new HttpHost(port, _Store, RouteTable.Discover());
-            _Host.Start();
+            public LogonServer() : base("LOGONTEST")
+            {
+            }
 
-            // What Program.Main makes first, then the server ini the logon form's list offers.
-            string serverCode = "LOGONTEST" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            _IniFile = Path.Combine(StartRoot(), serverCode + ".ini");
-            File.WriteAllLines(_IniFile, new[] { "[WelraRix-05]", "NxConnectionURL=http://127.0.0.1:" + port });
-            string error;
-            Assert.True(App.CreateSession(serverCode, App_Session.ConnectionMethodE.Nx, out error), error);
+            /// <summary>The session only: each test logs on itself.</summary>
+            protected override void Connected(object root)
+            {
+            }
         }
+
+        private readonly LogonServer _Server = new LogonServer();
 
         /// <summary>
         /// Makes App.Root as Program.Main does; gives its settings folder.
@@ -56,9 +44,7 @@ namespace WelraRix.Tests.Client
 
         public void Dispose()
         {
-            App.DestroySession();
-            _Host.Stop();
-            File.Delete(_IniFile);
+            _Server.Dispose();
         }
 
         [Fact]
@@ -89,7 +75,7 @@ namespace WelraRix.Tests.Client
             App.Session.SysSettings.Email_Stock = "stock@welrarix.example";
             App.Session.SaveSysSettings();
 
-            Func<string, string> serverValue = name => Json.Str(_Store["settings"].First(p => Json.Same(p, "Scope", "System") && Json.Same(p, "Name", name)), "Value");
+            Func<string, string> serverValue = name => Json.Str(_Server.Store["settings"].First(p => Json.Same(p, "Scope", "System") && Json.Same(p, "Name", name)), "Value");
             Assert.Equal("See you soon", serverValue("POS_ReceiptFooter"));
             Assert.Equal("stock@welrarix.example", serverValue("Email_Stock"));
             // Read back from the cache, which the push's reply brought up to the server.

@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
 using NxServer.Server;
 using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.Server.Database.BusinessObjects;
@@ -19,6 +20,15 @@ namespace WelraRix.Tests.Debtors
     {
         public DebtorsServer() : base("DEBTEST")
         {
+        }
+
+        /// <summary>
+        /// An agent's account as the user sets it up for bookings: taken on bookings (AccountUseE
+        /// Bookings) at 15% commission, invoiced under its group.
+        /// </summary>
+        protected override void Seed()
+        {
+            Store["Account"].Add(JObject.Parse("{ AccountID: 11, PrimaryKey: 11, AccountCode: 'KIWI', AccountName: 'Kiwi Tours Ltd', AccountTypeE: 10, AccountUseE: 1, Active: true, Commission: '15', AccountGroup: 'Agents', EmailAddress: 'accounts@kiwitours.example' }"));
         }
 
         protected override void Connected(object root)

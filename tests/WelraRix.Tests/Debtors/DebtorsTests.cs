@@ -12,6 +12,7 @@ using WelraRix.Tests.GateController;
 using welrarixapp::WelraRix.App.Forms.AccountsAndContacts;
 using welrarixapp::WelraRix.App.Forms.Analysis;
 using welrarixapp::WelraRix.App.Forms.Reporting;
+using welrarixapp::WelraRix.App.Forms.ThirdParty;
 using welrarixapp::WelraRix.App.Reports;
 using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.InternalAPI;
@@ -51,7 +52,7 @@ namespace WelraRix.Tests.Debtors
         public void Debtors_AccountBookingsAreInvoicedAndListed()
         {
             GateUi.EnsureDisplay();
-            AddBooking(601, "TOURCO", DateTime.Today.AddHours(9), 2, 240m, 240m);
+            AddBooking(601, "KIWI", DateTime.Today.AddHours(9), 2, 240m, 240m);
             AddBooking(602, null, DateTime.Today.AddHours(9), 1, 120m, 120m);
             AddBooking(603, "HOTEL", DateTime.Today.AddHours(9), 1, 120m, 0m);
 
@@ -63,8 +64,9 @@ namespace WelraRix.Tests.Debtors
                 var booking = pending.Single(p => p.NodeType == DebtorTreeNode.eNodeType.Booking);
                 Assert.Equal(601, booking.Fk_TourBooking);
                 Assert.Equal(240m, booking.DebtorAmount);
-                Assert.Equal("Acc:TOURCO", booking.ParentID);
-                Assert.Equal("Tour Co Ltd   (TOURCO)", pending.Single(p => p.ID == "Acc:TOURCO").Caption);
+                Assert.Equal("Acc:KIWI", booking.ParentID);
+                Assert.Equal("Kiwi Tours Ltd   (KIWI)", pending.Single(p => p.ID == "Acc:KIWI").Caption);
+                Assert.Equal("Grp:Agents", pending.Single(p => p.ID == "Acc:KIWI").ParentID);
 
                 var batch = new InvoicingBO.InvoiceBatch { InvoiceDate = DateTime.Today, DueDate = DateTime.Today.AddDays(20), Fk_BusinessUnit = 1 };
                 batch.InvoiceRequests.Add(new InvoicingBO.InvoiceRequest { Fk_Account = booking.Fk_Account, Fk_TourBookIDs = new List<int> { booking.Fk_TourBooking }, Fk_PosTransactions = new List<int>() });
@@ -74,7 +76,8 @@ namespace WelraRix.Tests.Debtors
                 DebtorsServer.RunPrivate(form, "LoadInvoiceList");
                 var invoices = (List<InvoiceTreeNode>)DebtorsServer.Field<BindingSource>(form, "bsInvoice").DataSource;
                 var invoice = invoices.Single(p => p.Fk_Invoice > 0);
-                Assert.Equal("Tour Co Ltd", invoice.AccountName);
+                Assert.Equal("Kiwi Tours Ltd", invoice.AccountName);
+                Assert.Equal("accounts@kiwitours.example", invoice.EmailAddress);
                 Assert.Equal(240m, invoice.Amount);
                 Assert.Equal("Batch:" + batchId, invoice.ParentID);
                 Assert.Equal(240m, invoices.Single(p => p.ID == "Batch:" + batchId).Amount);
@@ -90,8 +93,8 @@ namespace WelraRix.Tests.Debtors
         public void OptionAnalysis_PivotsTheOptionsOfTheDaysBookings()
         {
             GateUi.EnsureDisplay();
-            AddBooking(611, "TOURCO", DateTime.Today.AddHours(9), 3, 300m, 300m);
-            AddBooking(612, "TOURCO", DateTime.Today.AddDays(-10).AddHours(9), 1, 100m, 100m);
+            AddBooking(611, "KIWI", DateTime.Today.AddHours(9), 3, 300m, 300m);
+            AddBooking(612, "KIWI", DateTime.Today.AddDays(-10).AddHours(9), 1, 100m, 100m);
             foreach (var option in new[] { "ADULT", "ADULT", "CHILD" })
             {
                 Server.Store["bookPersons"].Add(new JObject { ["TourBookID"] = 611, ["OptionCode"] = option });
@@ -108,7 +111,7 @@ namespace WelraRix.Tests.Debtors
                 Assert.Equal(2, adult.Units);
                 Assert.Equal(200m, adult.Amount);
                 Assert.Equal(9, adult.Hour);
-                Assert.Equal("Tour Co Ltd", adult.AccountName);
+                Assert.Equal("Kiwi Tours Ltd", adult.AccountName);
                 Assert.Equal(100m, rows.Single(p => p.OptionName == "CHILD").Amount);
             }
         }
@@ -116,15 +119,50 @@ namespace WelraRix.Tests.Debtors
         [Fact]
         public void Lockers_APersonIsGivenAFreeLockerOfTheGroup()
         {
+            GateUi.EnsureDisplay();
             Server.Store["lockerGroups"].Add(JObject.Parse("{ LockerGroupId: 'G1', LockerGroupName: 'Changing room' }"));
             Server.Store["lockers"].Add(JObject.Parse("{ LockerID: 'L12', LockerNum: '12', LockerGroupID: 'G1', Fk_Person: 0 }"));
             Server.Store["lockers"].Add(JObject.Parse("{ LockerID: 'L13', LockerNum: '13', LockerGroupID: 'G1', Fk_Person: 99 }"));
             var api = new LockerAPI(App_Session.HttpClientApi);
 
-            Assert.Equal(1, api.Get_LockerGroups().GetAwaiter().GetResult().Single().NumAvailableLockers);
-            var taken = api.Put_TakeLockerFromGroup(new LockerBO.PersonLocker { Fk_Person = 5, LockerGroupID = "G1", Identifier = "CARD5" }).GetAwaiter().GetResult();
-            Assert.Equal("12", taken.LockerNum);
-            Assert.False(taken.HasError);
+            // The locker window lists the groups; the group's Select link gives the person a locker
+            // and the window closes once the allocation is confirmed.
+            var messages = new List<string>();
+            GateUi.Run(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                bool selected = false;
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(p => p.Visible).ToList())
+                    {
+                        if (open is popLockerIntegration)
+                        {
+                            var groups = GateUi.Field<BindingSource>(open, "BsLockers").DataSource as List<LockerBO.GroupInfo>;
+                            if (selected || groups == null) continue;
+                            selected = true;
+                            var hit = new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo { Column = GateUi.Field<DevExpress.XtraGrid.Columns.GridColumn>(open, "_SelectColumn") };
+                            open.GetType().GetMethod("Grid__RowColumnHit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(open, new object[] { groups.Single(), hit });
+                        }
+                        else
+                        {
+                            messages.Add(open.Text);
+                            open.DialogResult = DialogResult.OK;
+                            open.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                using (var window = new popLockerIntegration())
+                {
+                    window.ShowDialog(null, new LockerBO.Person { Fk_Person = 5 }, "CARD5");
+                }
+                timer.Stop();
+            });
+            Assert.Equal(new[] { "Locker allocated" }, messages);
+            var given = Server.Store["lockers"].Find("LockerID", "L12");
+            Assert.Equal(5, (int)given["Fk_Person"]);
+            Assert.Equal("CARD5", (string)given["Identifier"]);
             Assert.Equal(0, api.Get_LockerGroups().GetAwaiter().GetResult().Single().NumAvailableLockers);
 
             // The group is full: the refusal comes back in _Message, as the locker window shows it.

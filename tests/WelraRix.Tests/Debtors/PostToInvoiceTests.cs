@@ -11,7 +11,6 @@ using welrarixapp::WelraRix.App.UiControls;
 using welrarixapp::WelraRix.InternalAPI;
 using Xunit;
 using FinancialDetail = welrarixapp::WelraRix.Server.Database.BusinessObjects.ManageBookingBO.FinancialDetail;
-using Account = welrarixapp::WelraRix.Server.Database.Account;
 using InvoicingBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.InvoicingBO;
 
 namespace WelraRix.Tests.Debtors
@@ -34,14 +33,10 @@ namespace WelraRix.Tests.Debtors
         public void PostToInvoice_TheAgentsShareIsPostedAndInvoiced()
         {
             GateUi.EnsureDisplay();
-            // The agent's account takes bookings at 15% commission, on the server and in the client's cache.
-            Server.Store["Account"].Update(p => (string)p["AccountCode"] == "TOURCO", p => { p["Commission"] = "15"; p["AccountUseE"] = 9; });
-            var account = DebtorsServer.Rows<Account>().Single(p => p.AccountCode == "TOURCO");
-            account.AccountUse(Account.eAccUse.Bookings, true);
-            account.Commission = "15";
+            // The agent's account (DebtorsServer's seed) takes bookings at 15% commission.
             Server.Store["tourBookings"].Add(new JObject
             {
-                ["Pk_TourBooking"] = 701, ["AccountCode"] = "TOURCO", ["ProdCode"] = "JET1", ["ProductName"] = "Jet boat",
+                ["Pk_TourBooking"] = 701, ["AccountCode"] = "KIWI", ["ProdCode"] = "JET1", ["ProductName"] = "Jet boat",
                 ["ProductDateTime"] = DateTime.Today.AddHours(9), ["BookingName"] = "Rua, Ana", ["Voucher"] = "V701", ["SaleTypeE"] = 10,
                 ["Places"] = 2, ["AmountInc"] = 500m, ["BalanceInc"] = 0m,
             });

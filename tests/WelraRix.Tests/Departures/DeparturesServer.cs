@@ -21,6 +21,16 @@ namespace WelraRix.Tests.Departures
         {
         }
 
+        /// <summary>The shipped seed without its operations setup (services, resources, day template, product), as the tests bring their own.</summary>
+        protected override void LoadSeed()
+        {
+            base.LoadSeed();
+            foreach (var name in new[] { "operators", "services", "Service", "serviceResources", "ServiceResource", "serviceTemplates", "serviceAvail", "Product", "ProductComponent" })
+            {
+                Store[name].Remove(p => true);
+            }
+        }
+
         protected override void Seed()
         {
             string d = Day.ToString("yyyy-MM-dd");

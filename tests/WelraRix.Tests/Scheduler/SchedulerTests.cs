@@ -2,12 +2,16 @@ extern alias welrarixapp;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using welrarixapp::WelraRix.App.App_API;
 using welrarixapp::WelraRix.App.App_API.Scheduler;
 using welrarixapp::WelraRix.App.App_API.SchedulerSetup;
 using welrarixapp::WelraRix.App.App_API.TextMessage;
 using welrarixapp::WelraRix.App.Data.Scheduler;
+using welrarixapp::WelraRix.App.Forms.Scheduler;
+using welrarixapp::WelraRix.App.UiControls;
 using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.Server.Database;
 using Newtonsoft.Json.Linq;
@@ -104,6 +108,49 @@ namespace WelraRix.Tests.Scheduler
             Assert.Equal(120m, Assert.Single(reloaded.Items).LineTotal);
             // The customer was kept, not added again.
             Assert.Single(await Api.Get_PersonSearch("Aroha"));
+        }
+
+        [Fact]
+        public async Task BookAppointment_InTheBookingPopup_ForANewCustomer()
+        {
+            // What the scheduler hands its booking popup for a product dropped on Room 2 at 10.
+            var massage = (await Api.Get_Products_Appointment()).Single(p => p.Code == "MASSAGE60");
+            var room2 = (await Api.Get_Resources_Appointment()).Single(p => p.Fk_Resource == Room2);
+            var popup = MakeForm(() => new BookingPopup());
+            await popup.NewBooking(new NewBookingData(massage, Server.Day.AddHours(10), Server.Day.AddHours(11)) { Resource = room2 }, "", "ADM");
+            Field<TextEx>(popup, "TxtFirstName").Text = "Mere";
+            Field<TextEx>(popup, "TxtLastName").Text = "Parata";
+            Field<TextEx>(popup, "TxtPhone").Text = "021 222 333";
+
+            int bookID = await (Task<int>)typeof(BookingPopup).GetMethod("SaveBooking", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(popup, null);
+
+            var saved = await Api.Get_Booking_Dataset(bookID);
+            Assert.Equal("Mere Parata", saved.Booking.BookName);
+            Assert.Equal(Room2, saved.Booking.Fk_Resource);
+            Assert.Equal("Direct sales", saved.Account.Name);
+            Assert.Equal(120m, Assert.Single(saved.Items).LineTotal);
+            Assert.Single(await Api.Get_PersonSearch("Parata"));
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>A screen made without WinForms' own context, so its awaits resume off the test thread's loop.</summary>
+        private static T MakeForm<T>(Func<T> create)
+        {
+            bool auto = System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall;
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            try
+            {
+                SynchronizationContext.SetSynchronizationContext(null);
+                return create();
+            }
+            finally
+            {
+                System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = auto;
+            }
         }
 
         [Fact]

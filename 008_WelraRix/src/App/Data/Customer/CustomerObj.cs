@@ -43,7 +43,22 @@ namespace WelraRix.App.Data.Customer
         /// its own pending action.
         /// </summary>
         public int CRUDaction { get; set; }
-
+        /// <summary>
+        /// The request fields that the add-customer popup keeps bound on hidden items.
+        /// </summary>
+        public string IbisServerName { get; set; }
+        public string SessionToken { get; set; }
+        public string UserCode { get; set; }
+        public long ClientTrackingKey { get; set; }
+        public long ServerTrackingKey { get; set; }
+        public int ErrorNumber { get; set; }
+        public string ErrorMsg { get; set; }
+        public bool Successful { get; set; }
+        public decimal LoggedTimeOnServer { get; set; }
+        public string ClientTimeZoneInfoID { get; set; }
+        public DateTime ClientDateTime { get; set; }
+        public string ClientMachineName { get; set; }
+        public string ClientAppVersion { get; set; }
 
         public class Member
         {

@@ -279,7 +279,7 @@ namespace WelraRix.App.Forms.Agent
             return result;
         }
 
-        private bool AddCompany(string companyName)
+        private async Task<bool> AddCompany(string companyName)
         {
             int newPk = 0;
             try
@@ -296,7 +296,7 @@ namespace WelraRix.App.Forms.Agent
             Contact contact = App.Cache.DB.Contact.Where(p => p.PrimaryKey == newPk).Single();
             RegisterEvents(false);
             // Events stay off here; ShowForContact is left to switch them back on.
-            ShowForContact(contact.GkContactCode, 0, 0);
+            await ShowForContact(contact.GkContactCode, 0, 0);
             return true;
         }
         /// <summary>

@@ -195,6 +195,7 @@ namespace WelraRix.App.Forms.Agent
                 {
                     App.Cache.SaveObjectChange(item._Original, item);
                 }
+                App.Cache.PushChangesToServer();
 
                 // Pricing is read from the grid again here because the save runs after the cache
                 // objects have been written, and the option list sent to the pricing service must

@@ -148,7 +148,7 @@ namespace WelraRix.App.Forms.Agent
 						mainTabControl.SelectedTabPageIndex = 0;
 						// The new company must be created before the product is added. On failure
 						// the form closes without adding a product.
-						if (!AddCompany(pf.NewCompanyName))
+						if (!await AddCompany(pf.NewCompanyName))
 						{
 							Close();
 							return;

@@ -358,6 +358,12 @@ namespace WelraRix.App.Forms.Agent
         {
             SetPriceColumnVisibility();
             PopulateDropLists();
+            // Opened from the menu with no company handed to it: ask for the company and product.
+            if (_ExecutMethodData == null)
+            {
+                _ExecutMethodData = new ExecutMethodData() { ParamData = "AddProduct", Data = new object[] { null, false } };
+                ExecuteMethod_Asynch();
+            }
         }
 
         private ExecutMethodData _ExecutMethodData;

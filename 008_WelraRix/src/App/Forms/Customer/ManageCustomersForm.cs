@@ -68,6 +68,10 @@ namespace WelraRix.App.Forms.Customer
         public ManageCustomersForm(bool mdiChild = true, ManageCustomerUse screenUse = ManageCustomerUse.Other)
         {
             InitializeComponent();
+            // Mono's BindingSource does not follow a child list (DataMember) of a single object,
+            // so the customer's lists are bound to it directly each time the customer changes.
+            BindCustomerLists();
+            bsCustomer.DataSourceChanged += (s, e) => BindCustomerLists();
 
             SavePosition += Form_SavePosition;
 
@@ -116,6 +120,15 @@ namespace WelraRix.App.Forms.Customer
             grdSearchResults._RowColumnHit += grdSearchResults__RowColumnHit;
 
             HourGlass.Enabled = false;
+        }
+
+        private void BindCustomerLists()
+        {
+            var customer = bsCustomer.DataSource as CustomerObj;
+            bsMember.DataMember = bsLoyaltyPrograms.DataMember = bsHistory.DataMember = "";
+            bsMember.DataSource = customer?.Members;
+            bsLoyaltyPrograms.DataSource = customer?.LoyaltyPrograms;
+            bsHistory.DataSource = customer?.HistoryItems;
         }
 
         void Form_SavePosition(object sender, EventArgs e)
@@ -419,7 +432,7 @@ namespace WelraRix.App.Forms.Customer
 
             var resultLst = (Controller.SearchCustomers(SearchObj));
             // Results are ordered by first name. The first row, if any, is loaded straight away.
-            bsSearchResult.DataSource = resultLst.Customers.OrderBy(p => p.FirstName);
+            bsSearchResult.DataSource = resultLst.Customers.OrderBy(p => p.FirstName).ToList();
             lblInformation.Text = resultLst.SearchResultMessage;
 
             var hitItem = bsSearchResult.Current as CustomerSearchObj.Customer;

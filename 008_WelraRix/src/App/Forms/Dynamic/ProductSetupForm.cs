@@ -91,6 +91,8 @@ namespace WelraRix.App.Forms.Dynamic {
             // or tax-removed amounts into the cells.
             chkIncGst.CheckedChanged += ChkShowNotUsed_CheckedChanged;
             gridPriceOptionView.CustomUnboundColumnData += GridPriceOptionView_CustomUnboundColumnData;
+            // The first component's price groups, which Save checks the current row against.
+            _BindingSource1_CurrentChanged(_BindingSource1, EventArgs.Empty);
         }
         private void GridPriceOptionView_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e) {
             GridView view = sender as GridView;

@@ -25,6 +25,7 @@ using WelraRix.App.UiControls;
 using WelraRix.Utility;
 using Itinerary = WelraRix.App.Forms.Itinerary;
 using WelraRix.App.Properties;
+using Padding = System.Windows.Forms.Padding;
 
 
 namespace WelraRix.App.Forms.Itinerary

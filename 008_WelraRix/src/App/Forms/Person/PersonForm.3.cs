@@ -125,7 +125,7 @@ namespace WelraRix.App.Forms.Person
             {
                 // Void settlements are left out unless "show void" is ticked. The balance above is
                 // taken before this filter.
-                bsTransactions.DataSource = settlements.Where(p => !p.IsVoid);
+                bsTransactions.DataSource = settlements.Where(p => !p.IsVoid).ToList();
             }
         }
 

@@ -446,6 +446,18 @@ namespace WelraRix.App.Forms.Scheduler
                     product = _productsAll.Where(p => p.Fk_Product == booking.Fk_Product).Single();
                 }
 
+                // The "Scheduler Editor" setting names the editor, as for a new booking.
+                if (App.Session.SysSettings.Res_SchedulerEditor == Server.Database.Settings.SettingsSystem.eSchedulerEditor.SchedulerBooking)
+                {
+                    using (var frm = new BookingPopup())
+                    {
+                        await frm.EditBooking(booking.Fk_Booking, product, _currentUserCode);
+                        frm.ShowAsDialogue();
+                    }
+                    _refreshTimer.Enabled = true;
+                    return;
+                }
+
                 WelraRix.App.Forms.Itinerary.ItineraryForm.Poke_EditBooking poke = new WelraRix.App.Forms.Itinerary.ItineraryForm.Poke_EditBooking
                 {
                     Fk_TourBooking = booking.Fk_Booking,

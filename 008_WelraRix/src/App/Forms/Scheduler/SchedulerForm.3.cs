@@ -173,6 +173,14 @@ namespace WelraRix.App.Forms.Scheduler
             // continue opening the tour for edit from the scheduler
             var bundle = this._recentCustomerNxID._Join(",");
 
+            // The system setting "Scheduler Editor" names the screen that books: the scheduler's
+            // own popups (BookingPopup, popHire for hire), or the itinerary screen below.
+            if (App.Session.SysSettings.Res_SchedulerEditor == Server.Database.Settings.SettingsSystem.eSchedulerEditor.SchedulerBooking)
+            {
+                await this.BookInPopup(newBookingData, bundle);
+                return;
+            }
+
             Forms.Itinerary.ItineraryForm.Poke_New_Scheduler poke = new Forms.Itinerary.ItineraryForm.Poke_New_Scheduler()
             {
                 ProdCode = newBookingData.Product.Code,
@@ -186,6 +194,26 @@ namespace WelraRix.App.Forms.Scheduler
 
             // Hands the new booking to the itinerary screen. No booking is saved here.
             App.Forms.PokeForm(this, eNxForms.Itinerary, poke, null, true, true);
+        }
+
+        private async Task BookInPopup(NewBookingData newBookingData, string nxPersonID)
+        {
+            if (this._screenMode == eScreenMode.Hire)
+            {
+                using (var frm = new popHire())
+                {
+                    await frm.ShowAsDialogue(newBookingData.StartDateTime.Date, newBookingData.Product.Fk_Product);
+                }
+            }
+            else
+            {
+                using (var frm = new BookingPopup())
+                {
+                    await frm.NewBooking(newBookingData, nxPersonID, this._currentUserCode);
+                    frm.ShowAsDialogue();
+                }
+            }
+            _refreshTimer.Enabled = true;
         }
 
         bool _DataLoaded { get; set; }

@@ -9,6 +9,8 @@ using WelraRix.DTO.Public;
 using WelraRix.InternalAPI;
 using WelraRix.Server.Database;
 using static WelraRix.Server.Database.BusinessObjects.StockBO;
+using static WelraRix.App.Forms.Pos.ItemLookupForm;
+using RetailItem = WelraRix.Server.Database.BusinessObjects.StockBO.RetailItem;
 using WelraRix.Utility;
 using Newtonsoft.Json;
 using System;
@@ -92,6 +94,11 @@ namespace WelraRix.App.Forms.Stock
                 bsPurchaseItems.ResetBindings(false);
                 bsAdjustmentItems.ResetBindings(false);
                 bsTransferItems.ResetBindings(false);
+            }
+            else if (data is int fk_RetailAdjustment)
+            {
+                // The stock count sends back the adjustment its counts were added to.
+                await NavigateToAdjustment(fk_RetailAdjustment);
             }
         }
 

@@ -51,7 +51,7 @@ namespace WelraRix.App.Forms.Stock
         public enum ePrintMenu
         {
             [Description("Print purchase order")]
-            PrintPurchaseOrder,
+            pmPO,
             [Description("Print labels")]
             PrintLabels
         }
@@ -65,11 +65,15 @@ namespace WelraRix.App.Forms.Stock
             [Description("Duplicate purchase order")]
             DuplicatePurchaseOrder,
             [Description("Reorder undelivered items")]
-            MissingStockOrder,
+            fmCheckItemsOnOrder,
             [Description("Create credit note")]
             CreateCreditNote,
             [Description("Delete purchase")]
-            DeletePurchase
+            DeletePurchase,
+            [Description("Send purchase order by email")]
+            fmSendEmail,
+            [Description("Reprint labels")]
+            fmReprintLabels
         }
 
         public enum eCNPrintMenu
@@ -81,13 +85,17 @@ namespace WelraRix.App.Forms.Stock
         public enum eCreditFunctionsMenu
         {
             [Description("Delete Credit Note")]
-            DeleteCredit
+            DeleteCredit,
+            [Description("Check stock")]
+            cmCheckStock
         }
 
         public enum eTransferFunctionsMenu
         {
             [Description("Delete transfer")]
-            DeleteTransfer
+            DeleteTransfer,
+            [Description("Check stock")]
+            tmCheckStock
         }
 
         public enum eAdjustmentFunctionsMenu
@@ -95,7 +103,11 @@ namespace WelraRix.App.Forms.Stock
             [Description("Remove rows where current stock zero")]
             RemoveZeroRows,
             [Description("Delete adjustment")]
-            DeleteAdjustment
+            DeleteAdjustment,
+            [Description("Check item average cost")]
+            amcCheckItemAverageCost,
+            [Description("Stock count")]
+            amcStockCount
         }
 
         /// <summary>

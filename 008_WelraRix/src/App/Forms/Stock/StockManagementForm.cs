@@ -440,27 +440,22 @@ namespace WelraRix.App.Forms.Stock
             gridViewAdjustment.CustomDrawCell += GridViewAdjustment_CustomDrawCell;
             gridViewSummary.CustomColumnDisplayText += GridViewSummary_CustomColumnDisplayText;
             
-             // Each editable line grid gets a helper with no second argument and with custom
-             // display text turned off.
+             // Each editable line grid gets a helper with no second argument.
              _GridHelper_EditableColumns = new GridHelper_EditableColumns(
                 gridViewPurchase,
-                null,
-                useCustomColumnDisplayText: false);
+                null);
 
             _GridHelper_EditableColumns = new GridHelper_EditableColumns(
               gridViewCreditNote,
-              null,
-              useCustomColumnDisplayText: false);
+              null);
 
             _GridHelper_EditableColumns = new GridHelper_EditableColumns(
                gridViewTransfer,
-               null,
-               useCustomColumnDisplayText: false);
+               null);
 
              _GridHelper_EditableColumns = new GridHelper_EditableColumns(
               gridViewAdjustment,
-              null,
-              useCustomColumnDisplayText: false);
+              null);
 
             // Called only after every grid handler and helper above is in place, so whatever
             // SetEvents(true) turns on starts with the grids fully configured.

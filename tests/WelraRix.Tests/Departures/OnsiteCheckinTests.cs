@@ -1,0 +1,47 @@
+extern alias welrarixapp;
+using System;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using welrarixapp::WelraRix.App.Session;
+using welrarixapp::WelraRix.InternalAPI;
+using Xunit;
+
+namespace WelraRix.Tests.Departures
+{
+    /// <summary>
+    /// The on-site check-in of a guest (popCheckinSOLRINIA's save): the weight is kept and the
+    /// guest gets the day's next check-in code, the one the pass prints.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class OnsiteCheckinTests : IDisposable
+    {
+        private readonly DeparturesServer Server = new DeparturesServer();
+        private readonly CheckinAPI Checkin = new CheckinAPI(App_Session.HttpClientApi);
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        [Fact]
+        public async Task Guest_IsWeighedAndNumberedOnce()
+        {
+            string d = Server.Day.ToString("yyyy-MM-dd");
+            Server.Store["onsiteCheckins"].Add(JObject.Parse($"{{ Fk_TourBookPerson: 9001, Fk_TourBooking: 501, FirstName: 'Ana', LastName: 'Rua', ProductName: 'Jet boat 09:00', ProductDateTime: '{d}T09:00:00' }}"));
+            Server.Store["onsiteCheckins"].Add(JObject.Parse($"{{ Fk_TourBookPerson: 9002, Fk_TourBooking: 501, FirstName: 'Mia', LastName: 'Rua', ProductName: 'Jet boat 09:00', ProductDateTime: '{d}T09:00:00' }}"));
+
+            var mia = await Checkin.Get_OnsiteCheckin(9002);
+            mia.Weight = 72;
+            await Checkin.Put_OnsiteCheckin(mia, "admin");
+            Assert.Equal("SC001", await Checkin.Method_SetSOLRINIACheckinCode(9002));
+            // A guest checked in again keeps the code; the next guest gets the next one.
+            Assert.Equal("SC001", await Checkin.Method_SetSOLRINIACheckinCode(9002));
+            Assert.Equal("SC002", await Checkin.Method_SetSOLRINIACheckinCode(9001));
+
+            mia = await Checkin.Get_OnsiteCheckin(9002);
+            Assert.Equal(72, mia.Weight);
+            Assert.Equal("SC001", mia.CheckinCode);
+            await Assert.ThrowsAnyAsync<Exception>(() => Checkin.Get_OnsiteCheckin(9999));
+        }
+    }
+}

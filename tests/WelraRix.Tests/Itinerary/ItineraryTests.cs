@@ -1,0 +1,167 @@
+extern alias welrarixapp;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using WelraRix.Tests.GateController;
+using welrarixapp::WelraRix.App.Forms.Itinerary;
+using Xunit;
+using Booking = welrarixapp::WelraRix.Server.Database.BusinessObjects.BookingBO.Booking;
+using PackageInstance = welrarixapp::WelraRix.Server.Database.BusinessObjects.BookingBO.PackageInstance;
+using PosItems = welrarixapp::WelraRix.App.Forms.Pos.PosForm.Poke_Items;
+using static WelraRix.Tests.Itinerary.ItineraryServer;
+
+namespace WelraRix.Tests.Itinerary
+{
+    /// <summary>
+    /// The Itinerary screen: a customer's itinerary built from a departure and a package, with a
+    /// day note, and what it sends to the till; the bookings other screens hand it.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class ItineraryTests : IDisposable
+    {
+        private readonly ItineraryServer Server = new ItineraryServer();
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        private static List<ItineraryTreeNode> Tree(ItineraryForm form)
+        {
+            return (List<ItineraryTreeNode>)Field<DevExpress.XtraTreeList.TreeList>(form, "TreeItinerary").DataSource;
+        }
+
+        private static async Task Until(Func<bool> done)
+        {
+            for (int i = 0; i < 500 && !done(); i++)
+                await Task.Delay(20);
+        }
+
+        [Fact]
+        public void ACustomersItinerary_OfABookingAPackageAndADayNote_GoesToTheTill()
+        {
+            PosItems till = null;
+            List<ItineraryTreeNode> tree = null, notes = null;
+            OnScreen(async form =>
+            {
+                // The People screen's "New itinerary", then the Departures screen's booking.
+                await form.PokeAsync(null, new ItineraryForm.Poke_Person { Fk_Person = 41, FirstName = "Aroha", LastName = "Ngata" }, null);
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
+                var rows = (List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource;
+                Assert.Equal(new[] { "ADULT", "CHILD" }, rows.Select(p => p.Code));
+                Assert.Equal(new decimal?[] { 99m, 59m }, rows.Select(p => p.Price));
+                rows[0].Units = 2;
+                rows[1].Units = 1;
+                Assert.Null(await Call<string>(form, "SaveBooking"));
+                Assert.Equal("Aroha Ngata", ((Booking)Field<BindingSource>(form, "BsBooking").DataSource).BookName);
+
+                // A package departure: its template, two adults by default, then saved.
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.PackageKey }, null);
+                var package = (PackageInstance)Field<BindingSource>(form, "BsPackage").DataSource;
+                Assert.Equal(new[] { "Jet boat ride", "Souvenir T-shirt" }, package.Components.Select(p => p.Name));
+                Assert.Equal(2, package.Options.Single().Units);
+                Assert.Null(await Call<string>(form, "SavePackage"));
+                // Saved again, the package is updated, not made twice.
+                Assert.Null(await Call<string>(form, "SavePackage"));
+                tree = Tree(form);
+
+                // The day note, through its button and popup.
+                GateUi.WhenShown<welrarixapp::WelraRix.App.Forms.Service.popDayNote>(pop =>
+                {
+                    pop.Controls.Find("txtNote", true).Single().Text = "Jet boats leave from the north wharf";
+                    GateUi.Click(pop, "OK");
+                });
+                Field<DevExpress.XtraEditors.SimpleButton>(form, "BtnAddDayNote").PerformClick();
+                await Until(() => ((List<ItineraryTreeNode>)Field<BindingSource>(form, "BsDayNotes").DataSource).Count > 0);
+                notes = (List<ItineraryTreeNode>)Field<BindingSource>(form, "BsDayNotes").DataSource;
+
+                till = await Call<PosItems>(form, "PosItems", false, null);
+            });
+
+            // The booking (2 x 99 + 59) and the package (2 x (89 + 25)) under tomorrow's date.
+            var booking = tree.Single(p => p.Fk_TourBooking > 0);
+            Assert.Equal(257m, booking.ValueInc);
+            Assert.Equal(3, booking.PaxUnits);
+            Assert.Equal("Aroha Ngata", tree.Single(p => p.NodeType == ItineraryTreeNode.eNodeType.Person).Caption);
+            Assert.Equal("Jet and shirt", tree.Single(p => p.NodeType == ItineraryTreeNode.eNodeType.Package).Caption);
+            Assert.Equal(257m + 228m, tree.Sum(p => p.ValueInc ?? 0));
+            Assert.Contains(notes, p => p.Caption.StartsWith("Jet boats leave from the north wharf"));
+
+            Assert.Equal(new[] { 700, 701 }, till.Items.Select(p => p.PluCode).OrderBy(p => p));
+            var ride = till.Items.Single(p => p.PluCode == 700);
+            Assert.Equal(257m, ride.PriceInc * ride.Units);
+            Assert.Equal(booking.Fk_TourBooking, ride.Fk_TourBooking);
+            Assert.Equal(Server.Day.AddHours(9), ride.BookingDateTime);
+            Assert.Equal(228m, till.Items.Single(p => p.PluCode == 701).PriceInc);
+        }
+
+        [Fact]
+        public void EditingASavedBooking_KeepsItsTimeAndChargedExtras_AndDropsWhatTheDepartureNoLongerSells()
+        {
+            string when = Server.Day.ToString("yyyy-MM-dd") + "T10:30:00";
+            Server.Store["itineraries"].Add(JObject.Parse("{ Fk_Itinerary: 7, NxID: 'ITN:7', Fk_Person: 41 }"));
+            Server.Store["itineraryPersons"].Add(JObject.Parse("{ Fk_ItineraryPerson: 1, Fk_Itinerary: 7, Fk_Person: 41 }"));
+            Server.Store["itineraryComponents"].Add(JObject.Parse($"{{ Fk_ItineraryComponent: 70, Fk_Itinerary: 7, Fk_TourBooking: 900, DateTime: '{when}', ProdName: 'Jet boat ride', ValueInc: 89, BalanceInc: 89, Pax: 1 }}"));
+            Server.Store["itineraryComponents"].Add(JObject.Parse($"{{ Fk_ItineraryComponent: 71, Fk_Itinerary: 7, Fk_TourBooking: 901, DateTime: '{when}', ProdName: 'Jet boat ride', ValueInc: 50, BalanceInc: 0, Pax: 1, IsCancelled: true }}"));
+            Server.Store["itineraryBookings"].Add(JObject.Parse($@"{{ Fk_TourBooking: 900, NxID: 'TB:900', NxID_Itinerary: 'ITN:7', DepartureCode: '{Server.JetKey}', ProdDateTime: '{when}', StartDateTime: '{when}', BookStatusE: 10,
+                Items: [ {{ Code: 'ADULT', Name: 'ADULT', Units: 1, UnitPriceInc: 99, PlacesPerUnit: 1 }}, {{ Code: 'PROMO', Name: 'Promotion', Units: 1, UnitPriceInc: -10 }},
+                         {{ Code: 'CANCEL', Name: 'Cancellation', Units: 0, UnitPriceInc: 20 }}, {{ Code: 'SENIOR', Name: 'SENIOR', Units: 1, UnitPriceInc: 70 }} ] }}"));
+
+            Booking booking = null;
+            List<ItineraryTreeNode> tree = null;
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_EditBooking { Fk_TourBooking = 900 }, null);
+                await Until(() => Field<BindingSource>(form, "BsBooking").DataSource is Booking);
+                booking = (Booking)Field<BindingSource>(form, "BsBooking").DataSource;
+                tree = Tree(form);
+            });
+
+            Assert.Equal(Server.Day.AddHours(10.5), booking.ProdDateTime);
+            Assert.Equal(new[] { "ADULT", "CHILD", "PROMO" }, booking.Items.Select(p => p.Code).OrderBy(p => p));
+            Assert.Equal(1, booking.Items.Single(p => p.Code == "ADULT").Units);
+            // The cancelled booking is listed apart and is not in the itinerary's value.
+            Assert.Equal("X", tree.Single(p => p.Fk_TourBooking == 901).ParentID);
+            Assert.Equal(89m, tree.Sum(p => p.ValueInc ?? 0));
+        }
+
+        [Fact]
+        public void ASchedulerSlot_StartsABookingOfItsProductAtThatTime()
+        {
+            Booking booking = null;
+            List<BookingTreeNode> rows = null;
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_New_Scheduler { Fk_Product = 70, ProdCode = "JET1", StartDateTime = Server.Day.AddHours(14), EndDateTime = Server.Day.AddHours(15) }, null);
+                booking = (Booking)Field<BindingSource>(form, "BsBooking").DataSource;
+                rows = (List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource;
+            });
+
+            Assert.Equal(Server.Day.AddHours(14), booking.ProdDateTime);
+            Assert.Equal(70, booking.Fk_Product);
+            Assert.Equal(new[] { "ADULT", "CHILD" }, rows.Select(p => p.Code));
+        }
+
+        [Fact]
+        public void ABookingOfMorePlacesThanAreLeft_IsRefused_AndTheItineraryKeepsNoLineOfIt()
+        {
+            string refusal = null;
+            List<ItineraryTreeNode> tree = null;
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_Person { Fk_Person = 41 }, null);
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
+                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 11;
+                refusal = await Call<string>(form, "SaveBooking");
+                tree = Tree(form);
+            });
+
+            Assert.Equal("Only 10 places are left on this departure.", refusal);
+            Assert.DoesNotContain(tree, p => p.Fk_TourBooking > 0);
+            Assert.Empty(Server.Store["itineraryBookings"].All());
+        }
+    }
+}

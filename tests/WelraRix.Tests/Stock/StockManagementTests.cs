@@ -1,0 +1,161 @@
+extern alias welrarixapp;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using welrarixapp::WelraRix.App.Forms.Stock;
+using welrarixapp::WelraRix.App.Session;
+using welrarixapp::WelraRix.InternalAPI;
+using Xunit;
+using StockBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.StockBO;
+
+namespace WelraRix.Tests.Stock
+{
+    /// <summary>
+    /// The stock management screen's jobs (purchases and credits, transfers, adjustments, labels)
+    /// through StockAPI, the class the screen saves and loads with, against the server stand-in.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class StockManagementTests : IDisposable
+    {
+        private const int Shop = 1, Store = 2, Supplier = 71, Beanie = 81;
+
+        private class StockServer : ClientServer
+        {
+            public StockServer() : base("STOCKTEST")
+            {
+            }
+
+            protected override void Seed()
+            {
+                Store["RetailLocation"].Add(new JObject { ["LocationID"] = 2, ["PrimaryKey"] = 2, ["LocationCode"] = "STORE", ["LocationDesc"] = "Back store", ["Active"] = true });
+                Store["Contact"].Add(new JObject { ["ContactID"] = Supplier, ["PrimaryKey"] = Supplier, ["ContactName"] = "Alpine Outfitters", ["RetailTypeE"] = 10, ["Active"] = true });
+                Store["RetailItem"].Add(new JObject { ["ItemID"] = Beanie, ["PrimaryKey"] = Beanie, ["ItemDesc"] = "Wool beanie", ["PLUcode"] = 3101, ["BarCode"] = "9400000031016", ["ItemTypeE"] = 30, ["Fk_Contact"] = Supplier, ["CostEx"] = 11.50m, ["PriceInc"] = 29.90m, ["Active"] = true });
+            }
+        }
+
+        private readonly StockServer Server = new StockServer();
+        private readonly StockAPI Stock = new StockAPI(App_Session.HttpClientApi);
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        private async Task<int?> UnitsAt(int location)
+        {
+            return (await Stock.Get_StockForLocation(location)).Single(p => p.Fk_RetailItem == Beanie).UnitsAtLocation;
+        }
+
+        private async Task<int> PostPurchase(bool isCredit, int units)
+        {
+            var purchase = new StockBO.RetailPurchase { IsCredit = isCredit, Fk_Contact = Supplier, Fk_Location = Shop, OrderDate = DateTime.Today, UserCode = "ADM" };
+            purchase.Items.Add(new StockBO.RetailPurchaseItem { Fk_RetailItem = Beanie, UnitsOrdered = units, UnitsDelivered = units, UnitCostEx = 11.50m });
+            int id = await Stock.Put_RetailPurchase(purchase);
+            await Stock.Put_RetailPurchase_SetStatus(id, (int)welrarixapp::WelraRix.Server.Database.RetailPurchase.eStatus.Posted);
+            return id;
+        }
+
+        [Fact]
+        public async Task A_posted_purchase_adds_its_units_and_a_posted_credit_takes_them_off()
+        {
+            int purchaseID = await PostPurchase(false, 12);
+            Assert.Equal(12, await UnitsAt(Shop));
+            int creditID = await PostPurchase(true, 2);
+            Assert.Equal(10, await UnitsAt(Shop));
+
+            var month = await Stock.Get_RetailSummary(DateTime.Today.Year * 12 + DateTime.Today.Month);
+            Assert.Equal(StockBO.StockProcessE.Purchase, month.Single(p => p.Fk_RetailPurchase == purchaseID).ItemType);
+            Assert.Equal(StockBO.StockProcessE.Credit, month.Single(p => p.Fk_RetailPurchase == creditID).ItemType);
+            Assert.Equal("Wool beanie", (await Stock.Get_RetailPurchase_Items(purchaseID)).Single().ItemName);
+        }
+
+        [Fact]
+        public async Task A_posted_transfer_moves_its_units_between_locations()
+        {
+            await PostPurchase(false, 8);
+            var transfer = new StockBO.RetailTransfer { Fk_Location_From = Shop, Fk_Location_To = Store, TransferDate = DateTime.Today };
+            int id = await Stock.Put_RetailTransfer(transfer);
+            await Stock.Put_RetailTransfer_Items(id, new List<StockBO.RetailTransferItem> { new StockBO.RetailTransferItem { Fk_RetailItem = Beanie, Units = 3 } });
+            await Stock.Put_RetailTransfer_SetStatus(id, (int)welrarixapp::WelraRix.Server.Database.RetailTransfer.eStatus.Posted);
+
+            Assert.Equal(5, await UnitsAt(Shop));
+            Assert.Equal(3, await UnitsAt(Store));
+        }
+
+        [Fact]
+        public async Task A_posted_adjustment_changes_the_units_at_its_location()
+        {
+            await PostPurchase(false, 6);
+            var adjustment = new StockBO.RetailAdjustment { Fk_Location = Shop, AdjustmentDate = DateTime.Today, AdjustmentTypeE = 20 };
+            adjustment.Items.Add(new StockBO.RetailAdjustItem { Fk_RetailItem = Beanie, UnitsChange = -2 });
+            int id = await Stock.Put_RetailAdjustment(adjustment);
+            await Stock.Put_RetailAdjustment_SetStatus(id, (int)welrarixapp::WelraRix.Server.Database.RetailAdjustment.eStatus.Posted);
+
+            Assert.Equal(4, await UnitsAt(Shop));
+            Assert.Equal(4, (await Stock.Get_RetailAdjustment_Items(id)).Single().UnitsResult);
+        }
+
+        [Fact]
+        public async Task Stock_labels_print_one_label_a_unit_to_a_file()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "stocklabels" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
+            try
+            {
+                var labels = await Stock.Get_StockLabels("3101");
+                labels.Single().Units = 3;
+                using (var report = new StockLabelReport { DataSource = labels })
+                {
+                    string text = File.ReadAllText(report.PrintToFile());
+                    Assert.Equal(3, text.Split('\n').Count(p => p.StartsWith("Wool beanie")));
+                    Assert.Contains("9400000031016", text);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public async Task A_posted_document_cannot_be_changed_or_deleted()
+        {
+            int id = await PostPurchase(false, 4);
+            await Assert.ThrowsAnyAsync<Exception>(() => Stock.Put_RetailPurchase_Items(id, new List<StockBO.RetailPurchaseItem>()));
+            await Assert.ThrowsAnyAsync<Exception>(() => Stock.Delete_RetailPurchase(id));
+            Assert.Equal(4, await UnitsAt(Shop));
+        }
+
+        [Fact]
+        public async Task A_line_reads_back_with_the_units_delivered_it_was_saved_with()
+        {
+            var credit = new StockBO.RetailPurchase { IsCredit = true, Fk_Contact = Supplier, Fk_Location = Shop, OrderDate = DateTime.Today };
+            credit.Items.Add(new StockBO.RetailPurchaseItem { Fk_RetailItem = Beanie, UnitsOrdered = 6, UnitsDelivered = 2, UnitCostEx = 9m });
+            int id = await Stock.Put_RetailPurchase(credit);
+
+            var line = (await Stock.Get_RetailPurchase_Items(id)).Single();
+            Assert.Equal(2, line.UnitsDelivered);
+            Assert.Equal(18m, line.CostExEdit);
+        }
+
+        [Fact]
+        public async Task A_transfer_to_its_own_location_is_refused()
+        {
+            await Assert.ThrowsAnyAsync<Exception>(() => Stock.Put_RetailTransfer(new StockBO.RetailTransfer { Fk_Location_From = Shop, Fk_Location_To = Shop, TransferDate = DateTime.Today }));
+        }
+
+        [Fact]
+        public async Task A_number_finds_its_document_and_its_month()
+        {
+            int id = await PostPurchase(true, 1);
+            var query = await Stock.Get_NumberQuery(id);
+            Assert.Equal(id, query.Fk_Purchase);
+            Assert.True(query.Purchase_IsCredit);
+            Assert.Equal(DateTime.Today, await Stock.Get_FindMonth(id, 0, 0));
+        }
+    }
+}
