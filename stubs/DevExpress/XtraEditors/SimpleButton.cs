@@ -303,6 +303,11 @@ namespace DevExpress.XtraEditors
                 return;
             }
             base.OnClick(e);
+            // With the arrow hidden or merged into the button, a click opens the drop-down after the Click handlers.
+            if (arrowStyle == DropDownArrowStyle.Hide || arrowStyle == DropDownArrowStyle.Show)
+            {
+                ShowDropDown();
+            }
         }
 
         public void ShowDropDown()

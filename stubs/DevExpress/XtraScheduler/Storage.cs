@@ -158,6 +158,19 @@ namespace DevExpress.XtraScheduler
             AllDay = allDay is bool b && b;
         }
 
+        internal void Save(AppointmentMappingInfo m)
+        {
+            RowField.Set(RowHandle, m.Start, _start);
+            RowField.Set(RowHandle, m.End, _end);
+            RowField.Set(RowHandle, m.ResourceId, _resourceId);
+            RowField.Set(RowHandle, m.Subject, _subject);
+            RowField.Set(RowHandle, m.Description, _description);
+            RowField.Set(RowHandle, m.Location, _location);
+            RowField.Set(RowHandle, m.Label, _labelKey);
+            RowField.Set(RowHandle, m.Status, _statusKey);
+            RowField.Set(RowHandle, m.AllDay, AllDay);
+        }
+
         private void Write(Func<AppointmentMappingInfo, string> field, object value)
         {
             if (RowHandle != null && Owner != null)
@@ -279,6 +292,13 @@ namespace DevExpress.XtraScheduler
         public void Add(Appointment apt)
         {
             apt.Owner = this;
+            // A new appointment becomes a new row of the bound list, of the list's item type.
+            if (apt.RowHandle == null && ListBindingHelper.GetList(_dataSource) is IList list && !list.IsFixedSize)
+            {
+                apt.RowHandle = Activator.CreateInstance(ListBindingHelper.GetListItemType(_dataSource));
+                apt.Save(Mappings);
+                list.Add(apt.RowHandle);
+            }
             Items.Add(apt);
             Storage?.OnInserted(apt);
         }

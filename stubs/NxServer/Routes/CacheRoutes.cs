@@ -103,6 +103,7 @@ namespace NxServer.Routes
                 table.Map["SecurityLevel"] = "UserSecurityLevel";
                 table.Map["Active"] = "!Inactive";
                 table.Map["Password"] = "";
+                table.Map["UserNumber"] = "PIN";
             }
             else if (table.Name == "SysSettings")
             {
@@ -202,10 +203,12 @@ namespace NxServer.Routes
             long key = Json.Long(change, "PrimaryKey");
             if (action == Insert)
             {
+                if (key < 0 && Json.Long(change, "TempKey") == 0) Json.Set(change, "TempKey", key);
                 var row = (JObject)table.Defaults.DeepClone();
                 Set(table, row, names, values);
                 Json.Set(row, keyField, 0);
                 key = Json.Long(collection.Add(row, keyField), keyField);
+                if (keyField != "PrimaryKey" && table.Columns.Any(c => c.Name == "PrimaryKey")) collection.Update(p => Json.Long(p, keyField) == key, p => Json.Set(p, "PrimaryKey", key));
                 Json.Set(change, "PrimaryKey", key);
             }
             else if (action == Update)

@@ -727,6 +727,14 @@ namespace NxServer.Routes
             // The status caption is the text of the queue's status in the delivery status list (6).
             var statuses = r.Store["sysLists"].Where(p => Json.Int(p, "ListID") == 6);
             queues.ForEach(q => q["DeliveryCaption"] = Json.Str(statuses.FirstOrDefault(p => Json.Int(p, "ID") == Json.Int(q, "DeliveryStatus")), "ListText"));
+            // Each queue with how many people are on it and the product of the first one's booking.
+            var queued = r.Store["bookPersons"].Where(p => Json.Int(p, "ServiceResAvailID") != 0);
+            queues.ForEach(q =>
+            {
+                var on = queued.Where(p => Json.Int(p, "ServiceResAvailID") == Json.Int(q, "ServiceResAvailID")).ToList();
+                q["ActivityCount"] = on.Count;
+                q["ServiceName"] = Json.Str(r.Store["tourBookings"].Find("Pk_TourBooking", Json.Int(on.FirstOrDefault(), "TourBookID")), "ProductName");
+            });
             Json.Set(dto, "ServiceResourceAvailList", new JArray(queues.OrderBy(p => Json.Int(p, "CheckinNum"))));
             var bookings = r.Store["tourBookings"].Where(p => Date(p, "ProductDateTime").Date == day);
             var people = new JArray();

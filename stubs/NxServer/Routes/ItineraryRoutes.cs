@@ -1,7 +1,10 @@
 // Stand-in for the client's server (NxServer): the routes of api/app/Itinerary and the booking and
 // package routes of api/app/Booking that the Itinerary screen calls (a departure's options, a
-// booking's save, a package template and its save). Itineraries, their people and components,
-// bookings and package instances are kept in the store; a departure is a "departures" row whose
+// booking's save, a package template and its save), and the itinerary's pro-forma invoice routes of
+// api/app/Invoicing (its PDF, its email, kept in proformaEmails). Itineraries, their people and components,
+// and package instances are kept in the store; bookings are the departures routes' tourBookings
+// (Pk_TourBooking, with the fields the departures, aviation and debtors routes read, and the
+// client's BookingBO.Booking fields beside them); a departure is a "departures" row whose
 // product ("Product") is priced by its operator's current price season ("PriceSeasonOption").
 using System;
 using System.Collections.Generic;
@@ -15,6 +18,8 @@ namespace NxServer.Routes
     public class ItineraryRoutes : IRouteFile
     {
         private const string Root = "api/app/Itinerary/";
+        // TourBooking.eStatus Active, CheckedIn and Completed: the statuses that hold places.
+        private static readonly int[] ActiveStatuses = { 10, 15, 16 };
 
         public void Register(RouteTable routes)
         {
@@ -29,11 +34,19 @@ namespace NxServer.Routes
             routes.Map("GET", Root + "Search/Booking", r => Search(r, true));
             routes.Map("GET", Root + "ToPosItems", r => ToPosItems(r.Store, r.QInt("fk_Itinerary")));
             routes.Map("PUT", Root + "MoveBooking", MoveBooking);
+            routes.Map("GET", "api/app/Invoicing/ItineraryProformaInvoicePDF", ProformaInvoice);
+            routes.Map("POST", "api/app/Invoicing/EmailProformaInvoice", r =>
+            {
+                string to = Json.Str(r.BodyObject, "ToEmailAddress") ?? Json.Str(r.BodyObject, "EmailAddress");
+                if (string.IsNullOrEmpty(to)) throw new ApiError(400, "The pro-forma invoice has no email address to go to.");
+                r.Store["proformaEmails"].Add(r.BodyObject);
+                return $"Pro-forma invoice of itinerary {Json.Long(r.BodyObject, "Fk_Itinerary")} sent to {to}.";
+            });
 
             routes.Map("GET", "api/app/Booking/departure/Meta", r => DepartureMeta(r.Store, r.Q("departureKey"), r.QInt("excludeBookingID"), r.Q("priceGroup")));
-            routes.Map("GET", "api/app/Booking/booking", r => r.Store["itineraryBookings"].Find("Fk_TourBooking", r.QInt("fk_TourBooking")) ?? throw new ApiError(400, $"Booking {r.QInt("fk_TourBooking")} does not exist."));
+            routes.Map("GET", "api/app/Booking/booking", r => BookingOf(r.Store, r.QInt("fk_TourBooking")));
             routes.Map("PUT", "api/app/Booking/booking", PutBooking);
-            routes.Map("GET", "api/app/Booking/itineraryID", r => Json.Long(r.Store["itineraryComponents"].Find("Fk_TourBooking", r.QInt("fk_TourBooking")), "Fk_Itinerary"));
+            routes.Map("GET", "api/app/Booking/itineraryID", r => ItineraryOf(r.Store, r.QInt("fk_TourBooking")));
             routes.Map("GET", "api/app/Booking/package/template", PackageTemplate);
             routes.Map("PUT", "api/app/Booking/package", PutPackage);
             routes.Map("GET", "api/app/Booking/package/instance", r => r.Store["packageInstances"].Find("NxID", r.Q("packageInstanceNxID")) ?? throw new ApiError(400, $"Package {r.Q("packageInstanceNxID")} does not exist."));
@@ -54,7 +67,7 @@ namespace NxServer.Routes
         private static JObject Itinerary(Store store, int fk_Itinerary)
         {
             var itinerary = store["itineraries"].Find("Fk_Itinerary", fk_Itinerary) ?? throw new ApiError(400, $"Itinerary {fk_Itinerary} does not exist.");
-            var items = store["itineraryComponents"].Where(p => Json.Long(p, "Fk_Itinerary") == fk_Itinerary).OrderBy(p => (DateTime?)Json.Get(p, "DateTime")).ToList();
+            var items = store["itineraryComponents"].Where(p => Json.Long(p, "Fk_Itinerary") == fk_Itinerary).Select(p => WithBooking(store, p)).OrderBy(p => (DateTime?)Json.Get(p, "DateTime")).ToList();
             var personIds = store["itineraryPersons"].Where(p => Json.Long(p, "Fk_Itinerary") == fk_Itinerary).Select(p => Json.Long(p, "Fk_Person")).ToList();
             Json.Set(itinerary, "Items", new JArray(items));
             Json.Set(itinerary, "Persons", new JArray(store["persons"].Where(p => personIds.Contains(Json.Long(p, "Fk_Person"))).Select(p => new JObject
@@ -153,7 +166,7 @@ namespace NxServer.Routes
         /// <summary>What the itinerary still owes: one line for each live component with a balance.</summary>
         private static object ToPosItems(Store store, int fk_Itinerary)
         {
-            return store["itineraryComponents"].Where(p => Json.Long(p, "Fk_Itinerary") == fk_Itinerary && !Json.Bool(p, "IsCancelled") && ((decimal?)Json.Get(p, "BalanceInc") ?? 0m) != 0m).Select(p => new JObject
+            return store["itineraryComponents"].Where(p => Json.Long(p, "Fk_Itinerary") == fk_Itinerary).Select(p => WithBooking(store, p)).Where(p => !Json.Bool(p, "IsCancelled") && ((decimal?)Json.Get(p, "BalanceInc") ?? 0m) != 0m).Select(p => new JObject
             {
                 ["Fk_TourBooking"] = Json.Long(p, "Fk_TourBooking"),
                 ["Fk_ItineraryComponent"] = Json.Long(p, "Fk_ItineraryComponent"),
@@ -168,6 +181,51 @@ namespace NxServer.Routes
                 ["BookName"] = Json.Str(p, "PersonName"),
                 ["PackageNxID"] = Json.Str(p, "PackageInstanceNxID"),
             }).ToList();
+        }
+
+        /// <summary>
+        /// InvoicingBO.ProformaInvoice of the itinerary for the account (its email; none for 0): a
+        /// one-page PDF of its live lines and what they owe.
+        /// </summary>
+        private static object ProformaInvoice(Request r)
+        {
+            var itinerary = Itinerary(r.Store, r.QInt("fk_Itinerary"));
+            var account = r.QInt("fk_Account") == 0 ? null : r.Store["schedulerAccounts"].Find("Fk_Account", r.QInt("fk_Account")) ?? r.Store["Account"].Find("PrimaryKey", r.QInt("fk_Account"));
+            var lines = new List<string> { $"Pro-forma invoice - itinerary {Json.Long(itinerary, "Fk_Itinerary")}", Json.Str(account, "AccountName") ?? "", "" };
+            foreach (var item in ((JArray)itinerary["Items"]).OfType<JObject>().Where(p => !Json.Bool(p, "IsCancelled")))
+            {
+                lines.Add($"{(DateTime?)Json.Get(item, "DateTime"):d MMM yyyy HH:mm}  {Json.Str(item, "ProdName")}  {Json.Str(item, "Summary")}  {(decimal?)Json.Get(item, "ValueInc") ?? 0m:0.00}");
+            }
+            lines.Add("");
+            lines.Add($"Total {(decimal?)Json.Get(itinerary, "ValueIncCommAndTax") ?? 0m:0.00}   Owing {(decimal?)Json.Get(itinerary, "CustomerBalance") ?? 0m:0.00}");
+            var text = new System.Text.StringBuilder("BT /F1 11 Tf 56 780 Td 14 TL\n");
+            lines.ForEach(p => text.Append("(").Append(p.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")).Append(") '\n"));
+            text.Append("ET");
+            var objects = new[]
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>", $"<< /Length {text.Length} >>\nstream\n{text}\nendstream",
+            };
+            var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objects.Length; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append($"{i + 1} 0 obj\n{objects[i]}\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n");
+            offsets.ForEach(p => pdf.Append($"{p:0000000000} 00000 n \n"));
+            pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
+            return new JObject
+            {
+                ["Fk_Itinerary"] = Json.Long(itinerary, "Fk_Itinerary"),
+                ["AccountCode"] = Json.Str(account, "AccountCode"),
+                ["AccountName"] = Json.Str(account, "AccountName"),
+                ["EmailAddress"] = Json.Str(account, "EmailAddress") ?? Json.Str(r.Store["persons"].Find("Fk_Person", Json.Long(itinerary, "Fk_Person")), "Email"),
+                ["PDF_Base64"] = Convert.ToBase64String(System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(pdf.ToString())),
+            };
         }
 
         private static object MoveBooking(Request r)
@@ -206,9 +264,11 @@ namespace NxServer.Routes
             var departure = Departure(store, departureKey);
             var product = store["Product"].Find("ProductID", Json.Long(departure, "Fk_Product"));
             var when = (DateTime?)Json.Get(departure, "ProductDateTime") ?? DateTime.Today;
-            int taken = store["itineraryBookings"].Where(p => Json.Same(p, "DepartureCode", departureKey) && Json.Long(p, "Fk_TourBooking") != excludeBookingID && Json.Int(p, "BookStatusE") != 20)
-                .Sum(p => ((JArray)Json.Get(p, "Items") ?? new JArray()).OfType<JObject>().Sum(i => Json.Int(i, "Units") * Json.Int(i, "PlacesPerUnit")));
             var run = store["serviceAvail"].Find("Pk_ServiceAvail", Json.Long(departure, "Fk_ServiceAvail"));
+            // A run's places are shared by its departures: taken are the places of their active bookings.
+            var codes = run == null ? new List<string> { departureKey } : store["departures"].Where(p => Json.Long(p, "Fk_ServiceAvail") == Json.Long(run, "Pk_ServiceAvail")).Select(p => Json.Str(p, "DepartureCode")).ToList();
+            int taken = store["tourBookings"].Where(p => codes.Contains(Json.Str(p, "DepartureCode"), StringComparer.OrdinalIgnoreCase) && Json.Long(p, "Pk_TourBooking") != excludeBookingID && ActiveStatuses.Contains(Json.Int(p, "BookStatusE")))
+                .Sum(p => Json.Int(p, "Places"));
             var options = product == null ? new List<JObject>() : ProductOptions(store, product, when);
             // A slot with no run of its own (scheduler, hire) sets no limit of places here.
             int avail = run == null ? 999 : Math.Max(0, Json.Int(run, "MaxPlaces") - taken);
@@ -239,14 +299,85 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// Keeps the booking and its line on its itinerary (the one of NxID_Itinerary); returns its
-        /// number. A booking with no units or more places than the departure has left is refused.
+        /// A component of a booking with the booking's balance and status as they are now (the
+        /// check-in, the till and the invoicing change them on the booking).
+        /// </summary>
+        private static JObject WithBooking(Store store, JObject component)
+        {
+            var booking = Json.Long(component, "Fk_TourBooking") > 0 ? store["tourBookings"].Find("Pk_TourBooking", Json.Long(component, "Fk_TourBooking")) : null;
+            if (booking == null) return component;
+            Json.Set(component, "BookStatusE", Json.Int(booking, "BookStatusE"));
+            Json.Set(component, "IsCancelled", Json.Int(booking, "BookStatusE") == 20);
+            Json.Set(component, "BalanceInc", Json.Get(booking, "BalanceInc"));
+            return component;
+        }
+
+        /// <summary>
+        /// The booking as the client's Booking reads it. One made on another screen, with no items
+        /// of its own, has its places as units of its departure's first option at its price.
+        /// </summary>
+        private static JObject BookingOf(Store store, int fk_TourBooking)
+        {
+            var booking = store["tourBookings"].Find("Pk_TourBooking", fk_TourBooking) ?? throw new ApiError(400, $"Booking {fk_TourBooking} does not exist.");
+            Json.Set(booking, "Fk_TourBooking", fk_TourBooking);
+            Json.Set(booking, "BookName", Json.Str(booking, "BookName") ?? DeparturesRoutes.BookingName(booking));
+            Json.Set(booking, "ProdDateTime", Json.Get(booking, "ProdDateTime") ?? Json.Get(booking, "ProductDateTime"));
+            Json.Set(booking, "StartDateTime", Json.Get(booking, "StartDateTime") ?? Json.Get(booking, "ProductDateTime"));
+            Json.Set(booking, "VoucherRef", Json.Str(booking, "VoucherRef") ?? Json.Str(booking, "Voucher"));
+            var itinerary = store["itineraries"].Find("Fk_Itinerary", Json.Long(store["itineraryComponents"].Find("Fk_TourBooking", fk_TourBooking), "Fk_Itinerary"));
+            if (itinerary != null) Json.Set(booking, "NxID_Itinerary", Json.Str(itinerary, "NxID"));
+            if (Json.Get(booking, "Items") == null && Json.Int(booking, "Places") > 0 && store["departures"].Find("DepartureCode", Json.Str(booking, "DepartureCode")) != null)
+            {
+                var option = ((JArray)DepartureMeta(store, Json.Str(booking, "DepartureCode"), fk_TourBooking, null)["BookItems"]).OfType<JObject>().FirstOrDefault();
+                if (option != null)
+                {
+                    Json.Set(option, "Units", Json.Int(booking, "Places") / Math.Max(1, Json.Int(option, "PlacesPerUnit")));
+                    Json.Set(option, "UnitPriceInc", ((decimal?)Json.Get(booking, "AmountInc") ?? 0m) / Math.Max(1, Json.Int(option, "Units")));
+                    Json.Set(booking, "Items", new JArray(option));
+                }
+            }
+            return booking;
+        }
+
+        /// <summary>
+        /// The itinerary of the booking. Every booking is on one: a booking made on another screen
+        /// gets its own the first time it is asked for, holding its line.
+        /// </summary>
+        private static long ItineraryOf(Store store, int fk_TourBooking)
+        {
+            var line = store["itineraryComponents"].Find("Fk_TourBooking", fk_TourBooking);
+            if (line != null) return Json.Long(line, "Fk_Itinerary");
+            var booking = store["tourBookings"].Find("Pk_TourBooking", fk_TourBooking);
+            if (booking == null) return 0;
+            var itinerary = store["itineraries"].Add(NewNxID(new JObject { ["StartDateTime"] = Json.Get(booking, "ProductDateTime") }, "Fk_Itinerary", "ITN"), "Fk_Itinerary");
+            store["itineraryComponents"].Add(new JObject
+            {
+                ["Fk_Itinerary"] = Json.Long(itinerary, "Fk_Itinerary"),
+                ["Fk_TourBooking"] = fk_TourBooking,
+                ["NxID"] = Json.Str(booking, "NxID"),
+                ["DateTime"] = Json.Get(booking, "ProductDateTime"),
+                ["ProdName"] = Json.Str(booking, "ProductName"),
+                ["Summary"] = Json.Int(booking, "Places") + " place(s)",
+                ["PersonName"] = DeparturesRoutes.BookingName(booking),
+                ["Pax"] = Json.Int(booking, "Places"),
+                ["PluCode"] = Json.Int(store["Product"].Find("ProdCode", Json.Str(booking, "ProdCode")), "PLUcode"),
+                ["ValueInc"] = Json.Get(booking, "AmountInc"),
+                ["BalanceInc"] = Json.Get(booking, "BalanceInc"),
+            }, "Fk_ItineraryComponent");
+            return Json.Long(itinerary, "Fk_Itinerary");
+        }
+
+        /// <summary>
+        /// Keeps the booking (in tourBookings, with the fields the other screens' routes read) and
+        /// its line on its itinerary (the one of NxID_Itinerary); returns its number. A booking
+        /// with no units or more places than the departure has left is refused.
         /// </summary>
         private static object PutBooking(Request r)
         {
             var booking = r.BodyObject;
             var items = ((JArray)Json.Get(booking, "Items") ?? new JArray()).OfType<JObject>().ToList();
-            int places = items.Sum(i => Json.Int(i, "Units") * Math.Max(1, Json.Int(i, "PlacesPerUnit")));
+            // A promotion's line (PROMO, as ReservationRoutes writes it) holds no places.
+            int places = items.Where(i => !Json.Same(i, "Code", "PROMO")).Sum(i => Json.Int(i, "Units") * Math.Max(1, Json.Int(i, "PlacesPerUnit")));
             if (items.Sum(i => Json.Int(i, "Units")) <= 0) throw new ApiError(400, "The booking has no units.");
             var itinerary = r.Store["itineraries"].Find("NxID", Json.Str(booking, "NxID_Itinerary")) ?? throw new ApiError(400, $"Itinerary {Json.Str(booking, "NxID_Itinerary")} does not exist.");
             var meta = DepartureMeta(r.Store, Json.Str(booking, "DepartureCode"), Json.Int(booking, "Fk_TourBooking"), Json.Str(booking, "PriceGroup"));
@@ -254,14 +385,43 @@ namespace NxServer.Routes
             NewNxID(booking, "Fk_TourBooking", "TB");
             if (Json.Int(booking, "BookStatusE") == 0) Json.Set(booking, "BookStatusE", 10);
             Json.Set(booking, "UserCode", r.Q("userCode"));
-            var saved = r.Store["itineraryBookings"].Save(booking, "Fk_TourBooking");
-            long id = Json.Long(saved, "Fk_TourBooking");
             decimal value = items.Sum(i => Json.Int(i, "Units") * ((decimal?)Json.Get(i, "UnitPriceInc") ?? 0m));
             decimal paid = ((JArray)Json.Get(booking, "Transactions") ?? new JArray()).OfType<JObject>().Sum(t => (decimal?)Json.Get(t, "Amount") ?? 0m);
+            long id = Json.Long(booking, "Fk_TourBooking");
+            var stored = id == 0 ? null : r.Store["tourBookings"].Find("Pk_TourBooking", id);
+            // A stored booking keeps what was posted or paid against it elsewhere; its balance moves by the change of value.
+            decimal balance = stored == null ? value - paid : ((decimal?)Json.Get(stored, "BalanceInc") ?? 0m) + value - ((decimal?)Json.Get(stored, "AmountInc") ?? 0m);
+            var row = stored ?? new JObject();
+            row.Merge(booking, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
+            var product = r.Store["Product"].Find("ProductID", Json.Long(meta, "Fk_Product"));
+            var person = r.Store["persons"].Find("Fk_Person", Json.Long(booking, "Fk_Person"));
+            var account = Json.Long(booking, "Fk_Account") == 0 ? null : r.Store["schedulerAccounts"].Find("Fk_Account", Json.Long(booking, "Fk_Account")) ?? r.Store["Account"].Find("PrimaryKey", Json.Long(booking, "Fk_Account"));
+            DateTime when = (DateTime?)Json.Get(booking, "ProdDateTime") ?? DateTime.MinValue;
+            Json.Set(row, "Pk_TourBooking", id);
+            Json.Set(row, "ProdCode", Json.Str(meta, "ProdCode"));
+            Json.Set(row, "ProductName", Json.Str(meta, "ProdName"));
+            Json.Set(row, "ProductTypeE", Json.Int(product, "ProdTypeE"));
+            Json.Set(row, "ProductDateTime", when.Year > 1 ? when : Json.Get(meta, "ProdDateTime"));
+            Json.Set(row, "OperatorID", Json.Int(product, "fk_Contact"));
+            Json.Set(row, "BookingName", Json.Str(booking, "BookName"));
+            if (person != null)
+            {
+                Json.Set(row, "FirstName", Json.Str(person, "FirstName"));
+                Json.Set(row, "LastName", Json.Str(person, "LastName"));
+                Json.Set(row, "Email", Json.Str(person, "Email"));
+                Json.Set(row, "Phone", Json.Str(person, "PhoneMobile"));
+            }
+            if (account != null) Json.Set(row, "AccountCode", Json.Str(account, "AccountCode"));
+            Json.Set(row, "Voucher", Json.Str(booking, "VoucherRef"));
+            Json.Set(row, "Places", places);
+            Json.Set(row, "AmountInc", value);
+            Json.Set(row, "BalanceInc", balance);
+            id = Json.Long(r.Store["tourBookings"].Save(row, "Pk_TourBooking"), "Pk_TourBooking");
+            r.Store["tourBookings"].Update(p => Json.Long(p, "Pk_TourBooking") == id, p => Json.Set(p, "Fk_TourBooking", id));
             var line = r.Store["itineraryComponents"].First(p => Json.Long(p, "Fk_TourBooking") == id) ?? new JObject { ["Fk_TourBooking"] = id };
             Json.Set(line, "Fk_Itinerary", Json.Long(itinerary, "Fk_Itinerary"));
-            Json.Set(line, "NxID", Json.Str(saved, "NxID"));
-            Json.Set(line, "DateTime", Json.Get(meta, "ProdDateTime"));
+            Json.Set(line, "NxID", Json.Str(row, "NxID"));
+            Json.Set(line, "DateTime", Json.Get(row, "ProductDateTime"));
             Json.Set(line, "ProdName", Json.Str(meta, "ProdName"));
             Json.Set(line, "Summary", string.Join(", ", items.Where(i => Json.Int(i, "Units") > 0).Select(i => Json.Int(i, "Units") + " " + Json.Str(i, "Name"))));
             Json.Set(line, "PersonName", Json.Str(booking, "BookName"));
@@ -269,7 +429,7 @@ namespace NxServer.Routes
             Json.Set(line, "Pax", places);
             Json.Set(line, "PluCode", Json.Int(meta, "PluCode"));
             Json.Set(line, "ValueInc", value);
-            Json.Set(line, "BalanceInc", value - paid);
+            Json.Set(line, "BalanceInc", balance);
             Json.Set(line, "IsCancelled", Json.Int(booking, "BookStatusE") == 20);
             Json.Set(line, "BookStatusE", Json.Int(booking, "BookStatusE"));
             Json.Set(line, "PackageInstanceNxID", Json.Str(booking, "PackageInstanceNxID"));

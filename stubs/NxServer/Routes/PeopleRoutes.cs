@@ -29,7 +29,10 @@ namespace NxServer.Routes
             routes.Rpc(UpdateCustomer, "Application_UpdateCustomer");
 
             // People: api/app/Person (InternalAPI.PersonAPI and App_API PersonAPI).
-            routes.Map("GET", "api/app/Person/search", r => SearchPersons(r.Store, r.Q("searchString"), r.QInt("resultCount")));
+            // A membership search (the person screen's card box) finds the people on the memberships of that card.
+            routes.Map("GET", "api/app/Person/search", r => r.Q("isMembershipSearch") == "True"
+                ? SearchPersons(r.Store, null, r.QInt("resultCount"), Cards(r.Store, pm => SameCard(Json.Str(pm, "CardRef"), r.Q("searchString"))).Select(c => Json.Int(c, "Fk_Person")).ToList())
+                : SearchPersons(r.Store, r.Q("searchString"), r.QInt("resultCount")));
             routes.Map("GET", "api/app/Person/searchCC", r => SearchPersons(r.Store, r.Q("searchString"), r.QInt("resultCount")));
             routes.Map("GET", "api/app/Person/IDs/search", r => SearchPersons(r.Store, r.Q("searchString"), r.QInt("resultCount")).Select(p => Json.Long(p, "Fk_Person")).ToList());
             routes.Map("GET", "api/app/Person", r => PersonWithDetails(r.Store, r.QInt("fk_Person")));
@@ -62,16 +65,41 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Membership/personCard/search", r => Cards(r.Store, pm => SameCard(Json.Str(pm, "CardRef"), r.Q("cardRef"))));
             routes.Map("GET", "api/app/Membership/search/card", r => Cards(r.Store, pm => SameCard(Json.Str(pm, "CardRef"), r.Q("cardRef"))));
             routes.Map("GET", "api/app/Membership/search/card/person", r => Cards(r.Store, pm => SameCard(Json.Str(pm, "CardRef"), r.Q("cardRef"))));
+            // The memberships that the people with this e-mail address are on (the person screen's memberships tab).
+            routes.Map("GET", "api/app/Membership/Search/Email", r =>
+            {
+                var people = r.Store["persons"].Where(p => !string.IsNullOrWhiteSpace(r.Q("emailAddress")) && Json.Same(p, "Email", r.Q("emailAddress").Trim())).Select(p => Json.Int(p, "Fk_Person"));
+                var keys = people.SelectMany(k => MembershipsOf(r.Store, k)).Select(pm => Json.Int(pm, "Fk_PersonMembership")).ToList();
+                return Cards(r.Store, pm => keys.Contains(Json.Int(pm, "Fk_PersonMembership")));
+            });
             routes.Map("GET", "api/app/Membership/Dataset/PersonMembership", r => Dataset(r.Store, r.QInt("fk_PersonMembership")));
             routes.Map("PUT", "api/app/Membership/Relationship", r => Relate(r.Store, r.QInt("fk_Person"), r.QInt("fk_PersonMembership"), r.Q("isChild") == "True"));
             routes.Map("DELETE", "api/app/Membership/Relationship", r => r.Store["personMembershipPersons"].Remove(p => Json.Int(p, "Fk_Person") == r.QInt("fk_Person") && Json.Int(p, "Fk_PersonMembership") == r.QInt("fk_PersonMembership")));
             // The person screen's membership grid reads them as the dynamic form PersonMembership
             // (ahead of ProductRoutes' api/dynamic/{objectName}, which reads the collection of that name).
             routes.Map("GET", "api/dynamic/PersonMembership", MembershipRows);
+            // The dynamic person screen sends its search text as the filter: the people it finds,
+            // as rows of the Person form ("PrimaryKey=N" is that person).
+            routes.Map("GET", "api/dynamic/Person", r =>
+            {
+                var key = System.Text.RegularExpressions.Regex.Match(r.Q("filter") ?? "", @"^\s*PrimaryKey\s*=\s*(\d+)\s*$");
+                var found = key.Success ? Persons(r.Store, key.Groups[1].Value) : SearchPersons(r.Store, r.Q("filter"), 200).Select(p => r.Store["persons"].Find("Fk_Person", Json.Int(p, "Fk_Person")));
+                return found.Select(p => PersonRow(r.Store, p)).ToList();
+            });
             // The membership items of the till (ItemTypeE 70), as the person screen lists them.
             routes.Map("GET", "api/app/Membership/RetailItems", r => r.Store["RetailItem"].Where(i => Json.Int(i, "ItemTypeE") == 70)
                 .Select(i => new JObject { ["Fk_RetailItem"] = i["ItemID"], ["Name"] = i["ItemDesc"], ["Description"] = i["ItemDesc"], ["PluCode"] = i["PLUcode"], ["Fk_Membership"] = Json.Int(i, "Fk_Membership") }).ToList());
             routes.Map("PUT", "api/app/Membership/PersonMembership", r => PatchRows(r.Store, r.BodyArray, "PersonMembership", "personMemberships", "Fk_PersonMembership"));
+            // The members screen: the memberships' holders, and the e-mail views it can send them.
+            routes.Map("GET", "api/app/Membership/search/owners", Owners);
+            routes.Map("GET", "api/app/Document/ViewNames", r => r.Store["emailTemplates"].Where(t => Json.Same(t, "TemplateType", r.Q("template")))
+                .Select((t, i) => new JObject { ["Key"] = i + 1, ["Value"] = Json.Str(t, "ViewName"), ["Disabled"] = false }).ToList());
+            // The statuses of a person's membership (PersonMembership.eStatus), for the screens' drop lists.
+            routes.Map("GET", "api/app/Membership/Enumerations", r => new JObject
+            {
+                ["Status"] = new JArray(Statuses.Select((v, i) => new JObject { ["Key"] = i - 4, ["Value"] = v, ["Active"] = true })),
+                ["Behaviour"] = new JArray(), ["GroupType"] = new JArray(), ["StartRule"] = new JArray(),
+            });
 
             // Signed agreements (SignedAgreementForm; check-in keeps them).
             routes.Map("PUT", "api/app/Checkin/SignedAgreement", SaveAgreement);
@@ -178,10 +206,10 @@ namespace NxServer.Routes
 
         #region People
 
-        private static List<JObject> SearchPersons(Store store, string text, int count)
+        private static List<JObject> SearchPersons(Store store, string text, int count, List<int> keys = null)
         {
             var words = (text ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            return store["persons"].Where(p => words.All(w => new[] { "FirstName", "LastName", "Email", "PhoneMobile", "Identifier", "NxID" }
+            return store["persons"].Where(p => (keys == null || keys.Contains(Json.Int(p, "Fk_Person"))) && words.All(w => new[] { "FirstName", "LastName", "Email", "PhoneMobile", "Identifier", "NxID" }
                     .Any(f => (Json.Str(p, f) ?? "").IndexOf(w, StringComparison.OrdinalIgnoreCase) >= 0)))
                 .OrderBy(p => Json.Str(p, "LastName")).ThenBy(p => Json.Str(p, "FirstName"))
                 .Take(count > 0 ? count : 20)
@@ -195,7 +223,7 @@ namespace NxServer.Routes
                     ["PhoneNumber"] = Json.Str(p, "PhoneMobile"),
                     ["Identifier"] = Json.Str(p, "Identifier"),
                     ["Balance"] = Json.Get(p, "Balance") ?? 0,
-                    ["Memberships"] = Json.Str(p, "Memberships"),
+                    ["Memberships"] = string.Join(", ", MembershipsOf(store, Json.Int(p, "Fk_Person")).Select(pm => Json.Str(Plan(store, Json.Int(pm, "Fk_Membership")) ?? new JObject(), "Name"))),
                 }).ToList();
         }
 
@@ -382,6 +410,37 @@ namespace NxServer.Routes
             return Plans(store).FirstOrDefault(m => Json.Int(m, "Fk_Membership") == fk_Membership);
         }
 
+        /// <summary>
+        /// A membership sold on the till (PosSaleRoutes): the person's membership of the plan that
+        /// the retail item names, carded with the line's reference, from the sale's day for the
+        /// plan's life span ("1y", "6m", "2w", "30d"; else to the plan's end date). It is current
+        /// when the plan validates itself, else pending.
+        /// </summary>
+        internal static JObject SellMembership(Store store, int fk_Person, int fk_Membership, string cardRef, DateTime saleDate, int fk_PosTransItem)
+        {
+            var plan = Plan(store, fk_Membership);
+            if (plan == null || store["persons"].Find("Fk_Person", fk_Person) == null) return null;
+            var span = System.Text.RegularExpressions.Regex.Match(Json.Str(plan, "LifeSpan") ?? "", @"^\s*(\d+)\s*([dwmy])", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            int n = span.Success ? int.Parse(span.Groups[1].Value) : 0;
+            string unit = span.Groups[2].Value.ToLowerInvariant();
+            object end = !span.Success ? (object)Json.Get(plan, "EndDate") : unit == "y" ? saleDate.Date.AddYears(n) : unit == "m" ? saleDate.Date.AddMonths(n) : saleDate.Date.AddDays(unit == "w" ? 7 * n : n);
+            var pm = store["personMemberships"].Add(new JObject
+            {
+                ["Fk_Person"] = fk_Person,
+                ["Fk_Membership"] = fk_Membership,
+                ["CardRef"] = cardRef,
+                ["NxID"] = cardRef,
+                ["StartDate"] = saleDate.Date,
+                ["EndDate"] = end == null ? null : JToken.FromObject(end),
+                ["StatusE"] = Json.Bool(plan, "AutoValidate") ? 1 : 0,
+                ["Validated"] = Json.Bool(plan, "AutoValidate"),
+                ["CreatedDateTime"] = DateTime.Now.ToString("s"),
+                ["Fk_PosTransItem"] = fk_PosTransItem,
+            }, "Fk_PersonMembership");
+            AddHistory(store, fk_Person, $"Bought membership {Json.Str(plan, "Name")} ({cardRef})");
+            return pm;
+        }
+
         private static List<JObject> MembershipsOf(Store store, int fk_Person)
         {
             var joined = store["personMembershipPersons"].Where(p => Json.Int(p, "Fk_Person") == fk_Person).Select(p => Json.Int(p, "Fk_PersonMembership")).ToList();
@@ -412,6 +471,7 @@ namespace NxServer.Routes
                         ["Fk_Person"] = Json.Int(person, "Fk_Person"),
                         ["FirstName"] = Json.Str(person, "FirstName"),
                         ["LastName"] = Json.Str(person, "LastName"),
+                        ["PersonFullName"] = (Json.Str(person, "FirstName") + " " + Json.Str(person, "LastName")).Trim(),
                         ["EmailAddress"] = Json.Str(person, "Email"),
                         ["PhoneMobile"] = Json.Str(person, "PhoneMobile"),
                         ["PhotoRef"] = Json.Str(person, "PhotoRef"),
@@ -420,6 +480,7 @@ namespace NxServer.Routes
                         ["StartDate"] = Json.Get(pm, "StartDate"),
                         ["EndDate"] = Json.Get(pm, "EndDate"),
                         ["StatusE"] = Json.Int(pm, "StatusE"),
+                        ["Status"] = Json.Int(pm, "StatusE") >= -4 && Json.Int(pm, "StatusE") <= 1 ? Statuses[Json.Int(pm, "StatusE") + 4] : Json.Str(pm, "StatusE"),
                         ["MembershipName"] = Json.Str(plan, "Name"),
                         ["PromoCodes"] = Json.Str(plan, "PromoCodes"),
                         ["DiscountPLU"] = Json.Get(plan, "DiscountPLU"),
@@ -432,6 +493,41 @@ namespace NxServer.Routes
             return cards;
         }
 
+        private static readonly string[] Statuses = { "Cancelled", "Suspended", "Hold", "Expired", "Pending", "Current" };
+
+        /// <summary>
+        /// The holders of the memberships of a plan (0: every plan) in a status: 100 is those not
+        /// stopped (Pending or Current), -100 all; the search text matches the holder's name,
+        /// e-mail, phone or the card.
+        /// </summary>
+        private static List<JObject> Owners(Request r)
+        {
+            int fk_Membership = r.QInt("fk_Membership"), status = r.QInt("status");
+            var words = (r.Q("personSearchString") ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            var owners = new List<JObject>();
+            foreach (var pm in r.Store["personMemberships"].All())
+            {
+                int statusE = Json.Int(pm, "StatusE");
+                var person = r.Store["persons"].Find("Fk_Person", Json.Int(pm, "Fk_Person"));
+                var plan = Plan(r.Store, Json.Int(pm, "Fk_Membership"));
+                if (person == null || (fk_Membership != 0 && Json.Int(pm, "Fk_Membership") != fk_Membership)
+                    || (status == 100 ? statusE < 0 : status != -100 && statusE != status)
+                    || !words.All(w => new[] { Json.Str(person, "FirstName"), Json.Str(person, "LastName"), Json.Str(person, "Email"), Json.Str(person, "PhoneMobile"), Json.Str(pm, "CardRef") }
+                        .Any(f => (f ?? "").IndexOf(w, StringComparison.OrdinalIgnoreCase) >= 0)))
+                    continue;
+                var row = (JObject)pm.DeepClone();
+                row["FullName"] = (Json.Str(person, "FirstName") + " " + Json.Str(person, "LastName")).Trim();
+                row["EmailAddress"] = Json.Str(person, "Email");
+                row["PhoneMobile"] = Json.Str(person, "PhoneMobile");
+                row["MembershipName"] = plan == null ? null : Json.Str(plan, "Name");
+                row["PromoCodes"] = plan == null ? null : Json.Str(plan, "PromoCodes");
+                row["Status"] = statusE >= -4 && statusE <= 1 ? Statuses[statusE + 4] : statusE.ToString();
+                row["Pax"] = 1 + r.Store["personMembershipPersons"].Where(p => Json.Int(p, "Fk_PersonMembership") == Json.Int(pm, "Fk_PersonMembership")).Count;
+                owners.Add(row);
+            }
+            return owners;
+        }
+
         private static JObject Dataset(Store store, int fk_PersonMembership)
         {
             var pm = store["personMemberships"].Find("Fk_PersonMembership", fk_PersonMembership);
@@ -441,7 +537,8 @@ namespace NxServer.Routes
             return new JObject
             {
                 ["PersonMemberships"] = new JArray(pm),
-                ["PersonMembershipPersons"] = new JArray(joined),
+                // The holder is the membership's first adult, then the people joined to it.
+                ["PersonMembershipPersons"] = new JArray(new[] { new JObject { ["Fk_PersonMembership"] = fk_PersonMembership, ["Fk_Person"] = Json.Int(pm, "Fk_Person"), ["CardRef"] = Json.Str(pm, "CardRef"), ["IsChild"] = false, ["StatusE"] = Json.Int(pm, "StatusE") } }.Concat(joined)),
                 ["Memberships"] = new JArray(Plans(store).Where(m => Json.Int(m, "Fk_Membership") == Json.Int(pm, "Fk_Membership"))),
                 ["Persons"] = new JArray(store["persons"].Where(p => keys.Contains(Json.Int(p, "Fk_Person")))),
             };

@@ -3,7 +3,8 @@
 // lines and payments numbered; gift vouchers sold are kept in giftVouchers and a voucher redeemed
 // loses the amount taken. The receipts and till reports (X-off, Z-off, day, user and tour sales)
 // are plain HTML pages made from the stored sales. Persons charged, tour commissions, vouchers and
-// the held sales that FindSaleForm lists are read from the same store.
+// the held sales that FindSaleForm lists are read from the same store. A membership sold to a
+// person makes the person's membership (PeopleRoutes.SellMembership).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -20,7 +21,7 @@ namespace NxServer.Routes
         // PosTransaction.eStatus and eTransactionType of the client, RetailItem.eItemType.GiftVoucher.
         private const int StatusHold = 30, StatusCompleted = 50, StatusZoff = 60, StatusPosted = 70;
         private const int TypeSale = 10, TypeNoSale = 20, TypeZoff = 30;
-        private const int ItemGiftVoucher = 90;
+        private const int ItemGiftVoucher = 90, ItemMembership = 70;
 
         public void Register(RouteTable routes)
         {
@@ -84,6 +85,15 @@ namespace NxServer.Routes
         /// </summary>
         private static void CompleteSale(Store store, JObject sale)
         {
+            // A membership line sold to a person (the line's, else the sale's) makes the person's
+            // membership of the item's plan, carded with the line's voucher reference.
+            foreach (var item in Lines(sale, "Items").Where(p => Json.Int(p, "ItemTypeE") == ItemMembership && Json.Int(p, "Units") > 0 && Json.Bool(sale, "UpdateCustomerMembership")))
+            {
+                int pkItem = Json.Int(item, "Pk_PosTransItem");
+                string card = string.IsNullOrEmpty(Json.Str(item, "VoucherReference")) ? "M" + pkItem : Json.Str(item, "VoucherReference").Trim();
+                int fk_Membership = Json.Int(store["RetailItem"].Find("ItemID", Json.Int(item, "Pk_RetailItem")), "Fk_Membership");
+                PeopleRoutes.SellMembership(store, Json.Int(item, "Pk_Person") != 0 ? Json.Int(item, "Pk_Person") : Json.Int(sale, "Pk_Person"), fk_Membership, card, DateOf(sale, "TransDateTime"), pkItem);
+            }
             var vouchers = store["giftVouchers"];
             foreach (var item in Lines(sale, "Items").Where(p => Json.Int(p, "ItemTypeE") == ItemGiftVoucher))
             {

@@ -111,14 +111,15 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// The adjustment's lines as sent (a line marked _RemoveLine goes); a new line's units
+        /// The adjustment's lines as sent (a line without an item is none, a line marked _RemoveLine
+        /// goes); a new line's units
         /// before the change are those on hand at the adjustment's location.
         /// </summary>
         private static int SaveAdjustItems(Store store, JObject adjustment, JArray items)
         {
             int id = Json.Int(adjustment, "Fk_RetailAdjustment");
             var lines = store["retailAdjustItems"];
-            foreach (var item in items.OfType<JObject>())
+            foreach (var item in items.OfType<JObject>().Where(p => Json.Int(p, "Fk_RetailItem") != 0))
             {
                 if (Json.Bool(item, "_RemoveLine"))
                 {

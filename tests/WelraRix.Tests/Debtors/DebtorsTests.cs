@@ -130,34 +130,49 @@ namespace WelraRix.Tests.Debtors
             var messages = new List<string>();
             GateUi.Run(() =>
             {
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                // The window's continuations run when the test pumps them (Departures.UiQueue says why).
+                var context = new Departures.UiQueue();
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(context);
                 bool selected = false;
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(p => p.Visible).ToList())
+                    context.RunPosted();
+                    var open = Application.OpenForms.OfType<popLockerIntegration>().FirstOrDefault(p => p.Visible);
+                    var groups = open == null ? null : GateUi.Field<BindingSource>(open, "BsLockers").DataSource as List<LockerBO.GroupInfo>;
+                    if (selected || groups == null) return;
+                    selected = true;
+                    var hit = new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo { Column = GateUi.Field<DevExpress.XtraGrid.Columns.GridColumn>(open, "_SelectColumn") };
+                    open.GetType().GetMethod("Grid__RowColumnHit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(open, new object[] { groups.Single(), hit });
+                };
+                // A second timer answers the message boxes, as the first is held while a message box
+                // that a continuation it ran shows is open.
+                var answer = new System.Windows.Forms.Timer { Interval = 100 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(p => p.Visible && !(p is popLockerIntegration)).ToList())
                     {
-                        if (open is popLockerIntegration)
-                        {
-                            var groups = GateUi.Field<BindingSource>(open, "BsLockers").DataSource as List<LockerBO.GroupInfo>;
-                            if (selected || groups == null) continue;
-                            selected = true;
-                            var hit = new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo { Column = GateUi.Field<DevExpress.XtraGrid.Columns.GridColumn>(open, "_SelectColumn") };
-                            open.GetType().GetMethod("Grid__RowColumnHit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(open, new object[] { groups.Single(), hit });
-                        }
-                        else
-                        {
-                            messages.Add(open.Text);
-                            open.DialogResult = DialogResult.OK;
-                            open.Close();
-                        }
+                        messages.Add(open.Text);
+                        open.DialogResult = DialogResult.OK;
+                        open.Close();
                     }
                 };
                 timer.Start();
-                using (var window = new popLockerIntegration())
+                answer.Start();
+                try
                 {
-                    window.ShowDialog(null, new LockerBO.Person { Fk_Person = 5 }, "CARD5");
+                    using (var window = new popLockerIntegration())
+                    {
+                        window.ShowDialog(null, new LockerBO.Person { Fk_Person = 5 }, "CARD5");
+                    }
                 }
-                timer.Stop();
+                finally
+                {
+                    timer.Stop();
+                    answer.Stop();
+                    WindowsFormsSynchronizationContext.AutoInstall = true;
+                }
             });
             Assert.Equal(new[] { "Locker allocated" }, messages);
             var given = Server.Store["lockers"].Find("LockerID", "L12");
@@ -182,7 +197,7 @@ namespace WelraRix.Tests.Debtors
             Assert.False(new ReportEx().LoadCustomisation("default"));
             var report = new ReportEx();
             report.LoadLayout(new MemoryStream(Encoding.UTF8.GetBytes(edited)));
-            var panel = new XRDesignPanel();
+            var panel = DebtorsServer.MakeForm(() => new XRDesignPanel());
             panel.OpenReport(report);
             panel.AddCommandHandler(new SaveCommandHandler(panel, "default"));
             panel.ExecCommand(ReportCommand.SaveFile);
@@ -196,7 +211,7 @@ namespace WelraRix.Tests.Debtors
 
             // A report view (DxReportCommandHandler): uploaded under its template and view name.
             var done = new ManualResetEventSlim();
-            var viewPanel = new XRDesignPanel();
+            var viewPanel = DebtorsServer.MakeForm(() => new XRDesignPanel());
             viewPanel.OpenReport(reopened);
             var handler = new DxReportCommandHandler(viewPanel, new ReportBO.ReportSummary { TemplateName = "Invoice", ViewName = "Plain" });
             handler.SaveCompleted_Event += (s, e) => done.Set();

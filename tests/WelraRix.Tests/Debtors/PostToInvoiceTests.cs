@@ -12,6 +12,7 @@ using welrarixapp::WelraRix.InternalAPI;
 using Xunit;
 using FinancialDetail = welrarixapp::WelraRix.Server.Database.BusinessObjects.ManageBookingBO.FinancialDetail;
 using InvoicingBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.InvoicingBO;
+using TourBooking = welrarixapp::WelraRix.Server.Database.TourBooking;
 
 namespace WelraRix.Tests.Debtors
 {
@@ -68,6 +69,29 @@ namespace WelraRix.Tests.Debtors
             batch.InvoiceRequests.Add(new InvoicingBO.InvoiceRequest { Fk_Account = item.Fk_Account, Fk_TourBookIDs = new List<int> { 701 }, Fk_PosTransactions = new List<int>() });
             Assert.True(api.Put_Invoices(batch).GetAwaiter().GetResult() > 0);
             Assert.Equal(425m, (decimal)Server.Store["invoices"].All().Single()["Amount"]);
+        }
+
+        [Fact]
+        public void PostToInvoice_ADepositTakesOnlyTheAgentsCommission()
+        {
+            GateUi.EnsureDisplay();
+            Server.Store["tourBookings"].Add(new JObject
+            {
+                ["Pk_TourBooking"] = 702, ["AccountCode"] = "KIWI", ["ProdCode"] = "JET1", ["ProductName"] = "Jet boat",
+                ["ProductDateTime"] = DateTime.Today.AddHours(9), ["BookingName"] = "Rua, Ana", ["Voucher"] = "V702", ["SaleTypeE"] = 10,
+                ["Places"] = 2, ["AmountInc"] = 500m, ["BalanceInc"] = 0m,
+            });
+
+            using (var form = DebtorsServer.MakeForm(() => new PostToInvoiceForm()))
+            {
+                form.GetType().GetField("Pk_TourBooking", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, 702);
+                DebtorsServer.RunPrivate(form, "LoadBooking", "", "", true);
+                // On a deposit the agent keeps the commission it took: the debtor line gives it back.
+                DebtorsServer.Field<DropListEx>(form, "dlbSaleType").EditValue = (int)TourBooking.eSaleType.Deposit;
+                Assert.Equal(75m, DebtorsServer.Field<TextEx>(form, "numDebit").Value);
+                Assert.Equal(-75m, DebtorsServer.Field<TextEx>(form, "numCommission").Value);
+                Assert.Equal(0m, DebtorsServer.Field<TextEx>(form, "numTotal").Value);
+            }
         }
     }
 }

@@ -21,11 +21,11 @@ namespace WelraRix.Tests.Departures
         {
         }
 
-        /// <summary>The shipped seed without its operations setup (services, resources, day template, product), as the tests bring their own.</summary>
+        /// <summary>The shipped seed without the operators, services, resources and day template the server's routes read, as the tests bring their own.</summary>
         protected override void LoadSeed()
         {
             base.LoadSeed();
-            foreach (var name in new[] { "operators", "services", "Service", "serviceResources", "ServiceResource", "serviceTemplates", "serviceAvail", "Product", "ProductComponent" })
+            foreach (var name in new[] { "operators", "services", "serviceResources", "serviceTemplates", "serviceAvail" })
             {
                 Store[name].Remove(p => true);
             }

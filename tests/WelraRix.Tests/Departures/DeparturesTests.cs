@@ -127,6 +127,7 @@ namespace WelraRix.Tests.Departures
             listDto.WorkingDate = Server.Day;
             listDto = (CheckinListDTO)App.Communication.DoAppRequest(listDto, AppRoutes.Application_GetCheckinList, true, true).ResponseDTO;
             Assert.All(listDto.BookPersonList, p => Assert.Equal(dto.ServiceResAvailID, p.ServiceResAvailID));
+            Assert.Equal(2, listDto.ServiceResourceAvailList.Single().ActivityCount);
 
             string passes = App.Communication.DoReportRequest(new ReportsUrl_BoardingPassByService(dto.ServiceResAvailID));
             Assert.Contains("Ana Rua", passes);

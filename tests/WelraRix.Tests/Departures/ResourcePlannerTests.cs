@@ -1,10 +1,14 @@
 extern alias welrarixapp;
 using System;
+using System.IO;
+using System.Reflection;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using Newtonsoft.Json.Linq;
+using welrarixapp::WelraRix.App.Data.Operations;
 using welrarixapp::WelraRix.App.Forms.Operations;
+using WelraRix.Tests.GateController;
 using Xunit;
 
 namespace WelraRix.Tests.Departures
@@ -50,6 +54,31 @@ namespace WelraRix.Tests.Departures
 
             Assert.Equal(new[] { "#501   Ana Rua" }, unloaded);
             Assert.Equal(new[] { "Boat 1  09:00 - Kim", "#502   Ben Tui" }, boat);
+        }
+
+        [Fact]
+        public void ResourceLoads_OfADepartedAircraftAreExported()
+        {
+            // Today's flight on the shipped aircraft (its setup in the resource's notes), already
+            // left, with one passenger and her staff member loaded in zone 1.
+            string t = DateTime.Today.ToString("s");
+            Server.Store["serviceResAvail"].Add(JObject.Parse($"{{ ServiceResAvailID: 60, ServiceResourceID: 2, ResourceManager: 'Pilot 1, 80kg', ResourceConfig: 'Fuel=300', StartDateTime: '{t}', CheckinNum: 1 }}"));
+            Server.Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: 601, ProdCode: 'FLY', ProductName: 'Scenic flight', ProductDateTime: '{t}', BookStatusE: 10, FirstName: 'Kim', LastName: 'Ora', Places: 2 }}"));
+            Server.Store["bookPersons"].Add(JObject.Parse("{ TourBookPersonID: 9101, TourBookID: 601, PersonName: 'Kim Ora', OptionCode: 'FLY', ServiceResAvailID: 60, Note: '75kg, Z#1', BookPersonRef: '1-1', ResManager: 'Tia, 70kg' }"));
+            Server.Store["bookPersons"].Add(JObject.Parse("{ TourBookPersonID: 9102, TourBookID: 601, PersonName: 'Tui Ora', OptionCode: 'FLY', ServiceResAvailID: 0 }"));
+            string file = Path.Combine(Path.GetTempPath(), "loads-" + Guid.NewGuid().ToString("N") + ".csv");
+
+            string[] unloaded = null;
+            UiQueue.Show(() => new ResourcePlanner2(), form => GateUi.Field<BindingSource>(form, "bsUnAllocated").Count > 0, form =>
+            {
+                unloaded = GateUi.Field<BindingSource>(form, "bsUnAllocated").Cast<BookPersonObj>().Select(p => p.PersonName).ToArray();
+                form.GetType().GetMethod("DoExport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { file });
+            });
+
+            Assert.Equal(new[] { "Tui Ora" }, unloaded);
+            var lines = File.ReadAllLines(file);
+            File.Delete(file);
+            Assert.Equal(new[] { "Reference,ResManager,ItemCode", "1-1,Tia,FLY" }, lines);
         }
     }
 }

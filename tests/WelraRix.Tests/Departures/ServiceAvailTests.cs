@@ -1,13 +1,16 @@
 extern alias welrarixapp;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Newtonsoft.Json.Linq;
+using welrarixapp::WelraRix.App.Data.Booking;
 using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.InternalAPI;
 using welrarixapp::WelraRix.App.Forms.Service;
 using welrarixapp::WelraRix.App.UiControls;
 using DevExpress.XtraEditors;
+using WelraRix.Base.Helpers;
 using WelraRix.Tests.GateController;
 using Xunit;
 using static welrarixapp::WelraRix.Server.Database.BusinessObjects.ServiceBO;
@@ -114,6 +117,26 @@ namespace WelraRix.Tests.Departures
             Api.Put_ApplyTemplate(template.Fk_ServiceTemplate, day).GetAwaiter().GetResult();
 
             Assert.Equal(new[] { day.AddHours(9), day.AddHours(14) }, Day(day).Select(p => p.ServiceDateTime).ToArray());
+        }
+
+        [Fact]
+        public void ShippedDayTemplate_AppliedToADay_OffersItsProductsDepartures()
+        {
+            foreach (var name in new[] { "services", "serviceTemplates", "serviceAvail" })
+            {
+                foreach (var item in JArray.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name + ".json"))).OfType<JObject>())
+                {
+                    Server.Store[name].Add(item);
+                }
+            }
+            var day = Server.Day.AddDays(4);
+            Api.Put_ApplyTemplate(Api.Get_Templates(1).GetAwaiter().GetResult().Single().Fk_ServiceTemplate, day).GetAwaiter().GetResult();
+
+            // The boat trip product rides the boat service: a departure on each of the day's runs.
+            var departures = new BookingController().GetAvailability(day, 1, null, null, null, true);
+            Assert.Equal(new[] { day.AddHours(9), day.AddHours(13) }, departures.Select(p => p.ProductDateTime).ToArray());
+            Assert.All(departures, p => Assert.Equal(12, p.AvailPlaces));
+            Assert.Equal("BOAT1", new DepartureKeyHelper(departures[0].DepartureCode).ProdCode);
         }
     }
 }

@@ -57,6 +57,9 @@ namespace WelraRix.Tests.Itinerary
                 rows[1].Units = 1;
                 Assert.Null(await Call<string>(form, "SaveBooking"));
                 Assert.Equal("Aroha Ngata", ((Booking)Field<BindingSource>(form, "BsBooking").DataSource).BookName);
+                // Saved again, the booking keeps its two lines, not four.
+                Assert.Null(await Call<string>(form, "SaveBooking"));
+                Assert.Equal(2, ((JArray)Server.Store["tourBookings"].All().Single()["Items"]).Count);
 
                 // A package departure: its template, two adults by default, then saved.
                 await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.PackageKey }, null);
@@ -96,6 +99,33 @@ namespace WelraRix.Tests.Itinerary
             Assert.Equal(booking.Fk_TourBooking, ride.Fk_TourBooking);
             Assert.Equal(Server.Day.AddHours(9), ride.BookingDateTime);
             Assert.Equal(228m, till.Items.Single(p => p.PluCode == 701).PriceInc);
+
+            // The booking is one of the Departures screen's: its search finds it, with its places and balance.
+            var found = Assert.Single(new welrarixapp::WelraRix.App.Data.Booking.BookingController().BookingSearch(Server.Day, 1, null, "JET1", 0));
+            Assert.Equal(booking.Fk_TourBooking, found.Pk_TourBooking);
+            Assert.Equal("Aroha Ngata", found.BookingName);
+            Assert.Equal(3, found.Places);
+            Assert.Equal(257m, found.BalanceInc);
+        }
+
+        [Fact]
+        public void ADeparturesBooking_SentForEditing_IsShownOnAnItineraryOfItsOwn_WithItsPlaces()
+        {
+            Server.Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: 501, DepartureCode: '{Server.JetKey}', ProdCode: 'JET1', ProductName: 'Jet boat ride', ProductDateTime: '{Server.Day:yyyy-MM-dd}T09:00:00', OperatorID: 3, BookStatusE: 10, FirstName: 'Ana', LastName: 'Rua', Places: 3, AmountInc: 297, BalanceInc: 297 }}"));
+
+            Booking booking = null;
+            List<ItineraryTreeNode> tree = null;
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_EditBooking { Fk_TourBooking = 501 }, null);
+                booking = (Booking)Field<BindingSource>(form, "BsBooking").DataSource;
+                tree = Tree(form);
+            });
+
+            Assert.Equal("Ana Rua", booking.BookName);
+            Assert.Equal(3, booking.Items.Single(p => p.Code == "ADULT").Units);
+            Assert.False(string.IsNullOrEmpty(booking.NxID_Itinerary));
+            Assert.Equal(297m, tree.Single(p => p.Fk_TourBooking == 501).ValueInc);
         }
 
         [Fact]
@@ -106,7 +136,7 @@ namespace WelraRix.Tests.Itinerary
             Server.Store["itineraryPersons"].Add(JObject.Parse("{ Fk_ItineraryPerson: 1, Fk_Itinerary: 7, Fk_Person: 41 }"));
             Server.Store["itineraryComponents"].Add(JObject.Parse($"{{ Fk_ItineraryComponent: 70, Fk_Itinerary: 7, Fk_TourBooking: 900, DateTime: '{when}', ProdName: 'Jet boat ride', ValueInc: 89, BalanceInc: 89, Pax: 1 }}"));
             Server.Store["itineraryComponents"].Add(JObject.Parse($"{{ Fk_ItineraryComponent: 71, Fk_Itinerary: 7, Fk_TourBooking: 901, DateTime: '{when}', ProdName: 'Jet boat ride', ValueInc: 50, BalanceInc: 0, Pax: 1, IsCancelled: true }}"));
-            Server.Store["itineraryBookings"].Add(JObject.Parse($@"{{ Fk_TourBooking: 900, NxID: 'TB:900', NxID_Itinerary: 'ITN:7', DepartureCode: '{Server.JetKey}', ProdDateTime: '{when}', StartDateTime: '{when}', BookStatusE: 10,
+            Server.Store["tourBookings"].Add(JObject.Parse($@"{{ Pk_TourBooking: 900, Fk_TourBooking: 900, NxID: 'TB:900', NxID_Itinerary: 'ITN:7', DepartureCode: '{Server.JetKey}', ProdDateTime: '{when}', StartDateTime: '{when}', BookStatusE: 10,
                 Items: [ {{ Code: 'ADULT', Name: 'ADULT', Units: 1, UnitPriceInc: 99, PlacesPerUnit: 1 }}, {{ Code: 'PROMO', Name: 'Promotion', Units: 1, UnitPriceInc: -10 }},
                          {{ Code: 'CANCEL', Name: 'Cancellation', Units: 0, UnitPriceInc: 20 }}, {{ Code: 'SENIOR', Name: 'SENIOR', Units: 1, UnitPriceInc: 70 }} ] }}"));
 
@@ -161,7 +191,7 @@ namespace WelraRix.Tests.Itinerary
 
             Assert.Equal("Only 10 places are left on this departure.", refusal);
             Assert.DoesNotContain(tree, p => p.Fk_TourBooking > 0);
-            Assert.Empty(Server.Store["itineraryBookings"].All());
+            Assert.Empty(Server.Store["tourBookings"].All());
         }
     }
 }

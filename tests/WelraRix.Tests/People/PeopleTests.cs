@@ -2,12 +2,14 @@ extern alias welrarixapp;
 
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NxServer.Server;
 using welrarixapp::WelraRix.InternalAPI;
@@ -65,6 +67,27 @@ namespace WelraRix.Tests.People
             var person = await api.Put_PersonDetails(new List<PersonBO.PersonDetail> { new PersonBO.PersonDetail { Code = "CanSwim", Value = "No" } }, fk_Person);
             Assert.Equal(fk_Person, person.Fk_Person);
             Assert.Equal("CanSwim", Assert.Single(await api.Get_Alerts(fk_Person)).Code);
+        }
+
+        [Fact]
+        public async Task AnAnswerChangedOnThePersonScreen_IsSavedWithItsAlert()
+        {
+            Store["personQuestions"].Add(JObject.Parse("{ Code: 'CanSwim', Caption: 'Can swim', AlertRule: 'No', Active: true }"));
+            int fk_Person = await NewPerson("Ivy", "Hart");
+            // The person screen's row, its answers in PersonDetail columns (PersonCtrl.FormatVGrid),
+            // and the patches its save sends (PersonCtrl.SaveCurrent through DataSetHelper).
+            var table = new DataTable("Person");
+            table.Columns.Add("PrimaryKey", typeof(int));
+            table.Columns.Add(new DataColumn("PersonDetail.CanSwim", typeof(string)) { Namespace = "PersonDetail" });
+            table.Rows.Add(fk_Person, "Yes");
+            table.AcceptChanges();
+            table.Rows[0]["PersonDetail.CanSwim"] = "No";
+            var changes = typeof(PersonAPI).Assembly.GetType("WelraRix.App.Helpers.DataSetHelper").GetMethod("GetDataTableChanges").Invoke(null, new object[] { table, "PrimaryKey" });
+            var patches = JsonConvert.DeserializeObject<List<PersonBO.PatchData>>(JsonConvert.SerializeObject(changes));
+
+            await new PersonAPI(Http).Put_Patch(patches);
+            Assert.Equal("No", Assert.Single(await new PersonAPI(Http).Get_Alerts(fk_Person)).Value);
+            Assert.Equal("CanSwim answered 'No'", (await new PersonAPI(Http).Get_History(fk_Person)).First().Description);
         }
 
         [Fact]

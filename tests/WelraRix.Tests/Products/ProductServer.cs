@@ -21,6 +21,13 @@ namespace WelraRix.Tests.Products
         {
         }
 
+        /// <summary>The operators, products and prices are each test's own: other areas' seeded products go.</summary>
+        protected override void Seed()
+        {
+            Store["Product"].Remove(p => true);
+            Store["ProductComponent"].Remove(p => true);
+        }
+
         /// <summary>The rows of the cache's table of that type (App.Cache.DB.&lt;table&gt;).</summary>
         public List<T> Rows<T>() => CacheRows<T>();
 

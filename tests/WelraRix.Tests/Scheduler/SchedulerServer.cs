@@ -29,6 +29,11 @@ namespace WelraRix.Tests.Scheduler
         /// </summary>
         protected override void Seed()
         {
+            // The tests' own site in place of the shipped scheduler setup.
+            foreach (var shipped in new[] { "schedulerResources", "schedulerManagers", "schedulerProducts", "schedulerAccounts" })
+            {
+                Store[shipped].Remove(p => true);
+            }
             Store["schedulerResources"].Add(JObject.Parse("{Fk_Resource: 1, Name: 'Treatment Room 1', Group: 'Rooms', Description: 'Massage and facial room', MaxPlaces: 1, UseOrder: 1, Kind: 'Appointment'}"));
             Store["schedulerResources"].Add(JObject.Parse("{Fk_Resource: 2, Name: 'Treatment Room 2', Group: 'Rooms', Description: 'Massage room', MaxPlaces: 1, UseOrder: 2, Kind: 'Appointment'}"));
             Store["schedulerResources"].Add(JObject.Parse("{Fk_Resource: 3, Name: 'Kayak A', Group: 'Kayaks', Description: 'Double kayak', MaxPlaces: 2, UseOrder: 3, Kind: 'Hire'}"));

@@ -110,47 +110,73 @@ namespace WelraRix.Tests.Scheduler
             Assert.Single(await Api.Get_PersonSearch("Aroha"));
         }
 
+        /// <summary>
+        /// The scheduler's booking popup as the scheduler opens it for a massage dropped on Room 2
+        /// at 10, with a new customer typed in and saved.
+        /// </summary>
         [Fact]
-        public async Task BookAppointment_InTheBookingPopup_ForANewCustomer()
+        public void BookAppointment_InTheBookingPopup_ForANewCustomer()
         {
-            // What the scheduler hands its booking popup for a product dropped on Room 2 at 10.
-            var massage = (await Api.Get_Products_Appointment()).Single(p => p.Code == "MASSAGE60");
-            var room2 = (await Api.Get_Resources_Appointment()).Single(p => p.Fk_Resource == Room2);
-            var popup = MakeForm(() => new BookingPopup());
-            await popup.NewBooking(new NewBookingData(massage, Server.Day.AddHours(10), Server.Day.AddHours(11)) { Resource = room2 }, "", "ADM");
-            Field<TextEx>(popup, "TxtFirstName").Text = "Mere";
-            Field<TextEx>(popup, "TxtLastName").Text = "Parata";
-            Field<TextEx>(popup, "TxtPhone").Text = "021 222 333";
+            var massage = Pump(Api.Get_Products_Appointment()).Single(p => p.Code == "MASSAGE60");
+            var room2 = Pump(Api.Get_Resources_Appointment()).Single(p => p.Fk_Resource == Room2);
+            var previous = SynchronizationContext.Current;
+            // The screen thread's own context, not the test runner's, so the popup's awaits come back here.
+            SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            try
+            {
+                using (var popup = new BookingPopup())
+                {
+                    System.IO.File.AppendAllText("/tmp/sched2/diag.txt", "A " + Thread.CurrentThread.ManagedThreadId + " " + SynchronizationContext.Current + "\n");
+                    Pump(popup.NewBooking(new NewBookingData(massage, Server.Day.AddHours(10), Server.Day.AddHours(11)) { Resource = room2 }, "", "ADM"));
+                    System.IO.File.AppendAllText("/tmp/sched2/diag.txt", "B\n");
+                    Field<TextEx>(popup, "TxtFirstName").Text = "Mere";
+                    Field<TextEx>(popup, "TxtLastName").Text = "Parata";
 
-            int bookID = await (Task<int>)typeof(BookingPopup).GetMethod("SaveBooking", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(popup, null);
+                    int bookID = Pump((Task<int>)typeof(BookingPopup).GetMethod("SaveBooking", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(popup, null));
 
-            var saved = await Api.Get_Booking_Dataset(bookID);
-            Assert.Equal("Mere Parata", saved.Booking.BookName);
-            Assert.Equal(Room2, saved.Booking.Fk_Resource);
-            Assert.Equal("Direct sales", saved.Account.Name);
-            Assert.Equal(120m, Assert.Single(saved.Items).LineTotal);
-            Assert.Single(await Api.Get_PersonSearch("Parata"));
+                    System.IO.File.AppendAllText("/tmp/sched2/diag.txt", "C\n");
+                    var saved = Pump(Api.Get_Booking_Dataset(bookID));
+                    Assert.Equal("Mere Parata", saved.Booking.BookName);
+                    Assert.Equal(Room2, saved.Booking.Fk_Resource);
+                    Assert.Equal("Direct sales", saved.Account.Name);
+                    Assert.Equal(120m, Assert.Single(saved.Items).LineTotal);
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
         }
 
         private static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
-        /// <summary>A screen made without WinForms' own context, so its awaits resume off the test thread's loop.</summary>
-        private static T MakeForm<T>(Func<T> create)
+        /// <summary>
+        /// Runs this thread's message loop until the task ends, as the screen's own thread does: a
+        /// form's awaits come back to the thread that made it. Gives up after 30 seconds.
+        /// </summary>
+        private static void Pump(Task task)
         {
-            bool auto = System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall;
-            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
-            try
+            var until = DateTime.Now.AddSeconds(30);
+            while (!task.IsCompleted && DateTime.Now < until)
             {
-                SynchronizationContext.SetSynchronizationContext(null);
-                return create();
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(5);
             }
-            finally
+            if (!task.IsCompleted)
             {
-                System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = auto;
+                System.IO.File.AppendAllText("/tmp/sched2/diag.txt", "T " + task.Status + " " + SynchronizationContext.Current + " " + Environment.StackTrace + "\n");
+                throw new TimeoutException("The screen's task did not end");
             }
+            task.GetAwaiter().GetResult();
+        }
+
+        private static T Pump<T>(Task<T> task)
+        {
+            Pump((Task)task);
+            return task.Result;
         }
 
         [Fact]

@@ -2,12 +2,17 @@ extern alias welrarixapp;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Collections;
+using System.Collections.Concurrent;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using welrarixapp::WelraRix.App.Forms.Stock;
 using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.InternalAPI;
+using WelraRix.Tests.GateController;
 using Xunit;
 using StockBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.StockBO;
 
@@ -119,6 +124,68 @@ namespace WelraRix.Tests.Stock
                 Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
                 if (Directory.Exists(folder)) Directory.Delete(folder, true);
             }
+        }
+
+        /// <summary>Runs what is posted to it when the test's pump asks.</summary>
+        private class QueueContext : SynchronizationContext
+        {
+            private readonly ConcurrentQueue<Tuple<SendOrPostCallback, object>> _Posted = new ConcurrentQueue<Tuple<SendOrPostCallback, object>>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                _Posted.Enqueue(Tuple.Create(d, state));
+            }
+
+            public bool RunPosted()
+            {
+                Tuple<SendOrPostCallback, object> item;
+                while (_Posted.TryDequeue(out item))
+                    item.Item1(item.Item2);
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// The stock count sends its adjustment's id back when its counts are applied: the screen
+        /// shows that adjustment with its lines and its month's summary.
+        /// </summary>
+        [Fact]
+        public async Task The_screen_shows_the_adjustment_the_stock_count_sends_back()
+        {
+            GateUi.EnsureDisplay();
+            var adjustment = new StockBO.RetailAdjustment { Fk_Location = Shop, AdjustmentDate = DateTime.Today };
+            adjustment.Items.Add(new StockBO.RetailAdjustItem { Fk_RetailItem = Beanie, UnitsChange = 3 });
+            int id = await Stock.Put_RetailAdjustment(adjustment);
+
+            string caption = null;
+            int lines = 0, summaryRows = 0;
+            GateUi.Run(() =>
+            {
+                var context = new QueueContext();
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(context);
+                try
+                {
+                    using (var form = new StockManagementForm())
+                    {
+                        form.Show();
+                        form.Poke(null, id, null);
+                        var label = form.Controls.Find("lblSelectedTab", true).Single();
+                        GateUi.PumpUntil(() => context.RunPosted() && label.Text == "Adjustment " + id);
+                        caption = label.Text;
+                        lines = ((IList)GateUi.Field<BindingSource>(form, "bsAdjustmentItems").DataSource).Count;
+                        summaryRows = ((IList)GateUi.Field<BindingSource>(form, "bsSummary").DataSource).Count;
+                    }
+                }
+                finally
+                {
+                    WindowsFormsSynchronizationContext.AutoInstall = true;
+                }
+            });
+
+            Assert.Equal("Adjustment " + id, caption);
+            Assert.Equal(1, lines);
+            Assert.Equal(1, summaryRows);
         }
 
         [Fact]

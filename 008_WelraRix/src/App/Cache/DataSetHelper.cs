@@ -84,6 +84,8 @@ namespace WelraRix.App.Cache
         {
             change.Action = DTO.System.AppBaseDTO.DbAction.Insert;
             change.PrimaryKey = Convert.ToInt32(dr[0]);
+            // The row's temporary key goes as TempKey too, so the reply pairs the server's key with it.
+            if (change.PrimaryKey < 0) change.TempKey = change.PrimaryKey;
             foreach (DataColumn dataCol in validDataColumns)
             {
                 object val = dr[dataCol];

@@ -325,7 +325,7 @@ namespace WelraRix.App.UiControls
             GridView view = this.MainGridView;
             var col = new GridColumn();
             col.Caption = caption;
-            col.FieldName = "_link_" + caption + "_" + (view != null ? view.Columns.Count : 0);
+            col.FieldName = "_link_" + (view != null ? view.Columns.Count : 0) + "_" + caption;
             col.Name = "col" + col.FieldName;
             col.UnboundType = UnboundColumnType.String;
             col.Width = width;

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.DataAccess.Excel (not served here): ExcelDataSource reads one worksheet of an .xlsx or
-// .xls file (through the ExcelDataReader package) into rows a BindingSource or grid can show, one column per
-// header cell.
+// .xls file, or a .csv file's one sheet (through the ExcelDataReader package), into rows a BindingSource or grid
+// can show, one column per header cell.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -62,19 +62,20 @@ namespace DevExpress.DataAccess.Excel
             return rows;
         }
 
-        // Reads the worksheet the options name (or the first one) from FileName.
+        // Reads the worksheet the options name (or the first one) from FileName; a .csv file has only one.
         public void Fill()
         {
             var options = SourceOptions ?? new ExcelSourceOptions();
             string sheet = options.ImportSettings?.WorksheetName;
             var raw = new List<object[]>();
+            bool csv = string.Equals(Path.GetExtension(FileName), ".csv", StringComparison.OrdinalIgnoreCase);
             using (var stream = File.Open(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            using (var reader = ExcelReaderFactory.CreateReader(stream))
+            using (var reader = csv ? ExcelReaderFactory.CreateCsvReader(stream) : ExcelReaderFactory.CreateReader(stream))
             {
                 bool found = false;
                 do
                 {
-                    if (string.IsNullOrEmpty(sheet) || string.Equals(reader.Name, sheet, StringComparison.OrdinalIgnoreCase))
+                    if (csv || string.IsNullOrEmpty(sheet) || string.Equals(reader.Name, sheet, StringComparison.OrdinalIgnoreCase))
                     {
                         found = true;
                         while (reader.Read())

@@ -98,7 +98,8 @@ namespace WelraRix.App.Forms.Itinerary
             BtnItineraryFunctions.DropDownControl = Menu<eItineraryFunctionsMenu>(ItineraryFunctionsMenu_Click);
             BtnEditBooking.DropDownControl = Menu<eBookingEditMenu>(BookingEditMenu_Click);
             BtnBookFunctions.DropDownControl = Menu<eBookingFunctionsMenu>(BookingFunctionsMenu_Click);
-            ListBookStatus._SetLookup(new[] { new KeyValuePair<int, string>(BookStatus_Active, "Active"), new KeyValuePair<int, string>(BookStatus_Cancelled, "Cancelled") }.ToList(), "Key", "Value");
+            // Bookings are shared with the Departures and check-in screens, so a booking may come checked in or completed.
+            ListBookStatus._SetLookup(EnumEx.ToDictionary<WelraRix.Server.Database.TourBooking.eStatus>().ToList(), "Key", "Value");
             ListSaleType._SetLookup(EnumEx.ToDictionary<WelraRix.Server.Database.TourBooking.eSaleType>().ToList(), "Key", "Value");
 
             _Meta = await _BookingAPI.Get_Meta(App.Session.BusinessUnit?.Fk_BusinessUnit ?? 0);
@@ -419,6 +420,17 @@ namespace WelraRix.App.Forms.Itinerary
                         var bookings = _Itinerary?.Items.Where(p => p.Fk_TourBooking > 0 && !p.IsCancelled && (choice == eItineraryFunctionsMenu.SendEmailAll || p.Fk_TourBooking == FocusedItineraryNode?.Fk_TourBooking)).Select(p => p.Fk_TourBooking.Value).ToList();
                         if (bookings != null && bookings.Any())
                             App.Forms.PokeForm(this, eNxForms.EmailerAndText, new EmailerAndTextForm.Poke_Bookings(bookings, App_API.TextMessage.TextMessageBO.eTemplateType.BookingConfirmation, WelraRix.App.App_API.Email.EmailMessageBO.eTemplateName.BookingConfirmationEmail), null, true, true);
+                        break;
+                    case eItineraryFunctionsMenu.ProformaInvoice:
+                        if (_Itinerary == null)
+                            break;
+                        // The pro-forma is shown in the tab's PDF viewer.
+                        var proforma = await new InvoicingAPI(App_Session.HttpClientApi).Get_ItineraryProformaInvoicePDF(_Itinerary.Fk_Itinerary, (BsBooking.DataSource as Booking)?.Fk_Account ?? 0, App.Session.BusinessUnit?.Fk_BusinessUnit ?? 0);
+                        PdfViewer.LoadDocument(new System.IO.MemoryStream(Convert.FromBase64String(proforma.PDF_Base64)));
+                        TabsRHS.SelectedTabPage = TabGiftVoucher;
+                        break;
+                    case eItineraryFunctionsMenu.ShowComponentPricing:
+                        BtnInspector_Click(sender, e);
                         break;
                     default:
                         NxDialog.Exclamation(this, $"'{choice.GetDescription()}' is not available on this screen.", Text);
@@ -850,6 +862,26 @@ namespace WelraRix.App.Forms.Itinerary
                             NxDialog.Exclamation(this, refusal, "Deposit");
                     }
                     break;
+                case eBookingEditMenu.SplitBooking:
+                    // The people ticked move to a new booking, as on the flight check-in screen.
+                    try
+                    {
+                        var people = (await new AviationAPI(App_Session.HttpClientApi).Get_Booking(booking.Fk_TourBooking)).BookingPersons.Where(p => p.Places > 0).ToList();
+                        using (var frm = new Aviation.popSplitBooking())
+                        {
+                            frm.ShowAsDialogue(people);
+                            if (frm.DialogResult != DialogResult.OK)
+                                break;
+                        }
+                        await new ReservationAPI(App_Session.HttpClientApi).Post_SplitBookingByPerson(new ReservationBO.SplitByPerson { Fk_TourBooking = booking.Fk_TourBooking, Fk_TourBookPersons = people.Where(p => p.Selected).Select(p => p.Fk_TourBookPerson).ToList() });
+                        await LoadItinerary(_Itinerary.Fk_Itinerary);
+                        await EditBooking(booking.Fk_TourBooking);
+                    }
+                    catch (Exception ex)
+                    {
+                        NxDialog.Exclamation(this, ex.GetBaseException().Message, "Split booking");
+                    }
+                    break;
                 default:
                     NxDialog.Exclamation(this, "This is not available on this screen.", "Edit booking");
                     break;
@@ -890,6 +922,47 @@ namespace WelraRix.App.Forms.Itinerary
                     case eBookingFunctionsMenu.RemovePromotion:
                         booking.Items.RemoveAll(p => p.Code._Same(OptionCode_Promotion, true));
                         BsBookTree.DataSource = BookingNodes(booking);
+                        break;
+                    case eBookingFunctionsMenu.ApplyPromotion:
+                        using (var frm = new Scheduler.PromotionsForm())
+                        {
+                            frm.LoadPromosForBooking(booking.Fk_TourBooking, true);
+                        }
+                        await LoadItinerary(_Itinerary.Fk_Itinerary);
+                        await EditBooking(booking.Fk_TourBooking);
+                        break;
+                    case eBookingFunctionsMenu.Checkin:
+                        var controller = new Data.Booking.BookingController();
+                        var checkinData = controller.GetBookingCheckin(booking.Fk_TourBooking);
+                        using (var frm = new popCheckin())
+                        {
+                            if (frm.ShowAsDialogue(checkinData, this) != DialogResult.OK)
+                                break;
+                            frm.CollectData(checkinData);
+                        }
+                        checkinData.BookStatusE = (int)WelraRix.Server.Database.TourBooking.eStatus.CheckedIn;
+                        controller.UpdateBooking(checkinData);
+                        await EditBooking(booking.Fk_TourBooking);
+                        break;
+                    case eBookingFunctionsMenu.ProFormaInvoiceEmail:
+                        var invoicing = new InvoicingAPI(App_Session.HttpClientApi);
+                        var proforma = await invoicing.Get_ItineraryProformaInvoicePDF(_Itinerary.Fk_Itinerary, booking.Fk_Account, App.Session.BusinessUnit?.Fk_BusinessUnit ?? 0);
+                        NxDialog.Info(this, await invoicing.Post_EmailProformaInvoice(proforma), $"Booking #{booking.Fk_TourBooking}");
+                        break;
+                    case eBookingFunctionsMenu.PostToInvoice:
+                        using (var frm = new Operations.PostToInvoiceForm())
+                        {
+                            frm.ExecuteMethod(this, "welrarix.posttoaccount", "LoadBooking", booking.Fk_TourBooking);
+                            frm.ShowAsDialogue();
+                            if (frm.DialogResult == DialogResult.OK)
+                                await LoadItinerary(_Itinerary.Fk_Itinerary);
+                        }
+                        break;
+                    case eBookingFunctionsMenu.ReversePostings:
+                        var reversal = App.Communication.DoAppRequest(new WelraRix.DTO.System.AppBaseDTO { ID = booking.Fk_TourBooking }, WelraRix.DTO.Application.AppRoutes.Application_ReverseBookAccPosting).ResponseDTO;
+                        if (!string.IsNullOrEmpty(reversal.Error))
+                            NxDialog.Exclamation(this, reversal.Error, $"Booking #{booking.Fk_TourBooking}");
+                        await LoadItinerary(_Itinerary.Fk_Itinerary);
                         break;
                     default:
                         NxDialog.Exclamation(this, "This is not available on this screen.", "Booking functions");

@@ -524,7 +524,7 @@ namespace WelraRix.App.Forms.Operations
         {
             // Only people with no departure (key 0) are listed as unallocated.
             bsUnAllocated.DataSource = _BookPeople
-                .Where(p => p.Pk_ServiceResAvail==0);
+                .Where(p => p.Pk_ServiceResAvail==0).ToList();
         }
 
         private void txtFuelKg_EditValueChanged(object sender, EventArgs e)

@@ -25,7 +25,7 @@ namespace WelraRix.App.Forms.Stock
 
         /// <summary>
         /// Fills the month list (the last two years, the current month selected), the supplier and
-        /// location lists of the four tabs, the adjustment types and the suppliers used by the
+        /// location lists of the four tabs and the adjustment types; the suppliers are kept for the
         /// purchase rules.
         /// </summary>
         private async Task LoadLists()
@@ -339,14 +339,19 @@ namespace WelraRix.App.Forms.Stock
 
         private async void TabMainPanel_SelectedPageChanged(object sender, LayoutTabPageChangedEventArgs e)
         {
-            // Another tab shows its own document; the summary row of the document shown is not
-            // changed.
             StockProcessE type = CurrentTab == eSelectedTab.Credit ? StockProcessE.Credit
                 : CurrentTab == eSelectedTab.Transfer ? StockProcessE.Transfer
                 : CurrentTab == eSelectedTab.Adjustment ? StockProcessE.Adjustment
                 : StockProcessE.Purchase;
             if (type == currentType)
                 return;
+            // Another tab's document, loaded again, replaces the one shown, so its changes are kept
+            // when the user says so, by staying on its tab; the summary row is not changed.
+            if (!CheckFormChanges("Change tab"))
+            {
+                SelectTab((LayoutControlGroup)e.PrevPage);
+                return;
+            }
             currentType = type;
             switch (type)
             {
@@ -473,10 +478,12 @@ namespace WelraRix.App.Forms.Stock
                 NxDialogExtra.Exclamation(this, "Choose the location first.", "Save");
                 return;
             }
+            // A grid line with no item chosen is no line.
+            purchase.Items.RemoveAll(p => p.Fk_RetailItem == 0);
             using (new HourGlassII())
             {
                 int id = await _StockAPI.Put_RetailPurchase(purchase);
-                await _StockAPI.Put_RetailPurchase_Items(id, purchase.Items.Where(p => p.Fk_RetailItem != 0).ToList());
+                await _StockAPI.Put_RetailPurchase_Items(id, purchase.Items);
                 await LoadSearchGrid();
                 await NavigateToPurchaseOrCredit(id);
             }
@@ -494,6 +501,7 @@ namespace WelraRix.App.Forms.Stock
                 NxDialogExtra.Exclamation(this, "A transfer needs a 'From' and a different 'To' location.", "Save");
                 return;
             }
+            transfer.Items.RemoveAll(p => p.Fk_RetailItem == 0);
             using (new HourGlassII())
             {
                 int id = await _StockAPI.Put_RetailTransfer(transfer);
@@ -515,6 +523,7 @@ namespace WelraRix.App.Forms.Stock
                 NxDialogExtra.Exclamation(this, "Choose the location first.", "Save");
                 return;
             }
+            adjustment.Items.RemoveAll(p => p.Fk_RetailItem == 0);
             using (new HourGlassII())
             {
                 int id = await _StockAPI.Put_RetailAdjustment(adjustment);

@@ -3,6 +3,7 @@
 // designer only.
 using System.Collections.ObjectModel;
 using System.Drawing;
+using System.Linq;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Layout.Events;
@@ -27,6 +28,26 @@ namespace DevExpress.XtraGrid.Views.Layout
         public int CardVertInterval { get; set; }
 
         public event LayoutViewFieldValueStyleEventHandler CustomFieldValueStyle;
+
+        private bool fieldsPlaced;
+
+        /// <summary>
+        /// A card field is shown where the template card holds it (LayoutViewColumn.Visible follows
+        /// its LayoutViewField); those in HiddenItems stay hidden. Done once, when the designer's
+        /// setup ends.
+        /// </summary>
+        protected override void OnUnlocked()
+        {
+            if (!fieldsPlaced && TemplateCard != null)
+            {
+                fieldsPlaced = true;
+                foreach (var c in Columns.OfType<DevExpress.XtraGrid.Columns.LayoutViewColumn>().Where(c => c.LayoutViewField != null && TemplateCard.Items.Contains(c.LayoutViewField)))
+                {
+                    c.Visible = true;
+                }
+            }
+            base.OnUnlocked();
+        }
 
         internal override bool AllowEditing
         {

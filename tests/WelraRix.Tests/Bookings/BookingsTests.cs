@@ -1,0 +1,136 @@
+extern alias welrarixapp;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using welrarixapp::WelraRix.App.Session;
+using welrarixapp::WelraRix.InternalAPI;
+using WelraRix.DTO.Application;
+using WelraRix.DTO.System;
+using Xunit;
+using static WelraRix.Tests.Bookings.BookingsServer;
+using App = welrarixapp::WelraRix.App.App;
+using ReservationBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.ReservationBO;
+
+namespace WelraRix.Tests.Bookings
+{
+    /// <summary>
+    /// What the booking screens' menus do to a whole booking: split it by person, apply a
+    /// promotion, reverse or clear its account postings, through the client's API classes.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class BookingsTests : IDisposable
+    {
+        private readonly BookingsServer Server = new BookingsServer();
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        private static T Wait<T>(System.Threading.Tasks.Task<T> task)
+        {
+            return task.GetAwaiter().GetResult();
+        }
+
+        private List<JObject> Postings(int fk_TourBooking)
+        {
+            return Server.Store["tourBookAccounts"].Where(p => (int)p["Fk_TourBooking"] == fk_TourBooking);
+        }
+
+        private decimal Balance(int fk_TourBooking)
+        {
+            return (decimal)Server.Store["tourBookings"].Find("Pk_TourBooking", fk_TourBooking)["BalanceInc"];
+        }
+
+        [Fact]
+        public void SplittingOffADultAndAChild_MovesTheirPlacesUnitsAndValue_ToANewBookingOnTheItinerary()
+        {
+            int newId = Wait(new ReservationAPI(App_Session.HttpClientApi).Post_SplitBookingByPerson(new ReservationBO.SplitByPerson { Fk_TourBooking = FamilyBooking, Fk_TourBookPersons = new List<int> { 902, 903 } }));
+
+            var bookings = new BookingAPI(App_Session.HttpClientApi);
+            var left = Wait(bookings.Get_Booking(FamilyBooking));
+            var split = Wait(bookings.Get_Booking(newId));
+            Assert.Equal(new[] { "ADULT 1", "CHILD 0" }, left.Items.Select(p => $"{p.Code} {p.Units}"));
+            Assert.Equal(new[] { "ADULT 1", "CHILD 1" }, split.Items.Select(p => $"{p.Code} {p.Units}"));
+            Assert.Equal("Ngata, Tama", split.BookName);
+            var people = Wait(new AviationAPI(App_Session.HttpClientApi).Get_Booking(newId)).BookingPersons;
+            Assert.Equal(new[] { 902, 903 }, people.Select(p => p.Fk_TourBookPerson).OrderBy(p => p));
+
+            var lines = Wait(new ItineraryAPI(App_Session.HttpClientApi).Get(FamilyItinerary)).Items.OrderBy(p => p.Fk_TourBooking).ToList();
+            Assert.Equal(new int?[] { FamilyBooking, newId }, lines.Select(p => p.Fk_TourBooking));
+            Assert.Equal(new[] { 1, 2 }, lines.Select(p => p.Pax));
+            Assert.Equal(new decimal?[] { 99m, 158m }, lines.Select(p => p.ValueInc));
+            Assert.Equal(new decimal?[] { 99m, 158m }, lines.Select(p => p.BalanceInc));
+        }
+
+        [Fact]
+        public void SplittingOffEveryone_IsRefused_AndTheBookingKeepsItsPeople()
+        {
+            var api = new ReservationAPI(App_Session.HttpClientApi);
+            var ex = Assert.Throws<NxApiException>(() => Wait(api.Post_SplitBookingByPerson(new ReservationBO.SplitByPerson { Fk_TourBooking = FamilyBooking, Fk_TourBookPersons = new List<int> { 901, 902, 903 } })));
+            Assert.Contains("must stay", ex.Message);
+            Assert.Equal(3, Server.Store["bookPersons"].Where(p => (int)p["TourBookID"] == FamilyBooking).Count);
+            Assert.Equal(2, Server.Store["tourBookings"].All().Count);
+        }
+
+        [Fact]
+        public void APromotionFromTheList_TakesItsShareOffTheBooking_AsItsPromoLine()
+        {
+            var api = new PromotionAPI(App_Session.HttpClientApi);
+            var early = Wait(api.Get_List()).Single(p => p.Code == "EARLY");
+            Wait(api.Put_ApplyTobooking(FamilyBooking, early.Fk_Promotion));
+
+            var booking = Wait(new BookingAPI(App_Session.HttpClientApi).Get_Booking(FamilyBooking));
+            Assert.Equal(-25.70m, booking.Items.Single(p => p.Code == "PROMO").LineTotal);
+            Assert.Equal(231.30m, booking.Items.Sum(p => p.LineTotal));
+            Assert.Equal(231.30m, Wait(new ItineraryAPI(App_Session.HttpClientApi).Get(FamilyItinerary)).Items.Single().ValueInc);
+        }
+
+        [Fact]
+        public void APromotionForMorePlacesThanBooked_IsRefused_AndTheBookingKeepsItsPrice()
+        {
+            var api = new PromotionAPI(App_Session.HttpClientApi);
+            var ex = Assert.Throws<NxApiException>(() => Wait(api.Put_ApplyTobooking(FamilyBooking, 2)));
+            Assert.Contains("at least 4 places", ex.Message);
+            Assert.DoesNotContain(Wait(new BookingAPI(App_Session.HttpClientApi).Get_Booking(FamilyBooking)).Items, p => p.Code == "PROMO");
+            Assert.Equal(257m, Balance(FamilyBooking));
+        }
+
+        [Fact]
+        public void ReversingAnAgentsPostings_UndoesWhatItsAccountOwes_AndKeepsThePostings()
+        {
+            var invoicing = new InvoicingAPI(App_Session.HttpClientApi);
+            Assert.Equal(425m, Wait(invoicing.Get_DebtorItems2(DateTime.Today.AddDays(1), "")).Single(p => p.Fk_Tourbooking == AgentBooking).Amount);
+
+            var reply = App.Communication.DoAppRequest(new AppBaseDTO { ID = AgentBooking }, AppRoutes.Application_ReverseBookAccPosting, true, true).ResponseDTO;
+
+            Assert.False(reply.HasErrors);
+            Assert.DoesNotContain(Wait(invoicing.Get_DebtorItems2(DateTime.Today.AddDays(1), "")), p => p.Fk_Tourbooking == AgentBooking);
+            Assert.Equal(5, Postings(AgentBooking).Count);
+            Assert.Equal(0m, Postings(AgentBooking).Where(p => (int)p["DetailTypeE"] == 20).Sum(p => (decimal)p["Amount"]));
+            Assert.Equal(0m, Balance(AgentBooking));
+        }
+
+        [Fact]
+        public void ClearingAnAgentsPostings_RemovesThemAndWhatTheyAddedToTheBalance()
+        {
+            string reply = Wait(new BookingAPI(App_Session.HttpClientApi).Put_ResetInvoicePostings(AgentBooking, "ADM"));
+
+            Assert.Contains("3 posting(s)", reply);
+            Assert.Empty(Postings(AgentBooking));
+            Assert.Equal(0m, Balance(AgentBooking));
+        }
+
+        [Fact]
+        public void ClearingThePostingsOfAnInvoicedBooking_IsRefused_AndTheyStay()
+        {
+            Server.Store["invoices"].Add(JObject.Parse($"{{ Fk_Invoice: 7, BatchID: 1, AccountCode: 'KIWI', Amount: 425, Fk_TourBookIDs: [ {AgentBooking} ] }}"));
+
+            var ex = Assert.Throws<NxApiException>(() => Wait(new BookingAPI(App_Session.HttpClientApi).Put_ResetInvoicePostings(AgentBooking, "ADM")));
+
+            Assert.Contains("invoice 7", ex.Message);
+            Assert.Equal(3, Postings(AgentBooking).Count);
+        }
+    }
+}

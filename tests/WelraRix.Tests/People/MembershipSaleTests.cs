@@ -1,0 +1,79 @@
+extern alias welrarixapp;
+using System;
+using System.Linq;
+using System.Reflection;
+using Newtonsoft.Json.Linq;
+using welrarixapp::WelraRix.App.Data.POS;
+using welrarixapp::WelraRix.App.Session;
+using welrarixapp::WelraRix.InternalAPI;
+using welrarixapp::WelraRix.Server.Database;
+using Xunit;
+
+namespace WelraRix.Tests.People
+{
+    /// <summary>
+    /// A membership sold on the till as the person screen hands it over (Poke_AddItem: the plan's
+    /// item, the person and the card reference on the line), completed through
+    /// PosTransactionController, then found by card as the lookup and the person screen read it.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class MembershipSaleTests : IDisposable
+    {
+        private const int Plan = 3, Item = 701, Plu = 7001, Buyer = 41;
+
+        private class MembershipServer : ClientServer
+        {
+            public MembershipServer() : base("MEMBERSALE")
+            {
+            }
+
+            protected override void Seed()
+            {
+                Store["memberships"].Add(new JObject { ["Fk_Membership"] = Plan, ["Name"] = "Annual pass", ["LifeSpan"] = "1y", ["Adults"] = 1, ["AutoValidate"] = true, ["Active"] = true });
+                Store["RetailItem"].Add(new JObject { ["ItemID"] = Item, ["PrimaryKey"] = Item, ["ItemDesc"] = "Annual pass", ["PLUcode"] = Plu, ["ItemTypeE"] = 70, ["Fk_Membership"] = Plan, ["PriceEx"] = 86.9565m, ["PriceInc"] = 100m, ["Active"] = true });
+                Store["persons"].Add(new JObject { ["Fk_Person"] = Buyer, ["FirstName"] = "Ana", ["LastName"] = "Reyes" });
+            }
+
+            public static RetailItem CachedItem(int plu) => CacheRows<RetailItem>().Single(p => p.PLUcode == plu);
+
+            protected override void Connected(object root)
+            {
+                try
+                {
+                    root.GetType().GetMethod("InitialiseAutoMapper", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(root, null);
+                }
+                catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
+                {
+                    // AutoMapper takes its maps once a process; an earlier test gave it the same ones.
+                }
+                base.Connected(root);
+            }
+        }
+
+        private readonly MembershipServer Server = new MembershipServer();
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task AMembershipSoldToAPerson_IsFoundByItsCard()
+        {
+            var sale = new PosTransactionObj(PosTransaction.eTransactionType.Sale);
+            var line = sale.AddItem(MembershipServer.CachedItem(Plu), 1);
+            line.Pk_Person = Buyer;
+            line.VoucherReference = "AP-0001";
+            sale.Pk_Person = Buyer;
+            sale.Status = PosTransaction.eStatus.Completed;
+            new PosTransactionController().SaveTransaction(sale, true);
+
+            var api = new MembershipAPI(App_Session.HttpClientApi);
+            var card = Assert.Single(await api.Get_PersonCards_Search("AP-0001"));
+            Assert.Equal(Buyer, card.Fk_Person);
+            Assert.Equal("Annual pass", card.MembershipName);
+            Assert.Equal(DateTime.Today.AddYears(1), card.EndDate);
+            Assert.Equal("Annual pass", Assert.Single(await api.Get_Memberships(Buyer)).Name);
+        }
+    }
+}

@@ -1,0 +1,134 @@
+extern alias welrarixapp;
+
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using welrarixapp::WelraRix.App.App_API.DynamicForms;
+using welrarixapp::WelraRix.App.Forms.Dynamic.Helpers;
+using welrarixapp::WelraRix.App.Session;
+using welrarixapp::WelraRix.InternalAPI;
+using Xunit;
+using ManageCustomersForm = welrarixapp::WelraRix.App.Forms.Customer.ManageCustomersForm;
+
+namespace WelraRix.Tests.People
+{
+    /// <summary>
+    /// The membership plans screen (the dynamic form Membership) and the customer screen's photo,
+    /// in a client logged on to the server stand-in with its shipped seed.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class MembershipSetupTests : IDisposable
+    {
+        private readonly PeopleServer Server = new PeopleServer();
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        [Fact]
+        public async Task APlanSavedOnThePlansScreen_IsOfferedWithItsLimits()
+        {
+            var api = new DynamicFormAPI();
+            var plans = await api.Get_TableLayout(DynamicFormAPI.TableNames.Membership);
+            var table = await api.Get_TableData(plans, "Active=1");
+            var row = table.NewRow();
+            row["PrimaryKey"] = Server.TempKey;
+            row["Code"] = "FAM";
+            row["Name"] = "Family pass";
+            row["Adults"] = 2;
+            row["Children"] = 3;
+            row["PromoCodes"] = "FAM10";
+            row["Active"] = true;
+            table.Rows.Add(row);
+            Server.SaveTable(table);
+
+            var plan = Assert.Single(await new MembershipAPI(App_Session.HttpClientApi).Get_List());
+            Assert.Equal("Family pass", plan.Name);
+            Assert.Equal(3, plan.Children);
+            Assert.True(plan.Fk_Membership > 0);
+        }
+
+        [Fact]
+        public async Task ANewPlanSavedOnTheDynamicForm_TakesTheServersKeyInItsRow()
+        {
+            var api = new DynamicFormAPI();
+            var plans = await api.Get_TableLayout(DynamicFormAPI.TableNames.Membership);
+            var table = await api.Get_TableData(plans, "Active=1");
+            var row = table.NewRow();
+            row["PrimaryKey"] = Server.TempKey;
+            row["Code"] = "SOLO";
+            row["Name"] = "Single pass";
+            row["Active"] = true;
+            table.Rows.Add(row);
+            var bs = new System.Windows.Forms.BindingSource { DataSource = table };
+            using (var form = PeopleServer.MakeForm(() => new System.Windows.Forms.Form()))
+            {
+                await new DynamicEventHelper(form, plans, bs).DoSave(bs, false);
+            }
+
+            var saved = Assert.Single(table.Rows.Cast<DataRow>());
+            Assert.True((int)saved["PrimaryKey"] > 0);
+            Assert.Equal("Single pass", saved["Name"]);
+        }
+
+        [Fact]
+        public void APhotoIsKeptInTheCustomerPhotoFolder()
+        {
+            string path;
+            using (var form = PeopleServer.MakeForm(() => new ManageCustomersForm(false)))
+            {
+                path = form.GetPicturePath();
+            }
+            Assert.Equal(Server.PhotoFolder, Path.GetDirectoryName(path));
+            Assert.Matches(@"^P\d{8}_\d{6}\.bmp$", Path.GetFileName(path));
+        }
+    }
+
+    /// <summary>
+    /// The server stand-in with its shipped seed (no membership plan is set up there) and a
+    /// folder for the customer photos in the system settings.
+    /// </summary>
+    public class PeopleServer : ClientServer
+    {
+        public readonly string PhotoFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "people-photos-" + Guid.NewGuid().ToString("N"))).FullName;
+
+        public PeopleServer() : base("PEOPLETEST")
+        {
+        }
+
+        protected override void Seed()
+        {
+            Store["settings"].Add(new JObject { ["Scope"] = "System", ["Key"] = "", ["Name"] = "Customer_PicDir", ["Value"] = PhotoFolder });
+        }
+
+        public int TempKey => (int)Cache.GetType().GetProperty("NextTemporaryKey").GetValue(Cache);
+
+        /// <summary>A dynamic form's save: the table's changes queued in the cache and pushed to the server.</summary>
+        public void SaveTable(DataTable table)
+        {
+            Cache.GetType().GetMethod("SaveDataTableChanges").Invoke(Cache, new object[] { table });
+            Cache.GetType().GetMethod("PushChangesToServer2").Invoke(Cache, null);
+        }
+
+        /// <summary>A screen made as the main window makes it, without a message loop's context.</summary>
+        public static T MakeForm<T>(Func<T> create)
+        {
+            bool auto = System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall;
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            try
+            {
+                SynchronizationContext.SetSynchronizationContext(null);
+                return create();
+            }
+            finally
+            {
+                System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = auto;
+            }
+        }
+    }
+}

@@ -1,0 +1,98 @@
+extern alias welrarixapp;
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Collections.Generic;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+using WelraRix.Tests.GateController;
+using WelraRix.Tests.Departures;
+using welrarixapp::WelraRix.App.Data.Agent;
+using welrarixapp::WelraRix.App.Forms.Agent;
+using welrarixapp::WelraRix.App.Forms.Dynamic;
+using welrarixapp::WelraRix.App.Forms.Shell;
+using welrarixapp::WelraRix.Server.Database;
+using Xunit;
+
+namespace WelraRix.Tests.Products
+{
+    /// <summary>
+    /// The rules the product setup jobs rest on: the pricing grid's commission when a price is
+    /// retyped, and the product setup screen's save of the price groups of the component shown.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class ProductRuleTests : IDisposable
+    {
+        private readonly ProductServer Server = new ProductServer();
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        [Fact]
+        public void ARetypedPrice_KeepsTheCommissionRate_UnlessOnlyCostsAreEdited()
+        {
+            var line = new PriceLineObj { OptionCode = "Adult", PlacesPerUnit = 1, PriceDisplayEx = 100m };
+            line.CommissionRateDisplay = 20m;
+            Assert.Equal(80m, line.CostEx);
+
+            line.PriceDisplayEx = 200m;
+            Assert.Equal(160m, line.CostEx);
+            Assert.Equal(20m, line.CommissionRatePercent);
+
+            line.EditCostsOnly = true;
+            line.PriceDisplayEx = 250m;
+            Assert.Equal(160m, line.CostEx);
+            Assert.Equal(36m, line.CommissionRatePercent);
+        }
+
+        [Fact]
+        public void TheProductSetupScreen_OpensOnItsFirstComponentsPriceGroups()
+        {
+            // The operator's product, with its component as the server keeps it.
+            int fk_Contact = Server.AddEntity("AddCompany", "Lake Cruises");
+            int fk_Product = Server.AddEntity("AddProduct", Server.Rows<Contact>().Single(p => p.ContactID == fk_Contact), "Lake cruise", Product.eType.Activity);
+            var component = Server.Store["ProductComponent"].Add(new JObject { ["ProductID"] = fk_Product, ["ComponentName"] = "Lake cruise", ["ProdComp"] = "LAKECRUI", ["gkPriceCode"] = "LAKECRUI", ["Priority"] = 0, ["ServiceUnits"] = 0 }, "ProdCompID");
+            long prodCompID = (long)component["ProdCompID"];
+            Server.Store["ProductComponent"].Update(p => (long)p["ProdCompID"] == prodCompID, p => p["PrimaryKey"] = prodCompID);
+
+            var prepared = typeof(NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic);
+            var current = typeof(ProductSetupForm).GetField("_CurrentProdCompID", BindingFlags.Instance | BindingFlags.NonPublic);
+            UiQueue.Show(() => new ProductSetupForm(), f => ((Task)prepared.GetValue(f)).IsCompleted, f =>
+            {
+                Assert.False(((Task)prepared.GetValue(f)).IsFaulted);
+                // Save sends the price groups shown, and refuses when they are not the current row's.
+                Assert.Equal(prodCompID, (int)current.GetValue(f));
+            });
+        }
+
+        private static List<Account> Accounts(ManageProductForm form) => (List<Account>)typeof(ManageProductForm).GetField("_Accounts", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        [Fact]
+        public void AnOperatorsSave_SendsItsAccountToTheServer()
+        {
+            int fk_Contact = Server.AddEntity("AddCompany", "Glacier Heli Tours");
+            var contact = Server.Rows<Contact>().Single(p => p.ContactID == fk_Contact);
+            int fk_Product = Server.AddEntity("AddProduct", contact, "Heli hike", Product.eType.Activity);
+            int fk_Account = Server.Rows<Product>().Single(p => p.ProductID == fk_Product).Fk_Account.Value;
+
+            // The screen opened for the company, as a screen that hands it a company code opens it.
+            UiQueue.Show(() =>
+            {
+                var form = new ManageProductForm();
+                form.ExecuteMethod(new welrarixapp::WelraRix.Components.GUI.FormEx(), "welrarix.manageproduct", "gkcontactCode", contact.GkContactCode);
+                // Its timer's tick, run here: the screen's WinForms timer does not tick on a later test's UI thread.
+                typeof(ManageProductForm).GetMethod("TimerExecuteMethod_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                return form;
+            }, f => Accounts(f)?.Count == 1, f =>
+            {
+                Accounts(f).Single().Commission = "25%";
+                typeof(ManageProductForm).GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                var queue = (UiQueue)SynchronizationContext.Current;
+                GateUi.PumpUntil(() => queue.RunPosted() && Server.Store["Account"].Find("AccountID", fk_Account)?["Commission"]?.ToString() == "25%", 5000);
+            });
+        }
+    }
+}
