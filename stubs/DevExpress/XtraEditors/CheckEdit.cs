@@ -36,6 +36,13 @@ namespace DevExpress.XtraEditors
             set { Text = string.Join(Environment.NewLine, value); }
         }
 
+        // Mono puts a multi-line TextBox back to its own height when its handle is made: fill the editor again.
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            PerformLayout();
+        }
+
         protected override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();

@@ -235,21 +235,34 @@ namespace DevExpress.XtraLayout
             bool showItems = visible && group.Expanded;
             var placed = group.Items.Where(IsPlaced).ToList();
             var flowing = group.Items.Where(i => !IsPlaced(i)).ToList();
+            // As in DevExpress, the rows that only hidden items take up close: what is below moves up.
+            var hiddenRows = HiddenRows(placed);
+            Func<int, int> closeY = y => y - hiddenRows.Sum(s => Math.Max(0, Math.Min(y, s.Item2) - s.Item1));
+            Func<BaseLayoutItem, int> top = i => closeY(i.Location.Y), bottom = i => closeY(i.Location.Y + i.Size.Height);
             int designedWidth = group.WidthSet ? group.Width - insets.Width : content.Width;
-            int designedHeight = group.HeightSet ? group.Size.Height - insets.Height : content.Height;
+            int designedHeight = group.HeightSet ? group.Size.Height - insets.Height - hiddenRows.Sum(s => s.Item2 - s.Item1) : content.Height;
             if (placed.Count > 0)
             {
                 designedWidth = Math.Max(designedWidth, placed.Max(i => i.Location.X + i.Width));
-                designedHeight = Math.Max(designedHeight, placed.Max(i => i.Location.Y + i.Size.Height));
+                designedHeight = Math.Max(designedHeight, placed.Max(bottom));
             }
-            var stretchX = placed.Where(StretchesHorizontally).ToList();
+            var stretchX = placed.Where(i => StretchesHorizontally(i, placed)).ToList();
             var stretchY = placed.Where(i => StretchesVertically(i, placed)).ToList();
+            // Bands of rows that no item crosses: the extra height goes to the bands first, then within a band
+            // to the stretchable items of each column, so the items of one band keep their top edge together.
+            var cuts = placed.Select(top).Concat(new[] { 0, designedHeight }).Where(y => !placed.Any(o => top(o) < y && y < bottom(o))).Distinct().OrderBy(y => y).ToList();
+            var bands = cuts.Skip(1).Select((y, k) => Tuple.Create(cuts[k], y)).ToList();
+            Func<BaseLayoutItem, Tuple<int, int>, bool> inBand = (o, b) => top(o) >= b.Item1 && bottom(o) <= b.Item2;
+            var mapBands = new AxisMap(designedHeight, content.Height, bands.Where(b => stretchY.Any(o => inBand(o, b))));
             int flowTop = content.Y;
             foreach (var item in placed)
             {
                 // Extra width goes to the stretchable items of the item's rows, extra height to those of its columns.
                 var mapX = new AxisMap(designedWidth, content.Width, stretchX.Where(o => OverlapsRows(o, item)).Select(o => Tuple.Create(o.Location.X, o.Location.X + o.Width)));
-                var mapY = new AxisMap(designedHeight, content.Height, stretchY.Where(o => OverlapsColumns(o, item)).Select(o => Tuple.Create(o.Location.Y, o.Location.Y + o.Size.Height)));
+                var band = bands.FirstOrDefault(b => inBand(item, b)) ?? Tuple.Create(0, designedHeight);
+                int bandTop = mapBands.Map(band.Item1);
+                var mapY = new AxisMap(band.Item2 - band.Item1, mapBands.Map(band.Item2) - bandTop, stretchY.Where(o => inBand(o, band) && OverlapsColumns(o, item))
+                    .Select(o => Tuple.Create(top(o) - band.Item1, bottom(o) - band.Item1)));
                 int left = mapX.Map(item.Location.X), right = mapX.Map(item.Location.X + item.Width);
                 if (!stretchX.Contains(item))
                 {
@@ -262,19 +275,19 @@ namespace DevExpress.XtraLayout
                         right = left + item.Width;
                     }
                 }
-                int top = mapY.Map(item.Location.Y), bottom = mapY.Map(item.Location.Y + item.Size.Height);
+                int itemTop = bandTop + mapY.Map(top(item) - band.Item1), itemBottom = bandTop + mapY.Map(bottom(item) - band.Item1);
                 if (!stretchY.Contains(item))
                 {
-                    if (item.Location.Y + item.Size.Height >= designedHeight)
+                    if (bottom(item) >= designedHeight)
                     {
-                        top = bottom - item.Size.Height;
+                        itemTop = itemBottom - (bottom(item) - top(item));
                     }
                     else
                     {
-                        bottom = top + item.Size.Height;
+                        itemBottom = itemTop + bottom(item) - top(item);
                     }
                 }
-                var rect = new Rectangle(content.X + left, content.Y + top, right - left, bottom - top);
+                var rect = new Rectangle(content.X + left, content.Y + itemTop, right - left, itemBottom - itemTop);
                 ArrangeItem(item, rect, showItems, enabled);
                 flowTop = Math.Max(flowTop, rect.Bottom);
             }
@@ -497,9 +510,27 @@ namespace DevExpress.XtraLayout
             return item.SizeConstraintsType == SizeConstraintsType.Custom && item.MaxSize.Height > 0 && item.MaxSize.Height <= item.Size.Height;
         }
 
-        private static bool StretchesHorizontally(BaseLayoutItem item)
+        // An item in one column with an item of fixed width keeps its width too: the column takes no more.
+        private static bool StretchesHorizontally(BaseLayoutItem item, List<BaseLayoutItem> siblings)
         {
-            return !FixedWidth(item) && !(item is SplitterItem);
+            return !FixedWidth(item) && !(item is SplitterItem)
+                && !siblings.Any(o => o.Location.X == item.Location.X && o.Width == item.Width && FixedWidth(o));
+        }
+
+        // The stretches of a group's height that only hidden items take up.
+        private static List<Tuple<int, int>> HiddenRows(List<BaseLayoutItem> placed)
+        {
+            var edges = placed.SelectMany(i => new[] { i.Location.Y, i.Location.Y + i.Size.Height }).Distinct().OrderBy(y => y).ToList();
+            var rows = new List<Tuple<int, int>>();
+            for (int k = 1; k < edges.Count; k++)
+            {
+                var over = placed.Where(i => i.Location.Y < edges[k] && edges[k - 1] < i.Location.Y + i.Size.Height).ToList();
+                if (over.Count > 0 && over.All(i => !i.Visible))
+                {
+                    rows.Add(Tuple.Create(edges[k - 1], edges[k]));
+                }
+            }
+            return rows;
         }
 
         // Grids, memos, lists, groups holding them and empty space beside nothing fixed take extra height;

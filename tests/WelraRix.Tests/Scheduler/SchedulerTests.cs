@@ -120,21 +120,19 @@ namespace WelraRix.Tests.Scheduler
             var massage = Pump(Api.Get_Products_Appointment()).Single(p => p.Code == "MASSAGE60");
             var room2 = Pump(Api.Get_Resources_Appointment()).Single(p => p.Fk_Resource == Room2);
             var previous = SynchronizationContext.Current;
-            // The screen thread's own context, not the test runner's, so the popup's awaits come back here.
-            SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            bool autoInstall = System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall;
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new ScreenThreadContext());
             try
             {
                 using (var popup = new BookingPopup())
                 {
-                    System.IO.File.AppendAllText("/tmp/sched2/diag.txt", "A " + Thread.CurrentThread.ManagedThreadId + " " + SynchronizationContext.Current + "\n");
                     Pump(popup.NewBooking(new NewBookingData(massage, Server.Day.AddHours(10), Server.Day.AddHours(11)) { Resource = room2 }, "", "ADM"));
-                    System.IO.File.AppendAllText("/tmp/sched2/diag.txt", "B\n");
                     Field<TextEx>(popup, "TxtFirstName").Text = "Mere";
                     Field<TextEx>(popup, "TxtLastName").Text = "Parata";
 
                     int bookID = Pump((Task<int>)typeof(BookingPopup).GetMethod("SaveBooking", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(popup, null));
 
-                    System.IO.File.AppendAllText("/tmp/sched2/diag.txt", "C\n");
                     var saved = Pump(Api.Get_Booking_Dataset(bookID));
                     Assert.Equal("Mere Parata", saved.Booking.BookName);
                     Assert.Equal(Room2, saved.Booking.Fk_Resource);
@@ -144,6 +142,7 @@ namespace WelraRix.Tests.Scheduler
             }
             finally
             {
+                System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
                 SynchronizationContext.SetSynchronizationContext(previous);
             }
         }
@@ -154,20 +153,44 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
-        /// Runs this thread's message loop until the task ends, as the screen's own thread does: a
-        /// form's awaits come back to the thread that made it. Gives up after 30 seconds.
+        /// The screen thread's context: what a form's awaits post runs on the thread that made the
+        /// form, in Pump. (Mono's WindowsFormsSynchronizationContext posts to the thread that made
+        /// its first instance in the process, which may be another test's.)
+        /// </summary>
+        private sealed class ScreenThreadContext : SynchronizationContext
+        {
+            private readonly System.Collections.Concurrent.ConcurrentQueue<Action> _posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                _posted.Enqueue(() => d(state));
+            }
+
+            public void RunPosted()
+            {
+                Action posted;
+                while (_posted.TryDequeue(out posted))
+                {
+                    posted();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs this thread's message loop and what the screen's awaits posted until the task ends,
+        /// as the screen's own thread does. Gives up after 30 seconds.
         /// </summary>
         private static void Pump(Task task)
         {
             var until = DateTime.Now.AddSeconds(30);
             while (!task.IsCompleted && DateTime.Now < until)
             {
+                (SynchronizationContext.Current as ScreenThreadContext)?.RunPosted();
                 System.Windows.Forms.Application.DoEvents();
                 Thread.Sleep(5);
             }
             if (!task.IsCompleted)
             {
-                System.IO.File.AppendAllText("/tmp/sched2/diag.txt", "T " + task.Status + " " + SynchronizationContext.Current + " " + Environment.StackTrace + "\n");
                 throw new TimeoutException("The screen's task did not end");
             }
             task.GetAwaiter().GetResult();
