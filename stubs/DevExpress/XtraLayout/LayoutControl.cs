@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraLayout (not served here): LayoutControl, a Panel that places each item's control
 // at the item's bounds (item locations are relative to their group), paints the captions, group frames and tab
-// headers, shows only the selected tab page, and stretches the designed layout when it is given more room.
+// headers, shows only the selected tab page, closes the rows of hidden items, and stretches the designed layout
+// when it is given more room.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -190,7 +190,7 @@ namespace NxServer.Routes
         private static object ProformaInvoice(Request r)
         {
             var itinerary = Itinerary(r.Store, r.QInt("fk_Itinerary"));
-            var account = r.QInt("fk_Account") == 0 ? null : r.Store["schedulerAccounts"].Find("Fk_Account", r.QInt("fk_Account")) ?? r.Store["Account"].Find("PrimaryKey", r.QInt("fk_Account"));
+            var account = r.QInt("fk_Account") == 0 ? null : r.Store["Account"].Find("PrimaryKey", r.QInt("fk_Account"));
             var lines = new List<string> { $"Pro-forma invoice - itinerary {Json.Long(itinerary, "Fk_Itinerary")}", Json.Str(account, "AccountName") ?? "", "" };
             foreach (var item in ((JArray)itinerary["Items"]).OfType<JObject>().Where(p => !Json.Bool(p, "IsCancelled")))
             {
@@ -395,7 +395,7 @@ namespace NxServer.Routes
             row.Merge(booking, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
             var product = r.Store["Product"].Find("ProductID", Json.Long(meta, "Fk_Product"));
             var person = r.Store["persons"].Find("Fk_Person", Json.Long(booking, "Fk_Person"));
-            var account = Json.Long(booking, "Fk_Account") == 0 ? null : r.Store["schedulerAccounts"].Find("Fk_Account", Json.Long(booking, "Fk_Account")) ?? r.Store["Account"].Find("PrimaryKey", Json.Long(booking, "Fk_Account"));
+            var account = Json.Long(booking, "Fk_Account") == 0 ? null : r.Store["Account"].Find("PrimaryKey", Json.Long(booking, "Fk_Account"));
             DateTime when = (DateTime?)Json.Get(booking, "ProdDateTime") ?? DateTime.MinValue;
             Json.Set(row, "Pk_TourBooking", id);
             Json.Set(row, "ProdCode", Json.Str(meta, "ProdCode"));

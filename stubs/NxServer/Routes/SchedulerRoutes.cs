@@ -5,11 +5,13 @@
 //   schedulerManagers  {Fk_SysUser, Code, Name, Description}
 //   schedulerProducts  {Fk_Product, Code, Name, Group, Group2, Duration (minutes), KeyWords, ProdTypeE,
 //                       Prices [{OptionCode, OptionName, UnitPriceInc, PlacesPerUnit}]}
-//   schedulerAccounts  {Fk_Account, Code, Name, AccountTypeE, Note}
+//   Account            the accounts (AccountCode, AccountName, PrimaryKey...) the scheduler lists: those
+//                       taken on bookings (AccountUseE Bookings), read as {Fk_Account, Code, Name, AccountTypeE, Note}
 //   schedulerCustomers {Fk_Customer, Fk_Person, NxID, FirstName, LastName, PhoneNumber, EmailAddress,
 //                       Note, MarketingRegion, Balance}
-//   schedulerBookings  {Booking: SchedulerBooking, Customer, Items, Fk_TourBookService,
-//                       Attention, Fk_CancelReason, History [...]}  one booking of the scheduler
+//   tourBookings       {Booking: SchedulerBooking, Customer, Items, Fk_TourBookService,
+//                       Attention, Fk_CancelReason, History [...]}  one booking of the scheduler, kept
+//                       among the other screens' bookings with the fields their routes read (Replace)
 //   resourceAvailability, managerAvailability {NxID, Fk_Resource / Fk_SysUser, StartDateTime,
 //                       EndDateTime, StatusE, Note}   a resource's or a manager's time on the board
 //   resourceProducts {Fk_ResourceProduct, Fk_Resource, Fk_Product, Active}
@@ -40,7 +42,7 @@ namespace NxServer.Routes
         public void Register(RouteTable routes)
         {
             // Lists
-            routes.Map("GET", "api/app/Scheduler/accounts", r => r.Store["schedulerAccounts"].All());
+            routes.Map("GET", "api/app/Scheduler/accounts", r => Accounts(r.Store));
             routes.Map("GET", "api/app/Scheduler/defaults", r => Defaults(r.Store));
             routes.Map("GET", "api/app/Scheduler/meta", r => Meta(r.Store));
             routes.Map("GET", "api/app/Booking/meta", r => Meta(r.Store));
@@ -72,9 +74,9 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Scheduler/bookings/search/{kind}", r => Search(r, r.RouteValues["kind"]));
             routes.Map("GET", "api/app/Scheduler/bookings/related", Related);
             routes.Map("GET", "api/app/Scheduler/booking/dataset", r => Dataset(r.Store, FindBooking(r.Store, r.QInt("bookID"))));
-            routes.Map("GET", "api/app/Scheduler/booking/history/checkin", r => History(r.Store["schedulerBookings"].First(p => Json.Same(Booking(p), "CheckinCode", r.Q("checkinCode")))));
+            routes.Map("GET", "api/app/Scheduler/booking/history/checkin", r => History(r.Store["tourBookings"].First(p => Json.Same(Booking(p), "CheckinCode", r.Q("checkinCode")))));
             // The booking screen's history tab (GeneralAPI); a booking that is not the scheduler's has none here.
-            routes.Map("GET", "api/app/General/booking/history", r => History(r.Store["schedulerBookings"].First(p => Json.Int(Booking(p), "Fk_Booking") == r.QInt("bookID"))));
+            routes.Map("GET", "api/app/General/booking/history", r => History(r.Store["tourBookings"].First(p => Json.Int(Booking(p), "Fk_Booking") == r.QInt("bookID"))));
             routes.Map("PUT", "api/app/Scheduler/booking", SaveBooking);
             routes.Map("PUT", "api/app/Scheduler/booking/checkSaveable", CheckSaveable);
             routes.Map("PUT", "api/app/Scheduler/booking/serviceResourceTime", MoveBooking);
@@ -164,12 +166,21 @@ namespace NxServer.Routes
 
         private static JObject Booking(JObject record)
         {
-            return Json.Get(record, "Booking") as JObject ?? new JObject();
+            var booking = Json.Get(record, "Booking") as JObject ?? new JObject();
+            // The status, sale type and voucher are the booking's own fields in tourBookings, which
+            // the other screens' routes (check-in, postings) change too.
+            if (booking.HasValues)
+            {
+                Json.Set(booking, "BookStatusE", Json.Int(record, "BookStatusE"));
+                Json.Set(booking, "SaleTypeE", Json.Int(record, "SaleTypeE"));
+                Json.Set(booking, "VoucherRef", Json.Str(record, "Voucher"));
+            }
+            return booking;
         }
 
         private static JObject FindBooking(Store store, int bookID)
         {
-            var record = store["schedulerBookings"].First(p => Json.Int(Booking(p), "Fk_Booking") == bookID);
+            var record = store["tourBookings"].First(p => Json.Int(p, "Pk_TourBooking") == bookID && Json.Get(p, "Booking") != null);
             if (record == null)
                 throw new ApiError(400, "There is no booking " + bookID + ".");
             return record;
@@ -217,7 +228,7 @@ namespace NxServer.Routes
 
         private static List<JObject> ActiveBookings(Store store, int excludeBookID)
         {
-            return store["schedulerBookings"].Where(p => ActiveStatuses.Contains(Json.Int(Booking(p), "BookStatusE")) && Json.Int(Booking(p), "Fk_Booking") != excludeBookID);
+            return store["tourBookings"].Where(p => ActiveStatuses.Contains(Json.Int(Booking(p), "BookStatusE")) && Json.Int(Booking(p), "Fk_Booking") != excludeBookID);
         }
 
         #endregion
@@ -226,9 +237,9 @@ namespace NxServer.Routes
 
         private static JObject Defaults(Store store)
         {
-            // The default account is the first direct (Undefined type) account, else the first one.
-            var accounts = store["schedulerAccounts"].All();
-            var account = accounts.FirstOrDefault(p => Json.Int(p, "AccountTypeE") == 0) ?? accounts.FirstOrDefault() ?? new JObject();
+            // The default account is the first direct (Cash type) account, else the first one.
+            var accounts = Accounts(store);
+            var account = accounts.FirstOrDefault(p => Json.Int(p, "AccountTypeE") == CashAccount) ?? accounts.FirstOrDefault() ?? new JObject();
             return new JObject
             {
                 ["AccountName"] = Json.Str(account, "Name"),
@@ -239,6 +250,34 @@ namespace NxServer.Routes
 
         // Account.eType values and their names.
         private static readonly Dictionary<int, string> AccountTypes = new Dictionary<int, string> { { 10, "Agent All" }, { 20, "Referral" }, { 30, "Deposit" } };
+        private const int CashAccount = 40;
+        // Account.eAccUse.Bookings
+        private const int BookingsUse = 1;
+
+        /// <summary>
+        /// An Account row as the scheduler reads it (SchedulerBO.Account, BookingBO.Account).
+        /// </summary>
+        private static JObject AccountOf(JObject account)
+        {
+            return account == null ? null : new JObject
+            {
+                ["Fk_Account"] = Json.Int(account, "PrimaryKey"),
+                ["Code"] = Json.Str(account, "AccountCode"),
+                ["Name"] = Json.Str(account, "AccountName"),
+                ["AccountTypeE"] = Json.Int(account, "AccountTypeE"),
+                ["AccountUseE"] = Json.Int(account, "AccountUseE"),
+                ["PriceGroup"] = Json.Str(account, "PriceGroup"),
+                ["Note"] = Json.Str(account, "Note"),
+            };
+        }
+
+        /// <summary>
+        /// The active accounts taken on bookings.
+        /// </summary>
+        private static List<JObject> Accounts(Store store)
+        {
+            return store["Account"].Where(p => Json.Bool(p, "Active") && (Json.Int(p, "AccountUseE") & BookingsUse) != 0).Select(AccountOf).ToList();
+        }
 
         private static JObject Meta(Store store)
         {
@@ -248,7 +287,7 @@ namespace NxServer.Routes
             {
                 ["Defaults"] = Defaults(store),
                 // The booking lists' accounts carry their type as text as well.
-                ["Accounts"] = new JArray(store["schedulerAccounts"].All().Select(p =>
+                ["Accounts"] = new JArray(Accounts(store).Select(p =>
                 {
                     Json.Set(p, "AccountType", AccountTypes.ContainsKey(Json.Int(p, "AccountTypeE")) ? AccountTypes[Json.Int(p, "AccountTypeE")] : "Direct");
                     return p;
@@ -464,7 +503,7 @@ namespace NxServer.Routes
             var product = Product(store, Json.Int(booking, "Fk_Product"));
             var resource = store["schedulerResources"].Find("Fk_Resource", Json.Int(booking, "Fk_Resource"));
             var manager = store["schedulerManagers"].Find("Fk_SysUser", Json.Int(booking, "Fk_SysUser"));
-            var account = store["schedulerAccounts"].Find("Fk_Account", Json.Int(booking, "Fk_Account"));
+            var account = AccountOf(store["Account"].Find("AccountCode", Json.Str(record, "AccountCode")));
             return new JObject
             {
                 ["Fk_Booking"] = Json.Int(booking, "Fk_Booking"),
@@ -481,7 +520,7 @@ namespace NxServer.Routes
                 ["Resource"] = Json.Str(resource, "Name"),
                 ["Fk_SysUser"] = Json.Int(booking, "Fk_SysUser"),
                 ["Manager"] = Json.Str(manager, "Name"),
-                ["Fk_Account"] = Json.Int(booking, "Fk_Account"),
+                ["Fk_Account"] = Json.Int(account, "Fk_Account"),
                 ["Account"] = Json.Str(account, "Name"),
                 ["Fk_Customer"] = Json.Int(customer, "Fk_Customer"),
                 ["Fk_Person"] = Json.Int(customer, "Fk_Person"),
@@ -510,7 +549,7 @@ namespace NxServer.Routes
         {
             var from = QDate(r, "startDate").Date;
             var to = QDate(r, "endDate").Date.AddDays(1);
-            return r.Store["schedulerBookings"].Where(p =>
+            return r.Store["tourBookings"].Where(p =>
                 {
                     var booking = Booking(p);
                     var start = Date(booking, "StartDateTime");
@@ -528,7 +567,9 @@ namespace NxServer.Routes
         {
             var booking = Booking(record);
             var customer = Json.Get(record, "Customer") as JObject ?? new JObject();
-            var account = store["schedulerAccounts"].Find("Fk_Account", Json.Int(booking, "Fk_Account")) ?? new JObject();
+            // The booking's account is its AccountCode, which a posting may change.
+            var account = AccountOf(store["Account"].Find("AccountCode", Json.Str(record, "AccountCode"))) ?? new JObject();
+            Json.Set(booking, "Fk_Account", Json.Int(account, "Fk_Account"));
             return new JObject
             {
                 ["Booking"] = booking,
@@ -588,7 +629,7 @@ namespace NxServer.Routes
             var customer = SaveCustomer(r.Store, Json.Get(dto, "Customer") as JObject, booking) ?? picked ?? Json.Get(record, "Customer") as JObject ?? new JObject();
             if (bookID <= 0)
             {
-                bookID = r.Store["schedulerBookings"].All().Select(p => Json.Int(Booking(p), "Fk_Booking")).DefaultIfEmpty(1000).Max() + 1;
+                bookID = r.Store["tourBookings"].All().Select(p => Json.Int(p, "Pk_TourBooking")).DefaultIfEmpty(1000).Max() + 1;
                 Json.Set(booking, "Fk_Booking", bookID);
                 Json.Set(booking, "CheckinCode", bookID.ToString(CultureInfo.InvariantCulture));
                 Json.Set(record, "Fk_TourBookService", bookID * 10 + 1);
@@ -608,8 +649,7 @@ namespace NxServer.Routes
             Json.Set(record, "Customer", customer);
             Json.Set(record, "Items", Json.Get(dto, "Items") as JArray ?? new JArray());
             Json.Set(record, "UserCode", Json.Str(dto, "UserCode"));
-            r.Store["schedulerBookings"].Remove(p => Json.Int(Booking(p), "Fk_Booking") == bookID);
-            r.Store["schedulerBookings"].Add(record);
+            Replace(r.Store, record);
             return Dataset(r.Store, record);
         }
 
@@ -668,7 +708,7 @@ namespace NxServer.Routes
         private static object MoveBooking(Request r)
         {
             var move = r.BodyObject;
-            var record = r.Store["schedulerBookings"].First(p => Json.Int(p, "Fk_TourBookService") == Json.Int(move, "Fk_TourBookService"));
+            var record = r.Store["tourBookings"].First(p => Json.Int(p, "Fk_TourBookService") == Json.Int(move, "Fk_TourBookService"));
             if (record == null)
                 throw new ApiError(400, "There is no booking service " + Json.Int(move, "Fk_TourBookService") + ".");
             var booking = Booking(record);
@@ -689,11 +729,39 @@ namespace NxServer.Routes
             return Dataset(r.Store, record);
         }
 
+        /// <summary>
+        /// Keeps the booking in tourBookings with the fields the other screens' routes read (the
+        /// departures, debtors and postings): its number, product, date, name, account, places and
+        /// value. Its BalanceInc is what its account was posted (DebtorRoutes), none until then.
+        /// </summary>
         private static void Replace(Store store, JObject record)
         {
-            int bookID = Json.Int(Booking(record), "Fk_Booking");
-            store["schedulerBookings"].Remove(p => Json.Int(Booking(p), "Fk_Booking") == bookID);
-            store["schedulerBookings"].Add(record);
+            // The booking as saved or changed here, not as the stored fields read it.
+            var booking = Json.Get(record, "Booking") as JObject ?? new JObject();
+            int bookID = Json.Int(booking, "Fk_Booking");
+            var product = Product(store, Json.Int(booking, "Fk_Product"));
+            var customer = Json.Get(record, "Customer") as JObject ?? new JObject();
+            var items = (Json.Get(record, "Items") as JArray ?? new JArray()).OfType<JObject>().ToList();
+            decimal value = items.Sum(p => Json.Int(p, "Units") * (decimal)(Json.Get(p, "UnitPriceInc") ?? 0));
+            Json.Set(record, "Pk_TourBooking", bookID);
+            Json.Set(record, "ProdCode", Json.Str(product, "Code"));
+            Json.Set(record, "ProductName", Json.Str(product, "Name"));
+            Json.Set(record, "ProductTypeE", Json.Int(product, "ProdTypeE"));
+            Json.Set(record, "ProductDateTime", Date(booking, "StartDateTime"));
+            Json.Set(record, "BookingName", Json.Str(booking, "BookName"));
+            Json.Set(record, "FirstName", Json.Str(customer, "FirstName"));
+            Json.Set(record, "LastName", Json.Str(customer, "LastName"));
+            Json.Set(record, "Email", Json.Str(customer, "EmailAddress"));
+            Json.Set(record, "Phone", Json.Str(customer, "PhoneNumber"));
+            Json.Set(record, "BookStatusE", Json.Int(booking, "BookStatusE"));
+            Json.Set(record, "SaleTypeE", Json.Int(booking, "SaleTypeE"));
+            Json.Set(record, "Voucher", Json.Str(booking, "VoucherRef"));
+            Json.Set(record, "AccountCode", Json.Str(store["Account"].Find("PrimaryKey", Json.Int(booking, "Fk_Account")), "AccountCode"));
+            // A promotion's line (PROMO, as ReservationRoutes writes it) holds no places.
+            Json.Set(record, "Places", items.Where(p => !Json.Same(p, "Code", "PROMO")).Sum(p => Json.Int(p, "Units") * Math.Max(1, Json.Int(p, "PlacesPerUnit"))));
+            Json.Set(record, "AmountInc", value);
+            store["tourBookings"].Remove(p => Json.Int(p, "Pk_TourBooking") == bookID);
+            store["tourBookings"].Add(record);
         }
 
         private static object SetStatus(Request r)
@@ -749,7 +817,7 @@ namespace NxServer.Routes
         {
             var text = (r.Q("searchString") ?? "").Trim();
             var from = QDate(r, "fromDate").Date;
-            return r.Store["schedulerBookings"].Where(p =>
+            return r.Store["tourBookings"].Where(p =>
                 {
                     var booking = Booking(p);
                     var customer = Json.Get(p, "Customer") as JObject ?? new JObject();
@@ -781,7 +849,7 @@ namespace NxServer.Routes
         {
             var record = FindBooking(r.Store, r.QInt("bookID"));
             var person = Json.Str(Booking(record), "NxID_Person");
-            return r.Store["schedulerBookings"].Where(p => !string.IsNullOrEmpty(person) && Json.Same(Booking(p), "NxID_Person", person) && Json.Int(Booking(p), "Fk_Booking") != r.QInt("bookID"))
+            return r.Store["tourBookings"].Where(p => !string.IsNullOrEmpty(person) && Json.Same(Booking(p), "NxID_Person", person) && Json.Int(Booking(p), "Fk_Booking") != r.QInt("bookID"))
                 .Select(p => SearchRow(r.Store, p)).OrderBy(p => Date(p, "StartDateTime")).ToList();
         }
 
@@ -900,7 +968,7 @@ namespace NxServer.Routes
         private static object ConfirmationTexts(Request r, string personName, string phoneNumber)
         {
             int bookID = r.QInt("bookID");
-            var record = r.Store["schedulerBookings"].First(p => Json.Int(Booking(p), "Fk_Booking") == bookID);
+            var record = r.Store["tourBookings"].First(p => Json.Int(Booking(p), "Fk_Booking") == bookID);
             if (record == null && personName == null)
                 throw new ApiError(400, "There is no booking " + bookID + ".");
             var booking = record == null ? new JObject() : Booking(record);
@@ -971,7 +1039,7 @@ namespace NxServer.Routes
             var dto = r.BodyObject;
             var day = Date(dto, "StartDate");
             Json.Set(dto, "ScheduleNotes", Notes(r.Store, day));
-            Json.Set(dto, "Reservations", new JArray(r.Store["schedulerBookings"].Where(p => Date(Booking(p), "StartDateTime").Date == day.Date && Json.Int(Booking(p), "BookStatusE") != Cancelled)
+            Json.Set(dto, "Reservations", new JArray(r.Store["tourBookings"].Where(p => Date(Booking(p), "StartDateTime").Date == day.Date && Json.Int(Booking(p), "BookStatusE") != Cancelled)
                 .Select(p => new JObject
                 {
                     ["PrimaryKey"] = Json.Int(Booking(p), "Fk_Booking"),

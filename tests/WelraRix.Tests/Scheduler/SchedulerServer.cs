@@ -24,13 +24,13 @@ namespace WelraRix.Tests.Scheduler
 
         /// <summary>
         /// The site's scheduler as its server holds it: two treatment rooms and two kayaks, the
-        /// staff, an hour's massage and a two-hour kayak hire, the direct-sales account and one
-        /// customer.
+        /// staff, an hour's massage and a two-hour kayak hire and one customer; the accounts are the
+        /// shipped ones (Account.json: Direct sales, the default, and Tour Co, an agent).
         /// </summary>
         protected override void Seed()
         {
             // The tests' own site in place of the shipped scheduler setup.
-            foreach (var shipped in new[] { "schedulerResources", "schedulerManagers", "schedulerProducts", "schedulerAccounts" })
+            foreach (var shipped in new[] { "schedulerResources", "schedulerManagers", "schedulerProducts" })
             {
                 Store[shipped].Remove(p => true);
             }
@@ -42,7 +42,6 @@ namespace WelraRix.Tests.Scheduler
             Store["schedulerManagers"].Add(JObject.Parse("{Fk_SysUser: 2, Code: 'JT', Name: 'Jo Therapist', Description: 'Massage therapist'}"));
             Store["schedulerProducts"].Add(JObject.Parse("{Fk_Product: 1, Code: 'MASSAGE60', Name: 'Massage 60 min', Group: 'Spa', Group2: 'Treatments', Duration: '60', KeyWords: '', ProdTypeE: 80, Prices: [{OptionCode: 'AD', OptionName: 'Adult', UnitPriceInc: 120.0, PlacesPerUnit: 1}]}"));
             Store["schedulerProducts"].Add(JObject.Parse("{Fk_Product: 3, Code: 'KAYAK2H', Name: 'Kayak hire 2 hours', Group: 'Hire', Group2: 'Kayaks', Duration: '120', KeyWords: '', ProdTypeE: 40, Prices: [{OptionCode: 'AD', OptionName: 'Adult', UnitPriceInc: 40.0, PlacesPerUnit: 1}, {OptionCode: 'CH', OptionName: 'Child', UnitPriceInc: 20.0, PlacesPerUnit: 1}]}"));
-            Store["schedulerAccounts"].Add(JObject.Parse("{Fk_Account: 1, Code: 'DIRECT', Name: 'Direct sales', AccountTypeE: 0, AccountUseE: 0, Note: ''}"));
             Store["schedulerCustomers"].Add(JObject.Parse("{Fk_Customer: 1, Fk_Person: 1, NxID: 'c0000000000000000000000000000001', FirstName: 'Aroha', LastName: 'Ngata', PhoneNumber: '021 555 0101', EmailAddress: 'aroha@example.com', Note: '', MarketingRegion: 'Local', Balance: 0}"));
         }
 

@@ -595,7 +595,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     g.Rows[vi].Selected = true;
                 }
             }
-            catch (InvalidOperationException)
+            // Mono's grid also throws ArgumentOutOfRangeException when it scrolls to a row while it shows none (a screen behind another).
+            catch (Exception ex) when (ex is InvalidOperationException || ex is ArgumentOutOfRangeException)
             {
             }
             finally
