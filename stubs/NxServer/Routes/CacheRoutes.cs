@@ -3,7 +3,8 @@
 // changes since a tracking key, and the row changes the client pushes. A table's rows are the
 // store collection of its name; SysUser is read from the users and SysSettings from the System
 // settings (and pushes to them go there); a pushed table the cache does not hold is kept under its
-// own name. Every change moves the tracking key on (collection cacheTracking), so a client's
+// own name (Person, the dynamic person screen's, goes to PeopleRoutes' persons). Every change
+// moves the tracking key on (collection cacheTracking), so a client's
 // GetCacheChanges brings its cache up to the store.
 using System;
 using System.Collections.Generic;
@@ -194,6 +195,7 @@ namespace NxServer.Routes
             string name = Json.Str(change, "TableName");
             var table = Tables.FirstOrDefault(t => t.Name.Equals(name, StringComparison.OrdinalIgnoreCase))
                 ?? new Table { Name = name, Key = Json.Str(change, "PrimaryKeyFieldName"), Collection = name, Columns = new List<Column>() };
+            if (table.Columns.Count == 0 && name.Equals("Person", StringComparison.OrdinalIgnoreCase)) { table.Collection = "persons"; table.Map["PrimaryKey"] = "Fk_Person"; }
             if (string.IsNullOrEmpty(table.Name) || string.IsNullOrEmpty(table.Key)) throw new ApiError(400, "A change names no table or key field.");
             var collection = store[table.Collection];
             var keyField = table.Field(table.Key);

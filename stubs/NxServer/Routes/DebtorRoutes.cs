@@ -10,8 +10,9 @@
 //   {SysReportID, AppReportObject, ViewName, ReportData})
 //   tourBookAccounts {pk_TourBookAccount, Fk_TourBooking, AccountCode, Description, UserCode,
 //                 DetailTypeE (TourBookAccount.eType), Amount, InvoiceNumber}   a booking's postings
-// Debtor items are the agent-account bookings (tourBookings with an AccountCode) that still
-// have a balance: a positive balance is owed to us (debtor), a negative one is owed by us.
+// Debtor items are what an account owes for a booking: the sum of its debtor and commission
+// postings not yet on an invoice (InvoiceNumber 0), owed to us when positive (debtor), by us when
+// negative. A booking's BalanceInc is its own balance (what its customer still owes).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -136,17 +137,18 @@ namespace NxServer.Routes
         {
             var until = QDate(r, "untilDate");
             var list = new JArray();
-            foreach (var booking in r.Store["tourBookings"].Where(p => !string.IsNullOrEmpty(Json.Str(p, "AccountCode"))))
+            foreach (var owed in r.Store["tourBookAccounts"].Where(IsOpen).GroupBy(p => Tuple.Create(Json.Int(p, "Fk_TourBooking"), Json.Str(p, "AccountCode"))))
             {
-                decimal balance = Json.Get(booking, "BalanceInc")?.Value<decimal?>() ?? 0m;
-                if ((debtors ? balance <= 0 : balance >= 0) || DeparturesRoutes.Date(booking, "ProductDateTime").Date > until.Date) continue;
-                var account = Account(r, Json.Str(booking, "AccountCode"));
+                var booking = r.Store["tourBookings"].Find("Pk_TourBooking", owed.Key.Item1);
+                decimal balance = owed.Sum(p => Dec(p, "Amount"));
+                if (booking == null || (debtors ? balance <= 0 : balance >= 0) || DeparturesRoutes.Date(booking, "ProductDateTime").Date > until.Date) continue;
+                var account = Account(r, owed.Key.Item2);
                 list.Add(new JObject
                 {
                     ["Fk_Account"] = account == null ? 0 : Json.Int(account, "PrimaryKey"),
                     ["Fk_Tourbooking"] = Json.Int(booking, "Pk_TourBooking"),
-                    ["AccountCode"] = Json.Str(booking, "AccountCode"),
-                    ["AccountName"] = account == null ? Json.Str(booking, "AccountCode") : Json.Str(account, "AccountName"),
+                    ["AccountCode"] = owed.Key.Item2,
+                    ["AccountName"] = account == null ? owed.Key.Item2 : Json.Str(account, "AccountName"),
                     ["InvoiceGroup"] = account == null ? null : Json.Str(account, "AccountGroup"),
                     ["Amount"] = balance,
                     ["ItemName"] = Json.Str(booking, "BookingName"),
@@ -159,9 +161,17 @@ namespace NxServer.Routes
             return list;
         }
 
+        /// <summary>A debtor or commission posting not yet on an invoice.</summary>
+        private static bool IsOpen(JObject posting)
+        {
+            int type = Json.Int(posting, "DetailTypeE");
+            return (type == DebtorType || type == CommissionType) && Json.Int(posting, "InvoiceNumber") == 0;
+        }
+
         /// <summary>
-        /// InvoiceBatch: one invoice per request, of the balances of its bookings, which are then
-        /// cleared; all of them in one new batch. Answers the batch's id (0 when nothing was asked).
+        /// InvoiceBatch: one invoice per request, of the open postings of its bookings to its
+        /// account, which are then marked with the invoice; all of them in one new batch. Answers
+        /// the batch's id (0 when nothing was asked).
         /// </summary>
         private static object PutInvoices(Request r)
         {
@@ -175,11 +185,12 @@ namespace NxServer.Routes
                 var ids = (Json.Get(request, "Fk_TourBookIDs") as JArray ?? new JArray()).Select(p => p.Value<int>()).ToList();
                 if (ids.Count == 0) continue;
                 var bookings = r.Store["tourBookings"].Where(p => ids.Contains(Json.Int(p, "Pk_TourBooking")));
-                decimal amount = bookings.Sum(p => Json.Get(p, "BalanceInc")?.Value<decimal?>() ?? 0m);
                 int fkAccount = Json.Int(request, "Fk_Account");
                 var account = r.Store["Account"].Find("PrimaryKey", fkAccount)
                     ?? Account(r, bookings.Select(p => Json.Str(p, "AccountCode")).FirstOrDefault());
-                invoices.Add(new JObject
+                Func<JObject, bool> owed = p => ids.Contains(Json.Int(p, "Fk_TourBooking")) && IsOpen(p) && (account == null || Json.Same(p, "AccountCode", Json.Str(account, "AccountCode")));
+                decimal amount = r.Store["tourBookAccounts"].Where(owed).Sum(p => Dec(p, "Amount"));
+                var invoice = invoices.Add(new JObject
                 {
                     ["Fk_Account"] = fkAccount,
                     ["BatchID"] = batchId,
@@ -194,7 +205,7 @@ namespace NxServer.Routes
                     ["Lines"] = bookings.Count,
                     ["Fk_TourBookIDs"] = new JArray(ids),
                 }, "Fk_Invoice");
-                r.Store["tourBookings"].Update(p => ids.Contains(Json.Int(p, "Pk_TourBooking")), p => Json.Set(p, "BalanceInc", 0m));
+                r.Store["tourBookAccounts"].Update(owed, p => Json.Set(p, "InvoiceNumber", Json.Int(invoice, "Fk_Invoice")));
                 made = batchId;
             }
             return made;
@@ -236,42 +247,10 @@ namespace NxServer.Routes
             lines.Add("");
             lines.Add($"Total {(Json.Get(invoice, "Amount")?.Value<decimal?>() ?? 0m).ToString("0.00", CultureInfo.InvariantCulture)}");
             var copy = (JObject)invoice.DeepClone();
-            Json.Set(copy, "PDF_Base64", Convert.ToBase64String(Pdf(lines)));
+            Json.Set(copy, "PDF_Base64", Convert.ToBase64String(PeopleRoutes.Pdf(lines)));
             return copy;
         }
 
-        /// <summary>
-        /// A one-page PDF (A4, Helvetica 11) of the lines of text.
-        /// </summary>
-        private static byte[] Pdf(List<string> lines)
-        {
-            var text = new System.Text.StringBuilder("BT /F1 11 Tf 56 780 Td 14 TL\n");
-            foreach (var line in lines)
-            {
-                text.Append("(").Append(line.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")).Append(") '\n");
-            }
-            text.Append("ET");
-            var objects = new[]
-            {
-                "<< /Type /Catalog /Pages 2 0 R >>",
-                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
-                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
-                $"<< /Length {System.Text.Encoding.ASCII.GetByteCount(text.ToString())} >>\nstream\n{text}\nendstream",
-            };
-            var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
-            var offsets = new List<int>();
-            for (int i = 0; i < objects.Length; i++)
-            {
-                offsets.Add(System.Text.Encoding.ASCII.GetByteCount(pdf.ToString()));
-                pdf.Append($"{i + 1} 0 obj\n{objects[i]}\nendobj\n");
-            }
-            int xref = System.Text.Encoding.ASCII.GetByteCount(pdf.ToString());
-            pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n");
-            offsets.ForEach(p => pdf.Append($"{p:0000000000} 00000 n \n"));
-            pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
-            return System.Text.Encoding.ASCII.GetBytes(pdf.ToString());
-        }
         #endregion
 
         #region Booking postings
@@ -333,8 +312,9 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// BookAccountDTO: stores the postings against the booking, sets its voucher and sale type
-        /// (and its account with SetAccount), and adds the posted amounts to what its account owes.
+        /// BookAccountDTO: stores the postings against the booking (what its account owes), sets its
+        /// voucher and sale type (and its account with SetAccount), and takes the debtor lines off
+        /// the booking's balance: the account pays that share, not the customer.
         /// </summary>
         private static object SetBookAccountPostings(Request r)
         {
@@ -348,13 +328,13 @@ namespace NxServer.Routes
                 Json.Set(posting, "Fk_TourBooking", pk);
                 Json.Set(posting, "pk_TourBookAccount", Json.Int(r.Store["tourBookAccounts"].Add(posting, "pk_TourBookAccount"), "pk_TourBookAccount"));
             }
-            decimal owed = postings.Where(p => Json.Int(p, "DetailTypeE") != HeaderType).Sum(p => Dec(p, "Amount"));
+            decimal owed = postings.Where(p => Json.Int(p, "DetailTypeE") == DebtorType).Sum(p => Dec(p, "Amount"));
             r.Store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == pk, p =>
             {
                 if (Json.Bool(dto, "SetAccount")) Json.Set(p, "AccountCode", Json.Str(dto, "AccountCode"));
                 Json.Set(p, "Voucher", Json.Str(dto, "Voucher"));
                 Json.Set(p, "SaleTypeE", Json.Int(dto, "SaleTypeE"));
-                Json.Set(p, "BalanceInc", Dec(p, "BalanceInc") + owed);
+                Json.Set(p, "BalanceInc", Dec(p, "BalanceInc") - owed);
             });
             Json.Set(dto, "Postings", new JArray(postings));
             return dto;
@@ -375,7 +355,7 @@ namespace NxServer.Routes
                 ["Fk_TourBooking"] = pk, ["Fk_TourBookDetail"] = pk, ["Grouping"] = "Products",
                 ["Description"] = Json.Str(booking, "ProductName"), ["ProductComponent"] = Json.Str(booking, "ProdCode"),
                 ["Units"] = places, ["UnitRate"] = places == 0 ? value : Math.Round(value / places, 2), ["FullValue"] = value,
-                ["CustomerValue"] = string.IsNullOrEmpty(Json.Str(booking, "AccountCode")) ? value : 0m,
+                ["CustomerValue"] = value - Posted(r, pk, DebtorType),
             });
             foreach (var posting in r.Store["tourBookAccounts"].Where(p => Json.Int(p, "Fk_TourBooking") == pk))
             {

@@ -396,6 +396,15 @@ namespace NxServer.Routes
             {
                 var posted = bookings.Where(p => IsActive(p) && Json.Int(p, "SaleTypeE") == AgentAllSaleType && !string.IsNullOrEmpty(Json.Str(p, "AccountCode")))
                     .Select(p => Json.Int(p, "Pk_TourBooking")).ToList();
+                // Each balance becomes a debtor posting of its account (DebtorRoutes' DetailTypeE 20).
+                foreach (var booking in bookings.Where(p => posted.Contains(Json.Int(p, "Pk_TourBooking")) && ((decimal?)Json.Get(p, "BalanceInc") ?? 0m) != 0m))
+                {
+                    r.Store["tourBookAccounts"].Add(new JObject
+                    {
+                        ["Fk_TourBooking"] = Json.Int(booking, "Pk_TourBooking"), ["AccountCode"] = Json.Str(booking, "AccountCode"), ["DetailTypeE"] = 20,
+                        ["Description"] = $"Booking {Json.Int(booking, "Pk_TourBooking")} {Json.Str(booking, "Voucher")}".Trim(), ["Amount"] = (decimal?)Json.Get(booking, "BalanceInc"),
+                    }, "pk_TourBookAccount");
+                }
                 r.Store["tourBookings"].Update(p => posted.Contains(Json.Int(p, "Pk_TourBooking")), p => Json.Set(p, "BalanceInc", 0m));
                 bookings = BookingsOfRun(r.Store, pk);
             }

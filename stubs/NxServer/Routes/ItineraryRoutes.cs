@@ -198,33 +198,13 @@ namespace NxServer.Routes
             }
             lines.Add("");
             lines.Add($"Total {(decimal?)Json.Get(itinerary, "ValueIncCommAndTax") ?? 0m:0.00}   Owing {(decimal?)Json.Get(itinerary, "CustomerBalance") ?? 0m:0.00}");
-            var text = new System.Text.StringBuilder("BT /F1 11 Tf 56 780 Td 14 TL\n");
-            lines.ForEach(p => text.Append("(").Append(p.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")).Append(") '\n"));
-            text.Append("ET");
-            var objects = new[]
-            {
-                "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
-                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>", $"<< /Length {text.Length} >>\nstream\n{text}\nendstream",
-            };
-            var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
-            var offsets = new List<int>();
-            for (int i = 0; i < objects.Length; i++)
-            {
-                offsets.Add(pdf.Length);
-                pdf.Append($"{i + 1} 0 obj\n{objects[i]}\nendobj\n");
-            }
-            int xref = pdf.Length;
-            pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n");
-            offsets.ForEach(p => pdf.Append($"{p:0000000000} 00000 n \n"));
-            pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
             return new JObject
             {
                 ["Fk_Itinerary"] = Json.Long(itinerary, "Fk_Itinerary"),
                 ["AccountCode"] = Json.Str(account, "AccountCode"),
                 ["AccountName"] = Json.Str(account, "AccountName"),
                 ["EmailAddress"] = Json.Str(account, "EmailAddress") ?? Json.Str(r.Store["persons"].Find("Fk_Person", Json.Long(itinerary, "Fk_Person")), "Email"),
-                ["PDF_Base64"] = Convert.ToBase64String(System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(pdf.ToString())),
+                ["PDF_Base64"] = Convert.ToBase64String(PeopleRoutes.Pdf(lines)),
             };
         }
 

@@ -79,11 +79,11 @@ namespace NxServer.Routes
             // (ahead of ProductRoutes' api/dynamic/{objectName}, which reads the collection of that name).
             routes.Map("GET", "api/dynamic/PersonMembership", MembershipRows);
             // The dynamic person screen sends its search text as the filter: the people it finds,
-            // as rows of the Person form ("PrimaryKey=N" is that person).
+            // as rows of the Person form ("PrimaryKey=N" is that person, "PrimaryKey IN(N,M)" those the screen just saved).
             routes.Map("GET", "api/dynamic/Person", r =>
             {
-                var key = System.Text.RegularExpressions.Regex.Match(r.Q("filter") ?? "", @"^\s*PrimaryKey\s*=\s*(\d+)\s*$");
-                var found = key.Success ? Persons(r.Store, key.Groups[1].Value) : SearchPersons(r.Store, r.Q("filter"), 200).Select(p => r.Store["persons"].Find("Fk_Person", Json.Int(p, "Fk_Person")));
+                var key = System.Text.RegularExpressions.Regex.Match(r.Q("filter") ?? "", @"^\s*PrimaryKey\s*(?:=\s*(\d+)|IN\s*\(([\d,\s]*)\))\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                var found = key.Success ? Persons(r.Store, key.Groups[1].Value + key.Groups[2].Value) : SearchPersons(r.Store, r.Q("filter"), 200).Select(p => r.Store["persons"].Find("Fk_Person", Json.Int(p, "Fk_Person")));
                 return found.Select(p => PersonRow(r.Store, p)).ToList();
             });
             // The membership items of the till (ItemTypeE 70), as the person screen lists them.
@@ -606,7 +606,8 @@ namespace NxServer.Routes
             return Convert.ToBase64String(Pdf(lines));
         }
 
-        private static byte[] Pdf(List<string> lines)
+        /// <summary>A one-page PDF (A4, 11 point in the font, 52 lines at the most) of the lines of text.</summary>
+        internal static byte[] Pdf(List<string> lines, string font = "Helvetica")
         {
             var text = new System.Text.StringBuilder("BT /F1 11 Tf 50 800 Td 14 TL\n");
             foreach (var line in lines.Take(52))
@@ -618,7 +619,7 @@ namespace NxServer.Routes
                 "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
                 "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 5 0 R >> >> /Contents 4 0 R >>",
                 $"<< /Length {text.Length} >>\nstream\n{text}\nendstream",
-                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
+                $"<< /Type /Font /Subtype /Type1 /BaseFont /{font} >>",
             };
             var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
             var offsets = new List<int>();

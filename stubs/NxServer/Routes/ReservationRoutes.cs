@@ -22,7 +22,7 @@ namespace NxServer.Routes
         private const string PromoCode = "PROMO";
         // Promotion.ePromoType of the client.
         private const int Percentage = 0, PerPerson = 1, PerBooking = 2, PerItem = 3;
-        private const int HeaderType = 10;
+        private const int HeaderType = 10, DebtorType = 20;
 
         public void Register(RouteTable routes)
         {
@@ -255,8 +255,8 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// Removes the booking's postings as if they were never made, taking what they added off
-        /// its balance. A booking on an invoice keeps them: its postings can only be reversed.
+        /// Removes the booking's postings as if they were never made, giving its balance back what
+        /// its debtor lines took off it. A booking on an invoice keeps them: its postings can only be reversed.
         /// </summary>
         private static string ClearPostings(Store store, int fk_TourBooking)
         {
@@ -265,16 +265,16 @@ namespace NxServer.Routes
             if (invoice != null) throw new ApiError(400, $"Booking {fk_TourBooking} is on invoice {Json.Int(invoice, "Fk_Invoice")}: reverse its postings instead.");
             var postings = store["tourBookAccounts"].Where(p => Json.Int(p, "Fk_TourBooking") == fk_TourBooking);
             if (postings.Count == 0) return $"Booking {fk_TourBooking} has no postings to clear.";
-            decimal posted = postings.Where(p => Json.Int(p, "DetailTypeE") != HeaderType).Sum(p => Dec(p, "Amount"));
+            decimal posted = postings.Where(p => Json.Int(p, "DetailTypeE") == DebtorType).Sum(p => Dec(p, "Amount"));
             store["tourBookAccounts"].Remove(p => Json.Int(p, "Fk_TourBooking") == fk_TourBooking);
-            store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == fk_TourBooking, p => Json.Set(p, "BalanceInc", Dec(p, "BalanceInc") - posted));
+            store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == fk_TourBooking, p => Json.Set(p, "BalanceInc", Dec(p, "BalanceInc") + posted));
             UpdateLine(store, Booking(store, fk_TourBooking));
             return $"{postings.Count} posting(s) of booking {fk_TourBooking} cleared.";
         }
 
         /// <summary>
         /// Posts against each account and kind of the booking's postings what undoes them (the
-        /// postings stay), and takes that off its balance.
+        /// postings stay), and gives its balance back what its debtor lines took off it.
         /// </summary>
         private static string ReversePostings(Store store, int fk_TourBooking)
         {
@@ -291,7 +291,7 @@ namespace NxServer.Routes
                     ["Description"] = $"Reversal of booking {fk_TourBooking}", ["Amount"] = -posting.Amount,
                 }, "pk_TourBookAccount");
             }
-            store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == fk_TourBooking, p => Json.Set(p, "BalanceInc", Dec(p, "BalanceInc") - open.Sum(o => o.Amount)));
+            store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == fk_TourBooking, p => Json.Set(p, "BalanceInc", Dec(p, "BalanceInc") + open.Where(o => o.Type == DebtorType).Sum(o => o.Amount)));
             UpdateLine(store, Booking(store, fk_TourBooking));
             return $"{open.Count} posting(s) of booking {fk_TourBooking} reversed.";
         }

@@ -538,7 +538,7 @@ namespace NxServer.Routes
             if (Json.Int(Booking(record), "BookStatusE") == Cancelled)
                 return 0m;
             var items = Json.Get(record, "Items") as JArray ?? new JArray();
-            return items.OfType<JObject>().Sum(p => Json.Int(p, "Units") * (decimal)(Json.Get(p, "UnitPriceInc") ?? 0));
+            return (decimal?)Json.Get(record, "BalanceInc") ?? items.OfType<JObject>().Sum(p => Json.Int(p, "Units") * (decimal)(Json.Get(p, "UnitPriceInc") ?? 0));
         }
 
         /// <summary>
@@ -732,7 +732,8 @@ namespace NxServer.Routes
         /// <summary>
         /// Keeps the booking in tourBookings with the fields the other screens' routes read (the
         /// departures, debtors and postings): its number, product, date, name, account, places and
-        /// value. Its BalanceInc is what its account was posted (DebtorRoutes), none until then.
+        /// value. Its BalanceInc is its own balance, as the itinerary routes keep it: its value at
+        /// first, moving by the change of its value (what posting took off it stays off).
         /// </summary>
         private static void Replace(Store store, JObject record)
         {
@@ -759,6 +760,7 @@ namespace NxServer.Routes
             Json.Set(record, "AccountCode", Json.Str(store["Account"].Find("PrimaryKey", Json.Int(booking, "Fk_Account")), "AccountCode"));
             // A promotion's line (PROMO, as ReservationRoutes writes it) holds no places.
             Json.Set(record, "Places", items.Where(p => !Json.Same(p, "Code", "PROMO")).Sum(p => Json.Int(p, "Units") * Math.Max(1, Json.Int(p, "PlacesPerUnit"))));
+            Json.Set(record, "BalanceInc", ((decimal?)Json.Get(record, "BalanceInc") ?? 0m) + value - ((decimal?)Json.Get(record, "AmountInc") ?? 0m));
             Json.Set(record, "AmountInc", value);
             store["tourBookings"].Remove(p => Json.Int(p, "Pk_TourBooking") == bookID);
             store["tourBookings"].Add(record);

@@ -564,31 +564,7 @@ namespace NxServer.Routes
             }
             text.Add("");
             text.Add($"Total ex tax: {total:0.00}");
-            var content = new System.Text.StringBuilder("BT /F1 11 Tf 50 800 Td 14 TL\n");
-            foreach (string line in text)
-                content.Append("(" + line.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") '\n");
-            content.Append("ET");
-            var objects = new[]
-            {
-                "<< /Type /Catalog /Pages 2 0 R >>",
-                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
-                "<< /Type /Font /Subtype /Type1 /BaseFont /Courier >>",
-                $"<< /Length {content.Length} >>\nstream\n{content}\nendstream",
-            };
-            var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
-            var offsets = new List<int>();
-            for (int i = 0; i < objects.Length; i++)
-            {
-                offsets.Add(pdf.Length);
-                pdf.Append($"{i + 1} 0 obj\n{objects[i]}\nendobj\n");
-            }
-            int xref = pdf.Length;
-            pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n");
-            foreach (int offset in offsets)
-                pdf.Append($"{offset:D10} 00000 n \n");
-            pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
-            return Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(pdf.ToString()));
+            return Convert.ToBase64String(PeopleRoutes.Pdf(text, "Courier"));
         }
 
         #endregion
@@ -662,7 +638,7 @@ namespace NxServer.Routes
             return Upsert(r.Store, "RetailItem", "ItemID", r.Store["RetailItem"].First(p => Json.Int(p, "PLUcode") == plu), fields, Json.Bool(sent, "UpdateExisting"), $"item with PLU code {plu}");
         }
 
-        /// <summary>An agent: its company (Contact) and its account, found by the account code.</summary>
+        /// <summary>An agent: its company (Contact) and its account (taking bookings), found by the account code.</summary>
         private static object ImportAccount(Request r)
         {
             var sent = r.BodyObject;
@@ -681,7 +657,7 @@ namespace NxServer.Routes
             contact = r.Store["Contact"].First(p => Json.Same(p, "ContactName", name));
             return Upsert(r.Store, "Account", "AccountID", account, new JObject
             {
-                ["fk_Contact"] = Json.Long(contact, "ContactID"), ["AccountCode"] = code, ["AccountName"] = name, ["Active"] = true,
+                ["fk_Contact"] = Json.Long(contact, "ContactID"), ["AccountCode"] = code, ["AccountName"] = name, ["Active"] = true, ["AccountUseE"] = 1,
                 ["Commission"] = Json.Str(sent, "BookingCommission"), ["RetailCommission"] = Json.Str(sent, "RetailCommission"), ["EmailAddress"] = Json.Str(sent, "AccountEmail"),
                 ["AccountGroup"] = Json.Str(sent, "Grouping"), ["AccountManager"] = Json.Str(sent, "AccountManager"), ["Notetxt"] = Json.Str(sent, "Note") ?? "",
             }, update, $"account {code}");
@@ -740,6 +716,7 @@ namespace NxServer.Routes
             booking["Email"] = Json.Str(sent, "CustomerEmail");
             booking["Options"] = Json.Str(sent, "Options");
             booking["BookingValue"] = value;
+            booking["AmountInc"] = value;
             booking["BalanceInc"] = value - paid;
             booking["OperatorNote"] = Json.Str(sent, "OperatorNote");
             booking["PrivateNote"] = Json.Str(sent, "PrivateNote");

@@ -33,8 +33,9 @@ namespace WelraRix.Tests.Bookings
             Store["itineraries"].Add(JObject.Parse($"{{ Fk_Itinerary: {FamilyItinerary}, NxID: 'ITN:fam', Fk_Person: 41, StartDateTime: '{day}T09:00:00' }}"));
             Store["itineraryComponents"].Add(JObject.Parse($"{{ Fk_ItineraryComponent: 1, Fk_Itinerary: {FamilyItinerary}, Fk_TourBooking: {FamilyBooking}, NxID: 'TB:fam', DateTime: '{day}T09:00:00', ProdName: 'Jet boat ride', PersonName: 'Aroha Ngata', Pax: 3, ValueInc: 257, BalanceInc: 257 }}"));
 
-            // What posting the agent's booking to its account left: its debtor and commission lines.
-            Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: {AgentBooking}, AccountCode: 'KIWI', ProdCode: 'JET1', ProductName: 'Jet boat ride', ProductDateTime: '{day}T09:00:00', BookingName: 'Rua, Ana', SaleTypeE: 10, BookStatusE: 10, Places: 2, AmountInc: 500, BalanceInc: 425 }}"));
+            // What posting the agent's booking to its account left: its debtor and commission lines,
+            // and nothing for the customer to pay.
+            Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: {AgentBooking}, AccountCode: 'KIWI', ProdCode: 'JET1', ProductName: 'Jet boat ride', ProductDateTime: '{day}T09:00:00', BookingName: 'Rua, Ana', SaleTypeE: 10, BookStatusE: 10, Places: 2, AmountInc: 500, BalanceInc: 0 }}"));
             Store["tourBookAccounts"].Add(JObject.Parse($"{{ pk_TourBookAccount: 1, Fk_TourBooking: {AgentBooking}, AccountCode: 'KIWI', DetailTypeE: 10, Description: 'Rua, Ana Jet boat ride' }}"));
             Store["tourBookAccounts"].Add(JObject.Parse($"{{ pk_TourBookAccount: 2, Fk_TourBooking: {AgentBooking}, AccountCode: 'KIWI', DetailTypeE: 20, Description: 'Booking {AgentBooking}', Amount: 500 }}"));
             Store["tourBookAccounts"].Add(JObject.Parse($"{{ pk_TourBookAccount: 3, Fk_TourBooking: {AgentBooking}, AccountCode: 'KIWI', DetailTypeE: 80, Description: 'Commission 15%', Amount: -75 }}"));

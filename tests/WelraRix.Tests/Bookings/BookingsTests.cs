@@ -109,17 +109,17 @@ namespace WelraRix.Tests.Bookings
             Assert.DoesNotContain(Wait(invoicing.Get_DebtorItems2(DateTime.Today.AddDays(1), "")), p => p.Fk_Tourbooking == AgentBooking);
             Assert.Equal(5, Postings(AgentBooking).Count);
             Assert.Equal(0m, Postings(AgentBooking).Where(p => (int)p["DetailTypeE"] == 20).Sum(p => (decimal)p["Amount"]));
-            Assert.Equal(0m, Balance(AgentBooking));
+            Assert.Equal(500m, Balance(AgentBooking));
         }
 
         [Fact]
-        public void ClearingAnAgentsPostings_RemovesThemAndWhatTheyAddedToTheBalance()
+        public void ClearingAnAgentsPostings_RemovesThem_AndTheCustomerOwesTheBookingAgain()
         {
             string reply = Wait(new BookingAPI(App_Session.HttpClientApi).Put_ResetInvoicePostings(AgentBooking, "ADM"));
 
             Assert.Contains("3 posting(s)", reply);
             Assert.Empty(Postings(AgentBooking));
-            Assert.Equal(0m, Balance(AgentBooking));
+            Assert.Equal(500m, Balance(AgentBooking));
         }
 
         [Fact]

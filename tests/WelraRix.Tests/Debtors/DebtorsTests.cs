@@ -52,7 +52,8 @@ namespace WelraRix.Tests.Debtors
         public void Debtors_AccountBookingsAreInvoicedAndListed()
         {
             GateUi.EnsureDisplay();
-            AddBooking(601, "KIWI", DateTime.Today.AddHours(9), 2, 240m, 240m);
+            AddBooking(601, "KIWI", DateTime.Today.AddHours(9), 2, 240m, 0m);
+            Server.Store["tourBookAccounts"].Add(JObject.Parse("{ pk_TourBookAccount: 1, Fk_TourBooking: 601, AccountCode: 'KIWI', DetailTypeE: 20, Amount: 240 }"));
             AddBooking(602, null, DateTime.Today.AddHours(9), 1, 120m, 120m);
             AddBooking(603, "HOTEL", DateTime.Today.AddHours(9), 1, 120m, 0m);
 
@@ -60,7 +61,7 @@ namespace WelraRix.Tests.Debtors
             {
                 DebtorsServer.RunPrivate(form, "LoadPendingTree");
                 var pending = (List<DebtorTreeNode>)DebtorsServer.Field<BindingSource>(form, "bsDebtorTree").DataSource;
-                // Only the account booking that still owes is listed, under its account.
+                // Only the booking posted to an account and not yet invoiced is listed, under its account.
                 var booking = pending.Single(p => p.NodeType == DebtorTreeNode.eNodeType.Booking);
                 Assert.Equal(601, booking.Fk_TourBooking);
                 Assert.Equal(240m, booking.DebtorAmount);
@@ -82,7 +83,7 @@ namespace WelraRix.Tests.Debtors
                 Assert.Equal("Batch:" + batchId, invoice.ParentID);
                 Assert.Equal(240m, invoices.Single(p => p.ID == "Batch:" + batchId).Amount);
 
-                // Once invoiced, the booking owes nothing and leaves the pending tree.
+                // Once invoiced, its posting is on the invoice and the booking leaves the pending tree.
                 DebtorsServer.RunPrivate(form, "LoadPendingTree");
                 pending = (List<DebtorTreeNode>)DebtorsServer.Field<BindingSource>(form, "bsDebtorTree").DataSource;
                 Assert.DoesNotContain(pending, p => p.NodeType == DebtorTreeNode.eNodeType.Booking);

@@ -1,9 +1,6 @@
 extern alias welrarixapp;
 using System;
-using System.Collections.Concurrent;
 using System.Linq;
-using System.Threading;
-using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using NxServer.Server;
 using WelraRix.Tests.GateController;
@@ -28,29 +25,6 @@ namespace WelraRix.Tests.Departures
             Server.Dispose();
         }
 
-        /// <summary>
-        /// Runs what is posted to it when the test's pump asks.
-        /// </summary>
-        private class QueueContext : SynchronizationContext
-        {
-            private readonly ConcurrentQueue<Tuple<SendOrPostCallback, object>> _Posted = new ConcurrentQueue<Tuple<SendOrPostCallback, object>>();
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                _Posted.Enqueue(Tuple.Create(d, state));
-            }
-
-            public bool RunPosted()
-            {
-                Tuple<SendOrPostCallback, object> item;
-                while (_Posted.TryDequeue(out item))
-                {
-                    item.Item1(item.Item2);
-                }
-                return true;
-            }
-        }
-
         [Fact]
         public void Board_ShowsTodaysSeatsAndTheCheckedIn()
         {
@@ -60,27 +34,9 @@ namespace WelraRix.Tests.Departures
             new BookingController().UpdateBooking(new BookingCheckinDTO.CheckinClass { Pk_TourBooking = 502, BookStatusE = 15 });
 
             string pax = null;
-            GateUi.Run(() =>
+            UiQueue.Show(() => new OperationalStatusForm(), form => form.Controls.Find("LblPax", true).Single().Text.Length > 0, form =>
             {
-                // Mono posts every WinForms continuation to the first UI thread of the process,
-                // which another test may have ended: this thread runs its own.
-                var context = new QueueContext();
-                WindowsFormsSynchronizationContext.AutoInstall = false;
-                SynchronizationContext.SetSynchronizationContext(context);
-                try
-                {
-                    using (var form = new OperationalStatusForm())
-                    {
-                        form.Show();
-                        var label = form.Controls.Find("LblPax", true).Single();
-                        GateUi.PumpUntil(() => context.RunPosted() && label.Text.Length > 0);
-                        pax = label.Text;
-                    }
-                }
-                finally
-                {
-                    WindowsFormsSynchronizationContext.AutoInstall = true;
-                }
+                pax = form.Controls.Find("LblPax", true).Single().Text;
             });
 
             // Ana's 3 places and Ben's 2 (checked in); the cancelled booking holds none.

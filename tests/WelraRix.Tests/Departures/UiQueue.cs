@@ -30,8 +30,8 @@ namespace WelraRix.Tests.Departures
             return true;
         }
 
-        /// <summary> Opens the form made by create, pumps until done holds, then reads it. </summary>
-        public static void Show<T>(Func<T> create, Func<T, bool> done, Action<T> read) where T : Form
+        /// <summary> Runs body on a new UI thread with a UiQueue as its context. </summary>
+        public static void Run(Action<UiQueue> body)
         {
             GateUi.EnsureDisplay();
             GateUi.Run(() =>
@@ -41,16 +41,25 @@ namespace WelraRix.Tests.Departures
                 SynchronizationContext.SetSynchronizationContext(context);
                 try
                 {
-                    using (var form = create())
-                    {
-                        form.Show();
-                        GateUi.PumpUntil(() => context.RunPosted() && done(form));
-                        read(form);
-                    }
+                    body(context);
                 }
                 finally
                 {
                     WindowsFormsSynchronizationContext.AutoInstall = true;
+                }
+            });
+        }
+
+        /// <summary> Opens the form made by create, pumps until done holds, then reads it. </summary>
+        public static void Show<T>(Func<T> create, Func<T, bool> done, Action<T> read) where T : Form
+        {
+            Run(context =>
+            {
+                using (var form = create())
+                {
+                    form.Show();
+                    GateUi.PumpUntil(() => context.RunPosted() && done(form));
+                    read(form);
                 }
             });
         }

@@ -1,9 +1,7 @@
 extern alias welrarixapp;
 using System;
 using System.Reflection;
-using System.Threading;
 using System.Threading.Tasks;
-using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using WelraRix.Tests.Departures;
 using WelraRix.Tests.GateController;
@@ -58,25 +56,14 @@ namespace WelraRix.Tests.Itinerary
         /// </summary>
         public static void OnScreen(Func<ItineraryForm, Task> steps)
         {
-            GateUi.EnsureDisplay();
-            GateUi.Run(() =>
+            UiQueue.Run(context =>
             {
-                var context = new UiQueue();
-                WindowsFormsSynchronizationContext.AutoInstall = false;
-                SynchronizationContext.SetSynchronizationContext(context);
-                try
+                using (var form = new ItineraryForm())
                 {
-                    using (var form = new ItineraryForm())
-                    {
-                        form.Show();
-                        var run = steps(form);
-                        GateUi.PumpUntil(() => context.RunPosted() && run.IsCompleted, 30000);
-                        run.GetAwaiter().GetResult();
-                    }
-                }
-                finally
-                {
-                    WindowsFormsSynchronizationContext.AutoInstall = true;
+                    form.Show();
+                    var run = steps(form);
+                    GateUi.PumpUntil(() => context.RunPosted() && run.IsCompleted, 30000);
+                    run.GetAwaiter().GetResult();
                 }
             });
         }

@@ -4,13 +4,13 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using welrarixapp::WelraRix.App.App_API.DynamicForms;
 using welrarixapp::WelraRix.App.Forms.Dynamic.Helpers;
 using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.InternalAPI;
+using WelraRix.Tests.Debtors;
 using Xunit;
 using ManageCustomersForm = welrarixapp::WelraRix.App.Forms.Customer.ManageCustomersForm;
 
@@ -66,7 +66,7 @@ namespace WelraRix.Tests.People
             row["Active"] = true;
             table.Rows.Add(row);
             var bs = new System.Windows.Forms.BindingSource { DataSource = table };
-            using (var form = PeopleServer.MakeForm(() => new System.Windows.Forms.Form()))
+            using (var form = DebtorsServer.MakeForm(() => new System.Windows.Forms.Form()))
             {
                 await new DynamicEventHelper(form, plans, bs).DoSave(bs, false);
             }
@@ -80,7 +80,7 @@ namespace WelraRix.Tests.People
         public void APhotoIsKeptInTheCustomerPhotoFolder()
         {
             string path;
-            using (var form = PeopleServer.MakeForm(() => new ManageCustomersForm(false)))
+            using (var form = DebtorsServer.MakeForm(() => new ManageCustomersForm(false)))
             {
                 path = form.GetPicturePath();
             }
@@ -113,22 +113,6 @@ namespace WelraRix.Tests.People
         {
             Cache.GetType().GetMethod("SaveDataTableChanges").Invoke(Cache, new object[] { table });
             Cache.GetType().GetMethod("PushChangesToServer2").Invoke(Cache, null);
-        }
-
-        /// <summary>A screen made as the main window makes it, without a message loop's context.</summary>
-        public static T MakeForm<T>(Func<T> create)
-        {
-            bool auto = System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall;
-            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
-            try
-            {
-                SynchronizationContext.SetSynchronizationContext(null);
-                return create();
-            }
-            finally
-            {
-                System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = auto;
-            }
         }
     }
 }

@@ -15,6 +15,9 @@ using NxServer.Server;
 using welrarixapp::WelraRix.InternalAPI;
 using welrarixapp::WelraRix.Server.Database.BusinessObjects;
 using Xunit;
+using DynamicEventHelper = welrarixapp::WelraRix.App.Forms.Dynamic.Helpers.DynamicEventHelper;
+using DynamicFormAPI = welrarixapp::WelraRix.App.App_API.DynamicForms.DynamicFormAPI;
+using App_Session = welrarixapp::WelraRix.App.Session.App_Session;
 
 namespace WelraRix.Tests.People
 {
@@ -153,6 +156,42 @@ namespace WelraRix.Tests.People
 
             Assert.Equal("Family pass", Assert.Single(await api.Get_Memberships(child)).Name);
             Assert.Empty(await api.Get_Memberships(await NewPerson("No", "Member")));
+        }
+    }
+
+    /// <summary>
+    /// The dynamic People screen (the dynamic form Person) in a client logged on to the server stand-in.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class PersonScreenTests : IDisposable
+    {
+        private readonly PeopleServer Server = new PeopleServer();
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        [Fact]
+        public async Task APersonAddedOnThePeopleScreen_IsSavedAsAPerson_UnderTheServersKey()
+        {
+            var api = new DynamicFormAPI();
+            var people = await api.Get_TableLayout(DynamicFormAPI.TableNames.Person);
+            var table = await api.Get_TableData(people, "a");
+            var row = table.NewRow();
+            row["PrimaryKey"] = Server.TempKey;
+            row["FirstName"] = "Mere";
+            row["LastName"] = "Ngata";
+            table.Rows.Add(row);
+            var bs = new System.Windows.Forms.BindingSource { DataSource = table };
+            using (var form = Debtors.DebtorsServer.MakeForm(() => new System.Windows.Forms.Form()))
+            {
+                await new DynamicEventHelper(form, people, bs).DoSave(bs, false);
+            }
+
+            int fk_Person = (int)Assert.Single(table.Rows.Cast<DataRow>())["PrimaryKey"];
+            Assert.True(fk_Person > 0);
+            Assert.Equal("Mere Ngata", (await new PersonAPI(App_Session.HttpClientApi).Get_Person(fk_Person)).FullName);
         }
     }
 }

@@ -1,7 +1,6 @@
 extern alias welrarixapp;
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -13,7 +12,6 @@ using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.InternalAPI;
 using welrarixapp::WelraRix.Server.Database;
 using Xunit;
-using PriceSeasonOption = welrarixapp::WelraRix.Server.Database.BusinessObjects.ProductSetupBO.PriceSeasonOption;
 
 namespace WelraRix.Tests.Products
 {
@@ -25,42 +23,21 @@ namespace WelraRix.Tests.Products
     public class PackageInspectorTests : IDisposable
     {
         private readonly ProductServer Server = new ProductServer();
-        private readonly DynamicFormAPI Api = new DynamicFormAPI();
 
         public void Dispose()
         {
             Server.Dispose();
         }
 
-        private async Task<int> AddRow(DynamicFormAPI.TableNames form, params (string Field, object Value)[] values)
-        {
-            var layout = await Api.Get_TableLayout(form);
-            var table = await Api.Get_TableData(layout, "PrimaryKey=0");
-            var row = table.NewRow();
-            row["PrimaryKey"] = Server.TempKey;
-            foreach (var value in values) row[value.Field] = value.Value;
-            table.Rows.Add(row);
-            Server.SaveTable(table);
-            return (await Api.Get_TableData(layout, "")).Rows.Cast<DataRow>().Select(p => (int)p["PrimaryKey"]).Max();
-        }
-
         [Fact]
         public async Task APackageTemplate_ShowsItsPricesComponentsAndDeparture()
         {
-            int fk_Contact = Server.AddEntity("AddCompany", "Heli Co");
-            int fk_Product = Server.AddEntity("AddProduct", Server.Rows<Contact>().Single(p => p.ContactID == fk_Contact), "Heli hike", Product.eType.Activity);
-            var product = Server.Rows<Product>().Single(p => p.ProductID == fk_Product);
-            Server.Save(null, new PriceSeason { PriceSeasonID = Server.TempKey, Fk_Contact = fk_Contact, SeasonStart = DateTime.Today.AddDays(-30), SeasonCode = "NOW" });
-            Server.Push();
-            int season = Server.Rows<PriceSeason>().Single(p => p.Fk_Contact == fk_Contact).PriceSeasonID;
-            await new ProductSetupAPI(App_Session.HttpClientApi).Put_PriceSeasonOptionForCodes(new[] { ("ADULT", 250m), ("CHILD", 125m) }.Select((p, i) => new PriceSeasonOption
-            {
-                PriceSeasonOptionID = Server.TempKey, PriceSeasonID = season, GkPriceCode = product.GkProdCode, OptionCode = p.Item1, OrderNum = i, PlacesPU = 1, UnitPriceInc = p.Item2,
-            }).ToList());
-            int fk_Package = await AddRow(DynamicFormAPI.TableNames.Package, ("Code", "HELIPACK"), ("Name", "Heli package"), ("PackageTypeE", 0), ("Adults", 2), ("Children", 1), ("Active", true));
-            int fk_Component = await AddRow(DynamicFormAPI.TableNames.PackageComponent, ("Fk_Package", fk_Package), ("Fk_Product", fk_Product), ("Units", 1), ("DayOffset", 1), ("Group", 0), ("Active", true));
-            await AddRow(DynamicFormAPI.TableNames.PackageOption, ("Fk_Package", fk_Package), ("Code", "ADULT"), ("Places", 1), ("ListOrder", 0), ("Active", true));
-            await AddRow(DynamicFormAPI.TableNames.PackageOption, ("Fk_Package", fk_Package), ("Code", "CHILD"), ("Places", 1), ("ListOrder", 1), ("Active", true));
+            var product = await Server.AddPricedActivity("Heli Co", "Heli hike", 250m, 125m);
+            int fk_Product = product.ProductID;
+            int fk_Package = await Server.AddRow(DynamicFormAPI.TableNames.Package, ("Code", "HELIPACK"), ("Name", "Heli package"), ("PackageTypeE", 0), ("Adults", 2), ("Children", 1), ("Active", true));
+            int fk_Component = await Server.AddRow(DynamicFormAPI.TableNames.PackageComponent, ("Fk_Package", fk_Package), ("Fk_Product", fk_Product), ("Units", 1), ("DayOffset", 1), ("Group", 0), ("Active", true));
+            await Server.AddRow(DynamicFormAPI.TableNames.PackageOption, ("Fk_Package", fk_Package), ("Code", "ADULT"), ("Places", 1), ("ListOrder", 0), ("Active", true));
+            await Server.AddRow(DynamicFormAPI.TableNames.PackageOption, ("Fk_Package", fk_Package), ("Code", "CHILD"), ("Places", 1), ("ListOrder", 1), ("Active", true));
             await new PackageAPI(App_Session.HttpClientApi).Method_BuildOptions(fk_Package);
 
             using (var form = DebtorsServer.MakeForm(() => new PackageInspectorForm()))

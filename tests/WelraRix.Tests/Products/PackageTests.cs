@@ -1,6 +1,5 @@
 extern alias welrarixapp;
 using System;
-using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using welrarixapp::WelraRix.App.App_API.DynamicForms;
@@ -9,7 +8,6 @@ using welrarixapp::WelraRix.InternalAPI;
 using welrarixapp::WelraRix.Server.Database;
 using Xunit;
 using PackageSetupBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.PackageSetupBO;
-using PriceSeasonOption = welrarixapp::WelraRix.Server.Database.BusinessObjects.ProductSetupBO.PriceSeasonOption;
 
 namespace WelraRix.Tests.Products
 {
@@ -22,46 +20,23 @@ namespace WelraRix.Tests.Products
     public class PackageTests : IDisposable
     {
         private readonly ProductServer Server = new ProductServer();
-        private readonly DynamicFormAPI Api = new DynamicFormAPI();
 
         public void Dispose()
         {
             Server.Dispose();
         }
 
-        /// <summary>Adds a row to the dynamic form's table and saves it; returns its key.</summary>
-        private async Task<int> AddRow(DynamicFormAPI.TableNames form, params (string Field, object Value)[] values)
-        {
-            var layout = await Api.Get_TableLayout(form);
-            var table = await Api.Get_TableData(layout, "PrimaryKey=0");
-            var row = table.NewRow();
-            row["PrimaryKey"] = Server.TempKey;
-            foreach (var value in values) row[value.Field] = value.Value;
-            table.Rows.Add(row);
-            Server.SaveTable(table);
-            return (await Api.Get_TableData(layout, "")).Rows.Cast<DataRow>().Select(p => (int)p["PrimaryKey"]).Max();
-        }
-
         [Fact]
         public async Task APackageOfAProduct_PricedDiscountedAndGrouped()
         {
             // The operator's product with this season's adult and child prices.
-            int fk_Contact = Server.AddEntity("AddCompany", "Jet Boats Ltd");
-            int fk_Product = Server.AddEntity("AddProduct", Server.Rows<Contact>().Single(p => p.ContactID == fk_Contact), "Jet ride", Product.eType.Activity);
-            var product = Server.Rows<Product>().Single(p => p.ProductID == fk_Product);
-            Server.Save(null, new PriceSeason { PriceSeasonID = Server.TempKey, Fk_Contact = fk_Contact, SeasonStart = DateTime.Today.AddDays(-30), SeasonCode = "NOW" });
-            Server.Push();
-            int season = Server.Rows<PriceSeason>().Single(p => p.Fk_Contact == fk_Contact).PriceSeasonID;
-            await new ProductSetupAPI(App_Session.HttpClientApi).Put_PriceSeasonOptionForCodes(new[] { ("ADULT", 99m), ("CHILD", 59m) }.Select((p, i) => new PriceSeasonOption
-            {
-                PriceSeasonOptionID = Server.TempKey, PriceSeasonID = season, GkPriceCode = product.GkProdCode, OptionCode = p.Item1, OrderNum = i, PlacesPU = 1, UnitPriceInc = p.Item2,
-            }).ToList());
+            int fk_Product = (await Server.AddPricedActivity("Jet Boats Ltd", "Jet ride", 99m, 59m)).ProductID;
 
             // The package, its component (the product) and its options.
-            int fk_Package = await AddRow(DynamicFormAPI.TableNames.Package, ("Code", "JETPACK"), ("Name", "Jet ride package"), ("PackageTypeE", 0), ("Adults", 2), ("Children", 0), ("Active", true));
-            await AddRow(DynamicFormAPI.TableNames.PackageComponent, ("Fk_Package", fk_Package), ("Fk_Product", fk_Product), ("Units", 1), ("DayOffset", 0), ("Group", 0), ("Active", true));
-            await AddRow(DynamicFormAPI.TableNames.PackageOption, ("Fk_Package", fk_Package), ("Code", "ADULT"), ("Places", 1), ("ListOrder", 0), ("Active", true));
-            await AddRow(DynamicFormAPI.TableNames.PackageOption, ("Fk_Package", fk_Package), ("Code", "CHILD"), ("Places", 1), ("ListOrder", 1), ("Active", true));
+            int fk_Package = await Server.AddRow(DynamicFormAPI.TableNames.Package, ("Code", "JETPACK"), ("Name", "Jet ride package"), ("PackageTypeE", 0), ("Adults", 2), ("Children", 0), ("Active", true));
+            await Server.AddRow(DynamicFormAPI.TableNames.PackageComponent, ("Fk_Package", fk_Package), ("Fk_Product", fk_Product), ("Units", 1), ("DayOffset", 0), ("Group", 0), ("Active", true));
+            await Server.AddRow(DynamicFormAPI.TableNames.PackageOption, ("Fk_Package", fk_Package), ("Code", "ADULT"), ("Places", 1), ("ListOrder", 0), ("Active", true));
+            await Server.AddRow(DynamicFormAPI.TableNames.PackageOption, ("Fk_Package", fk_Package), ("Code", "CHILD"), ("Places", 1), ("ListOrder", 1), ("Active", true));
 
             // The pricing tab: options built from the component's prices, the adult discounted.
             var packages = new PackageAPI(App_Session.HttpClientApi);
@@ -89,7 +64,7 @@ namespace WelraRix.Tests.Products
             Assert.Equal(50m, (await setup.Get_ProductPriceOptions(fk_Package))[1].UnitPrice);
 
             // The package group.
-            int fk_Group = await AddRow(DynamicFormAPI.TableNames.PackageGroup, ("Code", "WATER"), ("Name", "On the water"), ("Active", true));
+            int fk_Group = await Server.AddRow(DynamicFormAPI.TableNames.PackageGroup, ("Code", "WATER"), ("Name", "On the water"), ("Active", true));
             var grouping = new GroupingAPI(App_Session.HttpClientApi);
             var member = (await grouping.Get_PackageGroupPackage(fk_Group)).Single(p => p.Fk_Package == fk_Package);
             Assert.False(member.Active);

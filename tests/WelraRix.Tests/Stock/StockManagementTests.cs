@@ -3,15 +3,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Collections;
-using System.Collections.Concurrent;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using welrarixapp::WelraRix.App.Forms.Stock;
 using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.InternalAPI;
+using WelraRix.Tests.Departures;
 using WelraRix.Tests.GateController;
 using Xunit;
 using StockBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.StockBO;
@@ -126,25 +125,6 @@ namespace WelraRix.Tests.Stock
             }
         }
 
-        /// <summary>Runs what is posted to it when the test's pump asks.</summary>
-        private class QueueContext : SynchronizationContext
-        {
-            private readonly ConcurrentQueue<Tuple<SendOrPostCallback, object>> _Posted = new ConcurrentQueue<Tuple<SendOrPostCallback, object>>();
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                _Posted.Enqueue(Tuple.Create(d, state));
-            }
-
-            public bool RunPosted()
-            {
-                Tuple<SendOrPostCallback, object> item;
-                while (_Posted.TryDequeue(out item))
-                    item.Item1(item.Item2);
-                return true;
-            }
-        }
-
         /// <summary>
         /// The stock count sends its adjustment's id back when its counts are applied: the screen
         /// shows that adjustment with its lines and its month's summary.
@@ -159,27 +139,17 @@ namespace WelraRix.Tests.Stock
 
             string caption = null;
             int lines = 0, summaryRows = 0;
-            GateUi.Run(() =>
+            UiQueue.Run(context =>
             {
-                var context = new QueueContext();
-                WindowsFormsSynchronizationContext.AutoInstall = false;
-                SynchronizationContext.SetSynchronizationContext(context);
-                try
+                using (var form = new StockManagementForm())
                 {
-                    using (var form = new StockManagementForm())
-                    {
-                        form.Show();
-                        form.Poke(null, id, null);
-                        var label = form.Controls.Find("lblSelectedTab", true).Single();
-                        GateUi.PumpUntil(() => context.RunPosted() && label.Text == "Adjustment " + id);
-                        caption = label.Text;
-                        lines = ((IList)GateUi.Field<BindingSource>(form, "bsAdjustmentItems").DataSource).Count;
-                        summaryRows = ((IList)GateUi.Field<BindingSource>(form, "bsSummary").DataSource).Count;
-                    }
-                }
-                finally
-                {
-                    WindowsFormsSynchronizationContext.AutoInstall = true;
+                    form.Show();
+                    form.Poke(null, id, null);
+                    var label = form.Controls.Find("lblSelectedTab", true).Single();
+                    GateUi.PumpUntil(() => context.RunPosted() && label.Text == "Adjustment " + id);
+                    caption = label.Text;
+                    lines = ((IList)GateUi.Field<BindingSource>(form, "bsAdjustmentItems").DataSource).Count;
+                    summaryRows = ((IList)GateUi.Field<BindingSource>(form, "bsSummary").DataSource).Count;
                 }
             });
 

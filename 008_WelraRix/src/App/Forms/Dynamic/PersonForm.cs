@@ -182,8 +182,8 @@ namespace WelraRix.App.Forms.Dynamic
 			// person are lost.
 			await this.CheckSaveDetails();
 
-			// Rows not yet stored have no key and get no detail load.
-			if(drv.Row["PrimaryKey"] == DBNull.Value)
+			// Rows not yet stored (no key, or the negative temporary key of a new row) get no detail load.
+			if(drv.Row["PrimaryKey"] == DBNull.Value || (int) drv.Row["PrimaryKey"] < 0)
 				return;
 
 			int Pk_Person = (int) drv.Row["PrimaryKey"];

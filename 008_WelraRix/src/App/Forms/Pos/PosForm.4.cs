@@ -684,9 +684,8 @@ namespace WelraRix.App.Forms.Pos
                             if (result.OK) newItem.VoucherReference = result.Text.Trim();
                         }
                     }
-                    // Selection moves to the line after the new item's sequence number on the
-                    // following refresh.
-                    newSeq = newItem.SequenceNum + 1;
+                    // The new item's line is selected on the following refresh.
+                    newSeq = newItem.SequenceNum;
                     if (extraInfo.HasValue())
                     {
                         newItem.Description = newItem.Description + " (" + extraInfo + ")";

@@ -1,0 +1,93 @@
+extern alias welrarixapp;
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using WelraRix.Tests.Departures;
+using WelraRix.Tests.GateController;
+using welrarixapp::WelraRix.App.Data.POS;
+using Xunit;
+using App = welrarixapp::WelraRix.App.App;
+using MainForm = welrarixapp::WelraRix.App.Forms.Shell.MainForm;
+using PosForm = welrarixapp::WelraRix.App.Forms.Pos.PosForm;
+
+namespace WelraRix.Tests.Pos
+{
+    /// <summary>
+    /// The till screen as the cashier uses it: opened from the main window after logon, items
+    /// typed into its entry box by PLU.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class PosScreenTests : IDisposable
+    {
+        private class Server : ClientServer
+        {
+            public Server() : base("POSSCREEN")
+            {
+            }
+
+            protected override void Seed()
+            {
+                Store["RetailItem"].Add(JObject.Parse("{ ItemID: 81, PrimaryKey: 81, Active: true, AllowDiscount: true, ItemDesc: 'Postcard', ItemGroup: 'Shop', ItemTypeE: 50, PLUcode: 810, PriceEx: 1.7391, PriceInc: 2.00, PriceTypeE: 0, CostEx: 0.50 }"));
+                Store["RetailItem"].Add(JObject.Parse("{ ItemID: 82, PrimaryKey: 82, Active: true, AllowDiscount: true, ItemDesc: 'Town map', ItemGroup: 'Shop', ItemTypeE: 50, PLUcode: 811, PriceEx: 3.4783, PriceInc: 4.00, PriceTypeE: 0, CostEx: 1.00 }"));
+            }
+        }
+
+        private readonly Server _Server = new Server();
+
+        public void Dispose()
+        {
+            _Server.Dispose();
+        }
+
+        private static object Member(PosForm form, string name)
+        {
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            var field = typeof(PosForm).GetField(name, flags);
+            return field != null ? field.GetValue(form) : typeof(PosForm).GetProperty(name, flags).GetValue(form);
+        }
+
+        /// <summary> Types the text into the till's entry box and ends it with Enter. </summary>
+        private static void Type(PosForm form, string text)
+        {
+            ((Control)Member(form, "txtAction")).Text = text;
+            try
+            {
+                typeof(PosForm).GetMethod("txtAction_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { Member(form, "txtAction"), new KeyPressEventArgs('\r') });
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        [Fact]
+        public void TwoTypedPlus_AreLinedUpInTypedOrder_WithTheLastOneSelected()
+        {
+            string[] lines = null;
+            bool lastSelected = false;
+            UiQueue.Run(context =>
+            {
+                using (var main = new MainForm())
+                {
+                    App.CreateForms(main);
+                    main.Show();
+                    var pos = (PosForm)main.ShowForm("welrarix.NxPos");
+                    GateUi.PumpUntil(() => context.RunPosted() && pos.Visible);
+
+                    Type(pos, "810");
+                    Type(pos, "811");
+                    GateUi.PumpUntil(() => context.RunPosted());
+
+                    var sale = (PosTransactionObj)Member(pos, "Transaction");
+                    lines = sale.Items.OrderBy(p => p.SequenceNum).Select(p => p.Description).ToArray();
+                    lastSelected = ReferenceEquals(Member(pos, "SelectedItem"), sale.Items.Single(p => p.PluCode == 811));
+                }
+            });
+
+            Assert.Equal(new[] { "Postcard", "Town map" }, lines);
+            Assert.True(lastSelected, "The line of the item typed last is the selected line.");
+        }
+    }
+}
