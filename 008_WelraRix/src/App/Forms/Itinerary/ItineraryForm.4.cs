@@ -773,6 +773,7 @@ namespace WelraRix.App.Forms.Itinerary
                 return;
             BsBookTree.DataSource = BookingNodes(booking);
             TreeBooking.ExpandAll();
+            TextAccountInfo.EditValue = (ListAccount._Selected as Account)?.Note;
             TxtBookID.EditValue = booking.Fk_TourBooking > 0 ? (object)booking.Fk_TourBooking : null;
             lblRhsTop.Text = $"{meta.ProdName}  {booking.ProdDateTime:ddd d MMM yyyy HH:mm}";
             lblRhsLower.Text = $"{meta.AvailPlaces} places left";
