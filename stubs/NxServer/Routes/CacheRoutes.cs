@@ -189,13 +189,26 @@ namespace NxServer.Routes
             return dto;
         }
 
+        /// <summary>
+        /// A table the cache does not hold: kept as it comes, under its own name and key field,
+        /// except Person (the dynamic person screen's), which is PeopleRoutes' persons.
+        /// </summary>
+        private static Table Unheld(string name, string key)
+        {
+            var table = new Table { Name = name, Key = key, Collection = name, Columns = new List<Column>() };
+            if (string.Equals(name, "Person", StringComparison.OrdinalIgnoreCase))
+            {
+                table.Collection = "persons";
+                table.Map["PrimaryKey"] = "Fk_Person";
+            }
+            return table;
+        }
+
         private static void Apply(Store store, JObject change)
         {
-            // A table the cache does not hold is kept as it comes, under its own name and key field.
             string name = Json.Str(change, "TableName");
             var table = Tables.FirstOrDefault(t => t.Name.Equals(name, StringComparison.OrdinalIgnoreCase))
-                ?? new Table { Name = name, Key = Json.Str(change, "PrimaryKeyFieldName"), Collection = name, Columns = new List<Column>() };
-            if (table.Columns.Count == 0 && name.Equals("Person", StringComparison.OrdinalIgnoreCase)) { table.Collection = "persons"; table.Map["PrimaryKey"] = "Fk_Person"; }
+                ?? Unheld(name, Json.Str(change, "PrimaryKeyFieldName"));
             if (string.IsNullOrEmpty(table.Name) || string.IsNullOrEmpty(table.Key)) throw new ApiError(400, "A change names no table or key field.");
             var collection = store[table.Collection];
             var keyField = table.Field(table.Key);
@@ -205,7 +218,6 @@ namespace NxServer.Routes
             long key = Json.Long(change, "PrimaryKey");
             if (action == Insert)
             {
-                if (key < 0 && Json.Long(change, "TempKey") == 0) Json.Set(change, "TempKey", key);
                 var row = (JObject)table.Defaults.DeepClone();
                 Set(table, row, names, values);
                 Json.Set(row, keyField, 0);
