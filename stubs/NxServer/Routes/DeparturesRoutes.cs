@@ -106,12 +106,12 @@ namespace NxServer.Routes
             return (text ?? "").Split(',').Select(p => p.Trim()).Where(p => p.Length > 0).ToList();
         }
 
-        private static bool IsActive(JObject booking)
+        internal static bool IsActive(JObject booking)
         {
             return ActiveStatuses.Contains(Json.Int(booking, "BookStatusE"));
         }
 
-        private static List<JObject> BookingsOfRun(Store store, int pkServiceAvail)
+        internal static List<JObject> BookingsOfRun(Store store, int pkServiceAvail)
         {
             var codes = store["departures"].Where(p => Json.Int(p, "Fk_ServiceAvail") == pkServiceAvail).Select(p => Json.Str(p, "DepartureCode")).ToList();
             return store["tourBookings"].Where(p => codes.Contains(Json.Str(p, "DepartureCode"), StringComparer.OrdinalIgnoreCase));

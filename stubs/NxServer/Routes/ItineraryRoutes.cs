@@ -18,8 +18,6 @@ namespace NxServer.Routes
     public class ItineraryRoutes : IRouteFile
     {
         private const string Root = "api/app/Itinerary/";
-        // TourBooking.eStatus Active, CheckedIn and Completed: the statuses that hold places.
-        private static readonly int[] ActiveStatuses = { 10, 15, 16 };
 
         public void Register(RouteTable routes)
         {
@@ -245,13 +243,11 @@ namespace NxServer.Routes
             var product = store["Product"].Find("ProductID", Json.Long(departure, "Fk_Product"));
             var when = (DateTime?)Json.Get(departure, "ProductDateTime") ?? DateTime.Today;
             var run = store["serviceAvail"].Find("Pk_ServiceAvail", Json.Long(departure, "Fk_ServiceAvail"));
-            // A run's places are shared by its departures: taken are the places of their active bookings.
-            var codes = run == null ? new List<string> { departureKey } : store["departures"].Where(p => Json.Long(p, "Fk_ServiceAvail") == Json.Long(run, "Pk_ServiceAvail")).Select(p => Json.Str(p, "DepartureCode")).ToList();
-            int taken = store["tourBookings"].Where(p => codes.Contains(Json.Str(p, "DepartureCode"), StringComparer.OrdinalIgnoreCase) && Json.Long(p, "Pk_TourBooking") != excludeBookingID && ActiveStatuses.Contains(Json.Int(p, "BookStatusE")))
-                .Sum(p => Json.Int(p, "Places"));
             var options = product == null ? new List<JObject>() : ProductOptions(store, product, when);
-            // A slot with no run of its own (scheduler, hire) sets no limit of places here.
-            int avail = run == null ? 999 : Math.Max(0, Json.Int(run, "MaxPlaces") - taken);
+            // A run's places are shared by its departures: taken are the places of their active bookings
+            // (this one's aside). A slot with no run of its own (scheduler, hire) sets no limit of places here.
+            int avail = run == null ? 999 : Math.Max(0, Json.Int(run, "MaxPlaces") - DeparturesRoutes.BookingsOfRun(store, Json.Int(run, "Pk_ServiceAvail"))
+                .Where(p => Json.Long(p, "Pk_TourBooking") != excludeBookingID && DeparturesRoutes.IsActive(p)).Sum(p => Json.Int(p, "Places")));
             return new JObject
             {
                 ["DepartureKey"] = departureKey,
@@ -356,8 +352,7 @@ namespace NxServer.Routes
         {
             var booking = r.BodyObject;
             var items = ((JArray)Json.Get(booking, "Items") ?? new JArray()).OfType<JObject>().ToList();
-            // A promotion's line (PROMO, as ReservationRoutes writes it) holds no places.
-            int places = items.Where(i => !Json.Same(i, "Code", "PROMO")).Sum(i => Json.Int(i, "Units") * Math.Max(1, Json.Int(i, "PlacesPerUnit")));
+            int places = ReservationRoutes.Places(items);
             if (items.Sum(i => Json.Int(i, "Units")) <= 0) throw new ApiError(400, "The booking has no units.");
             var itinerary = r.Store["itineraries"].Find("NxID", Json.Str(booking, "NxID_Itinerary")) ?? throw new ApiError(400, $"Itinerary {Json.Str(booking, "NxID_Itinerary")} does not exist.");
             var meta = DepartureMeta(r.Store, Json.Str(booking, "DepartureCode"), Json.Int(booking, "Fk_TourBooking"), Json.Str(booking, "PriceGroup"));

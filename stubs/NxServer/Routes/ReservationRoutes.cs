@@ -20,6 +20,12 @@ namespace NxServer.Routes
     public class ReservationRoutes : IRouteFile
     {
         private const string PromoCode = "PROMO";
+
+        /// <summary>The places a booking's lines hold: units by places per unit, a promotion's line (PROMO) holding none.</summary>
+        internal static int Places(IEnumerable<JObject> items)
+        {
+            return items.Where(i => !Json.Same(i, "Code", PromoCode)).Sum(i => Json.Int(i, "Units") * Math.Max(1, Json.Int(i, "PlacesPerUnit")));
+        }
         // Promotion.ePromoType of the client.
         private const int Percentage = 0, PerPerson = 1, PerBooking = 2, PerItem = 3;
         private const int HeaderType = 10, DebtorType = 20;

@@ -758,8 +758,7 @@ namespace NxServer.Routes
             Json.Set(record, "SaleTypeE", Json.Int(booking, "SaleTypeE"));
             Json.Set(record, "Voucher", Json.Str(booking, "VoucherRef"));
             Json.Set(record, "AccountCode", Json.Str(store["Account"].Find("PrimaryKey", Json.Int(booking, "Fk_Account")), "AccountCode"));
-            // A promotion's line (PROMO, as ReservationRoutes writes it) holds no places.
-            Json.Set(record, "Places", items.Where(p => !Json.Same(p, "Code", "PROMO")).Sum(p => Json.Int(p, "Units") * Math.Max(1, Json.Int(p, "PlacesPerUnit"))));
+            Json.Set(record, "Places", ReservationRoutes.Places(items));
             Json.Set(record, "BalanceInc", ((decimal?)Json.Get(record, "BalanceInc") ?? 0m) + value - ((decimal?)Json.Get(record, "AmountInc") ?? 0m));
             Json.Set(record, "AmountInc", value);
             store["tourBookings"].Remove(p => Json.Int(p, "Pk_TourBooking") == bookID);
