@@ -140,7 +140,7 @@ namespace NxServer.Routes
             foreach (var owed in r.Store["tourBookAccounts"].Where(IsOpen).GroupBy(p => Tuple.Create(Json.Int(p, "Fk_TourBooking"), Json.Str(p, "AccountCode"))))
             {
                 var booking = r.Store["tourBookings"].Find("Pk_TourBooking", owed.Key.Item1);
-                decimal balance = owed.Sum(p => Dec(p, "Amount"));
+                decimal balance = owed.Sum(p => Json.Dec(p, "Amount"));
                 if (booking == null || (debtors ? balance <= 0 : balance >= 0) || DeparturesRoutes.Date(booking, "ProductDateTime").Date > until.Date) continue;
                 var account = Account(r, owed.Key.Item2);
                 list.Add(new JObject
@@ -189,7 +189,7 @@ namespace NxServer.Routes
                 var account = r.Store["Account"].Find("PrimaryKey", fkAccount)
                     ?? Account(r, bookings.Select(p => Json.Str(p, "AccountCode")).FirstOrDefault());
                 Func<JObject, bool> owed = p => ids.Contains(Json.Int(p, "Fk_TourBooking")) && IsOpen(p) && (account == null || Json.Same(p, "AccountCode", Json.Str(account, "AccountCode")));
-                decimal amount = r.Store["tourBookAccounts"].Where(owed).Sum(p => Dec(p, "Amount"));
+                decimal amount = r.Store["tourBookAccounts"].Where(owed).Sum(p => Json.Dec(p, "Amount"));
                 var invoice = invoices.Add(new JObject
                 {
                     ["Fk_Account"] = fkAccount,
@@ -245,7 +245,7 @@ namespace NxServer.Routes
                 lines.Add($"#{Json.Int(booking, "Pk_TourBooking")}  {Json.Str(booking, "BookingName")}  {Json.Str(booking, "ProductName")}  {DeparturesRoutes.Date(booking, "ProductDateTime"):d MMM yyyy HH:mm}  {Json.Str(booking, "Voucher")}");
             }
             lines.Add("");
-            lines.Add($"Total {(Json.Get(invoice, "Amount")?.Value<decimal?>() ?? 0m).ToString("0.00", CultureInfo.InvariantCulture)}");
+            lines.Add($"Total {Json.Dec(invoice, "Amount").ToString("0.00", CultureInfo.InvariantCulture)}");
             var copy = (JObject)invoice.DeepClone();
             Json.Set(copy, "PDF_Base64", Convert.ToBase64String(PeopleRoutes.Pdf(lines)));
             return copy;
@@ -265,14 +265,9 @@ namespace NxServer.Routes
             return booking;
         }
 
-        private static decimal Dec(JObject item, string field)
-        {
-            return Json.Get(item, field)?.Value<decimal?>() ?? 0m;
-        }
-
         private static decimal Posted(Request r, int pk, int detailType)
         {
-            return r.Store["tourBookAccounts"].Where(p => Json.Int(p, "Fk_TourBooking") == pk && Json.Int(p, "DetailTypeE") == detailType).Sum(p => Dec(p, "Amount"));
+            return r.Store["tourBookAccounts"].Where(p => Json.Int(p, "Fk_TourBooking") == pk && Json.Int(p, "DetailTypeE") == detailType).Sum(p => Json.Dec(p, "Amount"));
         }
 
         /// <summary>
@@ -292,7 +287,7 @@ namespace NxServer.Routes
             string rateText = string.IsNullOrEmpty(Json.Str(dto, "CommissionRate")) ? (account == null ? null : Json.Str(account, "Commission")) : Json.Str(dto, "CommissionRate");
             decimal rate;
             decimal.TryParse((rateText ?? "0").Replace("%", "").Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out rate);
-            decimal value = Dec(booking, "AmountInc");
+            decimal value = Json.Dec(booking, "AmountInc");
             decimal commission = -Math.Round(value * rate / 100m, 2);
             int saleType = Json.Int(booking, "SaleTypeE");
             string header = $"{Json.Str(booking, "BookingName")} {Json.Str(booking, "ProductName")} {DeparturesRoutes.Date(booking, "ProductDateTime"):d MMM yyyy}".Trim();
@@ -328,13 +323,13 @@ namespace NxServer.Routes
                 Json.Set(posting, "Fk_TourBooking", pk);
                 Json.Set(posting, "pk_TourBookAccount", Json.Int(r.Store["tourBookAccounts"].Add(posting, "pk_TourBookAccount"), "pk_TourBookAccount"));
             }
-            decimal owed = postings.Where(p => Json.Int(p, "DetailTypeE") == DebtorType).Sum(p => Dec(p, "Amount"));
+            decimal owed = postings.Where(p => Json.Int(p, "DetailTypeE") == DebtorType).Sum(p => Json.Dec(p, "Amount"));
             r.Store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == pk, p =>
             {
                 if (Json.Bool(dto, "SetAccount")) Json.Set(p, "AccountCode", Json.Str(dto, "AccountCode"));
                 Json.Set(p, "Voucher", Json.Str(dto, "Voucher"));
                 Json.Set(p, "SaleTypeE", Json.Int(dto, "SaleTypeE"));
-                Json.Set(p, "BalanceInc", Dec(p, "BalanceInc") - owed);
+                Json.Set(p, "BalanceInc", Json.Dec(p, "BalanceInc") - owed);
             });
             Json.Set(dto, "Postings", new JArray(postings));
             return dto;
@@ -349,7 +344,7 @@ namespace NxServer.Routes
             int pk = r.QInt("fk_TourBooking");
             var booking = r.Store["tourBookings"].Find("Pk_TourBooking", pk) ?? throw new ApiError(400, $"No booking {pk}.");
             int places = Json.Int(booking, "Places");
-            decimal value = Dec(booking, "AmountInc");
+            decimal value = Json.Dec(booking, "AmountInc");
             var list = new JArray(new JObject
             {
                 ["Fk_TourBooking"] = pk, ["Fk_TourBookDetail"] = pk, ["Grouping"] = "Products",
@@ -360,7 +355,7 @@ namespace NxServer.Routes
             foreach (var posting in r.Store["tourBookAccounts"].Where(p => Json.Int(p, "Fk_TourBooking") == pk))
             {
                 int type = Json.Int(posting, "DetailTypeE");
-                decimal amount = Dec(posting, "Amount");
+                decimal amount = Json.Dec(posting, "Amount");
                 list.Add(new JObject
                 {
                     ["Fk_TourBooking"] = pk, ["AccDetailTypeE"] = type, ["Grouping"] = "Account " + Json.Str(posting, "AccountCode"),
@@ -387,7 +382,7 @@ namespace NxServer.Routes
             foreach (var booking in r.Store["tourBookings"].Where(p => DeparturesRoutes.Date(p, "ProductDateTime").Date >= start.Date && DeparturesRoutes.Date(p, "ProductDateTime").Date <= end.Date))
             {
                 int pk = Json.Int(booking, "Pk_TourBooking");
-                decimal amount = Json.Get(booking, "AmountInc")?.Value<decimal?>() ?? 0m;
+                decimal amount = Json.Dec(booking, "AmountInc");
                 int places = Json.Int(booking, "Places");
                 var account = Account(r, Json.Str(booking, "AccountCode"));
                 var groups = r.Store["bookPersons"].Where(p => Json.Int(p, "TourBookID") == pk).GroupBy(p => Json.Str(p, "OptionCode") ?? "").ToList();

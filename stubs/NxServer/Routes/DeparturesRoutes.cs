@@ -397,7 +397,7 @@ namespace NxServer.Routes
                 var posted = bookings.Where(p => IsActive(p) && Json.Int(p, "SaleTypeE") == AgentAllSaleType && !string.IsNullOrEmpty(Json.Str(p, "AccountCode")))
                     .Select(p => Json.Int(p, "Pk_TourBooking")).ToList();
                 // Each balance becomes a debtor posting of its account (DebtorRoutes' DetailTypeE 20).
-                foreach (var booking in bookings.Where(p => posted.Contains(Json.Int(p, "Pk_TourBooking")) && ((decimal?)Json.Get(p, "BalanceInc") ?? 0m) != 0m))
+                foreach (var booking in bookings.Where(p => posted.Contains(Json.Int(p, "Pk_TourBooking")) && Json.Dec(p, "BalanceInc") != 0m))
                 {
                     r.Store["tourBookAccounts"].Add(new JObject
                     {

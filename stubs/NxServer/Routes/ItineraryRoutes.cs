@@ -78,8 +78,8 @@ namespace NxServer.Routes
             })));
             Json.Set(itinerary, "Settlements", new JArray(store["itinerarySettlements"].Where(p => Json.Long(p, "Fk_Itinerary") == fk_Itinerary)));
             var live = items.Where(p => !Json.Bool(p, "IsCancelled")).ToList();
-            Json.Set(itinerary, "ValueIncCommAndTax", live.Sum(p => (decimal?)Json.Get(p, "ValueInc") ?? 0m));
-            Json.Set(itinerary, "CustomerBalance", live.Sum(p => (decimal?)Json.Get(p, "BalanceInc") ?? 0m));
+            Json.Set(itinerary, "ValueIncCommAndTax", live.Sum(p => Json.Dec(p, "ValueInc")));
+            Json.Set(itinerary, "CustomerBalance", live.Sum(p => Json.Dec(p, "BalanceInc")));
             return itinerary;
         }
 
@@ -164,7 +164,7 @@ namespace NxServer.Routes
         /// <summary>What the itinerary still owes: one line for each live component with a balance.</summary>
         private static object ToPosItems(Store store, int fk_Itinerary)
         {
-            return store["itineraryComponents"].Where(p => Json.Long(p, "Fk_Itinerary") == fk_Itinerary).Select(p => WithBooking(store, p)).Where(p => !Json.Bool(p, "IsCancelled") && ((decimal?)Json.Get(p, "BalanceInc") ?? 0m) != 0m).Select(p => new JObject
+            return store["itineraryComponents"].Where(p => Json.Long(p, "Fk_Itinerary") == fk_Itinerary).Select(p => WithBooking(store, p)).Where(p => !Json.Bool(p, "IsCancelled") && Json.Dec(p, "BalanceInc") != 0m).Select(p => new JObject
             {
                 ["Fk_TourBooking"] = Json.Long(p, "Fk_TourBooking"),
                 ["Fk_ItineraryComponent"] = Json.Long(p, "Fk_ItineraryComponent"),
@@ -192,10 +192,10 @@ namespace NxServer.Routes
             var lines = new List<string> { $"Pro-forma invoice - itinerary {Json.Long(itinerary, "Fk_Itinerary")}", Json.Str(account, "AccountName") ?? "", "" };
             foreach (var item in ((JArray)itinerary["Items"]).OfType<JObject>().Where(p => !Json.Bool(p, "IsCancelled")))
             {
-                lines.Add($"{(DateTime?)Json.Get(item, "DateTime"):d MMM yyyy HH:mm}  {Json.Str(item, "ProdName")}  {Json.Str(item, "Summary")}  {(decimal?)Json.Get(item, "ValueInc") ?? 0m:0.00}");
+                lines.Add($"{(DateTime?)Json.Get(item, "DateTime"):d MMM yyyy HH:mm}  {Json.Str(item, "ProdName")}  {Json.Str(item, "Summary")}  {Json.Dec(item, "ValueInc"):0.00}");
             }
             lines.Add("");
-            lines.Add($"Total {(decimal?)Json.Get(itinerary, "ValueIncCommAndTax") ?? 0m:0.00}   Owing {(decimal?)Json.Get(itinerary, "CustomerBalance") ?? 0m:0.00}");
+            lines.Add($"Total {Json.Dec(itinerary, "ValueIncCommAndTax"):0.00}   Owing {Json.Dec(itinerary, "CustomerBalance"):0.00}");
             return new JObject
             {
                 ["Fk_Itinerary"] = Json.Long(itinerary, "Fk_Itinerary"),
@@ -267,7 +267,7 @@ namespace NxServer.Routes
                     ["Code"] = Json.Str(p, "OptionCode"),
                     ["Name"] = Json.Str(p, "OptionCode"),
                     ["PlacesPerUnit"] = Math.Max(1, Json.Int(p, "PlacesPU")),
-                    ["UnitPriceInc"] = (decimal?)Json.Get(p, "UnitPriceInc") ?? 0m,
+                    ["UnitPriceInc"] = Json.Dec(p, "UnitPriceInc"),
                     ["ListOrder"] = i,
                     ["MaxAvail"] = avail,
                 })),
@@ -308,7 +308,7 @@ namespace NxServer.Routes
                 if (option != null)
                 {
                     Json.Set(option, "Units", Json.Int(booking, "Places") / Math.Max(1, Json.Int(option, "PlacesPerUnit")));
-                    Json.Set(option, "UnitPriceInc", ((decimal?)Json.Get(booking, "AmountInc") ?? 0m) / Math.Max(1, Json.Int(option, "Units")));
+                    Json.Set(option, "UnitPriceInc", Json.Dec(booking, "AmountInc") / Math.Max(1, Json.Int(option, "Units")));
                     Json.Set(booking, "Items", new JArray(option));
                 }
             }
@@ -360,12 +360,12 @@ namespace NxServer.Routes
             NewNxID(booking, "Fk_TourBooking", "TB");
             if (Json.Int(booking, "BookStatusE") == 0) Json.Set(booking, "BookStatusE", 10);
             Json.Set(booking, "UserCode", r.Q("userCode"));
-            decimal value = items.Sum(i => Json.Int(i, "Units") * ((decimal?)Json.Get(i, "UnitPriceInc") ?? 0m));
-            decimal paid = ((JArray)Json.Get(booking, "Transactions") ?? new JArray()).OfType<JObject>().Sum(t => (decimal?)Json.Get(t, "Amount") ?? 0m);
+            decimal value = items.Sum(i => Json.Int(i, "Units") * Json.Dec(i, "UnitPriceInc"));
+            decimal paid = ((JArray)Json.Get(booking, "Transactions") ?? new JArray()).OfType<JObject>().Sum(t => Json.Dec(t, "Amount"));
             long id = Json.Long(booking, "Fk_TourBooking");
             var stored = id == 0 ? null : r.Store["tourBookings"].Find("Pk_TourBooking", id);
             // A stored booking keeps what was posted or paid against it elsewhere; its balance moves by the change of value.
-            decimal balance = stored == null ? value - paid : ((decimal?)Json.Get(stored, "BalanceInc") ?? 0m) + value - ((decimal?)Json.Get(stored, "AmountInc") ?? 0m);
+            decimal balance = stored == null ? value - paid : Json.Dec(stored, "BalanceInc") + value - Json.Dec(stored, "AmountInc");
             var row = stored ?? new JObject();
             row.Merge(booking, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
             var product = r.Store["Product"].Find("ProductID", Json.Long(meta, "Fk_Product"));
@@ -431,7 +431,7 @@ namespace NxServer.Routes
             var package = r.Store["Package"].Find("Code", code) ?? throw new ApiError(400, $"Package {code} does not exist.");
             long fk_Package = Json.Long(package, "PrimaryKey");
             var lines = r.Store["packageOptionPrices"].Where(p => Json.Long(p, "Fk_Package") == fk_Package);
-            Func<long, string, decimal> price = (component, option) => lines.Where(p => (component == 0 || Json.Long(p, "Fk_PackageComponent") == component) && Json.Same(p, "Code", option)).Sum(p => (decimal?)Json.Get(p, "UnitPrice") ?? 0m);
+            Func<long, string, decimal> price = (component, option) => lines.Where(p => (component == 0 || Json.Long(p, "Fk_PackageComponent") == component) && Json.Same(p, "Code", option)).Sum(p => Json.Dec(p, "UnitPrice"));
             var instance = new JObject
             {
                 ["PackageName"] = Json.Str(package, "Name"),
@@ -464,7 +464,7 @@ namespace NxServer.Routes
                         ["AvailCode"] = when.ToString("yyyyMMddTHHmm", CultureInfo.InvariantCulture) + "." + Json.Str(product, "ProdCode"),
                         ["AdultPriceInc"] = price(pk, "ADULT"),
                         ["ChildPriceInc"] = price(pk, "CHILD"),
-                        ["RetailUnitPriceInc"] = (decimal?)Json.Get(item, "PriceInc") ?? 0m,
+                        ["RetailUnitPriceInc"] = Json.Dec(item, "PriceInc"),
                         ["Fk_PackageComponent"] = pk,
                         ["Fk_RetailItem"] = Json.Long(component, "Fk_RetailItem"),
                         ["Fk_Product"] = Json.Long(component, "Fk_Product"),
@@ -503,8 +503,8 @@ namespace NxServer.Routes
             r.Store["packageInstances"].Add(instance);
             r.Store["itineraryComponents"].Remove(p => Json.Same(p, "PackageInstanceNxID", nxID));
             decimal value = Json.Bool(instance, "IsGroupRate")
-                ? Json.Int(instance, "GroupCount") * ((decimal?)Json.Get(instance, "GroupPriceInc") ?? 0m)
-                : options.Sum(p => Json.Int(p, "Units") * ((decimal?)Json.Get(p, "UnitPriceInc") ?? 0m));
+                ? Json.Int(instance, "GroupCount") * Json.Dec(instance, "GroupPriceInc")
+                : options.Sum(p => Json.Int(p, "Units") * Json.Dec(p, "UnitPriceInc"));
             long first = 0;
             foreach (var component in ((JArray)Json.Get(instance, "Components") ?? new JArray()).OfType<JObject>())
             {

@@ -126,7 +126,7 @@ namespace NxServer.Routes
                     int redeemItem = Json.Int(item, "Pk_PosTransItem_Redeem");
                     vouchers.Update(p => (!string.IsNullOrEmpty(reference) && Json.Same(p, "VoucherReference", reference)) || (redeemItem != 0 && Json.Int(p, "Fk_PosTransItem_Issue") == redeemItem), p =>
                     {
-                        decimal balance = Dec(p, "Balance") + value;
+                        decimal balance = Json.Dec(p, "Balance") + value;
                         Json.Set(p, "Balance", balance);
                         Json.Set(p, "RedeemedBySale", Json.Int(sale, "Pk_PosTransaction"));
                         if (balance <= 0)
@@ -253,7 +253,7 @@ namespace NxServer.Routes
                 if (Json.Int(sale, "PosStatusE") < StatusCompleted) continue;
                 foreach (var payment in Lines(sale, "Payments").Where(p => Json.Int(p, "Fk_Person") == person && person != 0))
                 {
-                    decimal charge = Dec(payment, "Amount");
+                    decimal charge = Json.Dec(payment, "Amount");
                     if (!Json.Bool(sale, "IsVoid")) balance += charge;
                     rows.Add(new JObject
                     {
@@ -299,7 +299,7 @@ namespace NxServer.Routes
                 int pk = Json.Int(sale, "Pk_PosTransaction");
                 var rate = r.Store["tourCommissionRates"].Find("TourCode", Json.Str(sale, "TourCode"));
                 if (rate == null || commissions.Find("Fk_PosTransaction", pk) != null) continue;
-                decimal amount = Math.Round(Lines(sale, "Items").Sum(LineTotalInc) * Dec(rate, "Rate") / 100m, 2);
+                decimal amount = Math.Round(Lines(sale, "Items").Sum(LineTotalInc) * Json.Dec(rate, "Rate") / 100m, 2);
                 commissions.Add(new JObject
                 {
                     ["Fk_PosTransaction"] = pk,
@@ -335,7 +335,7 @@ namespace NxServer.Routes
             if (!keys.Any()) throw new ApiError(400, "No commissions to settle.");
             var open = r.Store["tourCommissions"].Where(p => keys.Contains(Json.Int(p, "Fk_PosCommission")) && Json.Int(p, "Fk_PosTransItem_Settlement") == 0);
             if (open.Count != keys.Count) throw new ApiError(400, "A commission listed is unknown or already settled.");
-            Json.Set(settlement, "Amount", open.Sum(p => Dec(p, "Amount")));
+            Json.Set(settlement, "Amount", open.Sum(p => Json.Dec(p, "Amount")));
             var saved = r.Store["commissionSettlements"].Add(settlement, "Fk_CommissionSettlement");
             int pk = Json.Int(saved, "Fk_CommissionSettlement");
             r.Store["tourCommissions"].Update(p => keys.Contains(Json.Int(p, "Fk_PosCommission")), p => Json.Set(p, "Fk_PosTransItem_Settlement", pk));
@@ -365,8 +365,8 @@ namespace NxServer.Routes
             Json.Set(dto, "PurchaserName", $"{Json.Str(purchaser, "FirstName")} {Json.Str(purchaser, "LastName")}".Trim());
             Json.Set(dto, "ItemName", Json.Str(voucher, "ItemDesc"));
             Json.Set(dto, "VoucherMessage", Json.Str(voucher, "Message"));
-            Json.Set(dto, "VoucherValue", Dec(voucher, "Value"));
-            Json.Set(dto, "Balance", Dec(voucher, "Balance"));
+            Json.Set(dto, "VoucherValue", Json.Dec(voucher, "Value"));
+            Json.Set(dto, "Balance", Json.Dec(voucher, "Balance"));
             Json.Set(dto, "PurchaseDate", Json.Get(voucher, "PurchaseDate"));
             if (Json.Get(voucher, "ExpiryDate") != null && Json.Get(voucher, "ExpiryDate").Type != JTokenType.Null) Json.Set(dto, "ExpiryDate", Json.Get(voucher, "ExpiryDate"));
             return dto;
@@ -384,7 +384,7 @@ namespace NxServer.Routes
                 int pkItem = Json.Int(dto, "PosTransItemID");
                 r.Store["giftVouchers"].Update(p => Json.Int(p, "Fk_PosTransItem_Issue") == pkItem, p =>
                 {
-                    Json.Set(p, "CloseBalance", Dec(p, "Balance"));
+                    Json.Set(p, "CloseBalance", Json.Dec(p, "Balance"));
                     Json.Set(p, "CloseDate", DateTime.Now);
                     Json.Set(p, "Balance", 0m);
                 });
@@ -410,7 +410,7 @@ namespace NxServer.Routes
         private static object SearchVouchers(Request r, string purchaser, string recipient, bool includeClosed)
         {
             var persons = r.Store["persons"];
-            return r.Store["giftVouchers"].Where(p => includeClosed || Dec(p, "Balance") > 0).Select(p =>
+            return r.Store["giftVouchers"].Where(p => includeClosed || Json.Dec(p, "Balance") > 0).Select(p =>
             {
                 var buyer = persons.Find("Fk_Person", Json.Int(p, "Fk_Person_Purchaser"));
                 return new JObject
@@ -422,8 +422,8 @@ namespace NxServer.Routes
                     ["PurchaserEmail"] = Json.Str(buyer, "Email"),
                     ["RecipientFirstName"] = Json.Str(p, "RecipientFirstName"),
                     ["RecipientLastName"] = Json.Str(p, "RecipientLastName"),
-                    ["Balance"] = Dec(p, "Balance"),
-                    ["Value"] = Dec(p, "Value"),
+                    ["Balance"] = Json.Dec(p, "Balance"),
+                    ["Value"] = Json.Dec(p, "Value"),
                     ["Note"] = Json.Str(p, "Note"),
                     ["ExpiryDate"] = Json.Get(p, "ExpiryDate"),
                 };
@@ -442,12 +442,12 @@ namespace NxServer.Routes
                 ["Fk_Person"] = Json.Int(p, "Fk_Person_Purchaser"),
                 ["Voucher"] = Json.Str(p, "VoucherReference"),
                 ["RedeemedBySale"] = Json.Int(p, "RedeemedBySale"),
-                ["Value"] = Dec(p, "Value"),
-                ["Balance"] = Dec(p, "Balance"),
+                ["Value"] = Json.Dec(p, "Value"),
+                ["Balance"] = Json.Dec(p, "Balance"),
                 ["SaleDateTime"] = Json.Get(p, "PurchaseDate"),
                 ["ExpiryDate"] = Json.Get(p, "ExpiryDate"),
                 ["Fk_RetailItem"] = Json.Int(p, "Fk_RetailItem"),
-                ["PriceEx"] = Dec(p, "PriceEx"),
+                ["PriceEx"] = Json.Dec(p, "PriceEx"),
                 ["VoucherMessage"] = Json.Str(p, "Message"),
                 ["Note"] = Json.Str(p, "Note"),
             };
@@ -488,14 +488,14 @@ namespace NxServer.Routes
             foreach (var item in Lines(sale, "Items").OrderBy(p => Json.Int(p, "SequenceNum")))
             {
                 Row(html, $"{Json.Int(item, "Units")} x {Json.Str(item, "Description")}", LineTotalInc(item));
-                if (Dec(item, "LineDiscountEx") != 0) Row(html, "  discount " + Json.Str(item, "DiscountNote"), null);
+                if (Json.Dec(item, "LineDiscountEx") != 0) Row(html, "  discount " + Json.Str(item, "DiscountNote"), null);
             }
             decimal total = Lines(sale, "Items").Sum(LineTotalInc);
             Row(html, "TOTAL", total);
-            Row(html, "  incl. tax", Lines(sale, "Items").Sum(p => Dec(p, "LineTax")));
+            Row(html, "  incl. tax", Lines(sale, "Items").Sum(p => Json.Dec(p, "LineTax")));
             foreach (var payment in Lines(sale, "Payments").OrderBy(p => Json.Int(p, "SequenceNum")))
             {
-                Row(html, $"{Json.Str(payment, "PayCode")} {Json.Str(payment, "Reference")}".Trim(), Dec(payment, "Amount"));
+                Row(html, $"{Json.Str(payment, "PayCode")} {Json.Str(payment, "Reference")}".Trim(), Json.Dec(payment, "Amount"));
             }
             Para(html, Json.Str(sale, "Note"));
             Para(html, r.Q("footer"));
@@ -527,7 +527,7 @@ namespace NxServer.Routes
             Para(html, (zoff ? "Z-OFF" : "X-OFF") + $" till {till}   {DateTime.Now:d MMM yyyy HH:mm}");
             foreach (var group in sales.SelectMany(p => Lines(p, "Payments")).GroupBy(p => Json.Str(p, "PayCode") ?? "").OrderBy(g => g.Key))
             {
-                Row(html, group.Key, group.Sum(p => Dec(p, "Amount")));
+                Row(html, group.Key, group.Sum(p => Json.Dec(p, "Amount")));
             }
             Row(html, "Sales", sales.Where(p => Json.Int(p, "PosTransE") != TypeNoSale).Sum(p => Lines(p, "Items").Sum(LineTotalInc)));
             Row(html, $"Transactions ({sales.Count(p => Json.Int(p, "PosTransE") != TypeNoSale && Json.Int(p, "PosTransE") != TypeZoff)})", null);
@@ -584,13 +584,7 @@ namespace NxServer.Routes
         /// </summary>
         private static decimal LineTotalInc(JObject item)
         {
-            return Dec(item, "UnitListPriceEx") * Json.Int(item, "Units") - Dec(item, "LineDiscountEx") + Dec(item, "LineTax") + Dec(item, "LineRounding");
-        }
-
-        private static decimal Dec(JObject item, string field)
-        {
-            var value = Json.Get(item, field);
-            return value == null || value.Type == JTokenType.Null ? 0m : value.Value<decimal>();
+            return Json.Dec(item, "UnitListPriceEx") * Json.Int(item, "Units") - Json.Dec(item, "LineDiscountEx") + Json.Dec(item, "LineTax") + Json.Dec(item, "LineRounding");
         }
 
         private static int NextKey(Collection sales, string lines, string key)

@@ -493,7 +493,7 @@ namespace NxServer.Routes
             var item = store["RetailItem"].Find("ItemID", Json.Long(component, "Fk_RetailItem"));
             if (item != null)
             {
-                return new List<JObject> { new JObject { ["Fk_PackageComponent"] = fk_PackageComponent, ["RemoteCode"] = Json.Str(item, "ItemDesc"), ["RemoteName"] = Json.Str(item, "ItemDesc"), ["RetailPrice"] = (decimal?)Json.Get(item, "PriceInc") ?? 0m } };
+                return new List<JObject> { new JObject { ["Fk_PackageComponent"] = fk_PackageComponent, ["RemoteCode"] = Json.Str(item, "ItemDesc"), ["RemoteName"] = Json.Str(item, "ItemDesc"), ["RetailPrice"] = Json.Dec(item, "PriceInc") } };
             }
             var product = store["Product"].Find("ProductID", Json.Long(component, "Fk_Product"));
             if (product == null)
@@ -509,7 +509,7 @@ namespace NxServer.Routes
                 ["Fk_PriceOption"] = Json.Long(p, "PriceSeasonOptionID"),
                 ["RemoteCode"] = Json.Str(p, "OptionCode"),
                 ["RemoteName"] = Json.Str(product, "ProdName") + " " + Json.Str(p, "OptionCode"),
-                ["RetailPrice"] = (decimal?)Json.Get(p, "UnitPriceInc") ?? 0m,
+                ["RetailPrice"] = Json.Dec(p, "UnitPriceInc"),
                 ["ListOrder"] = Json.Int(p, "OrderNum"),
             }).ToList();
         }

@@ -49,11 +49,6 @@ namespace NxServer.Routes
             return store["tourBookings"].Find("Pk_TourBooking", fk_TourBooking) ?? throw new ApiError(400, $"Booking {fk_TourBooking} does not exist.");
         }
 
-        private static decimal Dec(JObject item, string field)
-        {
-            return Json.Get(item, field)?.Value<decimal?>() ?? 0m;
-        }
-
         private static List<JObject> Items(JObject booking)
         {
             return (Json.Get(booking, "Items") as JArray)?.OfType<JObject>().ToList();
@@ -68,8 +63,8 @@ namespace NxServer.Routes
             store["itineraryComponents"].Update(p => Json.Long(p, "Fk_TourBooking") == id, p =>
             {
                 Json.Set(p, "Pax", Json.Int(booking, "Places"));
-                Json.Set(p, "ValueInc", Dec(booking, "AmountInc"));
-                Json.Set(p, "BalanceInc", Dec(booking, "BalanceInc"));
+                Json.Set(p, "ValueInc", Json.Dec(booking, "AmountInc"));
+                Json.Set(p, "BalanceInc", Json.Dec(booking, "BalanceInc"));
                 var items = Items(booking);
                 Json.Set(p, "Summary", items == null ? Json.Int(booking, "Places") + " place(s)" : string.Join(", ", items.Where(i => Json.Int(i, "Units") > 0 && !Json.Same(i, "Code", PromoCode)).Select(i => Json.Int(i, "Units") + " " + Json.Str(i, "Name"))));
             });
@@ -97,7 +92,7 @@ namespace NxServer.Routes
             if (moved <= 0) throw new ApiError(400, "Choose at least one person with a place to split off.");
             if (moved >= places) throw new ApiError(400, $"At least one place must stay on booking {fromId}.");
 
-            decimal value = Dec(booking, "AmountInc");
+            decimal value = Json.Dec(booking, "AmountInc");
             decimal movedValue;
             var items = Items(booking);
             JArray newItems = null;
@@ -133,10 +128,10 @@ namespace NxServer.Routes
                     newItems.Add(copy);
                     Json.Set(item, "Units", Json.Int(item, "Units") - units[item]);
                 }
-                movedValue = items.Sum(i => units[i] * Dec(i, "UnitPriceInc"));
+                movedValue = items.Sum(i => units[i] * Json.Dec(i, "UnitPriceInc"));
                 Json.Set(booking, "Items", new JArray(items));
             }
-            decimal movedBalance = value == 0 ? 0m : Math.Round(Dec(booking, "BalanceInc") * movedValue / value, 2);
+            decimal movedBalance = value == 0 ? 0m : Math.Round(Json.Dec(booking, "BalanceInc") * movedValue / value, 2);
 
             var split = (JObject)booking.DeepClone();
             Json.Set(split, "Pk_TourBooking", 0);
@@ -169,7 +164,7 @@ namespace NxServer.Routes
                 if (items != null) Json.Set(p, "Items", Json.Get(booking, "Items"));
                 Json.Set(p, "Places", places - moved);
                 Json.Set(p, "AmountInc", value - movedValue);
-                Json.Set(p, "BalanceInc", Dec(p, "BalanceInc") - movedBalance);
+                Json.Set(p, "BalanceInc", Json.Dec(p, "BalanceInc") - movedBalance);
             });
             r.Store["bookPersons"].Update(p => ids.Contains(Json.Int(p, "TourBookPersonID")), p => Json.Set(p, "TourBookID", newId));
 
@@ -211,13 +206,13 @@ namespace NxServer.Routes
 
             var items = Items(booking);
             var old = items?.FirstOrDefault(i => Json.Same(i, "Code", PromoCode));
-            decimal oldDiscount = old == null ? 0m : Json.Int(old, "Units") * Dec(old, "UnitPriceInc");
-            decimal value = Dec(booking, "AmountInc") - oldDiscount;
-            decimal rate = Dec(promotion, "Rate");
+            decimal oldDiscount = old == null ? 0m : Json.Int(old, "Units") * Json.Dec(old, "UnitPriceInc");
+            decimal value = Json.Dec(booking, "AmountInc") - oldDiscount;
+            decimal rate = Json.Dec(promotion, "Rate");
             int units = items == null ? places : items.Where(i => !Json.Same(i, "Code", PromoCode)).Sum(i => Json.Int(i, "Units"));
             int type = Json.Int(promotion, "PromoTypeE");
             decimal discount = type == PerPerson ? rate * places : type == PerBooking ? rate : type == PerItem ? rate * units : Math.Round(value * rate / 100m, 2);
-            if (Dec(promotion, "MaximumDiscount") > 0) discount = Math.Min(discount, Dec(promotion, "MaximumDiscount"));
+            if (Json.Dec(promotion, "MaximumDiscount") > 0) discount = Math.Min(discount, Json.Dec(promotion, "MaximumDiscount"));
             discount = Math.Min(discount, value);
 
             if (items != null)
@@ -234,7 +229,7 @@ namespace NxServer.Routes
                 if (items != null) Json.Set(p, "Items", new JArray(items));
                 Json.Set(p, "Fk_Promotion", Json.Int(promotion, "Fk_Promotion"));
                 Json.Set(p, "AmountInc", value - discount);
-                Json.Set(p, "BalanceInc", Dec(p, "BalanceInc") + oldDiscount - discount);
+                Json.Set(p, "BalanceInc", Json.Dec(p, "BalanceInc") + oldDiscount - discount);
             });
             UpdateLine(r.Store, Booking(r.Store, id));
             return $"{Json.Str(promotion, "Name")} applied to booking {id}: {discount:0.00} off.";
@@ -271,9 +266,9 @@ namespace NxServer.Routes
             if (invoice != null) throw new ApiError(400, $"Booking {fk_TourBooking} is on invoice {Json.Int(invoice, "Fk_Invoice")}: reverse its postings instead.");
             var postings = store["tourBookAccounts"].Where(p => Json.Int(p, "Fk_TourBooking") == fk_TourBooking);
             if (postings.Count == 0) return $"Booking {fk_TourBooking} has no postings to clear.";
-            decimal posted = postings.Where(p => Json.Int(p, "DetailTypeE") == DebtorType).Sum(p => Dec(p, "Amount"));
+            decimal posted = postings.Where(p => Json.Int(p, "DetailTypeE") == DebtorType).Sum(p => Json.Dec(p, "Amount"));
             store["tourBookAccounts"].Remove(p => Json.Int(p, "Fk_TourBooking") == fk_TourBooking);
-            store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == fk_TourBooking, p => Json.Set(p, "BalanceInc", Dec(p, "BalanceInc") + posted));
+            store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == fk_TourBooking, p => Json.Set(p, "BalanceInc", Json.Dec(p, "BalanceInc") + posted));
             UpdateLine(store, Booking(store, fk_TourBooking));
             return $"{postings.Count} posting(s) of booking {fk_TourBooking} cleared.";
         }
@@ -287,7 +282,7 @@ namespace NxServer.Routes
             Booking(store, fk_TourBooking);
             var open = store["tourBookAccounts"].Where(p => Json.Int(p, "Fk_TourBooking") == fk_TourBooking && Json.Int(p, "DetailTypeE") != HeaderType)
                 .GroupBy(p => new { Account = Json.Str(p, "AccountCode"), Type = Json.Int(p, "DetailTypeE") })
-                .Select(g => new { g.Key.Account, g.Key.Type, Amount = g.Sum(p => Dec(p, "Amount")) }).Where(p => p.Amount != 0).ToList();
+                .Select(g => new { g.Key.Account, g.Key.Type, Amount = g.Sum(p => Json.Dec(p, "Amount")) }).Where(p => p.Amount != 0).ToList();
             if (open.Count == 0) throw new ApiError(400, $"Booking {fk_TourBooking} has no postings to reverse.");
             foreach (var posting in open)
             {
@@ -297,7 +292,7 @@ namespace NxServer.Routes
                     ["Description"] = $"Reversal of booking {fk_TourBooking}", ["Amount"] = -posting.Amount,
                 }, "pk_TourBookAccount");
             }
-            store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == fk_TourBooking, p => Json.Set(p, "BalanceInc", Dec(p, "BalanceInc") + open.Where(o => o.Type == DebtorType).Sum(o => o.Amount)));
+            store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == fk_TourBooking, p => Json.Set(p, "BalanceInc", Json.Dec(p, "BalanceInc") + open.Where(o => o.Type == DebtorType).Sum(o => o.Amount)));
             UpdateLine(store, Booking(store, fk_TourBooking));
             return $"{open.Count} posting(s) of booking {fk_TourBooking} reversed.";
         }

@@ -759,7 +759,7 @@ namespace NxServer.Routes
             Json.Set(record, "Voucher", Json.Str(booking, "VoucherRef"));
             Json.Set(record, "AccountCode", Json.Str(store["Account"].Find("PrimaryKey", Json.Int(booking, "Fk_Account")), "AccountCode"));
             Json.Set(record, "Places", ReservationRoutes.Places(items));
-            Json.Set(record, "BalanceInc", ((decimal?)Json.Get(record, "BalanceInc") ?? 0m) + value - ((decimal?)Json.Get(record, "AmountInc") ?? 0m));
+            Json.Set(record, "BalanceInc", Json.Dec(record, "BalanceInc") + value - Json.Dec(record, "AmountInc"));
             Json.Set(record, "AmountInc", value);
             store["tourBookings"].Remove(p => Json.Int(p, "Pk_TourBooking") == bookID);
             store["tourBookings"].Add(record);

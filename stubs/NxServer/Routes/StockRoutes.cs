@@ -307,7 +307,7 @@ namespace NxServer.Routes
             {
                 ["Fk_RetailItem"] = Json.Int(item, "ItemID"), ["Fk_Contact_Supplier"] = Json.Int(item, "Fk_Contact"), ["PluCode"] = Json.Int(item, "PLUcode"), ["Name"] = Json.Str(item, "ItemDesc"),
                 ["ItemGroup"] = Json.Str(item, "ItemGroup"), ["SubGroup"] = Json.Str(item, "SubGroup"), ["SupplierCode"] = Json.Str(item, "SupplierCode"), ["ItemTypeE"] = Json.Int(item, "ItemTypeE"),
-                ["CostEx"] = (decimal?)Json.Get(item, "CostEx") ?? 0m, ["Active"] = Json.Bool(item, "Active"),
+                ["CostEx"] = Json.Dec(item, "CostEx"), ["Active"] = Json.Bool(item, "Active"),
             };
         }
 
@@ -344,7 +344,7 @@ namespace NxServer.Routes
             return store["RetailItem"].Where(p => codes.Contains(Json.Str(p, "PLUcode"))).Select(p => new JObject
             {
                 ["Pk_RetailItem"] = Json.Int(p, "ItemID"), ["PluCode"] = Json.Int(p, "PLUcode"), ["Description"] = Json.Str(p, "ItemDesc"), ["Units"] = 1,
-                ["SellPrice"] = (decimal?)Json.Get(p, "PriceInc") ?? 0m, ["BarCode"] = Json.Str(p, "BarCode"),
+                ["SellPrice"] = Json.Dec(p, "PriceInc"), ["BarCode"] = Json.Str(p, "BarCode"),
             }).ToList();
         }
 
@@ -489,7 +489,7 @@ namespace NxServer.Routes
                 var lines = store["retailPurchaseItems"].Where(p => Json.Int(p, "Fk_RetailPurchase") == id);
                 rows.Add(SummaryRow(doc, "PurchaseStatusE", "OrderDate", credit ? "2 Credits" : "1 Purchases",
                     Json.Str(store["Contact"].Find("ContactID", Json.Int(doc, "Fk_Contact")) ?? new JObject(), "ContactName"), LocationName(store, Json.Int(doc, "Fk_Location")),
-                    lines.Sum(p => Json.Int(p, credit ? "UnitsDelivered" : "UnitsOrdered")), lines.Sum(p => ((decimal?)Json.Get(p, "UnitCostEx") ?? 0m) * Json.Int(p, credit ? "UnitsDelivered" : "UnitsOrdered"))));
+                    lines.Sum(p => Json.Int(p, credit ? "UnitsDelivered" : "UnitsOrdered")), lines.Sum(p => Json.Dec(p, "UnitCostEx") * Json.Int(p, credit ? "UnitsDelivered" : "UnitsOrdered"))));
                 rows.Last()["Fk_RetailPurchase"] = id;
                 rows.Last()["Purchase_IsCredit"] = credit;
             }
@@ -498,7 +498,7 @@ namespace NxServer.Routes
                 int id = Json.Int(doc, "Fk_RetailTransfer");
                 var lines = store["retailTransferItems"].Where(p => Json.Int(p, "Fk_RetailTransfer") == id);
                 rows.Add(SummaryRow(doc, "TransferStatusE", "TransferDate", "3 Transfers", LocationName(store, Json.Int(doc, "Fk_Location_From")), LocationName(store, Json.Int(doc, "Fk_Location_To")),
-                    lines.Sum(p => Json.Int(p, "Units")), lines.Sum(p => ((decimal?)Json.Get(p, "UnitCostEx") ?? 0m) * Json.Int(p, "Units"))));
+                    lines.Sum(p => Json.Int(p, "Units")), lines.Sum(p => Json.Dec(p, "UnitCostEx") * Json.Int(p, "Units"))));
                 rows.Last()["Fk_RetailTransfer"] = id;
             }
             foreach (var doc in store["retailAdjustments"].Where(p => InMonth(p, "AdjustmentDate", monthID)))
@@ -506,7 +506,7 @@ namespace NxServer.Routes
                 int id = Json.Int(doc, "Fk_RetailAdjustment");
                 var lines = store["retailAdjustItems"].Where(p => Json.Int(p, "Fk_RetailAdjustment") == id);
                 rows.Add(SummaryRow(doc, "AdjustmentStatusE", "AdjustmentDate", "4 Adjustments", LocationName(store, Json.Int(doc, "Fk_Location")), null,
-                    lines.Sum(p => Json.Int(p, "UnitsChange")), lines.Sum(p => ((decimal?)Json.Get(p, "UnitCostEx") ?? 0m) * Json.Int(p, "UnitsChange"))));
+                    lines.Sum(p => Json.Int(p, "UnitsChange")), lines.Sum(p => Json.Dec(p, "UnitCostEx") * Json.Int(p, "UnitsChange"))));
                 rows.Last()["Fk_RetailAdjustment"] = id;
             }
             return rows;
@@ -558,7 +558,7 @@ namespace NxServer.Routes
             foreach (JObject line in (JArray)doc["Items"])
             {
                 int units = Json.Int(line, Json.Bool(doc, "IsCredit") ? "UnitsDelivered" : "UnitsOrdered");
-                decimal cost = (decimal?)Json.Get(line, "UnitCostEx") ?? 0m;
+                decimal cost = Json.Dec(line, "UnitCostEx");
                 total += units * cost;
                 text.Add($"{Json.Int(line, "PluCode"),-8} {Json.Str(line, "ItemName"),-40} {units,6} x {cost,10:0.00}");
             }
@@ -668,7 +668,7 @@ namespace NxServer.Routes
             var sent = r.BodyObject;
             string reference = Required(sent, "VoucherReference", 6);
             Required(sent, "PurchaserLastName");
-            decimal value = (decimal?)Json.Get(sent, "ValueInc") ?? 0m;
+            decimal value = Json.Dec(sent, "ValueInc");
             if (value < 1)
                 throw new ApiError(400, "ValueInc must be at least 1.");
             var item = r.Store["RetailItem"].First(p => Json.Int(p, "ItemTypeE") == ItemTypes["GiftVoucher"] && (Json.Int(sent, "RetailPlu") != 0 ? Json.Int(p, "PLUcode") == Json.Int(sent, "RetailPlu") : Json.Same(p, "ItemDesc", Json.Str(sent, "RetailItemName"))))
@@ -702,7 +702,7 @@ namespace NxServer.Routes
             var existing = r.Store["tourBookings"].First(p => Json.Same(p, "UniqueReference", reference));
             if (existing != null && !Json.Bool(sent, "UpdateExisting"))
                 throw new ApiError(400, $"Booking {reference} already exists.");
-            decimal value = (decimal?)Json.Get(sent, "BookingValue") ?? 0m, paid = (decimal?)Json.Get(sent, "AmountPaid") ?? 0m;
+            decimal value = Json.Dec(sent, "BookingValue"), paid = Json.Dec(sent, "AmountPaid");
             var booking = existing ?? new JObject { ["UniqueReference"] = reference, ["BookStatusE"] = 10 };
             booking["BookingName"] = Json.Str(sent, "BookName");
             booking["ProdCode"] = Json.Str(product, "ProdCode");

@@ -194,6 +194,11 @@ namespace NxServer.Server
             return (int)Long(item, field);
         }
 
+        public static decimal Dec(JObject item, string field)
+        {
+            return Get(item, field)?.Value<decimal?>() ?? 0m;
+        }
+
         public static bool Bool(JObject item, string field)
         {
             bool value;
