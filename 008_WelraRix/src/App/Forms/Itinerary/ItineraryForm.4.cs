@@ -836,7 +836,7 @@ namespace WelraRix.App.Forms.Itinerary
 
         private void BtnEdit_Click(object sender, EventArgs e)
         {
-            BtnEditBooking.ShowDropDown();
+            // Its arrow is merged into the button (DropDownArrowStyle.Show), so a click opens its menu by itself.
         }
 
         private async void BookingEditMenu_Click(object sender, EventArgs e)
