@@ -43,12 +43,12 @@ namespace NxServer.Routes
 
             routes.Map("DELETE", "api/app/Stock/RetailAdjustment", r => Delete(r.Store, "retailAdjustments", "retailAdjustItems", "Fk_RetailAdjustment", r.QInt("fk_RetailAdjustment"), "AdjustmentStatusE"));
             routes.Map("GET", "api/app/Setup/DeviceInfo", r => DeviceInfo(r.Store, r.Q("deviceName")));
-            routes.Map("GET", "api/app/Stock/locations", r => r.Store["RetailLocation"].Where(p => !Json.Same(new JObject { ["a"] = r.Q("activeOnly") }, "a", true) || Json.Bool(p, "Active"))
+            routes.Map("GET", "api/app/Stock/locations", r => r.Store["RetailLocation"].Where(p => !r.QBool("activeOnly") || Json.Bool(p, "Active"))
                 .Select(p => new JObject { ["Fk_Location"] = Json.Int(p, "LocationID"), ["Code"] = Json.Str(p, "LocationCode"), ["Name"] = Json.Str(p, "LocationDesc"), ["Active"] = Json.Bool(p, "Active") }).ToList());
-            routes.Map("GET", "api/app/Stock/suppliers", r => r.Store["Contact"].Where(p => Json.Int(p, "RetailTypeE") == RetailTypeStock && (!Json.Same(new JObject { ["a"] = r.Q("activeOnly") }, "a", true) || Json.Bool(p, "Active")))
+            routes.Map("GET", "api/app/Stock/suppliers", r => r.Store["Contact"].Where(p => Json.Int(p, "RetailTypeE") == RetailTypeStock && (!r.QBool("activeOnly") || Json.Bool(p, "Active")))
                 .Select(p => new JObject { ["Fk_Contact"] = Json.Int(p, "ContactID"), ["Code"] = Json.Str(p, "ContactCode"), ["Name"] = Json.Str(p, "ContactName"), ["Phone"] = Json.Str(p, "Phone1"), ["EmailAddress"] = Json.Str(p, "Email"), ["NotTaxRegistered"] = Json.Bool(p, "NotTaxRegistered"), ["Active"] = Json.Bool(p, "Active") })
                 .OrderBy(p => Json.Str(p, "Name")).ToList());
-            routes.Map("GET", "api/app/Stock/ItemForSupplier", r => r.Store["RetailItem"].Where(p => Json.Int(p, "Fk_Contact") == r.QInt("fk_Contact") && (!Json.Same(new JObject { ["a"] = r.Q("activeOnly") }, "a", true) || Json.Bool(p, "Active"))).Select(StockItemOf).ToList());
+            routes.Map("GET", "api/app/Stock/ItemForSupplier", r => r.Store["RetailItem"].Where(p => Json.Int(p, "Fk_Contact") == r.QInt("fk_Contact") && (!r.QBool("activeOnly") || Json.Bool(p, "Active"))).Select(StockItemOf).ToList());
             routes.Map("GET", "api/app/Stock/Item", r => StockItemOf(r.Store["RetailItem"].Find("ItemID", r.QInt("fk_RetailItem")) ?? throw new ApiError(400, $"Item {r.QInt("fk_RetailItem")} does not exist.")));
             routes.Map("GET", "api/app/Stock/ItemSearch", ItemSearch);
             routes.Map("GET", "api/app/Stock/StockForLocation", r => StockForLocation(r.Store, r.QInt("fk_Location")));
@@ -315,7 +315,7 @@ namespace NxServer.Routes
         private static List<JObject> ItemSearch(Request r)
         {
             string key = (r.Q("key") ?? "").Trim();
-            bool byDesc = Json.Same(new JObject { ["a"] = r.Q("searchItemDesc") }, "a", true);
+            bool byDesc = r.QBool("searchItemDesc");
             return r.Store["RetailItem"].Where(p => key.Length > 0 && (Json.Same(p, "PLUcode", key) || Json.Same(p, "BarCode", key)
                 || byDesc && (Json.Str(p, "ItemDesc") ?? "").IndexOf(key, StringComparison.OrdinalIgnoreCase) >= 0)).Select(StockItemOf).ToList();
         }

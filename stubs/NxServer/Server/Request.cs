@@ -80,6 +80,12 @@ namespace NxServer.Server
             return int.TryParse(Q(key), out value) ? value : 0;
         }
 
+        public bool QBool(string key)
+        {
+            bool value;
+            return bool.TryParse(Q(key), out value) && value;
+        }
+
         /// <summary>
         /// The logon session of this request: by the logon GUID the client sends in its cookie data
         /// ("logon-guid"), a "logon-guid" header, the query or the DTO's Base.LogonGuid. Without
