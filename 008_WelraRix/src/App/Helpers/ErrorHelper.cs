@@ -398,7 +398,7 @@ namespace WelraRix.App.Helpers
         }
 
         /// <summary>
-        /// ok is never set to true, so this always returns false, whatever the request does.
+        /// True when the Director took the error record.
         /// </summary>
         private static bool PushErrorToDirector(LogError logError)
         {
@@ -419,6 +419,7 @@ namespace WelraRix.App.Helpers
                 dto.CallStack = logError.CallStack;
 
                 dto = (ErrorDTO)App.Communication.DoDirectorRequest(dto, DirectorRoutes.ApplicationErrorLog_Record).ResponseDTO;
+                ok = !dto.HasErrors;
             }
             catch (Exception ex)
             {
