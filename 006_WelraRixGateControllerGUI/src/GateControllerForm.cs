@@ -482,6 +482,7 @@ namespace WelraRix.GateController.GUI
         private void ShowKeyTest()
         {
             tmrKeepFocus.Enabled = false;
+            txtScanData.Text = "";
 
             using (var testForm = new WelraRix.GateController.GUI.KeyTestForm())
             {

@@ -217,7 +217,7 @@ namespace WelraRix.Tests.GateController
         }
 
         [Fact]
-        public void KeyTestCommand_ShowsTheKeyTestWindow()
+        public void KeyTestCommand_ShowsTheKeyTestWindowAndClearsTheBox()
         {
             GateUi.Run(() =>
             {
@@ -232,6 +232,8 @@ namespace WelraRix.Tests.GateController
                 GateUi.Type(form, "keytest");
 
                 Assert.Equal("Key test", shown);
+                // The command is not left in the box to start the next scan.
+                Assert.Equal("", GateUi.Text(form, "txtScanData"));
                 Assert.True(GateUi.Field<System.Windows.Forms.Timer>(form, "tmrKeepFocus").Enabled);
                 form.Close();
             });
