@@ -23,6 +23,16 @@ namespace DevExpress.XtraEditors
             properties = CreateRepositoryItem();
             properties.PropertiesChanged += Properties_PropertiesChanged;
             Size = new Size(100, 20);
+            // An empty editor (EditValue null) writes null back to what it is bound to: Mono's Binding would write
+            // DataSourceNullValue (DBNull), which an object's string property refuses, and a closing form under Mono
+            // validates every bound editor, so the close would be cancelled.
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Action == CollectionChangeAction.Add && e.Element is Binding binding)
+                {
+                    binding.DataSourceNullValue = null;
+                }
+            };
         }
 
         protected virtual RepositoryItem CreateRepositoryItem()

@@ -393,6 +393,8 @@ namespace WelraRix.App.Forms.Shell
                 case "requestlog":
                     var requestLog = new HttpRequestLogForm();
                     requestLog.Show(this);
+                    // Mono leaves an owned window open when its owner closes: the log goes with its user.
+                    this.FormClosed += (s, e) => requestLog.Close();
                     return requestLog;
                 case "releasenotes":
                     return this.ShowWebPage(App.Root.Constants.ReleaseNotesURL);
