@@ -1,8 +1,10 @@
 extern alias welrarixapp;
 using System;
+using System.IO;
 using System.Reflection;
 using NxServer.Server;
 using welrarixapp::WelraRix.App.Exceptions;
+using welrarixapp::WelraRix.App.Root;
 using welrarixapp::WelraRix.App.Session.Login;
 using Xunit;
 using App = welrarixapp::WelraRix.App.App;
@@ -88,6 +90,20 @@ namespace WelraRix.Tests.Client
             var ex = Assert.Throws<NxLogonException>(() => new NxLogin().Logon(null, App.Session.Settings, "admin", "wrong", null, false));
 
             Assert.Equal("Invalid logon name or password.", ex.Message);
+        }
+
+        [Fact]
+        public void MicrosoftSignIn_TheShippedRunFilesMakeItsClient()
+        {
+            // The run folder's ibis.ini, as App_Root reads it beside the exe.
+            var root = typeof(App).GetProperty("Root", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var settings = root.GetType().GetProperty("Settings");
+            settings.SetValue(root, new IbisIni(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../008_WelraRix/run/ibis.ini"), null, false));
+            var program = typeof(App).Assembly.GetType("WelraRix.App.Program");
+
+            program.GetMethod("InitializeMicrosoftIdentity").Invoke(null, null);
+
+            Assert.NotNull(program.GetProperty("PublicClientApp").GetValue(null));
         }
     }
 }
