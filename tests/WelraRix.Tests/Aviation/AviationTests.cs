@@ -162,6 +162,16 @@ namespace WelraRix.Tests.Aviation
         }
 
         [Fact]
+        public async Task ShippedManifestLocation_SeesTheShippedOperatorsBookings()
+        {
+            Server.Store["aviationLocations"].Remove(p => true);
+            foreach (JObject p in JArray.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "aviationLocations.json")))) Server.Store["aviationLocations"].Add(p);
+            Server.Store["tourBookings"].Update(b => true, b => b["OperatorID"] = Server.Store["operators"].All().Single()["Fk_Contact"]);
+            var location = Assert.Single(await Aviation.Get_ManifestLocations());
+            Assert.Equal(701, Assert.Single(await new CheckinAPI(App_Session.HttpClientApi).Get_Bookings(Server.Day, 0, location.Fk_Contact, "")).Fk_TourBooking);
+        }
+
+        [Fact]
         public async Task PreFlightCheckin_WeightsAgreementsAndBoardingPasses()
         {
             var checkin = new CheckinAPI(App_Session.HttpClientApi);
