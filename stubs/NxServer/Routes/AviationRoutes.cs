@@ -646,11 +646,18 @@ namespace NxServer.Routes
         {
             int bookID = r.QInt("fk_TourBooking");
             var booking = Booking(r.Store, bookID);
-            int have = Persons(r.Store, bookID).Count(p => Json.Int(p, "Places") > 0);
-            int added = 0;
-            for (int i = have; i < Json.Int(booking, "Pax"); i++, added++)
+            var have = Persons(r.Store, bookID).Where(p => Json.Int(p, "Places") > 0).ToList();
+            // Each new traveller takes a place of a booked option (the booking's lines) that no traveller holds yet.
+            var options = new List<string>();
+            foreach (var item in (Json.Get(booking, "Items") as JArray ?? new JArray()).OfType<JObject>().Where(i => !Json.Same(i, "Code", "PROMO")))
             {
-                r.Store["bookPersons"].Add(new JObject { ["TourBookID"] = bookID, ["Places"] = 1, ["Weight"] = 0, ["OptionCode"] = Json.Str(booking, "ProdCode") }, "TourBookPersonID");
+                int places = Json.Int(item, "Units") * Math.Max(1, Json.Int(item, "PlacesPerUnit")) - have.Count(p => Json.Same(p, "OptionCode", Json.Str(item, "Code")));
+                options.AddRange(Enumerable.Repeat(Json.Str(item, "Code"), Math.Max(0, places)));
+            }
+            int added = 0;
+            for (int i = have.Count; i < Json.Int(booking, "Pax"); i++, added++)
+            {
+                r.Store["bookPersons"].Add(new JObject { ["TourBookID"] = bookID, ["Places"] = 1, ["Weight"] = 0, ["OptionCode"] = added < options.Count ? options[added] : null }, "TourBookPersonID");
             }
             return added;
         }

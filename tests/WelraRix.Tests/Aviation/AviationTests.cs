@@ -172,6 +172,14 @@ namespace WelraRix.Tests.Aviation
         }
 
         [Fact]
+        public async Task PreFlightCheckin_NewTravellersTakeTheBookedOptions()
+        {
+            Server.Store["tourBookings"].Update(b => true, b => b["Items"] = JArray.Parse("[{ Code: 'TAN12', Units: 1 }, { Code: 'TANVID', Units: 1 }, { Code: 'PROMO', Units: 1 }]"));
+            await new CheckinAPI(App_Session.HttpClientApi).Method_ExpandTourBookPerson(701);
+            Assert.Equal(new[] { "TAN12", "TANVID" }, (await Aviation.Get_Booking(701)).BookingPersons.Select(p => p.OptionCode).ToArray());
+        }
+
+        [Fact]
         public async Task PreFlightCheckin_WeightsAgreementsAndBoardingPasses()
         {
             var checkin = new CheckinAPI(App_Session.HttpClientApi);
