@@ -121,9 +121,7 @@ namespace WelraRix.Tests.Debtors
         public void Lockers_APersonIsGivenAFreeLockerOfTheGroup()
         {
             GateUi.EnsureDisplay();
-            Server.Store["lockerGroups"].Add(JObject.Parse("{ LockerGroupId: 'G1', LockerGroupName: 'Changing room' }"));
-            Server.Store["lockers"].Add(JObject.Parse("{ LockerID: 'L12', LockerNum: '12', LockerGroupID: 'G1', Fk_Person: 0 }"));
-            Server.Store["lockers"].Add(JObject.Parse("{ LockerID: 'L13', LockerNum: '13', LockerGroupID: 'G1', Fk_Person: 99 }"));
+            // The shipped locker bank: a group of four free lockers.
             var api = new LockerAPI(App_Session.HttpClientApi);
 
             // The locker window lists the groups; the group's Select link gives the person a locker
@@ -176,12 +174,13 @@ namespace WelraRix.Tests.Debtors
                 }
             });
             Assert.Equal(new[] { "Locker allocated" }, messages);
-            var given = Server.Store["lockers"].Find("LockerID", "L12");
+            var given = Server.Store["lockers"].Find("LockerID", "L11");
             Assert.Equal(5, (int)given["Fk_Person"]);
             Assert.Equal("CARD5", (string)given["Identifier"]);
-            Assert.Equal(0, api.Get_LockerGroups().GetAwaiter().GetResult().Single().NumAvailableLockers);
+            Assert.Equal(3, api.Get_LockerGroups().GetAwaiter().GetResult().Single().NumAvailableLockers);
 
             // The group is full: the refusal comes back in _Message, as the locker window shows it.
+            Server.Store["lockers"].Update(p => (int)p["Fk_Person"] == 0, p => p["Fk_Person"] = 99);
             var refused = api.Put_TakeLockerFromGroup(new LockerBO.PersonLocker { Fk_Person = 6, LockerGroupID = "G1", Identifier = "CARD6" }).GetAwaiter().GetResult();
             Assert.True(refused.HasError);
 
