@@ -65,7 +65,8 @@ namespace NxServer.Routes
             routes.Map("PUT", Root + "booking/BookGuide", PutBookGuides);
             routes.Map("POST", Root + "method/ResetCheckin", ResetCheckin);
             routes.Map("GET", "api/app/Checkin/bookings", CheckinBookings);
-            routes.Map("PUT", "api/app/Checkin/ExpandTourBookPerson", ExpandTourBookPerson);
+            // One expansion at a time: the check-in screen asks twice at once as it opens a booking.
+            routes.Map("PUT", "api/app/Checkin/ExpandTourBookPerson", r => { lock (r.Store["bookPersons"]) return ExpandTourBookPerson(r); });
             routes.Map("PUT", "api/app/Checkin/CheckBookingStatus", CheckBookingStatus);
             routes.Map("GET", "api/app/Checkin/Booking/PersonsCheckedin", PersonsCheckedin);
             // The people the person screens keep (collection persons), as the check-in reads them.

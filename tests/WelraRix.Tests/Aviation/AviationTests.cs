@@ -175,7 +175,9 @@ namespace WelraRix.Tests.Aviation
         public async Task PreFlightCheckin_NewTravellersTakeTheBookedOptions()
         {
             Server.Store["tourBookings"].Update(b => true, b => b["Items"] = JArray.Parse("[{ Code: 'TAN12', Units: 1 }, { Code: 'TANVID', Units: 1 }, { Code: 'PROMO', Units: 1 }]"));
-            await new CheckinAPI(App_Session.HttpClientApi).Method_ExpandTourBookPerson(701);
+            // The screen asks twice at once as it opens the booking: the travellers it lacks are added once.
+            var checkin = new CheckinAPI(App_Session.HttpClientApi);
+            await Task.WhenAll(checkin.Method_ExpandTourBookPerson(701), checkin.Method_ExpandTourBookPerson(701));
             Assert.Equal(new[] { "TAN12", "TANVID" }, (await Aviation.Get_Booking(701)).BookingPersons.Select(p => p.OptionCode).ToArray());
         }
 
