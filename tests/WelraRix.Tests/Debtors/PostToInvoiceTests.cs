@@ -93,5 +93,15 @@ namespace WelraRix.Tests.Debtors
                 Assert.Equal(0m, DebtorsServer.Field<TextEx>(form, "numTotal").Value);
             }
         }
+
+        [Fact]
+        public void PostToAccount_IsOnNoMenu_AsOnlyABookingOpensIt()
+        {
+            // The main window's menu: screens opened only with what another screen hands them (a booking, an adjustment) are not on it.
+            var keys = new welrarixapp::WelraRix.App.App_API.AppConfig.AppConfigAPI().Get_MenuForLogin().GetAwaiter().GetResult().Select(p => p.AppKey).ToList();
+            Assert.Contains("welrarix.managedebtors", keys);
+            Assert.DoesNotContain("welrarix.posttoaccount", keys);
+            Assert.DoesNotContain("welrarix.stockcount", keys);
+        }
     }
 }
