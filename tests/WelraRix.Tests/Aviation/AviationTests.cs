@@ -162,6 +162,26 @@ namespace WelraRix.Tests.Aviation
         }
 
         [Fact]
+        public async Task ShippedManifestLocation_SeesTheShippedOperatorsBookings()
+        {
+            Server.Store["aviationLocations"].Remove(p => true);
+            foreach (JObject p in JArray.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "aviationLocations.json")))) Server.Store["aviationLocations"].Add(p);
+            Server.Store["tourBookings"].Update(b => true, b => b["OperatorID"] = Server.Store["operators"].All().Single()["Fk_Contact"]);
+            var location = Assert.Single(await Aviation.Get_ManifestLocations());
+            Assert.Equal(701, Assert.Single(await new CheckinAPI(App_Session.HttpClientApi).Get_Bookings(Server.Day, 0, location.Fk_Contact, "")).Fk_TourBooking);
+        }
+
+        [Fact]
+        public async Task PreFlightCheckin_NewTravellersTakeTheBookedOptions()
+        {
+            Server.Store["tourBookings"].Update(b => true, b => b["Items"] = JArray.Parse("[{ Code: 'TAN12', Units: 1 }, { Code: 'TANVID', Units: 1 }, { Code: 'PROMO', Units: 1 }]"));
+            // The screen asks twice at once as it opens the booking: the travellers it lacks are added once.
+            var checkin = new CheckinAPI(App_Session.HttpClientApi);
+            await Task.WhenAll(checkin.Method_ExpandTourBookPerson(701), checkin.Method_ExpandTourBookPerson(701));
+            Assert.Equal(new[] { "TAN12", "TANVID" }, (await Aviation.Get_Booking(701)).BookingPersons.Select(p => p.OptionCode).ToArray());
+        }
+
+        [Fact]
         public async Task PreFlightCheckin_WeightsAgreementsAndBoardingPasses()
         {
             var checkin = new CheckinAPI(App_Session.HttpClientApi);
