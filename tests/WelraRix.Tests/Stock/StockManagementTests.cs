@@ -6,6 +6,7 @@ using System.Collections;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json.Linq;
 using welrarixapp::WelraRix.App.Forms.Stock;
 using welrarixapp::WelraRix.App.Session;
@@ -87,6 +88,21 @@ namespace WelraRix.Tests.Stock
 
             Assert.Equal(5, await UnitsAt(Shop));
             Assert.Equal(3, await UnitsAt(Store));
+        }
+
+        /// <summary>The count grid is styled and its counts typed in (StockCountForm's constructor and GridHelper_EditableColumns).</summary>
+        [Fact]
+        public void The_stock_count_grid_takes_typed_counts()
+        {
+            bool editable = false;
+            UiQueue.Run(context =>
+            {
+                using (var form = new StockCountForm())
+                {
+                    editable = GateUi.Field<GridView>(form, "gridViewStockCountItem").OptionsBehavior.Editable;
+                }
+            });
+            Assert.True(editable);
         }
 
         [Fact]

@@ -182,6 +182,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.DataError += Grid_DataError;
             g.RowValidating += Grid_RowValidating;
             g.RowValidated += Grid_RowValidated;
+            g.Leave += Grid_Leave;
             g.CellMouseClick += Grid_CellMouseClick;
             g.CellClick += Grid_CellClick;
             g.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
@@ -224,6 +225,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.DataError -= Grid_DataError;
             g.RowValidating -= Grid_RowValidating;
             g.RowValidated -= Grid_RowValidated;
+            g.Leave -= Grid_Leave;
             g.CellMouseClick -= Grid_CellMouseClick;
             g.CellClick -= Grid_CellClick;
             g.ColumnHeaderMouseClick -= Grid_ColumnHeaderMouseClick;
@@ -1498,6 +1500,16 @@ namespace DevExpress.XtraGrid.Views.Base
             if (suppress == 0)
             {
                 RaiseRowUpdated(HandleAt(e.RowIndex));
+            }
+        }
+
+        // A click outside the view posts its edited row, as a move to another row does; Mono's
+        // DataGridView validates no row when it loses the focus.
+        private void Grid_Leave(object sender, EventArgs e)
+        {
+            if (suppress == 0 && editedRows.Contains(lastFocusedHandle))
+            {
+                UpdateCurrentRow();
             }
         }
 

@@ -18,15 +18,14 @@ namespace WelraRix.App.Forms.Dynamic.Helpers {
     /// </summary>
     static class DynamicGridHelper {
         /// <summary>
-        /// Read-only rows, a click selecting the row, without the group panel; a striped grid
-        /// shades every other row.
+        /// The grid's look: no group panel, no focused-cell shading; a striped grid shades every
+        /// other row. Whether its cells edit stays with the caller's designer and columns.
         /// </summary>
         public static void Stylise(this GridControl grid, bool isStriped = false) {
             if (grid.MainView is GridView view) {
                 view.OptionsView.ShowGroupPanel = false;
                 view.OptionsView.EnableAppearanceOddRow = isStriped;
                 view.OptionsView.ColumnAutoWidth = false;
-                view.OptionsBehavior.Editable = false;
                 view.OptionsSelection.EnableAppearanceFocusedCell = false;
             }
         }
