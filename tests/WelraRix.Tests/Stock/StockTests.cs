@@ -85,6 +85,22 @@ namespace WelraRix.Tests.Stock
             Assert.DoesNotContain(Server.Rows<RetailItem>(), p => p.ItemDesc == "Fleece gloves");
         }
 
+        /// <summary>ItemForm's boxes beyond the grid's columns: saved, pushed and read back into the cache.</summary>
+        [Fact]
+        public async Task AnItemsOwnFieldsAreSavedAndReadBack()
+        {
+            var supplier = await NewSupplier("Summit Supplies");
+            var item = NewItem(supplier, "Ski wax", 3201, 18m);
+            item.MinUnits = 4; item.GlCodeSale = "4100"; item.GlCodePurchase = "5100"; item.BuildItemPLU = "3202"; item.AllowCommission = true;
+            item.SellOnline = true; item.OnlineName = "Wax"; item.OnlineDescription = "Warm snow wax"; item.VoucherTemplateID = 7; item.VoucherDescription = "One tin";
+            Assert.Empty(SaveItems(item));
+            Refresh();
+
+            var saved = Server.Rows<RetailItem>().Single(p => p.PLUcode == 3201);
+            Assert.Equal(new object[] { 4, "4100", "5100", "3202", true, true, "Wax", "Warm snow wax", 7, "One tin" },
+                new object[] { saved.MinUnits, saved.GlCodeSale, saved.GlCodePurchase, saved.BuildItemPLU, saved.AllowCommission, saved.SellOnline, saved.OnlineName, saved.OnlineDescription, saved.VoucherTemplateID, saved.VoucherDescription });
+        }
+
         [Fact]
         public async Task CountStock_ThenPostTheVarianceAsAnAdjustment()
         {

@@ -46,6 +46,16 @@ namespace WelraRix.Server.Database
         private int _DocketPrinterID;
         private bool _IsAddon;
         private int _WriteTime;
+        private int _MinUnits;
+        private string _GlCodeSale;
+        private string _GlCodePurchase;
+        private string _BuildItemPLU;
+        private bool _AllowCommission;
+        private bool _SellOnline;
+        private string _OnlineName;
+        private string _OnlineDescription;
+        private int _VoucherTemplateID;
+        private string _VoucherDescription;
 
         /// <summary>
         /// Stored as a plain int in ItemTypeE. Renumbering a member changes the meaning of existing
@@ -671,6 +681,156 @@ namespace WelraRix.Server.Database
                     this.SendPropertyChanging();
                     this._WriteTime = value;
                     this.SendPropertyChanged("WriteTime");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_MinUnits", DbType = "Int NOT NULL")]
+        public int MinUnits
+        {
+            get { return this._MinUnits; }
+            set
+            {
+                if (this._MinUnits != value)
+                {
+                    this.SendPropertyChanging();
+                    this._MinUnits = value;
+                    this.SendPropertyChanged("MinUnits");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_GlCodeSale", DbType = "NVarChar(4000)")]
+        public string GlCodeSale
+        {
+            get { return this._GlCodeSale; }
+            set
+            {
+                if (this._GlCodeSale != value)
+                {
+                    this.SendPropertyChanging();
+                    this._GlCodeSale = value;
+                    this.SendPropertyChanged("GlCodeSale");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_GlCodePurchase", DbType = "NVarChar(4000)")]
+        public string GlCodePurchase
+        {
+            get { return this._GlCodePurchase; }
+            set
+            {
+                if (this._GlCodePurchase != value)
+                {
+                    this.SendPropertyChanging();
+                    this._GlCodePurchase = value;
+                    this.SendPropertyChanged("GlCodePurchase");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_BuildItemPLU", DbType = "NVarChar(4000)")]
+        public string BuildItemPLU
+        {
+            get { return this._BuildItemPLU; }
+            set
+            {
+                if (this._BuildItemPLU != value)
+                {
+                    this.SendPropertyChanging();
+                    this._BuildItemPLU = value;
+                    this.SendPropertyChanged("BuildItemPLU");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_AllowCommission", DbType = "Bit NOT NULL")]
+        public bool AllowCommission
+        {
+            get { return this._AllowCommission; }
+            set
+            {
+                if (this._AllowCommission != value)
+                {
+                    this.SendPropertyChanging();
+                    this._AllowCommission = value;
+                    this.SendPropertyChanged("AllowCommission");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_SellOnline", DbType = "Bit NOT NULL")]
+        public bool SellOnline
+        {
+            get { return this._SellOnline; }
+            set
+            {
+                if (this._SellOnline != value)
+                {
+                    this.SendPropertyChanging();
+                    this._SellOnline = value;
+                    this.SendPropertyChanged("SellOnline");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_OnlineName", DbType = "NVarChar(4000)")]
+        public string OnlineName
+        {
+            get { return this._OnlineName; }
+            set
+            {
+                if (this._OnlineName != value)
+                {
+                    this.SendPropertyChanging();
+                    this._OnlineName = value;
+                    this.SendPropertyChanged("OnlineName");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_OnlineDescription", DbType = "NText")]
+        public string OnlineDescription
+        {
+            get { return this._OnlineDescription; }
+            set
+            {
+                if (this._OnlineDescription != value)
+                {
+                    this.SendPropertyChanging();
+                    this._OnlineDescription = value;
+                    this.SendPropertyChanged("OnlineDescription");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_VoucherTemplateID", DbType = "Int NOT NULL")]
+        public int VoucherTemplateID
+        {
+            get { return this._VoucherTemplateID; }
+            set
+            {
+                if (this._VoucherTemplateID != value)
+                {
+                    this.SendPropertyChanging();
+                    this._VoucherTemplateID = value;
+                    this.SendPropertyChanged("VoucherTemplateID");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_VoucherDescription", DbType = "NText")]
+        public string VoucherDescription
+        {
+            get { return this._VoucherDescription; }
+            set
+            {
+                if (this._VoucherDescription != value)
+                {
+                    this.SendPropertyChanging();
+                    this._VoucherDescription = value;
+                    this.SendPropertyChanged("VoucherDescription");
                 }
             }
         }
