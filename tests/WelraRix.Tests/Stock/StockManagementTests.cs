@@ -35,7 +35,6 @@ namespace WelraRix.Tests.Stock
 
             protected override void Seed()
             {
-                Store["RetailLocation"].Add(new JObject { ["LocationID"] = 2, ["PrimaryKey"] = 2, ["LocationCode"] = "STORE", ["LocationDesc"] = "Back store", ["Active"] = true });
                 Store["Contact"].Add(new JObject { ["ContactID"] = Supplier, ["PrimaryKey"] = Supplier, ["ContactName"] = "Alpine Outfitters", ["RetailTypeE"] = 10, ["Active"] = true });
                 Store["RetailItem"].Add(new JObject { ["ItemID"] = Beanie, ["PrimaryKey"] = Beanie, ["ItemDesc"] = "Wool beanie", ["PLUcode"] = 3101, ["BarCode"] = "9400000031016", ["ItemTypeE"] = 30, ["Fk_Contact"] = Supplier, ["CostEx"] = 11.50m, ["PriceInc"] = 29.90m, ["Active"] = true });
             }
@@ -80,6 +79,8 @@ namespace WelraRix.Tests.Stock
         [Fact]
         public async Task A_posted_transfer_moves_its_units_between_locations()
         {
+            // The shipped locations, as the transfer screen lists them.
+            Assert.Equal(new[] { Shop, Store }, (await Stock.Get_Locations()).Select(p => p.Fk_Location));
             await PostPurchase(false, 8);
             var transfer = new StockBO.RetailTransfer { Fk_Location_From = Shop, Fk_Location_To = Store, TransferDate = DateTime.Today };
             int id = await Stock.Put_RetailTransfer(transfer);
