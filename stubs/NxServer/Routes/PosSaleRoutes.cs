@@ -85,6 +85,7 @@ namespace NxServer.Routes
         /// </summary>
         private static void CompleteSale(Store store, JObject sale)
         {
+            StockRoutes.Sold(store, sale);
             // A membership line sold to a person (the line's, else the sale's) makes the person's
             // membership of the item's plan, carded with the line's voucher reference.
             foreach (var item in Lines(sale, "Items").Where(p => Json.Int(p, "ItemTypeE") == ItemMembership && Json.Int(p, "Units") > 0 && Json.Bool(sale, "UpdateCustomerMembership")))

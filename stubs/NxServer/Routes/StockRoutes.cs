@@ -5,7 +5,8 @@
 // PLU check (Application_CheckDuplicatePLUCodes) and the data import (api/app/Import: retail
 // suppliers, retail items, agent accounts, gift vouchers and bookings). Retail items and contacts
 // are the cache's tables (RetailItem, Contact, Account), so an import reaches the client's cache;
-// the units on hand per item and location are kept in stockUnits.
+// the units on hand per item and location are kept in stockUnits, and a till sale takes its
+// stock items off them (Sold).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -423,6 +424,20 @@ namespace NxServer.Routes
             int units = Units(store, fk_RetailItem, fk_Location) + change;
             store["stockUnits"].Remove(p => Json.Int(p, "Fk_RetailItem") == fk_RetailItem && Json.Int(p, "Fk_Location") == fk_Location);
             store["stockUnits"].Add(new JObject { ["Fk_RetailItem"] = fk_RetailItem, ["Fk_Location"] = fk_Location, ["Units"] = units });
+        }
+
+        /// <summary>
+        /// A completed till sale takes its stock items' units off those on hand at the location
+        /// whose tills include the sale's till; a refund's units below zero put them back.
+        /// </summary>
+        internal static void Sold(Store store, JObject sale)
+        {
+            string till = Json.Str(sale, "TillName") ?? "";
+            var location = store["RetailLocation"].First(p => (Json.Str(p, "TillNames") ?? "").Split(',').Any(t => t.Trim().Equals(till, StringComparison.OrdinalIgnoreCase)));
+            if (location == null)
+                return;
+            foreach (var line in (sale["Items"] as JArray ?? new JArray()).OfType<JObject>().Where(p => Json.Int(p, "ItemTypeE") == ItemTypes["StockItem"]))
+                AddUnits(store, Json.Int(line, "Pk_RetailItem"), Json.Int(location, "LocationID"), -Json.Int(line, "Units"));
         }
 
         /// <summary>

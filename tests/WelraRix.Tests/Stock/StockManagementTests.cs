@@ -4,13 +4,16 @@ using System.Collections.Generic;
 using System.IO;
 using System.Collections;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json.Linq;
+using welrarixapp::WelraRix.App.Data.POS;
 using welrarixapp::WelraRix.App.Forms.Stock;
 using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.InternalAPI;
+using welrarixapp::WelraRix.Server.Database;
 using WelraRix.Tests.Departures;
 using WelraRix.Tests.GateController;
 using Xunit;
@@ -37,6 +40,21 @@ namespace WelraRix.Tests.Stock
             {
                 Store["Contact"].Add(new JObject { ["ContactID"] = Supplier, ["PrimaryKey"] = Supplier, ["ContactName"] = "Alpine Outfitters", ["RetailTypeE"] = 10, ["Active"] = true });
                 Store["RetailItem"].Add(new JObject { ["ItemID"] = Beanie, ["PrimaryKey"] = Beanie, ["ItemDesc"] = "Wool beanie", ["PLUcode"] = 3101, ["BarCode"] = "9400000031016", ["ItemTypeE"] = 30, ["Fk_Contact"] = Supplier, ["CostEx"] = 11.50m, ["PriceInc"] = 29.90m, ["Active"] = true });
+            }
+
+            public static RetailItem Cached(int id) => CacheRows<RetailItem>().Single(p => p.ItemID == id);
+
+            protected override void Connected(object root)
+            {
+                try
+                {
+                    root.GetType().GetMethod("InitialiseAutoMapper", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(root, null);
+                }
+                catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
+                {
+                    // AutoMapper takes its maps once a process; an earlier test gave it the same ones.
+                }
+                base.Connected(root);
             }
         }
 
@@ -89,6 +107,20 @@ namespace WelraRix.Tests.Stock
 
             Assert.Equal(5, await UnitsAt(Shop));
             Assert.Equal(3, await UnitsAt(Store));
+        }
+
+        /// <summary>The till's sale as PosForm completes it: the stock item's units go off its till's location (TILL1's shop).</summary>
+        [Fact]
+        public async Task A_till_sale_takes_its_units_off_the_tills_location()
+        {
+            await PostPurchase(false, 5);
+            var sale = new PosTransactionObj(PosTransaction.eTransactionType.Sale);
+            sale.AddItem(StockServer.Cached(Beanie), 2);
+            sale.Status = PosTransaction.eStatus.Completed;
+            new PosTransactionController().SaveTransaction(sale, false);
+
+            Assert.Equal(3, await UnitsAt(Shop));
+            Assert.Null(await UnitsAt(Store));
         }
 
         /// <summary>The count grid is styled and its counts typed in (StockCountForm's constructor and GridHelper_EditableColumns).</summary>
