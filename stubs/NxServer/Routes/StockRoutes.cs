@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 using NxServer.Server;
+using WelraRix.Base.TaxHelper;
 
 namespace NxServer.Routes
 {
@@ -646,11 +647,18 @@ namespace NxServer.Routes
                 ?? throw new ApiError(400, $"Supplier '{Json.Str(sent, "ContactName")}' does not exist.");
             var fields = new JObject
             {
-                ["ItemDesc"] = name, ["PLUcode"] = plu, ["BarCode"] = Json.Str(sent, "BarCode"), ["PriceInc"] = Json.Get(sent, "PriceInc"), ["CostEx"] = Json.Get(sent, "CostEx"),
+                ["ItemDesc"] = name, ["PLUcode"] = plu, ["BarCode"] = Json.Str(sent, "BarCode"), ["PriceInc"] = Json.Get(sent, "PriceInc"), ["PriceEx"] = PriceEx(r.Store, Json.Dec(sent, "PriceInc")), ["CostEx"] = Json.Get(sent, "CostEx"),
                 ["Fk_Contact"] = supplier == null ? null : (JToken)Json.Long(supplier, "ContactID"), ["ItemGroup"] = Json.Str(sent, "ItemGroup"), ["SubGroup"] = Json.Str(sent, "SubGroup"),
                 ["SupplierCode"] = Json.Str(sent, "SupplierCode"), ["ItemTypeE"] = type, ["AllowDiscount"] = Json.Bool(sent, "AllowDiscount"), ["Active"] = true,
             };
             return Upsert(r.Store, "RetailItem", "ItemID", r.Store["RetailItem"].First(p => Json.Int(p, "PLUcode") == plu), fields, Json.Bool(sent, "UpdateExisting"), $"item with PLU code {plu}");
+        }
+
+        /// <summary>The ex-tax price of a tax-inclusive one, as ItemForm works it out: the system's tax model's RemoveTax, to the column's 4 places.</summary>
+        private static decimal PriceEx(Store store, decimal priceInc)
+        {
+            var taxType = (TaxHelperFactory.eTaxType)Json.Int(store["system"].All().FirstOrDefault() ?? new JObject(), "TaxCodeE");
+            return new TaxHelperFactory().GetTaxHelper(taxType).RemoveTax(priceInc, 4);
         }
 
         /// <summary>An agent: its company (Contact) and its account (taking bookings), found by the account code.</summary>

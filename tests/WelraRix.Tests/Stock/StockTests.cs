@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using welrarixapp::WelraRix.App.Data.POS;
 using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.App.Utility;
 using welrarixapp::WelraRix.InternalAPI;
@@ -99,6 +100,17 @@ namespace WelraRix.Tests.Stock
             var saved = Server.Rows<RetailItem>().Single(p => p.PLUcode == 3201);
             Assert.Equal(new object[] { 4, "4100", "5100", "3202", true, true, "Wax", "Warm snow wax", 7, "One tin" },
                 new object[] { saved.MinUnits, saved.GlCodeSale, saved.GlCodePurchase, saved.BuildItemPLU, saved.AllowCommission, saved.SellOnline, saved.OnlineName, saved.OnlineDescription, saved.VoucherTemplateID, saved.VoucherDescription });
+        }
+
+        /// <summary>An imported item at the till (PosTransactionObj.AddItem prices it from its ex-tax price).</summary>
+        [Fact]
+        public async Task AnImportedItemSellsAtItsPrice()
+        {
+            await Import.Put_RetailItem(new ImportBO.RetailItem { ItemName = "Alpine mug", PluCode = 5301, PriceInc = 23m, ItemType = "StockItem" });
+            Refresh();
+            var sale = new PosTransactionObj(PosTransaction.eTransactionType.Sale);
+            sale.AddItem(Server.Rows<RetailItem>().Single(p => p.PLUcode == 5301));
+            Assert.Equal(23m, Math.Round(sale.TotalValue, 2));
         }
 
         [Fact]
