@@ -5,12 +5,14 @@
 // PLU check (Application_CheckDuplicatePLUCodes) and the data import (api/app/Import: retail
 // suppliers, retail items, agent accounts, gift vouchers and bookings). Retail items and contacts
 // are the cache's tables (RetailItem, Contact, Account), so an import reaches the client's cache;
-// the units on hand per item and location are kept in stockUnits.
+// the units on hand per item and location are kept in stockUnits, and a till sale takes its
+// stock items off them (Sold).
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 using NxServer.Server;
+using WelraRix.Base.TaxHelper;
 
 namespace NxServer.Routes
 {
@@ -426,6 +428,20 @@ namespace NxServer.Routes
         }
 
         /// <summary>
+        /// A completed till sale takes its stock items' units off those on hand at the location
+        /// whose tills include the sale's till; a refund's units below zero put them back.
+        /// </summary>
+        internal static void Sold(Store store, JObject sale)
+        {
+            string till = Json.Str(sale, "TillName") ?? "";
+            var location = store["RetailLocation"].First(p => (Json.Str(p, "TillNames") ?? "").Split(',').Any(t => t.Trim().Equals(till, StringComparison.OrdinalIgnoreCase)));
+            if (location == null)
+                return;
+            foreach (var line in (sale["Items"] as JArray ?? new JArray()).OfType<JObject>().Where(p => Json.Int(p, "ItemTypeE") == ItemTypes["StockItem"]))
+                AddUnits(store, Json.Int(line, "Pk_RetailItem"), Json.Int(location, "LocationID"), -Json.Int(line, "Units"));
+        }
+
+        /// <summary>
         /// Posting a purchase adds its delivered units at its location, a credit takes them off,
         /// a transfer moves its units from one location to the other; a transfer's lines of 0
         /// units go when it is completed.
@@ -631,11 +647,18 @@ namespace NxServer.Routes
                 ?? throw new ApiError(400, $"Supplier '{Json.Str(sent, "ContactName")}' does not exist.");
             var fields = new JObject
             {
-                ["ItemDesc"] = name, ["PLUcode"] = plu, ["BarCode"] = Json.Str(sent, "BarCode"), ["PriceInc"] = Json.Get(sent, "PriceInc"), ["CostEx"] = Json.Get(sent, "CostEx"),
+                ["ItemDesc"] = name, ["PLUcode"] = plu, ["BarCode"] = Json.Str(sent, "BarCode"), ["PriceInc"] = Json.Get(sent, "PriceInc"), ["PriceEx"] = PriceEx(r.Store, Json.Dec(sent, "PriceInc")), ["CostEx"] = Json.Get(sent, "CostEx"),
                 ["Fk_Contact"] = supplier == null ? null : (JToken)Json.Long(supplier, "ContactID"), ["ItemGroup"] = Json.Str(sent, "ItemGroup"), ["SubGroup"] = Json.Str(sent, "SubGroup"),
                 ["SupplierCode"] = Json.Str(sent, "SupplierCode"), ["ItemTypeE"] = type, ["AllowDiscount"] = Json.Bool(sent, "AllowDiscount"), ["Active"] = true,
             };
             return Upsert(r.Store, "RetailItem", "ItemID", r.Store["RetailItem"].First(p => Json.Int(p, "PLUcode") == plu), fields, Json.Bool(sent, "UpdateExisting"), $"item with PLU code {plu}");
+        }
+
+        /// <summary>The ex-tax price of a tax-inclusive one, as ItemForm works it out: the system's tax model's RemoveTax, to the column's 4 places.</summary>
+        private static decimal PriceEx(Store store, decimal priceInc)
+        {
+            var taxType = (TaxHelperFactory.eTaxType)Json.Int(store["system"].All().FirstOrDefault() ?? new JObject(), "TaxCodeE");
+            return new TaxHelperFactory().GetTaxHelper(taxType).RemoveTax(priceInc, 4);
         }
 
         /// <summary>An agent: its company (Contact) and its account (taking bookings), found by the account code.</summary>

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using welrarixapp::WelraRix.App.Data.POS;
 using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.App.Utility;
 using welrarixapp::WelraRix.InternalAPI;
@@ -83,6 +84,33 @@ namespace WelraRix.Tests.Stock
             var duplicates = SaveItems(NewItem(supplier, "Fleece gloves", 3101, 24m));
             Assert.Equal(new[] { "Fleece gloves", "Wool beanie" }, duplicates.Select(p => p.ItemDesc));
             Assert.DoesNotContain(Server.Rows<RetailItem>(), p => p.ItemDesc == "Fleece gloves");
+        }
+
+        /// <summary>ItemForm's boxes beyond the grid's columns: saved, pushed and read back into the cache.</summary>
+        [Fact]
+        public async Task AnItemsOwnFieldsAreSavedAndReadBack()
+        {
+            var supplier = await NewSupplier("Summit Supplies");
+            var item = NewItem(supplier, "Ski wax", 3201, 18m);
+            item.MinUnits = 4; item.GlCodeSale = "4100"; item.GlCodePurchase = "5100"; item.BuildItemPLU = "3202"; item.AllowCommission = true;
+            item.SellOnline = true; item.OnlineName = "Wax"; item.OnlineDescription = "Warm snow wax"; item.VoucherTemplateID = 7; item.VoucherDescription = "One tin";
+            Assert.Empty(SaveItems(item));
+            Refresh();
+
+            var saved = Server.Rows<RetailItem>().Single(p => p.PLUcode == 3201);
+            Assert.Equal(new object[] { 4, "4100", "5100", "3202", true, true, "Wax", "Warm snow wax", 7, "One tin" },
+                new object[] { saved.MinUnits, saved.GlCodeSale, saved.GlCodePurchase, saved.BuildItemPLU, saved.AllowCommission, saved.SellOnline, saved.OnlineName, saved.OnlineDescription, saved.VoucherTemplateID, saved.VoucherDescription });
+        }
+
+        /// <summary>An imported item at the till (PosTransactionObj.AddItem prices it from its ex-tax price).</summary>
+        [Fact]
+        public async Task AnImportedItemSellsAtItsPrice()
+        {
+            await Import.Put_RetailItem(new ImportBO.RetailItem { ItemName = "Alpine mug", PluCode = 5301, PriceInc = 23m, ItemType = "StockItem" });
+            Refresh();
+            var sale = new PosTransactionObj(PosTransaction.eTransactionType.Sale);
+            sale.AddItem(Server.Rows<RetailItem>().Single(p => p.PLUcode == 5301));
+            Assert.Equal(23m, Math.Round(sale.TotalValue, 2));
         }
 
         [Fact]
