@@ -17,17 +17,20 @@ namespace NxServer.Server
         private readonly HttpListener _listener = new HttpListener();
         private readonly Store _store;
         private readonly RouteTable _routes;
+        private readonly HubHost _hub;
 
         public HttpHost(int port, Store store, RouteTable routes)
         {
             _store = store;
             _routes = routes;
             _listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            _hub = new HubHost(port, store);
         }
 
         public void Start()
         {
             _listener.Start();
+            _hub.Start();
             Task.Run(async () =>
             {
                 while (_listener.IsListening)
@@ -48,6 +51,7 @@ namespace NxServer.Server
 
         public void Stop()
         {
+            _hub.Stop();
             _listener.Stop();
         }
 

@@ -115,12 +115,21 @@ namespace NxServer.Server
             return session;
         }
 
+        /// <summary>
+        /// A field of the client's cookie data ("key=value&amp;...", as SignalRClient.MakeSecurityCookie
+        /// and the client's requests send it, URL-encoded or not), or null.
+        /// </summary>
+        public static string CookieField(string cookieValue, string field)
+        {
+            return HttpUtility.ParseQueryString(HttpUtility.UrlDecode(cookieValue ?? ""))[field];
+        }
+
         private IEnumerable<string> LogonGuids()
         {
             foreach (Cookie cookie in Raw.Cookies)
             {
                 var value = HttpUtility.UrlDecode(cookie.Value ?? "");
-                if (value.Contains("logon-guid=")) yield return HttpUtility.ParseQueryString(value)["logon-guid"];
+                if (value.Contains("logon-guid=")) yield return CookieField(value, "logon-guid");
                 yield return value;
             }
             if (Raw.Headers["logon-guid"] != null) yield return Raw.Headers["logon-guid"];

@@ -14,6 +14,12 @@ namespace NxServer.Server
         private readonly Dictionary<string, Collection> _collections = new Dictionary<string, Collection>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
+        /// Raised when items of a collection are added or changed (not by the seed): the
+        /// collection's name and copies of the items as stored. The SignalR hub pushes from it.
+        /// </summary>
+        public event Action<string, List<JObject>> Changed;
+
+        /// <summary>
         /// The collection of that name; an unknown name gives a new empty collection.
         /// </summary>
         public Collection this[string name]
@@ -25,7 +31,7 @@ namespace NxServer.Server
                     Collection collection;
                     if (!_collections.TryGetValue(name, out collection))
                     {
-                        collection = new Collection(name);
+                        collection = new Collection(name) { Written = items => Changed?.Invoke(name, items) };
                         _collections[name] = collection;
                     }
                     return collection;
@@ -65,6 +71,8 @@ namespace NxServer.Server
         }
 
         public string Name { get; private set; }
+
+        internal Action<List<JObject>> Written;
 
         internal void Insert(JObject item)
         {
@@ -125,6 +133,7 @@ namespace NxServer.Server
                     Json.Set(copy, idField, next);
                 }
                 _items.Add(copy);
+                Written?.Invoke(new List<JObject> { (JObject)copy.DeepClone() });
                 return (JObject)copy.DeepClone();
             }
         }
@@ -144,6 +153,7 @@ namespace NxServer.Server
                     return Add(item, idField);
                 }
                 _items[index] = (JObject)item.DeepClone();
+                Written?.Invoke(new List<JObject> { (JObject)item.DeepClone() });
                 return (JObject)item.DeepClone();
             }
         }
@@ -157,6 +167,7 @@ namespace NxServer.Server
             {
                 var changed = _items.Where(match).ToList();
                 changed.ForEach(change);
+                if (changed.Count > 0) Written?.Invoke(changed.Select(p => (JObject)p.DeepClone()).ToList());
                 return changed.Select(p => (JObject)p.DeepClone()).ToList();
             }
         }

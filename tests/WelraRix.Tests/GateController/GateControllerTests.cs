@@ -17,8 +17,8 @@ using Xunit;
 namespace WelraRix.Tests.GateController
 {
     /// <summary>
-    /// The gate's jobs as its user meets them, against the server stand-in (which has no SignalR
-    /// hub): it starts from its settings file, scans are typed into its scan box, and the typed
+    /// The gate's jobs as its user meets them, against the server stand-in and its SignalR hub:
+    /// it starts from its settings file, scans are typed into its scan box, and the typed
     /// commands work.
     /// </summary>
     public class GateControllerTests : IDisposable
@@ -84,7 +84,7 @@ namespace WelraRix.Tests.GateController
         }
 
         [Fact]
-        public void Start_ReadsItsSettingsFileAndCarriesOnWithoutTheHub()
+        public void Start_ReadsItsSettingsFileAndJoinsTheHub()
         {
             // The program itself, from a folder of its own with "<folder>.settings.txt" beside it.
             var folder = Path.Combine(TempFolder, "gate");
@@ -116,7 +116,7 @@ namespace WelraRix.Tests.GateController
 
             var log = File.ReadAllText(appLog);
             Assert.Contains("GATE-T", log);
-            Assert.Contains("Unable to connect to hub at http://127.0.0.1:" + Port + "/SignalR", log);
+            Assert.Contains("Connected to hub at http://127.0.0.1:" + Port + "/SignalR", log);
             Assert.Contains("InitiliseApplication - completed", log);
             Assert.Contains("SetDisplay                    \tScan" + Environment.NewLine + "here", log);
         }
