@@ -129,7 +129,7 @@ namespace NxServer.Server
             foreach (Cookie cookie in Raw.Cookies)
             {
                 var value = HttpUtility.UrlDecode(cookie.Value ?? "");
-                if (value.Contains("logon-guid=")) yield return CookieField(value, "logon-guid");
+                if (value.Contains("logon-guid=")) yield return CookieField(cookie.Value, "logon-guid");
                 yield return value;
             }
             if (Raw.Headers["logon-guid"] != null) yield return Raw.Headers["logon-guid"];
