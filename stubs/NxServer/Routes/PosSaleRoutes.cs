@@ -71,10 +71,14 @@ namespace NxServer.Routes
                 if (string.IsNullOrEmpty(Json.Str(dto, "UserCode"))) Json.Set(dto, "UserCode", UserCodeOf(r));
                 dto.Remove("Error");
                 var before = sales.Find("Pk_PosTransaction", Json.Int(dto, "Pk_PosTransaction"));
+                // The till saves a Z-off as it starts it (status New): saving it closes the till,
+                // and it comes back completed, so the till's next item starts a new sale.
+                bool zoff = Json.Int(dto, "PosTransE") == TypeZoff && (before == null || Json.Int(before, "PosStatusE") < StatusCompleted);
+                if (zoff) Json.Set(dto, "PosStatusE", StatusCompleted);
                 var saved = sales.Save(dto, "Pk_PosTransaction");
                 bool completed = Json.Int(saved, "PosStatusE") == StatusCompleted && (before == null || Json.Int(before, "PosStatusE") != StatusCompleted);
                 if (completed) CompleteSale(r.Store, saved);
-                if (Json.Int(saved, "PosTransE") == TypeZoff && completed) CloseTill(r.Store, saved);
+                if (zoff) CloseTill(r.Store, saved);
                 return saved;
             }
         }

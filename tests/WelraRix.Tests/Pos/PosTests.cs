@@ -243,7 +243,9 @@ namespace WelraRix.Tests.Pos
             var sale = CoffeeAndMuffin();
             sale.AddPayment(PayType("Cash"), 9m, "");
             var sold = Complete(sale);
-            var zoff = Complete(new PosTransactionObj(PosTransaction.eTransactionType.Zoff));
+            // As the till's DoZoff saves it: as it starts, status New; it comes back closed.
+            var zoff = Controller.SaveTransaction(new PosTransactionObj(PosTransaction.eTransactionType.Zoff), false);
+            Assert.Equal(PosTransaction.eStatus.Completed, zoff.Status);
 
             string report = Report(new ReportsUrl_Zoff(zoff.Pk_PosTransaction));
             Assert.Contains("Z-OFF till TILL1", report);
