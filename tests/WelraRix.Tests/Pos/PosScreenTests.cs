@@ -11,6 +11,7 @@ using Xunit;
 using App = welrarixapp::WelraRix.App.App;
 using MainForm = welrarixapp::WelraRix.App.Forms.Shell.MainForm;
 using PosForm = welrarixapp::WelraRix.App.Forms.Pos.PosForm;
+using PosForms = welrarixapp::WelraRix.App.Forms.Pos;
 
 namespace WelraRix.Tests.Pos
 {
@@ -31,6 +32,8 @@ namespace WelraRix.Tests.Pos
             {
                 Store["RetailItem"].Add(JObject.Parse("{ ItemID: 81, PrimaryKey: 81, Active: true, AllowDiscount: true, ItemDesc: 'Postcard', ItemGroup: 'Shop', ItemTypeE: 50, PLUcode: 810, PriceEx: 1.7391, PriceInc: 2.00, PriceTypeE: 0, CostEx: 0.50 }"));
                 Store["RetailItem"].Add(JObject.Parse("{ ItemID: 82, PrimaryKey: 82, Active: true, AllowDiscount: true, ItemDesc: 'Town map', ItemGroup: 'Shop', ItemTypeE: 50, PLUcode: 811, PriceEx: 3.4783, PriceInc: 4.00, PriceTypeE: 0, CostEx: 1.00 }"));
+                Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: 1, TillName: 'TILL1', PosStatusE: 30, PosTransE: 10, TransDateTime: '" + DateTime.Now.ToString("s") + "', Items: [{ Description: 'Postcard', Units: 1, UnitListPriceEx: 2 }] }"));
+                Store["giftVouchers"].Add(JObject.Parse("{ Fk_GiftVoucher: 1, VoucherReference: 'GV1', RecipientFirstName: 'Kiri', Balance: 50 }"));
             }
         }
 
@@ -88,6 +91,34 @@ namespace WelraRix.Tests.Pos
 
             Assert.Equal(new[] { "Postcard", "Town map" }, lines);
             Assert.True(lastSelected, "The line of the item typed last is the selected line.");
+        }
+
+        [Fact]
+        public void VoucherLookupAndReceiptEmail_AwaitTheServer()
+        {
+            string found = null, message = null;
+            var run = System.Threading.Tasks.Task.Run(() => UiQueue.Run(context =>
+            {
+                using (var lookup = new PosForms.popVoucherLookup())
+                {
+                    lookup.SetScanData("pti=GV1");
+                    lookup.Show();
+                    typeof(PosForms.popVoucherLookup).GetMethod("ValidateInput", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lookup, null);
+                    GateUi.PumpUntil(() => context.RunPosted() && (found = GateUi.Field<TextBox>(lookup, "txtResult").Text).Length > 0);
+                }
+                using (var email = new PosForms.EmailerForm())
+                {
+                    email.Poke(null, new PosForms.EmailerForm.Poke_SaleReceipt { PK_PosTransaction = 1, SendToEmail = "ana@example.com" });
+                    email.Show();
+                    GateUi.PumpUntil(() => context.RunPosted() && (message = GateUi.Field<TextBox>(email, "txtMessage").Text).Length > 0);
+                    GateUi.Click(email, "Send");
+                    GateUi.PumpUntil(() => context.RunPosted() && _Server.Store["emailsSent"].All().Any());
+                }
+            }));
+
+            Assert.True(run.Wait(60000), "The till's dialogs waited for the server on their own thread.");
+            Assert.Contains("Kiri  balance", found);
+            Assert.Contains("Postcard", message);
         }
     }
 }

@@ -54,7 +54,7 @@ namespace WelraRix.App.Forms.Pos
             Controls.Add(table);
         }
 
-        public void Poke(Form sender, object data)
+        public async void Poke(Form sender, object data)
         {
             _poke = data as Poke_SaleReceipt;
             if (_poke == null) return;
@@ -62,7 +62,7 @@ namespace WelraRix.App.Forms.Pos
             txtSubject.Text = $"Your receipt ({_poke.PK_PosTransaction})";
             try
             {
-                txtMessage.Text = new ReceiptAPI(App_Session.HttpClientApi).Get_SalesReceiptHTML(_poke.PK_PosTransaction).Result;
+                txtMessage.Text = await new ReceiptAPI(App_Session.HttpClientApi).Get_SalesReceiptHTML(_poke.PK_PosTransaction);
             }
             catch (Exception ex)
             {
@@ -76,7 +76,7 @@ namespace WelraRix.App.Forms.Pos
             Poke(sender, data);
         }
 
-        private void BtnSend_Click(object sender, EventArgs e)
+        private async void BtnSend_Click(object sender, EventArgs e)
         {
             if (!txtTo.Text.Contains("@"))
             {
@@ -86,7 +86,7 @@ namespace WelraRix.App.Forms.Pos
             try
             {
                 var email = new DocumentBO.Email { ToAddress = txtTo.Text.Trim(), Subject = txtSubject.Text, Message = txtMessage.Text };
-                new DocumentAPI(App_Session.HttpClientApi).Post_Email(email).Wait();
+                await new DocumentAPI(App_Session.HttpClientApi).Post_Email(email);
                 DialogResult = DialogResult.OK;
                 Close();
             }

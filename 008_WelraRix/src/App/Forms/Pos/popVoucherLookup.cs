@@ -39,13 +39,13 @@ namespace WelraRix.App.Forms.Pos
             return false;
         }
 
-        private void Find()
+        private async void Find()
         {
             try
             {
                 string reference = txtReference.Text.Trim();
                 if (reference.StartsWith("pti=", StringComparison.OrdinalIgnoreCase)) reference = reference.Substring(4);
-                var found = new GiftVoucherAPI(App_Session.HttpClientApi).Get_VoucherSearch(reference).Result;
+                var found = await new GiftVoucherAPI(App_Session.HttpClientApi).Get_VoucherSearch(reference);
                 txtResult.Text = found == null || !found.Any()
                     ? "No voucher found for " + reference
                     : string.Join(Environment.NewLine, found.Select(p => $"{p.VoucherReference}  {p.RecipientFullName}  balance {p.Balance:$0.00}"));
