@@ -34,6 +34,7 @@ namespace NxServer.Routes
             routes.Rpc(r => { r.Store["bookingStatusChanges"].Add(new JObject { ["Fk_TourBookings"] = Json.Str(r.BodyObject, "Key"), ["DateTime"] = DateTime.Now.ToString("s") }); return r.BodyObject; }, "BookingStatusChange");
 
             routes.Rpc(SaleReceipt, "Receipt_SaleReceipt", "Receipt_SaleReceiptA4", "api_Receipt_SaleReceipt");
+            routes.Rpc(RetailVoucher, "Receipt_RetailVoucher");
             routes.Rpc(r => TillReport(r, false), "Receipt_Xoff");
             routes.Rpc(r => TillReport(r, true), "Receipt_Zoff");
             routes.Rpc(r => SalesReport(r, "Revenue by till", p => Json.Str(p, "TillName")), "Receipt_DaySales");
@@ -101,7 +102,7 @@ namespace NxServer.Routes
             var vouchers = store["giftVouchers"];
             foreach (var item in Lines(sale, "Items").Where(p => Json.Int(p, "ItemTypeE") == ItemGiftVoucher))
             {
-                decimal value = LineTotalInc(item);
+                decimal value = Math.Round(LineTotalInc(item), 2);
                 if (value > 0)
                 {
                     int pkItem = Json.Int(item, "Pk_PosTransItem");
@@ -370,7 +371,8 @@ namespace NxServer.Routes
             Json.Set(dto, "ItemName", Json.Str(voucher, "ItemDesc"));
             Json.Set(dto, "VoucherMessage", Json.Str(voucher, "Message"));
             Json.Set(dto, "VoucherValue", Json.Dec(voucher, "Value"));
-            Json.Set(dto, "Balance", Json.Dec(voucher, "Balance"));
+            Json.Set(dto, "VoucherBalance", Json.Dec(voucher, "Balance"));
+            Json.Set(dto, "Fk_RetailItemGVRedeem", Json.Int(voucher, "Fk_RetailItem"));
             Json.Set(dto, "PurchaseDate", Json.Get(voucher, "PurchaseDate"));
             if (Json.Get(voucher, "ExpiryDate") != null && Json.Get(voucher, "ExpiryDate").Type != JTokenType.Null) Json.Set(dto, "ExpiryDate", Json.Get(voucher, "ExpiryDate"));
             return dto;
@@ -503,6 +505,32 @@ namespace NxServer.Routes
             }
             Para(html, Json.Str(sale, "Note"));
             Para(html, r.Q("footer"));
+            return Page(html);
+        }
+
+        /// <summary>
+        /// The tickets of a sale (its admission, ticket and voucher lines) as the voucher printer
+        /// prints them: each with the scan reference the gate reads (pti=&lt;sale item&gt;), one a
+        /// unit when single, else one a line; a reprint says DUPLICATE.
+        /// </summary>
+        private static object RetailVoucher(Request r)
+        {
+            var sale = r.Store["posTransactions"].Find("Pk_PosTransaction", r.QInt("id"));
+            if (sale == null) throw new ApiError(404, $"Sale {r.QInt("id")} was not found.");
+            var html = new StringBuilder();
+            foreach (var item in Lines(sale, "Items").Where(p => new[] { 80, 100, 101, 110 }.Contains(Json.Int(p, "ItemTypeE")) && Json.Int(p, "Units") > 0).OrderBy(p => Json.Int(p, "SequenceNum")))
+            {
+                int units = Json.Int(item, "Units");
+                for (int i = 0; i < (r.Q("single") == "True" ? units : 1); i++)
+                {
+                    html.Append("<h3>").Append(WebUtility.HtmlEncode(Json.Str(item, "Description"))).Append("</h3>");
+                    Para(html, r.Q("single") == "True" ? $"Ticket {i + 1} of {units}" : $"Admits {units}");
+                    Para(html, $"Sale {Json.Int(sale, "Pk_PosTransaction")}   {DateOf(sale, "TransDateTime"):d MMM yyyy}");
+                    Para(html, "pti=" + Json.Int(item, "Pk_PosTransItem"));
+                    if (r.Q("duplicate") == "True") Para(html, "DUPLICATE");
+                    html.Append("<!--CUT-->");
+                }
+            }
             return Page(html);
         }
 

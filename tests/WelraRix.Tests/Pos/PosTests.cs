@@ -283,16 +283,20 @@ namespace WelraRix.Tests.Pos
             var voucher = Controller.GetGiftVoucher(listed.VoucherReference);
             Assert.Equal("Kiri Ngata", voucher.VoucherForName);
 
-            // Redeemed at the till: a negative voucher line naming the voucher pays for a T-shirt.
+            Assert.Equal(50.00m, Math.Round(voucher.VoucherBalance, 2));
+            Assert.Equal(Item(500).PrimaryKey, voucher.Fk_RetailItemGVRedeem);
+
+            // Redeemed at the till as RedeemGV adds it: the voucher's balance as a line below zero
+            // pays for two T-shirts, with 10.00 in cash.
             var redeem = new PosTransactionObj(PosTransaction.eTransactionType.Sale);
-            redeem.AddItem(Item(200), 1);
-            var use = redeem.AddItem(Item(500), -1, Math.Round(App.Session.TaxCalculator.RemoveTax(30m), 4));
+            redeem.AddItem(Item(200), 2);
+            var use = redeem.AddItem(Item(500), -1, App.Session.TaxCalculator.RemoveTax(voucher.VoucherBalance), 1, false);
             use.VoucherReference = voucher.VoucherReference;
-            Assert.Equal(0m, Math.Round(redeem.Balance, 2));
+            Assert.Equal(10.00m, Math.Round(redeem.Balance, 2));
+            redeem.AddPayment(PayType("Cash"), 10m, "");
             Complete(redeem);
 
-            Assert.Equal(20.00m, Math.Round(Assert.Single(await new GiftVoucherAPI(App_Session.HttpClientApi).Get_VoucherSearch("Kiri")).Balance, 2));
-            Assert.Single(await new PosAPI(App_Session.HttpClientApi).Get_GiftVouchers(0));
+            Assert.Equal(0m, Assert.Single(await new GiftVoucherAPI(App_Session.HttpClientApi).Get_VoucherSearch("Kiri")).Balance);
         }
 
         [Fact]

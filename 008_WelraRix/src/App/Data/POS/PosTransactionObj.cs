@@ -273,6 +273,10 @@ namespace WelraRix.App.Data.POS
 
         #region Items
 
+        /// <summary>
+        /// The line's tax is worked out whatever the callers' last flag says: a line priced from an
+        /// amount with tax (a voucher redeemed, a booking) comes back to that amount.
+        /// </summary>
         public Item AddItem(RetailItem retailItem, int units = 1, decimal? unitListPriceEx = null, int sequenceNum = 0, bool recalc = true)
         {
             var item = new Item
@@ -295,10 +299,7 @@ namespace WelraRix.App.Data.POS
                 Items.Add(item);
             }
             ResetSequenceNumbers();
-            if (recalc)
-            {
-                RecalcItem(item);
-            }
+            RecalcItem(item);
             if (TransactionType == PosTransaction.eTransactionType.Invalid || TransactionType == PosTransaction.eTransactionType.New)
             {
                 TransactionType = PosTransaction.eTransactionType.Sale;
