@@ -222,7 +222,7 @@ namespace NxServer.Routes
                     ["EmailAddress"] = Json.Str(p, "Email"),
                     ["PhoneNumber"] = Json.Str(p, "PhoneMobile"),
                     ["Identifier"] = Json.Str(p, "Identifier"),
-                    ["Balance"] = Json.Get(p, "Balance") ?? 0,
+                    ["Balance"] = -PosSaleRoutes.PersonOwes(store, Json.Int(p, "Fk_Person")),
                     ["Memberships"] = string.Join(", ", MembershipsOf(store, Json.Int(p, "Fk_Person")).Select(pm => Json.Str(Plan(store, Json.Int(pm, "Fk_Membership")) ?? new JObject(), "Name"))),
                 }).ToList();
         }

@@ -283,6 +283,16 @@ namespace NxServer.Routes
         }
 
         /// <summary>
+        /// What the person owes: the payments charged to them in the completed sales that are not
+        /// void, less what they paid off (a settlement is a charge below zero).
+        /// </summary>
+        public static decimal PersonOwes(Store store, int person)
+        {
+            return store["posTransactions"].Where(p => Json.Int(p, "PosStatusE") >= StatusCompleted && !Json.Bool(p, "IsVoid"))
+                .SelectMany(p => Lines(p, "Payments")).Where(p => person != 0 && Json.Int(p, "Fk_Person") == person).Sum(p => Json.Dec(p, "Amount"));
+        }
+
+        /// <summary>
         /// The commission of each completed sale of the day with the tour code (all tours when
         /// none): the rate of the tour's account (tourCommissionRates: TourCode, Rate percent,
         /// Fk_Account or Fk_Person, Name) applied to the sale's total.

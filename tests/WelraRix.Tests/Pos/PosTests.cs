@@ -302,11 +302,15 @@ namespace WelraRix.Tests.Pos
         [Fact]
         public async System.Threading.Tasks.Task ChargeToPerson_ThenSettleTheirBalance()
         {
+            Store["persons"].Add(new JObject { ["Fk_Person"] = 77, ["FirstName"] = "Ana", ["LastName"] = "Rua" });
             var sale = CoffeeAndMuffin();
             sale.AddPayment(PayType("Charge"), 9m, "Ana Rua", null, 77, null);
             Complete(sale);
             var api = new PosAPI(App_Session.HttpClientApi);
             Assert.Equal(9.00m, Math.Round((await api.Get_PersonSettlement(77)).First().Balance, 2));
+            // What popChargePerson weighs a charge by: the person's balance and the debt allowed.
+            Assert.Equal(-9.00m, Assert.Single(await new PersonAPI(App_Session.HttpClientApi).Get_SearchCC("Ana")).Balance);
+            Assert.Equal(100, App.Session.SysSettings.POS_MaxPersonDebt);
 
             // PersonSettlementForm's settlement: the person's balance paid off at the till.
             var settle = new PosTransactionObj(PosTransaction.eTransactionType.Sale) { Pk_Person = 77 };
