@@ -19,7 +19,7 @@ namespace NxServer.Routes
     public class PosSaleRoutes : IRouteFile
     {
         // PosTransaction.eStatus and eTransactionType of the client, RetailItem.eItemType.GiftVoucher.
-        private const int StatusHold = 30, StatusCompleted = 50, StatusZoff = 60, StatusPosted = 70;
+        private const int StatusHold = 30, StatusAddingPayments = 40, StatusCompleted = 50, StatusZoff = 60, StatusPosted = 70;
         private const int TypeSale = 10, TypeNoSale = 20, TypeZoff = 30;
         private const int ItemGiftVoucher = 90, ItemMembership = 70;
 
@@ -53,6 +53,7 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Pos/TourCommissions", TourCommissions);
             routes.Map("PUT", "api/app/Pos/CalculateTourCommissions", CalculateTourCommissions);
             routes.Map("PUT", "api/app/Sale/CommissionSettlement", SettleCommissions);
+            routes.Map("GET", "api/app/Booking/bookHeader", TourCodes);
             routes.Map("POST", "api/app/Document/Email", SendEmail);
         }
 
@@ -315,6 +316,7 @@ namespace NxServer.Routes
                 var rate = r.Store["tourCommissionRates"].Find("TourCode", Json.Str(sale, "TourCode"));
                 if (rate == null || commissions.Find("Fk_PosTransaction", pk) != null) continue;
                 decimal amount = Math.Round(Lines(sale, "Items").Sum(LineTotalInc) * Json.Dec(rate, "Rate") / 100m, 2);
+                decimal amountEx = Math.Round(Lines(sale, "Items").Sum(p => Json.Dec(p, "UnitListPriceEx") * Json.Int(p, "Units") - Json.Dec(p, "LineDiscountEx")) * Json.Dec(rate, "Rate") / 100m, 4);
                 commissions.Add(new JObject
                 {
                     ["Fk_PosTransaction"] = pk,
@@ -326,6 +328,7 @@ namespace NxServer.Routes
                     ["AccountName"] = Json.Str(rate, "AccountName"),
                     ["Note"] = $"Tour {Json.Str(sale, "TourCode")} sale {pk}",
                     ["Amount"] = amount,
+                    ["AmountEx"] = amountEx,
                 }, "Fk_PosCommission");
                 count++;
             }
@@ -340,8 +343,36 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// Marks the commissions listed as settled (CommissionSettlement.Fk_PosCommissions) and keeps
-        /// the settlement; its key is returned.
+        /// The tours of the day (BookingAPI.Get_TourCodes): the tour codes of the day's tour bookings
+        /// and till sales, each with its commission rate.
+        /// </summary>
+        private static object TourCodes(Request r)
+        {
+            DateTime day = QDate(r, "date");
+            return r.Store["tourBookings"].Where(p => DateOf(p, "ProductDateTime").Date == day.Date).Select(p => Json.Str(p, "TourCode"))
+                .Concat(r.Store["posTransactions"].Where(p => DateOf(p, "TransDateTime").Date == day.Date).Select(p => Json.Str(p, "TourCode")))
+                .Where(p => !string.IsNullOrEmpty(p)).Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(p => p)
+                .Select(code =>
+                {
+                    var rate = r.Store["tourCommissionRates"].First(p => Json.Same(p, "TourCode", code));
+                    string name = Json.Str(rate, "AccountName") ?? Json.Str(rate, "PersonName");
+                    return new JObject
+                    {
+                        ["TourCode"] = code,
+                        ["BookName"] = code,
+                        ["Fk_Account"] = Json.Int(rate, "Fk_Account"),
+                        ["AccountName"] = name,
+                        ["RetailCommission"] = rate == null ? "No commission" : $"{Json.Dec(rate, "Rate")}% to {name}",
+                        ["StartDateTime"] = day,
+                    };
+                }).ToList();
+        }
+
+        /// <summary>
+        /// Settles the commissions listed (CommissionSettlement.Fk_PosCommissions): a sale of the
+        /// settlement's till pays them out, a line of the cash commission item (setting
+        /// Pos_CashCommissionPLU) below zero that the commissions name; the sale's key is returned
+        /// for the till to take the payment.
         /// </summary>
         private static object SettleCommissions(Request r)
         {
@@ -350,11 +381,44 @@ namespace NxServer.Routes
             if (!keys.Any()) throw new ApiError(400, "No commissions to settle.");
             var open = r.Store["tourCommissions"].Where(p => keys.Contains(Json.Int(p, "Fk_PosCommission")) && Json.Int(p, "Fk_PosTransItem_Settlement") == 0);
             if (open.Count != keys.Count) throw new ApiError(400, "A commission listed is unknown or already settled.");
-            Json.Set(settlement, "Amount", open.Sum(p => Json.Dec(p, "Amount")));
-            var saved = r.Store["commissionSettlements"].Add(settlement, "Fk_CommissionSettlement");
-            int pk = Json.Int(saved, "Fk_CommissionSettlement");
-            r.Store["tourCommissions"].Update(p => keys.Contains(Json.Int(p, "Fk_PosCommission")), p => Json.Set(p, "Fk_PosTransItem_Settlement", pk));
-            return pk;
+            int plu;
+            int.TryParse(Json.Str(SettingsRoutes.Read(r.Store, "System", "").FirstOrDefault(p => Json.Same(p, "Name", "Pos_CashCommissionPLU")), "Value"), out plu);
+            var item = r.Store["RetailItem"].Find("PLUcode", plu);
+            if (item == null) throw new ApiError(400, "No cash commission item is set up (setting Pos_CashCommissionPLU).");
+            decimal amount = open.Sum(p => Json.Dec(p, "Amount")), amountEx = open.Sum(p => Json.Dec(p, "AmountEx"));
+            var sales = r.Store["posTransactions"];
+            lock (sales)
+            {
+                int pkItem = NextKey(sales, "Items", "Pk_PosTransItem");
+                var sale = sales.Add(new JObject
+                {
+                    ["NxGuid"] = Guid.NewGuid().ToString(),
+                    ["TillName"] = Json.Str(settlement, "TillName"),
+                    ["UserCode"] = Json.Str(settlement, "UserCode") ?? UserCodeOf(r),
+                    ["PosStatusE"] = StatusAddingPayments,
+                    ["PosTransE"] = TypeSale,
+                    ["TransDateTime"] = DateTime.Now,
+                    ["Note"] = "Commission settlement: " + Json.Str(open[0], Json.Int(settlement, "Fk_Person") != 0 ? "PersonName" : "AccountName"),
+                    ["Items"] = new JArray(new JObject
+                    {
+                        ["Pk_PosTransItem"] = pkItem,
+                        ["Pk_RetailItem"] = Json.Int(item, "ItemID"),
+                        ["PluCode"] = plu,
+                        ["ItemTypeE"] = Json.Int(item, "ItemTypeE"),
+                        ["SequenceNum"] = 1,
+                        ["Description"] = $"{Json.Str(item, "ItemDesc")} ({open.Count} sales)",
+                        ["Units"] = 1,
+                        ["UnitListPriceEx"] = -amountEx,
+                        ["LineTax"] = amountEx - amount,
+                    }),
+                    ["Payments"] = new JArray(),
+                }, "Pk_PosTransaction");
+                Json.Set(settlement, "Amount", amount);
+                Json.Set(settlement, "Fk_PosTransItem", pkItem);
+                r.Store["commissionSettlements"].Add(settlement, "Fk_CommissionSettlement");
+                r.Store["tourCommissions"].Update(p => keys.Contains(Json.Int(p, "Fk_PosCommission")), p => Json.Set(p, "Fk_PosTransItem_Settlement", pkItem));
+                return Json.Int(sale, "Pk_PosTransaction");
+            }
         }
 
         #endregion

@@ -350,12 +350,16 @@ namespace WelraRix.Tests.Pos
             Complete(sale);
             var api = new PosAPI(App_Session.HttpClientApi);
 
+            // popTourCommission's list of the day's tours.
+            Assert.Equal("BUS1", Assert.Single(await new BookingAPI(App_Session.HttpClientApi).Get_TourCodes(DateTime.Today)).TourCode);
             await api.Method_CalculateTourCommissions(DateTime.Today, "BUS1");
             var commission = Assert.Single(await api.Get_TourCommissions(DateTime.Today, "BUS1"));
             Assert.Equal(6.00m, commission.Amount);
             Assert.Equal(6.00m, commission.Unsettled);
 
-            await new SaleAPI(App_Session.HttpClientApi).Put_CommissionSettlement(new SaleBO.CommissionSettlement { Fk_Account = 1, UserCode = "ADM", TillName = "TILL1", Fk_PosCommissions = new System.Collections.Generic.List<int> { commission.Fk_PosCommission } });
+            int pk = await new SaleAPI(App_Session.HttpClientApi).Put_CommissionSettlement(new SaleBO.CommissionSettlement { Fk_Account = 1, UserCode = "ADM", TillName = "TILL1", Fk_PosCommissions = new System.Collections.Generic.List<int> { commission.Fk_PosCommission } });
+            // The till loads the sale that pays the commission out.
+            Assert.Equal(-6.00m, Math.Round(Controller.GetTransaction(pk).Balance, 2));
             Assert.Null(Assert.Single(await api.Get_TourCommissions(DateTime.Today, "BUS1")).Unsettled);
             // Settled once only.
             await Assert.ThrowsAnyAsync<Exception>(() => new SaleAPI(App_Session.HttpClientApi).Put_CommissionSettlement(new SaleBO.CommissionSettlement { Fk_PosCommissions = new System.Collections.Generic.List<int> { commission.Fk_PosCommission } }));
