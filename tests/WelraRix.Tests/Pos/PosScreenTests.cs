@@ -120,5 +120,23 @@ namespace WelraRix.Tests.Pos
             Assert.Contains("Kiri  balance", found);
             Assert.Contains("Postcard", message);
         }
+
+        [Fact]
+        public void FindHeldSale_OpensTheHeldTab()
+        {
+            string tab = null;
+            UiQueue.Run(context =>
+            {
+                using (var form = new PosForms.FindSaleForm())
+                {
+                    form.Show();
+                    var poke = form.PokeAsync(null, new PosForms.FindSaleForm.Poke_Find { SearchFor = welrarixapp::WelraRix.Server.Database.BusinessObjects.PosBO.eTransactionSelection.Held }, null);
+                    GateUi.PumpUntil(() => context.RunPosted() && poke.IsCompleted);
+                    tab = ((DevExpress.XtraTab.XtraTabControl)GateUi.Field<object>(form, "tabControl")).SelectedTabPage.Name;
+                }
+            });
+
+            Assert.Equal("tabHeld", tab);
+        }
     }
 }

@@ -104,12 +104,6 @@ namespace WelraRix.App.Forms.Pos
 						break;
 				}
 
-				// The page set by the switch above is then overridden by index, so
-				// eTransactionSelection values must match tab order (Settled, Held, Online, Void,
-				// All, List); reordering tabs or the enum selects the wrong page.
-				int tabIndex = (int)p.SearchFor;
-				tabControl.SelectedTabPageIndex = tabIndex;
-
 				tabControl.SelectedPageChanged += tabControl_SelectedPageChanged;
 
 				await DoSearch();

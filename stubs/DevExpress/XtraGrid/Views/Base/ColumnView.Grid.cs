@@ -612,7 +612,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             }
             int li = dataRows[lastFocusedHandle];
-            if (li < manager.Count && manager.Position != li)
+            // While a BindingSource takes a new list its manager still holds the old position,
+            // which Mono cannot leave (it ends the edit of a row that is gone); it takes a valid
+            // one once the list is in, and the focus follows it.
+            if (li < manager.Count && manager.Position != li && manager.Position < manager.Count)
             {
                 syncingPosition = true;
                 try
