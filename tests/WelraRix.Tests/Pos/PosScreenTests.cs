@@ -94,6 +94,29 @@ namespace WelraRix.Tests.Pos
         }
 
         [Fact]
+        public void UnknownPlu_IsShownInTheTillsFooter()
+        {
+            string shown = null;
+            UiQueue.Run(context =>
+            {
+                using (var main = new MainForm())
+                {
+                    App.CreateForms(main);
+                    main.Show();
+                    var pos = (PosForm)main.ShowForm("welrarix.NxPos");
+                    GateUi.PumpUntil(() => context.RunPosted() && pos.Visible);
+
+                    Type(pos, "777");
+                    var footer = ((Control)Member(pos, "gridPos")).Controls.OfType<Panel>().Single(p => p.Dock == DockStyle.Bottom);
+                    var message = Member(pos, "ScreenMsg");
+                    shown = footer.Visible ? (string)message.GetType().GetProperty("Message").GetValue(message) : null;
+                }
+            });
+
+            Assert.Contains("777", shown);
+        }
+
+        [Fact]
         public void VoucherLookupAndReceiptEmail_AwaitTheServer()
         {
             string found = null, message = null;

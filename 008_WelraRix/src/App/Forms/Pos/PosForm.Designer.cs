@@ -109,6 +109,7 @@ namespace WelraRix.App.Forms.Pos
             this.gridView3.Name = "gridView3";
             this.gridView3.OptionsBehavior.Editable = false;
             this.gridView3.OptionsView.ShowGroupPanel = false;
+            this.gridView3.OptionsView.ShowFooter = true;
             // 
             // columns: the fields of PosTransactionObj.DisplayItem
             // 
