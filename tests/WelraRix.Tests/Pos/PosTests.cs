@@ -381,10 +381,10 @@ namespace WelraRix.Tests.Pos
             Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
             try
             {
-                Assert.True(welrarixapp::WelraRix.App.Printing.ThermalReport.Print(new ReportsUrl_SaleReceipt(saved.Pk_PosTransaction, "", "Thank you"), false, "Thermal.txt"));
+                Assert.True(welrarixapp::WelraRix.App.Printing.ThermalReport.Print(new ReportsUrl_SaleReceipt(saved.Pk_PosTransaction, "", "Thank you, it's yours"), false, "Thermal.txt"));
                 string printed = File.ReadAllText(Directory.GetFiles(folder).Single());
                 Assert.Contains("Muffin", printed);
-                Assert.Contains("Thank you", printed);
+                Assert.Contains("Thank you, it's yours", printed);
             }
             finally
             {

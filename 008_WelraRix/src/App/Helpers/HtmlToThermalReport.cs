@@ -79,7 +79,7 @@ namespace WelraRix.App.Helpers
                 // remove redundant spaces
                 txt = string.Join(" ", txt.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
                 // replace special characters
-                txt = txt.Replace("&nbsp;", " ").Replace("&amp;", "&").Replace("&gt;", ">").Replace("&lt;", "<");
+                txt = HtmlEntity.DeEntitize(txt.Replace("&nbsp;", " "));
                 // Leading and trailing spaces are trimmed only when the text is centred or
                 // right-aligned, because they would shift the printed position there.
                 if (TextAlign != JustificationE.Left)
