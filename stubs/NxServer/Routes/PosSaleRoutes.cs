@@ -19,7 +19,7 @@ namespace NxServer.Routes
     public class PosSaleRoutes : IRouteFile
     {
         // PosTransaction.eStatus and eTransactionType of the client, RetailItem.eItemType.GiftVoucher.
-        private const int StatusHold = 30, StatusCompleted = 50, StatusZoff = 60, StatusPosted = 70;
+        private const int StatusHold = 30, StatusAddingPayments = 40, StatusCompleted = 50, StatusZoff = 60, StatusPosted = 70;
         private const int TypeSale = 10, TypeNoSale = 20, TypeZoff = 30;
         private const int ItemGiftVoucher = 90, ItemMembership = 70;
 
@@ -34,6 +34,7 @@ namespace NxServer.Routes
             routes.Rpc(r => { r.Store["bookingStatusChanges"].Add(new JObject { ["Fk_TourBookings"] = Json.Str(r.BodyObject, "Key"), ["DateTime"] = DateTime.Now.ToString("s") }); return r.BodyObject; }, "BookingStatusChange");
 
             routes.Rpc(SaleReceipt, "Receipt_SaleReceipt", "Receipt_SaleReceiptA4", "api_Receipt_SaleReceipt");
+            routes.Rpc(RetailVoucher, "Receipt_RetailVoucher");
             routes.Rpc(r => TillReport(r, false), "Receipt_Xoff");
             routes.Rpc(r => TillReport(r, true), "Receipt_Zoff");
             routes.Rpc(r => SalesReport(r, "Revenue by till", p => Json.Str(p, "TillName")), "Receipt_DaySales");
@@ -52,6 +53,7 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Pos/TourCommissions", TourCommissions);
             routes.Map("PUT", "api/app/Pos/CalculateTourCommissions", CalculateTourCommissions);
             routes.Map("PUT", "api/app/Sale/CommissionSettlement", SettleCommissions);
+            routes.Map("GET", "api/app/Booking/bookHeader", TourCodes);
             routes.Map("POST", "api/app/Document/Email", SendEmail);
         }
 
@@ -71,10 +73,14 @@ namespace NxServer.Routes
                 if (string.IsNullOrEmpty(Json.Str(dto, "UserCode"))) Json.Set(dto, "UserCode", UserCodeOf(r));
                 dto.Remove("Error");
                 var before = sales.Find("Pk_PosTransaction", Json.Int(dto, "Pk_PosTransaction"));
+                // The till saves a Z-off as it starts it (status New): saving it closes the till,
+                // and it comes back completed, so the till's next item starts a new sale.
+                bool zoff = Json.Int(dto, "PosTransE") == TypeZoff && (before == null || Json.Int(before, "PosStatusE") < StatusCompleted);
+                if (zoff) Json.Set(dto, "PosStatusE", StatusCompleted);
                 var saved = sales.Save(dto, "Pk_PosTransaction");
                 bool completed = Json.Int(saved, "PosStatusE") == StatusCompleted && (before == null || Json.Int(before, "PosStatusE") != StatusCompleted);
                 if (completed) CompleteSale(r.Store, saved);
-                if (Json.Int(saved, "PosTransE") == TypeZoff && completed) CloseTill(r.Store, saved);
+                if (zoff) CloseTill(r.Store, saved);
                 return saved;
             }
         }
@@ -98,7 +104,7 @@ namespace NxServer.Routes
             var vouchers = store["giftVouchers"];
             foreach (var item in Lines(sale, "Items").Where(p => Json.Int(p, "ItemTypeE") == ItemGiftVoucher))
             {
-                decimal value = LineTotalInc(item);
+                decimal value = Math.Round(LineTotalInc(item), 2);
                 if (value > 0)
                 {
                     int pkItem = Json.Int(item, "Pk_PosTransItem");
@@ -279,6 +285,16 @@ namespace NxServer.Routes
         }
 
         /// <summary>
+        /// What the person owes: the payments charged to them in the completed sales that are not
+        /// void, less what they paid off (a settlement is a charge below zero).
+        /// </summary>
+        public static decimal PersonOwes(Store store, int person)
+        {
+            return store["posTransactions"].Where(p => Json.Int(p, "PosStatusE") >= StatusCompleted && !Json.Bool(p, "IsVoid"))
+                .SelectMany(p => Lines(p, "Payments")).Where(p => person != 0 && Json.Int(p, "Fk_Person") == person).Sum(p => Json.Dec(p, "Amount"));
+        }
+
+        /// <summary>
         /// The commission of each completed sale of the day with the tour code (all tours when
         /// none): the rate of the tour's account (tourCommissionRates: TourCode, Rate percent,
         /// Fk_Account or Fk_Person, Name) applied to the sale's total.
@@ -301,6 +317,7 @@ namespace NxServer.Routes
                 var rate = r.Store["tourCommissionRates"].Find("TourCode", Json.Str(sale, "TourCode"));
                 if (rate == null || commissions.Find("Fk_PosTransaction", pk) != null) continue;
                 decimal amount = Math.Round(Lines(sale, "Items").Sum(LineTotalInc) * Json.Dec(rate, "Rate") / 100m, 2);
+                decimal amountEx = Math.Round(Lines(sale, "Items").Sum(p => Json.Dec(p, "UnitListPriceEx") * Json.Int(p, "Units") - Json.Dec(p, "LineDiscountEx")) * Json.Dec(rate, "Rate") / 100m, 4);
                 commissions.Add(new JObject
                 {
                     ["Fk_PosTransaction"] = pk,
@@ -312,6 +329,7 @@ namespace NxServer.Routes
                     ["AccountName"] = Json.Str(rate, "AccountName"),
                     ["Note"] = $"Tour {Json.Str(sale, "TourCode")} sale {pk}",
                     ["Amount"] = amount,
+                    ["AmountEx"] = amountEx,
                 }, "Fk_PosCommission");
                 count++;
             }
@@ -326,8 +344,36 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// Marks the commissions listed as settled (CommissionSettlement.Fk_PosCommissions) and keeps
-        /// the settlement; its key is returned.
+        /// The tours of the day (BookingAPI.Get_TourCodes): the tour codes of the day's tour bookings
+        /// and till sales, each with its commission rate.
+        /// </summary>
+        private static object TourCodes(Request r)
+        {
+            DateTime day = QDate(r, "date");
+            return r.Store["tourBookings"].Where(p => DateOf(p, "ProductDateTime").Date == day.Date).Select(p => Json.Str(p, "TourCode"))
+                .Concat(r.Store["posTransactions"].Where(p => DateOf(p, "TransDateTime").Date == day.Date).Select(p => Json.Str(p, "TourCode")))
+                .Where(p => !string.IsNullOrEmpty(p)).Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(p => p)
+                .Select(code =>
+                {
+                    var rate = r.Store["tourCommissionRates"].First(p => Json.Same(p, "TourCode", code));
+                    string name = Json.Str(rate, "AccountName") ?? Json.Str(rate, "PersonName");
+                    return new JObject
+                    {
+                        ["TourCode"] = code,
+                        ["BookName"] = code,
+                        ["Fk_Account"] = Json.Int(rate, "Fk_Account"),
+                        ["AccountName"] = name,
+                        ["RetailCommission"] = rate == null ? "No commission" : $"{Json.Dec(rate, "Rate")}% to {name}",
+                        ["StartDateTime"] = day,
+                    };
+                }).ToList();
+        }
+
+        /// <summary>
+        /// Settles the commissions listed (CommissionSettlement.Fk_PosCommissions): a sale of the
+        /// settlement's till pays them out, a line of the cash commission item (setting
+        /// Pos_CashCommissionPLU) below zero that the commissions name; the sale's key is returned
+        /// for the till to take the payment.
         /// </summary>
         private static object SettleCommissions(Request r)
         {
@@ -336,11 +382,44 @@ namespace NxServer.Routes
             if (!keys.Any()) throw new ApiError(400, "No commissions to settle.");
             var open = r.Store["tourCommissions"].Where(p => keys.Contains(Json.Int(p, "Fk_PosCommission")) && Json.Int(p, "Fk_PosTransItem_Settlement") == 0);
             if (open.Count != keys.Count) throw new ApiError(400, "A commission listed is unknown or already settled.");
-            Json.Set(settlement, "Amount", open.Sum(p => Json.Dec(p, "Amount")));
-            var saved = r.Store["commissionSettlements"].Add(settlement, "Fk_CommissionSettlement");
-            int pk = Json.Int(saved, "Fk_CommissionSettlement");
-            r.Store["tourCommissions"].Update(p => keys.Contains(Json.Int(p, "Fk_PosCommission")), p => Json.Set(p, "Fk_PosTransItem_Settlement", pk));
-            return pk;
+            int plu;
+            int.TryParse(Json.Str(SettingsRoutes.Read(r.Store, "System", "").FirstOrDefault(p => Json.Same(p, "Name", "Pos_CashCommissionPLU")), "Value"), out plu);
+            var item = r.Store["RetailItem"].Find("PLUcode", plu);
+            if (item == null) throw new ApiError(400, "No cash commission item is set up (setting Pos_CashCommissionPLU).");
+            decimal amount = open.Sum(p => Json.Dec(p, "Amount")), amountEx = open.Sum(p => Json.Dec(p, "AmountEx"));
+            var sales = r.Store["posTransactions"];
+            lock (sales)
+            {
+                int pkItem = NextKey(sales, "Items", "Pk_PosTransItem");
+                var sale = sales.Add(new JObject
+                {
+                    ["NxGuid"] = Guid.NewGuid().ToString(),
+                    ["TillName"] = Json.Str(settlement, "TillName"),
+                    ["UserCode"] = Json.Str(settlement, "UserCode") ?? UserCodeOf(r),
+                    ["PosStatusE"] = StatusAddingPayments,
+                    ["PosTransE"] = TypeSale,
+                    ["TransDateTime"] = DateTime.Now,
+                    ["Note"] = "Commission settlement: " + Json.Str(open[0], Json.Int(settlement, "Fk_Person") != 0 ? "PersonName" : "AccountName"),
+                    ["Items"] = new JArray(new JObject
+                    {
+                        ["Pk_PosTransItem"] = pkItem,
+                        ["Pk_RetailItem"] = Json.Int(item, "ItemID"),
+                        ["PluCode"] = plu,
+                        ["ItemTypeE"] = Json.Int(item, "ItemTypeE"),
+                        ["SequenceNum"] = 1,
+                        ["Description"] = $"{Json.Str(item, "ItemDesc")} ({open.Count} sales)",
+                        ["Units"] = 1,
+                        ["UnitListPriceEx"] = -amountEx,
+                        ["LineTax"] = amountEx - amount,
+                    }),
+                    ["Payments"] = new JArray(),
+                }, "Pk_PosTransaction");
+                Json.Set(settlement, "Amount", amount);
+                Json.Set(settlement, "Fk_PosTransItem", pkItem);
+                r.Store["commissionSettlements"].Add(settlement, "Fk_CommissionSettlement");
+                r.Store["tourCommissions"].Update(p => keys.Contains(Json.Int(p, "Fk_PosCommission")), p => Json.Set(p, "Fk_PosTransItem_Settlement", pkItem));
+                return Json.Int(sale, "Pk_PosTransaction");
+            }
         }
 
         #endregion
@@ -367,7 +446,8 @@ namespace NxServer.Routes
             Json.Set(dto, "ItemName", Json.Str(voucher, "ItemDesc"));
             Json.Set(dto, "VoucherMessage", Json.Str(voucher, "Message"));
             Json.Set(dto, "VoucherValue", Json.Dec(voucher, "Value"));
-            Json.Set(dto, "Balance", Json.Dec(voucher, "Balance"));
+            Json.Set(dto, "VoucherBalance", Json.Dec(voucher, "Balance"));
+            Json.Set(dto, "Fk_RetailItemGVRedeem", Json.Int(voucher, "Fk_RetailItem"));
             Json.Set(dto, "PurchaseDate", Json.Get(voucher, "PurchaseDate"));
             if (Json.Get(voucher, "ExpiryDate") != null && Json.Get(voucher, "ExpiryDate").Type != JTokenType.Null) Json.Set(dto, "ExpiryDate", Json.Get(voucher, "ExpiryDate"));
             return dto;
@@ -500,6 +580,32 @@ namespace NxServer.Routes
             }
             Para(html, Json.Str(sale, "Note"));
             Para(html, r.Q("footer"));
+            return Page(html);
+        }
+
+        /// <summary>
+        /// The tickets of a sale (its admission, ticket and voucher lines) as the voucher printer
+        /// prints them: each with the scan reference the gate reads (pti=&lt;sale item&gt;), one a
+        /// unit when single, else one a line; a reprint says DUPLICATE.
+        /// </summary>
+        private static object RetailVoucher(Request r)
+        {
+            var sale = r.Store["posTransactions"].Find("Pk_PosTransaction", r.QInt("id"));
+            if (sale == null) throw new ApiError(404, $"Sale {r.QInt("id")} was not found.");
+            var html = new StringBuilder();
+            foreach (var item in Lines(sale, "Items").Where(p => new[] { 80, 100, 101, 110 }.Contains(Json.Int(p, "ItemTypeE")) && Json.Int(p, "Units") > 0).OrderBy(p => Json.Int(p, "SequenceNum")))
+            {
+                int units = Json.Int(item, "Units");
+                for (int i = 0; i < (r.Q("single") == "True" ? units : 1); i++)
+                {
+                    html.Append("<h3>").Append(WebUtility.HtmlEncode(Json.Str(item, "Description"))).Append("</h3>");
+                    Para(html, r.Q("single") == "True" ? $"Ticket {i + 1} of {units}" : $"Admits {units}");
+                    Para(html, $"Sale {Json.Int(sale, "Pk_PosTransaction")}   {DateOf(sale, "TransDateTime"):d MMM yyyy}");
+                    Para(html, "pti=" + Json.Int(item, "Pk_PosTransItem"));
+                    if (r.Q("duplicate") == "True") Para(html, "DUPLICATE");
+                    html.Append("<!--CUT-->");
+                }
+            }
             return Page(html);
         }
 

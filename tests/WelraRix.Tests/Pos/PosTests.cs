@@ -243,7 +243,9 @@ namespace WelraRix.Tests.Pos
             var sale = CoffeeAndMuffin();
             sale.AddPayment(PayType("Cash"), 9m, "");
             var sold = Complete(sale);
-            var zoff = Complete(new PosTransactionObj(PosTransaction.eTransactionType.Zoff));
+            // As the till's DoZoff saves it: as it starts, status New; it comes back closed.
+            var zoff = Controller.SaveTransaction(new PosTransactionObj(PosTransaction.eTransactionType.Zoff), false);
+            Assert.Equal(PosTransaction.eStatus.Completed, zoff.Status);
 
             string report = Report(new ReportsUrl_Zoff(zoff.Pk_PosTransaction));
             Assert.Contains("Z-OFF till TILL1", report);
@@ -281,26 +283,34 @@ namespace WelraRix.Tests.Pos
             var voucher = Controller.GetGiftVoucher(listed.VoucherReference);
             Assert.Equal("Kiri Ngata", voucher.VoucherForName);
 
-            // Redeemed at the till: a negative voucher line naming the voucher pays for a T-shirt.
+            Assert.Equal(50.00m, Math.Round(voucher.VoucherBalance, 2));
+            Assert.Equal(Item(500).PrimaryKey, voucher.Fk_RetailItemGVRedeem);
+
+            // Redeemed at the till as RedeemGV adds it: the voucher's balance as a line below zero
+            // pays for two T-shirts, with 10.00 in cash.
             var redeem = new PosTransactionObj(PosTransaction.eTransactionType.Sale);
-            redeem.AddItem(Item(200), 1);
-            var use = redeem.AddItem(Item(500), -1, Math.Round(App.Session.TaxCalculator.RemoveTax(30m), 4));
+            redeem.AddItem(Item(200), 2);
+            var use = redeem.AddItem(Item(500), -1, App.Session.TaxCalculator.RemoveTax(voucher.VoucherBalance), 1, false);
             use.VoucherReference = voucher.VoucherReference;
-            Assert.Equal(0m, Math.Round(redeem.Balance, 2));
+            Assert.Equal(10.00m, Math.Round(redeem.Balance, 2));
+            redeem.AddPayment(PayType("Cash"), 10m, "");
             Complete(redeem);
 
-            Assert.Equal(20.00m, Math.Round(Assert.Single(await new GiftVoucherAPI(App_Session.HttpClientApi).Get_VoucherSearch("Kiri")).Balance, 2));
-            Assert.Single(await new PosAPI(App_Session.HttpClientApi).Get_GiftVouchers(0));
+            Assert.Equal(0m, Assert.Single(await new GiftVoucherAPI(App_Session.HttpClientApi).Get_VoucherSearch("Kiri")).Balance);
         }
 
         [Fact]
         public async System.Threading.Tasks.Task ChargeToPerson_ThenSettleTheirBalance()
         {
+            Store["persons"].Add(new JObject { ["Fk_Person"] = 77, ["FirstName"] = "Ana", ["LastName"] = "Rua" });
             var sale = CoffeeAndMuffin();
             sale.AddPayment(PayType("Charge"), 9m, "Ana Rua", null, 77, null);
             Complete(sale);
             var api = new PosAPI(App_Session.HttpClientApi);
             Assert.Equal(9.00m, Math.Round((await api.Get_PersonSettlement(77)).First().Balance, 2));
+            // What popChargePerson weighs a charge by: the person's balance and the debt allowed.
+            Assert.Equal(-9.00m, Assert.Single(await new PersonAPI(App_Session.HttpClientApi).Get_SearchCC("Ana")).Balance);
+            Assert.Equal(100, App.Session.SysSettings.POS_MaxPersonDebt);
 
             // PersonSettlementForm's settlement: the person's balance paid off at the till.
             var settle = new PosTransactionObj(PosTransaction.eTransactionType.Sale) { Pk_Person = 77 };
@@ -340,12 +350,16 @@ namespace WelraRix.Tests.Pos
             Complete(sale);
             var api = new PosAPI(App_Session.HttpClientApi);
 
+            // popTourCommission's list of the day's tours.
+            Assert.Equal("BUS1", Assert.Single(await new BookingAPI(App_Session.HttpClientApi).Get_TourCodes(DateTime.Today)).TourCode);
             await api.Method_CalculateTourCommissions(DateTime.Today, "BUS1");
             var commission = Assert.Single(await api.Get_TourCommissions(DateTime.Today, "BUS1"));
             Assert.Equal(6.00m, commission.Amount);
             Assert.Equal(6.00m, commission.Unsettled);
 
-            await new SaleAPI(App_Session.HttpClientApi).Put_CommissionSettlement(new SaleBO.CommissionSettlement { Fk_Account = 1, UserCode = "ADM", TillName = "TILL1", Fk_PosCommissions = new System.Collections.Generic.List<int> { commission.Fk_PosCommission } });
+            int pk = await new SaleAPI(App_Session.HttpClientApi).Put_CommissionSettlement(new SaleBO.CommissionSettlement { Fk_Account = 1, UserCode = "ADM", TillName = "TILL1", Fk_PosCommissions = new System.Collections.Generic.List<int> { commission.Fk_PosCommission } });
+            // The till loads the sale that pays the commission out.
+            Assert.Equal(-6.00m, Math.Round(Controller.GetTransaction(pk).Balance, 2));
             Assert.Null(Assert.Single(await api.Get_TourCommissions(DateTime.Today, "BUS1")).Unsettled);
             // Settled once only.
             await Assert.ThrowsAnyAsync<Exception>(() => new SaleAPI(App_Session.HttpClientApi).Put_CommissionSettlement(new SaleBO.CommissionSettlement { Fk_PosCommissions = new System.Collections.Generic.List<int> { commission.Fk_PosCommission } }));
@@ -367,10 +381,10 @@ namespace WelraRix.Tests.Pos
             Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
             try
             {
-                Assert.True(welrarixapp::WelraRix.App.Printing.ThermalReport.Print(new ReportsUrl_SaleReceipt(saved.Pk_PosTransaction, "", "Thank you"), false, "Thermal.txt"));
+                Assert.True(welrarixapp::WelraRix.App.Printing.ThermalReport.Print(new ReportsUrl_SaleReceipt(saved.Pk_PosTransaction, "", "Thank you, it's yours"), false, "Thermal.txt"));
                 string printed = File.ReadAllText(Directory.GetFiles(folder).Single());
                 Assert.Contains("Muffin", printed);
-                Assert.Contains("Thank you", printed);
+                Assert.Contains("Thank you, it's yours", printed);
             }
             finally
             {
