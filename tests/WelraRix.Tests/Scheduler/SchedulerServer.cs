@@ -45,9 +45,13 @@ namespace WelraRix.Tests.Scheduler
             Store["schedulerCustomers"].Add(JObject.Parse("{Fk_Customer: 1, Fk_Person: 1, NxID: 'c0000000000000000000000000000001', FirstName: 'Aroha', LastName: 'Ngata', PhoneNumber: '021 555 0101', EmailAddress: 'aroha@example.com', Note: '', MarketingRegion: 'Local', Balance: 0}"));
         }
 
-        /// <summary>The session without a logon, and the maps SchedulerController reads its notes through.</summary>
+        /// <summary>The session logged on (the scheduler's screen takes its user from it), and the maps SchedulerController reads its notes through.</summary>
         protected override void Connected(object root)
         {
+            base.Connected(root);
+            // The client keeps what it read for a while across sessions; another test's server gave that.
+            welrarixapp::WelraRix.App.App_API.NxHttpClient.ResetCache();
+            new welrarixapp::WelraRix.InternalAPI.SchedulerAPI(App_Session.HttpClientApi).CacheReset();
             // As Root.Initialise makes them. AutoMapper takes one initialisation a process; another
             // test's session may have made them.
             try

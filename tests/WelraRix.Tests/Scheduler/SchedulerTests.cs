@@ -17,6 +17,9 @@ using welrarixapp::WelraRix.Server.Database;
 using Newtonsoft.Json.Linq;
 using WelraRix.Base.Helpers;
 using Xunit;
+using WelraRix.Tests.GateController;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
 using static welrarixapp::WelraRix.Server.Database.BusinessObjects.SchedulerBO;
 using Setup = welrarixapp::WelraRix.Server.Database.BusinessObjects.SchedulerSetupBO;
 using TextBO = welrarixapp::WelraRix.App.App_API.TextMessage.TextMessageBO;
@@ -119,11 +122,7 @@ namespace WelraRix.Tests.Scheduler
         {
             var massage = Pump(Api.Get_Products_Appointment()).Single(p => p.Code == "MASSAGE60");
             var room2 = Pump(Api.Get_Resources_Appointment()).Single(p => p.Fk_Resource == Room2);
-            var previous = SynchronizationContext.Current;
-            bool autoInstall = System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall;
-            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
-            SynchronizationContext.SetSynchronizationContext(new ScreenThreadContext());
-            try
+            OnScreenThread(() =>
             {
                 using (var popup = new BookingPopup())
                 {
@@ -139,12 +138,53 @@ namespace WelraRix.Tests.Scheduler
                     Assert.Equal("Direct sales", saved.Account.Name);
                     Assert.Equal(120m, Assert.Single(saved.Items).LineTotal);
                 }
+            });
+        }
+
+        /// <summary>Runs a screen's job on this thread with the screen thread's context, as the screen's awaits need.</summary>
+        private static void OnScreenThread(Action job)
+        {
+            var previous = SynchronizationContext.Current;
+            bool autoInstall = System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall;
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new ScreenThreadContext());
+            try
+            {
+                job();
             }
             finally
             {
                 System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
                 SynchronizationContext.SetSynchronizationContext(previous);
             }
+        }
+
+        private static object Call(object owner, string method, params object[] args)
+        {
+            try
+            {
+                return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        [Fact]
+        public void ActivityView_Search_ListsTheMatchingBookings()
+        {
+            var saved = Pump(BookWalkIn(9));
+            OnScreenThread(() =>
+            {
+                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Activity))
+                {
+                    Pump((Task)Call(form, "DoBookingSearch", "Hona"));
+
+                    var day = Assert.Single(Field<TreeList>(form, "SearchTree").Nodes);
+                    Assert.Equal(saved.Booking.Fk_Booking, ((BookingSearch)Assert.Single(day.Nodes).Tag).Fk_Booking);
+                }
+            });
         }
 
         private static T Field<T>(object owner, string name)

@@ -39,6 +39,8 @@ namespace WelraRix.App.Forms.Scheduler
                 recs = await this._SchedulerAPI.Get_BookingSearch_Appointment(txt, DateTimeEx.MinOf(this.CalendarStartDate, DateTime.Today));   // sp_tsp_BookingsSearch_Appointments
             else if (_screenMode == eScreenMode.Hire)
                 recs = await this._SchedulerAPI.Get_BookingSearch_Hire(txt, DateTimeEx.MinOf(this.CalendarStartDate, DateTime.Today));        // sp_tsp_BookingsSearch_Hire
+            else
+                recs = await this._SchedulerAPI.Get_BookingSearch(txt, DateTimeEx.MinOf(this.CalendarStartDate, DateTime.Today));
             // Batches node creation so the tree redraws once, at EndUnboundLoad.
             this.SearchTree.BeginUnboundLoad();
             this.SearchTree.Nodes.Clear();
