@@ -187,6 +187,25 @@ namespace WelraRix.Tests.Scheduler
             });
         }
 
+        [Fact]
+        public void MoveBooking_WithNoResource_OntoARoom_AsksFirst()
+        {
+            Pump(Book(Massage, "MASSAGE60", 0, Jo, 9, 60, new Customer { FirstName = "Wiremu", LastName = "Hona" }));
+            var item = Pump(Api.Get_Bookings_Appointment(Server.Day, Server.Day.AddDays(1))).Single();
+            OnScreenThread(() =>
+            {
+                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Appointment))
+                {
+                    Pump(form.LoadAllData());
+                    string asked = null;
+                    GateUi.WhenShown<Form>(box => { asked = GateUi.Find<Label>(box).Text; GateUi.Click(box, "No"); });
+
+                    Assert.False((bool)Call(form, "ValidateBookingChange", item, item.Start, Jo, Room1, 0, null));
+                    Assert.Contains("=>  Treatment Room 1", asked);
+                }
+            });
+        }
+
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);

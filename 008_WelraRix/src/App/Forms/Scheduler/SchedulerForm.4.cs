@@ -91,7 +91,7 @@ namespace WelraRix.App.Forms.Scheduler
                 if (newManager != null)
                 {
                     message += string.Format("Manager: {0}  =>  {1}\r\n",
-                        oldManager.Name, newManager.Name);
+                        oldManager?.Name, newManager.Name);
                 }
             }
 
@@ -103,7 +103,7 @@ namespace WelraRix.App.Forms.Scheduler
                 if (newResource != null)
                 {
                     message += string.Format("Resource: {0}  =>  {1}\r\n",
-                        oldResource.Name, newResource.Name);
+                        oldResource?.Name, newResource.Name);
                 }
             }
 
