@@ -721,8 +721,11 @@ namespace NxServer.Routes
                 throw new ApiError(400, "The booking must end after it starts.");
             Json.Set(booking, "StartDateTime", start);
             Json.Set(booking, "EndDateTime", end);
-            Json.Set(booking, "Fk_Resource", Json.Int(move, "Fk_Resource"));
-            Json.Set(booking, "Fk_SysUser", Json.Int(move, "Fk_SysUser"));
+            // The client sends the assignment of the column the booking was moved to; the other (0) stays.
+            if (Json.Int(move, "Fk_Resource") > 0)
+                Json.Set(booking, "Fk_Resource", Json.Int(move, "Fk_Resource"));
+            if (Json.Int(move, "Fk_SysUser") > 0)
+                Json.Set(booking, "Fk_SysUser", Json.Int(move, "Fk_SysUser"));
             Json.Set(record, "Booking", booking);
             AddHistory(record, "Moved by " + Json.Str(move, "UserCode_ChangedBy"));
             Replace(r.Store, record);

@@ -313,6 +313,19 @@ namespace WelraRix.Tests.Scheduler
         }
 
         [Fact]
+        public async Task MoveBooking_InTheManagerView_KeepsItsRoom()
+        {
+            await BookWalkIn(9, Room2);
+            var item = (await Api.Get_Bookings_Appointment(Server.Day, Server.Day.AddDays(1))).Single();
+
+            await Api.Put_BookServiceResourceTime(new BookServiceResourceTime { Fk_TourBookService = item.Fk_TourBookService, Fk_SysUser = Jo, StartDateTime = Server.Day.AddHours(14), UserCode_ChangedBy = "ADM" });
+
+            var after = (await Api.Get_Bookings_Appointment(Server.Day, Server.Day.AddDays(1))).Single();
+            Assert.Equal(Server.Day.AddHours(14), after.Start);
+            Assert.Equal("Treatment Room 2", after.Resource);
+        }
+
+        [Fact]
         public async Task ChangeStatus_ChecksTheBookingIn()
         {
             var saved = await BookWalkIn(9);
