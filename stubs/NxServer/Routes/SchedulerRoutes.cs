@@ -3,7 +3,7 @@
 // Collections (seeded from data/<name>.json, the rest kept from what the client sends):
 //   schedulerResources {Fk_Resource, Name, Group, Description, MaxPlaces, UseOrder, Kind}
 //   schedulerManagers  {Fk_SysUser, Code, Name, Description}
-//   schedulerProducts  {Fk_Product, Code, Name, Group, Group2, Duration (minutes), KeyWords, ProdTypeE,
+//   schedulerProducts  {Fk_Product, Code, Name, Group, Group2, Duration (minutes[+cleaning]), KeyWords, ProdTypeE,
 //                       Prices [{OptionCode, OptionName, UnitPriceInc, PlacesPerUnit}]}
 //   Account            the accounts (AccountCode, AccountName, PrimaryKey...) the scheduler lists: those
 //                       taken on bookings (AccountUseE Bookings), read as {Fk_Account, Code, Name, AccountTypeE, Note}
@@ -191,10 +191,18 @@ namespace NxServer.Routes
             return store["schedulerProducts"].Find("Fk_Product", fk_Product) ?? new JObject();
         }
 
+        /// <summary>A product's Duration is its minutes, and its cleaning time after a "+" ("60+15").</summary>
         private static int Minutes(JObject product)
         {
             int minutes;
-            return int.TryParse(Json.Str(product, "Duration"), out minutes) && minutes > 0 ? minutes : 60;
+            return int.TryParse((Json.Str(product, "Duration") ?? "").Split('+')[0], out minutes) && minutes > 0 ? minutes : 60;
+        }
+
+        private static int Cleaning(JObject product)
+        {
+            var parts = (Json.Str(product, "Duration") ?? "").Split('+');
+            int minutes;
+            return parts.Length > 1 && int.TryParse(parts[1], out minutes) ? minutes : 0;
         }
 
         private static void AddHistory(JObject record, string text)
@@ -605,6 +613,10 @@ namespace NxServer.Routes
                 throw new ApiError(400, "The booking is missing.");
             if (Json.Int(booking, "Fk_Product") <= 0 || r.Store["schedulerProducts"].Find("Fk_Product", Json.Int(booking, "Fk_Product")) == null)
                 throw new ApiError(400, "The booking has no product.");
+            var product = Product(r.Store, Json.Int(booking, "Fk_Product"));
+            // A new booking lasts its product's minutes and, unless it is booked without, its cleaning time.
+            if (Json.Int(booking, "Fk_Booking") <= 0)
+                Json.Set(booking, "EndDateTime", Date(booking, "StartDateTime").AddMinutes(Minutes(product) + (Json.Bool(booking, "NoCleaning") ? 0 : Cleaning(product))));
             if (Date(booking, "EndDateTime") <= Date(booking, "StartDateTime"))
                 throw new ApiError(400, "The booking must end after it starts.");
 
@@ -613,7 +625,6 @@ namespace NxServer.Routes
             foreach (var view in booking.Properties().Where(p => p.Name.Equals("Status", StringComparison.OrdinalIgnoreCase) || p.Name.Equals("SaleType", StringComparison.OrdinalIgnoreCase)).ToList())
                 view.Remove();
             int bookID = Json.Int(booking, "Fk_Booking");
-            var product = Product(r.Store, Json.Int(booking, "Fk_Product"));
             // A hire is booked on the first of the product's resources that is free for it.
             if (Json.Int(booking, "Fk_Resource") <= 0 && ProductKind(product) == "Hire")
             {

@@ -326,6 +326,15 @@ namespace WelraRix.Tests.Scheduler
         }
 
         [Fact]
+        public async Task NewBooking_LastsItsProductsLength()
+        {
+            // The calendar sends the 10 minutes of the cell it was booked from.
+            var saved = await Book(Massage, "MASSAGE60", Room1, Jo, 9, 10, new Customer { FirstName = "Wiremu", LastName = "Hona" });
+
+            Assert.Equal(Server.Day.AddHours(10), saved.Booking.EndDateTime);
+        }
+
+        [Fact]
         public async Task ChangeStatus_ChecksTheBookingIn()
         {
             var saved = await BookWalkIn(9);

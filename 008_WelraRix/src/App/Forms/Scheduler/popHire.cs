@@ -473,7 +473,7 @@ namespace WelraRix.App.Forms.Scheduler
 
             this._bookingData.Booking.Fk_Product = (int)this.ProductList.EditValue;
             this._bookingData.Booking.StartDateTime = depKey.ProductDateTime;
-            // The booking always ends 50 minutes after it starts.
+            // The server ends a new booking at its start plus the product's length.
             this._bookingData.Booking.EndDateTime = depKey.ProductDateTime.AddMinutes(50);
 
             //account
