@@ -8,7 +8,7 @@
 //   lockers {LockerID, LockerNum, LockerGroupID, Fk_Person, Identifier},
 //   reportViews (ReportBO.ReportTemplate, by Fk_SysReport), reportConfigs (ReportEx layouts:
 //   {SysReportID, AppReportObject, ViewName, ReportData})
-//   tourBookAccounts {pk_TourBookAccount, Fk_TourBooking, AccountCode, Description, UserCode,
+//   tourBookAccounts {pk_TourBookAccount, Fk_TourBooking, AccountCode, Description, UserCode, TransDateTime,
 //                 DetailTypeE (TourBookAccount.eType), Amount, InvoiceNumber}   a booking's postings
 // Debtor items are what an account owes for a booking: the sum of its debtor and commission
 // postings not yet on an invoice (InvoiceNumber 0), owed to us when positive (debtor), by us when
@@ -321,6 +321,7 @@ namespace NxServer.Routes
             foreach (var posting in postings)
             {
                 Json.Set(posting, "Fk_TourBooking", pk);
+                Json.Set(posting, "TransDateTime", DateTime.Now);
                 Json.Set(posting, "pk_TourBookAccount", Json.Int(r.Store["tourBookAccounts"].Add(posting, "pk_TourBookAccount"), "pk_TourBookAccount"));
             }
             decimal owed = postings.Where(p => Json.Int(p, "DetailTypeE") == DebtorType).Sum(p => Json.Dec(p, "Amount"));

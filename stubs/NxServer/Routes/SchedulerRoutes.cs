@@ -35,6 +35,8 @@ namespace NxServer.Routes
         // TourBooking.eStatus
         private const int Active = 10;
         private const int Cancelled = 20;
+        // TourBookAccount.eType of a debtor posting
+        private const int DebtorType = 20;
         private static readonly int[] ActiveStatuses = { 10, 15, 16 };
         // Availability statuses below this are bookable (online or internal).
         private const int FirstUnavailableStatus = 100;
@@ -595,7 +597,9 @@ namespace NxServer.Routes
                 },
                 ["Account"] = account,
                 ["Items"] = Json.Get(record, "Items") as JArray ?? new JArray(),
-                ["Transactions"] = new JArray(),
+                // Its debtor postings: what its account pays comes off what its customer owes.
+                ["Transactions"] = new JArray(store["tourBookAccounts"].Where(p => Json.Int(p, "Fk_TourBooking") == Json.Int(booking, "Fk_Booking") && Json.Int(p, "DetailTypeE") == DebtorType)
+                    .Select(p => new JObject { ["TransDateTime"] = Date(p, "TransDateTime"), ["AccountCode"] = Json.Str(p, "AccountCode"), ["Note"] = Json.Str(p, "Description"), ["RowType"] = "Posted", ["Amount"] = -Json.Dec(p, "Amount") })),
                 ["UserCode"] = Json.Str(record, "UserCode"),
             };
         }

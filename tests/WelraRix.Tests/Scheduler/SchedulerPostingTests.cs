@@ -1,6 +1,10 @@
 extern alias welrarixapp;
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
+using DevExpress.XtraEditors;
+using welrarixapp::WelraRix.App.Forms.Scheduler;
 using System.Reflection;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
@@ -24,10 +28,30 @@ namespace WelraRix.Tests.Scheduler
     public class SchedulerPostingTests : IDisposable
     {
         private readonly DebtorsServer Server = new DebtorsServer();
+        private readonly welrarixapp::WelraRix.App.App_API.Scheduler.SchedulerAPI Api = new welrarixapp::WelraRix.App.App_API.Scheduler.SchedulerAPI();
 
         public void Dispose()
         {
             Server.Dispose();
+        }
+
+        /// <summary>
+        /// A massage booked in the booking popup on the agent's account (DebtorsServer's KIWI, 15%
+        /// commission), as BookingPopup saves it.
+        /// </summary>
+        private int BookOnKiwi(DateTime day)
+        {
+            Server.Store["schedulerProducts"].Add(JObject.Parse("{Fk_Product: 1, Code: 'MASSAGE60', Name: 'Massage 60 min', Duration: '60', ProdTypeE: 80, Prices: [{OptionCode: 'AD', OptionName: 'Adult', UnitPriceInc: 120.0, PlacesPerUnit: 1}]}"));
+            var kiwi = Api.Get_Booking_Meta().GetAwaiter().GetResult().Accounts.Single(p => p.Code == "KIWI");
+            var items = Api.Get_Pricing("MASSAGE60", day, kiwi.Fk_Account).GetAwaiter().GetResult();
+            items[0].Units = 1;
+            return Api.Put_Booking(new BookingDataset
+            {
+                Booking = new SchedulerBooking { Fk_Product = 1, StartDateTime = day.AddHours(10), EndDateTime = day.AddHours(11), Fk_Account = kiwi.Fk_Account, BookName = "Mere Parata", SaleType = TourBooking.eSaleType.AgentAll, Status = TourBooking.eStatus.Active },
+                Customer = new Customer { FirstName = "Mere", LastName = "Parata" },
+                Items = items,
+                UserCode = "ADM",
+            }).GetAwaiter().GetResult().Booking.Fk_Booking;
         }
 
         [Fact]
@@ -35,21 +59,7 @@ namespace WelraRix.Tests.Scheduler
         {
             GateUi.EnsureDisplay();
             var day = DateTime.Today.AddDays(1);
-            Server.Store["schedulerProducts"].Add(JObject.Parse("{Fk_Product: 1, Code: 'MASSAGE60', Name: 'Massage 60 min', Duration: '60', ProdTypeE: 80, Prices: [{OptionCode: 'AD', OptionName: 'Adult', UnitPriceInc: 120.0, PlacesPerUnit: 1}]}"));
-            // What BookingPopup saves for a massage booked on the agent's account (DebtorsServer's
-            // KIWI, 15% commission).
-            var api = new welrarixapp::WelraRix.App.App_API.Scheduler.SchedulerAPI();
-            var kiwi = api.Get_Booking_Meta().GetAwaiter().GetResult().Accounts.Single(p => p.Code == "KIWI");
-            var items = api.Get_Pricing("MASSAGE60", day, kiwi.Fk_Account).GetAwaiter().GetResult();
-            items[0].Units = 1;
-            var saved = api.Put_Booking(new BookingDataset
-            {
-                Booking = new SchedulerBooking { Fk_Product = 1, StartDateTime = day.AddHours(10), EndDateTime = day.AddHours(11), Fk_Account = kiwi.Fk_Account, BookName = "Mere Parata", SaleType = TourBooking.eSaleType.AgentAll, Status = TourBooking.eStatus.Active },
-                Customer = new Customer { FirstName = "Mere", LastName = "Parata" },
-                Items = items,
-                UserCode = "ADM",
-            }).GetAwaiter().GetResult();
-            int bookID = saved.Booking.Fk_Booking;
+            int bookID = BookOnKiwi(day);
 
             using (var form = DebtorsServer.MakeForm(() => new PostToInvoiceForm()))
             {
@@ -64,7 +74,45 @@ namespace WelraRix.Tests.Scheduler
             // The agent owes the booking less its commission; the popup's reload shows the booking on its account.
             var item = new InvoicingAPI(App_Session.HttpClientApi).Get_DebtorItems2(day, "").GetAwaiter().GetResult().Single(p => p.Fk_Tourbooking == bookID);
             Assert.Equal(102m, item.Amount);
-            Assert.Equal("Kiwi Tours Ltd", api.Get_Booking_Dataset(bookID).GetAwaiter().GetResult().Account.Name);
+            Assert.Equal("Kiwi Tours Ltd", Api.Get_Booking_Dataset(bookID).GetAwaiter().GetResult().Account.Name);
+        }
+
+        /// <summary>
+        /// The booking popup's Functions > Post to invoice: once the posting is applied the popup
+        /// lists it among the booking's transactions and shows what its customer still owes.
+        /// </summary>
+        [Fact]
+        public void BookingPopup_PostToInvoice_ShowsThePostingAndTheBalance()
+        {
+            GateUi.EnsureDisplay();
+            int bookID = BookOnKiwi(DateTime.Today.AddDays(1));
+            // WinForms' context is left out, so the popup's awaits go on while this thread waits for them.
+            bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                using (var popup = new BookingPopup())
+                {
+                    popup.EditBooking(bookID, Api.Get_Products_Appointment().GetAwaiter().GetResult().First(p => p.Fk_Product == 1), "ADM").GetAwaiter().GetResult();
+                    GateUi.WhenShown<PostToInvoiceForm>(form =>
+                    {
+                        GateUi.PumpUntil(() => DebtorsServer.Field<TextEx>(form, "numDebit").Value == 120m);
+                        // The user takes longer over it than the client keeps the booking it read (5 s).
+                        welrarixapp::WelraRix.App.App_API.NxHttpClient.ResetCache();
+                        form.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    });
+
+                    DebtorsServer.RunPrivate(popup, "PostToInvoice");
+
+                    Assert.Equal(-120m, Assert.Single((List<BookTransaction>)DebtorsServer.Field<GridEx>(popup, "gridTransactions").DataSource).Amount);
+                    Assert.Equal(0m.ToString("c"), DebtorsServer.Field<LabelControl>(popup, "BalanceLabel").Text);
+                }
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
+            }
         }
     }
 }

@@ -640,6 +640,7 @@ namespace WelraRix.App.Forms.Scheduler {
                 if (frm.DialogResult == DialogResult.OK) {
                     _bookingData = await _SchedulerApi.Get_Booking_Dataset(bookID);
                     ShowBookingDataset();
+                    RefreshBalance();
                 }
             }
         }
