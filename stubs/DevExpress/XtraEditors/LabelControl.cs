@@ -178,6 +178,16 @@ namespace DevExpress.XtraEditors
                 ImageAlign = ImageOptions.Alignment == 0 ? ContentAlignment.MiddleLeft : ImageOptions.Alignment;
             }
             base.OnPaint(e);
+            // Mono's Label leaves out a line that its padded height holds no more than just, where a
+            // DevExpress label draws it in the height there is.
+            if (!AutoSize && base.Text.Length > 0 && ClientSize.Height - Padding.Vertical <= Font.Height)
+            {
+                var a = (int)TextAlign;
+                var flags = TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter
+                    | ((a & 0x444) != 0 ? TextFormatFlags.Right : (a & 0x222) != 0 ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
+                var r = new Rectangle(Padding.Left, 0, ClientSize.Width - Padding.Horizontal, ClientSize.Height);
+                TextRenderer.DrawText(e.Graphics, base.Text, Font, r, Enabled ? ForeColor : SystemColors.GrayText, flags);
+            }
             if (!lineVisible)
             {
                 return;

@@ -190,7 +190,7 @@ namespace DevExpress.XtraScheduler
             SelectionChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        internal void SelectAppointment(Appointment apt)
+        internal void SelectAppointment(Appointment apt, bool raiseSelectionChanged = true)
         {
             SelectedAppointments.Clear();
             if (apt != null)
@@ -203,7 +203,8 @@ namespace DevExpress.XtraScheduler
                 }
             }
             Invalidate();
-            SelectionChanged?.Invoke(this, EventArgs.Empty);
+            if (raiseSelectionChanged)
+                SelectionChanged?.Invoke(this, EventArgs.Empty);
         }
 
         internal List<SchedulerResource> VisibleResources()

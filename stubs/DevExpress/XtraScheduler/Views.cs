@@ -144,7 +144,8 @@ namespace DevExpress.XtraScheduler
 
         public void LayoutChanged() { Control.Invalidate(); }
 
-        public void SelectAppointment(Appointment apt) { Control.SelectAppointment(apt); }
+        // Selecting in code raises no SelectionChanged: the caller shows what it selected itself.
+        public void SelectAppointment(Appointment apt) { Control.SelectAppointment(apt, false); }
 
         public void SetSelection(TimeInterval interval, SchedulerResource resource) { Control.SetSelection(interval, resource); }
     }

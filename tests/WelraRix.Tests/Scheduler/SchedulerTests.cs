@@ -206,6 +206,25 @@ namespace WelraRix.Tests.Scheduler
             });
         }
 
+        [Fact]
+        public void FindBooking_ListsItsRelatedBookingsOnce()
+        {
+            var customer = Assert.Single(Pump(Api.Get_PersonSearch("ngata")));
+            Pump(Book(Massage, "MASSAGE60", Room1, Jo, 9, 60, customer));
+            var second = Pump(Book(Massage, "MASSAGE60", Room1, Jo, 11, 60, customer));
+            OnScreenThread(() =>
+            {
+                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Appointment))
+                {
+                    Pump(form.LoadAllData());
+                    Pump((Task)Call(form, "FindBooking", second.Booking.Fk_Booking));
+                    Pump(Task.Delay(1000));
+
+                    Assert.Single(Field<TreeList>(form, "BookingDetailsTree").Nodes.Where(p => "Related bookings".Equals(p.GetValue(0))));
+                }
+            });
+        }
+
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
