@@ -17,6 +17,9 @@ using welrarixapp::WelraRix.Server.Database;
 using Newtonsoft.Json.Linq;
 using WelraRix.Base.Helpers;
 using Xunit;
+using WelraRix.Tests.GateController;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
 using static welrarixapp::WelraRix.Server.Database.BusinessObjects.SchedulerBO;
 using Setup = welrarixapp::WelraRix.Server.Database.BusinessObjects.SchedulerSetupBO;
 using TextBO = welrarixapp::WelraRix.App.App_API.TextMessage.TextMessageBO;
@@ -119,11 +122,7 @@ namespace WelraRix.Tests.Scheduler
         {
             var massage = Pump(Api.Get_Products_Appointment()).Single(p => p.Code == "MASSAGE60");
             var room2 = Pump(Api.Get_Resources_Appointment()).Single(p => p.Fk_Resource == Room2);
-            var previous = SynchronizationContext.Current;
-            bool autoInstall = System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall;
-            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
-            SynchronizationContext.SetSynchronizationContext(new ScreenThreadContext());
-            try
+            OnScreenThread(() =>
             {
                 using (var popup = new BookingPopup())
                 {
@@ -139,12 +138,91 @@ namespace WelraRix.Tests.Scheduler
                     Assert.Equal("Direct sales", saved.Account.Name);
                     Assert.Equal(120m, Assert.Single(saved.Items).LineTotal);
                 }
+            });
+        }
+
+        /// <summary>Runs a screen's job on this thread with the screen thread's context, as the screen's awaits need.</summary>
+        private static void OnScreenThread(Action job)
+        {
+            var previous = SynchronizationContext.Current;
+            bool autoInstall = System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall;
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new ScreenThreadContext());
+            try
+            {
+                job();
             }
             finally
             {
                 System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
                 SynchronizationContext.SetSynchronizationContext(previous);
             }
+        }
+
+        private static object Call(object owner, string method, params object[] args)
+        {
+            try
+            {
+                return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        [Fact]
+        public void ActivityView_Search_ListsTheMatchingBookings()
+        {
+            var saved = Pump(BookWalkIn(9));
+            OnScreenThread(() =>
+            {
+                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Activity))
+                {
+                    Pump((Task)Call(form, "DoBookingSearch", "Hona"));
+
+                    var day = Assert.Single(Field<TreeList>(form, "SearchTree").Nodes);
+                    Assert.Equal(saved.Booking.Fk_Booking, ((BookingSearch)Assert.Single(day.Nodes).Tag).Fk_Booking);
+                }
+            });
+        }
+
+        [Fact]
+        public void MoveBooking_WithNoResource_OntoARoom_AsksFirst()
+        {
+            Pump(Book(Massage, "MASSAGE60", 0, Jo, 9, 60, new Customer { FirstName = "Wiremu", LastName = "Hona" }));
+            var item = Pump(Api.Get_Bookings_Appointment(Server.Day, Server.Day.AddDays(1))).Single();
+            OnScreenThread(() =>
+            {
+                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Appointment))
+                {
+                    Pump(form.LoadAllData());
+                    string asked = null;
+                    GateUi.WhenShown<Form>(box => { asked = GateUi.Find<Label>(box).Text; GateUi.Click(box, "No"); });
+
+                    Assert.False((bool)Call(form, "ValidateBookingChange", item, item.Start, Jo, Room1, 0, null));
+                    Assert.Contains("=>  Treatment Room 1", asked);
+                }
+            });
+        }
+
+        [Fact]
+        public void FindBooking_ListsItsRelatedBookingsOnce()
+        {
+            var customer = Assert.Single(Pump(Api.Get_PersonSearch("ngata")));
+            Pump(Book(Massage, "MASSAGE60", Room1, Jo, 9, 60, customer));
+            var second = Pump(Book(Massage, "MASSAGE60", Room1, Jo, 11, 60, customer));
+            OnScreenThread(() =>
+            {
+                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Appointment))
+                {
+                    Pump(form.LoadAllData());
+                    Pump((Task)Call(form, "FindBooking", second.Booking.Fk_Booking));
+                    Pump(Task.Delay(1000));
+
+                    Assert.Single(Field<TreeList>(form, "BookingDetailsTree").Nodes.Where(p => "Related bookings".Equals(p.GetValue(0))));
+                }
+            });
         }
 
         private static T Field<T>(object owner, string name)
@@ -251,6 +329,28 @@ namespace WelraRix.Tests.Scheduler
             var after = (await Api.Get_Bookings_Appointment(Server.Day, Server.Day.AddDays(1))).Single(p => p.Fk_Booking == second.Booking.Fk_Booking);
             Assert.Equal(Server.Day.AddHours(14), after.Start);
             Assert.Equal("Treatment Room 1", after.Resource);
+        }
+
+        [Fact]
+        public async Task MoveBooking_InTheManagerView_KeepsItsRoom()
+        {
+            await BookWalkIn(9, Room2);
+            var item = (await Api.Get_Bookings_Appointment(Server.Day, Server.Day.AddDays(1))).Single();
+
+            await Api.Put_BookServiceResourceTime(new BookServiceResourceTime { Fk_TourBookService = item.Fk_TourBookService, Fk_SysUser = Jo, StartDateTime = Server.Day.AddHours(14), UserCode_ChangedBy = "ADM" });
+
+            var after = (await Api.Get_Bookings_Appointment(Server.Day, Server.Day.AddDays(1))).Single();
+            Assert.Equal(Server.Day.AddHours(14), after.Start);
+            Assert.Equal("Treatment Room 2", after.Resource);
+        }
+
+        [Fact]
+        public async Task NewBooking_LastsItsProductsLength()
+        {
+            // The calendar sends the 10 minutes of the cell it was booked from.
+            var saved = await Book(Massage, "MASSAGE60", Room1, Jo, 9, 10, new Customer { FirstName = "Wiremu", LastName = "Hona" });
+
+            Assert.Equal(Server.Day.AddHours(10), saved.Booking.EndDateTime);
         }
 
         [Fact]
