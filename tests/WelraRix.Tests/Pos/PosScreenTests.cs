@@ -65,11 +65,9 @@ namespace WelraRix.Tests.Pos
             }
         }
 
-        [Fact]
-        public void TwoTypedPlus_AreLinedUpInTypedOrder_WithTheLastOneSelected()
+        /// <summary> The till opened from the main window, as the cashier opens it. </summary>
+        private static void OnTill(Action<PosForm, UiQueue> act)
         {
-            string[] lines = null;
-            bool lastSelected = false;
             UiQueue.Run(context =>
             {
                 using (var main = new MainForm())
@@ -78,15 +76,25 @@ namespace WelraRix.Tests.Pos
                     main.Show();
                     var pos = (PosForm)main.ShowForm("welrarix.NxPos");
                     GateUi.PumpUntil(() => context.RunPosted() && pos.Visible);
-
-                    Type(pos, "810");
-                    Type(pos, "811");
-                    GateUi.PumpUntil(() => context.RunPosted());
-
-                    var sale = (PosTransactionObj)Member(pos, "Transaction");
-                    lines = sale.Items.OrderBy(p => p.SequenceNum).Select(p => p.Description).ToArray();
-                    lastSelected = ReferenceEquals(Member(pos, "SelectedItem"), sale.Items.Single(p => p.PluCode == 811));
+                    act(pos, context);
                 }
+            });
+        }
+
+        [Fact]
+        public void TwoTypedPlus_AreLinedUpInTypedOrder_WithTheLastOneSelected()
+        {
+            string[] lines = null;
+            bool lastSelected = false;
+            OnTill((pos, context) =>
+            {
+                Type(pos, "810");
+                Type(pos, "811");
+                GateUi.PumpUntil(() => context.RunPosted());
+
+                var sale = (PosTransactionObj)Member(pos, "Transaction");
+                lines = sale.Items.OrderBy(p => p.SequenceNum).Select(p => p.Description).ToArray();
+                lastSelected = ReferenceEquals(Member(pos, "SelectedItem"), sale.Items.Single(p => p.PluCode == 811));
             });
 
             Assert.Equal(new[] { "Postcard", "Town map" }, lines);
@@ -97,20 +105,12 @@ namespace WelraRix.Tests.Pos
         public void UnknownPlu_IsShownInTheTillsFooter()
         {
             string shown = null;
-            UiQueue.Run(context =>
+            OnTill((pos, context) =>
             {
-                using (var main = new MainForm())
-                {
-                    App.CreateForms(main);
-                    main.Show();
-                    var pos = (PosForm)main.ShowForm("welrarix.NxPos");
-                    GateUi.PumpUntil(() => context.RunPosted() && pos.Visible);
-
-                    Type(pos, "777");
-                    var footer = ((Control)Member(pos, "gridPos")).Controls.OfType<Panel>().Single(p => p.Dock == DockStyle.Bottom);
-                    var message = Member(pos, "ScreenMsg");
-                    shown = footer.Visible ? (string)message.GetType().GetProperty("Message").GetValue(message) : null;
-                }
+                Type(pos, "777");
+                var footer = ((Control)Member(pos, "gridPos")).Controls.OfType<Panel>().Single(p => p.Dock == DockStyle.Bottom);
+                var message = Member(pos, "ScreenMsg");
+                shown = footer.Visible ? (string)message.GetType().GetProperty("Message").GetValue(message) : null;
             });
 
             Assert.Contains("777", shown);

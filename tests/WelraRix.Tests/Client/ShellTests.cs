@@ -1,8 +1,12 @@
 extern alias welrarixapp;
 using System;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using WelraRix.Tests.Departures;
 using WelraRix.Tests.GateController;
+using welrarixapp::WelraRix.App.Helpers;
+using welrarixapp::WelraRix.App.Root;
 using Xunit;
 using App = welrarixapp::WelraRix.App.App;
 using MainForm = welrarixapp::WelraRix.App.Forms.Shell.MainForm;
@@ -10,19 +14,20 @@ using MainForm = welrarixapp::WelraRix.App.Forms.Shell.MainForm;
 namespace WelraRix.Tests.Client
 {
     /// <summary>
-    /// Log off from the main window (WelraRix > Log off, MainForm.DoClose) with screens open.
+    /// The main window after logon: log off (WelraRix > Log off, MainForm.DoClose) with screens
+    /// open, and the error logs App_Director's background send uploads to the Director.
     /// </summary>
     [Collection("ClientSession")]
-    public class LogOffTests : IDisposable
+    public class ShellTests : IDisposable
     {
-        private sealed class LogOffServer : ClientServer
+        private sealed class ShellServer : ClientServer
         {
-            public LogOffServer() : base("LOGOFFTEST")
+            public ShellServer() : base("SHELLTEST")
             {
             }
         }
 
-        private readonly LogOffServer _Server = new LogOffServer();
+        private readonly ShellServer _Server = new ShellServer();
 
         public void Dispose()
         {
@@ -52,6 +57,30 @@ namespace WelraRix.Tests.Client
             Assert.Equal(welrarixapp::WelraRix.App.AppMode.LoggingOff, main.ApplicationMode);
             Assert.True(customers.IsDisposed, "The screen with bound edit boxes closed.");
             Assert.True(requestLog.IsDisposed, "The request log closed with its user's main window.");
+        }
+
+        [Fact]
+        public void UploadErrors_SendsALogOnceAndDeletesIt()
+        {
+            var root = typeof(App).GetProperty("Root", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var settings = (IbisIni)root.GetType().GetProperty("Settings").GetValue(root);
+            string director = settings.DirectorURL;
+            settings.DirectorURL = App.Session.NxConnectionURL;
+            try
+            {
+                // As App_Root.Initialise makes it at the start.
+                Directory.CreateDirectory((string)root.GetType().GetProperty("ExceptionLogPath").GetValue(root));
+                ErrorHelper.DeleteAllErrorLogs();
+                ErrorHelper.WriteErrorToFile(new InvalidOperationException("The upload test's error"));
+
+                Assert.Equal(1, ErrorHelper.UploadErrorsToDirector());
+                Assert.Equal(0, ErrorHelper.UploadErrorsToDirector());
+                Assert.Single(_Server.Store["errors"].All());
+            }
+            finally
+            {
+                settings.DirectorURL = director;
+            }
         }
     }
 }
