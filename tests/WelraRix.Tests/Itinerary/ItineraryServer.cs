@@ -68,6 +68,9 @@ namespace WelraRix.Tests.Itinerary
             });
         }
 
+        /// <summary>The rows of the client's cache table of that type.</summary>
+        public static System.Collections.Generic.List<T> Rows<T>() => CacheRows<T>();
+
         public static T Field<T>(ItineraryForm form, string name)
         {
             return (T)typeof(ItineraryForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);

@@ -193,5 +193,25 @@ namespace WelraRix.Tests.Itinerary
             Assert.DoesNotContain(tree, p => p.Fk_TourBooking > 0);
             Assert.Empty(Server.Store["tourBookings"].All());
         }
+
+        [Fact]
+        public void APriceTypedForTheShippedBoatTrip_IsOfferedOnItsDeparture()
+        {
+            // Products keys a price by the price code of the product's first component.
+            string code = Rows<welrarixapp::WelraRix.Server.Database.ProductComponent>().Where(p => p.ProductID == 901).OrderBy(p => p.Priority).First().GkPriceCode;
+            Server.Store["PriceSeason"].Add(JObject.Parse($"{{ PriceSeasonID: 2, fk_Contact: 1, SeasonStart: '{DateTime.Today:yyyy-MM-dd}' }}"));
+            Server.Store["PriceSeasonOption"].Add(new JObject { ["PriceSeasonOptionID"] = 21, ["PriceSeasonID"] = 2, ["GkPriceCode"] = code, ["OptionCode"] = "ADULT", ["PlacesPU"] = 1, ["UnitPriceInc"] = 95 });
+            string key = "departure." + Server.Day.AddHours(9).ToString("yyyyMMddTHHmm") + ".BOAT1";
+            Server.Store["departures"].Add(JObject.Parse($"{{ DepartureCode: '{key}', Fk_ServiceAvail: 1, Fk_Product: 901, ProductCode: 'BOAT1', ProductName: 'Boat trip', ProductDateTime: '{Server.Day:yyyy-MM-dd}T09:00:00' }}"));
+
+            List<BookingTreeNode> rows = null;
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = key }, null);
+                rows = (List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource;
+            });
+
+            Assert.Equal(95m, Assert.Single(rows).Price);
+        }
     }
 }
