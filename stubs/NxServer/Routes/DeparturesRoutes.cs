@@ -46,6 +46,7 @@ namespace NxServer.Routes
             routes.Rpc(GetAvailability, "Public_GetAvailability");
             routes.Rpc(CreateCharterService, "Application_CreateCharterService");
             routes.Rpc(BookingSearch, "Application_BookingSearch");
+            routes.Rpc(BookingForPos, "Application_BookingForPos2");
             routes.Rpc(ServiceAvailList, "Application_ServiceAvailList");
             routes.Rpc(BookingCheckinList, "Application_BookingCheckinList");
             routes.Rpc(BookingCheckin, "Application_BookingCheckin");
@@ -339,6 +340,31 @@ namespace NxServer.Routes
                 });
             }
             return list;
+        }
+
+        /// <summary>
+        /// BookingForPos2DTO: a till line for each booking of BookingIDs (or BookingNxGuids), its
+        /// product's PLU at what is still owed on it, and the person of the first that has one.
+        /// </summary>
+        private static object BookingForPos(Request r)
+        {
+            var dto = r.BodyObject;
+            var ids = (Json.Get(dto, "BookingIDs") as JArray ?? new JArray()).Select(p => p.Value<int>()).ToList();
+            var guids = (Json.Get(dto, "BookingNxGuids") as JArray ?? new JArray()).Select(p => p.Value<string>()).ToList();
+            var bookings = r.Store["tourBookings"].Where(p => ids.Contains(Json.Int(p, "Pk_TourBooking")) || guids.Contains(Json.Str(p, "NxID"), StringComparer.OrdinalIgnoreCase));
+            Json.Set(dto, "PosItems", new JArray(bookings.Select(b => new JObject
+            {
+                ["Pk_TourBooking"] = Json.Int(b, "Pk_TourBooking"),
+                ["PluCode"] = Json.Int(r.Store["Product"].Find("ProdCode", Json.Str(b, "ProdCode")), "PLUcode"),
+                ["ItemDescription"] = $"{Json.Str(b, "ProductName")} {Date(b, "ProductDateTime"):d MMM HH:mm} {BookingName(b)} ({Json.Int(b, "Places")})",
+                ["Units"] = Json.Int(b, "Places"),
+                ["AmountToPOSInc"] = Json.Dec(b, "BalanceInc"),
+                ["ProductDateTime"] = Json.Get(b, "ProductDateTime"),
+                ["TourBooking_nxID"] = Json.Str(b, "NxID"),
+            })));
+            Json.Set(dto, "Fk_Person", bookings.Select(p => Json.Int(p, "Fk_Person")).FirstOrDefault(p => p > 0));
+            Json.Set(dto, "Error", null);
+            return dto;
         }
         #endregion
 

@@ -80,7 +80,7 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// On completion: a voucher for each gift voucher sold, and the amount taken off each
+        /// On completion: what each booking's line pays off the booking, a voucher for each gift voucher sold, and the amount taken off each
         /// voucher redeemed (a gift voucher line below zero naming the voucher).
         /// </summary>
         private static void CompleteSale(Store store, JObject sale)
@@ -93,6 +93,11 @@ namespace NxServer.Routes
                 string card = string.IsNullOrEmpty(Json.Str(item, "VoucherReference")) ? "M" + pkItem : Json.Str(item, "VoucherReference").Trim();
                 int fk_Membership = Json.Int(store["RetailItem"].Find("ItemID", Json.Int(item, "Pk_RetailItem")), "Fk_Membership");
                 PeopleRoutes.SellMembership(store, Json.Int(item, "Pk_Person") != 0 ? Json.Int(item, "Pk_Person") : Json.Int(sale, "Pk_Person"), fk_Membership, card, DateOf(sale, "TransDateTime"), pkItem);
+            }
+            // A booking's line pays the booking: what it owes goes down by the line's total.
+            foreach (var item in Lines(sale, "Items").Where(p => Json.Int(p, "Pk_TourBooking") > 0))
+            {
+                store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == Json.Int(item, "Pk_TourBooking"), p => Json.Set(p, "BalanceInc", Json.Dec(p, "BalanceInc") - LineTotalInc(item)));
             }
             var vouchers = store["giftVouchers"];
             foreach (var item in Lines(sale, "Items").Where(p => Json.Int(p, "ItemTypeE") == ItemGiftVoucher))

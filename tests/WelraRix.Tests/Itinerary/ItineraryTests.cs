@@ -10,7 +10,14 @@ using welrarixapp::WelraRix.App.Forms.Itinerary;
 using Xunit;
 using Booking = welrarixapp::WelraRix.Server.Database.BusinessObjects.BookingBO.Booking;
 using PackageInstance = welrarixapp::WelraRix.Server.Database.BusinessObjects.BookingBO.PackageInstance;
+using PosStatus = welrarixapp::WelraRix.Server.Database.PosTransaction.eStatus;
 using PosItems = welrarixapp::WelraRix.App.Forms.Pos.PosForm.Poke_Items;
+using PosForm = welrarixapp::WelraRix.App.Forms.Pos.PosForm;
+using PosTransactionObj = welrarixapp::WelraRix.App.Data.POS.PosTransactionObj;
+using App = welrarixapp::WelraRix.App.App;
+using WelraRix.DTO.Application;
+using WelraRix.DTO.System;
+using WelraRix.Tests.Departures;
 using static WelraRix.Tests.Itinerary.ItineraryServer;
 
 namespace WelraRix.Tests.Itinerary
@@ -194,6 +201,11 @@ namespace WelraRix.Tests.Itinerary
             Assert.Empty(Server.Store["tourBookings"].All());
         }
 
+        private void AddBooking(int places, decimal balance)
+        {
+            Server.Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: 501, DepartureCode: '{Server.JetKey}', ProdCode: 'JET1', ProductName: 'Jet boat ride', ProductDateTime: '{Server.Day:yyyy-MM-dd}T09:00:00', BookStatusE: 10, FirstName: 'Ana', LastName: 'Rua', Places: {places}, AmountInc: {balance}, BalanceInc: {balance} }}"));
+        }
+
         [Fact]
         public void APriceTypedForTheShippedBoatTrip_IsOfferedOnItsDeparture()
         {
@@ -212,6 +224,38 @@ namespace WelraRix.Tests.Itinerary
             });
 
             Assert.Equal(95m, Assert.Single(rows).Price);
+        }
+
+        [Fact]
+        public void ABookingSentToTheTill_IsChargedWhatItOwes_AndOnceSoldOwesNothing()
+        {
+            AddBooking(2, 198);
+            PosTransactionObj sale = null;
+            UiQueue.Run(context =>
+            {
+                using (var main = new welrarixapp::WelraRix.App.Forms.Shell.MainForm())
+                {
+                    App.CreateForms(main);
+                    main.Show();
+                    var pos = (PosForm)main.ShowForm("welrarix.NxPos");
+                    GateUi.PumpUntil(() => context.RunPosted() && pos.Visible);
+                    pos.Poke(null, new PosForm.Poke_Bookings { PK_TourBookings = { 501 } }, null);
+                    sale = (PosTransactionObj)typeof(PosForm).GetProperty("Transaction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pos);
+                }
+            });
+
+            var line = Assert.Single(sale.Items);
+            Assert.Equal(700, line.PluCode);
+            Assert.Equal(501, line.Pk_TourBooking);
+            Assert.Equal(198m, Math.Round(line.LineTotalInc, 2));
+
+            // The till saves the sale completed.
+            var sold = new PosTransactionDTO { PosStatusE = (int)PosStatus.Completed, Items = { new PosTransactionDTO.Item { Pk_TourBooking = 501, Units = 1, UnitListPriceEx = line.UnitListPriceEx, LineTax = line.LineTax } } };
+            sold = (PosTransactionDTO)App.Communication.DoAppRequest(sold, AppRoutes.Application_SaveTransaction, true).ResponseDTO;
+            Assert.Equal(0m, Math.Round(new welrarixapp::WelraRix.App.Data.Booking.BookingController().BookingSearch(Server.Day, 1, null, "JET1", 0).Single().BalanceInc, 2));
+            // The till asks for the sale's ticket count once its tickets are printed.
+            var ticket = (AppBaseDTO)App.Communication.DoAppRequest(new AppBaseDTO { ID = sold.Pk_PosTransaction }, AppRoutes.Application_GetTicket).ResponseDTO;
+            Assert.Equal("1", ticket.Key);
         }
     }
 }

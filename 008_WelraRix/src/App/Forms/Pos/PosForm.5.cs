@@ -482,7 +482,7 @@ namespace WelraRix.App.Forms.Pos
                 }
 
                 var u = App.Session.TaxCalculator.RemoveTax(p2);
-                var itemAdded = this.Transaction.AddItem(retailItem, 1, u, 1, false);
+                var itemAdded = this.Transaction.AddItem(retailItem, 1, u, 1, true);
                 if (itemAdded != null)
                 {
                     itemAdded.Pk_TourBooking = item.Pk_TourBooking;  
