@@ -58,6 +58,7 @@ namespace NxServer.Routes
             routes.Rpc(SetResourceLoads, "Application_SetTourBookPersonService");
             routes.Rpc(r => QueueReceipt(r, "Boarding pass"), "Receipt_BoardingPassByService");
             routes.Rpc(r => QueueReceipt(r, "Photo and video"), "Receipt_PhotoVideoForBooking");
+            routes.Rpc(Ticket, "Receipt_Ticket");
 
             routes.Map("GET", "api/app/Staff/UserForPIN", UserForPIN);
             routes.Map("GET", "api/app/Booking/booking/summaries", BookingSummaries);
@@ -874,6 +875,23 @@ namespace NxServer.Routes
             }
             html.Append("</body></html>");
             return new Reply { ContentType = "text/html; charset=utf-8", Body = System.Text.Encoding.UTF8.GetBytes(html.ToString()) };
+        }
+
+        /// <summary>
+        /// The ticket (HTML) of booking id: its product, time, name and places, then, unless only
+        /// a summary is asked for, its options and what is still owed.
+        /// </summary>
+        private static object Ticket(Request r)
+        {
+            var booking = r.Store["tourBookings"].Find("Pk_TourBooking", r.QInt("id")) ?? throw new ApiError(404, $"Booking {r.QInt("id")} was not found.");
+            var lines = new List<string> { $"Ticket - booking {r.QInt("id")}", Json.Str(booking, "ProductName"), $"{Date(booking, "ProductDateTime"):ddd d MMM yyyy HH:mm}", $"{BookingName(booking)}  {Json.Int(booking, "Places")} place(s)" };
+            if (!r.QBool("summary"))
+            {
+                lines.AddRange((Json.Get(booking, "Items") as JArray ?? new JArray()).OfType<JObject>().Where(p => Json.Int(p, "Units") != 0).Select(p => $"{Json.Int(p, "Units")} x {Json.Str(p, "Name")}"));
+                lines.Add($"Owing {Json.Dec(booking, "BalanceInc"):0.00}");
+            }
+            var html = "<html><body>" + string.Concat(lines.Select(p => System.Web.HttpUtility.HtmlEncode(p) + "<br/>")) + "</body></html>";
+            return new Reply { ContentType = "text/html; charset=utf-8", Body = System.Text.Encoding.UTF8.GetBytes(html) };
         }
 
         /// <summary>

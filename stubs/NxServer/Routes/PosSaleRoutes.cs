@@ -28,7 +28,7 @@ namespace NxServer.Routes
             routes.Rpc(SaveTransaction, "Application_SaveTransaction");
             routes.Rpc(GetTransaction, "Application_GetTransaction");
             routes.Rpc(GetGiftVoucher, "Application_GetGiftVoucher");
-            routes.Rpc(IncrementPrintCount, "Application_IncrementTransactionPrintCount");
+            routes.Rpc(IncrementPrintCount, "Application_IncrementTransactionPrintCount", "Application_GetTicket");
             routes.Rpc(UpdateRetailLocationFromDevice, "Application_UpdateRetailLocationFromDevice");
             routes.Rpc(SetGiftVoucherInactive, "Pos_SetGiftVoucherInActive");
             routes.Rpc(r => { r.Store["bookingStatusChanges"].Add(new JObject { ["Fk_TourBookings"] = Json.Str(r.BodyObject, "Key"), ["DateTime"] = DateTime.Now.ToString("s") }); return r.BodyObject; }, "BookingStatusChange");

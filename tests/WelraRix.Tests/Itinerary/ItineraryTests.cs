@@ -257,5 +257,16 @@ namespace WelraRix.Tests.Itinerary
             var ticket = (AppBaseDTO)App.Communication.DoAppRequest(new AppBaseDTO { ID = sold.Pk_PosTransaction }, AppRoutes.Application_GetTicket).ResponseDTO;
             Assert.Equal("1", ticket.Key);
         }
+
+        [Fact]
+        public void ABookingsTicket_NamesItsTripAndPlaces()
+        {
+            AddBooking(2, 198);
+
+            string ticket = App.Communication.DoReportRequest(new welrarixapp::WelraRix.App.Communication.UrlTemplates.ReportsUrl_Ticket(501, false));
+
+            Assert.Contains("Jet boat ride", ticket);
+            Assert.Contains("Ana Rua  2 place(s)", ticket);
+        }
     }
 }
