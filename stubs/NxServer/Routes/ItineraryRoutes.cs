@@ -409,6 +409,20 @@ namespace NxServer.Routes
             Json.Set(line, "BookStatusE", Json.Int(booking, "BookStatusE"));
             Json.Set(line, "PackageInstanceNxID", Json.Str(booking, "PackageInstanceNxID"));
             r.Store["itineraryComponents"].Save(line, "Fk_ItineraryComponent");
+            // A person (bookPersons) for each place of each option, as the aviation routes record
+            // them: the check-in queue and the resource loads read them. Places given up go.
+            var component = r.Store["ProductComponent"].Where(p => Json.Long(p, "ProductID") == Json.Long(meta, "Fk_Product")).OrderBy(p => Json.Int(p, "Priority")).FirstOrDefault();
+            var people = r.Store["bookPersons"].Where(p => Json.Long(p, "TourBookID") == id);
+            foreach (var code in items.Select(i => Json.Str(i, "Code") ?? "").Concat(people.Select(p => Json.Str(p, "OptionCode") ?? "")).Distinct(StringComparer.OrdinalIgnoreCase).ToList())
+            {
+                int want = ReservationRoutes.Places(items.Where(i => code.Equals(Json.Str(i, "Code") ?? "", StringComparison.OrdinalIgnoreCase)));
+                var have = people.Where(p => code.Equals(Json.Str(p, "OptionCode") ?? "", StringComparison.OrdinalIgnoreCase)).Select(p => Json.Int(p, "TourBookPersonID")).ToList();
+                r.Store["bookPersons"].Remove(p => have.Skip(want).Contains(Json.Int(p, "TourBookPersonID")));
+                for (int i = have.Count; i < want; i++)
+                {
+                    r.Store["bookPersons"].Add(new JObject { ["TourBookID"] = id, ["Places"] = 1, ["OptionCode"] = code, ["PersonName"] = Json.Str(booking, "BookName"), ["ProdComp"] = Json.Str(component, "ProdComp"), ["ServiceResAvailID"] = 0 }, "TourBookPersonID");
+                }
+            }
             return id;
         }
 
