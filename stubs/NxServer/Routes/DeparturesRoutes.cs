@@ -13,7 +13,8 @@
 //   serviceResources {Fk_ServiceResource, ResourceName, Group, Note}, serviceResAvail (check-in
 //   queues), bookPersons (people of bookings, TourBookPersonID and TourBookID; the aviation routes
 //   keep theirs here too), sysLists {ID, ListID, ListText}, users {PIN}, and for
-//   the resource planner operators, resourceBookings and resourceAvail (ResourceBO shapes); the
+//   the resource planner operators and resourceAvail (ResourceBO shapes; a booking's resource run
+//   is its Fk_ServiceResAvail); the
 //   on-site check-in (popCheckinSOLRINIA) onsiteCheckins (CheckinBO.OnsiteCheckin) and checkinMeta;
 //   for service availability services {Fk_Service, Code, Name, Active, Fk_Contact}, serviceTemplates
 //   {Fk_ServiceTemplate, Name, Fk_Contact, ServiceDate} (a template's runs are serviceAvail rows with
@@ -1006,26 +1007,61 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// The booked services (ResourceBO.Booking, resourceBookings) of a day, of the operator's
-        /// services when fk_Contact is not 0.
+        /// The booked services (ResourceBO.Booking) of a day: the active bookings on the day's runs,
+        /// of the operator when fk_Contact is not 0, each with its options (its items, else its
+        /// places). A booking holds one run here, so its service's key is the booking's.
         /// </summary>
         private static object ResourceBookings(Request r)
         {
             DateTime day;
             DateTime.TryParse(r.Q("date"), CultureInfo.InvariantCulture, DateTimeStyles.None, out day);
             int contact = r.QInt("fk_Contact");
-            return r.Store["resourceBookings"].Where(p => Date(p, "ServiceDateTime").Date == day.Date && (contact == 0 || Json.Int(p, "Fk_Contact") == contact));
+            var list = new List<JObject>();
+            foreach (var run in DayRuns(r.Store, day, day))
+            {
+                foreach (var booking in BookingsOfRun(r.Store, Json.Int(run, "Pk_ServiceAvail")).Where(p => IsActive(p) && (contact == 0 || Json.Int(p, "OperatorID") == contact)))
+                {
+                    var departure = r.Store["departures"].Find("DepartureCode", Json.Str(booking, "DepartureCode"));
+                    var items = (Json.Get(booking, "Items") as JArray ?? new JArray { new JObject { ["Code"] = Json.Str(booking, "ProdCode"), ["Units"] = Json.Int(booking, "Places") } }).OfType<JObject>();
+                    list.Add(new JObject
+                    {
+                        ["Fk_TourBooking"] = Json.Int(booking, "Pk_TourBooking"),
+                        ["Fk_TourBookService"] = Json.Int(booking, "Pk_TourBooking"),
+                        ["Fk_Service"] = Json.Int(run, "Fk_Service"),
+                        ["Fk_ServiceAvail"] = Json.Int(run, "Pk_ServiceAvail"),
+                        ["Fk_Product"] = Json.Int(departure, "Fk_Product"),
+                        ["Fk_ServiceResAvail"] = Json.Get(booking, "Fk_ServiceResAvail"),
+                        ["ProdCode"] = Json.Str(booking, "ProdCode"),
+                        ["BookName"] = BookingName(booking),
+                        ["ServiceCode"] = Json.Str(run, "ServiceCode"),
+                        ["ServiceName"] = Json.Str(run, "ServiceName"),
+                        ["Pickup"] = Json.Str(booking, "Pickup"),
+                        ["Dropoff"] = Json.Str(booking, "Dropoff"),
+                        ["ServiceDateTime"] = Json.Get(run, "ServiceDateTime"),
+                        ["Options"] = new JArray(items.Where(i => ReservationRoutes.Places(new[] { i }) > 0).Select((i, n) => new JObject
+                        {
+                            ["OptionCode"] = Json.Str(i, "Code"),
+                            ["OptionName"] = Json.Str(i, "Name") ?? Json.Str(i, "Code"),
+                            ["ListOrder"] = n,
+                            ["Units"] = Json.Int(i, "Units"),
+                            ["PlacesPerUnit"] = Math.Max(1, Json.Int(i, "PlacesPerUnit")),
+                        })),
+                    });
+                }
+            }
+            return list;
         }
 
         /// <summary>
-        /// Puts a booked service on a resource run (0 takes it off); answers how many changed.
+        /// Puts a booked service (a booking) on a resource run (0 takes it off); answers how many
+        /// changed.
         /// </summary>
         private static object PutBookServiceResource(Request r)
         {
             int service = r.QInt("fk_TourBookService");
             int run = r.QInt("fk_ServiceResAvail");
             if (run != 0 && r.Store["resourceAvail"].Find("Fk_ServiceResAvail", run) == null) throw new ApiError(400, $"No resource run {run}.");
-            return r.Store["resourceBookings"].Update(p => Json.Int(p, "Fk_TourBookService") == service, p => Json.Set(p, "Fk_ServiceResAvail", run == 0 ? null : (object)run)).Count;
+            return r.Store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == service, p => Json.Set(p, "Fk_ServiceResAvail", run == 0 ? null : (object)run)).Count;
         }
 
         /// <summary>

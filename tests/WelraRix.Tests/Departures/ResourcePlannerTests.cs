@@ -38,9 +38,12 @@ namespace WelraRix.Tests.Departures
             string t = DateTime.Today.AddHours(9).ToString("s");
             Server.Store["operators"].Add(JObject.Parse("{ Fk_Contact: 3, Code: 'OPJET', Name: 'Jet boats', Active: true }"));
             Server.Store["resourceAvail"].Add(JObject.Parse($"{{ Fk_ServiceResAvail: 40, Fk_ServiceResource: 4, MaxSpace: 8, DateTime: '{t}', Manager: 'Kim', ResourceName: 'Boat 1', Fk_Contact: 3 }}"));
-            Server.Store["resourceBookings"].Add(JObject.Parse($"{{ Fk_TourBooking: 501, Fk_TourBookService: 61, Fk_ServiceAvail: 1, BookName: 'Ana Rua', ServiceName: 'Jet boat', ServiceDateTime: '{t}', Fk_Contact: 3, Options: [ {{ OptionCode: 'ADULT', Units: 3, PlacesPerUnit: 1 }} ] }}"));
-            Server.Store["resourceBookings"].Add(JObject.Parse($"{{ Fk_TourBooking: 502, Fk_TourBookService: 62, Fk_ServiceAvail: 1, Fk_ServiceResAvail: 40, BookName: 'Ben Tui', ServiceName: 'Jet boat', ServiceDateTime: '{t}', Fk_Contact: 3, Options: [ {{ OptionCode: 'ADULT', Units: 2, PlacesPerUnit: 1 }} ] }}"));
-            Server.Store["resourceBookings"].Add(JObject.Parse($"{{ Fk_TourBooking: 503, Fk_TourBookService: 63, Fk_ServiceAvail: 9, BookName: 'Other operator', ServiceName: 'Rafting', ServiceDateTime: '{t}', Fk_Contact: 4 }}"));
+            // Today's jet boat run: a booking waiting, one on Boat 1, another operator's.
+            Server.Store["serviceAvail"].Add(JObject.Parse($"{{ Pk_ServiceAvail: 3, Fk_Service: 7, ServiceCode: 'JET', ServiceName: 'Jet boat', ServiceDateTime: '{t}', MaxPlaces: 10 }}"));
+            Server.Store["departures"].Add(JObject.Parse($"{{ DepartureCode: 'JET-TODAY', Fk_ServiceAvail: 3, Fk_Product: 70, ProductCode: 'JET1', ProductName: 'Jet boat', ProductDateTime: '{t}' }}"));
+            Server.Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: 511, DepartureCode: 'JET-TODAY', ProdCode: 'JET1', ProductDateTime: '{t}', OperatorID: 3, BookStatusE: 10, BookingName: 'Ana Rua', Places: 3, Items: [ {{ Code: 'ADULT', Units: 3, PlacesPerUnit: 1 }} ] }}"));
+            Server.Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: 512, DepartureCode: 'JET-TODAY', ProdCode: 'JET1', ProductDateTime: '{t}', OperatorID: 3, BookStatusE: 10, BookingName: 'Ben Tui', Places: 2, Fk_ServiceResAvail: 40 }}"));
+            Server.Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: 513, DepartureCode: 'JET-TODAY', ProdCode: 'JET1', ProductDateTime: '{t}', OperatorID: 4, BookStatusE: 10, BookingName: 'Other operator', Places: 1 }}"));
 
             string[] unloaded = null;
             string[] boat = null;
@@ -52,8 +55,8 @@ namespace WelraRix.Tests.Departures
                 boat = new[] { run.GetDisplayText(0) }.Concat(run.Nodes.Select(p => p.GetDisplayText(0))).ToArray();
             });
 
-            Assert.Equal(new[] { "#501   Ana Rua" }, unloaded);
-            Assert.Equal(new[] { "Boat 1  09:00 - Kim", "#502   Ben Tui" }, boat);
+            Assert.Equal(new[] { "#511   Ana Rua" }, unloaded);
+            Assert.Equal(new[] { "Boat 1  09:00 - Kim", "#512   Ben Tui" }, boat);
         }
 
         [Fact]
