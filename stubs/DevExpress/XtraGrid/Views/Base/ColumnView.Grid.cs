@@ -612,7 +612,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             }
             int li = dataRows[lastFocusedHandle];
-            if (li < manager.Count && manager.Position != li)
+            // While its list resets, the manager may still point past the list's new end: moving it then would throw
+            // (it ends the edit of its current row first); it comes back within the list by itself.
+            if (li < manager.Count && manager.Position != li && manager.Position < manager.Count)
             {
                 syncingPosition = true;
                 try
