@@ -80,7 +80,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 return;
             }
-            var begin = new BeginDragDropEventArgs(this, GetSelectedRows(), null);
+            var begin = new BeginDragDropEventArgs(this, GetSelectedRows(), RowPreview(HandleAt(Grid.HitTest(dragStart.X, dragStart.Y).RowIndex)));
             if (!b.RaiseBeginDragDrop(begin))
             {
                 return;
@@ -97,6 +97,20 @@ namespace DevExpress.XtraGrid.Views.Base
                 dragSource = null;
                 dragData = null;
             }
+        }
+
+        // The dragged row as the grid shows it: the grid control's width, the row's height.
+        private Image RowPreview(int rowHandle)
+        {
+            Rectangle row = GetRowBounds(rowHandle);
+            var image = new Bitmap(Math.Max(1, GridControl.Width), Math.Max(1, row.Height));
+            using (var whole = new Bitmap(Math.Max(1, GridControl.Width), Math.Max(1, GridControl.Height)))
+            using (Graphics g = Graphics.FromImage(image))
+            {
+                GridControl.DrawToBitmap(whole, new Rectangle(Point.Empty, whole.Size));
+                g.DrawImage(whole, new Rectangle(Point.Empty, image.Size), new Rectangle(0, row.Top, image.Width, image.Height), GraphicsUnit.Pixel);
+            }
+            return image;
         }
 
         private void Grid_BehaviorDragOver(object sender, DragEventArgs e)
