@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraGrid.Views.Base (not served here): the buttons of a ButtonEdit column editor, drawn in
-// each cell of the column; a click on one raises the repository item's ButtonPressed and ButtonClick.
+// each cell of the column (beside a drop-down editor's list, its own buttons); a click on one raises the repository
+// item's ButtonPressed and ButtonClick and the button's Click.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -12,11 +13,29 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public abstract partial class ColumnView
     {
-        // The column editor when it is a plain button editor (not a drop-down, spin or time editor).
+        // The column editor when it is a plain button editor (not a spin or time editor), or a drop-down editor
+        // with buttons of its own beside its drop-down button.
         private static RepositoryItemButtonEdit CellButtonEditor(RepositoryItem editor)
         {
             var b = editor as RepositoryItemButtonEdit;
-            return b == null || b is RepositoryItemPopupBase || b is RepositoryItemSpinEdit || b is RepositoryItemTimeEdit ? null : b;
+            if (b is RepositoryItemPopupBase)
+            {
+                foreach (EditorButton button in b.Buttons)
+                {
+                    if (button.Visible && !IsDropButton(button))
+                    {
+                        return b;
+                    }
+                }
+                return null;
+            }
+            return b == null || b is RepositoryItemSpinEdit || b is RepositoryItemTimeEdit ? null : b;
+        }
+
+        // A drop-down editor's own drop-down button: the cell opens its list on a click anywhere else.
+        private static bool IsDropButton(EditorButton b)
+        {
+            return b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown;
         }
 
         // The visible buttons of a cell with their bounds: left buttons from the left edge, the others from the right
@@ -27,7 +46,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var shown = new List<EditorButton>();
             foreach (EditorButton b in editor.Buttons)
             {
-                if (b.Visible)
+                if (b.Visible && !(editor is RepositoryItemPopupBase && IsDropButton(b)))
                 {
                     shown.Add(b);
                 }
@@ -62,6 +81,24 @@ namespace DevExpress.XtraGrid.Views.Base
             return result;
         }
 
+        // The part of a cell between its left and right buttons.
+        private static Rectangle CellTextBounds(List<KeyValuePair<EditorButton, Rectangle>> buttons, Rectangle cell)
+        {
+            int left = cell.Left, right = cell.Right;
+            foreach (var b in buttons)
+            {
+                if (b.Key.IsLeft)
+                {
+                    left = Math.Max(left, b.Value.Right);
+                }
+                else
+                {
+                    right = Math.Min(right, b.Value.Left);
+                }
+            }
+            return new Rectangle(left, cell.Top, Math.Max(0, right - left), cell.Height);
+        }
+
         private static int ButtonWidth(EditorButton b, Rectangle cell)
         {
             return b.Width > 0 ? b.Width : Math.Max(18, cell.Height);
@@ -78,19 +115,8 @@ namespace DevExpress.XtraGrid.Views.Base
             e.PaintBackground(e.ClipBounds, selected);
             if (editor.TextEditStyle != TextEditStyles.HideTextEditor)
             {
-                int left = e.CellBounds.Left, right = e.CellBounds.Right;
-                foreach (var b in buttons)
-                {
-                    if (b.Key.IsLeft)
-                    {
-                        left = Math.Max(left, b.Value.Right);
-                    }
-                    else
-                    {
-                        right = Math.Min(right, b.Value.Left);
-                    }
-                }
-                var text = new Rectangle(left + 2, e.CellBounds.Top, Math.Max(0, right - left - 4), e.CellBounds.Height);
+                Rectangle text = CellTextBounds(buttons, e.CellBounds);
+                text.Inflate(-2, 0);
                 TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, text,
                     selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFlags(e.CellStyle.Alignment));
             }
@@ -106,8 +132,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 else
                 {
-                    string caption = !string.IsNullOrEmpty(b.Key.Caption) ? b.Key.Caption : b.Key.Kind == ButtonPredefines.Ellipsis ? "..." : "";
-                    TextRenderer.DrawText(e.Graphics, caption, e.CellStyle.Font, r, b.Key.Enabled ? SystemColors.ControlText : SystemColors.GrayText,
+                    TextRenderer.DrawText(e.Graphics, b.Key.DisplayCaption, e.CellStyle.Font, r, b.Key.Enabled ? SystemColors.ControlText : SystemColors.GrayText,
                         TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
                 }
             }
@@ -162,6 +187,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var args = new ButtonPressedEventArgs(button);
             editor.RaiseButtonPressed(this, args);
             editor.RaiseButtonClick(this, args);
+            button.RaiseClick();
             return true;
         }
     }

@@ -1265,6 +1265,12 @@ namespace DevExpress.XtraGrid.Views.Base
             object current = GetRowCellValue(h, c);
             combo.SelectedIndex = entries.FindIndex(x => ValuesEqual(x.Value, current));
             combo.Bounds = Grid.GetCellDisplayRectangle(columnIndex, rowIndex, false);
+            RepositoryItemButtonEdit buttons = CellButtonEditor(GetCellEditor(h, c));
+            if (buttons != null)
+            {
+                // The list lies between the cell's own buttons, which stay to be clicked.
+                combo.Bounds = CellTextBounds(CellButtons(buttons, combo.Bounds), combo.Bounds);
+            }
             combo.SelectedIndexChanged += (s, e) =>
             {
                 if (listEditor == combo)
