@@ -12,9 +12,10 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public GridView()
         {
+            OptionsView.NewItemRowPositionChanged = RefreshData;
         }
 
-        public GridView(GridControl grid)
+        public GridView(GridControl grid) : this()
         {
             GridControl = grid;
         }
@@ -214,7 +215,22 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public GroupFooterShowMode GroupFooterShowMode { get; set; }
-        public NewItemRowPosition NewItemRowPosition { get; set; }
+        private NewItemRowPosition newItemRowPosition;
+        internal Action NewItemRowPositionChanged;
+
+        // The new item row shows or goes at once.
+        public NewItemRowPosition NewItemRowPosition
+        {
+            get { return newItemRowPosition; }
+            set
+            {
+                if (newItemRowPosition != value)
+                {
+                    newItemRowPosition = value;
+                    NewItemRowPositionChanged?.Invoke();
+                }
+            }
+        }
         public bool RowAutoHeight { get; set; }
         public bool ShowAutoFilterRow { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
