@@ -430,6 +430,8 @@ namespace DevExpress.XtraGrid.Views.Base
             BeginUpdate();
             Columns.Clear();
             PropertyDescriptorCollection props = listProps ?? (list != null && list.Count > 0 && list[0] != null ? TypeDescriptor.GetProperties(list[0]) : null);
+            // A table's column is headed by its Caption.
+            DataTable table = (list as DataView ?? (list as BindingSource)?.List as DataView)?.Table;
             if (props != null)
             {
                 foreach (PropertyDescriptor pd in props)
@@ -437,7 +439,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     if (pd.IsBrowsable && !typeof(IList).IsAssignableFrom(pd.PropertyType) || pd.PropertyType == typeof(string))
                     {
                         GridColumn c = Columns.AddField(pd.Name);
-                        c.Caption = pd.DisplayName == pd.Name ? "" : pd.DisplayName;
+                        string caption = table != null && table.Columns.Contains(pd.Name) ? table.Columns[pd.Name].Caption : pd.DisplayName;
+                        c.Caption = caption == pd.Name ? "" : caption;
                         c.Visible = true;
                     }
                 }
