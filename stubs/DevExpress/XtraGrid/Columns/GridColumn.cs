@@ -86,7 +86,8 @@ namespace DevExpress.XtraGrid.Columns
                 visible = value;
                 if (OwnerView != null)
                 {
-                    OwnerView.MoveColumn(this, value ? int.MaxValue : -1);
+                    // Shown again, a column comes back to its place; one that never had one goes after those shown.
+                    OwnerView.MoveColumn(this, value && visibleIndex < 0 ? int.MaxValue : -1);
                 }
                 else
                 {
@@ -103,6 +104,7 @@ namespace DevExpress.XtraGrid.Columns
             {
                 if (OwnerView != null)
                 {
+                    visible = value >= 0;
                     OwnerView.MoveColumn(this, value);
                 }
                 else
@@ -116,7 +118,7 @@ namespace DevExpress.XtraGrid.Columns
         internal int StoredVisibleIndex
         {
             get { return visibleIndex; }
-            set { visibleIndex = value; visible = value >= 0; }
+            set { visibleIndex = value; }
         }
 
         public int GroupIndex

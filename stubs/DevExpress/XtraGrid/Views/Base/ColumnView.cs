@@ -458,8 +458,14 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal List<GridColumn> OrderedVisible()
         {
+            return Placed().Where(c => c.Visible).ToList();
+        }
+
+        // The columns that have a place, hidden ones too: a hidden column keeps its place among the others.
+        private List<GridColumn> Placed()
+        {
             var all = Columns.ToList();
-            return all.Where(c => c.Visible).OrderBy(c => c.StoredVisibleIndex).ThenBy(c => all.IndexOf(c)).ToList();
+            return all.Where(c => c.StoredVisibleIndex >= 0).OrderBy(c => c.StoredVisibleIndex).ThenBy(c => all.IndexOf(c)).ToList();
         }
 
         internal int GetColumnVisibleIndex(GridColumn column)
@@ -467,21 +473,19 @@ namespace DevExpress.XtraGrid.Views.Base
             return column.Visible ? OrderedVisible().IndexOf(column) : -1;
         }
 
+        // Shows a column at a visible index (before the column shown there now), or hides it (index -1) in its place.
         internal void MoveColumn(GridColumn column, int index)
         {
-            List<GridColumn> shown = OrderedVisible();
-            shown.Remove(column);
+            List<GridColumn> placed = Placed();
             if (index >= 0)
             {
-                shown.Insert(Math.Min(index, shown.Count), column);
+                placed.Remove(column);
+                List<GridColumn> shown = placed.Where(c => c.Visible).ToList();
+                placed.Insert(index < shown.Count ? placed.IndexOf(shown[index]) : placed.Count, column);
             }
-            else
+            for (int i = 0; i < placed.Count; i++)
             {
-                column.StoredVisibleIndex = -1;
-            }
-            for (int i = 0; i < shown.Count; i++)
-            {
-                shown[i].StoredVisibleIndex = i;
+                placed[i].StoredVisibleIndex = i;
             }
             OnColumnsChanged();
         }
