@@ -244,6 +244,7 @@ namespace DevExpress.XtraEditors
         {
             var panel = new Panel { BorderStyle = BorderStyle.FixedSingle };
             var cal = new MonthCalendar { MaxSelectionCount = 1, Location = new Point(0, 0) };
+            FitCalendarFont(cal, Font);
             DateTime current = EditValue is DateTime ? (DateTime)EditValue : DateTime.Today;
             if (Properties.MinValue > DateTime.MinValue)
             {
@@ -274,6 +275,21 @@ namespace DevExpress.XtraEditors
             }
             panel.Size = new Size(cal.Width + 2, cal.Height + today.Height + 10);
             return panel;
+        }
+
+        // Mono's MonthCalendar makes its day cells Font.Height tall and leaves out a day's text whose line is
+        // taller, so the calendar takes the largest size of the editor's font, in quarter steps, whose line fits.
+        private static void FitCalendarFont(MonthCalendar cal, Font font)
+        {
+            using (var bitmap = new Bitmap(1, 1))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                while (font.Size > 6 && graphics.MeasureString("28", font).Height > font.Height)
+                {
+                    font = new Font(font.FontFamily, font.Size - 0.25f, font.Style, font.Unit);
+                }
+            }
+            cal.Font = font;
         }
     }
 
