@@ -19,6 +19,7 @@ namespace DevExpress.XtraEditors
         private object pendingValue;
         private bool acceptPending;
         private PopupCloseMode closeMode;
+        private bool keepClosed;
 
         protected override RepositoryItem CreateRepositoryItem()
         {
@@ -66,7 +67,7 @@ namespace DevExpress.XtraEditors
             {
                 base.OnClickButton(button);
             }
-            if (IsDropButton(button))
+            if (IsDropButton(button) && !keepClosed)
             {
                 ShowPopup();
             }
@@ -164,6 +165,7 @@ namespace DevExpress.XtraEditors
             Closed?.Invoke(this, closed);
             Properties.RaiseClosed(this, closed);
             ReleaseKeyboard(dd);
+            KeepClosedOnDropButtonClick(e.CloseReason);
             if (!IsDisposed && (e.CloseReason == ToolStripDropDownCloseReason.CloseCalled || e.CloseReason == ToolStripDropDownCloseReason.Keyboard))
             {
                 Focus();
@@ -173,6 +175,28 @@ namespace DevExpress.XtraEditors
                 dd.BeginInvoke(new Action(dd.Dispose));
             }
             popupContent = null;
+        }
+
+        // A press on the editor's own drop button closes the open popup first; the click that follows on release
+        // leaves it closed, as the button toggles it.
+        private void KeepClosedOnDropButtonClick(ToolStripDropDownCloseReason reason)
+        {
+            Control hit = this;
+            for (Control child; reason == ToolStripDropDownCloseReason.AppClicked && (child = hit.GetChildAtPoint(hit.PointToClient(MousePosition))) != null;)
+            {
+                hit = child;
+            }
+            if (hit is EditorButtonControl && IsDropButton((EditorButton)hit.Tag))
+            {
+                keepClosed = true;
+                MouseEventHandler released = null;
+                released = (s, e) =>
+                {
+                    keepClosed = false;
+                    hit.MouseUp -= released;
+                };
+                hit.MouseUp += released;
+            }
         }
 
         // Mono routes keys to a shown drop-down until it is dismissed from outside; one closed by a pick would keep
