@@ -70,7 +70,8 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Checkin/Booking/PersonsCheckedin", PersonsCheckedin);
             // The people the person screens keep (collection persons), as the check-in reads them.
             routes.Map("GET", "api/app/Checkin/persons", r => r.Store["persons"].Where(p => (r.Q("personIDs") ?? "").Split(',').Contains(Json.Str(p, "Fk_Person"))));
-            routes.Map("GET", "api/app/Checkin/person", r => r.Store["persons"].Find("Fk_Person", r.QInt("fk_Person")));
+            // Check-in names the person by id (its fk_Person stays 0).
+            routes.Map("GET", "api/app/Checkin/person", r => r.Store["persons"].Find("Fk_Person", r.QInt("fk_Person") > 0 ? r.QInt("fk_Person") : r.QInt("id")));
         }
 
         #region Helpers

@@ -174,6 +174,9 @@ namespace WelraRix.Tests.Aviation
             var ana = booking.BookingPersons[0];
             var mia = booking.BookingPersons[1];
             Assert.Null(ana.PersonWeight);
+            // The Person cell's + search names a traveller by the id of the person it found.
+            Server.Store["persons"].Add(JObject.Parse("{ Fk_Person: 77, FirstName: 'Tia', LastName: 'Moana' }"));
+            Assert.Equal("Tia Moana", (await checkin.Get_Person("77")).FullName);
             ana.PersonWeight = 70;
             ana.Fk_SignedAgreement = 41;
             mia.PersonName = "Mia Rua";
