@@ -165,7 +165,8 @@ namespace DevExpress.XtraGrid.Views.Base
             return null;
         }
 
-        // A click on a cell's button focuses that cell's row and column, then raises the editor's button events.
+        // A click on a cell's button focuses that cell's row and column, then raises the editor's button events once
+        // the grid has done with the click, so a dialog a handler opens doesn't leave the cell's click to start its editor.
         private bool ClickCellButton(int columnIndex, int rowIndex, Point gridPoint)
         {
             RepositoryItemButtonEdit editor;
@@ -184,10 +185,13 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 FocusedRowHandle = h;
             }
-            var args = new ButtonPressedEventArgs(button);
-            editor.RaiseButtonPressed(this, args);
-            editor.RaiseButtonClick(this, args);
-            button.RaiseClick();
+            Grid.BeginInvoke(new Action(() =>
+            {
+                var args = new ButtonPressedEventArgs(button);
+                editor.RaiseButtonPressed(this, args);
+                editor.RaiseButtonClick(this, args);
+                button.RaiseClick();
+            }));
             return true;
         }
     }

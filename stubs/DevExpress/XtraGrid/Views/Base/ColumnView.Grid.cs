@@ -1177,8 +1177,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 return;
             }
-            if (c == null || !IsDataRow(h))
+            RepositoryItemButtonEdit buttonEditor;
+            if (c == null || !IsDataRow(h) || Control.MouseButtons == MouseButtons.Left
+                && CellButtonAt(e.ColumnIndex, e.RowIndex, Grid.PointToClient(Control.MousePosition), out buttonEditor) != null)
             {
+                // A press on one of the cell's buttons clicks that button and leaves the cell's editor shut.
                 e.Cancel = true;
                 return;
             }
