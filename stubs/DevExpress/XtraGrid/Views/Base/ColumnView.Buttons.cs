@@ -113,6 +113,11 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
             e.PaintBackground(e.ClipBounds, selected);
+            // Mono paints a selected cell's background in its plain colour, under text in the selection's colour.
+            using (var back = new SolidBrush(selected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor))
+            {
+                e.Graphics.FillRectangle(back, e.CellBounds.X, e.CellBounds.Y, e.CellBounds.Width - 1, e.CellBounds.Height - 1);
+            }
             if (editor.TextEditStyle != TextEditStyles.HideTextEditor)
             {
                 Rectangle text = CellTextBounds(buttons, e.CellBounds);
