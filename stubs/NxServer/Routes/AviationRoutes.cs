@@ -55,6 +55,7 @@ namespace NxServer.Routes
             routes.Map("PUT", Root + "flight/config/staff", PutFlightConfigStaff);
             routes.Map("DELETE", Root + "flight/config", DeleteFlightConfig);
             routes.Map("POST", Root + "flight/guide/move", MoveGuide);
+            routes.Map("POST", Root + "flight/config/move", MoveGroup);
             routes.Map("GET", Root + "Flight/summary", r => Summary(r.Store, r.QInt("flightID")));
             routes.Map("GET", Root + "people/unAssigned", UnAssigned);
             routes.Map("GET", Root + "people/flight", PeopleOnFlight);
@@ -394,6 +395,46 @@ namespace NxServer.Routes
                     Json.Set(c, "CogMoment", (Dec(pair[1], "PersonWeight") + Dec(pair[1], "GearWeight")) * Dec(c, "CogArm"));
                 });
             }
+            return Configs(r.Store, flightID);
+        }
+
+        /// <summary>
+        /// Moves a seated group (a passenger with their guide) to the seats from the chosen one back along its side,
+        /// in the order they sat; those seats must be free or the group's own.
+        /// </summary>
+        private static object MoveGroup(Request r)
+        {
+            var move = r.BodyObject;
+            int flightID = Json.Int(move, "Fk_Flight");
+            var flight = RequireFlight(r.Store, flightID);
+            RequireManifest(flight);
+            string grouping = Json.Str(move, "Grouping");
+            var configs = Configs(r.Store, flightID);
+            var target = configs.FirstOrDefault(c => Json.Int(c, "Fk_FlightConfig") == Json.Int(move, "Fk_FlightConfig"));
+            var seated = configs.Where(c => !string.IsNullOrEmpty(grouping) && Json.Str(c, "Grouping") == grouping).Select(c => (JObject)c.DeepClone()).ToList();
+            if (target == null || seated.Count == 0) throw new ApiError(400, "Seat not found.");
+            var seats = configs.Where(c => Json.Str(c, "LateralPos") == Json.Str(target, "LateralPos") && Json.Int(c, "RowNum") >= Json.Int(target, "RowNum")).Take(seated.Count).ToList();
+            if (seats.Count < seated.Count || seats.Any(c => Json.Int(c, "Fk_TourBooking") != 0 && Json.Str(c, "Grouping") != grouping))
+            {
+                throw new ApiError(400, "The group's seats from there are not free.");
+            }
+            ClearSeats(r.Store, flightID, seated.Select(c => Json.Int(c, "Fk_FlightConfig")).ToList());
+            var held = new[] { "Fk_TourBooking", "Fk_TourBookGuide", "Fk_Staff", "PersonWeight", "GearWeight", "PersonName", "Grouping", "Certifications", "ProdCode", "ProdName", "ProdColour" };
+            for (int i = 0; i < seated.Count; i++)
+            {
+                var from = seated[i];
+                r.Store["aviationFlightConfigs"].Update(c => Json.Int(c, "Fk_FlightConfig") == Json.Int(seats[i], "Fk_FlightConfig"), c =>
+                {
+                    foreach (var field in held) Json.Set(c, field, Json.Get(from, field));
+                    Json.Set(c, "CogMoment", (Dec(from, "PersonWeight") + Dec(from, "GearWeight")) * Dec(c, "CogArm"));
+                });
+            }
+            r.Store["aviationBookGuides"].Update(g => seated.Any(c => Json.Int(c, "Fk_TourBookGuide") == Json.Int(g, "Fk_TourBookGuide")), g =>
+            {
+                Json.Set(g, "Fk_Flight", flightID);
+                Json.Set(g, "FlightNum", Json.Int(flight, "FlightNum"));
+                Json.Set(g, "DeliveryStatusE", 5);
+            });
             return Configs(r.Store, flightID);
         }
         #endregion

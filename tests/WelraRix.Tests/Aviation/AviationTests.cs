@@ -110,6 +110,12 @@ namespace WelraRix.Tests.Aviation
             await Aviation.Put_FlightConfig_Staff(flight.Fk_Flight, seat.Fk_FlightConfig, 3);
             summary = await Aviation.Get_FlightSummary(flight.Fk_Flight);
             Assert.Contains("Zone A carries 260 kg, over its limit of 250 kg.", summary.FlightValidText());
+
+            // A seated group dragged onto row 3 sits from there in the same order.
+            var configs = await Aviation.Get_FlightConfigs(flight.Fk_Flight);
+            var row3 = configs.Single(p => p.RowNum == 3 && p.LateralPos == "L");
+            var moved = await Aviation.Post_MoveFlightConfig(new MoveFlightConfig { Fk_Flight = flight.Fk_Flight, Fk_FlightConfig = row3.Fk_FlightConfig, Grouping = configs.Single(p => p.RowNum == 1 && p.LateralPos == "L").Grouping });
+            Assert.Equal(new[] { null, null, "Tia", "Ana Rua" }, moved.Where(p => p.LateralPos == "L").OrderBy(p => p.RowNum).Take(4).Select(p => p.PersonName).ToArray());
         }
 
         [Fact]
