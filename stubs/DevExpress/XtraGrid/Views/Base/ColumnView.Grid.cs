@@ -1180,8 +1180,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 return;
             }
-            if (c == null || !IsDataRow(h))
+            RepositoryItemButtonEdit buttonEditor;
+            if (c == null || !IsDataRow(h) || Control.MouseButtons == MouseButtons.Left
+                && CellButtonAt(e.ColumnIndex, e.RowIndex, Grid.PointToClient(Control.MousePosition), out buttonEditor) != null)
             {
+                // A press on one of the cell's buttons clicks that button and leaves the cell's editor shut.
                 e.Cancel = true;
                 return;
             }
@@ -1268,6 +1271,12 @@ namespace DevExpress.XtraGrid.Views.Base
             object current = GetRowCellValue(h, c);
             combo.SelectedIndex = entries.FindIndex(x => ValuesEqual(x.Value, current));
             combo.Bounds = Grid.GetCellDisplayRectangle(columnIndex, rowIndex, false);
+            RepositoryItemButtonEdit buttons = CellButtonEditor(GetCellEditor(h, c));
+            if (buttons != null)
+            {
+                // The list lies between the cell's own buttons, which stay to be clicked.
+                combo.Bounds = CellTextBounds(CellButtons(buttons, combo.Bounds), combo.Bounds);
+            }
             combo.SelectedIndexChanged += (s, e) =>
             {
                 if (listEditor == combo)
