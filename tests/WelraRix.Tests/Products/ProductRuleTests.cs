@@ -12,6 +12,7 @@ using welrarixapp::WelraRix.App.Data.Agent;
 using welrarixapp::WelraRix.App.Forms.Agent;
 using welrarixapp::WelraRix.App.Forms.Dynamic;
 using welrarixapp::WelraRix.App.Forms.Shell;
+using MainForm = welrarixapp::WelraRix.App.Forms.Shell.MainForm;
 using welrarixapp::WelraRix.Server.Database;
 using Xunit;
 
@@ -65,6 +66,27 @@ namespace WelraRix.Tests.Products
                 Assert.False(((Task)prepared.GetValue(f)).IsFaulted);
                 // Save sends the price groups shown, and refuses when they are not the current row's.
                 Assert.Equal(prodCompID, (int)current.GetValue(f));
+            });
+        }
+
+        [Fact]
+        public void TheCloseButtons_CloseProductSetupAndPackaging()
+        {
+            var prepared = typeof(NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic);
+            UiQueue.Run(context =>
+            {
+                using (var main = new MainForm())
+                {
+                    welrarixapp::WelraRix.App.App.CreateForms(main);
+                    main.Show();
+                    foreach (var key in new[] { "welrarix.productsetup", "welrarix.packaging" })
+                    {
+                        var form = main.ShowForm(key);
+                        GateUi.PumpUntil(() => context.RunPosted() && ((Task)prepared.GetValue(form)).IsCompleted);
+                        GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "CloseButton").PerformClick();
+                        Assert.True(form.IsDisposed, key);
+                    }
+                }
             });
         }
 

@@ -85,6 +85,7 @@ namespace WelraRix.App.Forms.Dynamic {
             treeProducts.FocusedNodeChanged += TreeProducts_FocusedNodeChanged;
             lstPriceSeason.EditValueChanged += PriceSeasonDropList_EditValueChanged;
             AddButton.Click += _DynamicEventHelper.AddButton_Click;
+            CloseButton.Click += _DynamicEventHelper.CloseButton_Click;
 
             chkShowNotUsed.CheckedChanged += ChkShowNotUsed_CheckedChanged;
             // Toggling GST display rebuilds the pivot, because PivotData writes either inclusive

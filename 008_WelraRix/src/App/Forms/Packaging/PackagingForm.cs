@@ -71,6 +71,7 @@ namespace WelraRix.App.Forms.Packaging
             await DynamicGridHelper.LoadLists(_DynamicFormModel_Package, GridPackages, _DynamicFormAPI);
             await DynamicPanelHelper.LoadLists(LayoutParent1, _DynamicFormModel_Package, _DynamicFormAPI);
             AddButton.Click += _DynamicEventHelper_Package.AddButton_Click;
+            CloseButton.Click += _DynamicEventHelper_Package.CloseButton_Click;
 
             riLookupRemoteCode.Click += RiLookupRemoteCode_Click;
             GridViewComponentOption.CustomRowCellEdit += GridViewComponentOption_CustomRowCellEdit;
