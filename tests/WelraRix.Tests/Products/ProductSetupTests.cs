@@ -27,6 +27,12 @@ namespace WelraRix.Tests.Products
         }
 
         [Fact]
+        public async Task ThePriceGroupList_OffersTheShippedAccountsPriceGroups()
+        {
+            Assert.Equal(new[] { "AGENTS", "HOTELS" }, (await Api.Get_PriceGroups()).Select(p => p.Key));
+        }
+
+        [Fact]
         public async Task PricingByComponent_EditedPriceGroupedAndCopied()
         {
             int fk_Contact = Server.AddEntity("AddCompany", "Lake Cruises");
