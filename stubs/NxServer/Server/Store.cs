@@ -48,6 +48,9 @@ namespace NxServer.Server
                     collection.Insert(item);
                 }
             }
+            // The customer photo folder is shipped as a name: a folder beside the server, made here.
+            this["settings"].Update(p => Json.Same(p, "Name", "Customer_PicDir") && !Path.IsPathRooted(Json.Str(p, "Value") ?? "/"),
+                p => Json.Set(p, "Value", Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Json.Str(p, "Value"))).FullName));
         }
     }
 

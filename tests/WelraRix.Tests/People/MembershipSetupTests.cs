@@ -90,20 +90,15 @@ namespace WelraRix.Tests.People
     }
 
     /// <summary>
-    /// The server stand-in with its shipped seed (no membership plan is set up there) and a
-    /// folder for the customer photos in the system settings.
+    /// The server stand-in with its shipped seed (no membership plan is set up there; the customer
+    /// photos go to a folder beside the server).
     /// </summary>
     public class PeopleServer : ClientServer
     {
-        public readonly string PhotoFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "people-photos-" + Guid.NewGuid().ToString("N"))).FullName;
+        public readonly string PhotoFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CustomerPhotos");
 
         public PeopleServer() : base("PEOPLETEST")
         {
-        }
-
-        protected override void Seed()
-        {
-            Store["settings"].Add(new JObject { ["Scope"] = "System", ["Key"] = "", ["Name"] = "Customer_PicDir", ["Value"] = PhotoFolder });
         }
 
         public int TempKey => (int)Cache.GetType().GetProperty("NextTemporaryKey").GetValue(Cache);
