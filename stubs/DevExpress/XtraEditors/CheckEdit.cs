@@ -96,7 +96,24 @@ namespace DevExpress.XtraEditors
             set { EditValue = Properties.GetValueByState(value); }
         }
 
-        public event EventHandler CheckedChanged;
+        private EventHandler checkedChanged;
+
+        // A binding of Checked listens here: an empty (DBNull) column shows the box unticked, as .NET shows it,
+        // where Mono's Binding would fail to cast DBNull to bool.
+        public event EventHandler CheckedChanged
+        {
+            add
+            {
+                var binding = value?.Target as Binding;
+                if (binding != null)
+                {
+                    binding.Format += (s, e) => { if (e.Value is DBNull) e.Value = false; };
+                }
+                checkedChanged += value;
+            }
+            remove { checkedChanged -= value; }
+        }
+
         public event EventHandler CheckStateChanged;
 
         public override string Text
@@ -122,7 +139,7 @@ namespace DevExpress.XtraEditors
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
-            CheckedChanged?.Invoke(this, EventArgs.Empty);
+            checkedChanged?.Invoke(this, EventArgs.Empty);
             CheckStateChanged?.Invoke(this, EventArgs.Empty);
         }
 

@@ -12,6 +12,10 @@ using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.InternalAPI;
 using WelraRix.Tests.Debtors;
 using Xunit;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using WelraRix.Tests.Departures;
+using WelraRix.Tests.GateController;
 using ManageCustomersForm = welrarixapp::WelraRix.App.Forms.Customer.ManageCustomersForm;
 
 namespace WelraRix.Tests.People
@@ -74,6 +78,45 @@ namespace WelraRix.Tests.People
             var saved = Assert.Single(table.Rows.Cast<DataRow>());
             Assert.True((int)saved["PrimaryKey"] > 0);
             Assert.Equal("Single pass", saved["Name"]);
+        }
+
+        /// <summary>The plans screen opened from the main window, once its editors are bound.</summary>
+        private static void OnPlansScreen(Action<Form> steps)
+        {
+            UiQueue.Run(context =>
+            {
+                using (var main = new welrarixapp::WelraRix.App.Forms.Shell.MainForm())
+                {
+                    welrarixapp::WelraRix.App.App.CreateForms(main);
+                    main.Show();
+                    var form = main.ShowForm("welrarix.membership");
+                    GateUi.PumpUntil(() => context.RunPosted() && form.Controls.Find("ui_AutoValidate", true).FirstOrDefault()?.DataBindings.Count > 0);
+                    steps(form);
+                }
+            });
+        }
+
+        [Fact]
+        public void APlanWithValidWhenSoldUnset_IsShownUnticked()
+        {
+            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "DAY", ["Name"] = "Day pass", ["Active"] = true });
+            OnPlansScreen(form => Assert.False(((CheckEdit)form.Controls.Find("ui_AutoValidate", true).Single()).Checked));
+        }
+
+        [Fact]
+        public void ThePlansAddPopup_AsksItsYesNoFieldsWithCheckBoxes()
+        {
+            OnPlansScreen(form =>
+            {
+                GateUi.WhenShown<NewRecordForm>(pop =>
+                {
+                    pop.Controls.Find("Code", true).Single().Text = "SOLO";
+                    ((CheckEdit)pop.Controls.Find("AutoValidate", true).Single()).Checked = true;
+                    GateUi.Click(pop, "OK");
+                });
+                GateUi.Field<SimpleButton>(form, "AddButton").PerformClick();
+                Assert.Equal(true, ((DataRowView)GateUi.Field<BindingSource>(form, "_BindingSource1").Current)["AutoValidate"]);
+            });
         }
 
         [Fact]

@@ -55,7 +55,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
             foreach (var field in fields)
             {
                 _Fields.Controls.Add(new Label { Text = string.IsNullOrEmpty(field.Caption) ? field.FieldName : field.Caption, AutoSize = true, Anchor = AnchorStyles.Left });
-                _Fields.Controls.Add(new TextEdit { Name = field.FieldName, Width = 240 });
+                _Fields.Controls.Add(field.DataType == typeof(bool) ? (Control)new CheckEdit { Name = field.FieldName, Checked = true.Equals(field.DefaultValue) } : new TextEdit { Name = field.FieldName, Width = 240 });
             }
             ShowDialog(parent);
         }
@@ -74,6 +74,10 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
             foreach (var property in _NewRecordParams?.GetType().GetProperties().Where(p => _Table.Columns.Contains(p.Name)) ?? Enumerable.Empty<System.Reflection.PropertyInfo>())
             {
                 row[property.Name] = property.GetValue(_NewRecordParams) ?? DBNull.Value;
+            }
+            foreach (var check in _Fields.Controls.OfType<CheckEdit>())
+            {
+                row[check.Name] = check.Checked;
             }
             foreach (var edit in _Fields.Controls.OfType<TextEdit>().Where(p => !string.IsNullOrEmpty(p.Text)))
             {
