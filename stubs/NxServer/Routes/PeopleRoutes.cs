@@ -160,9 +160,26 @@ namespace NxServer.Routes
             return dto;
         }
 
+        /// <summary>
+        /// The customer, with their history: the finished sales of the till that were made for
+        /// them (Pk_Customer), newest first.
+        /// </summary>
         private static object CustomerReply(Request r, JObject customer, string notFound)
         {
-            if (customer != null) return customer;
+            if (customer != null)
+            {
+                Json.Set(customer, "HistoryItems", new JArray(r.Store["posTransactions"]
+                    .Where(p => Json.Long(p, "Pk_Customer") == Json.Long(customer, "ID") && Json.Int(p, "PosStatusE") >= 50 && !Json.Bool(p, "IsVoid"))
+                    .OrderByDescending(p => (DateTime?)Json.Get(p, "TransDateTime")).Select(p => new JObject
+                    {
+                        ["ID"] = Json.Int(p, "Pk_PosTransaction"),
+                        ["Reference"] = "Sale " + Json.Int(p, "Pk_PosTransaction"),
+                        ["Summary"] = string.Join(", ", (Json.Get(p, "Items") as JArray ?? new JArray()).OfType<JObject>().Select(i => $"{Json.Int(i, "Units")} x {Json.Str(i, "Description")}")),
+                        ["DateTime"] = Json.Get(p, "TransDateTime"),
+                        ["ValueIncTax"] = (Json.Get(p, "Items") as JArray ?? new JArray()).OfType<JObject>().Sum(PosSaleRoutes.LineTotalInc),
+                    })));
+                return customer;
+            }
             var dto = r.BodyObject;
             Json.Set(dto, "Error", notFound);
             return dto;

@@ -582,7 +582,7 @@ namespace NxServer.Routes
         /// A line's total as the till works it out: list price times units, less the discount,
         /// plus the tax and the rounding (PosTransactionObj.Item.LineTotalInc).
         /// </summary>
-        private static decimal LineTotalInc(JObject item)
+        internal static decimal LineTotalInc(JObject item)
         {
             return Json.Dec(item, "UnitListPriceEx") * Json.Int(item, "Units") - Json.Dec(item, "LineDiscountEx") + Json.Dec(item, "LineTax") + Json.Dec(item, "LineRounding");
         }

@@ -118,6 +118,16 @@ namespace WelraRix.Tests.People
         }
 
         [Fact]
+        public void ACustomersHistory_ListsTheirSale()
+        {
+            int id = Call<CustomerObj>("UpdateCustomer", new CustomerObj { FirstName = "Mere", LastName = "Tane", Active = true, CRUDaction = CRUDactionType.Update }, true).ID;
+            Store["posTransactions"].Add(JObject.Parse($"{{ Pk_PosTransaction: 9, Pk_Customer: {id}, PosStatusE: 50, TransDateTime: '2026-12-01T10:00:00', Items: [ {{ Description: 'Town map', Units: 2, UnitListPriceEx: 10, LineTax: 3 }} ] }}"));
+            var sale = Assert.Single(Call<CustomerObj>("GetCustomer", id).HistoryItems);
+            Assert.Equal("2 x Town map", sale.Summary);
+            Assert.Equal(23m, sale.ValueIncTax);
+        }
+
+        [Fact]
         public void ACustomerWithoutALastNameIsNotSaved()
         {
             var refused = Call<CustomerObj>("UpdateCustomer", new CustomerObj { FirstName = "Ann", CRUDaction = CRUDactionType.Update }, true);
