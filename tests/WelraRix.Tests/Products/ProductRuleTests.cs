@@ -90,6 +90,23 @@ namespace WelraRix.Tests.Products
             });
         }
 
+        [Fact]
+        public void ThePackagesPricingGrid_TakesATypedPackagePrice()
+        {
+            var prepared = typeof(NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic);
+            UiQueue.Run(context =>
+            {
+                using (var main = new MainForm())
+                {
+                    welrarixapp::WelraRix.App.App.CreateForms(main);
+                    main.Show();
+                    var form = main.ShowForm("welrarix.package");
+                    GateUi.PumpUntil(() => context.RunPosted() && ((Task)prepared.GetValue(form)).IsCompleted);
+                    Assert.True(GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "GridViewComponentOption").OptionsBehavior.Editable);
+                }
+            });
+        }
+
         private static List<Account> Accounts(ManageProductForm form) => (List<Account>)typeof(ManageProductForm).GetField("_Accounts", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
         [Fact]

@@ -1634,9 +1634,10 @@ namespace WelraRix.App.Forms.Dynamic
             var components = (DataTable)this._BindingSource_Component.DataSource;
             if (components == null) return;
 
-            // Replaced rather than cleared so a lookup editor already built keeps its own list
-            // until it is rebuilt.
-            _DictComponentPricing = new Dictionary<int, List<ProductOption>>();
+            // Built aside and replaced when complete, rather than cleared, so a lookup editor
+            // already built keeps its own list and the grid, which asks for a row's list while it
+            // paints during the loads below, never meets a half-built one.
+            var dictComponentPricing = new Dictionary<int, List<ProductOption>>();
             foreach (DataRow row in components.Rows)
             {
                 // Each component row's "PrimaryKey" becomes the dictionary key; a duplicate key
@@ -1647,8 +1648,9 @@ namespace WelraRix.App.Forms.Dynamic
                 // components loads that many times.
                 var options = await this._PackageAPI.Get_ComponentOptions(fk_PackageComponent, null);
 
-                this._DictComponentPricing.Add(fk_PackageComponent, options);
+                dictComponentPricing.Add(fk_PackageComponent, options);
             }
+            _DictComponentPricing = dictComponentPricing;
         }
         private async void BtnSave_Click(object sender, EventArgs e)
         {

@@ -26,7 +26,6 @@ namespace WelraRix.App.Forms.Dynamic.Helpers {
                 view.OptionsView.ShowGroupPanel = false;
                 view.OptionsView.EnableAppearanceOddRow = isStriped;
                 view.OptionsView.ColumnAutoWidth = false;
-                view.OptionsBehavior.Editable = false;
                 view.OptionsSelection.EnableAppearanceFocusedCell = false;
             }
         }
