@@ -120,6 +120,24 @@ namespace WelraRix.Tests.People
         }
 
         [Fact]
+        public void PersonMemberships_ShowTheirPlansName()
+        {
+            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042' }"));
+            UiQueue.Run(context =>
+            {
+                using (var main = new welrarixapp::WelraRix.App.Forms.Shell.MainForm())
+                {
+                    welrarixapp::WelraRix.App.App.CreateForms(main);
+                    main.Show();
+                    var view = GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(main.ShowForm("welrarix.personmembership"), "gridView1");
+                    GateUi.PumpUntil(() => context.RunPosted() && view.RowCount > 0 && view.GetRowCellDisplayText(0, view.Columns["Fk_Membership"]) != "7");
+                    Assert.Equal("Family pass", view.GetRowCellDisplayText(0, view.Columns["Fk_Membership"]));
+                }
+            });
+        }
+
+        [Fact]
         public void APhotoIsKeptInTheCustomerPhotoFolder()
         {
             string path;
