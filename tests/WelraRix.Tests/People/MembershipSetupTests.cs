@@ -12,6 +12,10 @@ using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.InternalAPI;
 using WelraRix.Tests.Debtors;
 using Xunit;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using WelraRix.Tests.Departures;
+using WelraRix.Tests.GateController;
 using ManageCustomersForm = welrarixapp::WelraRix.App.Forms.Customer.ManageCustomersForm;
 
 namespace WelraRix.Tests.People
@@ -76,6 +80,63 @@ namespace WelraRix.Tests.People
             Assert.Equal("Single pass", saved["Name"]);
         }
 
+        /// <summary>The plans screen opened from the main window, once its editors are bound.</summary>
+        private static void OnPlansScreen(Action<Form> steps)
+        {
+            UiQueue.Run(context =>
+            {
+                using (var main = new welrarixapp::WelraRix.App.Forms.Shell.MainForm())
+                {
+                    welrarixapp::WelraRix.App.App.CreateForms(main);
+                    main.Show();
+                    var form = main.ShowForm("welrarix.membership");
+                    GateUi.PumpUntil(() => context.RunPosted() && form.Controls.Find("ui_AutoValidate", true).FirstOrDefault()?.DataBindings.Count > 0);
+                    steps(form);
+                }
+            });
+        }
+
+        [Fact]
+        public void APlanWithValidWhenSoldUnset_IsShownUnticked()
+        {
+            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "DAY", ["Name"] = "Day pass", ["Active"] = true });
+            OnPlansScreen(form => Assert.False(((CheckEdit)form.Controls.Find("ui_AutoValidate", true).Single()).Checked));
+        }
+
+        [Fact]
+        public void ThePlansAddPopup_AsksItsYesNoFieldsWithCheckBoxes()
+        {
+            OnPlansScreen(form =>
+            {
+                GateUi.WhenShown<NewRecordForm>(pop =>
+                {
+                    pop.Controls.Find("Code", true).Single().Text = "SOLO";
+                    ((CheckEdit)pop.Controls.Find("AutoValidate", true).Single()).Checked = true;
+                    GateUi.Click(pop, "OK");
+                });
+                GateUi.Field<SimpleButton>(form, "AddButton").PerformClick();
+                Assert.Equal(true, ((DataRowView)GateUi.Field<BindingSource>(form, "_BindingSource1").Current)["AutoValidate"]);
+            });
+        }
+
+        [Fact]
+        public void PersonMemberships_ShowTheirPlansName()
+        {
+            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042' }"));
+            UiQueue.Run(context =>
+            {
+                using (var main = new welrarixapp::WelraRix.App.Forms.Shell.MainForm())
+                {
+                    welrarixapp::WelraRix.App.App.CreateForms(main);
+                    main.Show();
+                    var view = GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(main.ShowForm("welrarix.personmembership"), "gridView1");
+                    GateUi.PumpUntil(() => context.RunPosted() && view.RowCount > 0 && view.GetRowCellDisplayText(0, view.Columns["Fk_Membership"]) != "7");
+                    Assert.Equal("Family pass", view.GetRowCellDisplayText(0, view.Columns["Fk_Membership"]));
+                }
+            });
+        }
+
         [Fact]
         public void APhotoIsKeptInTheCustomerPhotoFolder()
         {
@@ -90,20 +151,15 @@ namespace WelraRix.Tests.People
     }
 
     /// <summary>
-    /// The server stand-in with its shipped seed (no membership plan is set up there) and a
-    /// folder for the customer photos in the system settings.
+    /// The server stand-in with its shipped seed (no membership plan is set up there; the customer
+    /// photos go to a folder beside the server).
     /// </summary>
     public class PeopleServer : ClientServer
     {
-        public readonly string PhotoFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "people-photos-" + Guid.NewGuid().ToString("N"))).FullName;
+        public readonly string PhotoFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CustomerPhotos");
 
         public PeopleServer() : base("PEOPLETEST")
         {
-        }
-
-        protected override void Seed()
-        {
-            Store["settings"].Add(new JObject { ["Scope"] = "System", ["Key"] = "", ["Name"] = "Customer_PicDir", ["Value"] = PhotoFolder });
         }
 
         public int TempKey => (int)Cache.GetType().GetProperty("NextTemporaryKey").GetValue(Cache);
