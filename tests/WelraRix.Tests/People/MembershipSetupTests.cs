@@ -111,7 +111,10 @@ namespace WelraRix.Tests.People
                 GateUi.WhenShown<NewRecordForm>(pop =>
                 {
                     pop.Controls.Find("Code", true).Single().Text = "SOLO";
-                    ((CheckEdit)pop.Controls.Find("AutoValidate", true).Single()).Checked = true;
+                    var check = (CheckEdit)pop.Controls.Find("AutoValidate", true).Single();
+                    check.Checked = true;
+                    var label = check.Parent.Controls.OfType<Label>().Single(p => p.Text == "Valid when sold");
+                    Assert.InRange(label.Top, check.Top - label.Height, check.Bottom);
                     GateUi.Click(pop, "OK");
                 });
                 GateUi.Field<SimpleButton>(form, "AddButton").PerformClick();

@@ -57,6 +57,8 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
                 _Fields.Controls.Add(new Label { Text = string.IsNullOrEmpty(field.Caption) ? field.FieldName : field.Caption, AutoSize = true, Anchor = AnchorStyles.Left });
                 _Fields.Controls.Add(field.DataType == typeof(bool) ? (Control)new CheckEdit { Name = field.FieldName, Checked = true.Equals(field.DefaultValue) } : new TextEdit { Name = field.FieldName, Width = 240 });
             }
+            // An empty last row takes the panel's spare height, so the last field's label stays beside its editor.
+            _Fields.Controls.Add(new Label());
             ShowDialog(parent);
         }
 
