@@ -191,7 +191,8 @@ namespace NxServer.Routes
 
         /// <summary>
         /// A table the cache does not hold: kept as it comes, under its own name and key field,
-        /// except Person (the dynamic person screen's), which is PeopleRoutes' persons.
+        /// except Person (the dynamic person screen's) and PersonMembership, which are PeopleRoutes'
+        /// persons and personMemberships.
         /// </summary>
         private static Table Unheld(string name, string key)
         {
@@ -200,6 +201,11 @@ namespace NxServer.Routes
             {
                 table.Collection = "persons";
                 table.Map["PrimaryKey"] = "Fk_Person";
+            }
+            if (string.Equals(name, "PersonMembership", StringComparison.OrdinalIgnoreCase))
+            {
+                table.Collection = "personMemberships";
+                table.Map["PrimaryKey"] = "Fk_PersonMembership";
             }
             return table;
         }

@@ -277,14 +277,15 @@ namespace NxServer.Routes
 
         /// <summary>
         /// The people's memberships as rows of the PersonMembership form, the key as PrimaryKey;
-        /// the screen's filter is "PrimaryKey=N".
+        /// the screen's filter is "PrimaryKey=N", or "PrimaryKey IN(N,M)" for the rows it just saved.
         /// </summary>
         private static List<JObject> MembershipRows(Request r)
         {
-            var filter = System.Text.RegularExpressions.Regex.Match(r.Q("filter") ?? "", @"^\s*PrimaryKey\s*=\s*(\d+)\s*$");
+            var filter = System.Text.RegularExpressions.Regex.Match(r.Q("filter") ?? "", @"^\s*PrimaryKey\s*(?:=\s*(\d+)|IN\s*\(([\d,\s]*)\))\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            var keys = (filter.Groups[1].Value + filter.Groups[2].Value).Split(',').Select(s => s.Trim()).ToList();
             if (!string.IsNullOrWhiteSpace(r.Q("filter")) && !filter.Success)
                 throw new ApiError(400, $"The filter '{r.Q("filter")}' cannot be applied to PersonMembership.");
-            return r.Store["personMemberships"].Where(pm => !filter.Success || Json.Int(pm, "Fk_PersonMembership") == int.Parse(filter.Groups[1].Value))
+            return r.Store["personMemberships"].Where(pm => !filter.Success || keys.Contains(Json.Int(pm, "Fk_PersonMembership").ToString()))
                 .Select(pm => { var row = (JObject)pm.DeepClone(); row["PrimaryKey"] = pm["Fk_PersonMembership"]; return row; }).ToList();
         }
 

@@ -141,6 +141,24 @@ namespace WelraRix.Tests.People
         }
 
         [Fact]
+        public async Task APersonMembershipSaved_IsShownAgainUnderTheServersKey()
+        {
+            var api = new DynamicFormAPI();
+            var layout = await api.Get_TableLayout(DynamicFormAPI.TableNames.PersonMembership);
+            var table = await api.Get_TableData(layout, "");
+            var row = table.NewRow();
+            row["PrimaryKey"] = Server.TempKey;
+            row["CardRef"] = "GP-1";
+            table.Rows.Add(row);
+            var bs = new BindingSource { DataSource = table };
+            using (var form = DebtorsServer.MakeForm(() => new Form()))
+            {
+                await new DynamicEventHelper(form, layout, bs).DoSave(bs, false);
+            }
+            Assert.True((int)Assert.Single(table.Rows.Cast<DataRow>())["PrimaryKey"] > 0);
+        }
+
+        [Fact]
         public void APhotoIsKeptInTheCustomerPhotoFolder()
         {
             string path;
