@@ -13,6 +13,8 @@ using welrarixapp::WelraRix.Server.Database;
 using WelraRix.Base.Extensions;
 using WelraRix.DTO.Application;
 using Xunit;
+using WelraRix.Tests.Departures;
+using WelraRix.Tests.GateController;
 using static welrarixapp::WelraRix.Server.Database.BusinessObjects.AviationBO;
 using Flight = welrarixapp::WelraRix.Server.Database.BusinessObjects.AviationBO.Flight;
 using Aircraft = welrarixapp::WelraRix.Server.Database.Aircraft;
@@ -240,6 +242,25 @@ namespace WelraRix.Tests.Aviation
                 Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
                 if (Directory.Exists(folder)) Directory.Delete(folder, true);
             }
+        }
+
+        [Fact]
+        public void PreFlightCheckin_ANamedTravellerShowsWhenHerBookingOpens()
+        {
+            Server.Store["tourBookings"].Update(b => true, b => b["ProductDateTime"] = DateTime.Today.AddHours(9));
+            Server.Store["bookPersons"].Update(p => true, p => p["Fk_Person"] = 77);
+            Server.Store["persons"].Add(JObject.Parse("{ Fk_Person: 77, FirstName: 'Ana', LastName: 'Rua' }"));
+            // What the Person cell shows when the grid last painted (its list of people comes after the rows).
+            string shown = null;
+            welrarixapp::WelraRix.App.Forms.Aviation.FlightCheckinForm Create()
+            {
+                var form = new welrarixapp::WelraRix.App.Forms.Aviation.FlightCheckinForm();
+                GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "PersonGrid").Controls.OfType<System.Windows.Forms.DataGridView>().Single().Invalidated += (s, e) =>
+                    shown = GateUi.Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "colFk_Person1").ColumnEdit?.GetDisplayText(77);
+                return form;
+            }
+            UiQueue.Show(Create, form => (GateUi.Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "colFk_Person1").ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit)?.DataSource != null, form => { });
+            Assert.Equal("Ana Rua", shown);
         }
     }
 }

@@ -60,7 +60,19 @@ namespace DevExpress.XtraGrid.Columns
         public RepositoryItem ColumnEdit
         {
             get { return columnEdit; }
-            set { columnEdit = value; Changed(); }
+            set
+            {
+                if (columnEdit != null) columnEdit.PropertiesChanged -= ColumnEdit_PropertiesChanged;
+                columnEdit = value;
+                // A cell shows its editor's text: a new list of the editor's repaints the grid.
+                if (value != null) value.PropertiesChanged += ColumnEdit_PropertiesChanged;
+                Changed();
+            }
+        }
+
+        private void ColumnEdit_PropertiesChanged(object sender, EventArgs e)
+        {
+            OwnerView?.Invalidate();
         }
 
         public int Width
