@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraPivotGrid (not served here): PivotGridControl in its plainest form, a read-only
 // DataGridView of the row-area values by the column-area values, each cell the sum of the data-area fields
-// over the rows of its data source, with grand totals.
+// over the rows of its data source, with grand totals; a right click lists the fields to move to the row area and back.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -85,6 +85,25 @@ namespace DevExpress.XtraPivotGrid
             _view.RowHeadersVisible = false;
             _view.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             Controls.Add(_view);
+            // The field list: a right click lists the fields, and one picked goes to the row area, or back to the filter area.
+            _view.ContextMenuStrip = new ContextMenuStrip();
+            _view.ContextMenuStrip.Opening += (s, e) =>
+            {
+                _view.ContextMenuStrip.Items.Clear();
+                foreach (var f in Fields.Where(f => f.Visible && f.Area != PivotArea.DataArea))
+                {
+                    var item = (ToolStripMenuItem)_view.ContextMenuStrip.Items.Add(f.DisplayCaption, null, (o, a) => MoveField(f));
+                    item.Checked = f.Area != PivotArea.FilterArea;
+                }
+                e.Cancel = false;
+            };
+        }
+
+        private void MoveField(PivotGridField field)
+        {
+            field.AreaIndex = field.Area == PivotArea.FilterArea ? Ordered(PivotArea.RowArea).Count : field.AreaIndex;
+            field.Area = field.Area == PivotArea.FilterArea ? PivotArea.RowArea : PivotArea.FilterArea;
+            RefreshData();
         }
 
         public PivotGridFieldCollection Fields { get; }

@@ -262,5 +262,20 @@ namespace WelraRix.Tests.Aviation
             UiQueue.Show(Create, form => (GateUi.Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "colFk_Person1").ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit)?.DataSource != null, form => { });
             Assert.Equal("Ana Rua", shown);
         }
+
+        [Fact]
+        public void OptionAnalysis_ShowsTheBookedOptionPickedFromItsFieldList()
+        {
+            Server.Store["tourBookings"].Update(b => true, b => b["ProductDateTime"] = DateTime.Today.AddHours(9));
+            GateUi.EnsureDisplay();
+            using (var form = Debtors.DebtorsServer.MakeForm(() => new welrarixapp::WelraRix.App.Forms.Analysis.DrateLorOptionAnalysis(new welrarixapp::WelraRix.VbForms.Controller(), null)))
+            {
+                form.GetType().GetMethod("btnRefresh_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                var view = GateUi.Field<DevExpress.XtraPivotGrid.PivotGridControl>(form, "grid").Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                view.ContextMenuStrip.Show(view, System.Drawing.Point.Empty);
+                view.ContextMenuStrip.Items.Cast<System.Windows.Forms.ToolStripItem>().Single(p => p.Text == "Option name").PerformClick();
+                Assert.Equal("TAN12", view.Rows[0].Cells[1].Value);
+            }
+        }
     }
 }
