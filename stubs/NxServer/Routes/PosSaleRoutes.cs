@@ -101,10 +101,10 @@ namespace NxServer.Routes
                 int fk_Membership = Json.Int(store["RetailItem"].Find("ItemID", Json.Int(item, "Pk_RetailItem")), "Fk_Membership");
                 PeopleRoutes.SellMembership(store, Json.Int(item, "Pk_Person") != 0 ? Json.Int(item, "Pk_Person") : Json.Int(sale, "Pk_Person"), fk_Membership, card, DateOf(sale, "TransDateTime"), pkItem);
             }
-            // A booking's line pays the booking: what it owes goes down by the line's total.
+            // A booking's line pays the booking: what it owes goes down by the line's total, in cents.
             foreach (var item in Lines(sale, "Items").Where(p => Json.Int(p, "Pk_TourBooking") > 0))
             {
-                store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == Json.Int(item, "Pk_TourBooking"), p => Json.Set(p, "BalanceInc", Json.Dec(p, "BalanceInc") - LineTotalInc(item)));
+                store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == Json.Int(item, "Pk_TourBooking"), p => Json.Set(p, "BalanceInc", Math.Round(Json.Dec(p, "BalanceInc") - LineTotalInc(item), 2)));
             }
             var vouchers = store["giftVouchers"];
             foreach (var item in Lines(sale, "Items").Where(p => Json.Int(p, "ItemTypeE") == ItemGiftVoucher))

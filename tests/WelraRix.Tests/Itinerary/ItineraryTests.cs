@@ -252,7 +252,7 @@ namespace WelraRix.Tests.Itinerary
             // The till saves the sale completed.
             var sold = new PosTransactionDTO { PosStatusE = (int)PosStatus.Completed, Items = { new PosTransactionDTO.Item { Pk_TourBooking = 501, Units = 1, UnitListPriceEx = line.UnitListPriceEx, LineTax = line.LineTax } } };
             sold = (PosTransactionDTO)App.Communication.DoAppRequest(sold, AppRoutes.Application_SaveTransaction, true).ResponseDTO;
-            Assert.Equal(0m, Math.Round(new welrarixapp::WelraRix.App.Data.Booking.BookingController().BookingSearch(Server.Day, 1, null, "JET1", 0).Single().BalanceInc, 2));
+            Assert.Equal(0m, new welrarixapp::WelraRix.App.Data.Booking.BookingController().BookingSearch(Server.Day, 1, null, "JET1", 0).Single().BalanceInc);
             // The till asks for the sale's ticket count once its tickets are printed.
             var ticket = (AppBaseDTO)App.Communication.DoAppRequest(new AppBaseDTO { ID = sold.Pk_PosTransaction }, AppRoutes.Application_GetTicket).ResponseDTO;
             Assert.Equal("1", ticket.Key);
