@@ -692,9 +692,9 @@ namespace NxServer.Routes
             var have = Persons(r.Store, bookID).Where(p => Json.Int(p, "Places") > 0).ToList();
             // Each new traveller takes a place of a booked option (the booking's lines) that no traveller holds yet.
             var options = new List<string>();
-            foreach (var item in (Json.Get(booking, "Items") as JArray ?? new JArray()).OfType<JObject>().Where(i => !Json.Same(i, "Code", "PROMO")))
+            foreach (var item in (Json.Get(booking, "Items") as JArray ?? new JArray()).OfType<JObject>())
             {
-                int places = Json.Int(item, "Units") * Math.Max(1, Json.Int(item, "PlacesPerUnit")) - have.Count(p => Json.Same(p, "OptionCode", Json.Str(item, "Code")));
+                int places = ReservationRoutes.Places(new[] { item }) - have.Count(p => Json.Same(p, "OptionCode", Json.Str(item, "Code")));
                 options.AddRange(Enumerable.Repeat(Json.Str(item, "Code"), Math.Max(0, places)));
             }
             int added = 0;

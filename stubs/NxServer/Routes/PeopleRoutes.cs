@@ -168,15 +168,15 @@ namespace NxServer.Routes
         {
             if (customer != null)
             {
-                Json.Set(customer, "HistoryItems", new JArray(r.Store["posTransactions"]
-                    .Where(p => Json.Long(p, "Pk_Customer") == Json.Long(customer, "ID") && Json.Int(p, "PosStatusE") >= 50 && !Json.Bool(p, "IsVoid"))
+                Json.Set(customer, "HistoryItems", new JArray(PosSaleRoutes.FinishedSales(r.Store)
+                    .Where(p => Json.Long(p, "Pk_Customer") == Json.Long(customer, "ID"))
                     .OrderByDescending(p => (DateTime?)Json.Get(p, "TransDateTime")).Select(p => new JObject
                     {
                         ["ID"] = Json.Int(p, "Pk_PosTransaction"),
                         ["Reference"] = "Sale " + Json.Int(p, "Pk_PosTransaction"),
-                        ["Summary"] = string.Join(", ", (Json.Get(p, "Items") as JArray ?? new JArray()).OfType<JObject>().Select(i => $"{Json.Int(i, "Units")} x {Json.Str(i, "Description")}")),
+                        ["Summary"] = string.Join(", ", PosSaleRoutes.Lines(p, "Items").Select(i => $"{Json.Int(i, "Units")} x {Json.Str(i, "Description")}")),
                         ["DateTime"] = Json.Get(p, "TransDateTime"),
-                        ["ValueIncTax"] = (Json.Get(p, "Items") as JArray ?? new JArray()).OfType<JObject>().Sum(PosSaleRoutes.LineTotalInc),
+                        ["ValueIncTax"] = PosSaleRoutes.Lines(p, "Items").Sum(PosSaleRoutes.LineTotalInc),
                     })));
                 return customer;
             }

@@ -295,8 +295,7 @@ namespace NxServer.Routes
         /// </summary>
         public static decimal PersonOwes(Store store, int person)
         {
-            return store["posTransactions"].Where(p => Json.Int(p, "PosStatusE") >= StatusCompleted && !Json.Bool(p, "IsVoid"))
-                .SelectMany(p => Lines(p, "Payments")).Where(p => person != 0 && Json.Int(p, "Fk_Person") == person).Sum(p => Json.Dec(p, "Amount"));
+            return FinishedSales(store).SelectMany(p => Lines(p, "Payments")).Where(p => person != 0 && Json.Int(p, "Fk_Person") == person).Sum(p => Json.Dec(p, "Amount"));
         }
 
         /// <summary>
@@ -685,7 +684,13 @@ namespace NxServer.Routes
 
         #region Helpers
 
-        private static IEnumerable<JObject> Lines(JObject sale, string field)
+        /// <summary>The sales that are completed (or closed or posted since) and not void.</summary>
+        internal static List<JObject> FinishedSales(Store store)
+        {
+            return store["posTransactions"].Where(p => Json.Int(p, "PosStatusE") >= StatusCompleted && !Json.Bool(p, "IsVoid"));
+        }
+
+        internal static IEnumerable<JObject> Lines(JObject sale, string field)
         {
             return (Json.Get(sale, field) as JArray ?? new JArray()).OfType<JObject>();
         }
