@@ -1,5 +1,6 @@
 // Stand-in for the client's server (NxServer): customers, people, memberships and the e-mails and
-// text messages sent to a booking's customers. Collections: customers (CustomerDTO rows), persons
+// text messages sent to a booking's customers. Collections: customers (CustomerDTO rows, with the
+// loyalty programmes they joined), LoyaltyProgram (the programmes, seeded), persons
 // (PersonBO.Person rows), personDetails (Fk_Person, Code, Value, Alert), personQuestions,
 // personHistory (what was done to a person, newest first), memberships and Membership (plans; the
 // latter as the membership setup screen saves them through the dynamic forms), personMemberships
@@ -18,7 +19,7 @@ namespace NxServer.Routes
     public class PeopleRoutes : IRouteFile
     {
         // CRUDaction and the DbAction numbers of the client's AppBaseDTO.
-        private const int Delete = 3;
+        private const int Update = 2, Delete = 3;
 
         public void Register(RouteTable routes)
         {
@@ -162,12 +163,22 @@ namespace NxServer.Routes
 
         /// <summary>
         /// The customer, with their history: the finished sales of the till that were made for
-        /// them (Pk_Customer), newest first.
+        /// them (Pk_Customer), newest first; and each loyalty programme (LoyaltyProgram) they have
+        /// not joined, unsaved (ID 0) and inactive, for the user to join.
         /// </summary>
         private static object CustomerReply(Request r, JObject customer, string notFound)
         {
             if (customer != null)
             {
+                var programs = CardsOf(customer).ToList();
+                programs.AddRange(r.Store["LoyaltyProgram"].Where(p => !programs.Any(c => Json.Int(c, "fk_LoyaltyProgram") == Json.Int(p, "PrimaryKey"))).Select(p => new JObject
+                {
+                    ["fk_LoyaltyProgram"] = Json.Int(p, "PrimaryKey"),
+                    ["LoyaltyProgramName"] = Json.Str(p, "Name"),
+                    ["DiscountPluCode"] = Json.Int(p, "DiscountPluCode"),
+                    ["ListOrder"] = Json.Int(p, "ListOrder"),
+                }));
+                Json.Set(customer, "LoyaltyPrograms", new JArray(programs));
                 Json.Set(customer, "HistoryItems", new JArray(PosSaleRoutes.FinishedSales(r.Store)
                     .Where(p => Json.Long(p, "Pk_Customer") == Json.Long(customer, "ID"))
                     .OrderByDescending(p => (DateTime?)Json.Get(p, "TransDateTime")).Select(p => new JObject
@@ -187,7 +198,8 @@ namespace NxServer.Routes
 
         /// <summary>
         /// Saves the customer: a new one (ID 0) gets the next ID, members and loyalty rows marked
-        /// for deletion go, the others are kept with an ID; a customer needs a last name.
+        /// for deletion go, as do unsaved rows left untouched (programmes not joined), the others
+        /// are kept with an ID; a customer needs a last name.
         /// </summary>
         private static object UpdateCustomer(Request r)
         {
@@ -199,7 +211,7 @@ namespace NxServer.Routes
             }
             foreach (var list in new[] { "Members", "LoyaltyPrograms" })
             {
-                var rows = (Json.Get(dto, list) as JArray ?? new JArray()).OfType<JObject>().Where(p => Json.Int(p, "CRUDaction") != Delete).ToList();
+                var rows = (Json.Get(dto, list) as JArray ?? new JArray()).OfType<JObject>().Where(p => Json.Int(p, "CRUDaction") != Delete && (Json.Long(p, "ID") != 0 || Json.Int(p, "CRUDaction") == Update)).ToList();
                 long next = rows.Select(p => Json.Long(p, "ID")).DefaultIfEmpty(0).Max();
                 foreach (var row in rows)
                 {
@@ -211,7 +223,7 @@ namespace NxServer.Routes
             Json.Set(dto, "CRUDaction", 0);
             Json.Set(dto, "Error", null);
             Json.Set(dto, "LastChangeTime", DateTime.Now);
-            return r.Store["customers"].Save(dto, "ID");
+            return CustomerReply(r, r.Store["customers"].Save(dto, "ID"), null);
         }
 
         private static IEnumerable<JObject> CardsOf(JObject customer)

@@ -128,6 +128,22 @@ namespace WelraRix.Tests.People
         }
 
         [Fact]
+        public void ACustomerJoinsALoyaltyProgramme_ListedUnjoinedUntilTheyDo()
+        {
+            Store["LoyaltyProgram"].Add(JObject.Parse("{ PrimaryKey: 1, Name: 'Friends card', DiscountPluCode: 900 }"));
+            var customer = Call<CustomerObj>("UpdateCustomer", new CustomerObj { FirstName = "Mere", LastName = "Tane", Active = true, CRUDaction = CRUDactionType.Update }, true);
+            Assert.Equal(0, Assert.Single(customer.LoyaltyPrograms).ID);
+            customer.CRUDaction = CRUDactionType.Update;
+            customer = Call<CustomerObj>("UpdateCustomer", customer, true);
+            Assert.Equal(0, Assert.Single(customer.LoyaltyPrograms).ID);
+
+            customer.LoyaltyPrograms[0].CRUDaction = customer.CRUDaction = CRUDactionType.Update;
+            var joined = Assert.Single(Call<CustomerObj>("UpdateCustomer", customer, true).LoyaltyPrograms);
+            Assert.True(joined.ID > 0);
+            Assert.Equal(900, joined.DiscountPluCode);
+        }
+
+        [Fact]
         public void ACustomerWithoutALastNameIsNotSaved()
         {
             var refused = Call<CustomerObj>("UpdateCustomer", new CustomerObj { FirstName = "Ann", CRUDaction = CRUDactionType.Update }, true);
