@@ -858,7 +858,8 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// The passes (HTML, one section each) of the people on the check-in queue id.
+        /// The passes (HTML, one a page: lines end in &lt;br/&gt; and each is cut, as the client's
+        /// thermal printing reads them) of the people on the check-in queue id.
         /// </summary>
         private static object QueueReceipt(Request r, string title)
         {
@@ -869,10 +870,10 @@ namespace NxServer.Routes
             foreach (var person in r.Store["bookPersons"].Where(p => Json.Int(p, "ServiceResAvailID") == id))
             {
                 var booking = r.Store["tourBookings"].Find("Pk_TourBooking", Json.Int(person, "TourBookID"));
-                html.Append($"<h2>{title}</h2><p>{System.Web.HttpUtility.HtmlEncode(Json.Str(person, "PersonName"))}</p>")
-                    .Append($"<p>Booking {Json.Int(person, "TourBookID")} - {System.Web.HttpUtility.HtmlEncode(Json.Str(booking, "ProductName"))}</p>")
-                    .Append($"<p>{Date(booking, "ProductDateTime"):ddd d MMM yyyy HH:mm}  Check-in #{Json.Int(queue, "CheckinNum")}</p>")
-                    .Append($"<p>{System.Web.HttpUtility.HtmlEncode(Json.Str(person, "OptionCode"))} {System.Web.HttpUtility.HtmlEncode(Json.Str(person, "OptionDetail"))}</p><hr/>");
+                html.Append($"<h2>{title}</h2>{System.Web.HttpUtility.HtmlEncode(Json.Str(person, "PersonName"))}<br/>")
+                    .Append($"Booking {Json.Int(person, "TourBookID")} - {System.Web.HttpUtility.HtmlEncode(Json.Str(booking, "ProductName"))}<br/>")
+                    .Append($"{Date(booking, "ProductDateTime"):ddd d MMM yyyy HH:mm}  Check-in #{Json.Int(queue, "CheckinNum")}<br/>")
+                    .Append($"{System.Web.HttpUtility.HtmlEncode(Json.Str(person, "OptionCode"))} {System.Web.HttpUtility.HtmlEncode(Json.Str(person, "OptionDetail"))}<br/><!--CUT-->");
             }
             html.Append("</body></html>");
             return new Reply { ContentType = "text/html; charset=utf-8", Body = System.Text.Encoding.UTF8.GetBytes(html.ToString()) };

@@ -3,6 +3,7 @@ using System;
 using System.Linq;
 using welrarixapp::WelraRix.App.Communication.UrlTemplates;
 using welrarixapp::WelraRix.App.Data.Booking;
+using welrarixapp::WelraRix.App.Helpers;
 using WelraRix.DTO.Application;
 using welrarixapp::WelraRix.Server.Database;
 using Xunit;
@@ -132,6 +133,10 @@ namespace WelraRix.Tests.Departures
             string passes = App.Communication.DoReportRequest(new ReportsUrl_BoardingPassByService(dto.ServiceResAvailID));
             Assert.Contains("Ana Rua", passes);
             Assert.Contains("Mia Rua", passes);
+            // Printed as App.Session prints it: a pass a page, a line each.
+            var pages = new HtmlToThermalReport(passes).ToString().Split(new[] { new HtmlToThermalReport().ThermalCut() }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(2, pages.Length);
+            Assert.Contains("Ana Rua" + Environment.NewLine + "Booking 501", pages[0]);
         }
     }
 }
