@@ -47,6 +47,8 @@ namespace WelraRix.Tests.Departures
             Store["bookPersons"].Add(JObject.Parse("{ TourBookPersonID: 9002, TourBookID: 501, PersonName: 'Mia Rua', ProdComp: 'JET', OptionCode: 'CHILD', ServiceResAvailID: 0 }"));
         }
 
+        public static System.Collections.Generic.List<T> Rows<T>() => CacheRows<T>();
+
         protected override void Connected(object root)
         {
             // The API classes' answers are cached across sessions; another test's server left its own.

@@ -1,9 +1,12 @@
 extern alias welrarixapp;
 using System;
+using System.IO;
 using System.Linq;
 using welrarixapp::WelraRix.App.Communication.UrlTemplates;
 using welrarixapp::WelraRix.App.Data.Booking;
+using welrarixapp::WelraRix.App.Data.POS;
 using welrarixapp::WelraRix.App.Helpers;
+using welrarixapp::WelraRix.App.Printing;
 using WelraRix.DTO.Application;
 using welrarixapp::WelraRix.Server.Database;
 using Xunit;
@@ -137,6 +140,27 @@ namespace WelraRix.Tests.Departures
             var pages = new HtmlToThermalReport(passes).ToString().Split(new[] { new HtmlToThermalReport().ThermalCut() }, StringSplitOptions.RemoveEmptyEntries);
             Assert.Equal(2, pages.Length);
             Assert.Contains("Ana Rua" + Environment.NewLine + "Booking 501", pages[0]);
+        }
+
+        [Fact]
+        public void EntryTicket_OfABookingPaidAtTheTill_SaysNoAdmitsCountWhenSingle()
+        {
+            var sale = new PosTransactionObj(PosTransaction.eTransactionType.Sale);
+            sale.AddItem(DeparturesServer.Rows<RetailItem>().Single(p => p.PLUcode == 300), 2);
+            string folder = Path.Combine(Path.GetTempPath(), "tickets" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
+            try
+            {
+                // PosForm's PrintVouchers: a single ticket where group tickets are not asked for.
+                new VoucherPrintingHelper().PrintTickets(sale, false);
+                string printed = File.ReadAllText(Directory.GetFiles(folder).Single());
+                Assert.Contains("Boat trip", printed);
+                Assert.DoesNotContain("Admits", printed);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
+            }
         }
     }
 }

@@ -140,7 +140,7 @@ namespace WelraRix.App.Reports
             {
                 lines.Add("TICKET " + ticket.Code);
                 lines.Add(ticket.Description);
-                if (ticket.GroupCount.HasValue) lines.Add($"Admits: {ticket.GroupCount}");
+                if (ticket.GroupCount > 1) lines.Add($"Admits: {ticket.GroupCount}");
                 if (ticket.PrintCount.HasValue) lines.Add($"Reprint: {ticket.PrintCount}");
                 if (ticket.UntilDateEnding.HasValue) lines.Add($"Valid until: {ticket.UntilDateEnding:d MMM yyyy}");
                 if (!string.IsNullOrEmpty(ticket.Summary)) lines.Add(ticket.Summary);
