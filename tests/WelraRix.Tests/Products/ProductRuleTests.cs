@@ -15,6 +15,7 @@ using welrarixapp::WelraRix.App.Forms.Shell;
 using MainForm = welrarixapp::WelraRix.App.Forms.Shell.MainForm;
 using welrarixapp::WelraRix.Server.Database;
 using Xunit;
+using OperatorSetupBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.OperatorSetupBO;
 
 namespace WelraRix.Tests.Products
 {
@@ -66,6 +67,39 @@ namespace WelraRix.Tests.Products
                 Assert.False(((Task)prepared.GetValue(f)).IsFaulted);
                 // Save sends the price groups shown, and refuses when they are not the current row's.
                 Assert.Equal(prodCompID, (int)current.GetValue(f));
+            });
+        }
+
+        [Fact]
+        public void APriceGroupTypedInTheNewRow_IsAddedOnceAndSaved_ForAProductWithoutASeason()
+        {
+            int fk_Contact = Server.AddEntity("AddCompany", "Lake Cruises");
+            int fk_Product = Server.AddEntity("AddProduct", Server.Rows<Contact>().Single(p => p.ContactID == fk_Contact), "Lake cruise", Product.eType.Activity);
+            var component = Server.Store["ProductComponent"].Add(new JObject { ["ProductID"] = fk_Product, ["ComponentName"] = "Lake cruise", ["ProdComp"] = "LAKECRUI", ["gkPriceCode"] = "LAKECRUI", ["Priority"] = 0, ["ServiceUnits"] = 0 }, "ProdCompID");
+            long prodCompID = (long)component["ProdCompID"];
+            Server.Store["ProductComponent"].Update(p => (long)p["ProdCompID"] == prodCompID, p => p["PrimaryKey"] = prodCompID);
+
+            var prepared = typeof(NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic);
+            UiQueue.Show(() => new ProductSetupForm(), f => ((Task)prepared.GetValue(f)).IsCompleted, f =>
+            {
+                var queue = (UiQueue)SynchronizationContext.Current;
+                GateUi.Field<DevExpress.XtraLayout.TabbedControlGroup>(f, "tabbedControlGroup1").SelectedTabPage = GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(f, "pricegroupTab");
+                var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(f, "gridPriceGroup").Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                GateUi.PumpUntil(() => queue.RunPosted() && grid.IsHandleCreated);
+                // A click on the new item row starts its edit twice: on the press, then on the click.
+                grid.CurrentCell = grid[grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.Visible).Index, grid.RowCount - 1];
+                grid.BeginEdit(true);
+                grid.BeginEdit(true);
+                var bs = GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPriceGroups");
+                GateUi.PumpUntil(() => queue.RunPosted() && bs.Count > 0);
+                System.Windows.Forms.Application.DoEvents();
+                var row = (OperatorSetupBO.PriceGroup)bs.List.Cast<object>().Single();
+                row.AccountCode = "AGENTS";
+
+                // Save with no season (so no pricing pivot) keeps the price group, shown again under the server's key.
+                typeof(ProductSetupForm).GetMethod("SaveButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                GateUi.PumpUntil(() => queue.RunPosted() && bs.List.Cast<OperatorSetupBO.PriceGroup>().Any(p => p.Fk_ProdAccPriceCode > 0));
+                Assert.Equal("AGENTS", (string)Server.Store["ProductAccPrice"].Where(p => (long)p["ProdCompID"] == prodCompID).Single()["AccountCode"]);
             });
         }
 

@@ -484,6 +484,8 @@ namespace WelraRix.App.Forms.Dynamic {
         /// product, season, price group, price code and option; cells with no match are not saved.
         /// </summary>
         private async Task SavePricingData() {
+            // No pivot is loaded while the product has no season, so there are no prices to save.
+            if (gridPriceOption.DataSource == null) return;
             List<ProductPricing> toSave = new List<ProductPricing>();
             var rawData = PricingDatableToList();
             var rawDataExisting = await _OperatorSetupAPI.Get_ProductPricing(_ProductID, _PriceSeasonID, _CustomPriceGroup);

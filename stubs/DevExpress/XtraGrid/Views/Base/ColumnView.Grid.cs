@@ -22,7 +22,7 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public abstract partial class ColumnView
     {
-        private bool attached, hooked, syncingPosition, hasPending, skipPush;
+        private bool attached, hooked, syncingPosition, hasPending, skipPush, newRowPending;
         private int suppress, lastFocusedHandle = GridControl.InvalidRowHandle;
         private object lastFocusedRow, pendingValue, listEditorValue;
         private string editStartText, findText = "";
@@ -1171,12 +1171,14 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumn c = ColumnAt(e.ColumnIndex);
             if (c != null && IsNewItemRow(h))
             {
-                // Typing in the new item row makes the record, then edits its cell.
+                // Typing in the new item row makes the record, then edits its cell; a click starts the edit
+                // twice (its press and the click), and the record is made once.
                 e.Cancel = true;
                 int col = e.ColumnIndex;
-                if (Grid.IsHandleCreated)
+                if (Grid.IsHandleCreated && !newRowPending)
                 {
-                    Grid.BeginInvoke(new Action(() => AddNewRow(col)));
+                    newRowPending = true;
+                    Grid.BeginInvoke(new Action(() => { newRowPending = false; AddNewRow(col); }));
                 }
                 return;
             }
