@@ -144,6 +144,29 @@ namespace WelraRix.Tests.Products
         private static List<Account> Accounts(ManageProductForm form) => (List<Account>)typeof(ManageProductForm).GetField("_Accounts", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
         [Fact]
+        public void OperatorsAndProducts_FromTheMenu_OpensAnExistingCompany_WithNoNewProduct()
+        {
+            int fk_Contact = Server.AddEntity("AddCompany", "Glacier Heli Tours");
+            Server.AddEntity("AddProduct", Server.Rows<Contact>().Single(p => p.ContactID == fk_Contact), "Heli hike", Product.eType.Activity);
+            string refused = null;
+            UiQueue.Show(() =>
+            {
+                // The popup the menu's open asks with: the company picked, no product named, OK. A
+                // message that refuses it is noted and closes the popup.
+                GateUi.WhenShown<popAddOperatorProduct>(pop =>
+                {
+                    var box = GateUi.Field<DevExpress.XtraEditors.ComboBoxEdit>(pop, "cboCompany");
+                    box.SelectedItem = box.Properties.Items.Cast<object>().Single(p => p.ToString() == "Glacier Heli Tours");
+                    var timer = new System.Windows.Forms.Timer { Interval = 50, Enabled = true };
+                    timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(p => p.Modal && p != pop).ToList().ForEach(p => { refused = p.Text; p.Close(); pop.Close(); });
+                    pop.FormClosed += (s, e) => timer.Dispose();
+                    GateUi.Click(pop, "OK");
+                });
+                return new ManageProductForm();
+            }, f => Accounts(f)?.Count == 1 || refused != null, f => Assert.Null(refused));
+        }
+
+        [Fact]
         public void AnOperatorsSave_SendsItsAccountToTheServer()
         {
             int fk_Contact = Server.AddEntity("AddCompany", "Glacier Heli Tours");

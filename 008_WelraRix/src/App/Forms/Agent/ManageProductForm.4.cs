@@ -141,6 +141,7 @@ namespace WelraRix.App.Forms.Agent
 							if (!(await ShowForContact("", pf.SelectedCompanyID, 0)))
 								return;
 						mainTabControl.SelectedTabPageIndex = 0;
+						if (pf.NewProductName.Length > 0)
 							await AddProduct(pf.NewProductName, productType);
 					}
 					else

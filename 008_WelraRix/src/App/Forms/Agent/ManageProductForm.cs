@@ -358,7 +358,7 @@ namespace WelraRix.App.Forms.Agent
         {
             SetPriceColumnVisibility();
             PopulateDropLists();
-            // Opened from the menu with no company handed to it: ask for the company and product.
+            // Opened from the menu with no company handed to it: ask for the company (and a new product, if named).
             if (_ExecutMethodData == null)
             {
                 _ExecutMethodData = new ExecutMethodData() { ParamData = "AddProduct", Data = new object[] { null, false } };

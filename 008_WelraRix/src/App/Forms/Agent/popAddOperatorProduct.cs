@@ -13,7 +13,8 @@ namespace WelraRix.App.Forms.Agent
     /// <summary>
     /// Asks for a new product's name and its company: an existing active company (preselected
     /// when a contact ID is given) or a new company by name. After OK, ExistingSelected tells
-    /// which: SelectedCompanyID or NewCompanyName, and NewProductName.
+    /// which: SelectedCompanyID or NewCompanyName, and NewProductName (may be blank for an
+    /// existing company, which is then only opened).
     /// </summary>
     public class popAddOperatorProduct : popBase
     {
@@ -89,7 +90,7 @@ namespace WelraRix.App.Forms.Agent
                 message = "Please select the company.";
             else if (!this.ExistingSelected && this.NewCompanyName.Length == 0)
                 message = "The Company name cannot be blank";
-            else if (this.NewProductName.Length == 0)
+            else if (!this.ExistingSelected && this.NewProductName.Length == 0)
                 message = "The Product name cannot be blank";
             if (message == null)
                 return true;
