@@ -183,6 +183,21 @@ namespace WelraRix.Tests.Itinerary
         }
 
         [Fact]
+        public void ANewBookingOfADeparture_ShowsTheDeparturesDate()
+        {
+            object shown = null;
+            OnScreen(async form =>
+            {
+                // The second booking is shown on the booking tab the first one bound.
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
+                shown = Field<DevExpress.XtraEditors.BaseEdit>(form, "DateProd").EditValue;
+            });
+
+            Assert.Equal(Server.Day, shown);
+        }
+
+        [Fact]
         public void ABookingOfMorePlacesThanAreLeft_IsRefused_AndTheItineraryKeepsNoLineOfIt()
         {
             string refusal = null;

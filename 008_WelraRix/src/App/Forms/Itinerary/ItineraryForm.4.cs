@@ -771,6 +771,7 @@ namespace WelraRix.App.Forms.Itinerary
             var meta = await InflateBooking(booking);
             if (meta == null)
                 return;
+            BsBooking.ResetBindings(false);
             BsBookTree.DataSource = BookingNodes(booking);
             TreeBooking.ExpandAll();
             TextAccountInfo.EditValue = (ListAccount._Selected as Account)?.Note;
