@@ -141,6 +141,32 @@ namespace WelraRix.Tests.People
         }
 
         [Fact]
+        public void ThePeopleScreensMembershipTab_ShowsThePlansName()
+        {
+            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042' }"));
+            UiQueue.Run(context =>
+            {
+                using (var main = new welrarixapp::WelraRix.App.Forms.Shell.MainForm())
+                using (var bitmap = new System.Drawing.Bitmap(400, 300))
+                {
+                    welrarixapp::WelraRix.App.App.CreateForms(main);
+                    main.Show();
+                    var form = main.ShowForm("welrarix.person");
+                    var vGrid = GateUi.Field<DevExpress.XtraVerticalGrid.VGridControl>(form, "VGridMembership");
+                    GateUi.PumpUntil(() => context.RunPosted() && vGrid.DataSource != null);
+                    // A membership picked on the Memberships tab, as its search lists it.
+                    GateUi.Field<BindingSource>(form, "bsMemberships").DataSource = new[] { new welrarixapp::WelraRix.Server.Database.BusinessObjects.MembershipBO.Search { Fk_PersonMembership = 5, Fk_Membership = 7 } };
+                    var shown = new System.Collections.Generic.List<string>();
+                    vGrid.CustomDrawRowValueCell += (s, e) => shown.Add(e.CellText);
+                    GateUi.PumpUntil(() => context.RunPosted() && ((BindingSource)vGrid.DataSource).Count > 0);
+                    vGrid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, 400, 300));
+                    Assert.Contains("Family pass", shown);
+                }
+            });
+        }
+
+        [Fact]
         public async Task APersonMembershipSaved_IsShownAgainUnderTheServersKey()
         {
             var api = new DynamicFormAPI();

@@ -124,9 +124,10 @@ namespace DevExpress.XtraEditors.Repository
             return DisplayFormat.GetDisplayText(editValue);
         }
 
+        // Without a format of its own the editor's text is shown (a lookup's display member).
         public virtual string GetDisplayText(FormatInfo format, object editValue)
         {
-            return (format != null && !format.IsEmpty ? format : DisplayFormat).GetDisplayText(editValue);
+            return format != null && !format.IsEmpty ? format.GetDisplayText(editValue) : GetDisplayText(editValue);
         }
 
         // Makes an editor that uses this item, for grids and trees that edit a cell in place.
