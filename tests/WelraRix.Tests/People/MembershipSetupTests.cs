@@ -21,8 +21,8 @@ using ManageCustomersForm = welrarixapp::WelraRix.App.Forms.Customer.ManageCusto
 namespace WelraRix.Tests.People
 {
     /// <summary>
-    /// The membership plans screen (the dynamic form Membership) and the customer screen's photo,
-    /// in a client logged on to the server stand-in with its shipped seed.
+    /// The membership plans screen (the dynamic form Membership), the people screen's card prompt and
+    /// the customer screen's photo, in a client logged on to the server stand-in with its shipped seed.
     /// </summary>
     [Collection("ClientSession")]
     public class MembershipSetupTests : IDisposable
@@ -101,6 +101,28 @@ namespace WelraRix.Tests.People
         {
             Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "DAY", ["Name"] = "Day pass", ["Active"] = true });
             OnPlansScreen(form => Assert.False(((CheckEdit)form.Controls.Find("ui_AutoValidate", true).Single()).Checked));
+        }
+
+        [Fact]
+        public void TheCardPromptOfANewMembership_ShowsNoTags()
+        {
+            string shown = null;
+            UiQueue.Run(context =>
+            {
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.Text == "New membership");
+                    if (box == null)
+                        return;
+                    timer.Stop();
+                    shown = GateUi.Find<Label>(box).Text;
+                    box.Close();
+                };
+                timer.Start();
+                welrarixapp::WelraRix.Components.GUI.InputBox.Show("Add membership <b>Annual pass</b> to <b>Ana Reyes</b> \r\n\r\n Card reference:", "New membership", "AP-1");
+            });
+            Assert.Equal("Add membership Annual pass to Ana Reyes \r\n\r\n Card reference:", shown);
         }
 
         [Fact]

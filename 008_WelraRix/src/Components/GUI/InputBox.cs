@@ -62,7 +62,7 @@ namespace WelraRix.Components.GUI
                 this.ShowInTaskbar = false;
                 this.StartPosition = FormStartPosition.CenterParent;
 
-                var lblPrompt = new LabelControl { Text = prompt, AutoSize = true, Location = new Point(12, 12), MaximumSize = new Size(376, 0) };
+                var lblPrompt = new LabelControl { AllowHtmlString = true, Text = prompt, AutoSize = true, Location = new Point(12, 12), MaximumSize = new Size(376, 0) };
                 this.Controls.Add(lblPrompt);
                 int top = lblPrompt.PreferredSize.Height + 22;
 
