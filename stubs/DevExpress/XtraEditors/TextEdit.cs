@@ -120,14 +120,15 @@ namespace DevExpress.XtraEditors
             UpdatePrompt();
         }
 
-        // The text shown while the user edits: the edit format, or the value as it is.
+        // The text shown while the user edits: the edit format (which DevExpress leaves unused under a numeric mask),
+        // or the value as it is.
         protected virtual string GetEditText(object value)
         {
             if (value == null)
             {
                 return "";
             }
-            if (!Properties.EditFormat.IsEmpty)
+            if (!Properties.EditFormat.IsEmpty && !Properties.IsNumericMask)
             {
                 return Properties.EditFormat.GetDisplayText(value);
             }

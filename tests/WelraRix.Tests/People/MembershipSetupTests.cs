@@ -104,6 +104,19 @@ namespace WelraRix.Tests.People
         }
 
         [Fact]
+        public void APlansZeroChildren_IsAZeroInItsBoxWhenEdited()
+        {
+            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "DAY", ["Name"] = "Day pass", ["Children"] = 0, ["Active"] = true });
+            OnPlansScreen(form =>
+            {
+                var box = GateUi.Find<TextBox>(form.Controls.Find("ui_Children", true).Single());
+                box.Focus();
+                GateUi.PumpUntil(() => box.Focused);
+                Assert.Equal("0", box.Text);
+            });
+        }
+
+        [Fact]
         public void TheCardPromptOfANewMembership_ShowsNoTags()
         {
             string shown = null;
