@@ -164,10 +164,38 @@ namespace DevExpress.XtraLayout
                 {
                     ArrangeItem(item, new Rectangle(item.Location, item.Size), false, true);
                 }
+                if (OptionsFocus.EnableAutoTabOrder)
+                {
+                    int tabIndex = 0;
+                    SetTabOrder(root, ref tabIndex);
+                }
             }
             finally
             {
                 arranging = false;
+            }
+        }
+
+        // Automatic tab order, as in DevExpress: Tab goes across, then down, through each group's items, not by TabIndex.
+        private void SetTabOrder(BaseLayoutItem item, ref int tabIndex)
+        {
+            if (item is LayoutGroup group)
+            {
+                foreach (var child in group.Items.OrderBy(i => i.ArrangedBounds.Y).ThenBy(i => i.ArrangedBounds.X))
+                {
+                    SetTabOrder(child, ref tabIndex);
+                }
+            }
+            else if (item is TabbedGroup tabbed)
+            {
+                foreach (var page in tabbed.TabPages)
+                {
+                    SetTabOrder(page, ref tabIndex);
+                }
+            }
+            else if (item is LayoutControlItem controlItem && controlItem.Control != null)
+            {
+                controlItem.Control.TabIndex = tabIndex++;
             }
         }
 

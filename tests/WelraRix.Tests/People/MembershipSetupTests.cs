@@ -22,7 +22,8 @@ namespace WelraRix.Tests.People
 {
     /// <summary>
     /// The membership plans screen (the dynamic form Membership), the people screen's card prompt and
-    /// the customer screen's photo, in a client logged on to the server stand-in with its shipped seed.
+    /// the customer screen's photo and Add New popup, in a client logged on to the server stand-in
+    /// with its shipped seed.
     /// </summary>
     [Collection("ClientSession")]
     public class MembershipSetupTests : IDisposable
@@ -136,6 +137,24 @@ namespace WelraRix.Tests.People
                 welrarixapp::WelraRix.Components.GUI.InputBox.Show("Add membership <b>Annual pass</b> to <b>Ana Reyes</b> \r\n\r\n Card reference:", "New membership", "AP-1");
             });
             Assert.Equal("Add membership Annual pass to Ana Reyes \r\n\r\n Card reference:", shown);
+        }
+
+        [Fact]
+        public void AddNewCustomer_TabsFromFirstNameDownToPhone()
+        {
+            UiQueue.Run(context =>
+            {
+                using (var pop = new welrarixapp::WelraRix.App.Forms.Customer.popAddCustomer(new welrarixapp::WelraRix.App.Data.Customer.CustomerObj(), new welrarixapp::WelraRix.App.Data.Customer.CustomerMeta()))
+                {
+                    pop.Show();
+                    var first = GateUi.Field<TextEdit>(pop, "FirstNameTextEdit");
+                    first.Focus();
+                    GateUi.PumpUntil(() => first.ContainsFocus);
+                    for (int i = 0; i < 3; i++)
+                        pop.SelectNextControl(pop.ActiveControl, true, true, true, true);
+                    Assert.True(GateUi.Field<TextEdit>(pop, "PhoneTextEdit").ContainsFocus);
+                }
+            });
         }
 
         [Fact]
