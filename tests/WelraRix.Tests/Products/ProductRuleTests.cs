@@ -85,12 +85,13 @@ namespace WelraRix.Tests.Products
                 var queue = (UiQueue)SynchronizationContext.Current;
                 GateUi.Field<DevExpress.XtraLayout.TabbedControlGroup>(f, "tabbedControlGroup1").SelectedTabPage = GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(f, "pricegroupTab");
                 var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(f, "gridPriceGroup").Controls.OfType<System.Windows.Forms.DataGridView>().Single();
-                GateUi.PumpUntil(() => queue.RunPosted() && grid.IsHandleCreated);
+                var bs = GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPriceGroups");
+                // The component's price groups come after the form is prepared, and replace the grid's list.
+                GateUi.PumpUntil(() => queue.RunPosted() && grid.IsHandleCreated && bs.DataSource is List<OperatorSetupBO.PriceGroup>);
                 // A click on the new item row starts its edit twice: on the press, then on the click.
                 grid.CurrentCell = grid[grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.Visible).Index, grid.RowCount - 1];
                 grid.BeginEdit(true);
                 grid.BeginEdit(true);
-                var bs = GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPriceGroups");
                 GateUi.PumpUntil(() => queue.RunPosted() && bs.Count > 0);
                 System.Windows.Forms.Application.DoEvents();
                 var row = (OperatorSetupBO.PriceGroup)bs.List.Cast<object>().Single();
