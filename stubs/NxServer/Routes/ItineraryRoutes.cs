@@ -364,6 +364,7 @@ namespace NxServer.Routes
             decimal paid = ((JArray)Json.Get(booking, "Transactions") ?? new JArray()).OfType<JObject>().Sum(t => Json.Dec(t, "Amount"));
             long id = Json.Long(booking, "Fk_TourBooking");
             var stored = id == 0 ? null : r.Store["tourBookings"].Find("Pk_TourBooking", id);
+            string oldName = Json.Str(stored, "BookName");
             // A stored booking keeps what was posted or paid against it elsewhere; its balance moves by the change of value.
             decimal balance = stored == null ? value - paid : Json.Dec(stored, "BalanceInc") + value - Json.Dec(stored, "AmountInc");
             var row = stored ?? new JObject();
@@ -412,6 +413,8 @@ namespace NxServer.Routes
             // A person (bookPersons) for each place of each option, as the aviation routes record
             // them: the check-in queue and the resource loads read them. Places given up go.
             var component = r.Store["ProductComponent"].Where(p => Json.Long(p, "ProductID") == Json.Long(meta, "Fk_Product")).OrderBy(p => Json.Int(p, "Priority")).FirstOrDefault();
+            // The places named after the booking (or not named) take its name as it is now.
+            r.Store["bookPersons"].Update(p => Json.Long(p, "TourBookID") == id && (Json.Str(p, "PersonName") ?? "") == (oldName ?? ""), p => Json.Set(p, "PersonName", Json.Str(booking, "BookName")));
             var people = r.Store["bookPersons"].Where(p => Json.Long(p, "TourBookID") == id);
             foreach (var code in items.Select(i => Json.Str(i, "Code") ?? "").Concat(people.Select(p => Json.Str(p, "OptionCode") ?? "")).Distinct(StringComparer.OrdinalIgnoreCase).ToList())
             {

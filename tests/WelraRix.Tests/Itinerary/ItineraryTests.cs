@@ -198,6 +198,60 @@ namespace WelraRix.Tests.Itinerary
         }
 
         [Fact]
+        public void ABookingSavedOnANewItinerary_IsListedInTheSearchOfItsDate()
+        {
+            List<ItineraryTreeNode> found = null;
+            OnScreen(async form =>
+            {
+                Field<DevExpress.XtraEditors.BaseEdit>(form, "DateWorking").EditValue = Server.Day;
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
+                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 2;
+                await Call<string>(form, "SaveBooking");
+                found = (List<ItineraryTreeNode>)Field<BindingSource>(form, "BsSearchTree").DataSource;
+            });
+
+            Assert.Single(found, p => p.Fk_TourBooking > 0);
+        }
+
+        [Fact]
+        public void ASavedBooking_ShowsThePlacesLeftBesideItsOwn()
+        {
+            string saved = null, reopened = null;
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
+                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 3;
+                await Call<string>(form, "SaveBooking");
+                saved = Field<DevExpress.XtraEditors.LabelControl>(form, "lblRhsLower").Text;
+                await form.PokeAsync(null, new ItineraryForm.Poke_EditBooking { Fk_TourBooking = ((Booking)Field<BindingSource>(form, "BsBooking").DataSource).Fk_TourBooking }, null);
+                reopened = Field<DevExpress.XtraEditors.LabelControl>(form, "lblRhsLower").Text;
+            });
+
+            Assert.Equal("7 places left", saved);
+            Assert.Equal("7 places left", reopened);
+        }
+
+        [Fact]
+        public void ACustomerPickedForASavedBooking_NamesItAndItsPlaces()
+        {
+            Server.Store["persons"].Add(JObject.Parse("{ Fk_Person: 42, FirstName: 'Ben', LastName: 'Smith' }"));
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_Person { Fk_Person = 41 }, null);
+                Server.Store["itineraryPersons"].Add(new JObject { ["Fk_Itinerary"] = Server.Store["itineraries"].All().Single()["Fk_Itinerary"], ["Fk_Person"] = 42 }, "Fk_ItineraryPerson");
+                await form.PokeAsync(null, new ItineraryForm.Poke_Refresh(), null);
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
+                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 2;
+                await Call<string>(form, "SaveBooking");
+                Field<DevExpress.XtraEditors.BaseEdit>(form, "ListBookPerson").EditValue = 42;
+                await Call<string>(form, "SaveBooking");
+            });
+
+            Assert.Equal("Ben Smith", (string)Server.Store["tourBookings"].All().Single()["BookingName"]);
+            Assert.Equal(new[] { "Ben Smith", "Ben Smith" }, Server.Store["bookPersons"].All().Select(p => (string)p["PersonName"]));
+        }
+
+        [Fact]
         public void ABookingOfMorePlacesThanAreLeft_IsRefused_AndTheItineraryKeepsNoLineOfIt()
         {
             string refusal = null;

@@ -777,7 +777,8 @@ namespace WelraRix.App.Forms.Itinerary
             TextAccountInfo.EditValue = (ListAccount._Selected as Account)?.Note;
             TxtBookID.EditValue = booking.Fk_TourBooking > 0 ? (object)booking.Fk_TourBooking : null;
             lblRhsTop.Text = $"{meta.ProdName}  {booking.ProdDateTime:ddd d MMM yyyy HH:mm}";
-            lblRhsLower.Text = $"{meta.AvailPlaces} places left";
+            // A saved booking's meta leaves its own places out of those taken; the departure's are asked for apart.
+            lblRhsLower.Text = $"{(booking.Fk_TourBooking > 0 ? (await _BookingAPI.Get_DepartureMeta(booking.DepartureCode)).AvailPlaces : meta.AvailPlaces)} places left";
             TabsRHS.SelectedTabPage = TabBooking;
         }
 
@@ -793,6 +794,13 @@ namespace WelraRix.App.Forms.Itinerary
                 ID = "T" + i, Caption = $"{p.TransDateTime:d MMM} {p.Note}", NodeType = BookingTreeNode.eNodeType.Settlement, BookTransaction = p,
             }));
             return nodes;
+        }
+
+        /// <summary>A customer picked for the booking gives it their name.</summary>
+        private void ListBookPerson_EditValueChanged(object sender, EventArgs e)
+        {
+            if (_BookingInEditMode && BsBooking.DataSource is Booking booking && ListBookPerson._Selected is ItineraryBO.Person person)
+                booking.BookName = person.FullName;
         }
 
         private void ListAccount_EditValueChanged(object sender, EventArgs e)
@@ -825,6 +833,8 @@ namespace WelraRix.App.Forms.Itinerary
             }
             TxtBookID.EditValue = booking.Fk_TourBooking;
             await LoadItinerary(_Itinerary.Fk_Itinerary);
+            lblRhsLower.Text = $"{(await _BookingAPI.Get_DepartureMeta(booking.DepartureCode)).AvailPlaces} places left";
+            await RunSearch();
             return null;
         }
 
