@@ -17,6 +17,7 @@ namespace DevExpress.XtraEditors
         private Control inner;
         private string toolTip;
         private string toolTipTitle;
+        private bool entered;
 
         public BaseEdit()
         {
@@ -192,6 +193,7 @@ namespace DevExpress.XtraEditors
 
         public bool DoValidate()
         {
+            entered = true;
             var e = new CancelEventArgs();
             OnValidating(e);
             if (!e.Cancel)
@@ -296,6 +298,23 @@ namespace DevExpress.XtraEditors
         {
             OnClick(e);
             properties.RaiseClick(this, e);
+        }
+
+        protected override void OnEnter(EventArgs e)
+        {
+            entered = true;
+            base.OnEnter(e);
+        }
+
+        // A closing form validates only its focused control under .NET but every control under Mono: Validated is
+        // raised only for an editor entered since it was last validated, as the user would see it under .NET.
+        protected override void OnValidated(EventArgs e)
+        {
+            if (entered)
+            {
+                entered = ContainsFocus;
+                base.OnValidated(e);
+            }
         }
 
         protected override void OnValidating(CancelEventArgs e)

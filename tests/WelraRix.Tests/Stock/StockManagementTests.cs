@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json.Linq;
 using welrarixapp::WelraRix.App.Data.POS;
+using welrarixapp::WelraRix.App.Forms.Setup;
 using welrarixapp::WelraRix.App.Forms.Stock;
 using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.InternalAPI;
@@ -205,6 +206,23 @@ namespace WelraRix.Tests.Stock
             Assert.Equal("Adjustment " + id, caption);
             Assert.Equal(1, lines);
             Assert.Equal(1, summaryRows);
+        }
+
+        /// <summary>
+        /// Retail items opened and closed untouched: the editors the close validates (all of them
+        /// under Mono) change no item, so the screen has no unsaved changes to ask about.
+        /// </summary>
+        [Fact]
+        public void Retail_items_closed_untouched_have_no_changes_to_save()
+        {
+            GateUi.EnsureDisplay();
+            bool changed = true;
+            UiQueue.Show(() => new ItemForm(), form => GateUi.Field<BindingSource>(form, "bsRetailItem").Count > 0, form =>
+            {
+                form.ValidateChildren();
+                changed = (bool)typeof(ItemForm).GetProperty("ChangesMade", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            });
+            Assert.False(changed);
         }
 
         [Fact]
