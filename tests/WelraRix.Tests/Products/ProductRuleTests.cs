@@ -50,15 +50,21 @@ namespace WelraRix.Tests.Products
             Assert.Equal(36m, line.CommissionRatePercent);
         }
 
-        [Fact]
-        public void TheProductSetupScreen_OpensOnItsFirstComponentsPriceGroups()
+        /// <summary>An operator's product, with its component as the server keeps it; returns the component's key.</summary>
+        private long AddLakeCruise()
         {
-            // The operator's product, with its component as the server keeps it.
             int fk_Contact = Server.AddEntity("AddCompany", "Lake Cruises");
             int fk_Product = Server.AddEntity("AddProduct", Server.Rows<Contact>().Single(p => p.ContactID == fk_Contact), "Lake cruise", Product.eType.Activity);
             var component = Server.Store["ProductComponent"].Add(new JObject { ["ProductID"] = fk_Product, ["ComponentName"] = "Lake cruise", ["ProdComp"] = "LAKECRUI", ["gkPriceCode"] = "LAKECRUI", ["Priority"] = 0, ["ServiceUnits"] = 0 }, "ProdCompID");
             long prodCompID = (long)component["ProdCompID"];
             Server.Store["ProductComponent"].Update(p => (long)p["ProdCompID"] == prodCompID, p => p["PrimaryKey"] = prodCompID);
+            return prodCompID;
+        }
+
+        [Fact]
+        public void TheProductSetupScreen_OpensOnItsFirstComponentsPriceGroups()
+        {
+            long prodCompID = AddLakeCruise();
 
             var prepared = typeof(NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic);
             var current = typeof(ProductSetupForm).GetField("_CurrentProdCompID", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -73,11 +79,7 @@ namespace WelraRix.Tests.Products
         [Fact]
         public void APriceGroupTypedInTheNewRow_IsAddedOnceAndSaved_ForAProductWithoutASeason()
         {
-            int fk_Contact = Server.AddEntity("AddCompany", "Lake Cruises");
-            int fk_Product = Server.AddEntity("AddProduct", Server.Rows<Contact>().Single(p => p.ContactID == fk_Contact), "Lake cruise", Product.eType.Activity);
-            var component = Server.Store["ProductComponent"].Add(new JObject { ["ProductID"] = fk_Product, ["ComponentName"] = "Lake cruise", ["ProdComp"] = "LAKECRUI", ["gkPriceCode"] = "LAKECRUI", ["Priority"] = 0, ["ServiceUnits"] = 0 }, "ProdCompID");
-            long prodCompID = (long)component["ProdCompID"];
-            Server.Store["ProductComponent"].Update(p => (long)p["ProdCompID"] == prodCompID, p => p["PrimaryKey"] = prodCompID);
+            long prodCompID = AddLakeCruise();
 
             var prepared = typeof(NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic);
             UiQueue.Show(() => new ProductSetupForm(), f => ((Task)prepared.GetValue(f)).IsCompleted, f =>
