@@ -1,3 +1,4 @@
+extern alias welrarixapp;
 using System;
 using System.Collections.Concurrent;
 using System.Threading;
@@ -46,6 +47,20 @@ namespace WelraRix.Tests.Departures
                 finally
                 {
                     WindowsFormsSynchronizationContext.AutoInstall = true;
+                }
+            });
+        }
+
+        /// <summary> Runs steps with the client's main window shown and its forms made, as after logon. </summary>
+        public static void OnMainWindow(Action<welrarixapp::WelraRix.App.Forms.Shell.MainForm, UiQueue> steps)
+        {
+            Run(context =>
+            {
+                using (var main = new welrarixapp::WelraRix.App.Forms.Shell.MainForm())
+                {
+                    welrarixapp::WelraRix.App.App.CreateForms(main);
+                    main.Show();
+                    steps(main, context);
                 }
             });
         }

@@ -300,17 +300,12 @@ namespace WelraRix.Tests.Itinerary
         {
             AddBooking(2, 198);
             PosTransactionObj sale = null;
-            UiQueue.Run(context =>
+            UiQueue.OnMainWindow((main, context) =>
             {
-                using (var main = new welrarixapp::WelraRix.App.Forms.Shell.MainForm())
-                {
-                    App.CreateForms(main);
-                    main.Show();
-                    var pos = (PosForm)main.ShowForm("welrarix.NxPos");
-                    GateUi.PumpUntil(() => context.RunPosted() && pos.Visible);
-                    pos.Poke(null, new PosForm.Poke_Bookings { PK_TourBookings = { 501 } }, null);
-                    sale = (PosTransactionObj)typeof(PosForm).GetProperty("Transaction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pos);
-                }
+                var pos = (PosForm)main.ShowForm("welrarix.NxPos");
+                GateUi.PumpUntil(() => context.RunPosted() && pos.Visible);
+                pos.Poke(null, new PosForm.Poke_Bookings { PK_TourBookings = { 501 } }, null);
+                sale = (PosTransactionObj)typeof(PosForm).GetProperty("Transaction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pos);
             });
 
             var line = Assert.Single(sale.Items);

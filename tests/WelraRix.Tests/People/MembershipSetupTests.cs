@@ -84,16 +84,11 @@ namespace WelraRix.Tests.People
         /// <summary>The plans screen opened from the main window, once its editors are bound.</summary>
         private static void OnPlansScreen(Action<Form> steps)
         {
-            UiQueue.Run(context =>
+            UiQueue.OnMainWindow((main, context) =>
             {
-                using (var main = new welrarixapp::WelraRix.App.Forms.Shell.MainForm())
-                {
-                    welrarixapp::WelraRix.App.App.CreateForms(main);
-                    main.Show();
-                    var form = main.ShowForm("welrarix.membership");
-                    GateUi.PumpUntil(() => context.RunPosted() && form.Controls.Find("ui_AutoValidate", true).FirstOrDefault()?.DataBindings.Count > 0);
-                    steps(form);
-                }
+                var form = main.ShowForm("welrarix.membership");
+                GateUi.PumpUntil(() => context.RunPosted() && form.Controls.Find("ui_AutoValidate", true).FirstOrDefault()?.DataBindings.Count > 0);
+                steps(form);
             });
         }
 
@@ -181,16 +176,11 @@ namespace WelraRix.Tests.People
         {
             Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
             Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042' }"));
-            UiQueue.Run(context =>
+            UiQueue.OnMainWindow((main, context) =>
             {
-                using (var main = new welrarixapp::WelraRix.App.Forms.Shell.MainForm())
-                {
-                    welrarixapp::WelraRix.App.App.CreateForms(main);
-                    main.Show();
-                    var view = GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(main.ShowForm("welrarix.personmembership"), "gridView1");
-                    GateUi.PumpUntil(() => context.RunPosted() && view.RowCount > 0 && view.GetRowCellDisplayText(0, view.Columns["Fk_Membership"]) != "7");
-                    Assert.Equal("Family pass", view.GetRowCellDisplayText(0, view.Columns["Fk_Membership"]));
-                }
+                var view = GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(main.ShowForm("welrarix.personmembership"), "gridView1");
+                GateUi.PumpUntil(() => context.RunPosted() && view.RowCount > 0 && view.GetRowCellDisplayText(0, view.Columns["Fk_Membership"]) != "7");
+                Assert.Equal("Family pass", view.GetRowCellDisplayText(0, view.Columns["Fk_Membership"]));
             });
         }
 
@@ -199,13 +189,10 @@ namespace WelraRix.Tests.People
         {
             Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
             Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042' }"));
-            UiQueue.Run(context =>
+            UiQueue.OnMainWindow((main, context) =>
             {
-                using (var main = new welrarixapp::WelraRix.App.Forms.Shell.MainForm())
                 using (var bitmap = new System.Drawing.Bitmap(400, 300))
                 {
-                    welrarixapp::WelraRix.App.App.CreateForms(main);
-                    main.Show();
                     var form = main.ShowForm("welrarix.person");
                     var vGrid = GateUi.Field<DevExpress.XtraVerticalGrid.VGridControl>(form, "VGridMembership");
                     GateUi.PumpUntil(() => context.RunPosted() && vGrid.DataSource != null);

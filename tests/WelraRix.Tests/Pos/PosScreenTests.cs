@@ -9,7 +9,6 @@ using WelraRix.Tests.GateController;
 using welrarixapp::WelraRix.App.Data.POS;
 using Xunit;
 using App = welrarixapp::WelraRix.App.App;
-using MainForm = welrarixapp::WelraRix.App.Forms.Shell.MainForm;
 using PosForm = welrarixapp::WelraRix.App.Forms.Pos.PosForm;
 using PosForms = welrarixapp::WelraRix.App.Forms.Pos;
 
@@ -68,16 +67,11 @@ namespace WelraRix.Tests.Pos
         /// <summary> The till opened from the main window, as the cashier opens it. </summary>
         private static void OnTill(Action<PosForm, UiQueue> act)
         {
-            UiQueue.Run(context =>
+            UiQueue.OnMainWindow((main, context) =>
             {
-                using (var main = new MainForm())
-                {
-                    App.CreateForms(main);
-                    main.Show();
-                    var pos = (PosForm)main.ShowForm("welrarix.NxPos");
-                    GateUi.PumpUntil(() => context.RunPosted() && pos.Visible);
-                    act(pos, context);
-                }
+                var pos = (PosForm)main.ShowForm("welrarix.NxPos");
+                GateUi.PumpUntil(() => context.RunPosted() && pos.Visible);
+                act(pos, context);
             });
         }
 

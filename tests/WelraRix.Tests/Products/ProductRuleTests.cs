@@ -12,7 +12,6 @@ using welrarixapp::WelraRix.App.Data.Agent;
 using welrarixapp::WelraRix.App.Forms.Agent;
 using welrarixapp::WelraRix.App.Forms.Dynamic;
 using welrarixapp::WelraRix.App.Forms.Shell;
-using MainForm = welrarixapp::WelraRix.App.Forms.Shell.MainForm;
 using welrarixapp::WelraRix.Server.Database;
 using Xunit;
 using OperatorSetupBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.OperatorSetupBO;
@@ -110,19 +109,14 @@ namespace WelraRix.Tests.Products
         public void TheCloseButtons_CloseProductSetupAndPackaging()
         {
             var prepared = typeof(NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic);
-            UiQueue.Run(context =>
+            UiQueue.OnMainWindow((main, context) =>
             {
-                using (var main = new MainForm())
+                foreach (var key in new[] { "welrarix.productsetup", "welrarix.packaging" })
                 {
-                    welrarixapp::WelraRix.App.App.CreateForms(main);
-                    main.Show();
-                    foreach (var key in new[] { "welrarix.productsetup", "welrarix.packaging" })
-                    {
-                        var form = main.ShowForm(key);
-                        GateUi.PumpUntil(() => context.RunPosted() && ((Task)prepared.GetValue(form)).IsCompleted);
-                        GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "CloseButton").PerformClick();
-                        Assert.True(form.IsDisposed, key);
-                    }
+                    var form = main.ShowForm(key);
+                    GateUi.PumpUntil(() => context.RunPosted() && ((Task)prepared.GetValue(form)).IsCompleted);
+                    GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "CloseButton").PerformClick();
+                    Assert.True(form.IsDisposed, key);
                 }
             });
         }
@@ -131,16 +125,11 @@ namespace WelraRix.Tests.Products
         public void ThePackagesPricingGrid_TakesATypedPackagePrice()
         {
             var prepared = typeof(NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic);
-            UiQueue.Run(context =>
+            UiQueue.OnMainWindow((main, context) =>
             {
-                using (var main = new MainForm())
-                {
-                    welrarixapp::WelraRix.App.App.CreateForms(main);
-                    main.Show();
-                    var form = main.ShowForm("welrarix.package");
-                    GateUi.PumpUntil(() => context.RunPosted() && ((Task)prepared.GetValue(form)).IsCompleted);
-                    Assert.True(GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "GridViewComponentOption").OptionsBehavior.Editable);
-                }
+                var form = main.ShowForm("welrarix.package");
+                GateUi.PumpUntil(() => context.RunPosted() && ((Task)prepared.GetValue(form)).IsCompleted);
+                Assert.True(GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "GridViewComponentOption").OptionsBehavior.Editable);
             });
         }
 
