@@ -778,7 +778,7 @@ namespace WelraRix.App.Forms.Itinerary
             TxtBookID.EditValue = booking.Fk_TourBooking > 0 ? (object)booking.Fk_TourBooking : null;
             lblRhsTop.Text = $"{meta.ProdName}  {booking.ProdDateTime:ddd d MMM yyyy HH:mm}";
             // A saved booking's meta leaves its own places out of those taken; the departure's are asked for apart.
-            lblRhsLower.Text = $"{(booking.Fk_TourBooking > 0 ? (await _BookingAPI.Get_DepartureMeta(booking.DepartureCode)).AvailPlaces : meta.AvailPlaces)} places left";
+            ShowPlacesLeft(booking.Fk_TourBooking > 0 ? await _BookingAPI.Get_DepartureMeta(booking.DepartureCode) : meta);
             TabsRHS.SelectedTabPage = TabBooking;
         }
 
@@ -794,6 +794,11 @@ namespace WelraRix.App.Forms.Itinerary
                 ID = "T" + i, Caption = $"{p.TransDateTime:d MMM} {p.Note}", NodeType = BookingTreeNode.eNodeType.Settlement, BookTransaction = p,
             }));
             return nodes;
+        }
+
+        private void ShowPlacesLeft(DepartureMeta meta)
+        {
+            lblRhsLower.Text = $"{meta.AvailPlaces} places left";
         }
 
         /// <summary>A customer picked for the booking gives it their name.</summary>
@@ -833,7 +838,7 @@ namespace WelraRix.App.Forms.Itinerary
             }
             TxtBookID.EditValue = booking.Fk_TourBooking;
             await LoadItinerary(_Itinerary.Fk_Itinerary);
-            lblRhsLower.Text = $"{(await _BookingAPI.Get_DepartureMeta(booking.DepartureCode)).AvailPlaces} places left";
+            ShowPlacesLeft(await _BookingAPI.Get_DepartureMeta(booking.DepartureCode));
             await RunSearch();
             return null;
         }
