@@ -2,9 +2,9 @@
 // (PosTransactionDTO with its Items and Payments) is kept in the collection posTransactions, its
 // lines and payments numbered; gift vouchers sold are kept in giftVouchers and a voucher redeemed
 // loses the amount taken. The receipts and till reports (X-off, Z-off, day, user and tour sales)
-// are plain HTML pages made from the stored sales. Persons charged, tour commissions, vouchers and
-// the held sales that FindSaleForm lists are read from the same store. A membership sold to a
-// person makes the person's membership (PeopleRoutes.SellMembership).
+// are plain HTML pages made from the stored sales, a gift voucher's print a PDF. Persons charged,
+// tour commissions, vouchers and the held sales that FindSaleForm lists are read from the same
+// store. A membership sold to a person makes the person's membership (PeopleRoutes.SellMembership).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -47,6 +47,7 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Pos/GiftVouchers", r => r.Store["giftVouchers"].Where(p => r.QInt("monthID") != 0 || Json.Get(p, "CloseDate") == null || Json.Get(p, "CloseDate").Type == JTokenType.Null).Select(PosGiftVoucher).ToList());
             routes.Map("GET", "api/app/GiftVoucher", r => r.Store["giftVouchers"].First(p => (r.QInt("fk_Giftvoucher") != 0 && Json.Int(p, "Fk_GiftVoucher") == r.QInt("fk_Giftvoucher")) || (!string.IsNullOrEmpty(r.Q("voucherRef")) && Json.Same(p, "VoucherReference", r.Q("voucherRef")))));
             routes.Map("GET", "api/app/GiftVoucher/ForPosTransItem", r => r.Store["giftVouchers"].Find("Fk_PosTransItem_Issue", r.QInt("fk_PosTransItem")));
+            routes.Map("GET", "api/app/GiftVoucher/Pdf", GiftVoucherPdf);
             routes.Map("PUT", "api/app/GiftVoucher", PutGiftVoucher);
             routes.Map("GET", "api/app/GiftVoucher/VoucherSearch", r => SearchVouchers(r, r.Q("txt"), null, true));
             routes.Map("GET", "api/app/GiftVoucher/Search", r => SearchVouchers(r, r.Q("purchaserSearch"), r.Q("recipientSearch"), r.Q("searchClosed") == "True"));
@@ -514,6 +515,33 @@ namespace NxServer.Routes
                 };
             }).Where(p => (string.IsNullOrEmpty(purchaser) || Contains(p, purchaser, "VoucherReference", "PurchaserFullName", "PurchaserEmail", "RecipientFirstName", "RecipientLastName"))
                 && (string.IsNullOrEmpty(recipient) || Contains(p, recipient, "RecipientFirstName", "RecipientLastName"))).ToList();
+        }
+
+        /// <summary>
+        /// The voucher (fk_GiftVoucher) as a one-page PDF, base64: its reference, item, value,
+        /// balance, dates, recipient, purchaser and message.
+        /// </summary>
+        private static object GiftVoucherPdf(Request r)
+        {
+            var voucher = r.Store["giftVouchers"].Find("Fk_GiftVoucher", r.QInt("fk_GiftVoucher"));
+            if (voucher == null) throw new ApiError(400, $"Gift voucher {r.QInt("fk_GiftVoucher")} was not found.");
+            var purchaser = r.Store["persons"].Find("Fk_Person", Json.Int(voucher, "Fk_Person_Purchaser"));
+            var lines = new List<string>
+            {
+                "GIFT VOUCHER " + Json.Str(voucher, "VoucherReference"),
+                Json.Str(voucher, "ItemDesc"),
+                "",
+                "Value   " + Json.Dec(voucher, "Value").ToString("0.00", CultureInfo.InvariantCulture),
+                "Balance " + Json.Dec(voucher, "Balance").ToString("0.00", CultureInfo.InvariantCulture),
+                $"Purchased {DateOf(voucher, "PurchaseDate"):d MMM yyyy}",
+            };
+            if (DateOf(voucher, "ExpiryDate") != DateTime.MinValue) lines.Add($"Expires {DateOf(voucher, "ExpiryDate"):d MMM yyyy}");
+            string recipient = $"{Json.Str(voucher, "RecipientFirstName")} {Json.Str(voucher, "RecipientLastName")}".Trim();
+            if (recipient.Length > 0) lines.Add("To " + recipient);
+            if (purchaser != null) lines.Add($"From {Json.Str(purchaser, "FirstName")} {Json.Str(purchaser, "LastName")}".Trim());
+            lines.Add("");
+            lines.AddRange((Json.Str(voucher, "Message") ?? "").Replace("\r", "").Split('\n'));
+            return Convert.ToBase64String(PeopleRoutes.Pdf(lines));
         }
 
         private static JObject PosGiftVoucher(JObject p)

@@ -300,6 +300,29 @@ namespace WelraRix.Tests.Pos
         }
 
         [Fact]
+        public async System.Threading.Tasks.Task GiftVoucher_SoldAtTheTill_PrintsItsVoucher()
+        {
+            var sale = new PosTransactionObj(PosTransaction.eTransactionType.Sale);
+            var voucherLine = sale.AddItem(Item(500), 1, Math.Round(App.Session.TaxCalculator.RemoveTax(50m), 4));
+            voucherLine.VoucherToFirstName = "Kiri";
+            sale.AddPayment(PayType("Cash"), Math.Round(sale.Balance, 2), "");
+            var saved = Complete(sale);
+
+            // As the till's TryPrintGiftVouchers prints each voucher line (GiftVoucherHelper is internal to the
+            // client), to the default printer: Mono takes no other name where no printer is installed.
+            var started = DateTime.Now.AddSeconds(-1);
+            var helper = typeof(App).Assembly.GetType("WelraRix.App.Helpers.GiftVoucherHelper");
+            await (System.Threading.Tasks.Task)helper.GetMethod("PrintGiftVoucher2").Invoke(null, new object[] { 0, "", "", saved.Items.Single().Pk_PosTransItem, true });
+
+            string file = new DirectoryInfo(Path.Combine(Path.GetTempPath(), "WelraRix-print")).GetFiles("-*.pdf").Where(p => p.LastWriteTime >= started).OrderBy(p => p.LastWriteTime).Last().FullName;
+            string pdf = File.ReadAllText(file);
+            File.Delete(file);
+            Assert.StartsWith("%PDF-", pdf);
+            Assert.Contains("To Kiri", pdf);
+            Assert.Contains("Value   50.00", pdf);
+        }
+
+        [Fact]
         public async System.Threading.Tasks.Task ChargeToPerson_ThenSettleTheirBalance()
         {
             Store["persons"].Add(new JObject { ["Fk_Person"] = 77, ["FirstName"] = "Ana", ["LastName"] = "Rua" });
