@@ -4,7 +4,8 @@
 // loses the amount taken. The receipts and till reports (X-off, Z-off, day, user and tour sales)
 // are plain HTML pages made from the stored sales, a gift voucher's print a PDF. Persons charged,
 // tour commissions, vouchers and the held sales that FindSaleForm lists are read from the same
-// store. A membership sold to a person makes the person's membership (PeopleRoutes.SellMembership).
+// store; a customer linked to a finished sale is set on it. A membership sold to a person makes
+// the person's membership (PeopleRoutes.SellMembership).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -31,6 +32,7 @@ namespace NxServer.Routes
             routes.Rpc(IncrementPrintCount, "Application_IncrementTransactionPrintCount", "Application_GetTicket");
             routes.Rpc(UpdateRetailLocationFromDevice, "Application_UpdateRetailLocationFromDevice");
             routes.Rpc(SetGiftVoucherInactive, "Pos_SetGiftVoucherInActive");
+            routes.Rpc(SetCustomerForSale, "Email_SetCustomerForPosTransaction");
             routes.Rpc(r => { r.Store["bookingStatusChanges"].Add(new JObject { ["Fk_TourBookings"] = Json.Str(r.BodyObject, "Key"), ["DateTime"] = DateTime.Now.ToString("s") }); return r.BodyObject; }, "BookingStatusChange");
 
             routes.Rpc(SaleReceipt, "Receipt_SaleReceipt", "Receipt_SaleReceiptA4", "api_Receipt_SaleReceipt");
@@ -179,6 +181,19 @@ namespace NxServer.Routes
                 return dto;
             }
             return sale;
+        }
+
+        /// <summary>
+        /// The customer (EmailDTO.Pk_Customer) is set on the stored sale (EmailDTO.ID), which then
+        /// shows in the customer's history.
+        /// </summary>
+        private static JObject SetCustomerForSale(Request r)
+        {
+            var dto = r.BodyObject;
+            int pk = Json.Int(dto, "ID");
+            var changed = r.Store["posTransactions"].Update(p => Json.Int(p, "Pk_PosTransaction") == pk, p => Json.Set(p, "Pk_Customer", Json.Int(dto, "Pk_Customer")));
+            if (!changed.Any()) Json.Set(dto, "Error", $"Sale {pk} was not found.");
+            return dto;
         }
 
         private static JObject IncrementPrintCount(Request r)

@@ -15,6 +15,9 @@ using welrarixapp::WelraRix.InternalAPI;
 using welrarixapp::WelraRix.Server.Database;
 using Xunit;
 using App = welrarixapp::WelraRix.App.App;
+using AppRoutes = WelraRix.DTO.Application.AppRoutes;
+using CustomerObj = welrarixapp::WelraRix.App.Data.Customer.CustomerObj;
+using EmailDTO = WelraRix.DTO.Application.EmailDTO;
 using SaleBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.SaleBO;
 
 namespace WelraRix.Tests.Pos
@@ -235,6 +238,21 @@ namespace WelraRix.Tests.Pos
             Assert.Equal(PosTransaction.eStatus.Hold, back.Status);
             Assert.Equal(App.Session.SettingsMachine.TillName, back.TillName);
             Assert.Equal(2, back.Items.Count);
+        }
+
+        [Fact]
+        public void ACustomerLinkedToAFinishedSale_HasItInTheirHistory()
+        {
+            var saved = Complete(CoffeeAndMuffin());
+            Store["customers"].Add(JObject.Parse("{ ID: 7, FirstName: 'Mere', LastName: 'Tane', Active: true }"));
+
+            // As the till's SetCustomerForPosTransaction asks, when the customer is linked to its finished sale.
+            var reply = (EmailDTO)App.Communication.DoAppRequest(new EmailDTO { ID = saved.Pk_PosTransaction, Pk_Customer = 7 }, AppRoutes.Email_SetCustomerForPosTransaction, true, true).ResponseDTO;
+            Assert.False(reply.HasErrors, reply.Error);
+            // The customer's History tab, as ManageCustomersForm reads it (CustomerController is internal to the client).
+            var controller = typeof(App).Assembly.GetType("WelraRix.App.Data.Customer.CustomerController");
+            var customer = (CustomerObj)controller.GetMethod("GetCustomer").Invoke(Activator.CreateInstance(controller, true), new object[] { 7 });
+            Assert.Equal(saved.Pk_PosTransaction, Assert.Single(customer.HistoryItems).ID);
         }
 
         [Fact]
