@@ -3,9 +3,9 @@
 // lines and payments numbered; gift vouchers sold are kept in giftVouchers and a voucher redeemed
 // loses the amount taken. The receipts and till reports (X-off, Z-off, day, user and tour sales)
 // are plain HTML pages made from the stored sales, a gift voucher's print a PDF. Persons charged,
-// tour commissions, vouchers and the held sales that FindSaleForm lists are read from the same
-// store; a customer linked to a finished sale is set on it. A membership sold to a person makes
-// the person's membership (PeopleRoutes.SellMembership).
+// tour commissions, vouchers and the sales that FindSaleForm lists are read from the same store; a
+// customer linked to a finished sale is set on it. A membership sold to a person makes the
+// person's membership (PeopleRoutes.SellMembership).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -23,6 +23,8 @@ namespace NxServer.Routes
         private const int StatusHold = 30, StatusAddingPayments = 40, StatusCompleted = 50, StatusZoff = 60, StatusPosted = 70;
         private const int TypeSale = 10, TypeNoSale = 20, TypeZoff = 30;
         private const int ItemGiftVoucher = 90, ItemMembership = 70;
+        // PosPayType.eBehaviour.EftposOnline: a payment taken online.
+        private const int PayOnline = 55;
 
         public void Register(RouteTable routes)
         {
@@ -235,7 +237,9 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// The sales of a day (selection 1: all; 2: held; 3: the ids listed), newest first.
+        /// The sales of a selection (PosBO.eTransactionSelection), newest first: 0 all of the day;
+        /// 1 settled (finished, not void, not a no-sale) of the day; 2 held, of any date; 3 paid online
+        /// (a payment of an online pay type) of the day; 4 void or no-sale of the day; 5 the ids listed.
         /// </summary>
         private static object TransactionSummaries(Request r)
         {
@@ -243,9 +247,16 @@ namespace NxServer.Routes
             int days = Math.Max(1, r.QInt("days"));
             var ids = (r.Q("csv_PosTransactionID") ?? "").Split(',').Select(p => p.Trim()).Where(p => p.Length > 0).ToList();
             int selection = r.QInt("selection");
+            var online = r.Store["PosPayType"].Where(p => Json.Int(p, "PayBehaviourE") == PayOnline).Select(p => Json.Str(p, "PayCode")).ToList();
+            Func<JObject, bool> selected = p =>
+                selection == 1 ? Json.Int(p, "PosStatusE") >= StatusCompleted && !Json.Bool(p, "IsVoid") && Json.Int(p, "PosTransE") != TypeNoSale
+                : selection == 3 ? Lines(p, "Payments").Any(pay => online.Contains(Json.Str(pay, "PayCode"), StringComparer.OrdinalIgnoreCase))
+                : selection == 4 ? Json.Bool(p, "IsVoid") || Json.Int(p, "PosTransE") == TypeNoSale
+                : true;
             return r.Store["posTransactions"].Where(p =>
-                    ids.Any() ? ids.Contains(Json.Int(p, "Pk_PosTransaction").ToString())
-                    : DateOf(p, "TransDateTime").Date >= day.Date && DateOf(p, "TransDateTime").Date < day.Date.AddDays(days) && (selection != 2 || Json.Int(p, "PosStatusE") == StatusHold))
+                    selection == 5 ? ids.Contains(Json.Int(p, "Pk_PosTransaction").ToString())
+                    : selection == 2 ? Json.Int(p, "PosStatusE") == StatusHold
+                    : DateOf(p, "TransDateTime").Date >= day.Date && DateOf(p, "TransDateTime").Date < day.Date.AddDays(days) && selected(p))
                 .OrderByDescending(p => Json.Int(p, "Pk_PosTransaction"))
                 .Select(p => new JObject
                 {

@@ -241,6 +241,31 @@ namespace WelraRix.Tests.Pos
         }
 
         [Fact]
+        public async System.Threading.Tasks.Task FindSale_EachTabListsItsOwnSales()
+        {
+            var settled = Complete(CoffeeAndMuffin());
+            var held = CoffeeAndMuffin();
+            held.Status = PosTransaction.eStatus.Hold;
+            held = Controller.SaveTransaction(held, false);
+            var voided = CoffeeAndMuffin();
+            voided.IsVoid = true;
+            voided = Complete(voided);
+            var noSale = Complete(new PosTransactionObj(PosTransaction.eTransactionType.NoSale));
+            // A sale held yesterday, and a sale paid online (a pay type of the online behaviour).
+            Store["PosPayType"].Add(JObject.Parse("{ PaymentTypeID: 7, PrimaryKey: 7, Active: true, PayBehaviourE: 55, PayCode: 'Web' }"));
+            Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: 90, PosStatusE: 30, PosTransE: 10, TransDateTime: '" + DateTime.Today.AddDays(-1).ToString("s") + "' }"));
+            Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: 91, PosStatusE: 50, PosTransE: 10, TransDateTime: '" + DateTime.Now.ToString("s") + "', Payments: [ { PayCode: 'Web', Amount: 9 } ] }"));
+
+            // FindSaleForm's tabs: Settled 1, Held (all dates) 2, Online 3, Voids + no sale 4.
+            var api = new PosAPI(App_Session.HttpClientApi);
+            Func<int, System.Threading.Tasks.Task<int[]>> tab = async selection => (await api.Get_TransactionSummaries(selection, DateTime.Today)).Select(p => p.PK_PosTransaction).OrderBy(p => p).ToArray();
+            Assert.Equal(new[] { settled.Pk_PosTransaction, 91 }, await tab(1));
+            Assert.Equal(new[] { 90, held.Pk_PosTransaction }.OrderBy(p => p), await tab(2));
+            Assert.Equal(new[] { 91 }, await tab(3));
+            Assert.Equal(new[] { voided.Pk_PosTransaction, noSale.Pk_PosTransaction }, await tab(4));
+        }
+
+        [Fact]
         public void ACustomerLinkedToAFinishedSale_HasItInTheirHistory()
         {
             var saved = Complete(CoffeeAndMuffin());
