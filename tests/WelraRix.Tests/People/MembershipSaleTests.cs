@@ -12,14 +12,15 @@ using Xunit;
 namespace WelraRix.Tests.People
 {
     /// <summary>
-    /// A membership sold on the till as the person screen hands it over (Poke_AddItem: the plan's
-    /// item, the person and the card reference on the line), completed through
-    /// PosTransactionController, then found by card as the lookup and the person screen read it.
+    /// The shipped seed's membership item, as the person screen lists it under "Memberships to
+    /// add", sold on the till as the person screen hands it over (Poke_AddItem: the plan's item,
+    /// the person and the card reference on the line), completed through PosTransactionController,
+    /// then found by card as the lookup and the person screen read it.
     /// </summary>
     [Collection("ClientSession")]
     public class MembershipSaleTests : IDisposable
     {
-        private const int Plan = 3, Item = 701, Plu = 7001, Buyer = 41;
+        private const int Buyer = 41;
 
         private class MembershipServer : ClientServer
         {
@@ -29,8 +30,6 @@ namespace WelraRix.Tests.People
 
             protected override void Seed()
             {
-                Store["memberships"].Add(new JObject { ["Fk_Membership"] = Plan, ["Name"] = "Annual pass", ["LifeSpan"] = "1y", ["Adults"] = 1, ["AutoValidate"] = true, ["Active"] = true });
-                Store["RetailItem"].Add(new JObject { ["ItemID"] = Item, ["PrimaryKey"] = Item, ["ItemDesc"] = "Annual pass", ["PLUcode"] = Plu, ["ItemTypeE"] = 70, ["Fk_Membership"] = Plan, ["PriceEx"] = 86.9565m, ["PriceInc"] = 100m, ["Active"] = true });
                 Store["persons"].Add(new JObject { ["Fk_Person"] = Buyer, ["FirstName"] = "Ana", ["LastName"] = "Reyes" });
             }
 
@@ -60,15 +59,16 @@ namespace WelraRix.Tests.People
         [Fact]
         public async System.Threading.Tasks.Task AMembershipSoldToAPerson_IsFoundByItsCard()
         {
+            var api = new MembershipAPI(App_Session.HttpClientApi);
+            var toAdd = Assert.Single(await api.Get_RetailItems());
             var sale = new PosTransactionObj(PosTransaction.eTransactionType.Sale);
-            var line = sale.AddItem(MembershipServer.CachedItem(Plu), 1);
+            var line = sale.AddItem(MembershipServer.CachedItem(toAdd.PluCode), 1);
             line.Pk_Person = Buyer;
             line.VoucherReference = "AP-0001";
             sale.Pk_Person = Buyer;
             sale.Status = PosTransaction.eStatus.Completed;
             new PosTransactionController().SaveTransaction(sale, true);
 
-            var api = new MembershipAPI(App_Session.HttpClientApi);
             var card = Assert.Single(await api.Get_PersonCards_Search("AP-0001"));
             Assert.Equal(Buyer, card.Fk_Person);
             Assert.Equal("Annual pass", card.MembershipName);

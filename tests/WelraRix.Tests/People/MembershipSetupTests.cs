@@ -239,8 +239,8 @@ namespace WelraRix.Tests.People
     }
 
     /// <summary>
-    /// The server stand-in with its shipped seed (no membership plan is set up there; the customer
-    /// photos go to a folder beside the server).
+    /// The server stand-in with its shipped seed but its membership plan, so that the plans are
+    /// those a test sets up (the customer photos go to a folder beside the server).
     /// </summary>
     public class PeopleServer : ClientServer
     {
@@ -251,6 +251,11 @@ namespace WelraRix.Tests.People
         }
 
         public int TempKey => (int)Cache.GetType().GetProperty("NextTemporaryKey").GetValue(Cache);
+
+        protected override void Seed()
+        {
+            Store["Membership"].Remove(p => true);
+        }
 
         /// <summary>A dynamic form's save: the table's changes queued in the cache and pushed to the server.</summary>
         public void SaveTable(DataTable table)
