@@ -702,7 +702,14 @@ namespace NxServer.Routes
             var start = Date(test, "StartDateTime");
             var end = Date(test, "EndDateTime");
             int exclude = Json.Int(test, "Fk_Booking_Existing");
-            if (end <= start)
+            // An existing booking is moved with its own length (MoveBooking keeps it), whatever end was sent.
+            var existing = exclude == 0 ? null : r.Store["tourBookings"].All().Select(Booking).FirstOrDefault(b => Json.Int(b, "Fk_Booking") == exclude);
+            if (existing != null)
+            {
+                end = start + (Date(existing, "EndDateTime") - Date(existing, "StartDateTime"));
+                Json.Set(test, "EndDateTime", end);
+            }
+            else if (end <= start)
             {
                 var product = Product(r.Store, Json.Int(test, "Fk_Product"));
                 end = start.AddMinutes(Minutes(product));

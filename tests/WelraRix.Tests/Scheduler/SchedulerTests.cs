@@ -206,6 +206,31 @@ namespace WelraRix.Tests.Scheduler
             });
         }
 
+        /// <summary>
+        /// SchedulerForm's reschedule onto the 10:30 cell (its end the cell's, 10:40) of a 9:00 hour
+        /// booking, with another booking of the room at 11:00: the move keeps the hour, so it clashes.
+        /// </summary>
+        [Fact]
+        public async Task Reschedule_OntoACellBeforeAnotherBooking_IsTestedOverItsOwnLength()
+        {
+            var moved = await BookWalkIn(9);
+            await BookWalkIn(11);
+            var scheduler = new welrarixapp::WelraRix.InternalAPI.SchedulerAPI(App_Session.HttpClientApi);
+
+            var test = await scheduler.Put_CheckBookingSaveable(new BookingSaveTest
+            {
+                StartDateTime = Server.Day.AddHours(10.5),
+                EndDateTime = Server.Day.AddHours(10.5).AddMinutes(10),
+                Fk_Booking_Existing = moved.Booking.Fk_Booking,
+                Fk_Product = Massage,
+                Fk_SysUser = Jo,
+                Fk_Resource = Room1,
+            });
+
+            Assert.Contains("The resource is already booked", test.Response);
+            Assert.Equal(Server.Day.AddHours(11.5), test.EndDateTime);
+        }
+
         [Fact]
         public void FindBooking_ListsItsRelatedBookingsOnce()
         {
