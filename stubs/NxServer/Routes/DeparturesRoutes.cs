@@ -139,9 +139,9 @@ namespace NxServer.Routes
 
         #region Departures and availability
         /// <summary>
-        /// AvailabilityDTO: the departures from WorkingDate for SearchDays, of the products in
-        /// ProductCode (a CSV; all when empty), on the sectors given, charters left out with
-        /// HideCharterProducts.
+        /// AvailabilityDTO: the departures from WorkingDate for SearchDays, of the products and
+        /// packages in ProductCode (a CSV; all when empty), on the sectors given, charters left out
+        /// with HideCharterProducts.
         /// </summary>
         private static object GetAvailability(Request r)
         {
@@ -155,7 +155,7 @@ namespace NxServer.Routes
 
             AddRunDepartures(r.Store, start, end.AddTicks(-1));
             var runs = r.Store["serviceAvail"].All().ToDictionary(p => Json.Int(p, "Pk_ServiceAvail"));
-            var departures = r.Store["departures"].Where(p =>
+            var departures = r.Store["departures"].All().Concat(PackageDepartures(r.Store, start, end.AddTicks(-1))).Where(p =>
             {
                 var when = Date(p, "ProductDateTime");
                 return when >= start && when < end
@@ -222,6 +222,43 @@ namespace NxServer.Routes
                     });
                 }
             }
+        }
+
+        /// <summary>
+        /// The departures of the active packages from start to end: one at each run of a package's
+        /// first product (lowest day offset) on a day its other products run too (each on its own
+        /// day offset), with that run's places, keyed package(CODE).yyyyMMddTHHmm.PRODCODE as the
+        /// package template reads it.
+        /// </summary>
+        private static IEnumerable<JObject> PackageDepartures(Store store, DateTime start, DateTime end)
+        {
+            foreach (var package in store["Package"].Where(p => Json.Bool(p, "Active")))
+            {
+                var components = store["PackageComponent"].Where(p => Json.Long(p, "Fk_Package") == Json.Long(package, "PrimaryKey") && Json.Bool(p, "Active") && Json.Long(p, "Fk_Product") != 0)
+                    .OrderBy(p => Json.Int(p, "DayOffset")).ToList();
+                if (components.Count == 0) continue;
+                var first = store["Product"].Find("ProductID", Json.Long(components[0], "Fk_Product"));
+                foreach (var run in ProductRuns(store, Json.Long(first, "ProductID"), start, end))
+                {
+                    var when = Date(run, "ServiceDateTime").AddDays(-Json.Int(components[0], "DayOffset"));
+                    if (!components.All(c => ProductRuns(store, Json.Long(c, "Fk_Product"), when.AddDays(Json.Int(c, "DayOffset")), when.AddDays(Json.Int(c, "DayOffset"))).Any())) continue;
+                    yield return new JObject
+                    {
+                        ["DepartureCode"] = $"package({Json.Str(package, "Code")}).{when:yyyyMMddTHHmm}.{Json.Str(first, "ProdCode")}",
+                        ["Fk_ServiceAvail"] = Json.Int(run, "Pk_ServiceAvail"),
+                        ["ProductCode"] = Json.Str(package, "Code"),
+                        ["ProductName"] = Json.Str(package, "Name"),
+                        ["ProductDateTime"] = when,
+                    };
+                }
+            }
+        }
+
+        /// <summary>The runs of the days from start to end of the services the product's components use.</summary>
+        private static List<JObject> ProductRuns(Store store, long fk_Product, DateTime start, DateTime end)
+        {
+            var services = store["ProductComponent"].Where(p => Json.Long(p, "ProductID") == fk_Product).Select(p => Json.Int(p, "fk_Service")).ToList();
+            return DayRuns(store, start, end).Where(p => services.Contains(Json.Int(p, "Fk_Service"))).ToList();
         }
 
         /// <summary>

@@ -252,6 +252,25 @@ namespace WelraRix.Tests.Itinerary
         }
 
         [Fact]
+        public void APackageWhoseProductRunsThatDay_IsOfferedByDepartures_AndOpensOnThePackageTab()
+        {
+            // The jet boat ride is sold on the runs of the jet boat service.
+            Server.Store["ProductComponent"].Add(JObject.Parse("{ ProductID: 70, fk_Service: 7, ProdComp: 'JET' }"));
+            var departure = new welrarixapp::WelraRix.App.Data.Booking.BookingController().GetAvailability(Server.Day, 1, null, null, null, true).Single(p => p.ProductName == "Jet and shirt");
+            Assert.Equal(Server.PackageKey, departure.DepartureCode);
+            Assert.Equal(10, departure.AvailPlaces);
+
+            PackageInstance package = null;
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = departure.DepartureCode }, null);
+                package = (PackageInstance)Field<BindingSource>(form, "BsPackage").DataSource;
+            });
+            Assert.Equal("Jet and shirt", package.PackageName);
+            Assert.Equal(departure.DepartureCode, package.AvailCode);
+        }
+
+        [Fact]
         public void ABookingOfMorePlacesThanAreLeft_IsRefused_AndTheItineraryKeepsNoLineOfIt()
         {
             string refusal = null;
