@@ -504,6 +504,7 @@ namespace NxServer.Routes
                 {
                     return Refuse(dto, $"Booking {pk} is not active and cannot be checked in.");
                 }
+                string oldName = BookingName(booking);
                 bookings.Update(p => Json.Int(p, "Pk_TourBooking") == pk, p =>
                 {
                     foreach (var field in fields)
@@ -512,6 +513,9 @@ namespace NxServer.Routes
                         if (value != null && value.Type != JTokenType.Null) Json.Set(p, field, value);
                     }
                 });
+                // The places take the name checked in, as the Itinerary's save names them.
+                string name = $"{Json.Str(data, "FirstName")} {Json.Str(data, "LastName")}".Trim();
+                if (name.Length > 0) ItineraryRoutes.NamePlaces(r.Store, pk, oldName, name);
             }
             Json.Set(dto, "Error", null);
             return dto;

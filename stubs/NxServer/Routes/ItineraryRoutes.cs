@@ -413,8 +413,7 @@ namespace NxServer.Routes
             // A person (bookPersons) for each place of each option, as the aviation routes record
             // them: the check-in queue and the resource loads read them. Places given up go.
             var component = r.Store["ProductComponent"].Where(p => Json.Long(p, "ProductID") == Json.Long(meta, "Fk_Product")).OrderBy(p => Json.Int(p, "Priority")).FirstOrDefault();
-            // The places named after the booking (or not named) take its name as it is now.
-            r.Store["bookPersons"].Update(p => Json.Long(p, "TourBookID") == id && (Json.Str(p, "PersonName") ?? "") == (oldName ?? ""), p => Json.Set(p, "PersonName", Json.Str(booking, "BookName")));
+            NamePlaces(r.Store, id, oldName, Json.Str(booking, "BookName"));
             var people = r.Store["bookPersons"].Where(p => Json.Long(p, "TourBookID") == id);
             foreach (var code in items.Select(i => Json.Str(i, "Code") ?? "").Concat(people.Select(p => Json.Str(p, "OptionCode") ?? "")).Distinct(StringComparer.OrdinalIgnoreCase).ToList())
             {
@@ -427,6 +426,12 @@ namespace NxServer.Routes
                 }
             }
             return id;
+        }
+
+        /// <summary>The places of booking id named after it as oldName (or not named) take its name as it is now.</summary>
+        internal static void NamePlaces(Store store, long id, string oldName, string name)
+        {
+            store["bookPersons"].Update(p => Json.Long(p, "TourBookID") == id && (Json.Str(p, "PersonName") ?? "") == (oldName ?? ""), p => Json.Set(p, "PersonName", name));
         }
 
         #endregion

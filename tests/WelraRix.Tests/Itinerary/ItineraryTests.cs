@@ -252,6 +252,32 @@ namespace WelraRix.Tests.Itinerary
         }
 
         [Fact]
+        public void ABookingOfTwoCheckedInAtTheDeparturesScreen_PrintsTwoNamedBoardingPasses()
+        {
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
+                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 2;
+                Assert.Null(await Call<string>(form, "SaveBooking"));
+            });
+            // The Departures screen's check-in (MenuDoCheckin_Click) under the name given at the desk.
+            var controller = new welrarixapp::WelraRix.App.Data.Booking.BookingController();
+            var data = controller.GetBookingCheckin((int)Server.Store["tourBookings"].All().Single()["Pk_TourBooking"]);
+            data.FirstName = "Mere";
+            data.LastName = "Tane";
+            data.BookStatusE = (int)welrarixapp::WelraRix.Server.Database.TourBooking.eStatus.CheckedIn;
+            controller.UpdateBooking(data);
+
+            // Both places on a check-in queue, and its boarding passes.
+            var queue = (CheckinServiceResourceDTO)App.Communication.PopulateAppDTO(new CheckinServiceResourceDTO());
+            queue.BookPersonList = Server.Store["bookPersons"].All().Select(p => new CheckinServiceResourceDTO.BookPerson { TourBookPersonID = (int)p["TourBookPersonID"] }).ToList();
+            queue.StartDateTime = Server.Day.AddHours(9);
+            queue = (CheckinServiceResourceDTO)App.Communication.DoAppRequest(queue, AppRoutes.Application_SetCheckinServiceResAvail, true, true).ResponseDTO;
+            string passes = App.Communication.DoReportRequest(new welrarixapp::WelraRix.App.Communication.UrlTemplates.ReportsUrl_BoardingPassByService(queue.ServiceResAvailID));
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(passes, "Mere Tane").Count);
+        }
+
+        [Fact]
         public void APackageWhoseProductRunsThatDay_IsOfferedByDepartures_AndOpensOnThePackageTab()
         {
             // The jet boat ride is sold on the runs of the jet boat service.
