@@ -2,7 +2,8 @@
 // package, event and booking-list setup screens (ManageProductForm, ProductSetupForm, PackageForm,
 // PackageGroupForm, PackagingForm, EventForm, TourInfoDefForm): new companies and products
 // (Application_AddNewEntity), price season options (api/app/ProductSetup) and their copy
-// (Application_CopyPriceSeason), and the dynamic forms (api/dynamic): their definitions, served
+// (Application_CopyPriceSeason), a product's components copied onto another
+// (api/app/OperatorSetup/CopyProductComponents), and the dynamic forms (api/dynamic): their definitions, served
 // from the collection dynamicLayouts (seeded in data/dynamicLayouts.json), and their rows, read
 // from the collection of the object's name (what the client's cache pushes write there).
 using System;
@@ -42,6 +43,7 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/OperatorSetup/Pricing", r => Pricing(r.Store, r.QInt("fk_Product"), r.QInt("fk_PriceSeason"), r.Q("priceGroup")));
             routes.Map("PUT", "api/app/OperatorSetup/ProductPricing", PutPricing);
             routes.Map("PUT", "api/app/OperatorSetup/CopyPricing", CopyPricing);
+            routes.Map("PUT", "api/app/OperatorSetup/CopyProductComponents", CopyProductComponents);
             routes.Map("GET", "api/app/OperatorSetup/ProductAccountPriceCode", AccountPriceCodes);
             routes.Map("PUT", "api/app/OperatorSetup/ProductAccountPriceCode", PutAccountPriceCodes);
             routes.Map("DELETE", "api/app/OperatorSetup/ProductAccPrice", r => r.Store["ProductAccPrice"].Remove(p => Json.Long(p, "Fk_ProdAccPriceCode") == r.QInt("fk_ProductAccPrice")));
@@ -380,6 +382,31 @@ namespace NxServer.Routes
                 var stored = options.Save(option, "PriceSeasonOptionID");
                 Json.Set(stored, "Fk_PriceSeasonOption", Json.Long(stored, "PriceSeasonOptionID"));
                 options.Save(stored, "PriceSeasonOptionID");
+            }
+            return source.Count;
+        }
+
+        /// <summary>
+        /// Copies the source product's components onto the destination product, after the ones it
+        /// has (each a new component in the client's cache); returns how many were copied.
+        /// </summary>
+        private static object CopyProductComponents(Request r)
+        {
+            long from = r.QInt("fk_Product_Source"), to = r.QInt("fk_Product_Destination");
+            if (from == to) throw new ApiError(400, "A product cannot be copied onto itself.");
+            if (r.Store["Product"].Find("ProductID", to) == null) throw new ApiError(404, $"Product {to} does not exist.");
+            var components = r.Store["ProductComponent"];
+            int priority = components.Where(p => Json.Long(p, "ProductID") == to).Select(p => Json.Int(p, "Priority")).DefaultIfEmpty(0).Max();
+            var source = components.Where(p => Json.Long(p, "ProductID") == from).OrderBy(p => Json.Int(p, "Priority")).ToList();
+            foreach (var component in source)
+            {
+                Json.Set(component, "ProductID", to);
+                Json.Set(component, "ProdCompID", 0);
+                Json.Set(component, "Priority", ++priority);
+                var stored = components.Add(component, "ProdCompID");
+                Json.Set(stored, "PrimaryKey", Json.Long(stored, "ProdCompID"));
+                components.Save(stored, "ProdCompID");
+                Track(r.Store, "ProductComponent", Json.Long(stored, "ProdCompID"));
             }
             return source.Count;
         }

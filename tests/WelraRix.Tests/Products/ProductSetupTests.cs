@@ -2,6 +2,7 @@ extern alias welrarixapp;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using welrarixapp::WelraRix.App.App_API.DynamicForms;
 using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.InternalAPI;
 using welrarixapp::WelraRix.Server.Database;
@@ -73,6 +74,21 @@ namespace WelraRix.Tests.Products
             // The season's pricing copied into the next season.
             await Api.Put_CopyPricing(seasons[0].Fk_PriceSeason, seasons[1].Fk_PriceSeason, adult.Fk_PriceCode);
             Assert.Equal(new[] { 160m, 75m }, (await Api.Get_ProductPricing(fk_Product, seasons[1].Fk_PriceSeason)).Select(p => p.UnitSellInc.Value));
+        }
+
+        [Fact]
+        public async Task CopyProduct_GivesTheDestinationTheSourcesComponents()
+        {
+            int fk_Contact = Server.AddEntity("AddCompany", "Lake Cruises");
+            var contact = Server.Rows<Contact>().Single(p => p.ContactID == fk_Contact);
+            int source = Server.AddEntity("AddProduct", contact, "Lake cruise", Product.eType.Activity);
+            int destination = Server.AddEntity("AddProduct", contact, "Sunset cruise", Product.eType.Activity);
+            Server.Save(null, new ProductComponent { ProdCompID = Server.TempKey, ProductID = source, ComponentName = "Lake cruise", GkPriceCode = "LAKE", ProdComp = "LAKE", Priority = 1 });
+            Server.Push();
+
+            Assert.Equal(1, await Api.Put_CopyProductComponents(source, destination));
+            var components = await new DynamicFormAPI().Get_TableData(await new DynamicFormAPI().Get_TableLayout(DynamicFormAPI.TableNames.ProductComponent), $"ProductID = {destination}");
+            Assert.Equal("LAKE", components.Rows.Cast<System.Data.DataRow>().Single()["gkPriceCode"]);
         }
     }
 }
