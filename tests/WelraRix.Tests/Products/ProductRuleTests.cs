@@ -106,6 +106,36 @@ namespace WelraRix.Tests.Products
         }
 
         [Fact]
+        public void ThePriceGroupsGrid_ShowsThePriceCodesName()
+        {
+            long prodCompID = AddLakeCruise();
+            Server.Store["PriceCode"].Add(new JObject { ["PriceCodeID"] = 902, ["PrimaryKey"] = 902, ["gkPriceCode"] = "LAKECRUI-AG", ["PriceCode"] = "LAKECRUI-AG" });
+            Server.Store["ProductAccPrice"].Add(new JObject { ["Fk_ProdAccPriceCode"] = 1, ["ProdCompID"] = prodCompID, ["AccountCode"] = "AGENTS", ["Fk_PriceCode"] = 902 });
+            // The price code list is cached across sessions; another test's server left its own.
+            new welrarixapp::WelraRix.InternalAPI.OperatorSetupAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi).CacheReset();
+
+            var prepared = typeof(NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic);
+            UiQueue.Show(() => new ProductSetupForm(), f => ((Task)prepared.GetValue(f)).IsCompleted, f =>
+            {
+                var queue = (UiQueue)SynchronizationContext.Current;
+                GateUi.Field<DevExpress.XtraLayout.TabbedControlGroup>(f, "tabbedControlGroup1").SelectedTabPage = GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(f, "pricegroupTab");
+                var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(f, "gridPriceGroup").Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                GateUi.PumpUntil(() => queue.RunPosted() && grid.IsHandleCreated && grid.RowCount > 1);
+                var cell = grid[GateUi.Field<DevExpress.XtraGrid.Columns.GridColumn>(f, "colFk_PriceCode").Name, 0];
+                Assert.Equal("LAKECRUI-AG", cell.FormattedValue);
+
+                // The code picked again in the cell's list, and the list closed: the cell shows its name again.
+                grid.CurrentCell = cell;
+                grid.BeginEdit(true);
+                GateUi.PumpUntil(() => queue.RunPosted() && grid.Controls.OfType<System.Windows.Forms.ComboBox>().Any());
+                var list = grid.Controls.OfType<System.Windows.Forms.ComboBox>().Single();
+                list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(p => p.ToString() == "LAKECRUI-AG");
+                GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridPriceGroupView").CloseEditor();
+                Assert.Equal("LAKECRUI-AG", cell.FormattedValue);
+            });
+        }
+
+        [Fact]
         public void TheCloseButtons_CloseProductSetupAndPackaging()
         {
             var prepared = typeof(NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic);

@@ -142,7 +142,9 @@ namespace WelraRix.App.Forms.Dynamic {
 
         private async Task LoadLists() {
             var priceCodeList = await _OperatorSetupAPI.Get_PriceCodes();
-            riLookupPriceCode.DataSource = priceCodeList;
+            // The grid's Fk_PriceCode is a number and the lookup finds its row by an equal Key, so
+            // the list's text keys are given as numbers.
+            riLookupPriceCode.DataSource = priceCodeList.Select(p => new { Key = int.Parse(p.Key), p.Value, p.Data1 }).ToList();
 
             var priceGroupList = await _OperatorSetupAPI.Get_PriceGroups();
             riLookupPriceGroup.DataSource = priceGroupList;

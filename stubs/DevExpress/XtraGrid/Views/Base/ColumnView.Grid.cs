@@ -1349,6 +1349,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 PostListEditor();
             }
             listEditor = null;
+            // The list's cell is no longer edited (the grid's own edit was cancelled, so no CellEndEdit
+            // clears it): it shows its display text again.
+            editingCell = new Point(-1, -1);
             combo.Parent?.Controls.Remove(combo);
             if (combo.IsHandleCreated)
             {
