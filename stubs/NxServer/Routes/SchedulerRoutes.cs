@@ -1,5 +1,6 @@
 // Stand-in for the client's server (NxServer): the routes of the scheduler (api/app/Scheduler, the
-// scheduler's booking lists under api/app/Booking/meta) and of its setup (api/app/SchedulerSetup).
+// scheduler's booking lists under api/app/Booking/meta, from the booking-list setup TourInfoDef)
+// and of its setup (api/app/SchedulerSetup).
 // Collections (seeded from data/<name>.json, the rest kept from what the client sends):
 //   schedulerResources {Fk_Resource, Name, Group, Description, MaxPlaces, UseOrder, Kind}
 //   schedulerManagers  {Fk_SysUser, Code, Name, Description}
@@ -40,6 +41,8 @@ namespace NxServer.Routes
         private static readonly int[] ActiveStatuses = { 10, 15, 16 };
         // Availability statuses below this are bookable (online or internal).
         private const int FirstUnavailableStatus = 100;
+        // TourInfoDef.eInfoType of the booking lists, and TourInfoDef.eOnlinePolicy.Inactive.
+        private const int CountryList = 10, CustomerTypeList = 20, ExtraInfoList = 40, InactivePolicy = 0;
 
         public void Register(RouteTable routes)
         {
@@ -291,8 +294,6 @@ namespace NxServer.Routes
 
         private static JObject Meta(Store store)
         {
-            var regions = store["customers"].All().Concat(store["schedulerCustomers"].All())
-                .Select(p => Json.Str(p, "MarketingRegion")).Where(p => !string.IsNullOrEmpty(p)).Distinct(StringComparer.OrdinalIgnoreCase);
             return new JObject
             {
                 ["Defaults"] = Defaults(store),
@@ -302,10 +303,21 @@ namespace NxServer.Routes
                     Json.Set(p, "AccountType", AccountTypes.ContainsKey(Json.Int(p, "AccountTypeE")) ? AccountTypes[Json.Int(p, "AccountTypeE")] : "Direct");
                     return p;
                 })),
-                ["MarketingRegions"] = new JArray(regions.Select((p, i) => new JObject { ["ID"] = i + 1, ["Code"] = p, ["Name"] = p })),
-                ["ExtraInfo"] = new JArray(store["schedulerExtraInfo"].All()),
-                ["CustomerTypes"] = new JArray(),
+                ["MarketingRegions"] = BookingList(store, CountryList),
+                ["ExtraInfo"] = BookingList(store, ExtraInfoList),
+                ["CustomerTypes"] = BookingList(store, CustomerTypeList),
             };
+        }
+
+        /// <summary>
+        /// The entries of one booking list (TourInfoDef rows of the list's InfoTypeE, as
+        /// TourInfoDefForm saves them) but the inactive ones (OnlinePolicyE 0), as the client's own
+        /// lists read them, by their text.
+        /// </summary>
+        private static JArray BookingList(Store store, int infoType)
+        {
+            return new JArray(store["TourInfoDef"].Where(p => Json.Int(p, "InfoTypeE") == infoType && Json.Int(p, "OnlinePolicyE") != InactivePolicy)
+                .OrderBy(p => Json.Str(p, "DisplayTxt")).Select(p => new JObject { ["ID"] = Json.Int(p, "TourInfoDefID"), ["Code"] = Json.Str(p, "DisplayTxt"), ["Name"] = Json.Str(p, "DisplayTxt"), ["Description"] = Json.Str(p, "ReportAs") }));
         }
 
         private static List<JObject> Resources(Store store, string kind)

@@ -4,6 +4,8 @@ using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using welrarixapp::WelraRix.App.App_API.DynamicForms;
+using welrarixapp::WelraRix.App.Session;
+using welrarixapp::WelraRix.InternalAPI;
 using Xunit;
 
 namespace WelraRix.Tests.Products
@@ -71,6 +73,31 @@ namespace WelraRix.Tests.Products
             entries.Rows.Add(entry);
             Server.SaveTable(entries);
             Assert.Equal("New Zealand", (await Api.Get_TableData(lists, "InfoTypeE=1")).Rows.Cast<DataRow>().Single()["DisplayTxt"]);
+        }
+
+        [Fact]
+        public async Task ACountryAndAnExtraInfoLineOfTheBookingLists_AreOfferedOnBookings()
+        {
+            var lists = await Api.Get_TableLayout(DynamicFormAPI.TableNames.TourInfoDef);
+            var entries = await Api.Get_TableData(lists, "InfoTypeE=10");
+            foreach (var line in new[] { (10, "Australia", 10), (40, "Wheelchair access", 10), (10, "Atlantis", 0) })
+            {
+                var entry = entries.NewRow();
+                entry["PrimaryKey"] = Server.TempKey;
+                entry["InfoTypeE"] = line.Item1;
+                entry["DisplayTxt"] = line.Item2;
+                entry["OnlinePolicyE"] = line.Item3;
+                entry["UseInternal"] = false;
+                entries.Rows.Add(entry);
+            }
+            Server.SaveTable(entries);
+
+            var bookings = new BookingAPI(App_Session.HttpClientApi);
+            bookings.CacheReset();
+            var meta = await bookings.Get_Meta();
+            // An entry set Inactive (Online 0) is not offered.
+            Assert.Equal(new[] { "Australia" }, meta.MarketingRegions.Select(p => p.Name));
+            Assert.Equal(new[] { "Wheelchair access" }, meta.ExtraInfo.Select(p => p.Name));
         }
     }
 }
