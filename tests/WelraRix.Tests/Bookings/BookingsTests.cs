@@ -8,8 +8,11 @@ using welrarixapp::WelraRix.InternalAPI;
 using WelraRix.DTO.Application;
 using WelraRix.DTO.System;
 using Xunit;
+using WelraRix.Tests.Departures;
+using WelraRix.Tests.GateController;
 using static WelraRix.Tests.Bookings.BookingsServer;
 using App = welrarixapp::WelraRix.App.App;
+using Promotion = welrarixapp::WelraRix.Server.Database.BusinessObjects.PromotionBO.Promotion;
 using ReservationBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.ReservationBO;
 
 namespace WelraRix.Tests.Bookings
@@ -85,6 +88,22 @@ namespace WelraRix.Tests.Bookings
             Assert.Equal(-25.70m, booking.Items.Single(p => p.Code == "PROMO").LineTotal);
             Assert.Equal(231.30m, booking.Items.Sum(p => p.LineTotal));
             Assert.Equal(231.30m, Wait(new ItineraryAPI(App_Session.HttpClientApi).Get(FamilyItinerary)).Items.Single().ValueInc);
+        }
+
+        [Fact]
+        public void ApplyPromotion_OffersTheShippedPromotions()
+        {
+            UiQueue.Show(() =>
+            {
+                var form = new welrarixapp::WelraRix.App.Forms.Scheduler.PromotionsForm();
+                form.LoadPromosForBooking(FamilyBooking, false);
+                return form;
+            }, f => true, f =>
+            {
+                var offered = (IEnumerable<Promotion>)GateUi.Field<DevExpress.XtraEditors.ListBoxControl>(f, "lstPromotions").DataSource;
+                Assert.Contains(offered, p => p.Name == "Early booking");
+                Assert.Contains(offered, p => p.Name == "Family day out");
+            });
         }
 
         [Fact]
