@@ -1,0 +1,45 @@
+extern alias welrarixapp;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using welrarixapp::WelraRix.App.Forms.Operations;
+using WelraRix.DTO.Application;
+using WelraRix.Tests.GateController;
+using Xunit;
+using App = welrarixapp::WelraRix.App.App;
+
+namespace WelraRix.Tests.Departures
+{
+    /// <summary>
+    /// A check-in queue (CreateServiceResAvailForm) on the shipped setup: its Status list.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class CheckinQueueTests : IDisposable
+    {
+        private readonly DeparturesServer Server = new DeparturesServer();
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        [Fact]
+        public void TheQueuesStatusList_OffersTheDeliveryStatuses_AndTheQueueListShowsTheOneSaved()
+        {
+            var people = new[] { 9001, 9002 }.Select(p => new CheckinListDTO.BookPerson { TourBookPersonID = p }).ToList();
+            UiQueue.Show(() => new CreateServiceResAvailForm(people), f => true, f =>
+            {
+                var status = GateUi.Field<welrarixapp::WelraRix.App.UiControls.DropListEx>(f, "dlbStatus");
+                var offered = ((IEnumerable<WelraRix.DTO.System.SysListDTO.Item>)status.Properties.DataSource).ToList();
+                Assert.Equal(new[] { "New", "Pending", "Manifested", "Completed" }, offered.Select(p => p.ListText));
+                status.EditValue = offered.Single(p => p.ListText == "Completed").ID;
+                GateUi.Click(f, "OK");
+            });
+
+            var list = (CheckinListDTO)App.Communication.PopulateAppDTO(new CheckinListDTO());
+            list.WorkingDate = DateTime.Today;
+            list = (CheckinListDTO)App.Communication.DoAppRequest(list, AppRoutes.Application_GetCheckinList, true, true).ResponseDTO;
+            Assert.Equal("Completed", list.ServiceResourceAvailList.Single().DeliveryCaption);
+        }
+    }
+}
