@@ -1,8 +1,10 @@
 extern alias welrarixapp;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using welrarixapp::WelraRix.App.Forms.Operations;
+using welrarixapp::WelraRix.App.Reports;
 using WelraRix.DTO.Application;
 using WelraRix.Tests.GateController;
 using Xunit;
@@ -11,7 +13,8 @@ using App = welrarixapp::WelraRix.App.App;
 namespace WelraRix.Tests.Departures
 {
     /// <summary>
-    /// A check-in queue (CreateServiceResAvailForm) on the shipped setup: its Status list.
+    /// A check-in queue (CreateServiceResAvailForm) on the shipped setup: its Status list and its
+    /// certificate.
     /// </summary>
     [Collection("ClientSession")]
     public class CheckinQueueTests : IDisposable
@@ -40,6 +43,26 @@ namespace WelraRix.Tests.Departures
             list.WorkingDate = DateTime.Today;
             list = (CheckinListDTO)App.Communication.DoAppRequest(list, AppRoutes.Application_GetCheckinList, true, true).ResponseDTO;
             Assert.Equal("Completed", list.ServiceResourceAvailList.Single().DeliveryCaption);
+        }
+
+        [Fact]
+        public void TheCertificate_PrintsWithItsShippedLayout()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "certificates" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
+            try
+            {
+                var report = new CheckinCertificateReport();
+                // PrintEx refuses (in a message box) a report with no layout saved for its view.
+                Assert.True(report.LoadCustomisation("default"));
+                report.PrintEx(null, new CheckinCertificateReport.ReportData { CustomerName = "Ana Rua", ProductName = "Jet boat 09:00", ActivityCount = 2 });
+                string printed = File.ReadAllText(Directory.GetFiles(folder).Single());
+                Assert.Contains("CustomerName: Ana Rua", printed);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
+            }
         }
     }
 }

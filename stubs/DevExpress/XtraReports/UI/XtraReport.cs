@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraReports.UI (not served here, and no report engine is): XtraReport keeps its page
-// settings, bands and the layout it was given (LoadLayout/SaveLayout round-trip it), and prints or previews a
-// plain page listing its data source's fields through System.Drawing.Printing.
+// settings, bands and the layout it was given (LoadLayout/SaveLayout round-trip it), and prints a plain page
+// listing its data source's fields to a file in the print folder, or previews it through System.Drawing.Printing.
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
@@ -176,20 +176,23 @@ namespace DevExpress.XtraReports.UI
             Print(null);
         }
 
+        // No print system is had here: like the other printer stand-ins, the printed page is a text file in
+        // the print folder (WELRARIX_PRINT_DIR, the temp folder when unset), named after the printer.
         public void Print(string printerName)
         {
-            using (var doc = CreateDocument())
+            string folder = Environment.GetEnvironmentVariable("WELRARIX_PRINT_DIR");
+            if (string.IsNullOrWhiteSpace(folder))
             {
-                if (!string.IsNullOrEmpty(printerName))
-                {
-                    doc.PrinterSettings.PrinterName = printerName;
-                }
-                if (!PrintingSystem.ShowPrintStatusDialog)
-                {
-                    doc.PrintController = new StandardPrintController();
-                }
-                doc.Print();
+                folder = Path.GetTempPath();
             }
+            Directory.CreateDirectory(folder);
+            string printer = string.IsNullOrWhiteSpace(printerName) ? "printer" : printerName;
+            foreach (char c in Path.GetInvalidFileNameChars())
+            {
+                printer = printer.Replace(c, '_');
+            }
+            string file = Path.Combine(folder, string.Format("{0}-{1:yyyyMMdd-HHmmss-fff}-{2}.txt", printer.Replace(' ', '_'), DateTime.Now, Guid.NewGuid().ToString("N").Substring(0, 6)));
+            File.WriteAllLines(file, Lines(), new UTF8Encoding(false));
         }
 
         public void ShowPreviewDialog()
@@ -201,8 +204,8 @@ namespace DevExpress.XtraReports.UI
             }
         }
 
-        // A document printing the report's name and, for each row of its data source, the row's fields.
-        internal PrintDocument CreateDocument()
+        // The page: the report's name and, for each row of its data source, the row's fields.
+        private System.Collections.Generic.List<string> Lines()
         {
             var lines = new System.Collections.Generic.List<string>();
             lines.Add(string.IsNullOrEmpty(DisplayName) ? (Name ?? GetType().Name) : DisplayName);
@@ -235,6 +238,13 @@ namespace DevExpress.XtraReports.UI
                 }
                 lines.Add("");
             }
+            return lines;
+        }
+
+        // A document printing the report's page.
+        internal PrintDocument CreateDocument()
+        {
+            var lines = Lines();
             int next = 0;
             var doc = new PrintDocument { DocumentName = Name ?? GetType().Name };
             doc.DefaultPageSettings.Landscape = Landscape;
