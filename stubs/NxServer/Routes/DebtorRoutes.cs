@@ -325,9 +325,14 @@ namespace NxServer.Routes
                 Json.Set(posting, "pk_TourBookAccount", Json.Int(r.Store["tourBookAccounts"].Add(posting, "pk_TourBookAccount"), "pk_TourBookAccount"));
             }
             decimal owed = postings.Where(p => Json.Int(p, "DetailTypeE") == DebtorType).Sum(p => Json.Dec(p, "Amount"));
+            var account = Account(r, Json.Str(dto, "AccountCode"));
             r.Store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == pk, p =>
             {
-                if (Json.Bool(dto, "SetAccount")) Json.Set(p, "AccountCode", Json.Str(dto, "AccountCode"));
+                if (Json.Bool(dto, "SetAccount"))
+                {
+                    Json.Set(p, "AccountCode", Json.Str(dto, "AccountCode"));
+                    Json.Set(p, "Fk_Account", Json.Int(account, "PrimaryKey"));
+                }
                 Json.Set(p, "Voucher", Json.Str(dto, "Voucher"));
                 Json.Set(p, "SaleTypeE", Json.Int(dto, "SaleTypeE"));
                 Json.Set(p, "BalanceInc", Json.Dec(p, "BalanceInc") - owed);

@@ -64,5 +64,40 @@ namespace WelraRix.Tests.Debtors
             Assert.Equal(168.30m, invoicing.Get_DebtorItems2(Server.Day, "").GetAwaiter().GetResult().Single(p => p.Fk_Tourbooking == id).Amount);
             Assert.Equal(0m, new welrarixapp::WelraRix.App.Data.Booking.BookingController().BookingSearch(Server.Day, 1, null, "JET1", 0).Single().BalanceInc);
         }
+
+        [Fact]
+        public void ADirectBookingPostedToAnAccount_StaysOnItWhenTheItinerarySavesItAgain()
+        {
+            GateUi.EnsureDisplay();
+            var bookings = new BookingAPI(App_Session.HttpClientApi);
+            // The Itinerary's new booking: on the default account, Direct sales (the seed's DIRECT, 4).
+            int id = bookings.Put_Booking(new BookingBO.Booking
+            {
+                DepartureCode = Server.JetKey, NxID_Itinerary = "ITN:agent", BookName = "Ana Rua", Fk_Account = 4, SaleTypeE = 10, BookStatusE = 10,
+                Items = new List<BookingBO.BookItem> { new BookingBO.BookItem { Code = "ADULT", Name = "ADULT", PlacesPerUnit = 1, UnitPriceInc = 99m, Units = 2 } },
+            }, "ADM").GetAwaiter().GetResult();
+
+            GateUi.Run(() =>
+            {
+                using (var form = DebtorsServer.MakeForm(() => new PostToInvoiceForm()))
+                {
+                    form.GetType().GetField("Pk_TourBooking", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, id);
+                    DebtorsServer.RunPrivate(form, "LoadBooking", "KIWI", "", true);
+                    // The user answers Yes to "Update the booking to account".
+                    var answer = new Timer { Interval = 50 };
+                    answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Text == "Update booking account").ToList().ForEach(p => p.DialogResult = DialogResult.Yes);
+                    answer.Start();
+                    form.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    answer.Stop();
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+            });
+
+            // The Itinerary opens the booking on the agent's account and saves it as it is.
+            var booking = bookings.Get_Booking(id).GetAwaiter().GetResult();
+            Assert.Equal(11, booking.Fk_Account);
+            bookings.Put_Booking(booking, "ADM").GetAwaiter().GetResult();
+            Assert.Equal("KIWI", (string)Server.Store["tourBookings"].Find("Pk_TourBooking", id)["AccountCode"]);
+        }
     }
 }
