@@ -376,8 +376,8 @@ namespace NxServer.Routes
 
         #region Analysis
         /// <summary>
-        /// View_OptionAnalysisRow: per booking in [startDate, endDate] and option of its people,
-        /// the people (units and places) and the booking's amount shared among its options.
+        /// View_OptionAnalysisRow: per booking in [startDate, endDate] and option of its items (else
+        /// of its people, the booking's amount shared among them), its units, places and amount.
         /// </summary>
         private static object OptionAnalysis(Request r)
         {
@@ -391,11 +391,14 @@ namespace NxServer.Routes
                 decimal amount = Json.Dec(booking, "AmountInc");
                 int places = Json.Int(booking, "Places");
                 var account = Account(r, Json.Str(booking, "AccountCode"));
+                // A booking that keeps its items (the Itinerary's) has each option's own units, places and price.
+                var items = (Json.Get(booking, "Items") as JArray ?? new JArray()).OfType<JObject>().Where(i => Json.Int(i, "Units") != 0).ToList();
                 var groups = r.Store["bookPersons"].Where(p => Json.Int(p, "TourBookID") == pk).GroupBy(p => Json.Str(p, "OptionCode") ?? "").ToList();
-                var options = groups.Count == 0
-                    ? new List<Tuple<string, int>> { Tuple.Create("", places) }
-                    : groups.Select(g => Tuple.Create(g.Key, g.Count())).ToList();
-                int people = Math.Max(1, options.Sum(p => p.Item2));
+                var options = items.Count > 0
+                    ? items.Select(i => Tuple.Create(Json.Str(i, "Code") ?? "", Json.Int(i, "Units"), Json.Int(i, "Units") * Json.Int(i, "PlacesPerUnit"), Json.Int(i, "Units") * Json.Dec(i, "UnitPriceInc"))).ToList()
+                    : groups.Count == 0
+                    ? new List<Tuple<string, int, int, decimal>> { Tuple.Create("", places, places, amount) }
+                    : groups.Select(g => Tuple.Create(g.Key, g.Count(), g.Count(), Math.Round(amount * g.Count() / groups.Sum(p => p.Count()), 2))).ToList();
                 foreach (var option in options)
                 {
                     list.Add(new JObject
@@ -408,8 +411,8 @@ namespace NxServer.Routes
                         ["UserCodeInitial"] = Json.Str(booking, "UserCode"),
                         ["OptionName"] = option.Item1,
                         ["SumD_units"] = option.Item2,
-                        ["SumD_Places"] = option.Item2,
-                        ["Sum_AmontInc"] = Math.Round(amount * option.Item2 / people, 2),
+                        ["SumD_Places"] = option.Item3,
+                        ["Sum_AmontInc"] = option.Item4,
                         ["CountryGroup"] = Json.Str(booking, "CountryOrigin"),
                         ["DetailTypeE"] = Json.Int(booking, "SaleTypeE"),
                     });

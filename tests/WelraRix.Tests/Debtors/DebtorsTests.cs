@@ -94,9 +94,11 @@ namespace WelraRix.Tests.Debtors
         public void OptionAnalysis_PivotsTheOptionsOfTheDaysBookings()
         {
             GateUi.EnsureDisplay();
-            AddBooking(611, "KIWI", DateTime.Today.AddHours(9), 3, 300m, 300m);
+            AddBooking(611, "KIWI", DateTime.Today.AddHours(9), 3, 307m, 307m);
             AddBooking(612, "KIWI", DateTime.Today.AddDays(-10).AddHours(9), 1, 100m, 100m);
-            foreach (var option in new[] { "ADULT", "ADULT", "CHILD" })
+            // The Itinerary's booking: its items, and a person a unit of each (the photo add-on takes no place).
+            Server.Store["tourBookings"].Update(p => (int)p["Pk_TourBooking"] == 611, p => p["Items"] = JArray.Parse("[ { Code: 'ADULT', Units: 2, PlacesPerUnit: 1, UnitPriceInc: 99 }, { Code: 'CHILD', Units: 1, PlacesPerUnit: 1, UnitPriceInc: 60 }, { Code: 'PHOTO', Units: 1, PlacesPerUnit: 0, UnitPriceInc: 49 }, { Code: 'FAMILY', Units: 0, PlacesPerUnit: 4, UnitPriceInc: 300 } ]"));
+            foreach (var option in new[] { "ADULT", "ADULT", "CHILD", "PHOTO" })
             {
                 Server.Store["bookPersons"].Add(new JObject { ["TourBookID"] = 611, ["OptionCode"] = option });
             }
@@ -107,13 +109,15 @@ namespace WelraRix.Tests.Debtors
                 form.GetType().GetMethod("btnRefresh_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
                 var rows = (List<DrateLorAnalysisDataWrapper>)DebtorsServer.Field<BindingSource>(form, "BsDrateLorDataWrapper").DataSource;
 
-                Assert.Equal(2, rows.Count);
+                Assert.Equal(new[] { "ADULT", "CHILD", "PHOTO" }, rows.Select(p => p.OptionName));
                 var adult = rows.Single(p => p.OptionName == "ADULT");
                 Assert.Equal(2, adult.Units);
-                Assert.Equal(200m, adult.Amount);
+                Assert.Equal(198m, adult.Amount);
                 Assert.Equal(9, adult.Hour);
                 Assert.Equal("Kiwi Tours Ltd", adult.AccountName);
-                Assert.Equal(100m, rows.Single(p => p.OptionName == "CHILD").Amount);
+                Assert.Equal(60m, rows.Single(p => p.OptionName == "CHILD").Amount);
+                var photo = rows.Single(p => p.OptionName == "PHOTO");
+                Assert.Equal(new object[] { 1, 0, 49m }, new object[] { photo.Units, photo.Places, photo.Amount });
             }
         }
 
