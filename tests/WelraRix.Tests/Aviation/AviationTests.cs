@@ -244,6 +244,16 @@ namespace WelraRix.Tests.Aviation
             }
         }
 
+        /// <summary>The people the Person cell lists and the one it picks, with the e-mail the person screens keep.</summary>
+        [Fact]
+        public async Task PreFlightCheckin_ATravellersEmailComesWithHer()
+        {
+            Server.Store["persons"].Add(JObject.Parse("{ Fk_Person: 77, FirstName: 'Ana', LastName: 'Rua', Email: 'ana@rua.example' }"));
+            var checkin = new CheckinAPI(App_Session.HttpClientApi);
+            Assert.Equal("ana@rua.example", (await checkin.Get_Persons("77")).Single().EmailAddress);
+            Assert.Equal("ana@rua.example", (await checkin.Get_Person("77")).EmailAddress);
+        }
+
         [Fact]
         public void PreFlightCheckin_ANamedTravellerShowsWhenHerBookingOpens()
         {
