@@ -650,6 +650,7 @@ namespace NxServer.Routes
                 ["ItemDesc"] = name, ["PLUcode"] = plu, ["BarCode"] = Json.Str(sent, "BarCode"), ["PriceInc"] = Json.Get(sent, "PriceInc"), ["PriceEx"] = PriceEx(r.Store, Json.Dec(sent, "PriceInc")), ["CostEx"] = Json.Get(sent, "CostEx"),
                 ["Fk_Contact"] = supplier == null ? null : (JToken)Json.Long(supplier, "ContactID"), ["ItemGroup"] = Json.Str(sent, "ItemGroup"), ["SubGroup"] = Json.Str(sent, "SubGroup"),
                 ["SupplierCode"] = Json.Str(sent, "SupplierCode"), ["ItemTypeE"] = type, ["AllowDiscount"] = Json.Bool(sent, "AllowDiscount"), ["Active"] = true,
+                ["GlCodeSale"] = Json.Str(sent, "SaleGlCode"), ["SellOnline"] = Json.Bool(sent, "SellOnline"), ["OnlineName"] = Json.Str(sent, "OnlineName"), ["OnlineDescription"] = Json.Str(sent, "OnlineDescription"),
             };
             return Upsert(r.Store, "RetailItem", "ItemID", r.Store["RetailItem"].First(p => Json.Int(p, "PLUcode") == plu), fields, Json.Bool(sent, "UpdateExisting"), $"item with PLU code {plu}");
         }

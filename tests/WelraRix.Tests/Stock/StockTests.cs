@@ -113,6 +113,16 @@ namespace WelraRix.Tests.Stock
             Assert.Equal(23m, Math.Round(sale.TotalValue, 2));
         }
 
+        /// <summary>ImportDataForm's item columns beyond the till's: the sale GL code and how the item sells online.</summary>
+        [Fact]
+        public async Task AnImportedItemKeepsItsGlCodeAndOnlineName()
+        {
+            await Import.Put_RetailItem(new ImportBO.RetailItem { ItemName = "Alpine cup", PluCode = 5302, PriceInc = 19m, ItemType = "StockItem", SaleGlCode = "4100", SellOnline = true, OnlineName = "Cup", OnlineDescription = "An enamel cup" });
+            Refresh();
+            var item = Server.Rows<RetailItem>().Single(p => p.PLUcode == 5302);
+            Assert.Equal(new object[] { "4100", true, "Cup", "An enamel cup" }, new object[] { item.GlCodeSale, item.SellOnline, item.OnlineName, item.OnlineDescription });
+        }
+
         [Fact]
         public async Task CountStock_ThenPostTheVarianceAsAnAdjustment()
         {
