@@ -263,6 +263,73 @@ namespace WelraRix.Tests.Aviation
             Assert.Equal("Ana Rua", shown);
         }
 
+        /// <summary>
+        /// A traveller's person picked in the travellers grid's Person list: the cell shows her name,
+        /// not her key, once the list closes.
+        /// </summary>
+        [Fact]
+        public void PreFlightCheckin_APickedPersonShowsByName()
+        {
+            Server.Store["tourBookings"].Update(b => true, b => b["ProductDateTime"] = DateTime.Today.AddHours(9));
+            Server.Store["bookPersons"].Update(p => true, p => p["Fk_Person"] = 77);
+            Server.Store["bookPersons"].Add(JObject.Parse("{ TourBookPersonID: 2, TourBookID: 701, PersonName: 'Ben Rua', Fk_Person: 78, Weight: 0, Places: 1, OptionCode: 'TAN12' }"));
+            Server.Store["persons"].Add(JObject.Parse("{ Fk_Person: 77, FirstName: 'Ana', LastName: 'Rua' }"));
+            Server.Store["persons"].Add(JObject.Parse("{ Fk_Person: 78, FirstName: 'Ben', LastName: 'Rua' }"));
+            string picked = null, shown = null;
+            UiQueue.Show(() => new welrarixapp::WelraRix.App.Forms.Aviation.FlightCheckinForm(),
+                form => (GateUi.Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "colFk_Person1").ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit)?.DataSource != null, form =>
+            {
+                var queue = (UiQueue)System.Threading.SynchronizationContext.Current;
+                var view = GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "PersonGridView");
+                var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "PersonGrid").Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                var column = grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(c => c.Tag == GateUi.Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "colFk_Person1")).Index;
+                picked = System.Convert.ToString(grid[column, 0].FormattedValue) == "Ana Rua" ? "Ben Rua" : "Ana Rua";
+                grid.CurrentCell = grid[column, 0];
+                grid.BeginEdit(true);
+                System.Windows.Forms.ComboBox list = null;
+                GateUi.PumpUntil(() => queue.RunPosted() && (list = grid.Controls.OfType<System.Windows.Forms.ComboBox>().FirstOrDefault()) != null);
+                list.SelectedIndex = list.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf(picked);
+                typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
+                typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+                var traveller = view.GetRow(0);
+                GateUi.PumpUntil(() => queue.RunPosted() && (string)traveller.GetType().GetProperty("PersonName").GetValue(traveller) == picked);
+                shown = System.Convert.ToString(grid[column, 0].FormattedValue);
+            });
+            Assert.Equal(picked, shown);
+        }
+
+        /// <summary>
+        /// Product delivery's result columns each show their word's radio; a click on a person's DNJ
+        /// radio gives them that result.
+        /// </summary>
+        [Fact]
+        public async Task ProductDelivery_AClickOnAResultsRadioGivesThePersonThatResult()
+        {
+            AddCheckedInTandem();
+            var flight = await PlanFlightWithTandem();
+            await Aviation.Post_SetFlightStatus(flight.Fk_Flight, (int)welrarixapp::WelraRix.Server.Database.Flight.eFlightStatus.InProgress);
+
+            UiQueue.Run(context =>
+            {
+                using (var form = new welrarixapp::WelraRix.App.Forms.Aviation.ProductDeliveryStatusForm())
+                {
+                    typeof(welrarixapp::WelraRix.App.Forms.Aviation.ProductDeliveryStatusForm).GetField("_Fk_Flight", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, flight.Fk_Flight);
+                    form.Show();
+                    var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "PeopleGrid").Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                    GateUi.PumpUntil(() => context.RunPosted() && grid.RowCount > 0);
+                    int name = grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "PersonName").Index;
+                    int row = Enumerable.Range(0, grid.RowCount).Single(r => (string)grid[name, r].Value == "Ana Rua");
+                    int column = grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(c => c.Name == "col_DeliveryStatus_DNJ").Index;
+                    var cell = grid.GetCellDisplayRectangle(column, row, false);
+                    var click = new System.Windows.Forms.DataGridViewCellMouseEventArgs(column, row, cell.Width / 2, cell.Height / 2, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
+                    typeof(System.Windows.Forms.DataGridView).GetMethod("OnCellMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+                    GateUi.PumpUntil(() => context.RunPosted() && Server.Store["aviationBookGuides"].All().Any(p => (string)p["DeliveryResult"] == "DNJ"));
+                }
+            });
+
+            Assert.Equal("DNJ", (await Aviation.Get_PeopleFlight(flight.Fk_Flight)).Single(p => p.PersonName == "Ana Rua").DeliveryResult);
+        }
+
         [Fact]
         public void OptionAnalysis_ShowsTheBookedOptionPickedFromItsFieldList()
         {

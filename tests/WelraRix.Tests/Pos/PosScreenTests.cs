@@ -34,6 +34,20 @@ namespace WelraRix.Tests.Pos
                 Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: 1, TillName: 'TILL1', PosStatusE: 30, PosTransE: 10, TransDateTime: '" + DateTime.Now.ToString("s") + "', Items: [{ Description: 'Postcard', Units: 1, UnitListPriceEx: 2 }] }"));
                 Store["giftVouchers"].Add(JObject.Parse("{ Fk_GiftVoucher: 1, VoucherReference: 'GV1', RecipientFirstName: 'Kiri', Balance: 50 }"));
             }
+
+            /// <summary>The till looks up its customer through AutoMapper's maps, which the program makes at its start.</summary>
+            protected override void Connected(object root)
+            {
+                try
+                {
+                    root.GetType().GetMethod("InitialiseAutoMapper", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(root, null);
+                }
+                catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
+                {
+                    // AutoMapper takes its maps once a process; an earlier test gave it the same ones.
+                }
+                base.Connected(root);
+            }
         }
 
         private readonly Server _Server = new Server();
@@ -93,6 +107,34 @@ namespace WelraRix.Tests.Pos
 
             Assert.Equal(new[] { "Postcard", "Town map" }, lines);
             Assert.True(lastSelected, "The line of the item typed last is the selected line.");
+        }
+
+        /// <summary>
+        /// A customer's loyalty discount put on the sale from Customers, with the till behind it: the
+        /// till's grid is redrawn while it shows no row, and keeps the sale's lines and totals.
+        /// </summary>
+        [Fact]
+        public void ALoyaltyDiscountFromCustomers_KeepsTheTillsTotals()
+        {
+            _Server.Store["customers"].Add(JObject.Parse("{ ID: 1, FirstName: 'Mere', LastName: 'Tane', Active: true }"));
+            int rows = 0;
+            OnTill((pos, context) =>
+            {
+                Type(pos, "810");
+                Type(pos, "811");
+                Type(pos, "810");
+                GateUi.PumpUntil(() => context.RunPosted());
+                var main = (welrarixapp::WelraRix.App.Forms.Shell.MainForm)pos.MdiParent;
+                var customers = (welrarixapp::WelraRix.App.Forms.Customer.ManageCustomersForm)main.ShowForm("welrarix.ManageCustomers");
+                GateUi.PumpUntil(() => context.RunPosted() && customers.Visible);
+                GateUi.Field<BindingSource>(customers, "bsCustomer").DataSource = new welrarixapp::WelraRix.App.Data.Customer.CustomerObj { ID = 1, LastName = "Tane" };
+                var friends = new welrarixapp::WelraRix.App.Data.Customer.CustomerObj.LoyaltyProgram { ID = 1, DiscountPluCode = 900, Active = true, ExpiryDate = DateTime.Today };
+                typeof(welrarixapp::WelraRix.App.Forms.Customer.ManageCustomersForm).GetMethod("UseLoyaltyDiscount", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(customers, new object[] { friends });
+                GateUi.PumpUntil(() => context.RunPosted());
+                rows = ((Control)Member(pos, "gridPos")).Controls.OfType<DataGridView>().Single().RowCount;
+            });
+
+            Assert.Equal(5, rows);
         }
 
         [Fact]

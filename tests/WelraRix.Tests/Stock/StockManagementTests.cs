@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Collections;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -137,6 +138,77 @@ namespace WelraRix.Tests.Stock
                 }
             });
             Assert.True(editable);
+        }
+
+        /// <summary>
+        /// Counts typed into the rows of one person's count, each row left with Enter, are each saved
+        /// (StockCountForm saves in RowUpdated) and all show in the variance review.
+        /// </summary>
+        [Fact]
+        public async Task Counts_typed_in_several_rows_are_all_saved_and_reviewed()
+        {
+            GateUi.EnsureDisplay();
+            Server.Store["RetailItem"].Add(new JObject { ["ItemID"] = 82, ["PrimaryKey"] = 82, ["ItemDesc"] = "Wool scarf", ["PLUcode"] = 3102, ["ItemTypeE"] = 30, ["Active"] = true });
+            Server.Store["RetailItem"].Add(new JObject { ["ItemID"] = 83, ["PrimaryKey"] = 83, ["ItemDesc"] = "Wool gloves", ["PLUcode"] = 3103, ["ItemTypeE"] = 30, ["Active"] = true });
+            var adjustment = new StockBO.RetailAdjustment { Fk_Location = Shop, AdjustmentDate = DateTime.Today };
+            foreach (int item in new[] { Beanie, 82, 83 })
+            {
+                adjustment.Items.Add(new StockBO.RetailAdjustItem { Fk_RetailItem = item });
+            }
+            int id = await Stock.Put_RetailAdjustment(adjustment);
+            int count = await Stock.Put_StockCount(new welrarixapp::WelraRix.App.Utility.StockCount { Fk_RetailAdjustment = id, UserCode = "ANN" });
+
+            string[] reviewed = null;
+            UiQueue.Run(context =>
+            {
+                using (var form = new StockCountForm())
+                {
+                    form.Show();
+                    form.Poke(null, id, null);
+                    var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "GridStockCountItem").Controls.OfType<DataGridView>().Single();
+                    GateUi.PumpUntil(() => context.RunPosted() && grid.RowCount == 3);
+                    int column = grid.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "Count").Index;
+                    for (int row = 0; row < 3; row++)
+                    {
+                        grid.CurrentCell = grid[column, row];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = (row + 4).ToString();
+                        typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Enter });
+                        GateUi.PumpUntil(() => context.RunPosted());
+                    }
+                    var tabs = GateUi.Field<DevExpress.XtraLayout.TabbedControlGroup>(form, "TabControlPanel");
+                    tabs.SelectedTabPage = GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "ReportTab");
+                    var report = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridStockReport");
+                    GateUi.PumpUntil(() => context.RunPosted() && report.DataSource is DataTable);
+                    reviewed = ((DataTable)report.DataSource).Rows.Cast<DataRow>().Select(r => r["ItemName"] + " " + r[count.ToString()]).ToArray();
+                }
+            });
+
+            Assert.Equal(new[] { "Wool beanie 4", "Wool scarf 5", "Wool gloves 6" }, reviewed);
+        }
+
+        /// <summary>
+        /// A press on a row's indicator in Retail items focuses that row, so the detail panel shows
+        /// (and edits) that item.
+        /// </summary>
+        [Fact]
+        public void Retail_items_show_the_item_whose_row_indicator_is_pressed()
+        {
+            GateUi.EnsureDisplay();
+            bool pressedRowShown = false;
+            UiQueue.Show(() => new ItemForm(), form => GateUi.Field<BindingSource>(form, "bsRetailItem").Count > 1, form =>
+            {
+                var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridItem").Controls.OfType<DataGridView>().Single();
+                var bs = GateUi.Field<BindingSource>(form, "bsRetailItem");
+                int row = bs.Count - 1;
+                var bounds = grid.GetRowDisplayRectangle(row, false);
+                var press = new MouseEventArgs(MouseButtons.Left, 1, 4, bounds.Top + bounds.Height / 2, 0);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { press });
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { press });
+                Application.DoEvents();
+                pressedRowShown = ReferenceEquals(bs.Current, bs[row]);
+            });
+            Assert.True(pressedRowShown);
         }
 
         [Fact]

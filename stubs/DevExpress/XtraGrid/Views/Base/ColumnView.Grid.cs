@@ -183,6 +183,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.RowValidating += Grid_RowValidating;
             g.RowValidated += Grid_RowValidated;
             g.Leave += Grid_Leave;
+            GridControl.VisibleChanged += Grid_Leave;
             g.CellMouseClick += Grid_CellMouseClick;
             g.CellClick += Grid_CellClick;
             g.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
@@ -226,6 +227,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.RowValidating -= Grid_RowValidating;
             g.RowValidated -= Grid_RowValidated;
             g.Leave -= Grid_Leave;
+            GridControl.VisibleChanged -= Grid_Leave;
             g.CellMouseClick -= Grid_CellMouseClick;
             g.CellClick -= Grid_CellClick;
             g.ColumnHeaderMouseClick -= Grid_ColumnHeaderMouseClick;
@@ -246,9 +248,18 @@ namespace DevExpress.XtraGrid.Views.Base
             GridControl.FindBox.TextChanged -= FindBox_TextChanged;
             g.RowPostPaint -= Grid_RowPostPaint;
             suppress++;
-            g.RowCount = 0;
+            ClearRows(g);
             g.Columns.Clear();
             suppress--;
+        }
+
+        // Mono's grid moves its current cell to a row beside each row that goes, and scrolls to it,
+        // which throws ArgumentOutOfRangeException while the grid shows no row (a screen behind
+        // another); the rows go with no current cell.
+        private static void ClearRows(DataGridView g)
+        {
+            g.CurrentCell = null;
+            g.RowCount = 0;
         }
 
         // Columns --------------------------------------------------------------------------------------
@@ -269,7 +280,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     g.CancelEdit();
                     g.EndEdit();
                 }
-                g.RowCount = 0;
+                ClearRows(g);
                 g.Columns.Clear();
                 ApplyViewOptions(g);
                 g.MultiSelect = MultiSelectOn;
@@ -437,7 +448,7 @@ namespace DevExpress.XtraGrid.Views.Base
                         g.CancelEdit();
                         g.EndEdit();
                     }
-                    g.RowCount = 0;
+                    ClearRows(g);
                     if (g.Columns.Count > 0)
                     {
                         g.RowCount = display.Count + (ShowsNewItemRow ? 1 : 0);
@@ -559,6 +570,11 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             int previous = lastFocusedHandle;
             object previousRow = lastFocusedRow;
+            if (previous != handle && !afterReload)
+            {
+                // The row being left is posted (Mono's grid raises no RowValidated on a move).
+                RaiseRowUpdated(previous);
+            }
             lastFocusedHandle = handle;
             lastFocusedRow = GetRow(handle);
             ApplyFocusToGrid();
@@ -590,12 +606,13 @@ namespace DevExpress.XtraGrid.Views.Base
             suppress++;
             try
             {
-                g.CurrentCell = g[col, vi];
+                // The row is selected first: Mono's grid moves its current cell, then throws before it selects.
                 if (!MultiSelectOn)
                 {
                     g.ClearSelection();
                     g.Rows[vi].Selected = true;
                 }
+                g.CurrentCell = g[col, vi];
             }
             // Mono's grid also throws ArgumentOutOfRangeException when it scrolls to a row while it shows none (a screen behind another).
             catch (Exception ex) when (ex is InvalidOperationException || ex is ArgumentOutOfRangeException)
@@ -1039,6 +1056,12 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 return;
             }
+            var radioEditor = GetCellEditor(h, c) as RepositoryItemRadioGroup;
+            if (radioEditor != null)
+            {
+                PaintRadioCell(e, radioEditor);
+                return;
+            }
             RepositoryItemButtonEdit buttonEditor = CellButtonEditor(GetCellEditor(h, c));
             if (CustomDrawCell == null)
             {
@@ -1091,6 +1114,28 @@ namespace DevExpress.XtraGrid.Views.Base
                     e.Handled = true;
                 }
             }
+        }
+
+        // A radio group cell is drawn as its radio items side by side, the one holding the cell's value checked.
+        private static void PaintRadioCell(DataGridViewCellPaintingEventArgs e, RepositoryItemRadioGroup radio)
+        {
+            bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            e.PaintBackground(e.ClipBounds, selected);
+            int count = radio.Items.Count, chosen = radio.Items.GetItemIndexByValue(e.Value);
+            for (int i = 0; i < count; i++)
+            {
+                var part = new Rectangle(e.CellBounds.X + i * e.CellBounds.Width / count, e.CellBounds.Y, e.CellBounds.Width / count, e.CellBounds.Height);
+                int size = Math.Max(0, Math.Min(13, part.Height - 4));
+                string text = radio.Items[i].Description;
+                int x = string.IsNullOrEmpty(text) ? part.X + (part.Width - size) / 2 : part.X + 4;
+                ControlPaint.DrawRadioButton(e.Graphics, x, part.Y + (part.Height - size) / 2, size, size, i == chosen ? ButtonState.Checked : ButtonState.Normal);
+                if (!string.IsNullOrEmpty(text))
+                {
+                    var r = new Rectangle(x + size + 4, part.Y, Math.Max(0, part.Right - x - size - 4), part.Height);
+                    TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, r, selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFlags(DataGridViewContentAlignment.MiddleLeft));
+                }
+            }
+            e.Handled = true;
         }
 
         private static TextFormatFlags TextFlags(DataGridViewContentAlignment a)
@@ -1205,6 +1250,12 @@ namespace DevExpress.XtraGrid.Views.Base
                     e.Cancel = true;
                     return;
                 }
+            }
+            if (editor is RepositoryItemRadioGroup)
+            {
+                // A radio group cell takes the value of the radio item clicked (Grid_CellMouseClick) and opens no editor.
+                e.Cancel = true;
+                return;
             }
             hasPending = false;
             editingCell = new Point(e.ColumnIndex, e.RowIndex);
@@ -1349,6 +1400,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 PostListEditor();
             }
             listEditor = null;
+            // The list editor ends no grid edit: its cell shows its display text again.
+            editingCell = new Point(-1, -1);
             combo.Parent?.Controls.Remove(combo);
             if (combo.IsHandleCreated)
             {
@@ -1360,6 +1413,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             if (IsAttached && Grid.Visible)
             {
+                Grid.Invalidate();
                 Grid.Focus();
             }
             HiddenEditor?.Invoke(this, EventArgs.Empty);
@@ -1517,8 +1571,9 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        // A click outside the view posts its edited row, as a move to another row does; Mono's
-        // DataGridView validates no row when it loses the focus.
+        // A click outside the view, or its hiding (a layout's tab page left), posts its edited row, as
+        // a move to another row does; Mono's DataGridView validates no row when it loses the focus,
+        // and a hidden grid keeps it.
         private void Grid_Leave(object sender, EventArgs e)
         {
             if (suppress == 0 && editedRows.Contains(lastFocusedHandle))
@@ -1554,6 +1609,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 {
                     Rectangle cell = Grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
                     ClickCellButton(e.ColumnIndex, e.RowIndex, new Point(cell.X + e.X, cell.Y + e.Y));
+                    var radio = GetCellEditor(h, c, true) as RepositoryItemRadioGroup;
+                    if (radio != null && radio.Items.Count > 0 && CanEdit(c, radio))
+                    {
+                        editedRows.Add(h);
+                        SetRowCellValue(h, c, radio.Items[Math.Min(radio.Items.Count - 1, e.X * radio.Items.Count / Math.Max(1, cell.Width))].Value);
+                    }
                 }
                 RowCellClick?.Invoke(this, new RowCellClickEventArgs(mouse, h, c, GetRowCellValue(h, c)));
             }
@@ -1621,9 +1682,10 @@ namespace DevExpress.XtraGrid.Views.Base
         private void Grid_MouseDown(object sender, MouseEventArgs e)
         {
             ArmDrag(e);
-            if (e.Button == MouseButtons.Right)
+            DataGridView.HitTestInfo hit = Grid.HitTest(e.X, e.Y);
+            // A right press, or a press on a row's indicator (which Mono's grid only selects), focuses the row.
+            if (e.Button == MouseButtons.Right || hit.Type == DataGridViewHitTestType.RowHeader)
             {
-                DataGridView.HitTestInfo hit = Grid.HitTest(e.X, e.Y);
                 if (hit.RowIndex >= 0 && hit.RowIndex < Grid.RowCount && HandleAt(hit.RowIndex) != lastFocusedHandle)
                 {
                     FocusedRowHandle = HandleAt(hit.RowIndex);
