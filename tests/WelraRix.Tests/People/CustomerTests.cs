@@ -22,6 +22,10 @@ using EmailDTO = WelraRix.DTO.Application.EmailDTO;
 using EmailMessageAPI = welrarixapp::WelraRix.App.App_API.Email.EmailMessageAPI;
 using TextMessageApi = welrarixapp::WelraRix.App.App_API.TextMessage.TextMessageApi;
 using TextMessageBO = welrarixapp::WelraRix.App.App_API.TextMessage.TextMessageBO;
+using EmailMessageBO = welrarixapp::WelraRix.App.App_API.Email.EmailMessageBO;
+using EmailerAndTextForm = welrarixapp::WelraRix.App.Forms.Shell.EmailerAndTextForm;
+using WelraRix.Tests.Departures;
+using WelraRix.Tests.GateController;
 
 namespace WelraRix.Tests.People
 {
@@ -203,6 +207,32 @@ namespace WelraRix.Tests.People
             var texted = await new TextMessageApi().Put_SendMultipleTextMessages(phones, template.Pk_TextMessageTemplate, "Meet at 9.", TextMessageBO.eCommunicationType.Booking);
             Assert.Equal(new[] { TextMessageBO.eMessageStatus.Pending, TextMessageBO.eMessageStatus.Failed }, texted.Select(d => d.TextMessageStatus).ToArray());
             Assert.Equal("Hi Ann Lee. Meet at 9.", Json.Str(Assert.Single(Store["textMessagesSent"].All()), "Text"));
+        }
+
+        /// <summary>
+        /// Send on the e-mail screen with no ticked recipient that has an address: nothing is sent,
+        /// the blank address is flagged and the screen is usable again.
+        /// </summary>
+        [Fact]
+        public void SendWithNoRecipientAddress_FlagsTheRowAndLeavesTheScreenUsable()
+        {
+            Store["tourBookings"].Add(JObject.Parse("{ Pk_TourBooking: 501, BookingName: 'Ng party', FirstName: 'Kay', LastName: 'Ng', Phone: '021 555 0102' }"));
+            Store["emailTemplates"].Add(JObject.Parse("{ TemplateType: 'BookingConfirmation', ViewName: 'Standard', Subject: 'Confirmed', Body: 'Dear {FullName}' }"));
+            UiQueue.Run(context =>
+            {
+                using (var form = new EmailerAndTextForm())
+                {
+                    form.Show();
+                    form.Poke(null, new EmailerAndTextForm.Poke_Bookings(new List<int> { 501 }, TextMessageBO.eTemplateType.BookingConfirmation, EmailMessageBO.eTemplateName.BookingConfirmationEmail), null);
+                    var screen = GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "layoutControlGroup1");
+                    GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxEmailTemplates").SelectedItem != null && screen.Enabled);
+                    GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnSend").PerformClick();
+                    var row = Assert.Single((List<EmailMessageBO.CommunicationDetail>)GateUi.Field<System.Windows.Forms.BindingSource>(form, "bsEmailRecipients").DataSource);
+                    Assert.Equal(EmailMessageBO.eMessageStatus.Failed, row.MessageStatus);
+                    Assert.True(screen.Enabled);
+                }
+            });
+            Assert.Empty(Store["emailsSent"].All());
         }
     }
 }

@@ -615,7 +615,7 @@ namespace WelraRix.App.Forms.Shell
                     var dto = CreateEmailDTO(EmailDTO.eAction.Send);
                     // With no ticked recipient that has an address, no request is made, but blank
                     // addresses are still flagged below.
-                    if (dto.EmailDetails.Any())
+                    if (dto.EmailDetails != null)
                     {
                         var appRouteEnum = GetAppRouteForEmailTemplate();
                         dto.ViewName = template.ViewName;
