@@ -114,5 +114,40 @@ namespace WelraRix.Tests.Scheduler
                 WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
             }
         }
+
+        /// <summary>
+        /// The booking popup's Functions > Clear/reverse invoice postings: once the posting is
+        /// cleared the popup shows what the customer owes again.
+        /// </summary>
+        [Fact]
+        public void BookingPopup_ClearPostings_ShowsTheBalanceOwedAgain()
+        {
+            GateUi.EnsureDisplay();
+            int bookID = BookOnKiwi(DateTime.Today.AddDays(1));
+            using (var form = DebtorsServer.MakeForm(() => new PostToInvoiceForm()))
+            {
+                form.GetType().GetField("Pk_TourBooking", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, bookID);
+                DebtorsServer.RunPrivate(form, "LoadBooking", "", "", true);
+                form.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                using (var popup = new BookingPopup())
+                {
+                    popup.EditBooking(bookID, Api.Get_Products_Appointment().GetAwaiter().GetResult().First(p => p.Fk_Product == 1), "ADM").GetAwaiter().GetResult();
+                    Assert.Equal(0m.ToString("c"), DebtorsServer.Field<LabelControl>(popup, "BalanceLabel").Text);
+                    welrarixapp::WelraRix.App.App_API.NxHttpClient.ResetCache();
+                    DebtorsServer.RunPrivate(popup, "ClearPostings");
+                    Assert.Equal(120m.ToString("c"), DebtorsServer.Field<LabelControl>(popup, "BalanceLabel").Text);
+                }
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
+            }
+        }
     }
 }

@@ -630,6 +630,7 @@ namespace WelraRix.App.Forms.Scheduler {
 
             _bookingData = await _SchedulerApi.Get_Booking_Dataset(bookID);
             ShowBookingDataset();
+            RefreshBalance();
         }
 
         private async Task PostToInvoice() {
