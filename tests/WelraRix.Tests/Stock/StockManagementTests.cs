@@ -225,6 +225,24 @@ namespace WelraRix.Tests.Stock
             Assert.False(changed);
         }
 
+        /// <summary>
+        /// Retail items: a supplier picked while a row further down than its item count is focused
+        /// lists its items, with the add-new row.
+        /// </summary>
+        [Fact]
+        public void Retail_items_list_a_picked_suppliers_items_whatever_row_is_focused()
+        {
+            GateUi.EnsureDisplay();
+            UiQueue.Show(() => new ItemForm(), form => GateUi.Field<BindingSource>(form, "bsRetailItem").Count > 1, form =>
+            {
+                var view = GateUi.Field<GridView>(form, "gridView1");
+                view.FocusedRowHandle = view.RowCount - 1;
+                GateUi.Field<DevExpress.XtraEditors.LookUpEdit>(form, "dlbSupplier").EditValue = Supplier;
+                Assert.Equal(new[] { "Wool beanie" }, GateUi.Field<BindingSource>(form, "bsRetailItem").List.Cast<RetailItem>().Select(p => p.ItemDesc));
+                Assert.Equal(DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom, view.OptionsView.NewItemRowPosition);
+            });
+        }
+
         [Fact]
         public async Task A_posted_document_cannot_be_changed_or_deleted()
         {

@@ -217,6 +217,8 @@ namespace WelraRix.App.Forms.Setup
                 cache = App.Cache.DB.RetailItem.Where(p => p.Active == false);
             }
 
+            // Mono's binding reads the current row before it moves the position into a shorter list.
+            bsRetailItem.Position = 0;
             if (supplier == null)
             {
                 bsRetailItem.DataSource = cache.Where(p => retailItemTypes.Contains(p.ItemTypeE)).ToList();
