@@ -165,6 +165,37 @@ namespace WelraRix.Tests.Itinerary
             Assert.Equal(89m, tree.Sum(p => p.ValueInc ?? 0));
         }
 
+        /// <summary>
+        /// A booking's Functions > Clear postings: the itinerary shows what the booking owes again.
+        /// </summary>
+        [Fact]
+        public void ClearingABookingsPostings_ShowsWhatItOwesAgain()
+        {
+            string when = Server.Day.ToString("yyyy-MM-dd") + "T10:30:00";
+            Server.Store["itineraries"].Add(JObject.Parse("{ Fk_Itinerary: 7, NxID: 'ITN:7', Fk_Person: 41 }"));
+            Server.Store["itineraryComponents"].Add(JObject.Parse($"{{ Fk_ItineraryComponent: 70, Fk_Itinerary: 7, Fk_TourBooking: 900, DateTime: '{when}', ProdName: 'Jet boat ride', ValueInc: 240, BalanceInc: 0, Pax: 2 }}"));
+            Server.Store["tourBookings"].Add(JObject.Parse($@"{{ Pk_TourBooking: 900, Fk_TourBooking: 900, NxID: 'TB:900', NxID_Itinerary: 'ITN:7', DepartureCode: '{Server.JetKey}', ProdDateTime: '{when}', StartDateTime: '{when}', BookStatusE: 10,
+                Places: 2, AmountInc: 240, BalanceInc: 0, Items: [ {{ Code: 'ADULT', Name: 'ADULT', Units: 2, UnitPriceInc: 120, PlacesPerUnit: 1 }} ] }}"));
+            Server.Store["tourBookAccounts"].Add(JObject.Parse("{ Fk_TourBooking: 900, AccountCode: 'TOURCO', DetailTypeE: 20, Amount: 240 }"));
+
+            decimal? balance = null;
+            OnScreen(async form =>
+            {
+                // The message that tells what was cleared is closed as it shows.
+                var timer = new Timer { Interval = 50, Enabled = true };
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p != form).ToList().ForEach(p => p.Close());
+                await form.PokeAsync(null, new ItineraryForm.Poke_EditBooking { Fk_TourBooking = 900 }, null);
+                await Until(() => Field<BindingSource>(form, "BsBooking").DataSource is Booking);
+                typeof(ItineraryForm).GetMethod("BookingFunctionsMenu_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { new DevExpress.Utils.Menu.DXMenuItem { Tag = (int)ItineraryForm.eBookingFunctionsMenu.ClearPostings }, EventArgs.Empty });
+                await Until(() => Tree(form).Single(p => p.Fk_TourBooking == 900).BalanceInc != 0m);
+                timer.Dispose();
+                balance = Tree(form).Single(p => p.Fk_TourBooking == 900).BalanceInc;
+            });
+
+            Assert.Equal(240m, balance);
+        }
+
         [Fact]
         public void ASchedulerSlot_StartsABookingOfItsProductAtThatTime()
         {

@@ -931,6 +931,7 @@ namespace WelraRix.App.Forms.Itinerary
                         break;
                     case eBookingFunctionsMenu.ClearPostings:
                         NxDialog.Info(this, await _BookingAPI.Put_ResetInvoicePostings(booking.Fk_TourBooking, App.CurrentUserCode), $"Booking #{booking.Fk_TourBooking}");
+                        await LoadItinerary(_Itinerary.Fk_Itinerary);
                         break;
                     case eBookingFunctionsMenu.TourDriverGuide:
                         var guides = await _BookingAPI.Get_TourDriverGuide(booking.Fk_TourBooking);
