@@ -110,6 +110,51 @@ namespace WelraRix.Tests.Stock
             Assert.Equal(3, await UnitsAt(Store));
         }
 
+        /// <summary>
+        /// A transfer line's item picked in its PLU code cell: the line shows the item's stock at
+        /// the source and at the destination.
+        /// </summary>
+        [Fact]
+        public async Task A_transfer_lines_picked_item_shows_its_stock_at_the_destination()
+        {
+            GateUi.EnsureDisplay();
+            await PostPurchase(false, 8);
+            var moved = new StockBO.RetailTransfer { Fk_Location_From = Shop, Fk_Location_To = Store, TransferDate = DateTime.Today };
+            int movedID = await Stock.Put_RetailTransfer(moved);
+            await Stock.Put_RetailTransfer_Items(movedID, new List<StockBO.RetailTransferItem> { new StockBO.RetailTransferItem { Fk_RetailItem = Beanie, Units = 3 } });
+            await Stock.Put_RetailTransfer_SetStatus(movedID, (int)welrarixapp::WelraRix.Server.Database.RetailTransfer.eStatus.Posted);
+            int id = await Stock.Put_RetailTransfer(new StockBO.RetailTransfer { Fk_Location_From = Shop, Fk_Location_To = Store, TransferDate = DateTime.Today });
+            await Stock.Put_RetailTransfer_Items(id, new List<StockBO.RetailTransferItem> { new StockBO.RetailTransferItem { Fk_RetailItem = 3, Units = 1 } });
+
+            StockBO.RetailTransferItem line = null;
+            UiQueue.Run(context =>
+            {
+                using (var form = new StockManagementForm())
+                {
+                    form.Show();
+                    var prepared = (Task)typeof(welrarixapp::WelraRix.App.Forms.Shell.NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    GateUi.PumpUntil(() => context.RunPosted() && prepared.IsCompleted);
+                    typeof(StockManagementForm).GetMethod("LoadTransfer", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { id });
+                    var items = GateUi.Field<BindingSource>(form, "bsTransferItems");
+                    GateUi.PumpUntil(() => context.RunPosted() && items.Count == 1);
+                    line = (StockBO.RetailTransferItem)items[0];
+                    var view = GateUi.Field<GridView>(form, "gridViewTransfer");
+                    view.FocusedRowHandle = 0;
+                    view.FocusedColumn = view.Columns["PluCode"];
+                    view.ShowEditor();
+                    // The cell's list lies over the grid.
+                    ComboBox list = null;
+                    GateUi.PumpUntil(() => (list = view.GridControl.Controls.Cast<Control>().SelectMany(p => p.Controls.OfType<ComboBox>()).FirstOrDefault()) != null);
+                    list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(p => p.ToString() == "3101");
+                    GateUi.PumpUntil(() => context.RunPosted() && line.UnitsOriginalTo != null);
+                }
+            });
+
+            Assert.Equal("Wool beanie", line.ItemName);
+            Assert.Equal(5, line.UnitsOriginalFrom);
+            Assert.Equal(3, line.UnitsOriginalTo);
+        }
+
         /// <summary>The till's sale as PosForm completes it: the stock item's units go off its till's location (TILL1's shop).</summary>
         [Fact]
         public async Task A_till_sale_takes_its_units_off_the_tills_location()

@@ -1279,11 +1279,18 @@ namespace DevExpress.XtraGrid.Views.Base
                 // The list lies between the cell's own buttons, which stay to be clicked.
                 combo.Bounds = CellTextBounds(CellButtons(buttons, combo.Bounds), combo.Bounds);
             }
+            // A lookup cell's choice goes to an in-place LookUpEdit of the column's editor, which raises the editor's EditValueChanged.
+            var inPlace = GetCellEditor(h, c) is RepositoryItemLookUpEdit lookUp ? new DevExpress.XtraEditors.LookUpEdit { Properties = lookUp } : null;
+            combo.Disposed += (s, e) => inPlace?.Dispose();
             combo.SelectedIndexChanged += (s, e) =>
             {
                 if (listEditor == combo)
                 {
                     CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(h, c, (combo.SelectedItem as LookupEntry)?.Value));
+                    if (inPlace != null)
+                    {
+                        inPlace.EditValue = (combo.SelectedItem as LookupEntry)?.Value;
+                    }
                 }
             };
             combo.SelectionChangeCommitted += (s, e) => PostListEditor();
