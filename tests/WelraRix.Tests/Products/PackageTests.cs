@@ -7,6 +7,17 @@ using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.InternalAPI;
 using welrarixapp::WelraRix.Server.Database;
 using Xunit;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using WelraRix.Tests.Departures;
+using WelraRix.Tests.GateController;
+using welrarixapp::WelraRix.App.Forms.Dynamic.Helpers;
+using welrarixapp::WelraRix.App.Forms.Shell;
+using ListItemModel = welrarixapp::WelraRix.App.App_API.DynamicForms.ListItemModel;
 using PackageSetupBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.PackageSetupBO;
 
 namespace WelraRix.Tests.Products
@@ -71,6 +82,38 @@ namespace WelraRix.Tests.Products
             member.Active = true;
             await grouping.Put_PackageGroupPackage(member);
             Assert.True((await grouping.Get_PackageGroupPackage(fk_Group)).Single(p => p.Fk_Package == fk_Package).Active);
+        }
+
+        /// <summary>
+        /// Packages > Setup > Components: the Add popup offers the products as the component's
+        /// Product list, and the product picked there is the new component's.
+        /// </summary>
+        [Fact]
+        public void APackagesAddComponentPopup_PicksTheProductFromItsList()
+        {
+            int fk_Product = Server.AddPricedActivity("Jet Boats Ltd", "Jet ride", 99m, 59m).GetAwaiter().GetResult().ProductID;
+            Server.AddRow(DynamicFormAPI.TableNames.Package, ("Code", "JETPACK"), ("Name", "Jet ride package"), ("PackageTypeE", 0), ("Adults", 2), ("Children", 0), ("Active", true)).GetAwaiter().GetResult();
+            var prepared = typeof(NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic);
+            object picked = null;
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.package");
+                GateUi.PumpUntil(() => context.RunPosted() && ((Task)prepared.GetValue(form)).IsCompleted);
+                GateUi.Field<TabbedControlGroup>(form, "TabGroup").SelectedTabPage = GateUi.Field<LayoutControlGroup>(form, "TabSetup");
+                GateUi.Field<TabbedControlGroup>(form, "TabGroupSetup").SelectedTabPage = GateUi.Field<LayoutControlGroup>(form, "TabSetupComponents");
+                var components = GateUi.Field<BindingSource>(form, "_BindingSource_Component");
+                GateUi.PumpUntil(() => context.RunPosted() && components.DataSource != null);
+                GateUi.WhenShown<NewRecordForm>(pop =>
+                {
+                    var product = (LookUpEdit)pop.Controls.Find("Fk_Product", true).Single();
+                    GateUi.PumpUntil(() => context.RunPosted() && product.Properties.DataSource != null);
+                    product.EditValue = ((List<ListItemModel>)product.Properties.DataSource).Single(p => p.Value == "Jet ride").Key;
+                    GateUi.Click(pop, "OK");
+                });
+                GateUi.Field<SimpleButton>(form, "AddButtonComponent").PerformClick();
+                picked = ((DataRowView)components.Current)["Fk_Product"];
+            });
+            Assert.Equal(fk_Product, Convert.ToInt32(picked));
         }
     }
 }

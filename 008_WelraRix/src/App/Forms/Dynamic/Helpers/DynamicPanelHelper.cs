@@ -509,7 +509,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
                 }
             }
         }
-        private static async Task LoadList(DynamicFormAPI API, DynamicFormModel.FieldDef fieldDef, Control ctrl)
+        internal static async Task LoadList(DynamicFormAPI API, DynamicFormModel.FieldDef fieldDef, Control ctrl)
         {
             // get the parent layout
             DynamicFormModel layout = (DynamicFormModel)fieldDef.ParentObject;

@@ -55,7 +55,11 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
             foreach (var field in fields)
             {
                 _Fields.Controls.Add(new Label { Text = string.IsNullOrEmpty(field.Caption) ? field.FieldName : field.Caption, AutoSize = true, Anchor = AnchorStyles.Left });
-                _Fields.Controls.Add(field.DataType == typeof(bool) ? (Control)new CheckEdit { Name = field.FieldName, Checked = true.Equals(field.DefaultValue) } : new TextEdit { Name = field.FieldName, Width = 240 });
+                // A lookup field offers the list the detail panel offers it.
+                var lookUp = new[] { "list", "list-enum", "list-fk", "list-string" }.Contains(field.Editor?.ToLower()) ? new LookUpEdit { Name = field.FieldName, Width = 240 } : null;
+                if (lookUp != null)
+                    _ = DynamicPanelHelper.LoadList(helper.DynamicFormAPI, field, lookUp);
+                _Fields.Controls.Add(field.DataType == typeof(bool) ? (Control)new CheckEdit { Name = field.FieldName, Checked = true.Equals(field.DefaultValue) } : lookUp ?? new TextEdit { Name = field.FieldName, Width = 240 });
             }
             // An empty last row takes the panel's spare height, so the last field's label stays beside its editor.
             _Fields.Controls.Add(new Label());
@@ -86,7 +90,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
                 var column = _Table.Columns[edit.Name];
                 try
                 {
-                    row[column] = Convert.ChangeType(edit.Text, column.DataType, CultureInfo.CurrentCulture);
+                    row[column] = Convert.ChangeType(edit.EditValue, column.DataType, CultureInfo.CurrentCulture);
                 }
                 catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException)
                 {
