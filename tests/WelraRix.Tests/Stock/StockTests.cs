@@ -3,12 +3,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using welrarixapp::WelraRix.App.Data.POS;
+using welrarixapp::WelraRix.App.Forms.Import;
 using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.App.Utility;
 using welrarixapp::WelraRix.InternalAPI;
 using welrarixapp::WelraRix.Server.Database;
 using WelraRix.DTO.Application;
+using WelraRix.Tests.Departures;
+using WelraRix.Tests.GateController;
 using WelraRix.Tests.Products;
 using Xunit;
 using App = welrarixapp::WelraRix.App.App;
@@ -195,6 +199,34 @@ namespace WelraRix.Tests.Stock
             await Assert.ThrowsAnyAsync<Exception>(() => Import.Put_Booking(new ImportBO.Booking { UniqueReference = "TC-778", ProdCode = prodCode }));
             Refresh();
             Assert.Equal(55m, Server.Rows<RetailItem>().Single(p => p.PLUcode == 5101).PriceInc);
+        }
+
+        /// <summary>
+        /// ImportDataForm's Import button imports again once an import has finished: it stops only
+        /// an import that is running (the report offered at the end is declined here).
+        /// </summary>
+        [Fact]
+        public void Import_imports_again_once_an_import_has_finished()
+        {
+            var supplier = new ImportBO.RetailSupplier { CompanyName = "Harbour Knits" };
+            UiQueue.Run(context =>
+            {
+                using (var form = new ImportDataForm())
+                using (var decline = new Timer { Interval = 100 })
+                {
+                    form.Show();
+                    GateUi.Field<DevExpress.XtraLayout.TabbedControlGroup>(form, "TabsImport").SelectedTabPage = GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "TabRetailSuppliers");
+                    var import = GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "BtnImport");
+                    import.PerformClick();
+                    GateUi.PumpUntil(() => context.RunPosted());
+                    GateUi.Field<BindingSource>(form, "BsRetailSupplier").DataSource = new List<ImportBO.RetailSupplier> { supplier };
+                    decline.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.Cancel);
+                    decline.Start();
+                    import.PerformClick();
+                    GateUi.PumpUntil(() => context.RunPosted() && !string.IsNullOrEmpty(supplier.Result), 5000);
+                }
+            });
+            Assert.StartsWith("Added", supplier.Result);
         }
     }
 }

@@ -580,6 +580,8 @@ namespace WelraRix.App.Forms.Import
 				}
 				BtnImport.ImageOptions.Image = Properties.Resources.Stop16;
 				await ImportSelectedRows (view);
+				BtnImport.ImageOptions.Image = Properties.Resources.tick;
+				_DoImport = false;
 			} else {
 				BtnImport.ImageOptions.Image = Properties.Resources.tick;
 				_DoImport = false;
