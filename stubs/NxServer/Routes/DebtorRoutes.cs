@@ -3,13 +3,15 @@
 // (api/app/Locker, standing in for the third-party locker system) and the report layouts
 // (api/app/Report). Collections:
 //   invoices     {Fk_Invoice, Fk_Account, BatchID, InvoiceDate, DueDate, AccountCode, AccountName,
-//                 EmailAddress, Amount, Lines, Fk_TourBookIDs}   made by PUT Invoices
+//                 EmailAddress, Amount, Lines, Fk_TourBookIDs, Fk_PosTransactions}   made by PUT Invoices
 //   invoiceEmails (DoEmail as sent), lockerGroups {LockerGroupId, LockerGroupName},
 //   lockers {LockerID, LockerNum, LockerGroupID, Fk_Person, Identifier},
 //   reportViews (ReportBO.ReportTemplate, by Fk_SysReport), reportConfigs (ReportEx layouts:
 //   {SysReportID, AppReportObject, ViewName, ReportData})
 //   tourBookAccounts {pk_TourBookAccount, Fk_TourBooking, AccountCode, Description, UserCode, TransDateTime,
-//                 DetailTypeE (TourBookAccount.eType), Amount, InvoiceNumber}   a booking's postings
+//                 DetailTypeE (TourBookAccount.eType), Amount, InvoiceNumber}   a booking's postings;
+//   and the till's sales (posTransactions): a payment with its Fk_Account is owed by that account
+//   until invoiced (its InvoiceNumber)
 // Debtor items are what an account owes for a booking: the sum of its debtor and commission
 // postings not yet on an invoice (InvoiceNumber 0), owed to us when positive (debtor), by us when
 // negative. A booking's BalanceInc is its own balance (what its customer still owes).
@@ -158,7 +160,31 @@ namespace NxServer.Routes
                     ["ProdName"] = Json.Str(booking, "ProductName"),
                 });
             }
+            // A till sale charged to an account (its payments with the account) is owed until invoiced.
+            foreach (var sale in r.Store["posTransactions"].Where(p => Json.Int(p, "PosStatusE") >= 50 && !Json.Bool(p, "IsVoid") && DeparturesRoutes.Date(p, "TransDateTime").Date <= until.Date))
+            {
+                foreach (var charge in OpenCharges(sale, 0).GroupBy(p => Json.Int(p, "Fk_Account")))
+                {
+                    decimal amount = charge.Sum(p => Json.Dec(p, "Amount"));
+                    var account = r.Store["Account"].Find("PrimaryKey", charge.Key);
+                    if (account == null || (debtors ? amount <= 0 : amount >= 0)) continue;
+                    list.Add(new JObject
+                    {
+                        ["Fk_Account"] = charge.Key, ["Fk_PosTransaction"] = Json.Int(sale, "Pk_PosTransaction"),
+                        ["AccountCode"] = Json.Str(account, "AccountCode"), ["AccountName"] = Json.Str(account, "AccountName"), ["InvoiceGroup"] = Json.Str(account, "AccountGroup"),
+                        ["Amount"] = amount, ["ItemName"] = "Till sale", ["DateTime"] = Json.Get(sale, "TransDateTime"),
+                        ["Summary"] = string.Join(", ", (Json.Get(sale, "Items") as JArray ?? new JArray()).OfType<JObject>().Select(p => $"{Json.Int(p, "Units")} x {Json.Str(p, "Description")}")),
+                    });
+                }
+            }
             return list;
+        }
+
+        /// <summary>The sale's payments charged to an account (any, when fk_Account is 0) and not yet on an invoice.</summary>
+        private static List<JObject> OpenCharges(JObject sale, int fk_Account)
+        {
+            return (Json.Get(sale, "Payments") as JArray ?? new JArray()).OfType<JObject>()
+                .Where(p => Json.Int(p, "Fk_Account") != 0 && (fk_Account == 0 || Json.Int(p, "Fk_Account") == fk_Account) && Json.Int(p, "InvoiceNumber") == 0).ToList();
         }
 
         /// <summary>A debtor or commission posting not yet on an invoice.</summary>
@@ -183,13 +209,16 @@ namespace NxServer.Routes
             foreach (var request in (Json.Get(batch, "InvoiceRequests") as JArray ?? new JArray()).OfType<JObject>())
             {
                 var ids = (Json.Get(request, "Fk_TourBookIDs") as JArray ?? new JArray()).Select(p => p.Value<int>()).ToList();
-                if (ids.Count == 0) continue;
+                var saleIds = (Json.Get(request, "Fk_PosTransactions") as JArray ?? new JArray()).Select(p => p.Value<int>()).ToList();
+                if (ids.Count == 0 && saleIds.Count == 0) continue;
                 var bookings = r.Store["tourBookings"].Where(p => ids.Contains(Json.Int(p, "Pk_TourBooking")));
                 int fkAccount = Json.Int(request, "Fk_Account");
                 var account = r.Store["Account"].Find("PrimaryKey", fkAccount)
                     ?? Account(r, bookings.Select(p => Json.Str(p, "AccountCode")).FirstOrDefault());
                 Func<JObject, bool> owed = p => ids.Contains(Json.Int(p, "Fk_TourBooking")) && IsOpen(p) && (account == null || Json.Same(p, "AccountCode", Json.Str(account, "AccountCode")));
-                decimal amount = r.Store["tourBookAccounts"].Where(owed).Sum(p => Json.Dec(p, "Amount"));
+                Func<JObject, bool> sold = p => saleIds.Contains(Json.Int(p, "Pk_PosTransaction"));
+                decimal amount = r.Store["tourBookAccounts"].Where(owed).Sum(p => Json.Dec(p, "Amount"))
+                    + r.Store["posTransactions"].Where(sold).SelectMany(p => OpenCharges(p, fkAccount)).Sum(p => Json.Dec(p, "Amount"));
                 var invoice = invoices.Add(new JObject
                 {
                     ["Fk_Account"] = fkAccount,
@@ -204,8 +233,10 @@ namespace NxServer.Routes
                     ["Amount"] = asCredit ? -amount : amount,
                     ["Lines"] = bookings.Count,
                     ["Fk_TourBookIDs"] = new JArray(ids),
+                    ["Fk_PosTransactions"] = new JArray(saleIds),
                 }, "Fk_Invoice");
                 r.Store["tourBookAccounts"].Update(owed, p => Json.Set(p, "InvoiceNumber", Json.Int(invoice, "Fk_Invoice")));
+                r.Store["posTransactions"].Update(sold, p => OpenCharges(p, fkAccount).ForEach(pay => Json.Set(pay, "InvoiceNumber", Json.Int(invoice, "Fk_Invoice"))));
                 made = batchId;
             }
             return made;
@@ -244,6 +275,7 @@ namespace NxServer.Routes
             {
                 lines.Add($"#{Json.Int(booking, "Pk_TourBooking")}  {Json.Str(booking, "BookingName")}  {Json.Str(booking, "ProductName")}  {DeparturesRoutes.Date(booking, "ProductDateTime"):d MMM yyyy HH:mm}  {Json.Str(booking, "Voucher")}");
             }
+            lines.AddRange((Json.Get(invoice, "Fk_PosTransactions") as JArray ?? new JArray()).Select(p => $"Till sale #{p}"));
             lines.Add("");
             lines.Add($"Total {Json.Dec(invoice, "Amount").ToString("0.00", CultureInfo.InvariantCulture)}");
             var copy = (JObject)invoice.DeepClone();

@@ -90,6 +90,35 @@ namespace WelraRix.Tests.Debtors
             }
         }
 
+        /// <summary>A till sale charged to an account (the till's Account payment) is the account's debtor until it is invoiced.</summary>
+        [Fact]
+        public void Debtors_ATillSaleChargedToAnAccountIsInvoiced()
+        {
+            GateUi.EnsureDisplay();
+            Server.Store["posTransactions"].Add(new JObject
+            {
+                ["Pk_PosTransaction"] = 71, ["PosStatusE"] = 50, ["TransDateTime"] = DateTime.Today.AddHours(10),
+                ["Items"] = JArray.Parse("[ { Description: 'Coffee', Units: 2 } ]"),
+                ["Payments"] = JArray.Parse("[ { PayCode: 'Account', Amount: 9.5, AccountCode: 'KIWI', Fk_Account: 11 } ]"),
+            });
+
+            using (var form = DebtorsServer.MakeForm(() => new ManageDebtorsForm()))
+            {
+                DebtorsServer.RunPrivate(form, "LoadPendingTree");
+                var sale = ((List<DebtorTreeNode>)DebtorsServer.Field<BindingSource>(form, "bsDebtorTree").DataSource).Single(p => p.NodeType == DebtorTreeNode.eNodeType.Booking);
+                Assert.Equal(new object[] { 71, 9.5m, "Acc:KIWI" }, new object[] { sale.Fk_PosTransaction, sale.DebtorAmount, sale.ParentID });
+
+                var batch = new InvoicingBO.InvoiceBatch { InvoiceDate = DateTime.Today, DueDate = DateTime.Today.AddDays(20), Fk_BusinessUnit = 1 };
+                batch.InvoiceRequests.Add(new InvoicingBO.InvoiceRequest { Fk_Account = sale.Fk_Account, Fk_TourBookIDs = new List<int>(), Fk_PosTransactions = new List<int> { sale.Fk_PosTransaction } });
+                Assert.True(new InvoicingAPI(App_Session.HttpClientApi).Put_Invoices(batch).GetAwaiter().GetResult() > 0);
+
+                DebtorsServer.RunPrivate(form, "LoadInvoiceList");
+                Assert.Equal(9.5m, ((List<InvoiceTreeNode>)DebtorsServer.Field<BindingSource>(form, "bsInvoice").DataSource).Single(p => p.Fk_Invoice > 0).Amount);
+                DebtorsServer.RunPrivate(form, "LoadPendingTree");
+                Assert.DoesNotContain((List<DebtorTreeNode>)DebtorsServer.Field<BindingSource>(form, "bsDebtorTree").DataSource, p => p.NodeType == DebtorTreeNode.eNodeType.Booking);
+            }
+        }
+
         [Fact]
         public void OptionAnalysis_PivotsTheOptionsOfTheDaysBookings()
         {
