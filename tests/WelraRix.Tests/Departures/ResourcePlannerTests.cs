@@ -60,6 +60,29 @@ namespace WelraRix.Tests.Departures
         }
 
         [Fact]
+        public void ResourceLoads_ADepartureAddedForAnAircraftWithNoPilotYet_OpensOnTheAircraftPanel()
+        {
+            // The day's check-in queue, on the shipped aircraft: the planner has had its reply once it lists it.
+            Server.Store["serviceResAvail"].Add(JObject.Parse($"{{ ServiceResAvailID: 60, ServiceResourceID: 2, StartDateTime: '{DateTime.Today:s}', CheckinNum: 1 }}"));
+
+            Aircraft shown = null;
+            UiQueue.Show(() => new ResourcePlanner2(), form => GateUi.Field<BindingSource>(form, "bsServiceResAvail").Count > 0, form =>
+            {
+                // Add departure: Aircraft 1 picked, its pilot left to be given later.
+                GateUi.WhenShown<popAddResource>(pop =>
+                {
+                    GateUi.Field<welrarixapp::WelraRix.App.UiControls.DropListEx>(pop, "dlbResource").EditValue = 2;
+                    pop.DialogResult = DialogResult.OK;
+                });
+                form.GetType().GetMethod("btnSetPlane_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                shown = GateUi.Field<Aircraft>(form, "_AirCraft");
+            });
+
+            Assert.Equal(2, shown.ServiceResAvail.Pk_ServiceResource);
+            Assert.Equal(-1, shown.ServiceResAvail.Pk_ServiceResAvail);
+        }
+
+        [Fact]
         public void ResourceLoads_OfADepartedAircraftAreExported()
         {
             // Today's flight on the shipped aircraft (its setup in the resource's notes), already

@@ -207,7 +207,7 @@ namespace WelraRix.App.Forms.Operations
                     NewKey_ServiceResAvail--;
                     var sra = new ServiceResAvail();
                     sra.Pk_ServiceResource = popup.ServiceResource.PrimaryKey;
-                    sra.Pilot = popup.ResourceManager.ResName;
+                    sra.Pilot = popup.ResourceManager?.ResName;
                     sra.PilotWeight = popup.ResourceManagerWeight;
                     sra.Pk_ServiceResAvail = NewKey_ServiceResAvail;
                     sra.AvailStartDateTime = dteWorkingDate.DateStart.CombineDateTime(popup.ResourceDateTime);
