@@ -266,7 +266,7 @@ namespace NxServer.Routes
                     ["Fk_PriceOption"] = Json.Long(p, "PriceSeasonOptionID"),
                     ["Code"] = Json.Str(p, "OptionCode"),
                     ["Name"] = Json.Str(p, "OptionCode"),
-                    ["PlacesPerUnit"] = Math.Max(1, Json.Int(p, "PlacesPU")),
+                    ["PlacesPerUnit"] = Json.Int(p, "PlacesPU"),
                     ["UnitPriceInc"] = Json.Dec(p, "UnitPriceInc"),
                     ["ListOrder"] = i,
                     ["MaxAvail"] = avail,

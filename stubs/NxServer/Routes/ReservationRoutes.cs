@@ -21,10 +21,10 @@ namespace NxServer.Routes
     {
         private const string PromoCode = "PROMO";
 
-        /// <summary>The places a booking's lines hold: units by places per unit, a promotion's line (PROMO) holding none.</summary>
+        /// <summary>The places a booking's lines hold: units by places per unit (one when a line names none), a promotion's line (PROMO) and an add-on of 0 places holding none.</summary>
         internal static int Places(IEnumerable<JObject> items)
         {
-            return items.Where(i => !Json.Same(i, "Code", PromoCode)).Sum(i => Json.Int(i, "Units") * Math.Max(1, Json.Int(i, "PlacesPerUnit")));
+            return items.Where(i => !Json.Same(i, "Code", PromoCode)).Sum(i => Json.Int(i, "Units") * ((int?)Json.Get(i, "PlacesPerUnit") ?? 1));
         }
         // Promotion.ePromoType of the client.
         private const int Percentage = 0, PerPerson = 1, PerBooking = 2, PerItem = 3;

@@ -252,6 +252,23 @@ namespace WelraRix.Tests.Itinerary
         }
 
         [Fact]
+        public void AnAddOnOfNoPlaces_TakesNoPlaceAndNoTraveller()
+        {
+            Server.Store["PriceSeasonOption"].Add(JObject.Parse("{ PriceSeasonOptionID: 13, PriceSeasonID: 1, GkPriceCode: 'JET1', OptionCode: 'PHOTO', OrderNum: 2, PlacesPU: 0, UnitPriceInc: 20 }"));
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
+                var rows = (List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource;
+                rows.Single(p => p.Code == "ADULT").Units = 1;
+                rows.Single(p => p.Code == "PHOTO").Units = 1;
+                Assert.Null(await Call<string>(form, "SaveBooking"));
+            });
+
+            Assert.Equal(1, (int)Server.Store["tourBookings"].All().Single()["Places"]);
+            Assert.Equal(new[] { "ADULT" }, Server.Store["bookPersons"].All().Select(p => (string)p["OptionCode"]));
+        }
+
+        [Fact]
         public void ABookingOfTwoCheckedInAtTheDeparturesScreen_PrintsTwoNamedBoardingPasses()
         {
             OnScreen(async form =>
