@@ -1,7 +1,7 @@
 // Stand-in for DevExpress.XtraLayout (not served here): LayoutControl, a Panel that places each item's control
 // at the item's bounds (item locations are relative to their group), paints the captions, group frames and tab
-// headers, shows only the selected tab page, closes the rows of hidden items, and stretches the designed layout
-// when it is given more room.
+// headers, shows only the selected tab page, closes the rows of hidden items, and fits the designed layout to
+// the room it is given, stretching or shrinking its stretchable items.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -152,14 +152,12 @@ namespace DevExpress.XtraLayout
                 frames.Clear();
                 tabs.Clear();
                 groupAreas.Clear();
-                Size designed = root.Size;
-                Size client = ClientSize;
-                var bounds = new Rectangle(0, 0, Math.Max(designed.Width, client.Width), Math.Max(designed.Height, client.Height));
-                if (designed.Width > 0 && designed.Height > 0)
-                {
-                    AutoScrollMinSize = designed;
-                }
-                ArrangeItem(root, bounds, true, true);
+                // As in DevExpress, the layout takes the client area, its stretchable items shrinking in a
+                // smaller one; what they can't give is scrolled to.
+                ArrangeItem(root, new Rectangle(Point.Empty, ClientSize), true, true);
+                var scroll = AutoScrollPosition;
+                var shown = placedByLayout.Where(c => c.Parent == this && !hiddenByLayout.Contains(c)).ToList();
+                AutoScrollMinSize = shown.Count == 0 ? Size.Empty : new Size(shown.Max(c => c.Right - scroll.X) + GroupInsets(root).Right, shown.Max(c => c.Bottom - scroll.Y) + GroupInsets(root).Bottom);
                 foreach (var item in HiddenItems.Where(i => i.LayoutContainer == null))
                 {
                     ArrangeItem(item, new Rectangle(item.Location, item.Size), false, true);
@@ -759,8 +757,9 @@ namespace DevExpress.XtraLayout
             return 10;
         }
 
-        // Maps a designed coordinate onto a longer axis: the extra length is shared out over the stretches
-        // that stretchable items cover, so fixed items keep their size and move along.
+        // Maps a designed coordinate onto a longer or shorter axis: the difference is shared out over the
+        // stretches that stretchable items cover (which shrink to half at most), so fixed items keep their
+        // size and move along.
         private class AxisMap
         {
             private readonly int extra;
@@ -769,7 +768,6 @@ namespace DevExpress.XtraLayout
 
             public AxisMap(int designed, int actual, IEnumerable<Tuple<int, int>> stretchable)
             {
-                extra = Math.Max(0, actual - designed);
                 foreach (var span in stretchable.Where(s => s.Item2 > s.Item1).OrderBy(s => s.Item1))
                 {
                     if (spans.Count > 0 && span.Item1 <= spans[spans.Count - 1].Item2)
@@ -783,6 +781,7 @@ namespace DevExpress.XtraLayout
                     }
                 }
                 total = spans.Sum(s => s.Item2 - s.Item1);
+                extra = Math.Max(actual - designed, -total / 2);
             }
 
             public int Map(int value)

@@ -309,6 +309,35 @@ namespace WelraRix.Tests.Aviation
         }
 
         /// <summary>
+        /// The flight planner, wider than a 1600 x 1000 main window, opened from the menu as the main
+        /// window opens it: its Add button lies inside the window's free area and the layout's own.
+        /// </summary>
+        [Fact]
+        public void FlightPlanner_OpensWithItsAddButtonInSight()
+        {
+            UiQueue.Run(context =>
+            {
+                var main = new welrarixapp::WelraRix.App.Forms.Shell.MainForm();
+                App.CreateForms(main);
+                main.Show();
+                main.Bounds = new System.Drawing.Rectangle(0, 0, 1600, 1000);
+                var menu = GateUi.Field<System.Collections.IDictionary>(main, "_dynamicMenuItems");
+                GateUi.PumpUntil(() => context.RunPosted() && menu.Count > 0);
+                var planner = main.ShowForm("welrarix.FlightPlanner");
+                GateUi.PumpUntil(() => context.RunPosted() && planner.Visible);
+
+                var add = GateUi.Field<DevExpress.XtraEditors.SimpleButton>(planner, "AddFlightButton");
+                var button = add.RectangleToScreen(add.ClientRectangle);
+                var area = main.Controls.OfType<System.Windows.Forms.MdiClient>().Single();
+                var layout = GateUi.Field<DevExpress.XtraLayout.LayoutControl>(planner, "layoutControl1");
+                Assert.True(area.RectangleToScreen(area.ClientRectangle).Contains(button), "Add lies in the main window's free area.");
+                Assert.True(layout.RectangleToScreen(layout.ClientRectangle).Contains(button), "Add lies in the layout's visible area.");
+                main.DoClose(true);
+                GateUi.PumpUntil(() => context.RunPosted());
+            });
+        }
+
+        /// <summary>
         /// Product delivery's result columns each show their word's radio; a click on a person's DNJ
         /// radio gives them that result.
         /// </summary>

@@ -366,6 +366,12 @@ namespace WelraRix.App.Forms.Shell
             if (showAsMdiChild)
             {
                 form.MdiParent = this;
+                // A screen larger than the window's free area opens maximised, so all of it can be reached.
+                var area = this.Controls.OfType<MdiClient>().Single().ClientSize;
+                if (form.Width > area.Width || form.Height > area.Height)
+                {
+                    form.WindowState = FormWindowState.Maximized;
+                }
                 form.Show();
             }
             else
