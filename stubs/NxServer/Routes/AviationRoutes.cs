@@ -724,7 +724,11 @@ namespace NxServer.Routes
             Booking(r.Store, bookID);
             var persons = Persons(r.Store, bookID).Where(p => Json.Int(p, "Places") > 0).ToList();
             bool done = persons.Count > 0 && persons.All(p => Json.Int(p, "Weight") > 0 && Json.Int(p, "Fk_SignedAgreement") > 0);
-            r.Store["tourBookings"].Update(b => Json.Int(b, "Pk_TourBooking") == bookID, b => Json.Set(b, "BookStatusE", done ? 15 : 10));
+            r.Store["tourBookings"].Update(b => Json.Int(b, "Pk_TourBooking") == bookID, b =>
+            {
+                if (Json.Int(b, "BookStatusE") != (done ? 15 : 10)) SchedulerRoutes.AddHistory(b, "Status set to " + (done ? "CheckedIn" : "Active"));
+                Json.Set(b, "BookStatusE", done ? 15 : 10);
+            });
             return done ? "CheckedIn" : "Active";
         }
         #endregion

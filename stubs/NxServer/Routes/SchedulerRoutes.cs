@@ -82,6 +82,8 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Scheduler/booking/history/checkin", r => History(r.Store["tourBookings"].First(p => Json.Same(Booking(p), "CheckinCode", r.Q("checkinCode")))));
             // The booking screen's history tab (GeneralAPI); a booking that is not the scheduler's has none here.
             routes.Map("GET", "api/app/General/booking/history", r => History(r.Store["tourBookings"].First(p => Json.Int(Booking(p), "Fk_Booking") == r.QInt("bookID"))));
+            // The Itinerary's and pre-flight check-in's history tab (BookingAPI), by the booking's own key or the scheduler's.
+            routes.Map("GET", "api/app/Booking/history", r => History(r.Store["tourBookings"].First(p => (r.QInt("fk_TourBooking") > 0 && Json.Int(p, "Pk_TourBooking") == r.QInt("fk_TourBooking")) || (r.QInt("fk_Booking") > 0 && Json.Int(Booking(p), "Fk_Booking") == r.QInt("fk_Booking")))));
             routes.Map("PUT", "api/app/Scheduler/booking", SaveBooking);
             routes.Map("PUT", "api/app/Scheduler/booking/checkSaveable", CheckSaveable);
             routes.Map("PUT", "api/app/Scheduler/booking/serviceResourceTime", MoveBooking);
@@ -210,7 +212,7 @@ namespace NxServer.Routes
             return parts.Length > 1 && int.TryParse(parts[1], out minutes) ? minutes : 0;
         }
 
-        private static void AddHistory(JObject record, string text)
+        internal static void AddHistory(JObject record, string text)
         {
             var history = Json.Get(record, "History") as JArray ?? new JArray();
             history.Add(new JObject { ["DateTime"] = DateTime.Now, ["HistoryTxt"] = text });

@@ -254,6 +254,18 @@ namespace WelraRix.Tests.Aviation
             Assert.Equal("ana@rua.example", (await checkin.Get_Person("77")).EmailAddress);
         }
 
+        /// <summary>The History tab of pre-flight check-in lists the booking's check-in.</summary>
+        [Fact]
+        public async Task PreFlightCheckin_HistoryListsTheCheckIn()
+        {
+            var persons = (await Aviation.Get_Booking(701)).BookingPersons;
+            persons.ForEach(p => { p.PersonWeight = 70; p.Fk_SignedAgreement = 41; });
+            await Aviation.Put_TourBookPerson(new Booking { Fk_TourBooking = 701, BookingPersons = persons });
+            Assert.Equal("CheckedIn", await new CheckinAPI(App_Session.HttpClientApi).Method_CheckBookingStatus(701));
+            var history = Assert.Single(await new BookingAPI(App_Session.HttpClientApi).Get_History(701));
+            Assert.Equal("Status set to CheckedIn", history.HistoryTxt);
+        }
+
         [Fact]
         public void PreFlightCheckin_ANamedTravellerShowsWhenHerBookingOpens()
         {
