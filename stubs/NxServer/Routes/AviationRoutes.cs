@@ -64,6 +64,7 @@ namespace NxServer.Routes
             routes.Map("GET", Root + "booking", r => Booking(r.Store, r.QInt("bookID")));
             routes.Map("PUT", Root + "booking/BookPerson", PutBookPersons);
             routes.Map("PUT", Root + "booking/BookGuide", PutBookGuides);
+            routes.Map("POST", Root + "booking/duplicate", DuplicateBooking);
             routes.Map("POST", Root + "method/ResetCheckin", ResetCheckin);
             routes.Map("GET", "api/app/Checkin/bookings", CheckinBookings);
             // One expansion at a time: the check-in screen asks twice at once as it opens a booking.
@@ -597,6 +598,24 @@ namespace NxServer.Routes
                 Json.Set(p, "Fk_TourBooking", bookID);
                 return p;
             }).ToList();
+        }
+
+        /// <summary>A copy of the stored booking and its travellers, as a new booking on the same departure.</summary>
+        private static object DuplicateBooking(Request r)
+        {
+            int bookID = r.QInt("bookID");
+            var copy = (JObject)Booking(r.Store, bookID).DeepClone();
+            foreach (var field in new[] { "Pk_TourBooking", "Fk_TourBooking", "History", "BookingPersons", "BookingGuide", "BookingDetails", "HasBookPerson", "HasBookGuide" }) copy.Remove(field);
+            if (Json.Get(copy, "NxID") != null) Json.Set(copy, "NxID", "TB:" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            int newId = Json.Int(r.Store["tourBookings"].Add(copy, "Pk_TourBooking"), "Pk_TourBooking");
+            foreach (var person in Persons(r.Store, bookID))
+            {
+                person.Remove("TourBookPersonID");
+                person.Remove("Fk_TourBookPerson");
+                Json.Set(person, "TourBookID", newId);
+                r.Store["bookPersons"].Add(person, "TourBookPersonID");
+            }
+            return Booking(r.Store, newId);
         }
 
         private static object PutBookPersons(Request r)

@@ -266,6 +266,16 @@ namespace WelraRix.Tests.Aviation
             Assert.Equal("Status set to CheckedIn", history.HistoryTxt);
         }
 
+        /// <summary>Pre-flight check-in's Duplicate: a new booking with the stored booking's travellers, the original kept.</summary>
+        [Fact]
+        public async Task PreFlightCheckin_DuplicateCopiesTheBookingAndItsTravellers()
+        {
+            var copy = await Aviation.Post_BookingDuplicate(701);
+            Assert.NotEqual(701, copy.Fk_TourBooking);
+            Assert.Equal("Ana Rua", Assert.Single(copy.BookingPersons).PersonName);
+            Assert.Equal("Ana Rua", Assert.Single((await Aviation.Get_Booking(701)).BookingPersons).PersonName);
+        }
+
         [Fact]
         public void PreFlightCheckin_ANamedTravellerShowsWhenHerBookingOpens()
         {
