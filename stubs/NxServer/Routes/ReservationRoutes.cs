@@ -26,6 +26,11 @@ namespace NxServer.Routes
         {
             return items.Where(i => !Json.Same(i, "Code", PromoCode)).Sum(i => Json.Int(i, "Units") * ((int?)Json.Get(i, "PlacesPerUnit") ?? 1));
         }
+        /// <summary>A promotion's line: PROMO under the Itinerary's Code or the scheduler's OptionCode (SchedulerBO.BookingItem), which its booking popup saves back.</summary>
+        private static bool IsPromo(JObject item)
+        {
+            return Json.Same(item, "Code", PromoCode) || Json.Same(item, "OptionCode", PromoCode);
+        }
         // Promotion.ePromoType of the client.
         private const int Percentage = 0, PerPerson = 1, PerBooking = 2, PerItem = 3;
         private const int HeaderType = 10, DebtorType = 20;
@@ -205,11 +210,11 @@ namespace NxServer.Routes
             if (places < Json.Int(promotion, "MinimumPlaces")) throw new ApiError(400, $"{Json.Str(promotion, "Name")} needs a booking of at least {Json.Int(promotion, "MinimumPlaces")} places.");
 
             var items = Items(booking);
-            var old = items?.FirstOrDefault(i => Json.Same(i, "Code", PromoCode));
+            var old = items?.FirstOrDefault(IsPromo);
             decimal oldDiscount = old == null ? 0m : Json.Int(old, "Units") * Json.Dec(old, "UnitPriceInc");
             decimal value = Json.Dec(booking, "AmountInc") - oldDiscount;
             decimal rate = Json.Dec(promotion, "Rate");
-            int units = items == null ? places : items.Where(i => !Json.Same(i, "Code", PromoCode)).Sum(i => Json.Int(i, "Units"));
+            int units = items == null ? places : items.Where(i => !IsPromo(i)).Sum(i => Json.Int(i, "Units"));
             int type = Json.Int(promotion, "PromoTypeE");
             decimal discount = type == PerPerson ? rate * places : type == PerBooking ? rate : type == PerItem ? rate * units : Math.Round(value * rate / 100m, 2);
             if (Json.Dec(promotion, "MaximumDiscount") > 0) discount = Math.Min(discount, Json.Dec(promotion, "MaximumDiscount"));
@@ -220,7 +225,7 @@ namespace NxServer.Routes
                 items.Remove(old);
                 items.Add(new JObject
                 {
-                    ["Code"] = PromoCode, ["Name"] = Json.Str(promotion, "Name"), ["Description"] = Json.Str(promotion, "Code") ?? Json.Str(promotion, "PromoCode"),
+                    ["Code"] = PromoCode, ["Name"] = Json.Str(promotion, "Name"), ["OptionCode"] = PromoCode, ["OptionName"] = Json.Str(promotion, "Name"), ["Description"] = Json.Str(promotion, "Code") ?? Json.Str(promotion, "PromoCode"),
                     ["Units"] = 1, ["PlacesPerUnit"] = 0, ["UnitPriceInc"] = -discount, ["ListOrder"] = items.Count,
                 });
             }

@@ -405,6 +405,29 @@ namespace WelraRix.Tests.Scheduler
             Assert.Equal(0m, xld.BalanceInc);
         }
 
+        /// <summary>
+        /// The booking popup's Functions > Apply promotion (PromotionsForm), the booking saved in
+        /// between as the popup saves its lines back: the second time replaces the promotion's line.
+        /// </summary>
+        [Fact]
+        public async Task ApplyPromotion_AgainAfterASave_ReplacesItsLine()
+        {
+            int bookID = (await BookWalkIn(9)).Booking.Fk_Booking;
+            var promotions = new welrarixapp::WelraRix.InternalAPI.PromotionAPI(App_Session.HttpClientApi);
+            await promotions.Put_ApplyTobooking(bookID, 901);
+            var read = await Api.Get_Booking_Dataset(bookID);
+            read.UserCode = "ADM";
+            await Api.Put_Booking(read);
+
+            await promotions.Put_ApplyTobooking(bookID, 901);
+
+            // The popup reads the booking again after the client's 5 s hold on what it read.
+            welrarixapp::WelraRix.App.App_API.NxHttpClient.ResetCache();
+            var items = (await Api.Get_Booking_Dataset(bookID)).Items;
+            Assert.Equal("Early booking", Assert.Single(items, p => p.UnitPriceInc < 0).OptionName);
+            Assert.Equal(108m, items.Sum(p => p.LineTotal));
+        }
+
         [Fact]
         public void Notes_AreAddedEditedAndDeleted()
         {
