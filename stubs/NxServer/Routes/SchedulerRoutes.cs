@@ -427,8 +427,9 @@ namespace NxServer.Routes
         /// The times the products matching the filter (code or name, empty for all) can start: on
         /// each day, every 10 minutes within the bookable time of the resources it is linked to (all
         /// resources of its kind when it has no links) where its whole duration fits, with the
-        /// resources and the managers that are free for all of it. Each is an instant (its end is
-        /// its start), as the calendar marks the cell a booking can start in.
+        /// resources and the managers that are free for all of it. Each ends a step (one time cell) after
+        /// its start, so the calendar marks only the cell a booking can start in (SchedulerForm's
+        /// HighlightProductCell takes a time whose start and end lie within the cell).
         /// </summary>
         private static object TimeAvailability(Request r)
         {
@@ -458,7 +459,7 @@ namespace NxServer.Routes
                             JObject slot;
                             if (!slots.TryGetValue(start, out slot))
                             {
-                                slot = new JObject { ["StartDateTime"] = start, ["EndDateTime"] = start, ["Fk_Resources"] = new JArray(), ["Fk_Managers"] = new JArray() };
+                                slot = new JObject { ["StartDateTime"] = start, ["EndDateTime"] = start + StartStep, ["Fk_Resources"] = new JArray(), ["Fk_Managers"] = new JArray() };
                                 slots[start] = slot;
                             }
                             foreach (var id in freeResources.Where(id => !((JArray)slot["Fk_Resources"]).Any(t => t.Value<int>() == id)))

@@ -187,6 +187,33 @@ namespace WelraRix.Tests.Scheduler
             });
         }
 
+        /// <summary>
+        /// The appointment view's highlight of a product's start times (HighlightAvailableTimes,
+        /// then HighlightProductCell as each cell is drawn): Room 1 free from 9:00 marks the 9:00
+        /// cell and leaves the 8:50 cell before it grey, as its right-click offers no booking.
+        /// </summary>
+        [Fact]
+        public void HighlightedTimes_MarkTheCellsABookingCanStartIn()
+        {
+            Server.Store["resourceAvailability"].Add(JObject.FromObject(new { NxID = Guid.NewGuid().ToString("N"), Fk_Resource = Room1, StartDateTime = Server.Day.AddHours(9), EndDateTime = Server.Day.AddHours(12), StatusE = 0 }));
+            var room1 = Pump(Api.Get_Resources_Appointment()).Single(p => p.Fk_Resource == Room1);
+            OnScreenThread(() =>
+            {
+                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Appointment))
+                {
+                    form.GetType().GetField("_highlightProductTimes", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, Pump(Api.Get_TimeAvailability(Server.Day, Server.Day, "MASSAGE60")));
+                    var before = new DevExpress.XtraScheduler.Drawing.TimeCell { Interval = new DevExpress.XtraScheduler.TimeInterval(Server.Day.AddHours(8).AddMinutes(50), TimeSpan.FromMinutes(10)) };
+                    var first = new DevExpress.XtraScheduler.Drawing.TimeCell { Interval = new DevExpress.XtraScheduler.TimeInterval(Server.Day.AddHours(9), TimeSpan.FromMinutes(10)) };
+
+                    Call(form, "HighlightProductCell", before, room1, true);
+                    Call(form, "HighlightProductCell", first, room1, true);
+
+                    Assert.Equal(System.Drawing.ColorTranslator.FromHtml("#DDDDDD"), before.Appearance.BackColor);
+                    Assert.Equal(System.Drawing.Color.White, first.Appearance.BackColor);
+                }
+            });
+        }
+
         [Fact]
         public void MoveBooking_WithNoResource_OntoARoom_AsksFirst()
         {
