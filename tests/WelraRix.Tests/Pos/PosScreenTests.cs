@@ -137,6 +137,31 @@ namespace WelraRix.Tests.Pos
             Assert.Equal(5, rows);
         }
 
+        /// <summary>
+        /// The seed's USD cash button pays in the foreign currency: it opens the till's foreign
+        /// cash dialog, where a pay type of that behaviour put on the menu itself is refused.
+        /// </summary>
+        [Fact]
+        public void UsdCashButton_OpensTheForeignCashDialog()
+        {
+            string opened = null;
+            OnTill((pos, context) =>
+            {
+                Type(pos, "810");
+                var cache = typeof(App).GetProperty("Cache", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+                var db = cache.GetType().GetProperty("DB").GetValue(cache);
+                var usd = ((System.Collections.Generic.IEnumerable<welrarixapp::WelraRix.Server.Database.PosMenu>)db.GetType().GetProperty("PosMenu").GetValue(db)).Single(p => p.MenuCaption == "USD cash");
+                using (var timer = new Timer { Interval = 300 })
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Modal).ToList().ForEach(p => { opened = opened ?? p.GetType().Name; p.Close(); });
+                    timer.Start();
+                    typeof(PosForm).GetMethod("ProcessMenuEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pos, new object[] { Member(pos, "buttonPanelBottom"), usd, "", "" });
+                }
+            });
+
+            Assert.Equal("popForExAmount", opened);
+        }
+
         [Fact]
         public void UnknownPlu_IsShownInTheTillsFooter()
         {
