@@ -238,8 +238,11 @@ namespace NxServer.Routes
         private static List<JObject> SearchPersons(Store store, string text, int count, List<int> keys = null)
         {
             var words = (text ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            return store["persons"].Where(p => (keys == null || keys.Contains(Json.Int(p, "Fk_Person"))) && words.All(w => new[] { "FirstName", "LastName", "Email", "PhoneMobile", "Identifier", "NxID" }
-                    .Any(f => (Json.Str(p, f) ?? "").IndexOf(w, StringComparison.OrdinalIgnoreCase) >= 0)))
+            // "12," (the till's charge to the sale's person) or "12,15": the people of those keys.
+            var ids = (text ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToList();
+            bool byKey = (text ?? "").Contains(",") && ids.All(s => s.All(char.IsDigit));
+            return store["persons"].Where(p => (keys == null || keys.Contains(Json.Int(p, "Fk_Person"))) && (byKey ? ids.Contains(Json.Int(p, "Fk_Person").ToString()) : words.All(w => new[] { "FirstName", "LastName", "Email", "PhoneMobile", "Identifier", "NxID" }
+                    .Any(f => (Json.Str(p, f) ?? "").IndexOf(w, StringComparison.OrdinalIgnoreCase) >= 0))))
                 .OrderBy(p => Json.Str(p, "LastName")).ThenBy(p => Json.Str(p, "FirstName"))
                 .Take(count > 0 ? count : 20)
                 .Select(p => new JObject

@@ -72,6 +72,21 @@ namespace WelraRix.Tests.People
             Assert.Equal("CanSwim", Assert.Single(await api.Get_Alerts(fk_Person)).Code);
         }
 
+        /// <summary>
+        /// The till's Charge person on a sale that has a person searches for "key," (popChargePerson
+        /// from PosForm.ProcessPaymentPerson): that person is listed to charge.
+        /// </summary>
+        [Fact]
+        public async Task ChargePersonSearch_ForTheSalesPersonKey_ListsThatPerson()
+        {
+            await NewPerson("Ana", "Smith");
+            int fk_Person = await NewPerson("Rua", "Smith");
+
+            var found = await new PersonAPI(Http).Get_SearchCC(fk_Person + ",", 20);
+
+            Assert.Equal(fk_Person, Assert.Single(found).Fk_Person);
+        }
+
         [Fact]
         public async Task AnAnswerChangedOnThePersonScreen_IsSavedWithItsAlert()
         {
