@@ -1,6 +1,6 @@
 // Stand-in for the client's server (NxServer): the gate-scan check. The Gate Controller (006)
 // posts a GateScanDTO to /Application/CheckGateScan, the client's GateScanHelper sends it as
-// AppRoutes.OperationsGateScanCheck. The ticket is a line of a stored till sale (collection
+// AppRoutes.OperationsGateScanCheck. The ticket is a person membership ("pm=N") or a line of a stored till sale (collection
 // "posTransactions", as PosTransactionDTO with its Items); each accepted scan is kept in "itemUsages".
 using System;
 using System.Globalization;
@@ -14,7 +14,7 @@ namespace NxServer.Routes
     public class GateRoutes : IRouteFile
     {
         // The ItemUsage.eScanError values (008 Server/Database/ItemUsage.cs) this check gives.
-        private const int InvalidScanData = 2, FullyUtilised = 16, TicketExpired = 17, SaleNotCompleted = 19, PosTransItemNotFound = 20, SaleVoid = 21;
+        private const int InvalidScanData = 2, MembershipNotFound = 11, MembershipExpired = 12, MembershipNotActive = 19, MembershipNotYetStarted = 24, FullyUtilised = 16, TicketExpired = 17, SaleNotCompleted = 19, PosTransItemNotFound = 20, SaleVoid = 21;
 
         // PosTransaction.eStatus values of a completed sale: Completed, Zoff, Posted.
         private static readonly int[] CompletedStatuses = { 50, 60, 70 };
@@ -33,6 +33,8 @@ namespace NxServer.Routes
             var dto = r.BodyObject;
             var scanData = (Json.Str(dto, "ScanData") ?? "").Trim();
             var args = HttpUtility.ParseQueryString(scanData.Replace(" ", "&"));
+            if (args["pm"] != null)
+                return CheckMembership(r, dto, scanData, args["pm"]);
             long pti;
             long.TryParse(args["pti"] ?? scanData, out pti);
             string voucher = args["v"] ?? (args["pti"] == null && pti == 0 ? scanData : null);
@@ -71,6 +73,27 @@ namespace NxServer.Routes
             }, "PrimaryKey");
             Json.Set(dto, "Pk_ItemUsage", Json.Long(usage, "PrimaryKey"));
             Json.Set(dto, "Message", string.Format("{0} ({1} of {2})", Json.Str(item, "Description"), used + 1, allowed));
+            return dto;
+        }
+
+        /// <summary>
+        /// Scan data "pm=N" (the membership card lookup's Gate scan) names a person membership: it
+        /// passes while the membership is Current (StatusE 1) and today is within its dates.
+        /// </summary>
+        private static object CheckMembership(Request r, JObject dto, string scanData, string key)
+        {
+            var pm = r.Store["personMemberships"].First(p => Json.Str(p, "Fk_PersonMembership") == key.Trim());
+            if (pm == null)
+                return Refuse(dto, MembershipNotFound, "Membership not found: " + scanData);
+            DateTime start, end;
+            if (DateTime.TryParse(Json.Str(pm, "StartDate"), CultureInfo.InvariantCulture, DateTimeStyles.None, out start) && start.Date > DateTime.Today)
+                return Refuse(dto, MembershipNotYetStarted, "The membership starts on " + start.ToString("d MMM yyyy", CultureInfo.InvariantCulture));
+            if (DateTime.TryParse(Json.Str(pm, "EndDate"), CultureInfo.InvariantCulture, DateTimeStyles.None, out end) && end.Date < DateTime.Today)
+                return Refuse(dto, MembershipExpired, "The membership expired on " + end.ToString("d MMM yyyy", CultureInfo.InvariantCulture));
+            if (Json.Int(pm, "StatusE") != 1)
+                return Refuse(dto, MembershipNotActive, "The membership is not current");
+            var plan = PeopleRoutes.Plan(r.Store, Json.Int(pm, "Fk_Membership")) ?? new JObject();
+            Json.Set(dto, "Message", (Json.Str(plan, "Name") + " " + Json.Str(pm, "CardRef")).Trim());
             return dto;
         }
 

@@ -438,7 +438,7 @@ namespace NxServer.Routes
             return store["memberships"].All().Concat(saved).ToList();
         }
 
-        private static JObject Plan(Store store, int fk_Membership)
+        internal static JObject Plan(Store store, int fk_Membership)
         {
             return Plans(store).FirstOrDefault(m => Json.Int(m, "Fk_Membership") == fk_Membership);
         }

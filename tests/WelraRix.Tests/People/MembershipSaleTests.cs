@@ -75,5 +75,29 @@ namespace WelraRix.Tests.People
             Assert.Equal(DateTime.Today.AddYears(1), card.EndDate);
             Assert.Equal("Annual pass", Assert.Single(await api.Get_Memberships(Buyer)).Name);
         }
+
+        /// <summary>
+        /// Gate scan on the membership card lookup (MemberShipLookupForm) checks "pm=key" through
+        /// GateScanHelper: a membership just sold, current, passes.
+        /// </summary>
+        [Fact]
+        public async System.Threading.Tasks.Task GateScanOfACurrentMembership_Passes()
+        {
+            var api = new MembershipAPI(App_Session.HttpClientApi);
+            var sale = new PosTransactionObj(PosTransaction.eTransactionType.Sale);
+            var line = sale.AddItem(MembershipServer.CachedItem((await api.Get_RetailItems()).Single().PluCode), 1);
+            line.Pk_Person = sale.Pk_Person = Buyer;
+            line.VoucherReference = "AP-0002";
+            sale.Status = PosTransaction.eStatus.Completed;
+            new PosTransactionController().SaveTransaction(sale, true);
+            var card = Assert.Single(await api.Get_PersonCards_Search("AP-0002"));
+
+            var check = typeof(welrarixapp::WelraRix.App.Helpers.GateScanHelper).GetMethod("CheckSingleGateScan", BindingFlags.Instance | BindingFlags.NonPublic);
+            var args = new object[] { "pm=" + card.Fk_PersonMembership, null, null, null };
+            bool failed = (bool)check.Invoke(new welrarixapp::WelraRix.App.Helpers.GateScanHelper(), args);
+
+            Assert.False(failed, string.Join(" ", (System.Collections.Generic.List<string>)args[1]));
+            Assert.Contains("Annual pass AP-0002", (System.Collections.Generic.List<string>)args[1]);
+        }
     }
 }
