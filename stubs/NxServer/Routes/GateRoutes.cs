@@ -14,7 +14,7 @@ namespace NxServer.Routes
     public class GateRoutes : IRouteFile
     {
         // The ItemUsage.eScanError values (008 Server/Database/ItemUsage.cs) this check gives.
-        private const int InvalidScanData = 2, MembershipNotFound = 11, MembershipExpired = 12, MembershipNotActive = 19, MembershipNotYetStarted = 24, FullyUtilised = 16, TicketExpired = 17, SaleNotCompleted = 19, PosTransItemNotFound = 20, SaleVoid = 21;
+        private const int InvalidScanData = 2, MembershipNotFound = 11, MembershipExpired = 12, MembershipNotActive = 19, MembershipNotYetStarted = 24, FullyUtilised = 16, TicketExpired = 17, SaleNotCompleted = 20, PosTransItemNotFound = 21, SaleVoid = 22;
 
         // PosTransaction.eStatus values of a completed sale: Completed, Zoff, Posted.
         private static readonly int[] CompletedStatuses = { 50, 60, 70 };
