@@ -44,6 +44,7 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Booking/departure/Meta", r => DepartureMeta(r.Store, r.Q("departureKey"), r.QInt("excludeBookingID"), r.Q("priceGroup")));
             routes.Map("GET", "api/app/Booking/booking", r => BookingOf(r.Store, r.QInt("fk_TourBooking")));
             routes.Map("PUT", "api/app/Booking/booking", PutBooking);
+            routes.Map("GET", "api/app/Booking/history", r => SchedulerRoutes.History(r.Store["tourBookings"].Find("Pk_TourBooking", r.QInt("fk_TourBooking"))));
             routes.Map("GET", "api/app/Booking/itineraryID", r => ItineraryOf(r.Store, r.QInt("fk_TourBooking")));
             routes.Map("GET", "api/app/Booking/package/template", PackageTemplate);
             routes.Map("PUT", "api/app/Booking/package", PutPackage);
@@ -369,6 +370,7 @@ namespace NxServer.Routes
             decimal balance = stored == null ? value - paid : Json.Dec(stored, "BalanceInc") + value - Json.Dec(stored, "AmountInc");
             var row = stored ?? new JObject();
             row.Merge(booking, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
+            SchedulerRoutes.AddHistory(row, (stored == null ? "Booked by " : "Changed by ") + r.Q("userCode"));
             var product = r.Store["Product"].Find("ProductID", Json.Long(meta, "Fk_Product"));
             var person = r.Store["persons"].Find("Fk_Person", Json.Long(booking, "Fk_Person"));
             var account = Json.Long(booking, "Fk_Account") == 0 ? null : r.Store["Account"].Find("PrimaryKey", Json.Long(booking, "Fk_Account"));

@@ -210,7 +210,7 @@ namespace NxServer.Routes
             return parts.Length > 1 && int.TryParse(parts[1], out minutes) ? minutes : 0;
         }
 
-        private static void AddHistory(JObject record, string text)
+        internal static void AddHistory(JObject record, string text)
         {
             var history = Json.Get(record, "History") as JArray ?? new JArray();
             history.Add(new JObject { ["DateTime"] = DateTime.Now, ["HistoryTxt"] = text });
@@ -891,11 +891,11 @@ namespace NxServer.Routes
                 .Select(p => SearchRow(r.Store, p)).OrderBy(p => Date(p, "StartDateTime")).ToList();
         }
 
-        private static object History(JObject record)
+        internal static object History(JObject record)
         {
             if (record == null)
                 return new JArray();
-            int bookID = Json.Int(Booking(record), "Fk_Booking");
+            int bookID = Json.Int(record, "Pk_TourBooking");
             return (Json.Get(record, "History") as JArray ?? new JArray()).OfType<JObject>().Select((p, i) => new JObject
             {
                 ["Fk_TourBooking"] = bookID,

@@ -244,6 +244,26 @@ namespace WelraRix.Tests.Itinerary
             Assert.Single(found, p => p.Fk_TourBooking > 0);
         }
 
+        /// <summary>
+        /// A booking's Functions > Booking history: the server answers with what was done to it.
+        /// </summary>
+        [Fact]
+        public void ASavedBookingsHistory_TellsWhoBookedAndChangedIt()
+        {
+            int id = 0;
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
+                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 2;
+                await Call<string>(form, "SaveBooking");
+                await Call<string>(form, "SaveBooking");
+                id = ((Booking)Field<BindingSource>(form, "BsBooking").DataSource).Fk_TourBooking;
+            });
+
+            var history = new welrarixapp::WelraRix.InternalAPI.BookingAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi).Get_History(id).GetAwaiter().GetResult();
+            Assert.Equal(new[] { "Booked by", "Changed by" }, history.Select(p => p.HistoryTxt.Split(' ')[0] + " " + p.HistoryTxt.Split(' ')[1]));
+        }
+
         [Fact]
         public void ASavedBooking_ShowsThePlacesLeftBesideItsOwn()
         {
