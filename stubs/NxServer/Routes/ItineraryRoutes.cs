@@ -44,7 +44,6 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Booking/departure/Meta", r => DepartureMeta(r.Store, r.Q("departureKey"), r.QInt("excludeBookingID"), r.Q("priceGroup")));
             routes.Map("GET", "api/app/Booking/booking", r => BookingOf(r.Store, r.QInt("fk_TourBooking")));
             routes.Map("PUT", "api/app/Booking/booking", PutBooking);
-            routes.Map("GET", "api/app/Booking/history", r => SchedulerRoutes.History(r.Store["tourBookings"].Find("Pk_TourBooking", r.QInt("fk_TourBooking"))));
             routes.Map("GET", "api/app/Booking/itineraryID", r => ItineraryOf(r.Store, r.QInt("fk_TourBooking")));
             routes.Map("GET", "api/app/Booking/package/template", PackageTemplate);
             routes.Map("PUT", "api/app/Booking/package", PutPackage);
