@@ -44,6 +44,8 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Booking/departure/Meta", r => DepartureMeta(r.Store, r.Q("departureKey"), r.QInt("excludeBookingID"), r.Q("priceGroup")));
             routes.Map("GET", "api/app/Booking/booking", r => BookingOf(r.Store, r.QInt("fk_TourBooking")));
             routes.Map("PUT", "api/app/Booking/booking", PutBooking);
+            // A booking's drivers and guides (BookingBO.DriverGuide), kept on the booking; no screen of the client sets one.
+            routes.Map("GET", "api/app/Booking/DriverGuide", r => Json.Get(r.Store["tourBookings"].Find("Pk_TourBooking", r.QInt("fk_TourBooking")) ?? throw new ApiError(400, $"Booking {r.QInt("fk_TourBooking")} does not exist."), "DriverGuides") ?? new JArray());
             routes.Map("GET", "api/app/Booking/itineraryID", r => ItineraryOf(r.Store, r.QInt("fk_TourBooking")));
             routes.Map("GET", "api/app/Booking/package/template", PackageTemplate);
             routes.Map("PUT", "api/app/Booking/package", PutPackage);

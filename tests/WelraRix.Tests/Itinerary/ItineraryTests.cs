@@ -265,6 +265,21 @@ namespace WelraRix.Tests.Itinerary
         }
 
         [Fact]
+        public void ASavedBookingsTourDriverGuide_ListsNoneWhereNoneIsSet()
+        {
+            int id = 0;
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
+                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 1;
+                await Call<string>(form, "SaveBooking");
+                id = ((Booking)Field<BindingSource>(form, "BsBooking").DataSource).Fk_TourBooking;
+            });
+
+            Assert.Empty(new welrarixapp::WelraRix.InternalAPI.BookingAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi).Get_TourDriverGuide(id).GetAwaiter().GetResult());
+        }
+
+        [Fact]
         public void ASavedBooking_ShowsThePlacesLeftBesideItsOwn()
         {
             string saved = null, reopened = null;
