@@ -156,6 +156,33 @@ namespace WelraRix.Tests.Stock
             Assert.Equal(3, line.UnitsOriginalTo);
         }
 
+        /// <summary>
+        /// The screen, as it loads the month's list, opens the document of the row it highlights.
+        /// </summary>
+        [Fact]
+        public async Task The_screen_opens_the_highlighted_document_of_the_months_list()
+        {
+            GateUi.EnsureDisplay();
+            await PostPurchase(false, 4);
+            await PostPurchase(false, 6);
+
+            object highlighted = null, opened = null;
+            UiQueue.Run(context =>
+            {
+                using (var form = new StockManagementForm())
+                {
+                    form.Show();
+                    var prepared = (Task)typeof(welrarixapp::WelraRix.App.Forms.Shell.NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
+                    GateUi.PumpUntil(() => context.RunPosted() && prepared.IsCompleted && purchase.Current is StockBO.RetailPurchase);
+                    highlighted = ((StockBO.RetailSummary)GateUi.Field<BindingSource>(form, "bsSummary").Current).Fk_RetailPurchase;
+                    opened = ((StockBO.RetailPurchase)purchase.Current).Fk_RetailPurchase;
+                }
+            });
+
+            Assert.Equal(highlighted, opened);
+        }
+
         /// <summary>The till's sale as PosForm completes it: the stock item's units go off its till's location (TILL1's shop).</summary>
         [Fact]
         public async Task A_till_sale_takes_its_units_off_the_tills_location()

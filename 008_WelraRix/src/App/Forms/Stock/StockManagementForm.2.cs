@@ -383,6 +383,7 @@ namespace WelraRix.App.Forms.Stock
         private async void ListMonth_EditValueChanged(object sender, EventArgs e)
         {
             await LoadSearchGrid();
+            BsSummary_CurrentChanged(bsSummary, EventArgs.Empty);
         }
 
         private async void BsSummary_CurrentChanged(object sender, EventArgs e)

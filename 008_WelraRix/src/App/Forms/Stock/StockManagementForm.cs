@@ -460,6 +460,7 @@ namespace WelraRix.App.Forms.Stock
             // Called only after every grid handler and helper above is in place, so whatever
             // SetEvents(true) turns on starts with the grids fully configured.
             SetEvents(true);
+            BsSummary_CurrentChanged(bsSummary, EventArgs.Empty);
             // Checked once when the form loads; nothing in this method checks it again.
             btnAddCredit.Enabled = AllowCreditNote();
 
