@@ -297,6 +297,7 @@ namespace DevExpress.XtraEditors.Controls
                     SetEditValue(e.Start.Date + t, false);
                 }
             };
+            DateEdit.FitCalendarFont(calendar, Font);
             InnerControl = calendar;
             Size = calendar.Size;
         }

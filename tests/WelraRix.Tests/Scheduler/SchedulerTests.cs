@@ -18,6 +18,7 @@ using Newtonsoft.Json.Linq;
 using WelraRix.Base.Helpers;
 using Xunit;
 using WelraRix.Tests.GateController;
+using WelraRix.Tests.Departures;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using static welrarixapp::WelraRix.Server.Database.BusinessObjects.SchedulerBO;
@@ -490,6 +491,25 @@ namespace WelraRix.Tests.Scheduler
 
             message.PhoneNumber = "";
             Assert.Equal(TextBO.eMessageStatus.Failed, (await api.Put_SendTextMessage(message)).MessageStatus);
+        }
+
+        /// <summary>
+        /// The hire popup's date calendar draws its days: Mono's MonthCalendar leaves out a day whose
+        /// line is taller than its font's height.
+        /// </summary>
+        [Fact]
+        public void HirePopup_CalendarDrawsItsDays()
+        {
+            GateUi.EnsureDisplay();
+            float line = 0, cell = 1;
+            UiQueue.Show(() => new popHire(), form => true, form =>
+            {
+                var calendar = GateUi.Field<DevExpress.XtraEditors.Controls.CalendarControl>(form, "CalendarControl").Controls.OfType<MonthCalendar>().Single();
+                using (var graphics = calendar.CreateGraphics())
+                    line = graphics.MeasureString("28", calendar.Font).Height;
+                cell = calendar.Font.Height;
+            });
+            Assert.True(line <= cell, $"a day's line is {line} high in a cell {cell} high");
         }
 
         [Fact]
