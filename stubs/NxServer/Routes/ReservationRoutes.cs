@@ -24,7 +24,7 @@ namespace NxServer.Routes
         /// <summary>The places a booking's lines hold: units by places per unit (one when a line names none), a promotion's line (PROMO) and an add-on of 0 places holding none.</summary>
         internal static int Places(IEnumerable<JObject> items)
         {
-            return items.Where(i => !Json.Same(i, "Code", PromoCode)).Sum(i => Json.Int(i, "Units") * ((int?)Json.Get(i, "PlacesPerUnit") ?? 1));
+            return items.Where(i => !IsPromo(i)).Sum(i => Json.Int(i, "Units") * ((int?)Json.Get(i, "PlacesPerUnit") ?? 1));
         }
         /// <summary>A promotion's line: PROMO under the Itinerary's Code or the scheduler's OptionCode (SchedulerBO.BookingItem), which its booking popup saves back.</summary>
         private static bool IsPromo(JObject item)
@@ -71,7 +71,7 @@ namespace NxServer.Routes
                 Json.Set(p, "ValueInc", Json.Dec(booking, "AmountInc"));
                 Json.Set(p, "BalanceInc", Json.Dec(booking, "BalanceInc"));
                 var items = Items(booking);
-                Json.Set(p, "Summary", items == null ? Json.Int(booking, "Places") + " place(s)" : string.Join(", ", items.Where(i => Json.Int(i, "Units") > 0 && !Json.Same(i, "Code", PromoCode)).Select(i => Json.Int(i, "Units") + " " + Json.Str(i, "Name"))));
+                Json.Set(p, "Summary", items == null ? Json.Int(booking, "Places") + " place(s)" : string.Join(", ", items.Where(i => Json.Int(i, "Units") > 0 && !IsPromo(i)).Select(i => Json.Int(i, "Units") + " " + Json.Str(i, "Name"))));
             });
         }
 
@@ -110,14 +110,14 @@ namespace NxServer.Routes
                 // The units of the people's own options first, then any places left from the rest.
                 var units = items.ToDictionary(i => i, i => 0);
                 int left = moved;
-                foreach (var item in items.Where(i => !Json.Same(i, "Code", PromoCode)))
+                foreach (var item in items.Where(i => !IsPromo(i)))
                 {
                     int ppu = Math.Max(1, Json.Int(item, "PlacesPerUnit"));
                     int own = people.Where(p => Json.Same(p, "OptionCode", Json.Str(item, "Code"))).Sum(p => Json.Int(p, "Places"));
                     units[item] = Math.Min(Json.Int(item, "Units"), Math.Min(own, left) / ppu);
                     left -= units[item] * ppu;
                 }
-                foreach (var item in items.Where(i => !Json.Same(i, "Code", PromoCode)))
+                foreach (var item in items.Where(i => !IsPromo(i)))
                 {
                     int ppu = Math.Max(1, Json.Int(item, "PlacesPerUnit"));
                     int more = Math.Min(Json.Int(item, "Units") - units[item], left / ppu);
