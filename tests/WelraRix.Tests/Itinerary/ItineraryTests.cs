@@ -245,10 +245,11 @@ namespace WelraRix.Tests.Itinerary
         }
 
         /// <summary>
-        /// A booking's Functions > Booking history: the server answers with what was done to it.
+        /// A booking's Functions > Booking history and Tour driver guide: the server answers with
+        /// what was done to it, and with no driver or guide where none is set.
         /// </summary>
         [Fact]
-        public void ASavedBookingsHistory_TellsWhoBookedAndChangedIt()
+        public void ASavedBookingsHistoryTellsWhoBookedAndChangedIt_AndItsDriverGuideListsNone()
         {
             int id = 0;
             OnScreen(async form =>
@@ -260,23 +261,10 @@ namespace WelraRix.Tests.Itinerary
                 id = ((Booking)Field<BindingSource>(form, "BsBooking").DataSource).Fk_TourBooking;
             });
 
-            var history = new welrarixapp::WelraRix.InternalAPI.BookingAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi).Get_History(id).GetAwaiter().GetResult();
+            var api = new welrarixapp::WelraRix.InternalAPI.BookingAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi);
+            var history = api.Get_History(id).GetAwaiter().GetResult();
             Assert.Equal(new[] { "Booked by", "Changed by" }, history.Select(p => p.HistoryTxt.Split(' ')[0] + " " + p.HistoryTxt.Split(' ')[1]));
-        }
-
-        [Fact]
-        public void ASavedBookingsTourDriverGuide_ListsNoneWhereNoneIsSet()
-        {
-            int id = 0;
-            OnScreen(async form =>
-            {
-                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
-                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 1;
-                await Call<string>(form, "SaveBooking");
-                id = ((Booking)Field<BindingSource>(form, "BsBooking").DataSource).Fk_TourBooking;
-            });
-
-            Assert.Empty(new welrarixapp::WelraRix.InternalAPI.BookingAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi).Get_TourDriverGuide(id).GetAwaiter().GetResult());
+            Assert.Empty(api.Get_TourDriverGuide(id).GetAwaiter().GetResult());
         }
 
         [Fact]

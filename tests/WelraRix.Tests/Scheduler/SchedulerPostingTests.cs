@@ -86,33 +86,21 @@ namespace WelraRix.Tests.Scheduler
         {
             GateUi.EnsureDisplay();
             int bookID = BookOnKiwi(DateTime.Today.AddDays(1));
-            // WinForms' context is left out, so the popup's awaits go on while this thread waits for them.
-            bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            SynchronizationContext.SetSynchronizationContext(null);
-            try
+            InBookingPopup(bookID, popup =>
             {
-                using (var popup = new BookingPopup())
+                GateUi.WhenShown<PostToInvoiceForm>(form =>
                 {
-                    popup.EditBooking(bookID, Api.Get_Products_Appointment().GetAwaiter().GetResult().First(p => p.Fk_Product == 1), "ADM").GetAwaiter().GetResult();
-                    GateUi.WhenShown<PostToInvoiceForm>(form =>
-                    {
-                        GateUi.PumpUntil(() => DebtorsServer.Field<TextEx>(form, "numDebit").Value == 120m);
-                        // The user takes longer over it than the client keeps the booking it read (5 s).
-                        welrarixapp::WelraRix.App.App_API.NxHttpClient.ResetCache();
-                        form.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
-                    });
+                    GateUi.PumpUntil(() => DebtorsServer.Field<TextEx>(form, "numDebit").Value == 120m);
+                    // The user takes longer over it than the client keeps the booking it read (5 s).
+                    welrarixapp::WelraRix.App.App_API.NxHttpClient.ResetCache();
+                    form.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                });
 
-                    DebtorsServer.RunPrivate(popup, "PostToInvoice");
+                DebtorsServer.RunPrivate(popup, "PostToInvoice");
 
-                    Assert.Equal(-120m, Assert.Single((List<BookTransaction>)DebtorsServer.Field<GridEx>(popup, "gridTransactions").DataSource).Amount);
-                    Assert.Equal(0m.ToString("c"), DebtorsServer.Field<LabelControl>(popup, "BalanceLabel").Text);
-                }
-            }
-            finally
-            {
-                WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
-            }
+                Assert.Equal(-120m, Assert.Single((List<BookTransaction>)DebtorsServer.Field<GridEx>(popup, "gridTransactions").DataSource).Amount);
+                Assert.Equal(0m.ToString("c"), DebtorsServer.Field<LabelControl>(popup, "BalanceLabel").Text);
+            });
         }
 
         /// <summary>
@@ -130,6 +118,21 @@ namespace WelraRix.Tests.Scheduler
                 DebtorsServer.RunPrivate(form, "LoadBooking", "", "", true);
                 form.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
             }
+            InBookingPopup(bookID, popup =>
+            {
+                Assert.Equal(0m.ToString("c"), DebtorsServer.Field<LabelControl>(popup, "BalanceLabel").Text);
+                welrarixapp::WelraRix.App.App_API.NxHttpClient.ResetCache();
+                DebtorsServer.RunPrivate(popup, "ClearPostings");
+                Assert.Equal(120m.ToString("c"), DebtorsServer.Field<LabelControl>(popup, "BalanceLabel").Text);
+            });
+        }
+
+        /// <summary>
+        /// The booking opened in the booking popup, as the scheduler opens it, with WinForms' context
+        /// left out, so the popup's awaits go on while this thread waits for them.
+        /// </summary>
+        private void InBookingPopup(int bookID, Action<BookingPopup> use)
+        {
             bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
             WindowsFormsSynchronizationContext.AutoInstall = false;
             SynchronizationContext.SetSynchronizationContext(null);
@@ -138,10 +141,7 @@ namespace WelraRix.Tests.Scheduler
                 using (var popup = new BookingPopup())
                 {
                     popup.EditBooking(bookID, Api.Get_Products_Appointment().GetAwaiter().GetResult().First(p => p.Fk_Product == 1), "ADM").GetAwaiter().GetResult();
-                    Assert.Equal(0m.ToString("c"), DebtorsServer.Field<LabelControl>(popup, "BalanceLabel").Text);
-                    welrarixapp::WelraRix.App.App_API.NxHttpClient.ResetCache();
-                    DebtorsServer.RunPrivate(popup, "ClearPostings");
-                    Assert.Equal(120m.ToString("c"), DebtorsServer.Field<LabelControl>(popup, "BalanceLabel").Text);
+                    use(popup);
                 }
             }
             finally
