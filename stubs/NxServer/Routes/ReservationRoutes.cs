@@ -234,7 +234,7 @@ namespace NxServer.Routes
                 if (items != null) Json.Set(p, "Items", new JArray(items));
                 Json.Set(p, "Fk_Promotion", Json.Int(promotion, "Fk_Promotion"));
                 Json.Set(p, "AmountInc", value - discount);
-                Json.Set(p, "BalanceInc", Json.Dec(p, "BalanceInc") + oldDiscount - discount);
+                Json.Set(p, "BalanceInc", Json.Dec(p, "BalanceInc") - oldDiscount - discount);
             });
             UpdateLine(r.Store, Booking(r.Store, id));
             return $"{Json.Str(promotion, "Name")} applied to booking {id}: {discount:0.00} off.";

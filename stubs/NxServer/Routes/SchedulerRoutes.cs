@@ -678,6 +678,9 @@ namespace NxServer.Routes
             Json.Set(record, "Booking", booking);
             Json.Set(record, "Customer", customer);
             Json.Set(record, "Items", Json.Get(dto, "Items") as JArray ?? new JArray());
+            // The popup sends its lines with no places per unit: each takes its option's from the product's prices.
+            foreach (var item in ((JArray)Json.Get(record, "Items")).OfType<JObject>().Where(i => Json.Int(i, "PlacesPerUnit") == 0))
+                Json.Set(item, "PlacesPerUnit", (Json.Get(product, "Prices") as JArray ?? new JArray()).OfType<JObject>().Where(p => Json.Same(p, "OptionCode", Json.Str(item, "OptionCode"))).Select(p => Math.Max(1, Json.Int(p, "PlacesPerUnit"))).FirstOrDefault());
             Json.Set(record, "UserCode", Json.Str(dto, "UserCode"));
             Replace(r.Store, record);
             return Dataset(r.Store, record);

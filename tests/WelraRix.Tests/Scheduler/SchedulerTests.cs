@@ -46,13 +46,13 @@ namespace WelraRix.Tests.Scheduler
 
         /// <summary>
         /// What BookingPopup.SaveBooking sends for a new booking: the product, times, resource and
-        /// manager, the default account, the customer typed in and the priced units.
+        /// manager, the default account, the customer typed in and the priced units (its lines without their places per unit).
         /// </summary>
-        private async Task<BookingDataset> Book(int fk_Product, string prodCode, int fk_Resource, int fk_SysUser, int hour, int minutes, Customer customer)
+        private async Task<BookingDataset> Book(int fk_Product, string prodCode, int fk_Resource, int fk_SysUser, int hour, int minutes, Customer customer, int units = 1)
         {
             var meta = await Api.Get_Booking_Meta();
             var prices = await Api.Get_Pricing(prodCode, Server.Day, meta.Defaults.Fk_Account);
-            prices[0].Units = 1;
+            prices[0].Units = units;
             var data = new BookingDataset();
             data.Booking = new SchedulerBooking
             {
@@ -67,7 +67,7 @@ namespace WelraRix.Tests.Scheduler
                 Status = TourBooking.eStatus.Active,
             };
             data.Customer = customer;
-            data.Items = prices.Where(p => p.Units > 0).ToList();
+            data.Items = prices.Where(p => p.Units > 0).Select(p => new BookingItem { OptionCode = p.OptionCode, OptionName = p.OptionName, Units = p.Units, UnitPriceInc = p.UnitPriceInc, IsPriceEditable = p.IsPriceEditable }).ToList();
             data.UserCode = "ADM";
             return await Api.Put_Booking(data);
         }
@@ -454,6 +454,20 @@ namespace WelraRix.Tests.Scheduler
             var items = (await Api.Get_Booking_Dataset(bookID)).Items;
             Assert.Equal("Early booking", Assert.Single(items, p => p.UnitPriceInc < 0).OptionName);
             Assert.Equal(108m, items.Sum(p => p.LineTotal));
+            Assert.Equal(108m, (await Api.Get_Bookings_Appointment(Server.Day, Server.Day.AddDays(1))).Single().BalanceInc);
+        }
+
+        /// <summary>
+        /// A promotion for four or more (Family day out) on a booking of four units: each unit holds its option's places.
+        /// </summary>
+        [Fact]
+        public async Task ApplyPromotion_ForFourOrMore_TakesABookingOfFourUnits()
+        {
+            int bookID = (await Book(Massage, "MASSAGE60", Room1, Jo, 9, 60, new Customer { FirstName = "Aroha", LastName = "Ngata" }, 4)).Booking.Fk_Booking;
+
+            await new welrarixapp::WelraRix.InternalAPI.PromotionAPI(App_Session.HttpClientApi).Put_ApplyTobooking(bookID, 902);
+
+            Assert.Equal(460m, (await Api.Get_Booking_Dataset(bookID)).Items.Sum(p => p.LineTotal));
         }
 
         [Fact]
