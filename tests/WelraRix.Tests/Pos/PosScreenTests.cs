@@ -33,6 +33,8 @@ namespace WelraRix.Tests.Pos
                 Store["RetailItem"].Add(JObject.Parse("{ ItemID: 82, PrimaryKey: 82, Active: true, AllowDiscount: true, ItemDesc: 'Town map', ItemGroup: 'Shop', ItemTypeE: 50, PLUcode: 811, PriceEx: 3.4783, PriceInc: 4.00, PriceTypeE: 0, CostEx: 1.00 }"));
                 Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: 1, TillName: 'TILL1', PosStatusE: 30, PosTransE: 10, TransDateTime: '" + DateTime.Now.ToString("s") + "', Items: [{ Description: 'Postcard', Units: 1, UnitListPriceEx: 2 }] }"));
                 Store["giftVouchers"].Add(JObject.Parse("{ Fk_GiftVoucher: 1, VoucherReference: 'GV1', RecipientFirstName: 'Kiri', Balance: 50 }"));
+                Store["persons"].Add(JObject.Parse("{ Fk_Person: 41, FirstName: 'Ana', LastName: 'Reyes' }"));
+                Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 1, Fk_Person: 41, Fk_Membership: 1, CardRef: 'AP-9', StatusE: 1, EndDate: '" + DateTime.Today.AddYears(1).ToString("s") + "' }"));
             }
 
             /// <summary>The till looks up its customer through AutoMapper's maps, which the program makes at its start.</summary>
@@ -111,15 +113,18 @@ namespace WelraRix.Tests.Pos
 
         /// <summary>
         /// A customer's loyalty discount put on the sale from Customers, with the till behind it: the
-        /// till's grid is redrawn while it shows no row, and keeps the sale's lines and totals.
+        /// till's grid is redrawn, and keeps the sale's lines and totals; the till comes forward at
+        /// the size it opened with (Mono restored it, maximised, to a bare title bar behind Customers).
         /// </summary>
         [Fact]
-        public void ALoyaltyDiscountFromCustomers_KeepsTheTillsTotals()
+        public void ALoyaltyDiscountFromCustomers_KeepsTheTillsTotalsAndSize()
         {
             _Server.Store["customers"].Add(JObject.Parse("{ ID: 1, FirstName: 'Mere', LastName: 'Tane', Active: true }"));
             int rows = 0;
+            System.Drawing.Size opened = default(System.Drawing.Size), handed = default(System.Drawing.Size);
             OnTill((pos, context) =>
             {
+                opened = pos.Size;
                 Type(pos, "810");
                 Type(pos, "811");
                 Type(pos, "810");
@@ -132,9 +137,39 @@ namespace WelraRix.Tests.Pos
                 typeof(welrarixapp::WelraRix.App.Forms.Customer.ManageCustomersForm).GetMethod("UseLoyaltyDiscount", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(customers, new object[] { friends });
                 GateUi.PumpUntil(() => context.RunPosted());
                 rows = ((Control)Member(pos, "gridPos")).Controls.OfType<DataGridView>().Single().RowCount;
+                handed = pos.Size;
             });
 
             Assert.Equal(5, rows);
+            Assert.Equal(opened, handed);
+        }
+
+        /// <summary>
+        /// The membership card lookup is the till's dialog: a card typed at the till (/M=card)
+        /// opens it on the card's holder and its Close closes it; the main menu offers no lookup.
+        /// </summary>
+        [Fact]
+        public void AMembershipCardTypedAtTheTill_OpensTheLookupThatItsCloseCloses()
+        {
+            string holder = null;
+            bool onMenu = true;
+            OnTill((pos, context) =>
+            {
+                var menu = GateUi.Field<System.Collections.IDictionary>(pos.MdiParent, "_dynamicMenuItems");
+                GateUi.PumpUntil(() => context.RunPosted() && menu.Count > 0);
+                onMenu = menu.Contains("welrarix.membershiplookup");
+                GateUi.WhenShown<welrarixapp::WelraRix.App.Forms.Membership.MembershipLookupForm>(lookup =>
+                {
+                    var cards = GateUi.Field<BindingSource>(lookup, "BsPersonCard");
+                    GateUi.PumpUntil(() => context.RunPosted() && cards.Count > 0);
+                    holder = ((welrarixapp::WelraRix.Server.Database.BusinessObjects.MembershipBO.PersonCard)cards.Current).FullName;
+                    GateUi.Click(lookup, "Close");
+                });
+                Type(pos, "/M=AP-9");
+            });
+
+            Assert.False(onMenu, "The main menu offers no membership card lookup of its own.");
+            Assert.Equal("Ana Reyes", holder);
         }
 
         /// <summary>

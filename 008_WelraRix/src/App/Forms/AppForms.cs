@@ -163,7 +163,7 @@ namespace WelraRix.App.Forms
 
             if (openForm != null && (openIfRequired | toForeGround))
             {
-                openForm.BringToFront();
+                openForm.Activate();
             }
 
             return (openForm != null);

@@ -46,7 +46,6 @@ namespace WelraRix.App.Forms.Shell
             { "Membership", new Screen(eNxForms.None, () => new Dynamic.MembershipForm()) },
             { "MembershipSetup", new Screen(eNxForms.None, () => new Membership.MembershipSetupForm()) },
             { "ManageMembers", new Screen(eNxForms.None, () => new Membership.ManageMembersForm()) },
-            { "MembershipLookup", new Screen(eNxForms.None, () => new Membership.MembershipLookupForm(WelraRix.Components.GUI.InputBox.Show("Card reference", "Membership lookup").Text)) },
             { "SignedAgreement", new Screen(eNxForms.SignedAgreement, () => new Person.SignedAgreementForm()) },
             { "DocEditor", new Screen(eNxForms.DocEditor, () => new Document.DocEditorForm()) },
             { "FlightPlanner", new Screen(eNxForms.FlightPlanner, () => new Aviation.FlightPlannerForm()) },
