@@ -19,7 +19,8 @@
 //   for service availability services {Fk_Service, Code, Name, Active, Fk_Contact}, serviceTemplates
 //   {Fk_ServiceTemplate, Name, Fk_Contact, ServiceDate} (a template's runs are serviceAvail rows with
 //   its Fk_ServiceTemplate), serviceAvailLog, legacyTemplates, legacyTemplateServices, dayNotes.
-// A run's places are shared by its departures: taken = places of its active bookings.
+// A run's places are shared by its departures: taken = places of its active bookings and the
+// people of the packages on it.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -122,7 +123,22 @@ namespace NxServer.Routes
 
         private static int TakenPlaces(Store store, int pkServiceAvail)
         {
-            return BookingsOfRun(store, pkServiceAvail).Where(IsActive).Sum(p => Json.Int(p, "Places"));
+            return BookingsOfRun(store, pkServiceAvail).Where(IsActive).Sum(p => Json.Int(p, "Places")) + PackagePlaces(store, store["serviceAvail"].Find("Pk_ServiceAvail", pkServiceAvail));
+        }
+
+        /// <summary>The people of the live packages on the run: of each package line of a product sold on the run's service, at its time.</summary>
+        internal static int PackagePlaces(Store store, JObject run)
+        {
+            var products = store["ProductComponent"].Where(p => Json.Int(p, "fk_Service") == Json.Int(run, "Fk_Service")).Select(p => Json.Long(p, "ProductID")).ToList();
+            return store["itineraryComponents"].Where(p => !Json.Bool(p, "IsCancelled") && (DateTime?)Json.Get(p, "DateTime") == (DateTime?)Json.Get(run, "ServiceDateTime")
+                && products.Contains(Json.Long(store["PackageComponent"].Find("PrimaryKey", Json.Long(p, "Fk_PackageComponent")), "Fk_Product"))).Sum(p => Json.Int(p, "Pax"));
+        }
+
+        /// <summary>The places left on the run that sells the product at that time (99 where none does).</summary>
+        internal static int PlacesLeft(Store store, long fk_Product, DateTime when)
+        {
+            var run = ProductRuns(store, fk_Product, when, when).FirstOrDefault(p => (DateTime?)Json.Get(p, "ServiceDateTime") == when);
+            return run == null ? 99 : Math.Max(0, Json.Int(run, "MaxPlaces") - TakenPlaces(store, Json.Int(run, "Pk_ServiceAvail")));
         }
 
         private static JObject Refuse(JObject dto, string message)

@@ -247,9 +247,9 @@ namespace NxServer.Routes
             var run = store["serviceAvail"].Find("Pk_ServiceAvail", Json.Long(departure, "Fk_ServiceAvail"));
             var options = product == null ? new List<JObject>() : ProductOptions(store, product, when);
             // A run's places are shared by its departures: taken are the places of their active bookings
-            // (this one's aside). A slot with no run of its own (scheduler, hire) sets no limit of places here.
+            // (this one's aside) and packages. A slot with no run of its own (scheduler, hire) sets no limit of places here.
             int avail = run == null ? 999 : Math.Max(0, Json.Int(run, "MaxPlaces") - DeparturesRoutes.BookingsOfRun(store, Json.Int(run, "Pk_ServiceAvail"))
-                .Where(p => Json.Long(p, "Pk_TourBooking") != excludeBookingID && DeparturesRoutes.IsActive(p)).Sum(p => Json.Int(p, "Places")));
+                .Where(p => Json.Long(p, "Pk_TourBooking") != excludeBookingID && DeparturesRoutes.IsActive(p)).Sum(p => Json.Int(p, "Places")) - DeparturesRoutes.PackagePlaces(store, run));
             return new JObject
             {
                 ["DepartureKey"] = departureKey,
@@ -493,7 +493,7 @@ namespace NxServer.Routes
                         ["Fk_PackageComponent"] = pk,
                         ["Fk_RetailItem"] = Json.Long(component, "Fk_RetailItem"),
                         ["Fk_Product"] = Json.Long(component, "Fk_Product"),
-                        ["SpaceAvail"] = 99,
+                        ["SpaceAvail"] = DeparturesRoutes.PlacesLeft(r.Store, Json.Long(component, "Fk_Product"), when),
                         ["Name"] = (Json.Str(product, "ProdName") ?? Json.Str(item, "ItemDesc")) + " " + when.ToString("d MMM HH:mm", CultureInfo.InvariantCulture),
                         ["GroupE"] = Json.Int(component, "Group"),
                     }),
@@ -554,7 +554,7 @@ namespace NxServer.Routes
                     ["RetailUnits"] = Json.Long(item, "Fk_RetailItem") > 0 ? pax : 0,
                     ["Fk_Person"] = Json.Long(instance, "Fk_Person"),
                     ["PersonName"] = Json.Str(instance, "BookName"),
-                    ["PluCode"] = first == 0 ? Json.Int(r.Store["Package"].Find("PrimaryKey", Json.Long(instance, "Fk_Package")), "PLUcode") : 0,
+                    ["PluCode"] = first == 0 ? Json.Int(r.Store["Product"].Find("ProductID", Json.Long(item, "Fk_Product")), "PLUcode") : 0,
                     ["ValueInc"] = first == 0 ? value : 0m,
                     ["BalanceInc"] = first == 0 ? value : 0m,
                 }, "Fk_ItineraryComponent");

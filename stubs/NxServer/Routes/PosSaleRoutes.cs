@@ -111,6 +111,11 @@ namespace NxServer.Routes
             {
                 store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == Json.Int(item, "Pk_TourBooking"), p => Json.Set(p, "BalanceInc", Math.Round(Json.Dec(p, "BalanceInc") - LineTotalInc(item), 2)));
             }
+            // A package's line, of no booking, pays its itinerary line the same way.
+            foreach (var item in Lines(sale, "Items").Where(p => Json.Int(p, "Pk_TourBooking") == 0 && Json.Int(p, "Pk_ItineraryComponent") > 0))
+            {
+                store["itineraryComponents"].Update(p => Json.Int(p, "Fk_ItineraryComponent") == Json.Int(item, "Pk_ItineraryComponent"), p => Json.Set(p, "BalanceInc", Math.Round(Json.Dec(p, "BalanceInc") - LineTotalInc(item), 2)));
+            }
             var vouchers = store["giftVouchers"];
             foreach (var item in Lines(sale, "Items").Where(p => Json.Int(p, "ItemTypeE") == ItemGiftVoucher))
             {

@@ -34,8 +34,7 @@ namespace WelraRix.Tests.Itinerary
             Store["PriceSeasonOption"].Add(JObject.Parse("{ PriceSeasonOptionID: 12, PriceSeasonID: 1, GkPriceCode: 'JET1', OptionCode: 'CHILD', OrderNum: 1, PlacesPU: 1, UnitPriceInc: 59 }"));
             Store["serviceAvail"].Add(JObject.Parse($"{{ Pk_ServiceAvail: 1, Fk_Service: 7, ServiceCode: 'JET', ServiceName: 'Jet boat', ServiceDateTime: '{Day:yyyy-MM-dd}T09:00:00', MaxPlaces: 10 }}"));
             Store["departures"].Add(JObject.Parse($"{{ DepartureCode: '{JetKey}', Fk_ServiceAvail: 1, Fk_Product: 70, ProductCode: 'JET1', ProductName: 'Jet boat ride', ProductTypeE: 10, ProductDateTime: '{Day:yyyy-MM-dd}T09:00:00' }}"));
-            Store["Package"].Add(JObject.Parse("{ PrimaryKey: 5, Code: 'JETPACK', Name: 'Jet and shirt', Adults: 2, Children: 0, Active: true, PLUcode: 701 }"));
-            Store["RetailItem"].Add(JObject.Parse("{ ItemID: 60, PrimaryKey: 60, Active: true, ItemDesc: 'Jet and shirt package', ItemGroup: 'Tours', ItemTypeE: 10, PLUcode: 701, PriceEx: 0, PriceInc: 0, PriceTypeE: 0, CostEx: 0 }"));
+            Store["Package"].Add(JObject.Parse("{ PrimaryKey: 5, Code: 'JETPACK', Name: 'Jet and shirt', Adults: 2, Children: 0, Active: true }"));
             Store["PackageComponent"].Add(JObject.Parse("{ PrimaryKey: 51, Fk_Package: 5, Fk_Product: 70, Units: 1, DayOffset: 0, Group: 0, Active: true }"));
             Store["PackageComponent"].Add(JObject.Parse("{ PrimaryKey: 52, Fk_Package: 5, Fk_RetailItem: 3, Units: 1, DayOffset: 0, Group: 0, Active: true }"));
             Store["PackageOption"].Add(JObject.Parse("{ PrimaryKey: 61, Fk_Package: 5, Code: 'ADULT', Places: 1, ListOrder: 0, Active: true }"));

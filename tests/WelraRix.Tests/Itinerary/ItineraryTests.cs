@@ -100,12 +100,13 @@ namespace WelraRix.Tests.Itinerary
             Assert.Equal(257m + 228m, tree.Sum(p => p.ValueInc ?? 0));
             Assert.Contains(notes, p => p.Caption.StartsWith("Jet boats leave from the north wharf"));
 
-            Assert.Equal(new[] { 700, 701 }, till.Items.Select(p => p.PluCode).OrderBy(p => p));
-            var ride = till.Items.Single(p => p.PluCode == 700);
+            // The package goes at the till item of its first component's product, as a booking of the ride.
+            Assert.Equal(new[] { 700, 700 }, till.Items.Select(p => p.PluCode));
+            var ride = till.Items.Single(p => p.Fk_TourBooking > 0);
             Assert.Equal(257m, ride.PriceInc * ride.Units);
             Assert.Equal(booking.Fk_TourBooking, ride.Fk_TourBooking);
             Assert.Equal(Server.Day.AddHours(9), ride.BookingDateTime);
-            Assert.Equal(228m, till.Items.Single(p => p.PluCode == 701).PriceInc);
+            Assert.Equal(228m, till.Items.Single(p => p.Fk_TourBooking == 0).PriceInc);
 
             // The booking is one of the Departures screen's: its search finds it, with its places and balance.
             var found = Assert.Single(new welrarixapp::WelraRix.App.Data.Booking.BookingController().BookingSearch(Server.Day, 1, null, "JET1", 0));
@@ -349,22 +350,63 @@ namespace WelraRix.Tests.Itinerary
         }
 
         [Fact]
-        public void APackageWhoseProductRunsThatDay_IsOfferedByDepartures_AndOpensOnThePackageTab()
+        public void APackageWhoseProductRunsThatDay_IsOfferedByDepartures_AndOpensOnThePackageTab_AndOnceCreatedTakesItsPeopleOffTheRun()
         {
             // The jet boat ride is sold on the runs of the jet boat service.
             Server.Store["ProductComponent"].Add(JObject.Parse("{ ProductID: 70, fk_Service: 7, ProdComp: 'JET' }"));
-            var departure = new welrarixapp::WelraRix.App.Data.Booking.BookingController().GetAvailability(Server.Day, 1, null, null, null, true).Single(p => p.ProductName == "Jet and shirt");
+            var departures = new welrarixapp::WelraRix.App.Data.Booking.BookingController();
+            var departure = departures.GetAvailability(Server.Day, 1, null, null, null, true).Single(p => p.ProductName == "Jet and shirt");
             Assert.Equal(Server.PackageKey, departure.DepartureCode);
             Assert.Equal(10, departure.AvailPlaces);
 
             PackageInstance package = null;
+            string refusal = null;
             OnScreen(async form =>
             {
                 await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = departure.DepartureCode }, null);
                 package = (PackageInstance)Field<BindingSource>(form, "BsPackage").DataSource;
+                Assert.Equal(10, package.Components[0].Items[0].SpaceAvail);
+                Assert.Null(await Call<string>(form, "SavePackage"));
+                // A booking of the ride on the same run has the places the package's two adults left.
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
+                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 9;
+                refusal = await Call<string>(form, "SaveBooking");
             });
             Assert.Equal("Jet and shirt", package.PackageName);
             Assert.Equal(departure.DepartureCode, package.AvailCode);
+            Assert.Equal("Only 8 places are left on this departure.", refusal);
+            Assert.All(departures.GetAvailability(Server.Day, 1, null, null, null, true), p => Assert.Equal(8, p.AvailPlaces));
+        }
+
+        /// <summary>The Itinerary's To POS with a package created: the till charges its price, and once paid it owes nothing.</summary>
+        [Fact]
+        public void APackageSentToTheTillByToPos_IsChargedItsPrice_AndOncePaidOwesNothing()
+        {
+            PosTransactionObj sale = null;
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = (ItineraryForm)main.ShowForm("welrarix.itinerary");
+                GateUi.PumpUntil(() => context.RunPosted() && form.Visible);
+                Func<Task<string>> create = async () =>
+                {
+                    await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.PackageKey }, null);
+                    return await Call<string>(form, "SavePackage");
+                };
+                var created = create();
+                GateUi.PumpUntil(() => context.RunPosted() && created.IsCompleted, 30000);
+                Assert.Null(created.Result);
+                Field<DevExpress.XtraEditors.DropDownButton>(form, "BtnItineraryToPos").PerformClick();
+                GateUi.PumpUntil(() => context.RunPosted() && main.MdiChildren.OfType<PosForm>().Any(), 30000);
+                sale = (PosTransactionObj)typeof(PosForm).GetProperty("Transaction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main.MdiChildren.OfType<PosForm>().Single());
+            });
+
+            var line = Assert.Single(sale.Items);
+            Assert.Equal(700, line.PluCode);
+            Assert.Equal(228m, Math.Round(line.LineTotalInc, 2));
+            // The till saves the sale completed.
+            var sold = new PosTransactionDTO { PosStatusE = (int)PosStatus.Completed, Items = { new PosTransactionDTO.Item { Pk_ItineraryComponent = line.Pk_ItineraryComponent, Units = 1, UnitListPriceEx = line.UnitListPriceEx, LineTax = line.LineTax } } };
+            App.Communication.DoAppRequest(sold, AppRoutes.Application_SaveTransaction, true);
+            Assert.Empty(new welrarixapp::WelraRix.InternalAPI.ItineraryAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi).Get_ToPosItems((int)Server.Store["itineraries"].All().Single()["Fk_Itinerary"]).GetAwaiter().GetResult());
         }
 
         [Fact]
