@@ -606,6 +606,7 @@ namespace NxServer.Routes
             int bookID = r.QInt("bookID");
             var copy = (JObject)Booking(r.Store, bookID).DeepClone();
             foreach (var field in new[] { "Pk_TourBooking", "Fk_TourBooking", "History", "BookingPersons", "BookingGuide", "BookingDetails", "HasBookPerson", "HasBookGuide" }) copy.Remove(field);
+            Json.Set(copy, "BalanceInc", Json.Dec(copy, "AmountInc"));
             if (Json.Get(copy, "NxID") != null) Json.Set(copy, "NxID", "TB:" + Guid.NewGuid().ToString("N").Substring(0, 8));
             int newId = Json.Int(r.Store["tourBookings"].Add(copy, "Pk_TourBooking"), "Pk_TourBooking");
             foreach (var person in Persons(r.Store, bookID))
@@ -735,14 +736,14 @@ namespace NxServer.Routes
 
         /// <summary>
         /// A booking whose travellers all have a weight and a signed agreement is checked in
-        /// (TourBooking status 15); otherwise it stays active (10).
+        /// (TourBooking status 15), as one already checked in stays; otherwise it stays active (10).
         /// </summary>
         private static object CheckBookingStatus(Request r)
         {
             int bookID = r.QInt("fk_TourBooking");
-            Booking(r.Store, bookID);
+            var booking = Booking(r.Store, bookID);
             var persons = Persons(r.Store, bookID).Where(p => Json.Int(p, "Places") > 0).ToList();
-            bool done = persons.Count > 0 && persons.All(p => Json.Int(p, "Weight") > 0 && Json.Int(p, "Fk_SignedAgreement") > 0);
+            bool done = Json.Int(booking, "BookStatusE") == 15 || persons.Count > 0 && persons.All(p => Json.Int(p, "Weight") > 0 && Json.Int(p, "Fk_SignedAgreement") > 0);
             r.Store["tourBookings"].Update(b => Json.Int(b, "Pk_TourBooking") == bookID, b =>
             {
                 if (Json.Int(b, "BookStatusE") != (done ? 15 : 10)) SchedulerRoutes.AddHistory(b, "Status set to " + (done ? "CheckedIn" : "Active"));

@@ -507,6 +507,7 @@ namespace NxServer.Routes
                 string oldName = BookingName(booking);
                 bookings.Update(p => Json.Int(p, "Pk_TourBooking") == pk, p =>
                 {
+                    if (status == CheckedIn && Json.Int(p, "BookStatusE") != CheckedIn) SchedulerRoutes.AddHistory(p, "Status set to CheckedIn");
                     foreach (var field in fields)
                     {
                         var value = Json.Get(data, field);

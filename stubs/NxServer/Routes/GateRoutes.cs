@@ -93,6 +93,8 @@ namespace NxServer.Routes
             if (Json.Int(pm, "StatusE") != 1)
                 return Refuse(dto, MembershipNotActive, "The membership is not current");
             var plan = PeopleRoutes.Plan(r.Store, Json.Int(pm, "Fk_Membership")) ?? new JObject();
+            var usage = r.Store["itemUsages"].Add(new JObject { ["fk_PersonMembership"] = Json.Long(pm, "Fk_PersonMembership"), ["DeviceName"] = Json.Str(dto, "DeviceName"), ["ScanData"] = scanData, ["ScanDateTime"] = DateTime.Now.ToString("s"), ["ScanErrorE"] = 0 }, "PrimaryKey");
+            Json.Set(dto, "Pk_ItemUsage", Json.Long(usage, "PrimaryKey"));
             Json.Set(dto, "Message", (Json.Str(plan, "Name") + " " + Json.Str(pm, "CardRef")).Trim());
             return dto;
         }

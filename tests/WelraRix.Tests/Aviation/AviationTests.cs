@@ -266,14 +266,33 @@ namespace WelraRix.Tests.Aviation
             Assert.Equal("Status set to CheckedIn", history.HistoryTxt);
         }
 
-        /// <summary>Pre-flight check-in's Duplicate: a new booking with the stored booking's travellers, the original kept.</summary>
+        /// <summary>
+        /// A booking checked in at the Departures desk stays checked in through a pre-flight save
+        /// (the save's status check), and its History tab lists the check-in.
+        /// </summary>
+        [Fact]
+        public async Task DepartureCheckin_StaysCheckedInThroughAPreFlightSave_AndIsInItsHistory()
+        {
+            new BookingController().UpdateBooking(new BookingCheckinDTO.CheckinClass { Pk_TourBooking = 701, BookStatusE = (int)TourBooking.eStatus.CheckedIn });
+
+            Assert.Equal("CheckedIn", await new CheckinAPI(App_Session.HttpClientApi).Method_CheckBookingStatus(701));
+            var history = Assert.Single(await new BookingAPI(App_Session.HttpClientApi).Get_History(701));
+            Assert.Equal("Status set to CheckedIn", history.HistoryTxt);
+        }
+
+        /// <summary>Pre-flight check-in's Duplicate: a new booking with the stored booking's travellers, owing its own amount, the original kept.</summary>
         [Fact]
         public async Task PreFlightCheckin_DuplicateCopiesTheBookingAndItsTravellers()
         {
+            // The original is paid.
+            Server.Store["tourBookings"].Update(b => true, b => { b["AmountInc"] = 300m; b["BalanceInc"] = 0m; });
             var copy = await Aviation.Post_BookingDuplicate(701);
             Assert.NotEqual(701, copy.Fk_TourBooking);
             Assert.Equal("Ana Rua", Assert.Single(copy.BookingPersons).PersonName);
             Assert.Equal("Ana Rua", Assert.Single((await Aviation.Get_Booking(701)).BookingPersons).PersonName);
+            var listed = await new CheckinAPI(App_Session.HttpClientApi).Get_Bookings(Server.Day, 0, 3, "");
+            Assert.Equal(300m, listed.Single(p => p.Fk_TourBooking == copy.Fk_TourBooking).BalanceInc);
+            Assert.Equal(0m, listed.Single(p => p.Fk_TourBooking == 701).BalanceInc);
         }
 
         [Fact]

@@ -39,6 +39,7 @@ namespace WelraRix.Tests.GateController
             var store = new Store();
             store["posTransactions"].Add(JObject.Parse(@"{ Pk_PosTransaction: 1, PosStatusE: 50, IsVoid: false,
                 Items: [ { Pk_PosTransItem: 101, Pk_RetailItem: 5, Description: 'Adult admission', Units: 1 } ] }"));
+            store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 7, CardRef: 'AP-0007', StatusE: 1 }"));
             Server = new HttpHost(Port, store, RouteTable.Discover());
             Server.Start();
             Directory.CreateDirectory(LogFolder);
@@ -134,6 +135,26 @@ namespace WelraRix.Tests.GateController
 
                 Assert.Equal("Please proceed", GateUi.Text(form, "lblMainCaption"));
                 Assert.Equal("Adult admission (1 of 1)", GateUi.Text(form, "lblSubCaption"));
+                GateUi.PumpUntil(() => { lock (gate) return gate.Count == 2; });
+                Assert.Equal(new[] { "Gate 'GATE-T' opened", "Gate 'GATE-T' closed" }, gate);
+                form.Close();
+            });
+        }
+
+        /// <summary> A current membership's card (the membership lookup's "pm=" scan) opens the gate as a ticket does. </summary>
+        [Fact]
+        public void CurrentMembershipCard_OpensTheGateThenClosesIt()
+        {
+            GateUi.Run(() =>
+            {
+                var form = OpenGate();
+                var gate = new List<string>();
+                form.GateControlHelper.GateStatusChange += (s, e) => { lock (gate) gate.Add(e.Message); };
+
+                GateUi.Type(form, "pm=7");
+
+                Assert.Equal("Please proceed", GateUi.Text(form, "lblMainCaption"));
+                Assert.Equal("AP-0007", GateUi.Text(form, "lblSubCaption"));
                 GateUi.PumpUntil(() => { lock (gate) return gate.Count == 2; });
                 Assert.Equal(new[] { "Gate 'GATE-T' opened", "Gate 'GATE-T' closed" }, gate);
                 form.Close();
