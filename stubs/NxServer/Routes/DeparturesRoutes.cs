@@ -700,6 +700,7 @@ namespace NxServer.Routes
                 run["ServiceCode"] = Json.Str(service, "Code");
                 run["ServiceName"] = Json.Str(service, "Name");
                 run["OperatorID"] = Json.Int(service, "Fk_Contact");
+                run["CheckinRequired"] = Json.Bool(r.Store["Service"].Find("ServiceID", Json.Int(service, "Fk_Service")), "CheckinRequired");
                 Json.Set(run, "Pk_ServiceAvail", pk);
                 run = runs.Save(run, "Pk_ServiceAvail");
                 Log(r, run, pk == 0 ? 1 : 0, $"{Json.Int(run, "MaxPlaces")} places");

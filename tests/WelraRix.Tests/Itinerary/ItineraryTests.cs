@@ -349,6 +349,32 @@ namespace WelraRix.Tests.Itinerary
         }
 
         [Fact]
+        public void ABookingOfARunAddedByHand_IsListedOnTheDeparturesCheckinTab()
+        {
+            // Service availability's Add: a run of the shipped boat trip, whose service needs a check-in.
+            var when = Server.Day.AddHours(15);
+            string code = Rows<welrarixapp::WelraRix.Server.Database.ProductComponent>().Where(p => p.ProductID == 901).OrderBy(p => p.Priority).First().GkPriceCode;
+            Server.Store["PriceSeason"].Add(JObject.Parse($"{{ PriceSeasonID: 2, fk_Contact: 1, SeasonStart: '{DateTime.Today:yyyy-MM-dd}' }}"));
+            Server.Store["PriceSeasonOption"].Add(new JObject { ["PriceSeasonOptionID"] = 21, ["PriceSeasonID"] = 2, ["GkPriceCode"] = code, ["OptionCode"] = "ADULT", ["PlacesPU"] = 1, ["UnitPriceInc"] = 95 });
+            new welrarixapp::WelraRix.InternalAPI.ServiceAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi).Put_ServiceAvail(new List<welrarixapp::WelraRix.Server.Database.BusinessObjects.ServiceBO.ServiceAvail>
+            {
+                new welrarixapp::WelraRix.Server.Database.BusinessObjects.ServiceBO.ServiceAvail { Fk_Service = 1, ServiceDateTime = when, MaxPlaces = 12, OnlinePolicyE = 10 },
+            }).GetAwaiter().GetResult();
+            var controller = new welrarixapp::WelraRix.App.Data.Booking.BookingController();
+            string key = controller.GetAvailability(Server.Day, 1, "BOAT1", null, null, true).Single(p => p.ProductDateTime == when).DepartureCode;
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = key }, null);
+                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 1;
+                Assert.Null(await Call<string>(form, "SaveBooking"));
+            });
+
+            // The Check-in tab's services (dlbCheckinService) and the bookings of the one picked.
+            var run = Assert.Single(controller.GetServiceAvailList(Server.Day, false, true, 0));
+            Assert.Equal((int)Server.Store["tourBookings"].All().Single()["Pk_TourBooking"], Assert.Single(controller.GetCheckinList(run.Key, false)).Pk_TourBooking);
+        }
+
+        [Fact]
         public void APackageWhoseProductRunsThatDay_IsOfferedByDepartures_AndOpensOnThePackageTab()
         {
             // The jet boat ride is sold on the runs of the jet boat service.
