@@ -686,6 +686,7 @@ namespace NxServer.Routes
                     if (pk == 0) continue;
                     if (BookingsOfRun(r.Store, pk).Any(IsActive)) throw new ApiError(400, $"The service {Json.Str(row, "ServiceCode")} at {Date(row, "ServiceDateTime"):HH:mm} has bookings and was not deleted.");
                     runs.Remove(p => Json.Int(p, "Pk_ServiceAvail") == pk);
+                    r.Store["departures"].Remove(p => Json.Int(p, "Fk_ServiceAvail") == pk);
                     Log(r, row, -1, "Deleted");
                     saved++;
                     continue;
@@ -693,6 +694,8 @@ namespace NxServer.Routes
                 var service = services.Find("Fk_Service", Json.Int(row, "Fk_Service"));
                 if (service == null) throw new ApiError(400, "The run names no known service.");
                 var run = pk == 0 ? new JObject() : runs.Find("Pk_ServiceAvail", pk) ?? new JObject();
+                // A run moved to another time sells its products at the new time (AddRunDepartures).
+                if (pk != 0 && Date(run, "ServiceDateTime") != Date(row, "ServiceDateTime")) r.Store["departures"].Remove(p => Json.Int(p, "Fk_ServiceAvail") == pk);
                 foreach (var field in new[] { "Fk_Service", "Fk_ServiceTemplate", "ServiceDateTime", "MaxPlaces", "OnlinePolicyE", "ResGroup", "Driver", "DepartureNote" })
                 {
                     run[field] = Json.Get(row, field)?.DeepClone();

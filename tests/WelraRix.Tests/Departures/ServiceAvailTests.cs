@@ -63,6 +63,27 @@ namespace WelraRix.Tests.Departures
         }
 
         [Fact]
+        public void ADayServiceMovedOrTakenOff_TakesItsDeparturesWithIt()
+        {
+            // The shipped boat trip product rides service 1: Departures offers it at each run.
+            Server.Store["services"].Add(JObject.Parse("{ Fk_Service: 1, Code: 'BOAT', Name: 'Boat trip', Active: true, Fk_Contact: 1 }"));
+            var day = Server.Day.AddDays(2);
+            var departures = new BookingController();
+            Api.Put_ServiceAvail(new List<ServiceAvail> { new ServiceAvail { Fk_Service = 1, ServiceDateTime = day.AddHours(20), MaxPlaces = 6, OnlinePolicyE = 10 } }).GetAwaiter().GetResult();
+            Assert.Equal(day.AddHours(20), Assert.Single(departures.GetAvailability(day, 1, "BOAT1", null, null, true)).ProductDateTime);
+
+            var run = Assert.Single(Day(day));
+            run.ServiceDateTime = day.AddHours(20.5);
+            run.IsEdited = true;
+            Api.Put_ServiceAvail(new List<ServiceAvail> { run }).GetAwaiter().GetResult();
+            Assert.Equal(day.AddHours(20.5), Assert.Single(departures.GetAvailability(day, 1, "BOAT1", null, null, true)).ProductDateTime);
+
+            run.IsDeleted = true;
+            Api.Put_ServiceAvail(new List<ServiceAvail> { run }).GetAwaiter().GetResult();
+            Assert.Empty(departures.GetAvailability(day, 1, "BOAT1", null, null, true));
+        }
+
+        [Fact]
         public void Screen_OpensOnTheOperatorOfThisMachinesTill()
         {
             Server.Store["operators"].Add(JObject.Parse("{ Fk_Contact: 3, Code: 'OPJET', Name: 'Jet boats', Active: true }"));
