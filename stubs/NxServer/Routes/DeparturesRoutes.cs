@@ -703,6 +703,7 @@ namespace NxServer.Routes
                     if (pk == 0) continue;
                     if (BookingsOfRun(r.Store, pk).Any(IsActive)) throw new ApiError(400, $"The service {Json.Str(row, "ServiceCode")} at {Date(row, "ServiceDateTime"):HH:mm} has bookings and was not deleted.");
                     runs.Remove(p => Json.Int(p, "Pk_ServiceAvail") == pk);
+                    r.Store["departures"].Remove(p => Json.Int(p, "Fk_ServiceAvail") == pk);
                     Log(r, row, -1, "Deleted");
                     saved++;
                     continue;
@@ -710,6 +711,8 @@ namespace NxServer.Routes
                 var service = services.Find("Fk_Service", Json.Int(row, "Fk_Service"));
                 if (service == null) throw new ApiError(400, "The run names no known service.");
                 var run = pk == 0 ? new JObject() : runs.Find("Pk_ServiceAvail", pk) ?? new JObject();
+                // A run moved to another time sells its products at the new time (AddRunDepartures).
+                if (pk != 0 && Date(run, "ServiceDateTime") != Date(row, "ServiceDateTime")) r.Store["departures"].Remove(p => Json.Int(p, "Fk_ServiceAvail") == pk);
                 foreach (var field in new[] { "Fk_Service", "Fk_ServiceTemplate", "ServiceDateTime", "MaxPlaces", "OnlinePolicyE", "ResGroup", "Driver", "DepartureNote" })
                 {
                     run[field] = Json.Get(row, field)?.DeepClone();
@@ -717,6 +720,7 @@ namespace NxServer.Routes
                 run["ServiceCode"] = Json.Str(service, "Code");
                 run["ServiceName"] = Json.Str(service, "Name");
                 run["OperatorID"] = Json.Int(service, "Fk_Contact");
+                run["CheckinRequired"] = Json.Bool(r.Store["Service"].Find("ServiceID", Json.Int(service, "Fk_Service")), "CheckinRequired");
                 Json.Set(run, "Pk_ServiceAvail", pk);
                 run = runs.Save(run, "Pk_ServiceAvail");
                 Log(r, run, pk == 0 ? 1 : 0, $"{Json.Int(run, "MaxPlaces")} places");
