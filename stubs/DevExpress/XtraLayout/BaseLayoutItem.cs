@@ -275,11 +275,17 @@ namespace DevExpress.XtraLayout
             OnChanged();
         }
 
-        // Scales what the designer wrote when the form scales its controls to a new font size.
+        // Scales what the designer wrote when the form scales its controls to a new font size: each edge is
+        // rounded, so items that met still meet, and the minimum and maximum sizes scale from the item's own
+        // edge, so an item as large as its maximum stays fixed.
         internal virtual void Scale(SizeF factor)
         {
-            location = new Point((int)Math.Round(location.X * factor.Width), (int)Math.Round(location.Y * factor.Height));
-            size = new Size((int)Math.Round(size.Width * factor.Width), (int)Math.Round(size.Height * factor.Height));
+            Func<int, float, int> edge = (value, f) => (int)Math.Round(value * f);
+            Func<Size, Size> span = s => new Size(edge(location.X + s.Width, factor.Width) - edge(location.X, factor.Width), edge(location.Y + s.Height, factor.Height) - edge(location.Y, factor.Height));
+            size = span(size);
+            MinSize = span(MinSize);
+            MaxSize = span(MaxSize);
+            location = new Point(edge(location.X, factor.Width), edge(location.Y, factor.Height));
             textSize = new Size((int)Math.Round(textSize.Width * factor.Width), (int)Math.Round(textSize.Height * factor.Height));
         }
 

@@ -276,11 +276,12 @@ namespace DevExpress.XtraLayout
             var stretchX = placed.Where(i => StretchesHorizontally(i, placed)).ToList();
             var stretchY = placed.Where(i => StretchesVertically(i, placed)).ToList();
             // Bands of rows that no item crosses: the extra height goes to the bands first, then within a band
-            // to the stretchable items of each column, so the items of one band keep their top edge together.
+            // to the stretchable items of each column, so the items of one band keep their top edge together; a band
+            // that an item of fixed height fills keeps its height.
             var cuts = placed.Select(top).Concat(new[] { 0, designedHeight }).Where(y => !placed.Any(o => top(o) < y && y < bottom(o))).Distinct().OrderBy(y => y).ToList();
             var bands = cuts.Skip(1).Select((y, k) => Tuple.Create(cuts[k], y)).ToList();
             Func<BaseLayoutItem, Tuple<int, int>, bool> inBand = (o, b) => top(o) >= b.Item1 && bottom(o) <= b.Item2;
-            var mapBands = new AxisMap(designedHeight, content.Height, bands.Where(b => stretchY.Any(o => inBand(o, b))));
+            var mapBands = new AxisMap(designedHeight, content.Height, bands.Where(b => stretchY.Any(o => inBand(o, b)) && !placed.Any(o => top(o) == b.Item1 && bottom(o) == b.Item2 && FixedHeight(o))));
             int flowTop = content.Y;
             foreach (var item in placed)
             {

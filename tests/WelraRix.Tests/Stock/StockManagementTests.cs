@@ -183,6 +183,34 @@ namespace WelraRix.Tests.Stock
             Assert.Equal(highlighted, opened);
         }
 
+        /// <summary>
+        /// A new purchase made with Purchase while a posted one is shown offers its add-new row at
+        /// once: the posted one's lines are read-only, the new one's editable again.
+        /// </summary>
+        [Fact]
+        public async Task A_new_purchase_made_after_a_posted_one_offers_its_add_new_row()
+        {
+            GateUi.EnsureDisplay();
+            int posted = await PostPurchase(false, 4);
+
+            int rows = 0;
+            UiQueue.Run(context =>
+            {
+                using (var form = new StockManagementForm())
+                {
+                    form.Show();
+                    var prepared = (Task)typeof(welrarixapp::WelraRix.App.Forms.Shell.NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
+                    GateUi.PumpUntil(() => context.RunPosted() && prepared.IsCompleted && (purchase.Current as StockBO.RetailPurchase)?.Fk_RetailPurchase == posted);
+                    GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnAddPurchase").PerformClick();
+                    GateUi.PumpUntil(() => context.RunPosted() && ((StockBO.RetailPurchase)purchase.Current).Fk_RetailPurchase > posted);
+                    rows = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridControlPurchase").Controls.OfType<DataGridView>().Single().RowCount;
+                }
+            });
+
+            Assert.Equal(1, rows);
+        }
+
         /// <summary>The till's sale as PosForm completes it: the stock item's units go off its till's location (TILL1's shop).</summary>
         [Fact]
         public async Task A_till_sale_takes_its_units_off_the_tills_location()

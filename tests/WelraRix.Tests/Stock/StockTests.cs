@@ -202,6 +202,38 @@ namespace WelraRix.Tests.Stock
         }
 
         /// <summary>
+        /// Setup > Import > Import data at the main window's own size: Load file, Clean data and
+        /// Import lie side by side above the message line, each as tall as its layout item lets it be.
+        /// </summary>
+        [Fact]
+        public void ImportData_at_the_main_windows_own_size_shows_its_three_buttons_side_by_side()
+        {
+            UiQueue.Run(context =>
+            {
+                var main = new welrarixapp::WelraRix.App.Forms.Shell.MainForm();
+                App.CreateForms(main);
+                main.Show();
+                var menu = GateUi.Field<System.Collections.IDictionary>(main, "_dynamicMenuItems");
+                GateUi.PumpUntil(() => context.RunPosted() && menu.Count > 0);
+                var form = main.ShowForm("welrarix.importdata");
+                GateUi.PumpUntil(() => context.RunPosted() && form.Visible);
+
+                var layout = GateUi.Field<DevExpress.XtraLayout.LayoutControl>(form, "layoutControl1");
+                var buttons = new[] { "layoutControlItem4", "layoutControlItem1", "layoutControlItem5" }.Select(p => GateUi.Field<DevExpress.XtraLayout.LayoutControlItem>(form, p)).ToList();
+                var message = GateUi.Field<Control>(form, "txtMsg");
+                for (int k = 0; k < buttons.Count; k++)
+                {
+                    var button = buttons[k].Control;
+                    Assert.True(button.Height >= buttons[k].MinSize.Height - buttons[k].Padding.Top - buttons[k].Padding.Bottom, button.Text + " keeps its height.");
+                    Assert.True(button.Bottom <= message.Top && layout.ClientRectangle.Contains(button.Bounds), button.Text + " lies above the message line, in sight.");
+                    Assert.True(k == 0 || buttons[k - 1].Control.Right <= button.Left, button.Text + " lies beside the button before it.");
+                }
+                main.DoClose(true);
+                GateUi.PumpUntil(() => context.RunPosted());
+            });
+        }
+
+        /// <summary>
         /// ImportDataForm's Import button imports again once an import has finished: it stops only
         /// an import that is running (the report offered at the end is declined here).
         /// </summary>

@@ -13,6 +13,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridView()
         {
             OptionsView.NewItemRowPositionChanged = RefreshData;
+            OptionsBehavior.EditableChanged = RefreshData;
         }
 
         public GridView(GridControl grid) : this()
@@ -254,7 +255,22 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean AllowDeleteRows { get; set; } = DefaultBoolean.Default;
         public bool AutoExpandAllGroups { get; set; }
-        public bool Editable { get; set; } = true;
+        private bool editable = true;
+        internal Action EditableChanged;
+
+        // The new item row shows or goes at once, as with NewItemRowPosition.
+        public bool Editable
+        {
+            get { return editable; }
+            set
+            {
+                if (editable != value)
+                {
+                    editable = value;
+                    EditableChanged?.Invoke();
+                }
+            }
+        }
         public bool ReadOnly { get; set; }
     }
 
