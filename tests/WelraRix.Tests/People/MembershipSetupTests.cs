@@ -175,12 +175,27 @@ namespace WelraRix.Tests.People
         public void PersonMemberships_ShowTheirPlansName()
         {
             Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
-            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042' }"));
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042', StatusE: 1 }"));
             UiQueue.OnMainWindow((main, context) =>
             {
                 var view = GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(main.ShowForm("welrarix.personmembership"), "gridView1");
                 GateUi.PumpUntil(() => context.RunPosted() && view.RowCount > 0 && view.GetRowCellDisplayText(0, view.Columns["Fk_Membership"]) != "7");
                 Assert.Equal("Family pass", view.GetRowCellDisplayText(0, view.Columns["Fk_Membership"]));
+            });
+        }
+
+        /// <summary>Person memberships lists none of a status below 0 (a cancelled one).</summary>
+        [Fact]
+        public void PersonMemberships_LeaveOutACancelledOne()
+        {
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, CardRef: 'AP-0041', StatusE: 1 }"));
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 6, Fk_Person: 42, CardRef: 'AP-0042', StatusE: -4 }"));
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.personmembership");
+                GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<BindingSource>(form, "_BindingSource1").DataSource != null);
+                var view = GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                Assert.Equal(new object[] { "AP-0041" }, Enumerable.Range(0, view.RowCount).Select(h => view.GetRowCellValue(h, "CardRef")));
             });
         }
 

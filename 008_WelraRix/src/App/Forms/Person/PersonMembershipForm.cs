@@ -112,9 +112,9 @@ namespace WelraRix.App.Forms.Person
                 DataTable dataTable = await _DynamicFormAPI.Get_TableData(_DynamicFormModel, "");
                 // Rows whose StatusE is below zero stay in the table but are filtered out of the
                 // view, so the grid, the detail panel and _BindingSource1.Current never reach
-                // them.
-                dataTable.DefaultView.RowFilter = "StatusE>=0";
+                // them. It is set once bound, as Mono's BindingSource clears a view's filter on binding.
                 _BindingSource1.DataSource = dataTable;
+                dataTable.DefaultView.RowFilter = "StatusE>=0";
 
                 _ErrorProvider.ContainerControl = this;
                 _ErrorProvider.DataSource = _BindingSource1;
