@@ -222,6 +222,29 @@ namespace WelraRix.Tests.People
             });
         }
 
+        /// <summary>
+        /// Manage members: a click on a member's name pokes People (PokeFormAsync, as the screen
+        /// does), which opens on that person with the questions' rows drawn.
+        /// </summary>
+        [Fact]
+        public void AMembersNameOnManageMembers_OpensPeopleOnThem()
+        {
+            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 41, ["FirstName"] = "Ana", ["LastName"] = "Reyes", ["Email"] = "ana@example.com" });
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var members = main.ShowForm("welrarix.managemembers");
+                var poke = new welrarixapp::WelraRix.App.Forms.Person.PersonForm.Poke_Search { Fk_Person = 41, EmailAddress = "ana@example.com" };
+                var poked = welrarixapp::WelraRix.App.App.Forms.PokeFormAsync(members, welrarixapp::WelraRix.App.Forms.eNxForms.Person, poke, null, true);
+                var people = main.MdiChildren.OfType<welrarixapp::WelraRix.App.Forms.Person.PersonForm>().Single();
+                var person = GateUi.Field<welrarixapp::WelraRix.App.UiControls.PersonCtrl>(people, "PersonCtrl");
+                GateUi.PumpUntil(() => context.RunPosted() && poked.IsCompleted && GateUi.Field<Task>(people, "_PrepareFormTask").IsCompleted && person.Fk_Person == 41);
+                using (var bitmap = new System.Drawing.Bitmap(400, 600))
+                {
+                    GateUi.Field<DevExpress.XtraVerticalGrid.VGridControl>(person, "VGridPerson").DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, 400, 600));
+                }
+            });
+        }
+
         [Fact]
         public async Task APersonMembershipSaved_IsShownAgainUnderTheServersKey()
         {

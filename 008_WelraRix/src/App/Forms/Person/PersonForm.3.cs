@@ -507,6 +507,8 @@ namespace WelraRix.App.Forms.Person
 
         public override async Task PokeAsync(Form sender, object data, object result)
         {
+            // As in Poke: a screen just opened finishes its preparation first.
+            await _PrepareFormTask;
             await DoPokeDataAsync(data);
         }
 
