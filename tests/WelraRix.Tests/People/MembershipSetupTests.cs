@@ -175,12 +175,27 @@ namespace WelraRix.Tests.People
         public void PersonMemberships_ShowTheirPlansName()
         {
             Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
-            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042' }"));
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042', StatusE: 1 }"));
             UiQueue.OnMainWindow((main, context) =>
             {
                 var view = GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(main.ShowForm("welrarix.personmembership"), "gridView1");
                 GateUi.PumpUntil(() => context.RunPosted() && view.RowCount > 0 && view.GetRowCellDisplayText(0, view.Columns["Fk_Membership"]) != "7");
                 Assert.Equal("Family pass", view.GetRowCellDisplayText(0, view.Columns["Fk_Membership"]));
+            });
+        }
+
+        /// <summary>Person memberships lists none of a status below 0 (a cancelled one).</summary>
+        [Fact]
+        public void PersonMemberships_LeaveOutACancelledOne()
+        {
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, CardRef: 'AP-0041', StatusE: 1 }"));
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 6, Fk_Person: 42, CardRef: 'AP-0042', StatusE: -4 }"));
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.personmembership");
+                GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<BindingSource>(form, "_BindingSource1").DataSource != null);
+                var view = GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                Assert.Equal(new object[] { "AP-0041" }, Enumerable.Range(0, view.RowCount).Select(h => view.GetRowCellValue(h, "CardRef")));
             });
         }
 
@@ -203,6 +218,29 @@ namespace WelraRix.Tests.People
                     GateUi.PumpUntil(() => context.RunPosted() && ((BindingSource)vGrid.DataSource).Count > 0);
                     vGrid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, 400, 300));
                     Assert.Contains("Family pass", shown);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Manage members: a click on a member's name pokes People (PokeFormAsync, as the screen
+        /// does), which opens on that person with the questions' rows drawn.
+        /// </summary>
+        [Fact]
+        public void AMembersNameOnManageMembers_OpensPeopleOnThem()
+        {
+            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 41, ["FirstName"] = "Ana", ["LastName"] = "Reyes", ["Email"] = "ana@example.com" });
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var members = main.ShowForm("welrarix.managemembers");
+                var poke = new welrarixapp::WelraRix.App.Forms.Person.PersonForm.Poke_Search { Fk_Person = 41, EmailAddress = "ana@example.com" };
+                var poked = welrarixapp::WelraRix.App.App.Forms.PokeFormAsync(members, welrarixapp::WelraRix.App.Forms.eNxForms.Person, poke, null, true);
+                var people = main.MdiChildren.OfType<welrarixapp::WelraRix.App.Forms.Person.PersonForm>().Single();
+                var person = GateUi.Field<welrarixapp::WelraRix.App.UiControls.PersonCtrl>(people, "PersonCtrl");
+                GateUi.PumpUntil(() => context.RunPosted() && poked.IsCompleted && GateUi.Field<Task>(people, "_PrepareFormTask").IsCompleted && person.Fk_Person == 41);
+                using (var bitmap = new System.Drawing.Bitmap(400, 600))
+                {
+                    GateUi.Field<DevExpress.XtraVerticalGrid.VGridControl>(person, "VGridPerson").DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, 400, 600));
                 }
             });
         }
