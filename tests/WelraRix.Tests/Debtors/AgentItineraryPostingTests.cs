@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using WelraRix.Tests.GateController;
 using WelraRix.Tests.Itinerary;
+using welrarixapp::WelraRix.App.Forms.Itinerary;
 using welrarixapp::WelraRix.App.Forms.Operations;
 using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.InternalAPI;
@@ -77,26 +78,33 @@ namespace WelraRix.Tests.Debtors
                 Items = new List<BookingBO.BookItem> { new BookingBO.BookItem { Code = "ADULT", Name = "ADULT", PlacesPerUnit = 1, UnitPriceInc = 99m, Units = 2 } },
             }, "ADM").GetAwaiter().GetResult();
 
-            GateUi.Run(() =>
+            object shown = null;
+            ItineraryServer.OnScreen(async form =>
             {
-                using (var form = DebtorsServer.MakeForm(() => new PostToInvoiceForm()))
+                await form.PokeAsync(null, new ItineraryForm.Poke_EditBooking { Fk_TourBooking = id }, null);
+                // Functions > Post to invoice: the agent's account picked, Save, and Yes to "Update the booking to account".
+                GateUi.WhenShown<PostToInvoiceForm>(post =>
                 {
-                    form.GetType().GetField("Pk_TourBooking", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, id);
-                    DebtorsServer.RunPrivate(form, "LoadBooking", "KIWI", "", true);
-                    // The user answers Yes to "Update the booking to account".
+                    post.GetType().GetMethod("LoadBooking", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(post, new object[] { "KIWI", "", true });
                     var answer = new Timer { Interval = 50 };
                     answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Text == "Update booking account").ToList().ForEach(p => p.DialogResult = DialogResult.Yes);
                     answer.Start();
-                    form.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    post.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(post, new object[] { null, EventArgs.Empty });
                     answer.Stop();
-                    Assert.Equal(DialogResult.OK, form.DialogResult);
-                }
+                    // The seconds a user takes over the popup: the client keeps a booking it read for two.
+                    bookings.CacheReset();
+                });
+                typeof(ItineraryForm).GetMethod("BookingFunctionsMenu_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { new DevExpress.Utils.Menu.DXMenuItem { Tag = (int)ItineraryForm.eBookingFunctionsMenu.PostToInvoice }, EventArgs.Empty });
+                var booking = ItineraryServer.Field<BindingSource>(form, "BsBooking");
+                for (int i = 0; i < 500 && ((BookingBO.Booking)booking.DataSource).Fk_Account != 11; i++)
+                    await System.Threading.Tasks.Task.Delay(20);
+                // The booking tab shows the account at once, and the booking's Save keeps it there.
+                shown = ItineraryServer.Field<DevExpress.XtraEditors.BaseEdit>(form, "ListAccount").EditValue;
+                await ItineraryServer.Call<string>(form, "SaveBooking");
             });
 
-            // The Itinerary opens the booking on the agent's account and saves it as it is.
-            var booking = bookings.Get_Booking(id).GetAwaiter().GetResult();
-            Assert.Equal(11, booking.Fk_Account);
-            bookings.Put_Booking(booking, "ADM").GetAwaiter().GetResult();
+            Assert.Equal(11, shown);
             Assert.Equal("KIWI", (string)Server.Store["tourBookings"].Find("Pk_TourBooking", id)["AccountCode"]);
         }
     }

@@ -171,6 +171,31 @@ namespace WelraRix.Tests.People
             });
         }
 
+        /// <summary>
+        /// Save, then Edit in "Confirm changes" (the plans list shows only the pending plan), then
+        /// Save again: the plan added below another is kept.
+        /// </summary>
+        [Fact]
+        public void APlanSavedAfterEditInConfirmChanges_IsKept()
+        {
+            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "DAY", ["Name"] = "Day pass", ["Active"] = true });
+            OnPlansScreen(form =>
+            {
+                GateUi.WhenShown<NewRecordForm>(pop =>
+                {
+                    pop.Controls.Find("Code", true).Single().Text = "SOLO";
+                    GateUi.Click(pop, "OK");
+                });
+                GateUi.Field<SimpleButton>(form, "AddButton").PerformClick();
+                var save = GateUi.Field<SimpleButton>(form, "SaveButton");
+                GateUi.WhenShown<ConfirmSaveForm>(pop => GateUi.Click(pop, "Edit"));
+                save.PerformClick();
+                GateUi.WhenShown<ConfirmSaveForm>(pop => GateUi.Click(pop, "Save"));
+                save.PerformClick();
+                GateUi.PumpUntil(() => Server.Store["Membership"].All().Any(p => (string)p["Code"] == "SOLO"));
+            });
+        }
+
         [Fact]
         public void PersonMemberships_ShowTheirPlansName()
         {

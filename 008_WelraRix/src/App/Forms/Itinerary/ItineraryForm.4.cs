@@ -972,9 +972,11 @@ namespace WelraRix.App.Forms.Itinerary
                         {
                             frm.ExecuteMethod(this, "welrarix.posttoaccount", "LoadBooking", booking.Fk_TourBooking);
                             frm.ShowAsDialogue();
-                            if (frm.DialogResult == DialogResult.OK)
-                                await LoadItinerary(_Itinerary.Fk_Itinerary);
+                            if (frm.DialogResult != DialogResult.OK)
+                                break;
                         }
+                        await LoadItinerary(_Itinerary.Fk_Itinerary);
+                        await EditBooking(booking.Fk_TourBooking);
                         break;
                     case eBookingFunctionsMenu.ReversePostings:
                         var reversal = App.Communication.DoAppRequest(new WelraRix.DTO.System.AppBaseDTO { ID = booking.Fk_TourBooking }, WelraRix.DTO.Application.AppRoutes.Application_ReverseBookAccPosting).ResponseDTO;

@@ -202,6 +202,9 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 			// saved.
 			dt.DefaultView.RowFilter = "";
 
+			// The position goes to the first row, which the view of pending rows holds (Mono's
+			// bound editors read the current row before the position follows a narrower view).
+			bs.Position = 0;
 			dt.DefaultView.RowStateFilter = DataViewRowState.Added | DataViewRowState.Deleted | DataViewRowState.ModifiedCurrent;
 
 			if (dt.DefaultView.Count == 0)
