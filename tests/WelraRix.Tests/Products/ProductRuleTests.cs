@@ -212,5 +212,39 @@ namespace WelraRix.Tests.Products
                 GateUi.PumpUntil(() => queue.RunPosted() && Server.Store["Account"].Find("AccountID", fk_Account)?["Commission"]?.ToString() == "25%", 5000);
             });
         }
+
+        /// <summary>A retyped price is an unsaved change, which the screen asks about before it closes or reloads, until it is saved.</summary>
+        [Fact]
+        public void ARetypedPrice_IsAnUnsavedChange_UntilSaved()
+        {
+            var product = Server.AddPricedActivity("Glacier Heli Tours", "Heli hike", 300m, 150m).GetAwaiter().GetResult();
+            Server.Save(null, new ProductComponent { ProdCompID = Server.TempKey, ProductID = product.ProductID, ComponentName = "Heli hike", GkPriceCode = product.GkProdCode, ProdComp = product.ProdCode });
+            Server.Push();
+            Func<ManageProductForm, List<PriceLineObj>> lines = f => GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPricing").DataSource as List<PriceLineObj>;
+            Func<ManageProductForm, object> changes = f =>
+            {
+                typeof(ManageProductForm).GetMethod("ReadPricingFromUI", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+                return typeof(ManageProductForm).GetMethod("GetDataChanges", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+            };
+            // The screen opened for the company on the main window, whose forms a save tells of its product.
+            UiQueue.OnMainWindow((main, queue) =>
+            {
+                using (var f = new ManageProductForm())
+                {
+                    f.ExecuteMethod(new welrarixapp::WelraRix.Components.GUI.FormEx(), "welrarix.manageproduct", "gkcontactCode", product.GkContactCode);
+                    typeof(ManageProductForm).GetMethod("TimerExecuteMethod_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                    f.Show();
+                    GateUi.PumpUntil(() => queue.RunPosted() && lines(f)?.Count == 2);
+                    var shown = lines(f);
+                    shown.Single(p => p.OptionCode == "ADULT").PriceDisplayInc = 320m;
+                    Assert.Equal("Pricing", changes(f));
+
+                    typeof(ManageProductForm).GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                    GateUi.PumpUntil(() => queue.RunPosted() && lines(f) != shown && lines(f)?.Count == 2, 5000);
+                    Assert.Equal(320m, lines(f).Single(p => p.OptionCode == "ADULT").PriceInc);
+                    Assert.Null(changes(f));
+                }
+            });
+        }
     }
 }

@@ -316,13 +316,19 @@ namespace WelraRix.App.Cache
         }
 
         /// <summary>
-        /// True when a mapped column of the two rows holds different values (or one is null).
+        /// True when a mapped column of the two rows holds different values (or one is null); an
+        /// object that maps no columns (a price season option) is compared on its own properties,
+        /// its amounts to four places as the server keeps money.
         /// </summary>
         public bool ObjectsDifferent(object a, object b)
         {
             if (a == null || b == null)
             {
                 return a != b;
+            }
+            if (!Columns(a.GetType()).Any())
+            {
+                return a.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Any(p => !Equals(Money(p.GetValue(a)), Money(p.GetValue(b))));
             }
             return DifferentColumns(a, b).Any();
         }
@@ -554,6 +560,11 @@ namespace WelraRix.App.Cache
         private static bool IsWriteTime(MappedColumn column)
         {
             return column.Name.Equals("WriteTime", StringComparison.OrdinalIgnoreCase);
+        }
+
+        private static object Money(object value)
+        {
+            return value is decimal amount ? Math.Round(amount, 4) : value;
         }
 
         private static IEnumerable<MappedColumn> DifferentColumns(object a, object b)
