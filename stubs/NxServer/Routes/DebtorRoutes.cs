@@ -145,20 +145,26 @@ namespace NxServer.Routes
                 decimal balance = owed.Sum(p => Json.Dec(p, "Amount"));
                 if (booking == null || (debtors ? balance <= 0 : balance >= 0) || DeparturesRoutes.Date(booking, "ProductDateTime").Date > until.Date) continue;
                 var account = Account(r, owed.Key.Item2);
-                list.Add(new JObject
+                // A line each for the debtor and the commission postings: the screen sums the
+                // commission line type apart, as the booking's commission.
+                foreach (var line in owed.GroupBy(p => Json.Int(p, "DetailTypeE") == CommissionType))
                 {
-                    ["Fk_Account"] = account == null ? 0 : Json.Int(account, "PrimaryKey"),
-                    ["Fk_Tourbooking"] = Json.Int(booking, "Pk_TourBooking"),
-                    ["AccountCode"] = owed.Key.Item2,
-                    ["AccountName"] = account == null ? owed.Key.Item2 : Json.Str(account, "AccountName"),
-                    ["InvoiceGroup"] = account == null ? null : Json.Str(account, "AccountGroup"),
-                    ["Amount"] = balance,
-                    ["ItemName"] = Json.Str(booking, "BookingName"),
-                    ["VoucherRef"] = Json.Str(booking, "Voucher"),
-                    ["Summary"] = $"{Json.Str(booking, "ProductName")} x{Json.Int(booking, "Places")}",
-                    ["DateTime"] = Json.Get(booking, "ProductDateTime"),
-                    ["ProdName"] = Json.Str(booking, "ProductName"),
-                });
+                    list.Add(new JObject
+                    {
+                        ["Fk_Account"] = account == null ? 0 : Json.Int(account, "PrimaryKey"),
+                        ["Fk_Tourbooking"] = Json.Int(booking, "Pk_TourBooking"),
+                        ["AccountCode"] = owed.Key.Item2,
+                        ["AccountName"] = account == null ? owed.Key.Item2 : Json.Str(account, "AccountName"),
+                        ["InvoiceGroup"] = account == null ? null : Json.Str(account, "AccountGroup"),
+                        ["LineTypeE"] = line.Key ? CommissionLineType : 0,
+                        ["Amount"] = line.Sum(p => Json.Dec(p, "Amount")),
+                        ["ItemName"] = Json.Str(booking, "BookingName"),
+                        ["VoucherRef"] = Json.Str(booking, "Voucher"),
+                        ["Summary"] = $"{Json.Str(booking, "ProductName")} x{Json.Int(booking, "Places")}",
+                        ["DateTime"] = Json.Get(booking, "ProductDateTime"),
+                        ["ProdName"] = Json.Str(booking, "ProductName"),
+                    });
+                }
             }
             // A till sale charged to an account (its payments with the account) is owed until invoiced.
             foreach (var sale in r.Store["posTransactions"].Where(p => Json.Int(p, "PosStatusE") >= 50 && !Json.Bool(p, "IsVoid") && DeparturesRoutes.Date(p, "TransDateTime").Date <= until.Date))
@@ -287,6 +293,9 @@ namespace NxServer.Routes
 
         #region Booking postings
         private const int HeaderType = 10, DebtorType = 20, CommissionType = 80;
+
+        /// <summary>The ledger line type of a commission line, as the debtors screen sums it.</summary>
+        private const int CommissionLineType = 41;
 
         /// <summary>The DTO's booking; null, with the DTO's Error set, when there is none.</summary>
         private static JObject Booking(Request r, JObject dto)

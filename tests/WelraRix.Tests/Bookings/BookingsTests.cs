@@ -120,7 +120,7 @@ namespace WelraRix.Tests.Bookings
         public void ReversingAnAgentsPostings_UndoesWhatItsAccountOwes_AndKeepsThePostings()
         {
             var invoicing = new InvoicingAPI(App_Session.HttpClientApi);
-            Assert.Equal(425m, Wait(invoicing.Get_DebtorItems2(DateTime.Today.AddDays(1), "")).Single(p => p.Fk_Tourbooking == AgentBooking).Amount);
+            Assert.Equal(425m, Wait(invoicing.Get_DebtorItems2(DateTime.Today.AddDays(1), "")).Where(p => p.Fk_Tourbooking == AgentBooking).Sum(p => p.Amount));
 
             var reply = App.Communication.DoAppRequest(new AppBaseDTO { ID = AgentBooking }, AppRoutes.Application_ReverseBookAccPosting, true, true).ResponseDTO;
 

@@ -61,7 +61,7 @@ namespace WelraRix.Tests.Debtors
             }
 
             // The agent owes 2 x 99 less its 15%, once; the customer owes nothing more.
-            Assert.Equal(168.30m, invoicing.Get_DebtorItems2(Server.Day, "").GetAwaiter().GetResult().Single(p => p.Fk_Tourbooking == id).Amount);
+            Assert.Equal(168.30m, invoicing.Get_DebtorItems2(Server.Day, "").GetAwaiter().GetResult().Where(p => p.Fk_Tourbooking == id).Sum(p => p.Amount));
             Assert.Equal(0m, new welrarixapp::WelraRix.App.Data.Booking.BookingController().BookingSearch(Server.Day, 1, null, "JET1", 0).Single().BalanceInc);
         }
 

@@ -90,6 +90,23 @@ namespace WelraRix.Tests.Debtors
             }
         }
 
+        /// <summary>A booking posted to an agent at a commission rate lists its value, the agent's commission and what is left to invoice.</summary>
+        [Fact]
+        public void Debtors_ABookingsCommissionIsListedApartFromItsAmount()
+        {
+            GateUi.EnsureDisplay();
+            AddBooking(604, "KIWI", DateTime.Today.AddHours(9), 2, 240m, 0m);
+            Server.Store["tourBookAccounts"].Add(JObject.Parse("{ pk_TourBookAccount: 1, Fk_TourBooking: 604, AccountCode: 'KIWI', DetailTypeE: 20, Amount: 240 }"));
+            Server.Store["tourBookAccounts"].Add(JObject.Parse("{ pk_TourBookAccount: 2, Fk_TourBooking: 604, AccountCode: 'KIWI', DetailTypeE: 80, Amount: -24 }"));
+
+            using (var form = DebtorsServer.MakeForm(() => new ManageDebtorsForm()))
+            {
+                DebtorsServer.RunPrivate(form, "LoadPendingTree");
+                var booking = ((List<DebtorTreeNode>)DebtorsServer.Field<BindingSource>(form, "bsDebtorTree").DataSource).Single(p => p.NodeType == DebtorTreeNode.eNodeType.Booking);
+                Assert.Equal(new decimal?[] { 240m, 24m, 216m, 0.1m }, new[] { booking.DebtorAmount, booking.Commission, booking.Pending, booking.PercentComm });
+            }
+        }
+
         /// <summary>A till sale charged to an account (the till's Account payment) is the account's debtor until it is invoiced.</summary>
         [Fact]
         public void Debtors_ATillSaleChargedToAnAccountIsInvoiced()

@@ -63,10 +63,10 @@ namespace WelraRix.Tests.Debtors
             }
 
             var api = new InvoicingAPI(App_Session.HttpClientApi);
-            var item = api.Get_DebtorItems2(DateTime.Today, "").GetAwaiter().GetResult().Single(p => p.Fk_Tourbooking == 701);
-            Assert.Equal(425m, item.Amount);
+            var items = api.Get_DebtorItems2(DateTime.Today, "").GetAwaiter().GetResult().Where(p => p.Fk_Tourbooking == 701).ToList();
+            Assert.Equal(425m, items.Sum(p => p.Amount));
             var batch = new InvoicingBO.InvoiceBatch { InvoiceDate = DateTime.Today, DueDate = DateTime.Today.AddDays(20), Fk_BusinessUnit = 1 };
-            batch.InvoiceRequests.Add(new InvoicingBO.InvoiceRequest { Fk_Account = item.Fk_Account, Fk_TourBookIDs = new List<int> { 701 }, Fk_PosTransactions = new List<int>() });
+            batch.InvoiceRequests.Add(new InvoicingBO.InvoiceRequest { Fk_Account = items[0].Fk_Account, Fk_TourBookIDs = new List<int> { 701 }, Fk_PosTransactions = new List<int>() });
             Assert.True(api.Put_Invoices(batch).GetAwaiter().GetResult() > 0);
             Assert.Equal(425m, (decimal)Server.Store["invoices"].All().Single()["Amount"]);
         }

@@ -72,8 +72,8 @@ namespace WelraRix.Tests.Scheduler
             }
 
             // The agent owes the booking less its commission; the popup's reload shows the booking on its account.
-            var item = new InvoicingAPI(App_Session.HttpClientApi).Get_DebtorItems2(day, "").GetAwaiter().GetResult().Single(p => p.Fk_Tourbooking == bookID);
-            Assert.Equal(102m, item.Amount);
+            var items = new InvoicingAPI(App_Session.HttpClientApi).Get_DebtorItems2(day, "").GetAwaiter().GetResult().Where(p => p.Fk_Tourbooking == bookID);
+            Assert.Equal(102m, items.Sum(p => p.Amount));
             Assert.Equal("Kiwi Tours Ltd", Api.Get_Booking_Dataset(bookID).GetAwaiter().GetResult().Account.Name);
         }
 
