@@ -80,6 +80,15 @@ namespace WelraRix.Tests.Pos
             }
         }
 
+        /// <summary> Presses the till's menu button of that caption, as the cashier's click does. </summary>
+        private static void Press(PosForm pos, string caption)
+        {
+            var cache = typeof(App).GetProperty("Cache", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+            var db = cache.GetType().GetProperty("DB").GetValue(cache);
+            var button = ((System.Collections.Generic.IEnumerable<welrarixapp::WelraRix.Server.Database.PosMenu>)db.GetType().GetProperty("PosMenu").GetValue(db)).Single(p => p.MenuCaption == caption);
+            typeof(PosForm).GetMethod("ProcessMenuEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pos, new object[] { Member(pos, "buttonPanelBottom"), button, "", "" });
+        }
+
         /// <summary> The till opened from the main window, as the cashier opens it. </summary>
         private static void OnTill(Action<PosForm, UiQueue> act)
         {
@@ -183,18 +192,40 @@ namespace WelraRix.Tests.Pos
             OnTill((pos, context) =>
             {
                 Type(pos, "810");
-                var cache = typeof(App).GetProperty("Cache", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
-                var db = cache.GetType().GetProperty("DB").GetValue(cache);
-                var usd = ((System.Collections.Generic.IEnumerable<welrarixapp::WelraRix.Server.Database.PosMenu>)db.GetType().GetProperty("PosMenu").GetValue(db)).Single(p => p.MenuCaption == "USD cash");
                 using (var timer = new Timer { Interval = 300 })
                 {
                     timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Modal).ToList().ForEach(p => { opened = opened ?? p.GetType().Name; p.Close(); });
                     timer.Start();
-                    typeof(PosForm).GetMethod("ProcessMenuEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pos, new object[] { Member(pos, "buttonPanelBottom"), usd, "", "" });
+                    Press(pos, "USD cash");
                 }
             });
 
             Assert.Equal("popForExAmount", opened);
+        }
+
+        /// <summary>
+        /// Three of an item typed at the till ($4.00 each, kept as $3.4783 before tax) and paid in
+        /// full on the EFTPOS terminal finish the sale: a line's total comes to whole cents, so the
+        /// terminal's amount leaves nothing owing.
+        /// </summary>
+        [Fact]
+        public void ThreeOfAnItemPaidInFullByEftpos_FinishesTheSale()
+        {
+            string status = null;
+            OnTill((pos, context) =>
+            {
+                Type(pos, "811");
+                Type(pos, "3*");
+                using (var timer = new Timer { Interval = 300 })
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Modal).ToList().ForEach(p => GateUi.Click(p, "Accept"));
+                    timer.Start();
+                    Press(pos, "Eftpos");
+                }
+                status = ((PosTransactionObj)Member(pos, "Transaction")).Status.ToString();
+            });
+
+            Assert.Equal("Completed", status);
         }
 
         [Fact]

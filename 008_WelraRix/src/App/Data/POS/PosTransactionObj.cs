@@ -314,6 +314,7 @@ namespace WelraRix.App.Data.POS
         public void RecalcItem(Item item)
         {
             item.LineTax = Math.Round(App.Session.TaxCalculator.TaxToAdd(item.LineTotalEx), 4);
+            item.LineRounding = Math.Round(item.LineTotalEx + item.LineTax, 2) - item.LineTotalEx - item.LineTax;
         }
 
         public void RecalcAllItems()
