@@ -228,6 +228,32 @@ namespace WelraRix.Tests.Pos
             Assert.Equal("Completed", status);
         }
 
+        /// <summary>
+        /// On the shipped setup a retail item is typed in (Stock > Retail items: a supplier picked
+        /// in its filter, then a new row, saved) and sold at the till by its PLU.
+        /// </summary>
+        [Fact]
+        public void ARetailItemTypedIn_IsSoldAtTheTillByItsPlu()
+        {
+            string sold = null;
+            OnTill((pos, context) =>
+            {
+                var items = ((welrarixapp::WelraRix.App.Forms.Shell.MainForm)pos.MdiParent).ShowForm("welrarix.itemsetup");
+                GateUi.PumpUntil(() => context.RunPosted() && items.Visible);
+                var supplier = GateUi.Field<welrarixapp::WelraRix.App.UiControls.DropListEx>(items, "dlbSupplier");
+                supplier._Selected = ((System.Collections.IEnumerable)supplier.Properties.DataSource).Cast<object>().First();
+                var item = (welrarixapp::WelraRix.Server.Database.RetailItem)GateUi.Field<BindingSource>(items, "bsRetailItem").AddNew();
+                item.ItemDesc = "Sun hat";
+                item.PriceInc = 25m;
+                GateUi.Click(items, "Save");
+                GateUi.PumpUntil(() => context.RunPosted());
+                Type(pos, item.PLUcode.ToString());
+                sold = ((PosTransactionObj)Member(pos, "Transaction")).Items.Single().Description;
+            });
+
+            Assert.Equal("Sun hat", sold);
+        }
+
         [Fact]
         public void UnknownPlu_IsShownInTheTillsFooter()
         {
