@@ -117,6 +117,17 @@ namespace WelraRix.Tests.Stock
             Assert.Equal(23m, Math.Round(sale.TotalValue, 2));
         }
 
+        /// <summary>An imported item reaches the client's cache, with no new logon, by the app timer's sync (App_Root.AppTimer_Tick) once the main window is open.</summary>
+        [Fact]
+        public async Task AnImportedItemReachesTheCacheByTheAppTimer()
+        {
+            await Import.Put_RetailItem(new ImportBO.RetailItem { ItemName = "Alpine bowl", PluCode = 5303, PriceInc = 12m, ItemType = "StockItem" });
+            App.CreateForms(null);
+            var root = typeof(App).GetProperty("Root", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(null);
+            root.GetType().GetMethod("AppTimer_Tick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(root, new object[] { null, EventArgs.Empty });
+            Assert.Contains(Server.Rows<RetailItem>(), p => p.PLUcode == 5303);
+        }
+
         /// <summary>ImportDataForm's item columns beyond the till's: the sale GL code and how the item sells online.</summary>
         [Fact]
         public async Task AnImportedItemKeepsItsGlCodeAndOnlineName()

@@ -152,7 +152,11 @@ namespace WelraRix.App.Root
                     App.Director.RecordCommunicationPerformance();
                     App.Director.RecordAppUsage();
                 }
-
+                if (App.Forms != null && LastSyncCache + SyncCacheFrequency < DateTime.Now)
+                {
+                    LastSyncCache = DateTime.Now;
+                    App.Cache.UpdateCache(false);
+                }
 
 
                 AppTimer!.Enabled = false;
