@@ -410,7 +410,7 @@ namespace NxServer.Routes
             Json.Set(dto, "PosItems", new JArray(bookings.Select(b => new JObject
             {
                 ["Pk_TourBooking"] = Json.Int(b, "Pk_TourBooking"),
-                ["PluCode"] = Json.Int(r.Store["Product"].Find("ProdCode", Json.Str(b, "ProdCode")), "PLUcode"),
+                ["PluCode"] = Json.Int(r.Store["Product"].Find("ProdCode", Json.Str(b, "ProdCode")) ?? r.Store["schedulerProducts"].Find("Code", Json.Str(b, "ProdCode")), "PLUcode"),
                 ["ItemDescription"] = $"{Json.Str(b, "ProductName")} {Date(b, "ProductDateTime"):d MMM HH:mm} {BookingName(b)} ({Json.Int(b, "Places")})",
                 ["Units"] = Json.Int(b, "Places"),
                 ["AmountToPOSInc"] = Json.Dec(b, "BalanceInc"),

@@ -40,7 +40,7 @@ namespace WelraRix.Tests.Scheduler
             Store["schedulerResources"].Add(JObject.Parse("{Fk_Resource: 4, Name: 'Kayak B', Group: 'Kayaks', Description: 'Double kayak', MaxPlaces: 2, UseOrder: 4, Kind: 'Hire'}"));
             Store["schedulerManagers"].Add(JObject.Parse("{Fk_SysUser: 1, Code: 'ADM', Name: 'Admin', Description: 'Site administrator'}"));
             Store["schedulerManagers"].Add(JObject.Parse("{Fk_SysUser: 2, Code: 'JT', Name: 'Jo Therapist', Description: 'Massage therapist'}"));
-            Store["schedulerProducts"].Add(JObject.Parse("{Fk_Product: 1, Code: 'MASSAGE60', Name: 'Massage 60 min', Group: 'Spa', Group2: 'Treatments', Duration: '60', KeyWords: '', ProdTypeE: 80, Prices: [{OptionCode: 'AD', OptionName: 'Adult', UnitPriceInc: 120.0, PlacesPerUnit: 1}]}"));
+            Store["schedulerProducts"].Add(JObject.Parse("{Fk_Product: 1, Code: 'MASSAGE60', PLUcode: 310, Name: 'Massage 60 min', Group: 'Spa', Group2: 'Treatments', Duration: '60', KeyWords: '', ProdTypeE: 80, Prices: [{OptionCode: 'AD', OptionName: 'Adult', UnitPriceInc: 120.0, PlacesPerUnit: 1}]}"));
             Store["schedulerProducts"].Add(JObject.Parse("{Fk_Product: 3, Code: 'KAYAK2H', Name: 'Kayak hire 2 hours', Group: 'Hire', Group2: 'Kayaks', Duration: '120', KeyWords: '', ProdTypeE: 40, Prices: [{OptionCode: 'AD', OptionName: 'Adult', UnitPriceInc: 40.0, PlacesPerUnit: 1}, {OptionCode: 'CH', OptionName: 'Child', UnitPriceInc: 20.0, PlacesPerUnit: 1}]}"));
             Store["schedulerCustomers"].Add(JObject.Parse("{Fk_Customer: 1, Fk_Person: 1, NxID: 'c0000000000000000000000000000001', FirstName: 'Aroha', LastName: 'Ngata', PhoneNumber: '021 555 0101', EmailAddress: 'aroha@example.com', Note: '', MarketingRegion: 'Local', Balance: 0}"));
         }

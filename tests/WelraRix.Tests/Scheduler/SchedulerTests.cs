@@ -24,6 +24,8 @@ using DevExpress.XtraTreeList;
 using static welrarixapp::WelraRix.Server.Database.BusinessObjects.SchedulerBO;
 using Setup = welrarixapp::WelraRix.Server.Database.BusinessObjects.SchedulerSetupBO;
 using TextBO = welrarixapp::WelraRix.App.App_API.TextMessage.TextMessageBO;
+using PosForm = welrarixapp::WelraRix.App.Forms.Pos.PosForm;
+using PosTransactionObj = welrarixapp::WelraRix.App.Data.POS.PosTransactionObj;
 
 namespace WelraRix.Tests.Scheduler
 {
@@ -140,6 +142,40 @@ namespace WelraRix.Tests.Scheduler
                     Assert.Equal(120m, Assert.Single(saved.Items).LineTotal);
                 }
             });
+        }
+
+        /// <summary>
+        /// The booking popup's To POS on a new massage, as the scheduler opens the popup: the popup
+        /// saves the booking and closes, and the till takes it at the massage's till item (PLU 310)
+        /// for what it owes.
+        /// </summary>
+        [Fact]
+        public void BookingPopup_ToPos_PutsTheNewBookingOnTheTill()
+        {
+            var massage = Pump(Api.Get_Products_Appointment()).Single(p => p.Code == "MASSAGE60");
+            PosTransactionObj sale = null;
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Appointment))
+                {
+                    var loaded = form.LoadAllData();
+                    GateUi.PumpUntil(() => context.RunPosted() && loaded.IsCompleted);
+                    GateUi.WhenShown<BookingPopup>(popup =>
+                    {
+                        Field<TextEx>(popup, "TxtFirstName").Text = "Mere";
+                        Call(popup, "btnToPos_Click", null, EventArgs.Empty);
+                        GateUi.PumpUntil(() => context.RunPosted() && popup.DialogResult == DialogResult.OK);
+                    });
+                    var booked = (Task)Call(form, "BookInPopup", new NewBookingData(massage, Server.Day.AddHours(10), Server.Day.AddHours(11)), "");
+                    GateUi.PumpUntil(() => context.RunPosted() && booked.IsCompleted);
+                }
+                var pos = Application.OpenForms.OfType<PosForm>().Single();
+                sale = (PosTransactionObj)typeof(PosForm).GetProperty("Transaction", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pos);
+            });
+
+            var line = Assert.Single(sale.Items);
+            Assert.Equal(310, line.PluCode);
+            Assert.Equal(120m, Math.Round(line.LineTotalInc, 2));
         }
 
         /// <summary>Runs a screen's job on this thread with the screen thread's context, as the screen's awaits need.</summary>

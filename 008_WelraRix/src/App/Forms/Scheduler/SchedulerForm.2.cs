@@ -453,6 +453,7 @@ namespace WelraRix.App.Forms.Scheduler
                     {
                         await frm.EditBooking(booking.Fk_Booking, product, _currentUserCode);
                         frm.ShowAsDialogue();
+                        ToPos(frm);
                     }
                     _refreshTimer.Enabled = true;
                     return;
@@ -571,6 +572,17 @@ namespace WelraRix.App.Forms.Scheduler
             poke.ReturnFocus = true;
             App.Forms.PokeForm(this, eNxForms.NxPos, poke, null, true, toForeGround: true);
 
+        }
+
+        /// <summary>The booking popup's To POS: the booking it saved goes to the till once it closes.</summary>
+        private void ToPos(BookingPopup frm)
+        {
+            if (frm.ToPosOnClose && frm.DialogResult == DialogResult.OK)
+            {
+                var poke = new WelraRix.App.Forms.Pos.PosForm.Poke_Bookings();
+                poke.PK_TourBookings.Add(frm.BookID);
+                App.Forms.PokeForm(this, eNxForms.NxPos, poke, null, true, toForeGround: true);
+            }
         }
         #endregion Button events
 

@@ -213,6 +213,7 @@ namespace WelraRix.App.Forms.Scheduler
                 {
                     await frm.NewBooking(newBookingData, nxPersonID, this._currentUserCode);
                     frm.ShowAsDialogue();
+                    ToPos(frm);
                 }
             }
             _refreshTimer.Enabled = true;
