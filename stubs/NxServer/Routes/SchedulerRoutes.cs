@@ -4,7 +4,7 @@
 // Collections (seeded from data/<name>.json, the rest kept from what the client sends):
 //   schedulerResources {Fk_Resource, Name, Group, Description, MaxPlaces, UseOrder, Kind}
 //   schedulerManagers  {Fk_SysUser, Code, Name, Description}
-//   schedulerProducts  {Fk_Product, Code, PLUcode (its till item), Name, Group, Group2, Duration (minutes[+cleaning]), KeyWords, ProdTypeE,
+//   schedulerProducts  {Fk_Product, Code, PLUcode (its till item, unless Product has its Code), Name, Group, Group2, Duration (minutes[+cleaning]), KeyWords, ProdTypeE,
 //                       Prices [{OptionCode, OptionName, UnitPriceInc, PlacesPerUnit}]}
 //   Account            the accounts (AccountCode, AccountName, PrimaryKey...) the scheduler lists: those
 //                       taken on bookings (AccountUseE Bookings), read as {Fk_Account, Code, Name, AccountTypeE, Note}

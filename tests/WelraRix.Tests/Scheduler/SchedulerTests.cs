@@ -178,6 +178,36 @@ namespace WelraRix.Tests.Scheduler
             Assert.Equal(120m, Math.Round(line.LineTotalInc, 2));
         }
 
+        /// <summary>
+        /// A second click on the product picked in the scheduler's product tree keeps it a pick
+        /// list: no editor opens over its name, which would take the double-click that opens the
+        /// hire popup.
+        /// </summary>
+        [Fact]
+        public void ProductTree_ClickedAgain_OpensNoEditor()
+        {
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Hire))
+                {
+                    form.Show();
+                    var loaded = form.LoadAllData();
+                    GateUi.PumpUntil(() => context.RunPosted() && loaded.IsCompleted);
+                    var tree = Field<TreeList>(form, "ProductsTree");
+                    var at = Enumerable.Range(0, tree.Height).Select(y => new System.Drawing.Point(tree.Width / 2, y))
+                        .First(p => tree.CalcHitInfo(p).Node?.GetValue("Name") as string == "Kayak hire 2 hours");
+                    var click = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Call(tree, "OnMouseDown", click);
+                        Call(tree, "OnMouseUp", click);
+                    }
+
+                    Assert.Null(tree.ActiveEditor);
+                }
+            });
+        }
+
         /// <summary>Runs a screen's job on this thread with the screen thread's context, as the screen's awaits need.</summary>
         private static void OnScreenThread(Action job)
         {

@@ -117,6 +117,7 @@ namespace WelraRix.App.Forms.Scheduler
             this.ProductsTree.Name = "ProductsTree";
             // The product column is added when the tree is filled (SchedulerHelpers.FillAndExpandTreeList).
             this.ProductsTree.OptionsView.ShowColumns = false;
+            this.ProductsTree.OptionsBehavior.Editable = false;
             this.treeListColumn1.Caption = "Product";
             this.treeListColumn1.FieldName = "Name";
             this.treeListColumn1.Name = "treeListColumn1";
