@@ -24,6 +24,8 @@ using DevExpress.XtraTreeList;
 using static welrarixapp::WelraRix.Server.Database.BusinessObjects.SchedulerBO;
 using Setup = welrarixapp::WelraRix.Server.Database.BusinessObjects.SchedulerSetupBO;
 using TextBO = welrarixapp::WelraRix.App.App_API.TextMessage.TextMessageBO;
+using PosForm = welrarixapp::WelraRix.App.Forms.Pos.PosForm;
+using PosTransactionObj = welrarixapp::WelraRix.App.Data.POS.PosTransactionObj;
 
 namespace WelraRix.Tests.Scheduler
 {
@@ -138,6 +140,70 @@ namespace WelraRix.Tests.Scheduler
                     Assert.Equal(Room2, saved.Booking.Fk_Resource);
                     Assert.Equal("Direct sales", saved.Account.Name);
                     Assert.Equal(120m, Assert.Single(saved.Items).LineTotal);
+                }
+            });
+        }
+
+        /// <summary>
+        /// The booking popup's To POS on a new massage, as the scheduler opens the popup: the popup
+        /// saves the booking and closes, and the till takes it at the massage's till item (PLU 310)
+        /// for what it owes.
+        /// </summary>
+        [Fact]
+        public void BookingPopup_ToPos_PutsTheNewBookingOnTheTill()
+        {
+            var massage = Pump(Api.Get_Products_Appointment()).Single(p => p.Code == "MASSAGE60");
+            PosTransactionObj sale = null;
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Appointment))
+                {
+                    var loaded = form.LoadAllData();
+                    GateUi.PumpUntil(() => context.RunPosted() && loaded.IsCompleted);
+                    GateUi.WhenShown<BookingPopup>(popup =>
+                    {
+                        Field<TextEx>(popup, "TxtFirstName").Text = "Mere";
+                        Call(popup, "btnToPos_Click", null, EventArgs.Empty);
+                        GateUi.PumpUntil(() => context.RunPosted() && popup.DialogResult == DialogResult.OK);
+                    });
+                    var booked = (Task)Call(form, "BookInPopup", new NewBookingData(massage, Server.Day.AddHours(10), Server.Day.AddHours(11)), "");
+                    GateUi.PumpUntil(() => context.RunPosted() && booked.IsCompleted);
+                }
+                var pos = Application.OpenForms.OfType<PosForm>().Single();
+                sale = (PosTransactionObj)typeof(PosForm).GetProperty("Transaction", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pos);
+            });
+
+            var line = Assert.Single(sale.Items);
+            Assert.Equal(310, line.PluCode);
+            Assert.Equal(120m, Math.Round(line.LineTotalInc, 2));
+        }
+
+        /// <summary>
+        /// A second click on the product picked in the scheduler's product tree keeps it a pick
+        /// list: no editor opens over its name, which would take the double-click that opens the
+        /// hire popup.
+        /// </summary>
+        [Fact]
+        public void ProductTree_ClickedAgain_OpensNoEditor()
+        {
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Hire))
+                {
+                    form.Show();
+                    var loaded = form.LoadAllData();
+                    GateUi.PumpUntil(() => context.RunPosted() && loaded.IsCompleted);
+                    var tree = Field<TreeList>(form, "ProductsTree");
+                    var at = Enumerable.Range(0, tree.Height).Select(y => new System.Drawing.Point(tree.Width / 2, y))
+                        .First(p => tree.CalcHitInfo(p).Node?.GetValue("Name") as string == "Kayak hire 2 hours");
+                    var click = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Call(tree, "OnMouseDown", click);
+                        Call(tree, "OnMouseUp", click);
+                    }
+
+                    Assert.Null(tree.ActiveEditor);
                 }
             });
         }
