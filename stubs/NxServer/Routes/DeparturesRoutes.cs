@@ -911,6 +911,7 @@ namespace NxServer.Routes
             Json.Set(dto, "ActivityCount", people.Count);
             var first = people.FirstOrDefault();
             Json.Set(dto, "PersonName", Json.Str(first, "PersonName"));
+            Json.Set(dto, "Weight", Json.Int(first, "Weight"));
             var booking = first == null ? null : store["tourBookings"].Find("Pk_TourBooking", Json.Int(first, "TourBookID"));
             Json.Set(dto, "ProductName", Json.Str(booking, "ProductName"));
             Json.Set(dto, "VoucherPromotion", Json.Str(booking, "Voucher"));

@@ -295,6 +295,28 @@ namespace WelraRix.Tests.Aviation
             Assert.Equal(0m, listed.Single(p => p.Fk_TourBooking == 701).BalanceInc);
         }
 
+        /// <summary>A traveller weighed at pre-flight check-in: her check-in queue's certificate prints her weight.</summary>
+        [Fact]
+        public async Task PreFlightWeight_IsPrintedOnTheCheckinQueuesCertificate()
+        {
+            var persons = (await Aviation.Get_Booking(701)).BookingPersons;
+            persons.ForEach(p => p.PersonWeight = 70);
+            await Aviation.Put_TourBookPerson(new Booking { Fk_TourBooking = 701, BookingPersons = persons });
+            string folder = Path.Combine(Path.GetTempPath(), "avcertificate" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
+            try
+            {
+                var people = new[] { new CheckinListDTO.BookPerson { TourBookPersonID = 1 } }.ToList();
+                UiQueue.Show(() => new welrarixapp::WelraRix.App.Forms.Operations.CreateServiceResAvailForm(people), f => true, f => GateUi.Click(f, "Certificate"));
+                Assert.Contains("Weight: 70", File.ReadAllText(Directory.GetFiles(folder).Single()));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+        }
+
         [Fact]
         public void PreFlightCheckin_ANamedTravellerShowsWhenHerBookingOpens()
         {
