@@ -579,7 +579,8 @@ namespace NxServer.Routes
             var booking = Bookings(store, b => Json.Int(b, "Fk_TourBooking") == bookID).FirstOrDefault();
             if (booking == null) throw new ApiError(400, $"Booking {bookID} not found.");
             booking["BookingPersons"] = new JArray(Persons(store, bookID).OrderBy(p => Json.Int(p, "Fk_TourBookPerson")));
-            booking["BookingGuide"] = new JArray(store["aviationBookGuides"].Where(g => Json.Int(g, "Fk_TourBooking") == bookID).OrderBy(g => Json.Str(g, "GroupName")).ThenBy(g => Json.Int(g, "ListOrder")));
+            booking["BookingGuide"] = new JArray(store["aviationBookGuides"].Where(g => Json.Int(g, "Fk_TourBooking") == bookID).OrderBy(g => Json.Str(g, "GroupName")).ThenBy(g => Json.Int(g, "ListOrder"))
+                .Select(g => { g["DeliveryStatus"] = DeliveryStatuses.Where(p => p[0] == Json.Int(g, "DeliveryStatusE").ToString()).Select(p => p[1]).FirstOrDefault(); return g; }));
             booking["BookingDetails"] = new JArray();
             booking["HasBookPerson"] = ((JArray)booking["BookingPersons"]).Count > 0;
             booking["HasBookGuide"] = ((JArray)booking["BookingGuide"]).Count > 0;

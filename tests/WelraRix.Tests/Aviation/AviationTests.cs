@@ -222,6 +222,8 @@ namespace WelraRix.Tests.Aviation
             // The manifest lines the check-in saves are what the flight planner then allocates.
             var guides = booking.BookingPersons.Select(p => new BookingGuide { GroupName = p.PersonName, PersonName = p.PersonName, ListOrder = 2, PersonWeight = p.Weight, DeliveryStatusE = 1 }).ToList();
             await Aviation.Put_TourBookGuide(new Booking { Fk_TourBooking = 701, BookingGuide = guides });
+            // The Load grid's Status column shows them pending.
+            Assert.All((await Aviation.Get_Booking(701)).BookingGuide, p => Assert.Equal("Pending", p.DeliveryStatus));
             Assert.Equal(new[] { 55, 70 }, (await Aviation.Get_People_UnAssigned(Server.Day, 3)).Select(p => p.Weight.Value).OrderBy(p => p).ToArray());
             Assert.Empty(await checkin.Get_Bookings(Server.Day, 1, 3, ""));
 
