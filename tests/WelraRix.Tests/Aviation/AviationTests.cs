@@ -222,6 +222,8 @@ namespace WelraRix.Tests.Aviation
             // The manifest lines the check-in saves are what the flight planner then allocates.
             var guides = booking.BookingPersons.Select(p => new BookingGuide { GroupName = p.PersonName, PersonName = p.PersonName, ListOrder = 2, PersonWeight = p.Weight, DeliveryStatusE = 1 }).ToList();
             await Aviation.Put_TourBookGuide(new Booking { Fk_TourBooking = 701, BookingGuide = guides });
+            // The Load grid's Status column shows them pending.
+            Assert.All((await Aviation.Get_Booking(701)).BookingGuide, p => Assert.Equal("Pending", p.DeliveryStatus));
             Assert.Equal(new[] { 55, 70 }, (await Aviation.Get_People_UnAssigned(Server.Day, 3)).Select(p => p.Weight.Value).OrderBy(p => p).ToArray());
             Assert.Empty(await checkin.Get_Bookings(Server.Day, 1, 3, ""));
 
@@ -293,6 +295,28 @@ namespace WelraRix.Tests.Aviation
             var listed = await new CheckinAPI(App_Session.HttpClientApi).Get_Bookings(Server.Day, 0, 3, "");
             Assert.Equal(300m, listed.Single(p => p.Fk_TourBooking == copy.Fk_TourBooking).BalanceInc);
             Assert.Equal(0m, listed.Single(p => p.Fk_TourBooking == 701).BalanceInc);
+        }
+
+        /// <summary>A traveller weighed at pre-flight check-in: her check-in queue's certificate prints her weight.</summary>
+        [Fact]
+        public async Task PreFlightWeight_IsPrintedOnTheCheckinQueuesCertificate()
+        {
+            var persons = (await Aviation.Get_Booking(701)).BookingPersons;
+            persons.ForEach(p => p.PersonWeight = 70);
+            await Aviation.Put_TourBookPerson(new Booking { Fk_TourBooking = 701, BookingPersons = persons });
+            string folder = Path.Combine(Path.GetTempPath(), "avcertificate" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
+            try
+            {
+                var people = new[] { new CheckinListDTO.BookPerson { TourBookPersonID = 1 } }.ToList();
+                UiQueue.Show(() => new welrarixapp::WelraRix.App.Forms.Operations.CreateServiceResAvailForm(people), f => true, f => GateUi.Click(f, "Certificate"));
+                Assert.Contains("Weight: 70", File.ReadAllText(Directory.GetFiles(folder).Single()));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
         }
 
         [Fact]
