@@ -304,6 +304,13 @@ namespace DevExpress.XtraEditors.Controls
 
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
 
+        // BaseEdit puts the editor's font back on the calendar (after a dialog, for one), so it is fitted again.
+        protected override void OnPropertiesChanged()
+        {
+            base.OnPropertiesChanged();
+            DateEdit.FitCalendarFont(calendar, calendar.Font);
+        }
+
         public override bool AutoSize { get; set; }
 
         public DateTime DateTime

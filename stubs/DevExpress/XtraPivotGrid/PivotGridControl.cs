@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -107,6 +108,12 @@ namespace DevExpress.XtraPivotGrid
         }
 
         public PivotGridFieldCollection Fields { get; }
+
+        // Mono's DrawToBitmap draws the control alone, not its children, so the pivot draws its grid.
+        public new void DrawToBitmap(Bitmap bitmap, Rectangle targetBounds)
+        {
+            _view.DrawToBitmap(bitmap, targetBounds);
+        }
 
         public object DataSource
         {

@@ -147,6 +147,19 @@ namespace WelraRix.Tests.Debtors
                 Assert.Equal(60m, rows.Single(p => p.OptionName == "CHILD").Amount);
                 var photo = rows.Single(p => p.OptionName == "PHOTO");
                 Assert.Equal(new object[] { 1, 0, 49m }, new object[] { photo.Units, photo.Places, photo.Amount });
+
+                // Print draws the pivot as the screen shows it: its rows' text, dark on the grid's white
+                // cells, lies below the column headers of the printed image.
+                form.Show();
+                System.Drawing.Bitmap printed = null;
+                GateUi.WhenShown<PrintPreviewDialog>(preview =>
+                {
+                    printed = new System.Drawing.Bitmap((System.Drawing.Image)typeof(PivotAnalysisFormEx).GetField("_printImage", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form));
+                    foreach (var open in Application.OpenForms.OfType<Form>().Where(f => f.Modal).Reverse().ToList())
+                        open.Close();
+                });
+                typeof(PivotAnalysisFormEx).GetMethod("BtnPrint_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Contains(Enumerable.Range(30, 40).SelectMany(y => Enumerable.Range(2, 200).Select(x => printed.GetPixel(x, y))), p => p.GetBrightness() < 0.3f);
             }
         }
 

@@ -17,13 +17,14 @@ using DevExpress.XtraEditors;
 using WelraRix.Tests.Departures;
 using WelraRix.Tests.GateController;
 using ManageCustomersForm = welrarixapp::WelraRix.App.Forms.Customer.ManageCustomersForm;
+using popCustomerLoyalty = welrarixapp::WelraRix.App.Forms.Customer.popCustomerLoyalty;
 
 namespace WelraRix.Tests.People
 {
     /// <summary>
     /// The membership plans screen (the dynamic form Membership), the people screen's card prompt and
-    /// the customer screen's photo and Add New popup, in a client logged on to the server stand-in
-    /// with its shipped seed.
+    /// the customer screen's photo, Add New popup and loyalty popup, in a client logged on to the
+    /// server stand-in with its shipped seed.
     /// </summary>
     [Collection("ClientSession")]
     public class MembershipSetupTests : IDisposable
@@ -235,6 +236,26 @@ namespace WelraRix.Tests.People
             }
             Assert.Equal(Server.PhotoFolder, Path.GetDirectoryName(path));
             Assert.Matches(@"^P\d{8}_\d{6}\.bmp$", Path.GetFileName(path));
+        }
+
+        /// <summary>
+        /// The loyalty programme's Issue and Expiry calendars draw their days: Mono's MonthCalendar
+        /// leaves out a day whose line is taller than its font's height.
+        /// </summary>
+        [Fact]
+        public void ALoyaltyProgrammesDateCalendars_DrawTheirDays()
+        {
+            UiQueue.Show(() => new popCustomerLoyalty(), form => true, form =>
+            {
+                foreach (var picker in new[] { "dteIssue", "dteExpiry" }.Select(p => GateUi.Field<DateTimePicker>(form, p)))
+                {
+                    using (var graphics = picker.CreateGraphics())
+                    {
+                        float line = graphics.MeasureString("28", picker.CalendarFont).Height;
+                        Assert.True(line <= picker.CalendarFont.Height, $"{picker.Name}: a day's line is {line} high in a cell {picker.CalendarFont.Height} high");
+                    }
+                }
+            });
         }
     }
 

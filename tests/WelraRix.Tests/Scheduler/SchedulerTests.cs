@@ -494,22 +494,31 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
-        /// The hire popup's date calendar draws its days: Mono's MonthCalendar leaves out a day whose
+        /// The hire popup's date calendar draws its days, also after the message box of a past slot
+        /// has disabled the popup and enabled it again: Mono's MonthCalendar leaves out a day whose
         /// line is taller than its font's height.
         /// </summary>
         [Fact]
-        public void HirePopup_CalendarDrawsItsDays()
+        public void HirePopup_CalendarDrawsItsDays_AlsoAfterAMessageBox()
         {
             GateUi.EnsureDisplay();
-            float line = 0, cell = 1;
             UiQueue.Show(() => new popHire(), form => true, form =>
             {
                 var calendar = GateUi.Field<DevExpress.XtraEditors.Controls.CalendarControl>(form, "CalendarControl").Controls.OfType<MonthCalendar>().Single();
-                using (var graphics = calendar.CreateGraphics())
-                    line = graphics.MeasureString("28", calendar.Font).Height;
-                cell = calendar.Font.Height;
+                Action fits = () =>
+                {
+                    using (var graphics = calendar.CreateGraphics())
+                    {
+                        float line = graphics.MeasureString("28", calendar.Font).Height;
+                        Assert.True(line <= calendar.Font.Height, $"a day's line is {line} high in a cell {calendar.Font.Height} high");
+                    }
+                };
+                fits();
+                GateUi.WhenShown<Form>(box => GateUi.Click(box, "No"));
+                var slot = "1|" + new DepartureKeyHelper(DateTime.Today.AddDays(-1).AddHours(9), "HIRE");
+                Call(form, "DeparturesGridView_RowCellClick", null, new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0, new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "d0" }, slot));
+                fits();
             });
-            Assert.True(line <= cell, $"a day's line is {line} high in a cell {cell} high");
         }
 
         [Fact]
