@@ -189,23 +189,19 @@ namespace NxServer.Routes
             if (string.IsNullOrWhiteSpace(Json.Str(sent, "UserCode")))
                 throw new ApiError(400, "A stock count needs the user code of the person counting.");
             Open(r.Store, Json.Int(sent, "Fk_RetailAdjustment"));
-            bool isNew = Json.Int(sent, "Fk_StockCount") == 0;
-            var saved = r.Store["stockCounts"].Save(sent, "Fk_StockCount");
-            if (isNew)
-            {
-                foreach (var line in r.Store["retailAdjustItems"].Where(p => Json.Int(p, "Fk_RetailAdjustment") == Json.Int(saved, "Fk_RetailAdjustment")))
-                {
-                    r.Store["stockCountItems"].Add(new JObject { ["Fk_StockCount"] = Json.Int(saved, "Fk_StockCount"), ["Fk_RetailItem"] = Json.Int(line, "Fk_RetailItem"), ["Count"] = null });
-                }
-            }
-            return Json.Int(saved, "Fk_StockCount");
+            return Json.Int(r.Store["stockCounts"].Save(sent, "Fk_StockCount"), "Fk_StockCount");
         }
 
+        /// <summary>The lines of the count's stock take as they are now, each with this count's units (null where not counted).</summary>
         private static List<JObject> CountItems(Store store, int fk_StockCount)
         {
-            var lines = store["stockCountItems"].Where(p => Json.Int(p, "Fk_StockCount") == fk_StockCount);
-            foreach (var line in lines)
+            int fk_RetailAdjustment = Json.Int(store["stockCounts"].Find("Fk_StockCount", fk_StockCount) ?? new JObject(), "Fk_RetailAdjustment");
+            var lines = new List<JObject>();
+            foreach (var adjustLine in store["retailAdjustItems"].Where(p => Json.Int(p, "Fk_RetailAdjustment") == fk_RetailAdjustment))
             {
+                var counted = store["stockCountItems"].First(p => Json.Int(p, "Fk_StockCount") == fk_StockCount && Json.Int(p, "Fk_RetailItem") == Json.Int(adjustLine, "Fk_RetailItem"));
+                var line = new JObject { ["Fk_StockCount"] = fk_StockCount, ["Fk_RetailItem"] = Json.Int(adjustLine, "Fk_RetailItem"), ["Count"] = counted == null ? null : Json.Get(counted, "Count") };
+                lines.Add(line);
                 var item = store["RetailItem"].Find("ItemID", Json.Int(line, "Fk_RetailItem")) ?? new JObject();
                 Json.Set(line, "PluCode", Json.Int(item, "PLUcode"));
                 Json.Set(line, "BarCode", Json.Str(item, "BarCode"));

@@ -242,7 +242,8 @@ namespace WelraRix.Tests.Stock
 
         /// <summary>
         /// Counts typed into the rows of one person's count, each row left with Enter, are each saved
-        /// (StockCountForm saves in RowUpdated) and all show in the variance review.
+        /// (StockCountForm saves in RowUpdated) and all show in the variance review; the count lists
+        /// the lines its stock take has now, those added after it began too.
         /// </summary>
         [Fact]
         public async Task Counts_typed_in_several_rows_are_all_saved_and_reviewed()
@@ -251,12 +252,10 @@ namespace WelraRix.Tests.Stock
             Server.Store["RetailItem"].Add(new JObject { ["ItemID"] = 82, ["PrimaryKey"] = 82, ["ItemDesc"] = "Wool scarf", ["PLUcode"] = 3102, ["ItemTypeE"] = 30, ["Active"] = true });
             Server.Store["RetailItem"].Add(new JObject { ["ItemID"] = 83, ["PrimaryKey"] = 83, ["ItemDesc"] = "Wool gloves", ["PLUcode"] = 3103, ["ItemTypeE"] = 30, ["Active"] = true });
             var adjustment = new StockBO.RetailAdjustment { Fk_Location = Shop, AdjustmentDate = DateTime.Today };
-            foreach (int item in new[] { Beanie, 82, 83 })
-            {
-                adjustment.Items.Add(new StockBO.RetailAdjustItem { Fk_RetailItem = item });
-            }
+            adjustment.Items.Add(new StockBO.RetailAdjustItem { Fk_RetailItem = Beanie });
             int id = await Stock.Put_RetailAdjustment(adjustment);
             int count = await Stock.Put_StockCount(new welrarixapp::WelraRix.App.Utility.StockCount { Fk_RetailAdjustment = id, UserCode = "ANN" });
+            await Stock.Put_RetailAdjustment_Items(id, new[] { 82, 83 }.Select(item => new StockBO.RetailAdjustItem { Fk_RetailItem = item }).ToList());
 
             string[] reviewed = null;
             UiQueue.Run(context =>
