@@ -211,6 +211,41 @@ namespace WelraRix.Tests.Stock
             Assert.Equal(1, rows);
         }
 
+        /// <summary>
+        /// A new purchase (made by Purchase with no supplier) whose supplier is then picked shows a
+        /// scanned item's line with its PLU code and name before it is saved.
+        /// </summary>
+        [Fact]
+        public void A_supplier_picked_on_a_new_purchase_shows_its_scanned_line()
+        {
+            GateUi.EnsureDisplay();
+            string[] shown = null;
+            UiQueue.Run(context =>
+            {
+                using (var form = new StockManagementForm())
+                {
+                    form.Show();
+                    var prepared = (Task)typeof(welrarixapp::WelraRix.App.Forms.Shell.NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    GateUi.PumpUntil(() => context.RunPosted() && prepared.IsCompleted);
+                    GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnAddPurchase").PerformClick();
+                    var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
+                    GateUi.PumpUntil(() => context.RunPosted() && (purchase.Current as StockBO.RetailPurchase)?.Fk_RetailPurchase > 0);
+                    var supplier = GateUi.Field<welrarixapp::WelraRix.App.UiControls.DropListEx>(form, "supplierList");
+                    supplier.EditValue = Supplier;
+                    supplier.DataBindings[0].WriteValue();
+                    var scan = GateUi.Field<welrarixapp::WelraRix.App.UiControls.TextEx>(form, "TxtScanPurchase");
+                    scan.Text = "9400000031016";
+                    typeof(StockManagementForm).GetMethod("TxtScan_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { scan, new KeyPressEventArgs('\r') });
+                    var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridControlPurchase").Controls.OfType<DataGridView>().Single();
+                    GateUi.PumpUntil(() => context.RunPosted() && scan.Text == "" && grid.RowCount == 2);
+                    shown = grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue?.ToString()).ToArray();
+                }
+            });
+
+            Assert.Contains("3101", shown);
+            Assert.Contains("Wool beanie", shown);
+        }
+
         /// <summary>The till's sale as PosForm completes it: the stock item's units go off its till's location (TILL1's shop).</summary>
         [Fact]
         public async Task A_till_sale_takes_its_units_off_the_tills_location()

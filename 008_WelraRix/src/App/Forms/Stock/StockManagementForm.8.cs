@@ -36,6 +36,8 @@ namespace WelraRix.App.Forms.Stock
             _Suppliers = await _StockAPI.Get_Suppliers(false, true) ?? new List<Supplier>();
             supplierList._SetLookup(_Suppliers, nameof(Supplier.Fk_Contact), nameof(Supplier.Name));
             supplierListCN._SetLookup(_Suppliers, nameof(Supplier.Fk_Contact), nameof(Supplier.Name));
+            supplierList.EditValueChanged += SupplierList_EditValueChanged;
+            supplierListCN.EditValueChanged += SupplierList_EditValueChanged;
 
             List<Location> locations = await _StockAPI.Get_Locations(true) ?? new List<Location>();
             foreach (DropListEx list in new[] { locationList, locationListCN, sourceList, destinationList, LocationListAdjustment })
@@ -44,6 +46,22 @@ namespace WelraRix.App.Forms.Stock
             }
 
             TypeList._SetFromEnum<WelraRix.Server.Database.RetailAdjustment.eType>();
+        }
+
+        /// <summary>
+        /// A supplier picked on a purchase or credit (a new one has none) offers its items to the
+        /// lines at once, so a scanned or picked line shows its PLU code and name before a save.
+        /// </summary>
+        private async void SupplierList_EditValueChanged(object sender, EventArgs e)
+        {
+            int fk_Contact = ((DropListEx)sender)._Int;
+            if (fk_Contact == 0)
+                return;
+            var items = await _StockAPI.Get_ItemForSupplier(fk_Contact, true) ?? new List<RetailItem>();
+            if (((DropListEx)sender)._Int != fk_Contact)
+                return;
+            foreach (var lookup in sender == supplierList ? new[] { riLookupPLU, riLookupSupplierCode, riLookupItemName } : new[] { riLookupPLUCN, riLookupSupplierCodeCN, riLookupItemNameCN })
+                lookup.DataSource = items;
         }
 
         /// <summary>
