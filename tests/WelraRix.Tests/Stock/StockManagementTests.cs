@@ -211,6 +211,41 @@ namespace WelraRix.Tests.Stock
             Assert.Equal(1, rows);
         }
 
+        /// <summary>
+        /// A new purchase (made by Purchase with no supplier) whose supplier is then picked shows a
+        /// scanned item's line with its PLU code and name before it is saved.
+        /// </summary>
+        [Fact]
+        public void A_supplier_picked_on_a_new_purchase_shows_its_scanned_line()
+        {
+            GateUi.EnsureDisplay();
+            string[] shown = null;
+            UiQueue.Run(context =>
+            {
+                using (var form = new StockManagementForm())
+                {
+                    form.Show();
+                    var prepared = (Task)typeof(welrarixapp::WelraRix.App.Forms.Shell.NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    GateUi.PumpUntil(() => context.RunPosted() && prepared.IsCompleted);
+                    GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnAddPurchase").PerformClick();
+                    var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
+                    GateUi.PumpUntil(() => context.RunPosted() && (purchase.Current as StockBO.RetailPurchase)?.Fk_RetailPurchase > 0);
+                    var supplier = GateUi.Field<welrarixapp::WelraRix.App.UiControls.DropListEx>(form, "supplierList");
+                    supplier.EditValue = Supplier;
+                    supplier.DataBindings[0].WriteValue();
+                    var scan = GateUi.Field<welrarixapp::WelraRix.App.UiControls.TextEx>(form, "TxtScanPurchase");
+                    scan.Text = "9400000031016";
+                    typeof(StockManagementForm).GetMethod("TxtScan_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { scan, new KeyPressEventArgs('\r') });
+                    var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridControlPurchase").Controls.OfType<DataGridView>().Single();
+                    GateUi.PumpUntil(() => context.RunPosted() && scan.Text == "" && grid.RowCount == 2);
+                    shown = grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue?.ToString()).ToArray();
+                }
+            });
+
+            Assert.Contains("3101", shown);
+            Assert.Contains("Wool beanie", shown);
+        }
+
         /// <summary>The till's sale as PosForm completes it: the stock item's units go off its till's location (TILL1's shop).</summary>
         [Fact]
         public async Task A_till_sale_takes_its_units_off_the_tills_location()
@@ -242,7 +277,8 @@ namespace WelraRix.Tests.Stock
 
         /// <summary>
         /// Counts typed into the rows of one person's count, each row left with Enter, are each saved
-        /// (StockCountForm saves in RowUpdated) and all show in the variance review.
+        /// (StockCountForm saves in RowUpdated) and all show in the variance review; the count lists
+        /// the lines its stock take has now, those added after it began too.
         /// </summary>
         [Fact]
         public async Task Counts_typed_in_several_rows_are_all_saved_and_reviewed()
@@ -251,12 +287,10 @@ namespace WelraRix.Tests.Stock
             Server.Store["RetailItem"].Add(new JObject { ["ItemID"] = 82, ["PrimaryKey"] = 82, ["ItemDesc"] = "Wool scarf", ["PLUcode"] = 3102, ["ItemTypeE"] = 30, ["Active"] = true });
             Server.Store["RetailItem"].Add(new JObject { ["ItemID"] = 83, ["PrimaryKey"] = 83, ["ItemDesc"] = "Wool gloves", ["PLUcode"] = 3103, ["ItemTypeE"] = 30, ["Active"] = true });
             var adjustment = new StockBO.RetailAdjustment { Fk_Location = Shop, AdjustmentDate = DateTime.Today };
-            foreach (int item in new[] { Beanie, 82, 83 })
-            {
-                adjustment.Items.Add(new StockBO.RetailAdjustItem { Fk_RetailItem = item });
-            }
+            adjustment.Items.Add(new StockBO.RetailAdjustItem { Fk_RetailItem = Beanie });
             int id = await Stock.Put_RetailAdjustment(adjustment);
             int count = await Stock.Put_StockCount(new welrarixapp::WelraRix.App.Utility.StockCount { Fk_RetailAdjustment = id, UserCode = "ANN" });
+            await Stock.Put_RetailAdjustment_Items(id, new[] { 82, 83 }.Select(item => new StockBO.RetailAdjustItem { Fk_RetailItem = item }).ToList());
 
             string[] reviewed = null;
             UiQueue.Run(context =>
