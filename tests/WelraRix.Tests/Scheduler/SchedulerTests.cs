@@ -615,5 +615,43 @@ namespace WelraRix.Tests.Scheduler
             Assert.Equal(monday.AddDays(1).AddHours(11), times.Last().StartDateTime);
             Assert.All(times, p => Assert.Equal(new List<int> { Room2 }, p.Fk_Resources));
         }
+
+        /// <summary>
+        /// Product resources and managers: a manager ticked for a product is still ticked when the
+        /// product is picked again after another, as its links are read again from the server.
+        /// </summary>
+        [Fact]
+        public void ProductLinks_ATickedManagerShowsWhenItsProductIsPickedAgain()
+        {
+            UiQueue.Run(context =>
+            {
+                using (var form = new ProductRelationshipForm())
+                {
+                    form.Show();
+                    var tree = Field<TreeList>(form, "ProductsTree");
+                    var managers = Field<DevExpress.XtraEditors.CheckedListBoxControl>(form, "ManagerCheckList");
+                    var resources = Field<DevExpress.XtraLayout.LayoutControlItem>(form, "layoutControlResources");
+                    GateUi.PumpUntil(() => context.RunPosted() && managers.ItemCount == 2 && tree.Nodes.Count > 0);
+                    Action<string> pick = name =>
+                    {
+                        var at = Enumerable.Range(0, tree.Height).Select(y => new System.Drawing.Point(tree.Width / 2, y))
+                            .First(p => tree.CalcHitInfo(p).Node?.GetValue(0) as string == name);
+                        Call(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+                        Call(tree, "OnClick", EventArgs.Empty);
+                        GateUi.PumpUntil(() => context.RunPosted() && resources.Enabled);
+                    };
+
+                    pick("Massage 60 min");
+                    managers.SelectedIndex = 1;
+                    managers.SetItemChecked(1, true);
+                    GateUi.PumpUntil(() => context.RunPosted() && Server.Store["managerProducts"].All().Count == 1);
+                    pick("Kayak hire 2 hours");
+                    Assert.False(managers.GetItemChecked(1));
+                    pick("Massage 60 min");
+
+                    Assert.True(managers.GetItemChecked(1));
+                }
+            });
+        }
     }
 }

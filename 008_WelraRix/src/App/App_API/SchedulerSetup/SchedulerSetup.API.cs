@@ -80,7 +80,7 @@ namespace WelraRix.App.App_API.SchedulerSetup
         public async Task<List<ManagerProduct>> Get_Relationship_ProductManager(int productId = 0)
         {
             var url = $"app/schedulerSetup/relationship/ProductManager?productId={productId}";
-            var response = await App_Session.HttpClientDbApi.GetAsync(url, 60);
+            var response = await App_Session.HttpClientDbApi.GetAsync(url);
             var data = await response.Content.ReadAsAsync<List<ManagerProduct>>();
 
             return data;
@@ -89,7 +89,7 @@ namespace WelraRix.App.App_API.SchedulerSetup
         public async Task<List<ResourceProduct>> Get_Relationship_ProductResource(int productId = 0)
         {
             var url = $"app/schedulerSetup/relationship/ProductResource?productId={productId}";
-            var response = await App_Session.HttpClientDbApi.GetAsync(url, 60);
+            var response = await App_Session.HttpClientDbApi.GetAsync(url);
             var data = await response.Content.ReadAsAsync<List<ResourceProduct>>();
 
             return data;
