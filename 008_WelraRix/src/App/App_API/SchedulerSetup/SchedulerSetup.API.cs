@@ -80,7 +80,7 @@ namespace WelraRix.App.App_API.SchedulerSetup
         public async Task<List<ManagerProduct>> Get_Relationship_ProductManager(int productId = 0)
         {
             var url = $"app/schedulerSetup/relationship/ProductManager?productId={productId}";
-            var response = await App_Session.HttpClientDbApi.GetAsync(url);
+            var response = await App_Session.HttpClientDbApi.GetAsync(url, 60);
             var data = await response.Content.ReadAsAsync<List<ManagerProduct>>();
 
             return data;
@@ -89,7 +89,7 @@ namespace WelraRix.App.App_API.SchedulerSetup
         public async Task<List<ResourceProduct>> Get_Relationship_ProductResource(int productId = 0)
         {
             var url = $"app/schedulerSetup/relationship/ProductResource?productId={productId}";
-            var response = await App_Session.HttpClientDbApi.GetAsync(url);
+            var response = await App_Session.HttpClientDbApi.GetAsync(url, 60);
             var data = await response.Content.ReadAsAsync<List<ResourceProduct>>();
 
             return data;
@@ -153,6 +153,8 @@ namespace WelraRix.App.App_API.SchedulerSetup
 
         public async Task<ManagerProduct> Put_ProductManager(ManagerProduct obj)
         {
+            // The links read for a minute (Get_Relationship_*) are read again once one is saved.
+            App_Session.HttpClientDbApi.ResetCache2();
             var url = $"app/schedulerSetup/relationship/ProductManager/";
             var response = await App_Session.HttpClientDbApi.PutAsJsonAsync(url, obj);
             await CheckHttpResponse(response);
@@ -162,6 +164,8 @@ namespace WelraRix.App.App_API.SchedulerSetup
 
         public async Task<ResourceProduct> Put_ProductResource(ResourceProduct obj)
         {
+            // The links read for a minute (Get_Relationship_*) are read again once one is saved.
+            App_Session.HttpClientDbApi.ResetCache2();
             var url = $"app/schedulerSetup/relationship/ProductResource";
             var response = await App_Session.HttpClientDbApi.PutAsJsonAsync(url, obj);
             await CheckHttpResponse(response);
