@@ -153,6 +153,8 @@ namespace WelraRix.App.App_API.SchedulerSetup
 
         public async Task<ManagerProduct> Put_ProductManager(ManagerProduct obj)
         {
+            // The links read for a minute (Get_Relationship_*) are read again once one is saved.
+            App_Session.HttpClientDbApi.ResetCache2();
             var url = $"app/schedulerSetup/relationship/ProductManager/";
             var response = await App_Session.HttpClientDbApi.PutAsJsonAsync(url, obj);
             await CheckHttpResponse(response);
@@ -162,6 +164,8 @@ namespace WelraRix.App.App_API.SchedulerSetup
 
         public async Task<ResourceProduct> Put_ProductResource(ResourceProduct obj)
         {
+            // The links read for a minute (Get_Relationship_*) are read again once one is saved.
+            App_Session.HttpClientDbApi.ResetCache2();
             var url = $"app/schedulerSetup/relationship/ProductResource";
             var response = await App_Session.HttpClientDbApi.PutAsJsonAsync(url, obj);
             await CheckHttpResponse(response);
