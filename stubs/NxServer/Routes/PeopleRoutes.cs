@@ -1,5 +1,5 @@
 // Stand-in for the client's server (NxServer): customers, people, memberships and the e-mails and
-// text messages sent to a booking's customers. Collections: customers (CustomerDTO rows, with the
+// text messages sent to a booking's customers (and a person's reset password e-mail). Collections: customers (CustomerDTO rows, with the
 // loyalty programmes they joined), LoyaltyProgram (the programmes, seeded), persons
 // (PersonBO.Person rows), personDetails (Fk_Person, Code, Value, Alert), personQuestions,
 // personHistory (what was done to a person, newest first), memberships and Membership (plans; the
@@ -119,6 +119,8 @@ namespace NxServer.Routes
             routes.Rpc(r => Email(r, "BookingThankyou"), "Email_BookingThankyou");
             routes.Rpc(r => Email(r, "ProformaInvoice"), "Email_ProformaInvoice");
             routes.Rpc(r => Email(r, "SaleReceipt"), "Email_SaleReceipt");
+            // The person screen's reset password e-mail (DocumentAPI): the document's id.
+            routes.Map("POST", "api/app/Document/Email/Person/ResetPassword", r => PersonEmail(r, r.QInt("fk_Person"), "Reset password"));
         }
 
         #region Customers
@@ -746,6 +748,13 @@ namespace NxServer.Routes
                     }
                     return dto;
             }
+        }
+
+        private static long PersonEmail(Request r, int fk_Person, string subject)
+        {
+            var address = Json.Str(r.Store["persons"].Find("Fk_Person", fk_Person), "Email") ?? "";
+            if (!(address.Contains("@") && address.IndexOf('.', address.IndexOf('@')) > 0)) throw new ApiError(400, $"Person {fk_Person} has no e-mail address.");
+            return Json.Long(r.Store["emailsSent"].Add(new JObject { ["To"] = address, ["Subject"] = subject, ["DateTime"] = DateTime.Now.ToString("s") }, "Fk_Document"), "Fk_Document");
         }
 
         private static JObject View(List<JObject> templates, JObject dto)

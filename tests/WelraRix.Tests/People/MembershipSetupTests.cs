@@ -270,6 +270,31 @@ namespace WelraRix.Tests.People
             });
         }
 
+        /// <summary>
+        /// People's Details tab: Send beside Reset password email, answered Yes, e-mails the person
+        /// (the server stand-in answered it 'Invalid connection to the server').
+        /// </summary>
+        [Fact]
+        public void ResetPasswordEmailOnPeople_IsSentToThePerson()
+        {
+            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 41, ["FirstName"] = "Ana", ["LastName"] = "Reyes", ["Email"] = "ana@example.com" });
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var poke = new welrarixapp::WelraRix.App.Forms.Person.PersonForm.Poke_Search { Fk_Person = 41, EmailAddress = "ana@example.com" };
+                var poked = welrarixapp::WelraRix.App.App.Forms.PokeFormAsync(main, welrarixapp::WelraRix.App.Forms.eNxForms.Person, poke, null, true);
+                var people = main.MdiChildren.OfType<welrarixapp::WelraRix.App.Forms.Person.PersonForm>().Single();
+                var person = GateUi.Field<welrarixapp::WelraRix.App.UiControls.PersonCtrl>(people, "PersonCtrl");
+                GateUi.PumpUntil(() => context.RunPosted() && poked.IsCompleted && person.Fk_Person == 41);
+                var answer = new Timer { Interval = 50 };
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Text == "Reset password").ToList().ForEach(p => p.DialogResult = DialogResult.Yes);
+                answer.Start();
+                people.GetType().GetMethod("BtnResetPasswordEmail_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(people, new object[] { null, EventArgs.Empty });
+                GateUi.PumpUntil(() => context.RunPosted() && Server.Store["emailsSent"].All().Any(), 5000);
+                answer.Stop();
+            });
+            Assert.Equal("ana@example.com", (string)Assert.Single(Server.Store["emailsSent"].All())["To"]);
+        }
+
         [Fact]
         public async Task APersonMembershipSaved_IsShownAgainUnderTheServersKey()
         {
