@@ -1,5 +1,5 @@
 // Stand-in for the client's server (NxServer): customers, people, memberships and the e-mails and
-// text messages sent to a booking's customers (and a person's reset password e-mail). Collections: customers (CustomerDTO rows, with the
+// text messages sent to a booking's customers (and a person's reset password and registration e-mails). Collections: customers (CustomerDTO rows, with the
 // loyalty programmes they joined), LoyaltyProgram (the programmes, seeded), persons
 // (PersonBO.Person rows), personDetails (Fk_Person, Code, Value, Alert), personQuestions,
 // personHistory (what was done to a person, newest first), memberships and Membership (plans; the
@@ -119,8 +119,9 @@ namespace NxServer.Routes
             routes.Rpc(r => Email(r, "BookingThankyou"), "Email_BookingThankyou");
             routes.Rpc(r => Email(r, "ProformaInvoice"), "Email_ProformaInvoice");
             routes.Rpc(r => Email(r, "SaleReceipt"), "Email_SaleReceipt");
-            // The person screen's reset password e-mail (DocumentAPI): the document's id.
+            // The person screen's reset password and registration e-mails (DocumentAPI): the document's id.
             routes.Map("POST", "api/app/Document/Email/Person/ResetPassword", r => PersonEmail(r, r.QInt("fk_Person"), "Reset password"));
+            routes.Map("POST", "api/app/Document/Email/Membership/Registration", r => PersonEmail(r, Json.Int(r.Store["personMemberships"].Find("Fk_PersonMembership", r.QInt("fk_PersonMembership")), "Fk_Person"), "Membership registration"));
         }
 
         #region Customers

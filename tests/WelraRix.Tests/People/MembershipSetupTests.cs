@@ -295,6 +295,31 @@ namespace WelraRix.Tests.People
             Assert.Equal("ana@example.com", (string)Assert.Single(Server.Store["emailsSent"].All())["To"]);
         }
 
+        /// <summary>
+        /// People's Details tab: Send beside Registration email, with a membership picked on the
+        /// Memberships tab and answered Yes, e-mails its person.
+        /// </summary>
+        [Fact]
+        public void RegistrationEmailOnPeople_IsSentToTheMembershipsPerson()
+        {
+            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
+            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 41, ["FirstName"] = "Ana", ["LastName"] = "Reyes", ["Email"] = "ana@example.com" });
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042' }"));
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.person");
+                GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<Task>(form, "_PrepareFormTask").IsCompleted);
+                GateUi.Field<BindingSource>(form, "bsMemberships").DataSource = new[] { new welrarixapp::WelraRix.Server.Database.BusinessObjects.MembershipBO.Search { Fk_PersonMembership = 5, Fk_Membership = 7, PersonFullName = "Ana Reyes" } };
+                var answer = new Timer { Interval = 50 };
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Text == "Send message").ToList().ForEach(p => p.DialogResult = DialogResult.Yes);
+                answer.Start();
+                form.GetType().GetMethod("BtnRegistrationEmail_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                GateUi.PumpUntil(() => context.RunPosted() && Server.Store["emailsSent"].All().Any(), 5000);
+                answer.Stop();
+            });
+            Assert.Equal("ana@example.com", (string)Assert.Single(Server.Store["emailsSent"].All())["To"]);
+        }
+
         [Fact]
         public async Task APersonMembershipSaved_IsShownAgainUnderTheServersKey()
         {
