@@ -75,6 +75,9 @@ namespace NxServer.Routes
             });
             routes.Map("GET", "api/app/Membership/Dataset/PersonMembership", r => Dataset(r.Store, r.QInt("fk_PersonMembership")));
             routes.Map("PUT", "api/app/Membership/Relationship", r => Relate(r.Store, r.QInt("fk_Person"), r.QInt("fk_PersonMembership"), r.Q("isChild") == "True"));
+            // The person screen's Check status (Validate): a current or pending membership past its end expires; the rows changed.
+            routes.Map("POST", "api/app/Membership/Check/PersonMembership", r => r.Store["personMemberships"].Update(pm => Json.Int(pm, "Fk_PersonMembership") == r.QInt("fk_PersonMembership")
+                && Json.Int(pm, "StatusE") >= 0 && (DateTime?)Json.Get(pm, "EndDate") < DateTime.Today, pm => Json.Set(pm, "StatusE", -1)).Count);
             routes.Map("DELETE", "api/app/Membership/Relationship", r => r.Store["personMembershipPersons"].Remove(p => Json.Int(p, "Fk_Person") == r.QInt("fk_Person") && Json.Int(p, "Fk_PersonMembership") == r.QInt("fk_PersonMembership")));
             // The person screen's membership grid reads them as the dynamic form PersonMembership
             // (ahead of ProductRoutes' api/dynamic/{objectName}, which reads the collection of that name).

@@ -320,6 +320,24 @@ namespace WelraRix.Tests.People
             Assert.Equal("ana@example.com", (string)Assert.Single(Server.Store["emailsSent"].All())["To"]);
         }
 
+        /// <summary>
+        /// People's Details tab: Validate beside Check status, with a membership past its end picked
+        /// on the Memberships tab, marks it Expired.
+        /// </summary>
+        [Fact]
+        public void ValidateOnPeople_ExpiresAMembershipPastItsEnd()
+        {
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042', StatusE: 1, EndDate: '2020-01-31T00:00:00' }"));
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.person");
+                GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<Task>(form, "_PrepareFormTask").IsCompleted);
+                GateUi.Field<BindingSource>(form, "bsMemberships").DataSource = new[] { new welrarixapp::WelraRix.Server.Database.BusinessObjects.MembershipBO.Search { Fk_PersonMembership = 5, Fk_Membership = 7 } };
+                form.GetType().GetMethod("BtnValidateMembership_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                GateUi.PumpUntil(() => context.RunPosted() && (int)Server.Store["personMemberships"].All().Single()["StatusE"] == -1, 5000);
+            });
+        }
+
         [Fact]
         public async Task APersonMembershipSaved_IsShownAgainUnderTheServersKey()
         {
