@@ -1,5 +1,5 @@
 // Stand-in for the client's server (NxServer): customers, people, memberships and the e-mails and
-// text messages sent to a booking's customers. Collections: customers (CustomerDTO rows, with the
+// text messages sent to a booking's customers (and a person's reset password and registration e-mails). Collections: customers (CustomerDTO rows, with the
 // loyalty programmes they joined), LoyaltyProgram (the programmes, seeded), persons
 // (PersonBO.Person rows), personDetails (Fk_Person, Code, Value, Alert), personQuestions,
 // personHistory (what was done to a person, newest first), memberships and Membership (plans; the
@@ -75,6 +75,9 @@ namespace NxServer.Routes
             });
             routes.Map("GET", "api/app/Membership/Dataset/PersonMembership", r => Dataset(r.Store, r.QInt("fk_PersonMembership")));
             routes.Map("PUT", "api/app/Membership/Relationship", r => Relate(r.Store, r.QInt("fk_Person"), r.QInt("fk_PersonMembership"), r.Q("isChild") == "True"));
+            // The person screen's Check status (Validate): a current or pending membership past its end expires; the rows changed.
+            routes.Map("POST", "api/app/Membership/Check/PersonMembership", r => r.Store["personMemberships"].Update(pm => Json.Int(pm, "Fk_PersonMembership") == r.QInt("fk_PersonMembership")
+                && Json.Int(pm, "StatusE") >= 0 && (DateTime?)Json.Get(pm, "EndDate") < DateTime.Today, pm => Json.Set(pm, "StatusE", -1)).Count);
             routes.Map("DELETE", "api/app/Membership/Relationship", r => r.Store["personMembershipPersons"].Remove(p => Json.Int(p, "Fk_Person") == r.QInt("fk_Person") && Json.Int(p, "Fk_PersonMembership") == r.QInt("fk_PersonMembership")));
             // The person screen's membership grid reads them as the dynamic form PersonMembership
             // (ahead of ProductRoutes' api/dynamic/{objectName}, which reads the collection of that name).
@@ -119,6 +122,9 @@ namespace NxServer.Routes
             routes.Rpc(r => Email(r, "BookingThankyou"), "Email_BookingThankyou");
             routes.Rpc(r => Email(r, "ProformaInvoice"), "Email_ProformaInvoice");
             routes.Rpc(r => Email(r, "SaleReceipt"), "Email_SaleReceipt");
+            // The person screen's reset password and registration e-mails (DocumentAPI): the document's id.
+            routes.Map("POST", "api/app/Document/Email/Person/ResetPassword", r => PersonEmail(r, r.QInt("fk_Person"), "Reset password"));
+            routes.Map("POST", "api/app/Document/Email/Membership/Registration", r => PersonEmail(r, Json.Int(r.Store["personMemberships"].Find("Fk_PersonMembership", r.QInt("fk_PersonMembership")), "Fk_Person"), "Membership registration"));
         }
 
         #region Customers
@@ -746,6 +752,13 @@ namespace NxServer.Routes
                     }
                     return dto;
             }
+        }
+
+        private static long PersonEmail(Request r, int fk_Person, string subject)
+        {
+            var address = Json.Str(r.Store["persons"].Find("Fk_Person", fk_Person), "Email") ?? "";
+            if (!(address.Contains("@") && address.IndexOf('.', address.IndexOf('@')) > 0)) throw new ApiError(400, $"Person {fk_Person} has no e-mail address.");
+            return Json.Long(r.Store["emailsSent"].Add(new JObject { ["To"] = address, ["Subject"] = subject, ["DateTime"] = DateTime.Now.ToString("s") }, "Fk_Document"), "Fk_Document");
         }
 
         private static JObject View(List<JObject> templates, JObject dto)

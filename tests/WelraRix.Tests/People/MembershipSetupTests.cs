@@ -271,6 +271,74 @@ namespace WelraRix.Tests.People
             });
         }
 
+        /// <summary>
+        /// People's Details tab: Send beside Reset password email, answered Yes, e-mails the person
+        /// (the server stand-in answered it 'Invalid connection to the server').
+        /// </summary>
+        [Fact]
+        public void ResetPasswordEmailOnPeople_IsSentToThePerson()
+        {
+            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 41, ["FirstName"] = "Ana", ["LastName"] = "Reyes", ["Email"] = "ana@example.com" });
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var poke = new welrarixapp::WelraRix.App.Forms.Person.PersonForm.Poke_Search { Fk_Person = 41, EmailAddress = "ana@example.com" };
+                var poked = welrarixapp::WelraRix.App.App.Forms.PokeFormAsync(main, welrarixapp::WelraRix.App.Forms.eNxForms.Person, poke, null, true);
+                var people = main.MdiChildren.OfType<welrarixapp::WelraRix.App.Forms.Person.PersonForm>().Single();
+                var person = GateUi.Field<welrarixapp::WelraRix.App.UiControls.PersonCtrl>(people, "PersonCtrl");
+                GateUi.PumpUntil(() => context.RunPosted() && poked.IsCompleted && person.Fk_Person == 41);
+                var answer = new Timer { Interval = 50 };
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Text == "Reset password").ToList().ForEach(p => p.DialogResult = DialogResult.Yes);
+                answer.Start();
+                people.GetType().GetMethod("BtnResetPasswordEmail_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(people, new object[] { null, EventArgs.Empty });
+                GateUi.PumpUntil(() => context.RunPosted() && Server.Store["emailsSent"].All().Any(), 5000);
+                answer.Stop();
+            });
+            Assert.Equal("ana@example.com", (string)Assert.Single(Server.Store["emailsSent"].All())["To"]);
+        }
+
+        /// <summary>
+        /// People's Details tab: Send beside Registration email, with a membership picked on the
+        /// Memberships tab and answered Yes, e-mails its person.
+        /// </summary>
+        [Fact]
+        public void RegistrationEmailOnPeople_IsSentToTheMembershipsPerson()
+        {
+            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
+            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 41, ["FirstName"] = "Ana", ["LastName"] = "Reyes", ["Email"] = "ana@example.com" });
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042' }"));
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.person");
+                GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<Task>(form, "_PrepareFormTask").IsCompleted);
+                GateUi.Field<BindingSource>(form, "bsMemberships").DataSource = new[] { new welrarixapp::WelraRix.Server.Database.BusinessObjects.MembershipBO.Search { Fk_PersonMembership = 5, Fk_Membership = 7, PersonFullName = "Ana Reyes" } };
+                var answer = new Timer { Interval = 50 };
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Text == "Send message").ToList().ForEach(p => p.DialogResult = DialogResult.Yes);
+                answer.Start();
+                form.GetType().GetMethod("BtnRegistrationEmail_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                GateUi.PumpUntil(() => context.RunPosted() && Server.Store["emailsSent"].All().Any(), 5000);
+                answer.Stop();
+            });
+            Assert.Equal("ana@example.com", (string)Assert.Single(Server.Store["emailsSent"].All())["To"]);
+        }
+
+        /// <summary>
+        /// People's Details tab: Validate beside Check status, with a membership past its end picked
+        /// on the Memberships tab, marks it Expired.
+        /// </summary>
+        [Fact]
+        public void ValidateOnPeople_ExpiresAMembershipPastItsEnd()
+        {
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042', StatusE: 1, EndDate: '2020-01-31T00:00:00' }"));
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.person");
+                GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<Task>(form, "_PrepareFormTask").IsCompleted);
+                GateUi.Field<BindingSource>(form, "bsMemberships").DataSource = new[] { new welrarixapp::WelraRix.Server.Database.BusinessObjects.MembershipBO.Search { Fk_PersonMembership = 5, Fk_Membership = 7 } };
+                form.GetType().GetMethod("BtnValidateMembership_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                GateUi.PumpUntil(() => context.RunPosted() && (int)Server.Store["personMemberships"].All().Single()["StatusE"] == -1, 5000);
+            });
+        }
+
         [Fact]
         public async Task APersonMembershipSaved_IsShownAgainUnderTheServersKey()
         {
