@@ -78,7 +78,13 @@ namespace NxServer.Routes
                 ["Identifier"] = Json.Str(p, "Identifier"),
                 ["Email"] = Json.Str(p, "Email"),
             })));
-            Json.Set(itinerary, "Settlements", new JArray(store["itinerarySettlements"].Where(p => Json.Long(p, "Fk_Itinerary") == fk_Itinerary)));
+            // Its payments: each finished sale of its bookings' or packages' lines, with what those lines came to.
+            var bookings = items.Select(p => Json.Int(p, "Fk_TourBooking")).Where(p => p > 0).ToList();
+            var components = items.Select(p => Json.Int(p, "Fk_ItineraryComponent")).ToList();
+            Json.Set(itinerary, "Settlements", new JArray(PosSaleRoutes.FinishedSales(store)
+                .Select(s => new { Sale = s, Lines = PosSaleRoutes.Lines(s, "Items").Where(p => bookings.Contains(Json.Int(p, "Pk_TourBooking")) || (Json.Int(p, "Pk_TourBooking") == 0 && components.Contains(Json.Int(p, "Pk_ItineraryComponent")))).ToList() })
+                .Where(p => p.Lines.Any())
+                .Select(p => new JObject { ["Fk_PosTransaction"] = Json.Int(p.Sale, "Pk_PosTransaction"), ["Summary"] = $"{(DateTime?)Json.Get(p.Sale, "TransDateTime"):d MMM} sale {Json.Int(p.Sale, "Pk_PosTransaction")}", ["Amount"] = Math.Round(p.Lines.Sum(PosSaleRoutes.LineTotalInc), 2) })));
             var live = items.Where(p => !Json.Bool(p, "IsCancelled")).ToList();
             Json.Set(itinerary, "ValueIncCommAndTax", live.Sum(p => Json.Dec(p, "ValueInc")));
             Json.Set(itinerary, "CustomerBalance", live.Sum(p => Json.Dec(p, "BalanceInc")));

@@ -507,6 +507,31 @@ namespace WelraRix.Tests.Itinerary
         }
 
         [Fact]
+        public void ABookingPaidAtTheTill_IsListedUnderItsItinerarysPayments()
+        {
+            string when = Server.Day.ToString("yyyy-MM-dd") + "T09:00:00";
+            Server.Store["itineraries"].Add(JObject.Parse("{ Fk_Itinerary: 7, NxID: 'ITN:7', Fk_Person: 41 }"));
+            Server.Store["itineraryComponents"].Add(JObject.Parse($"{{ Fk_ItineraryComponent: 70, Fk_Itinerary: 7, Fk_TourBooking: 900, DateTime: '{when}', ProdName: 'Jet boat ride', ValueInc: 198, BalanceInc: 198, Pax: 2 }}"));
+            Server.Store["tourBookings"].Add(JObject.Parse($@"{{ Pk_TourBooking: 900, Fk_TourBooking: 900, NxID: 'TB:900', NxID_Itinerary: 'ITN:7', DepartureCode: '{Server.JetKey}', ProdDateTime: '{when}', StartDateTime: '{when}', BookStatusE: 10,
+                Places: 2, AmountInc: 198, BalanceInc: 198, Items: [ {{ Code: 'ADULT', Name: 'ADULT', Units: 2, UnitPriceInc: 99, PlacesPerUnit: 1 }} ] }}"));
+            var sold = new PosTransactionDTO { PosStatusE = (int)PosStatus.Completed, Items = { new PosTransactionDTO.Item { Pk_TourBooking = 900, Units = 1, UnitListPriceEx = 198m } } };
+            sold = (PosTransactionDTO)App.Communication.DoAppRequest(sold, AppRoutes.Application_SaveTransaction, true).ResponseDTO;
+
+            List<ItineraryTreeNode> tree = null;
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_EditBooking { Fk_TourBooking = 900 }, null);
+                await Until(() => Field<BindingSource>(form, "BsBooking").DataSource is Booking);
+                tree = Tree(form);
+            });
+
+            Assert.Equal(0m, tree.Single(p => p.Fk_TourBooking == 900).BalanceInc);
+            var payment = Assert.Single(tree, p => p.NodeType == ItineraryTreeNode.eNodeType.Settlement);
+            Assert.Equal(sold.Pk_PosTransaction, ((SettlementWrapper)payment.Tag).Settlement.Fk_PosTransaction);
+            Assert.EndsWith(198m.ToString("c"), payment.Caption);
+        }
+
+        [Fact]
         public void ABookingsTicket_NamesItsTripAndPlaces()
         {
             AddBooking(2, 198);
