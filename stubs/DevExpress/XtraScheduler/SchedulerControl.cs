@@ -622,7 +622,7 @@ namespace DevExpress.XtraScheduler
         private void Storage_DataChanged(object sender, EventArgs e)
         {
             var current = Appointments().ToList();
-            var kept = SelectedAppointments.Select(a => current.Contains(a) ? a : current.FirstOrDefault(c => c.RowHandle != null && c.RowHandle == a.RowHandle))
+            var kept = SelectedAppointments.Select(a => current.Contains(a) ? a : current.FirstOrDefault(c => c.RowHandle != null && c.RowHandle == a.RowHandle || c.Id != null && Equals(c.Id, a.Id)))
                 .Where(a => a != null).Distinct().ToList();
             SelectedAppointments.Clear();
             kept.ForEach(SelectedAppointments.Add);

@@ -197,6 +197,29 @@ namespace WelraRix.Tests.People
             });
         }
 
+        /// <summary>
+        /// Close with a plan added below another, No to "Close screen?", then Save: the plan is kept.
+        /// </summary>
+        [Fact]
+        public void APlanSavedAfterNoToCloseScreen_IsKept()
+        {
+            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "DAY", ["Name"] = "Day pass", ["Active"] = true });
+            OnPlansScreen(form =>
+            {
+                GateUi.WhenShown<NewRecordForm>(pop =>
+                {
+                    pop.Controls.Find("Code", true).Single().Text = "SOLO";
+                    GateUi.Click(pop, "OK");
+                });
+                GateUi.Field<SimpleButton>(form, "AddButton").PerformClick();
+                GateUi.WhenShown<Form>(box => GateUi.Click(box, "No"));
+                GateUi.Field<SimpleButton>(form, "CloseButton").PerformClick();
+                GateUi.WhenShown<ConfirmSaveForm>(pop => GateUi.Click(pop, "Save"));
+                GateUi.Field<SimpleButton>(form, "SaveButton").PerformClick();
+                GateUi.PumpUntil(() => Server.Store["Membership"].All().Any(p => (string)p["Code"] == "SOLO"));
+            });
+        }
+
         [Fact]
         public void PersonMemberships_ShowTheirPlansName()
         {

@@ -179,6 +179,50 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
+        /// A booking double-clicked, Save + close in its popup, then the Booking tab's To POS at once
+        /// (the view has reloaded the bookings): the till takes the booking still shown selected.
+        /// </summary>
+        [Fact]
+        public void ToPos_RightAfterTheBookingPopupsSaveAndClose_PutsTheBookingOnTheTill()
+        {
+            var booked = BookWalkIn(10).GetAwaiter().GetResult();
+            PosTransactionObj sale = null;
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Appointment))
+                {
+                    var loaded = form.LoadAllData();
+                    GateUi.PumpUntil(() => context.RunPosted() && loaded.IsCompleted);
+                    var scheduler = Field<DevExpress.XtraScheduler.SchedulerControl>(form, "SchedulerControl");
+                    var data = Field<DevExpress.XtraScheduler.SchedulerDataStorage>(form, "SchedulerData");
+                    var found = (Task)Call(form, "FindBooking", booked.Booking.Fk_Booking);
+                    GateUi.PumpUntil(() => context.RunPosted() && found.IsCompleted);
+                    var shown = scheduler.SelectedAppointments.Single();
+                    GateUi.WhenShown<welrarixapp::WelraRix.App.Forms.Shell.popPassword>(pin =>
+                    {
+                        pin.Controls.Find("txtPassword", true).Single().Text = "1234";
+                        GateUi.Click(pin, "OK");
+                    });
+                    GateUi.WhenShown<BookingPopup>(popup =>
+                    {
+                        Call(popup, "btnSaveClose_Click", null, EventArgs.Empty);
+                        GateUi.PumpUntil(() => context.RunPosted() && popup.DialogResult == DialogResult.OK);
+                    });
+                    var edited = (Task)Call(form, "EditBooking", shown.RowHandle, null, false);
+                    GateUi.PumpUntil(() => context.RunPosted() && edited.IsCompleted
+                        && data.Appointments.GetAppointmentById(booked.Booking.Fk_Booking)?.RowHandle != shown.RowHandle);
+                    GateUi.PumpUntil(() => context.RunPosted() && !Field<System.Windows.Forms.Timer>(form, "_refreshTimer").Enabled);
+                    Call(form, "btnToPos_Click", null, EventArgs.Empty);
+                    GateUi.PumpUntil(() => context.RunPosted() && Application.OpenForms.OfType<PosForm>().Any(), 5000);
+                }
+                var pos = Application.OpenForms.OfType<PosForm>().Single();
+                sale = (PosTransactionObj)typeof(PosForm).GetProperty("Transaction", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pos);
+            });
+
+            Assert.Equal(310, Assert.Single(sale.Items).PluCode);
+        }
+
+        /// <summary>
         /// A second click on the product picked in the scheduler's product tree keeps it a pick
         /// list: no editor opens over its name, which would take the double-click that opens the
         /// hire popup.

@@ -128,7 +128,9 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 			{
 				CheckRowStatus((DataTable)dt);
 				// The view is narrowed to pending rows only so that its Count reports unsaved
-				// changes; the filter is left in place afterwards.
+				// changes; the filter is left in place afterwards. The position goes to the first
+				// row first, as in DoSave.
+				_BindingSource.Position = 0;
 				dt.DefaultView.RowStateFilter = DataViewRowState.Added | DataViewRowState.Deleted | DataViewRowState.ModifiedCurrent;
 				if (dt.DefaultView.Count > 0)
 				{
