@@ -212,6 +212,38 @@ namespace WelraRix.Tests.Stock
         }
 
         /// <summary>
+        /// Functions > Create credit note on a posted purchase opens a new credit on the credit tab
+        /// with the purchase's lines, their PLU code, name and the units delivered.
+        /// </summary>
+        [Fact]
+        public async Task Create_credit_note_credits_a_posted_purchases_lines()
+        {
+            GateUi.EnsureDisplay();
+            int posted = await PostPurchase(false, 4);
+            string[] shown = null;
+            UiQueue.Run(context =>
+            {
+                using (var form = new StockManagementForm())
+                {
+                    form.Show();
+                    var prepared = (Task)typeof(welrarixapp::WelraRix.App.Forms.Shell.NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
+                    GateUi.PumpUntil(() => context.RunPosted() && prepared.IsCompleted && (purchase.Current as StockBO.RetailPurchase)?.Fk_RetailPurchase == posted);
+                    var create = new DevExpress.Utils.Menu.DXMenuItem("Create credit note") { Tag = (int)StockManagementForm.eFunctionsMenu.CreateCreditNote };
+                    typeof(StockManagementForm).GetMethod("FunctionsMenu_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { create, EventArgs.Empty });
+                    var credit = GateUi.Field<BindingSource>(form, "bsCreditNote");
+                    GateUi.PumpUntil(() => context.RunPosted() && (credit.Current as StockBO.RetailPurchase)?.Fk_RetailPurchase > posted);
+                    var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridControlCreditNote").Controls.OfType<DataGridView>().Single();
+                    shown = grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue?.ToString()).ToArray();
+                }
+            });
+
+            Assert.Contains("3101", shown);
+            Assert.Contains("Wool beanie", shown);
+            Assert.Contains("4", shown);
+        }
+
+        /// <summary>
         /// A new purchase (made by Purchase with no supplier) whose supplier is then picked shows a
         /// scanned item's line with its PLU code and name before it is saved.
         /// </summary>
