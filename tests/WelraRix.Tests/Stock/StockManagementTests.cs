@@ -213,7 +213,8 @@ namespace WelraRix.Tests.Stock
 
         /// <summary>
         /// Functions > Create credit note on a posted purchase opens a new credit on the credit tab
-        /// with the purchase's lines, their PLU code, name and the units delivered.
+        /// with the purchase's lines, their PLU code, name and the units delivered; a line's units
+        /// changed change its amount.
         /// </summary>
         [Fact]
         public async Task Create_credit_note_credits_a_posted_purchases_lines()
@@ -221,6 +222,7 @@ namespace WelraRix.Tests.Stock
             GateUi.EnsureDisplay();
             int posted = await PostPurchase(false, 4);
             string[] shown = null;
+            string amount = null;
             UiQueue.Run(context =>
             {
                 using (var form = new StockManagementForm())
@@ -235,12 +237,16 @@ namespace WelraRix.Tests.Stock
                     GateUi.PumpUntil(() => context.RunPosted() && (credit.Current as StockBO.RetailPurchase)?.Fk_RetailPurchase > posted);
                     var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridControlCreditNote").Controls.OfType<DataGridView>().Single();
                     shown = grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue?.ToString()).ToArray();
+                    GateUi.Field<GridView>(form, "gridViewCreditNote").SetRowCellValue(0, "UnitsDelivered", 2);
+                    amount = GateUi.Field<GridView>(form, "gridViewCreditNote").GetRowCellDisplayText(0, "CostExEdit");
                 }
             });
 
             Assert.Contains("3101", shown);
             Assert.Contains("Wool beanie", shown);
             Assert.Contains("4", shown);
+            // The Amount column is bound to the line's CostExEdit (units credited times unit cost).
+            Assert.EndsWith("23.00", amount);
         }
 
         /// <summary>

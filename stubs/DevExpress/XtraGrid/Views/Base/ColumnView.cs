@@ -1037,7 +1037,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private bool IsUnbound(GridColumn column)
         {
-            if (column.UnboundType != UnboundColumnType.Bound || !string.IsNullOrEmpty(column.UnboundExpression))
+            // An expression alone leaves a column that names a field of the row bound to that field.
+            if (column.UnboundType != UnboundColumnType.Bound)
             {
                 return true;
             }
