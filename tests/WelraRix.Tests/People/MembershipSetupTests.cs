@@ -320,15 +320,15 @@ namespace WelraRix.Tests.People
         }
 
         /// <summary>
-        /// People's Details tab: Send beside Registration email, with a membership picked on the
-        /// Memberships tab and answered Yes, e-mails its person.
+        /// People's Details tab, with a membership past its end picked on the Memberships tab: Send
+        /// beside Registration email, answered Yes, e-mails its person, and Validate marks it Expired.
         /// </summary>
         [Fact]
-        public void RegistrationEmailOnPeople_IsSentToTheMembershipsPerson()
+        public void RegistrationEmailAndValidateOnPeople_MailTheMembershipsPerson_AndExpireItPastItsEnd()
         {
             Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
             Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 41, ["FirstName"] = "Ana", ["LastName"] = "Reyes", ["Email"] = "ana@example.com" });
-            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042' }"));
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042', StatusE: 1, EndDate: '2020-01-31T00:00:00' }"));
             UiQueue.OnMainWindow((main, context) =>
             {
                 var form = main.ShowForm("welrarix.person");
@@ -340,26 +340,10 @@ namespace WelraRix.Tests.People
                 form.GetType().GetMethod("BtnRegistrationEmail_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
                 GateUi.PumpUntil(() => context.RunPosted() && Server.Store["emailsSent"].All().Any(), 5000);
                 answer.Stop();
-            });
-            Assert.Equal("ana@example.com", (string)Assert.Single(Server.Store["emailsSent"].All())["To"]);
-        }
-
-        /// <summary>
-        /// People's Details tab: Validate beside Check status, with a membership past its end picked
-        /// on the Memberships tab, marks it Expired.
-        /// </summary>
-        [Fact]
-        public void ValidateOnPeople_ExpiresAMembershipPastItsEnd()
-        {
-            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042', StatusE: 1, EndDate: '2020-01-31T00:00:00' }"));
-            UiQueue.OnMainWindow((main, context) =>
-            {
-                var form = main.ShowForm("welrarix.person");
-                GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<Task>(form, "_PrepareFormTask").IsCompleted);
-                GateUi.Field<BindingSource>(form, "bsMemberships").DataSource = new[] { new welrarixapp::WelraRix.Server.Database.BusinessObjects.MembershipBO.Search { Fk_PersonMembership = 5, Fk_Membership = 7 } };
                 form.GetType().GetMethod("BtnValidateMembership_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
                 GateUi.PumpUntil(() => context.RunPosted() && (int)Server.Store["personMemberships"].All().Single()["StatusE"] == -1, 5000);
             });
+            Assert.Equal("ana@example.com", (string)Assert.Single(Server.Store["emailsSent"].All())["To"]);
         }
 
         [Fact]
