@@ -733,7 +733,7 @@ namespace NxServer.Routes
                     foreach (var detail in (Json.Get(dto, "EmailDetails") as JArray ?? new JArray()).OfType<JObject>())
                     {
                         var address = Json.Str(detail, "PersonEmail") ?? "";
-                        bool valid = address.Contains("@") && address.IndexOf('.', address.IndexOf('@')) > 0;
+                        bool valid = IsEmailAddress(address);
                         if (valid)
                         {
                             r.Store["emailsSent"].Add(new JObject
@@ -754,10 +754,16 @@ namespace NxServer.Routes
             }
         }
 
+        /// <summary>An address with an @ and a dot after it.</summary>
+        internal static bool IsEmailAddress(string address)
+        {
+            return address.Contains("@") && address.IndexOf('.', address.IndexOf('@')) > 0;
+        }
+
         private static long PersonEmail(Request r, int fk_Person, string subject)
         {
             var address = Json.Str(r.Store["persons"].Find("Fk_Person", fk_Person), "Email") ?? "";
-            if (!(address.Contains("@") && address.IndexOf('.', address.IndexOf('@')) > 0)) throw new ApiError(400, $"Person {fk_Person} has no e-mail address.");
+            if (!IsEmailAddress(address)) throw new ApiError(400, $"Person {fk_Person} has no e-mail address.");
             return Json.Long(r.Store["emailsSent"].Add(new JObject { ["To"] = address, ["Subject"] = subject, ["DateTime"] = DateTime.Now.ToString("s") }, "Fk_Document"), "Fk_Document");
         }
 

@@ -609,7 +609,7 @@ namespace NxServer.Routes
         {
             var email = r.BodyObject;
             var address = Json.Str(email, "ToAddress") ?? "";
-            if (!(address.Contains("@") && address.IndexOf('.', address.IndexOf('@')) > 0)) throw new ApiError(400, $"'{address}' is not an e-mail address.");
+            if (!PeopleRoutes.IsEmailAddress(address)) throw new ApiError(400, $"'{address}' is not an e-mail address.");
             r.Store["emailsSent"].Add(new JObject
             {
                 ["To"] = address,
