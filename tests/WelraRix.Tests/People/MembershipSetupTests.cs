@@ -179,21 +179,13 @@ namespace WelraRix.Tests.People
         [Fact]
         public void APlanSavedAfterEditInConfirmChanges_IsKept()
         {
-            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "DAY", ["Name"] = "Day pass", ["Active"] = true });
-            OnPlansScreen(form =>
+            APlanAddedBelowAnother_IsKeptAfter(form =>
             {
-                GateUi.WhenShown<NewRecordForm>(pop =>
-                {
-                    pop.Controls.Find("Code", true).Single().Text = "SOLO";
-                    GateUi.Click(pop, "OK");
-                });
-                GateUi.Field<SimpleButton>(form, "AddButton").PerformClick();
                 var save = GateUi.Field<SimpleButton>(form, "SaveButton");
                 GateUi.WhenShown<ConfirmSaveForm>(pop => GateUi.Click(pop, "Edit"));
                 save.PerformClick();
                 GateUi.WhenShown<ConfirmSaveForm>(pop => GateUi.Click(pop, "Save"));
                 save.PerformClick();
-                GateUi.PumpUntil(() => Server.Store["Membership"].All().Any(p => (string)p["Code"] == "SOLO"));
             });
         }
 
@@ -202,6 +194,18 @@ namespace WelraRix.Tests.People
         /// </summary>
         [Fact]
         public void APlanSavedAfterNoToCloseScreen_IsKept()
+        {
+            APlanAddedBelowAnother_IsKeptAfter(form =>
+            {
+                GateUi.WhenShown<Form>(box => GateUi.Click(box, "No"));
+                GateUi.Field<SimpleButton>(form, "CloseButton").PerformClick();
+                GateUi.WhenShown<ConfirmSaveForm>(pop => GateUi.Click(pop, "Save"));
+                GateUi.Field<SimpleButton>(form, "SaveButton").PerformClick();
+            });
+        }
+
+        /// <summary>Adds the plan SOLO below a plan of the server's on the plans screen, runs the steps and waits until the server holds SOLO.</summary>
+        private void APlanAddedBelowAnother_IsKeptAfter(Action<Form> steps)
         {
             Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "DAY", ["Name"] = "Day pass", ["Active"] = true });
             OnPlansScreen(form =>
@@ -212,10 +216,7 @@ namespace WelraRix.Tests.People
                     GateUi.Click(pop, "OK");
                 });
                 GateUi.Field<SimpleButton>(form, "AddButton").PerformClick();
-                GateUi.WhenShown<Form>(box => GateUi.Click(box, "No"));
-                GateUi.Field<SimpleButton>(form, "CloseButton").PerformClick();
-                GateUi.WhenShown<ConfirmSaveForm>(pop => GateUi.Click(pop, "Save"));
-                GateUi.Field<SimpleButton>(form, "SaveButton").PerformClick();
+                steps(form);
                 GateUi.PumpUntil(() => Server.Store["Membership"].All().Any(p => (string)p["Code"] == "SOLO"));
             });
         }

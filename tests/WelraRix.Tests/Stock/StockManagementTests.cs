@@ -73,6 +73,21 @@ namespace WelraRix.Tests.Stock
             return (await Stock.Get_StockForLocation(location)).Single(p => p.Fk_RetailItem == Beanie).UnitsAtLocation;
         }
 
+        /// <summary>Opens the screen and runs the steps once it has prepared.</summary>
+        private static void OnScreen(Action<StockManagementForm, UiQueue> steps)
+        {
+            UiQueue.Run(context =>
+            {
+                using (var form = new StockManagementForm())
+                {
+                    form.Show();
+                    var prepared = (Task)typeof(welrarixapp::WelraRix.App.Forms.Shell.NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    GateUi.PumpUntil(() => context.RunPosted() && prepared.IsCompleted);
+                    steps(form, context);
+                }
+            });
+        }
+
         private async Task<int> PostPurchase(bool isCredit, int units)
         {
             var purchase = new StockBO.RetailPurchase { IsCredit = isCredit, Fk_Contact = Supplier, Fk_Location = Shop, OrderDate = DateTime.Today, UserCode = "ADM" };
@@ -128,27 +143,21 @@ namespace WelraRix.Tests.Stock
             await Stock.Put_RetailTransfer_Items(id, new List<StockBO.RetailTransferItem> { new StockBO.RetailTransferItem { Fk_RetailItem = 3, Units = 1 } });
 
             StockBO.RetailTransferItem line = null;
-            UiQueue.Run(context =>
+            OnScreen((form, context) =>
             {
-                using (var form = new StockManagementForm())
-                {
-                    form.Show();
-                    var prepared = (Task)typeof(welrarixapp::WelraRix.App.Forms.Shell.NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                    GateUi.PumpUntil(() => context.RunPosted() && prepared.IsCompleted);
-                    typeof(StockManagementForm).GetMethod("LoadTransfer", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { id });
-                    var items = GateUi.Field<BindingSource>(form, "bsTransferItems");
-                    GateUi.PumpUntil(() => context.RunPosted() && items.Count == 1);
-                    line = (StockBO.RetailTransferItem)items[0];
-                    var view = GateUi.Field<GridView>(form, "gridViewTransfer");
-                    view.FocusedRowHandle = 0;
-                    view.FocusedColumn = view.Columns["PluCode"];
-                    view.ShowEditor();
-                    // The cell's list lies over the grid.
-                    ComboBox list = null;
-                    GateUi.PumpUntil(() => (list = view.GridControl.Controls.Cast<Control>().SelectMany(p => p.Controls.OfType<ComboBox>()).FirstOrDefault()) != null);
-                    list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(p => p.ToString() == "3101");
-                    GateUi.PumpUntil(() => context.RunPosted() && line.UnitsOriginalTo != null);
-                }
+                typeof(StockManagementForm).GetMethod("LoadTransfer", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { id });
+                var items = GateUi.Field<BindingSource>(form, "bsTransferItems");
+                GateUi.PumpUntil(() => context.RunPosted() && items.Count == 1);
+                line = (StockBO.RetailTransferItem)items[0];
+                var view = GateUi.Field<GridView>(form, "gridViewTransfer");
+                view.FocusedRowHandle = 0;
+                view.FocusedColumn = view.Columns["PluCode"];
+                view.ShowEditor();
+                // The cell's list lies over the grid.
+                ComboBox list = null;
+                GateUi.PumpUntil(() => (list = view.GridControl.Controls.Cast<Control>().SelectMany(p => p.Controls.OfType<ComboBox>()).FirstOrDefault()) != null);
+                list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(p => p.ToString() == "3101");
+                GateUi.PumpUntil(() => context.RunPosted() && line.UnitsOriginalTo != null);
             });
 
             Assert.Equal("Wool beanie", line.ItemName);
@@ -167,17 +176,12 @@ namespace WelraRix.Tests.Stock
             await PostPurchase(false, 6);
 
             object highlighted = null, opened = null;
-            UiQueue.Run(context =>
+            OnScreen((form, context) =>
             {
-                using (var form = new StockManagementForm())
-                {
-                    form.Show();
-                    var prepared = (Task)typeof(welrarixapp::WelraRix.App.Forms.Shell.NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                    var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
-                    GateUi.PumpUntil(() => context.RunPosted() && prepared.IsCompleted && purchase.Current is StockBO.RetailPurchase);
-                    highlighted = ((StockBO.RetailSummary)GateUi.Field<BindingSource>(form, "bsSummary").Current).Fk_RetailPurchase;
-                    opened = ((StockBO.RetailPurchase)purchase.Current).Fk_RetailPurchase;
-                }
+                var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
+                GateUi.PumpUntil(() => context.RunPosted() && purchase.Current is StockBO.RetailPurchase);
+                highlighted = ((StockBO.RetailSummary)GateUi.Field<BindingSource>(form, "bsSummary").Current).Fk_RetailPurchase;
+                opened = ((StockBO.RetailPurchase)purchase.Current).Fk_RetailPurchase;
             });
 
             Assert.Equal(highlighted, opened);
@@ -194,18 +198,13 @@ namespace WelraRix.Tests.Stock
             int posted = await PostPurchase(false, 4);
 
             int rows = 0;
-            UiQueue.Run(context =>
+            OnScreen((form, context) =>
             {
-                using (var form = new StockManagementForm())
-                {
-                    form.Show();
-                    var prepared = (Task)typeof(welrarixapp::WelraRix.App.Forms.Shell.NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                    var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
-                    GateUi.PumpUntil(() => context.RunPosted() && prepared.IsCompleted && (purchase.Current as StockBO.RetailPurchase)?.Fk_RetailPurchase == posted);
-                    GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnAddPurchase").PerformClick();
-                    GateUi.PumpUntil(() => context.RunPosted() && ((StockBO.RetailPurchase)purchase.Current).Fk_RetailPurchase > posted);
-                    rows = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridControlPurchase").Controls.OfType<DataGridView>().Single().RowCount;
-                }
+                var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
+                GateUi.PumpUntil(() => context.RunPosted() && (purchase.Current as StockBO.RetailPurchase)?.Fk_RetailPurchase == posted);
+                GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnAddPurchase").PerformClick();
+                GateUi.PumpUntil(() => context.RunPosted() && ((StockBO.RetailPurchase)purchase.Current).Fk_RetailPurchase > posted);
+                rows = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridControlPurchase").Controls.OfType<DataGridView>().Single().RowCount;
             });
 
             Assert.Equal(1, rows);
@@ -223,23 +222,18 @@ namespace WelraRix.Tests.Stock
             int posted = await PostPurchase(false, 4);
             string[] shown = null;
             string amount = null;
-            UiQueue.Run(context =>
+            OnScreen((form, context) =>
             {
-                using (var form = new StockManagementForm())
-                {
-                    form.Show();
-                    var prepared = (Task)typeof(welrarixapp::WelraRix.App.Forms.Shell.NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                    var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
-                    GateUi.PumpUntil(() => context.RunPosted() && prepared.IsCompleted && (purchase.Current as StockBO.RetailPurchase)?.Fk_RetailPurchase == posted);
-                    var create = new DevExpress.Utils.Menu.DXMenuItem("Create credit note") { Tag = (int)StockManagementForm.eFunctionsMenu.CreateCreditNote };
-                    typeof(StockManagementForm).GetMethod("FunctionsMenu_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { create, EventArgs.Empty });
-                    var credit = GateUi.Field<BindingSource>(form, "bsCreditNote");
-                    GateUi.PumpUntil(() => context.RunPosted() && (credit.Current as StockBO.RetailPurchase)?.Fk_RetailPurchase > posted);
-                    var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridControlCreditNote").Controls.OfType<DataGridView>().Single();
-                    shown = grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue?.ToString()).ToArray();
-                    GateUi.Field<GridView>(form, "gridViewCreditNote").SetRowCellValue(0, "UnitsDelivered", 2);
-                    amount = GateUi.Field<GridView>(form, "gridViewCreditNote").GetRowCellDisplayText(0, "CostExEdit");
-                }
+                var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
+                GateUi.PumpUntil(() => context.RunPosted() && (purchase.Current as StockBO.RetailPurchase)?.Fk_RetailPurchase == posted);
+                var create = new DevExpress.Utils.Menu.DXMenuItem("Create credit note") { Tag = (int)StockManagementForm.eFunctionsMenu.CreateCreditNote };
+                typeof(StockManagementForm).GetMethod("FunctionsMenu_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { create, EventArgs.Empty });
+                var credit = GateUi.Field<BindingSource>(form, "bsCreditNote");
+                GateUi.PumpUntil(() => context.RunPosted() && (credit.Current as StockBO.RetailPurchase)?.Fk_RetailPurchase > posted);
+                var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridControlCreditNote").Controls.OfType<DataGridView>().Single();
+                shown = grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue?.ToString()).ToArray();
+                GateUi.Field<GridView>(form, "gridViewCreditNote").SetRowCellValue(0, "UnitsDelivered", 2);
+                amount = GateUi.Field<GridView>(form, "gridViewCreditNote").GetRowCellDisplayText(0, "CostExEdit");
             });
 
             Assert.Contains("3101", shown);
@@ -258,26 +252,20 @@ namespace WelraRix.Tests.Stock
         {
             GateUi.EnsureDisplay();
             string[] shown = null;
-            UiQueue.Run(context =>
+            OnScreen((form, context) =>
             {
-                using (var form = new StockManagementForm())
-                {
-                    form.Show();
-                    var prepared = (Task)typeof(welrarixapp::WelraRix.App.Forms.Shell.NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                    GateUi.PumpUntil(() => context.RunPosted() && prepared.IsCompleted);
-                    GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnAddPurchase").PerformClick();
-                    var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
-                    GateUi.PumpUntil(() => context.RunPosted() && (purchase.Current as StockBO.RetailPurchase)?.Fk_RetailPurchase > 0);
-                    var supplier = GateUi.Field<welrarixapp::WelraRix.App.UiControls.DropListEx>(form, "supplierList");
-                    supplier.EditValue = Supplier;
-                    supplier.DataBindings[0].WriteValue();
-                    var scan = GateUi.Field<welrarixapp::WelraRix.App.UiControls.TextEx>(form, "TxtScanPurchase");
-                    scan.Text = "9400000031016";
-                    typeof(StockManagementForm).GetMethod("TxtScan_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { scan, new KeyPressEventArgs('\r') });
-                    var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridControlPurchase").Controls.OfType<DataGridView>().Single();
-                    GateUi.PumpUntil(() => context.RunPosted() && scan.Text == "" && grid.RowCount == 2);
-                    shown = grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue?.ToString()).ToArray();
-                }
+                GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnAddPurchase").PerformClick();
+                var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
+                GateUi.PumpUntil(() => context.RunPosted() && (purchase.Current as StockBO.RetailPurchase)?.Fk_RetailPurchase > 0);
+                var supplier = GateUi.Field<welrarixapp::WelraRix.App.UiControls.DropListEx>(form, "supplierList");
+                supplier.EditValue = Supplier;
+                supplier.DataBindings[0].WriteValue();
+                var scan = GateUi.Field<welrarixapp::WelraRix.App.UiControls.TextEx>(form, "TxtScanPurchase");
+                scan.Text = "9400000031016";
+                typeof(StockManagementForm).GetMethod("TxtScan_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { scan, new KeyPressEventArgs('\r') });
+                var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridControlPurchase").Controls.OfType<DataGridView>().Single();
+                GateUi.PumpUntil(() => context.RunPosted() && scan.Text == "" && grid.RowCount == 2);
+                shown = grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue?.ToString()).ToArray();
             });
 
             Assert.Contains("3101", shown);
