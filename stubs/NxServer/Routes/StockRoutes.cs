@@ -29,6 +29,12 @@ namespace NxServer.Routes
             { "GiftVoucher", 90 }, { "Admission", 100 }, { "AdmissionPackage", 101 }, { "MultiUseRetailVoucher", 110 }, { "EventTicket", 200 },
         };
 
+        /// <summary>The client's Account.eType values by name and by description.</summary>
+        private static readonly Dictionary<string, int> AccountTypes = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "Debtor", 10 }, { "Agent All", 10 }, { "Creditor", 20 }, { "Referral", 20 }, { "Deposit", 30 }, { "Cash", 40 }, { "Direct", 40 }, { "Internal", 50 }, { "Internal charge", 50 },
+        };
+
         public void Register(RouteTable routes)
         {
             routes.Map("GET", "api/app/Stock/RetailAdjustment", r => Adjustment(r.Store, r.QInt("id")));
@@ -664,7 +670,10 @@ namespace NxServer.Routes
             var sent = r.BodyObject;
             string name = Required(sent, "CompanyName", 5);
             string code = Required(sent, "AccountCode");
-            Required(sent, "SaleType");
+            string saleType = Required(sent, "SaleType");
+            int type;
+            if (!AccountTypes.TryGetValue(saleType, out type) && !(int.TryParse(saleType, out type) && AccountTypes.ContainsValue(type)))
+                throw new ApiError(400, $"SaleType '{saleType}' is not an account type.");
             var account = r.Store["Account"].First(p => Json.Same(p, "AccountCode", code));
             bool update = Json.Bool(sent, "UpdateExisting");
             if (account != null && !update)
@@ -677,7 +686,7 @@ namespace NxServer.Routes
             contact = r.Store["Contact"].First(p => Json.Same(p, "ContactName", name));
             return Upsert(r.Store, "Account", "AccountID", account, new JObject
             {
-                ["fk_Contact"] = Json.Long(contact, "ContactID"), ["AccountCode"] = code, ["AccountName"] = name, ["Active"] = true, ["AccountUseE"] = 1,
+                ["fk_Contact"] = Json.Long(contact, "ContactID"), ["AccountCode"] = code, ["AccountName"] = name, ["AccountTypeE"] = type, ["Active"] = true, ["AccountUseE"] = 1,
                 ["Commission"] = Json.Str(sent, "BookingCommission"), ["RetailCommission"] = Json.Str(sent, "RetailCommission"), ["EmailAddress"] = Json.Str(sent, "AccountEmail"),
                 ["AccountGroup"] = Json.Str(sent, "Grouping"), ["AccountManager"] = Json.Str(sent, "AccountManager"), ["Notetxt"] = Json.Str(sent, "Note") ?? "",
             }, update, $"account {code}");

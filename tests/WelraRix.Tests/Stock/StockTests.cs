@@ -189,7 +189,7 @@ namespace WelraRix.Tests.Stock
             Assert.StartsWith("Added", await Import.Put_RetailSupplier(new ImportBO.RetailSupplier { CompanyName = "Coastal Crafts", City = "Nelson", Email = "sales@coastal.example" }));
             Assert.StartsWith("Added", await Import.Put_RetailItem(new ImportBO.RetailItem { ItemName = "Driftwood frame", PluCode = 5101, PriceInc = 45m, CostEx = 18m, ContactName = "Coastal Crafts", ItemType = "StockItem", ItemGroup = "Gifts" }));
             Assert.StartsWith("Added", await Import.Put_RetailItem(new ImportBO.RetailItem { ItemName = "Voucher $50", PluCode = 5190, ItemType = "GiftVoucher" }));
-            Assert.StartsWith("Added", await Import.Put_ContactAccount(new ImportBO.ContactAccount { AccountCode = "TRAVELCO", CompanyName = "TravelCo Agency", SaleType = "Agent", BookingCommission = "15%" }));
+            Assert.StartsWith("Added", await Import.Put_ContactAccount(new ImportBO.ContactAccount { AccountCode = "TRAVELCO", CompanyName = "TravelCo Agency", SaleType = "Agent All", BookingCommission = "15%" }));
             Assert.StartsWith("Added", await Import.Put_GiftVoucher(new ImportBO.GiftVoucher { VoucherReference = "GV-20001", RetailPlu = 5190, PurchaserLastName = "Ngata", ValueInc = 50m, ExpiryDate = DateTime.Today.AddYears(1) }));
             int fk_Contact = Server.AddEntity("AddCompany", "Harbour Cruises");
             int fk_Product = Server.AddEntity("AddProduct", Server.Rows<Contact>().Single(p => p.ContactID == fk_Contact), "Harbour Cruise", Product.eType.Activity);
@@ -201,7 +201,9 @@ namespace WelraRix.Tests.Stock
             var frame = Server.Rows<RetailItem>().Single(p => p.PLUcode == 5101);
             Assert.Equal(supplier.ContactID, frame.Fk_Contact);
             Assert.Equal(45m, frame.PriceInc);
-            Assert.Equal("15%", Server.Rows<Account>().Single(p => p.AccountCode == "TRAVELCO").Commission);
+            // Offered among Departures' agents: the cache's active accounts of type Debtor.
+            var agent = Server.Rows<Account>().Single(p => p.AccountCode == "TRAVELCO");
+            Assert.Equal(new object[] { "15%", true, (int)Account.eType.Debtor }, new object[] { agent.Commission, agent.Active, agent.AccountTypeE });
 
             // A row already there is refused unless "update existing" is ticked.
             var ex = await Assert.ThrowsAnyAsync<Exception>(() => Import.Put_RetailItem(new ImportBO.RetailItem { ItemName = "Driftwood frame large", PluCode = 5101, PriceInc = 55m, ItemType = "StockItem" }));
