@@ -189,25 +189,36 @@ namespace WelraRix.Tests.Stock
 
         /// <summary>
         /// A new purchase made with Purchase while a posted one is shown offers its add-new row at
-        /// once: the posted one's lines are read-only, the new one's editable again.
+        /// once, and a PLU typed in it adds the line: the posted one's lines are read-only, the new
+        /// one's editable again.
         /// </summary>
         [Fact]
-        public async Task A_new_purchase_made_after_a_posted_one_offers_its_add_new_row()
+        public async Task A_new_purchase_made_after_a_posted_one_adds_a_PLU_typed_in_its_add_new_row()
         {
             GateUi.EnsureDisplay();
             int posted = await PostPurchase(false, 4);
 
             int rows = 0;
+            string[] shown = null;
             OnScreen((form, context) =>
             {
                 var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
                 GateUi.PumpUntil(() => context.RunPosted() && (purchase.Current as StockBO.RetailPurchase)?.Fk_RetailPurchase == posted);
                 GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnAddPurchase").PerformClick();
                 GateUi.PumpUntil(() => context.RunPosted() && ((StockBO.RetailPurchase)purchase.Current).Fk_RetailPurchase > posted);
-                rows = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridControlPurchase").Controls.OfType<DataGridView>().Single().RowCount;
+                var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridControlPurchase").Controls.OfType<DataGridView>().Single();
+                rows = grid.RowCount;
+                grid.CurrentCell = grid["colPluCode", 0];
+                grid.BeginEdit(true);
+                GateUi.PumpUntil(() => context.RunPosted() && grid.Controls.OfType<ComboBox>().Any(c => c.Visible), 3000);
+                var list = grid.Controls.OfType<ComboBox>().Single();
+                list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(p => p.ToString() == "3101");
+                GateUi.Field<GridView>(form, "gridViewPurchase").CloseEditor();
+                shown = grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue?.ToString()).ToArray();
             });
 
             Assert.Equal(1, rows);
+            Assert.Contains("Wool beanie", shown);
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridView()
         {
             OptionsView.NewItemRowPositionChanged = RefreshData;
-            OptionsBehavior.EditableChanged = RefreshData;
+            OptionsBehavior.EditableChanged = () => { OnColumnsChanged(); RefreshData(); };
         }
 
         public GridView(GridControl grid) : this()
@@ -258,7 +258,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool editable = true;
         internal Action EditableChanged;
 
-        // The new item row shows or goes at once, as with NewItemRowPosition.
+        // The new item row shows or goes, and the columns open or close to editing, at once.
         public bool Editable
         {
             get { return editable; }
