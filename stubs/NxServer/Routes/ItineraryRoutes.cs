@@ -49,7 +49,7 @@ namespace NxServer.Routes
             routes.Map("GET", "api/app/Booking/itineraryID", r => ItineraryOf(r.Store, r.QInt("fk_TourBooking")));
             routes.Map("GET", "api/app/Booking/package/template", PackageTemplate);
             routes.Map("PUT", "api/app/Booking/package", PutPackage);
-            routes.Map("GET", "api/app/Booking/package/instance", r => r.Store["packageInstances"].Find("NxID", r.Q("packageInstanceNxID")) ?? throw new ApiError(400, $"Package {r.Q("packageInstanceNxID")} does not exist."));
+            routes.Map("GET", "api/app/Booking/package/instance", PackageInstance);
             routes.Map("PUT", "api/app/Booking/package/Cancelled", r => r.Store["itineraryComponents"].Update(p => Json.Same(p, "PackageInstanceNxID", r.Q("packageInstanceNxID")), p => { Json.Set(p, "IsCancelled", true); Json.Set(p, "BalanceInc", 0); Json.Set(p, "PackageStatusE", 20); }).Count);
         }
 
@@ -518,9 +518,32 @@ namespace NxServer.Routes
             return instance;
         }
 
+        /// <summary>The stored package instance, its items showing their run's places left now.</summary>
+        private static object PackageInstance(Request r)
+        {
+            var instance = r.Store["packageInstances"].Find("NxID", r.Q("packageInstanceNxID")) ?? throw new ApiError(400, $"Package {r.Q("packageInstanceNxID")} does not exist.");
+            foreach (var item in ((JArray)Json.Get(instance, "Components") ?? new JArray()).OfType<JObject>().SelectMany(c => ((JArray)Json.Get(c, "Items") ?? new JArray()).OfType<JObject>()))
+                Json.Set(item, "SpaceAvail", DeparturesRoutes.PlacesLeft(r.Store, Json.Long(item, "Fk_Product"), AvailTime(item)));
+            return instance;
+        }
+
+        private static DateTime AvailTime(JObject item)
+        {
+            DateTime when;
+            DateTime.TryParseExact((Json.Str(item, "AvailCode") ?? "").Split('.')[0], "yyyyMMddTHHmm", CultureInfo.InvariantCulture, DateTimeStyles.None, out when);
+            return when;
+        }
+
+        private static IEnumerable<JObject> SelectedItems(JObject instance)
+        {
+            return ((JArray)Json.Get(instance, "Components") ?? new JArray()).OfType<JObject>()
+                .Select(c => ((JArray)Json.Get(c, "Items") ?? new JArray()).OfType<JObject>().FirstOrDefault(p => Json.Same(p, "ID", Json.Str(c, "SelectedItemID")))).Where(p => p != null);
+        }
+
         /// <summary>
         /// Keeps the package instance on its itinerary: one itinerary line for each component's
         /// selected item, the package's price on the first. Returns the package's itinerary line.
+        /// A package of more people than a run it books has left (its own earlier places aside) is refused.
         /// </summary>
         private static object PutPackage(Request r)
         {
@@ -530,6 +553,12 @@ namespace NxServer.Routes
             int pax = options.Sum(p => Json.Int(p, "Units") * Math.Max(1, Json.Int(p, "PlacesPerUnit")));
             if (pax + Json.Int(instance, "GroupCount") <= 0) throw new ApiError(400, "The package has no people.");
             string nxID = Json.Str(instance, "NxID");
+            foreach (var item in SelectedItems(instance).Where(p => Json.Long(p, "Fk_Product") > 0))
+            {
+                int left = DeparturesRoutes.PlacesLeft(r.Store, Json.Long(item, "Fk_Product"), AvailTime(item)) + r.Store["itineraryComponents"].Where(p => Json.Same(p, "PackageInstanceNxID", nxID) && !Json.Bool(p, "IsCancelled")
+                    && Json.Long(p, "Fk_PackageComponent") == Json.Long(item, "Fk_PackageComponent") && (DateTime?)Json.Get(p, "DateTime") == AvailTime(item)).Sum(p => Json.Int(p, "Pax"));
+                if (pax > left) throw new ApiError(400, $"Only {left} places are left on this departure.");
+            }
             r.Store["packageInstances"].Remove(p => Json.Same(p, "NxID", nxID));
             r.Store["packageInstances"].Add(instance);
             r.Store["itineraryComponents"].Remove(p => Json.Same(p, "PackageInstanceNxID", nxID));
@@ -537,12 +566,9 @@ namespace NxServer.Routes
                 ? Json.Int(instance, "GroupCount") * Json.Dec(instance, "GroupPriceInc")
                 : options.Sum(p => Json.Int(p, "Units") * Json.Dec(p, "UnitPriceInc"));
             long first = 0;
-            foreach (var component in ((JArray)Json.Get(instance, "Components") ?? new JArray()).OfType<JObject>())
+            foreach (var item in SelectedItems(instance))
             {
-                var item = ((JArray)Json.Get(component, "Items") ?? new JArray()).OfType<JObject>().FirstOrDefault(p => Json.Same(p, "ID", Json.Str(component, "SelectedItemID")));
-                if (item == null) continue;
-                DateTime when;
-                DateTime.TryParseExact((Json.Str(item, "AvailCode") ?? "").Split('.')[0], "yyyyMMddTHHmm", CultureInfo.InvariantCulture, DateTimeStyles.None, out when);
+                DateTime when = AvailTime(item);
                 var line = r.Store["itineraryComponents"].Add(new JObject
                 {
                     ["Fk_Itinerary"] = Json.Long(itinerary, "Fk_Itinerary"),

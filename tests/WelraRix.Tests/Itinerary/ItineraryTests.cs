@@ -376,7 +376,7 @@ namespace WelraRix.Tests.Itinerary
         }
 
         [Fact]
-        public void APackageWhoseProductRunsThatDay_IsOfferedByDepartures_AndOpensOnThePackageTab_AndOnceCreatedTakesItsPeopleOffTheRun()
+        public void APackageWhoseProductRunsThatDay_IsOfferedByDepartures_AndOpensOnThePackageTab_AndOnceCreatedTakesItsPeopleOffTheRun_AsItShowsOpenedAgain()
         {
             // The jet boat ride is sold on the runs of the jet boat service.
             Server.Store["ProductComponent"].Add(JObject.Parse("{ ProductID: 70, fk_Service: 7, ProdComp: 'JET' }"));
@@ -385,14 +385,22 @@ namespace WelraRix.Tests.Itinerary
             Assert.Equal(Server.PackageKey, departure.DepartureCode);
             Assert.Equal(10, departure.AvailPlaces);
 
-            PackageInstance package = null;
-            string refusal = null;
+            PackageInstance package = null, opened = null;
+            string refusal = null, packageRefusal = null;
             OnScreen(async form =>
             {
                 await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = departure.DepartureCode }, null);
                 package = (PackageInstance)Field<BindingSource>(form, "BsPackage").DataSource;
                 Assert.Equal(10, package.Components[0].Items[0].SpaceAvail);
                 Assert.Null(await Call<string>(form, "SavePackage"));
+                // Opened again from the itinerary, it shows the places its run has left now; a package of nine more is refused.
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(form, "TreeItinerary");
+                tree.FocusedNode = tree.GetNodeList().Single(n => tree.GetDataRecordByNode(n) is ItineraryTreeNode p && p.NodeType == ItineraryTreeNode.eNodeType.Package);
+                await Until(() => Field<BindingSource>(form, "BsPackage").DataSource != package);
+                opened = (PackageInstance)Field<BindingSource>(form, "BsPackage").DataSource;
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = departure.DepartureCode }, null);
+                ((PackageInstance)Field<BindingSource>(form, "BsPackage").DataSource).Options[0].Units = 9;
+                packageRefusal = await Call<string>(form, "SavePackage");
                 // A booking of the ride on the same run has the places the package's two adults left.
                 await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
                 ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 9;
@@ -400,6 +408,8 @@ namespace WelraRix.Tests.Itinerary
             });
             Assert.Equal("Jet and shirt", package.PackageName);
             Assert.Equal(departure.DepartureCode, package.AvailCode);
+            Assert.Equal(8, opened.Components[0].Items[0].SpaceAvail);
+            Assert.Equal("Only 8 places are left on this departure.", packageRefusal);
             Assert.Equal("Only 8 places are left on this departure.", refusal);
             Assert.All(departures.GetAvailability(Server.Day, 1, null, null, null, true), p => Assert.Equal(8, p.AvailPlaces));
         }
