@@ -246,5 +246,36 @@ namespace WelraRix.Tests.Products
                 }
             });
         }
+
+        /// <summary>A season's prices copied into another season show in it at once, without the screen being opened again.</summary>
+        [Fact]
+        public void ACopiedSeason_ShowsItsPricesInTheTargetSeasonAtOnce()
+        {
+            var product = Server.AddPricedActivity("Glacier Heli Tours", "Heli hike", 300m, 150m).GetAwaiter().GetResult();
+            Server.Save(null, new ProductComponent { ProdCompID = Server.TempKey, ProductID = product.ProductID, ComponentName = "Heli hike", GkPriceCode = product.GkProdCode, ProdComp = product.ProdCode });
+            Server.Save(null, new PriceSeason { PriceSeasonID = Server.TempKey, Fk_Contact = product.Fk_Contact, SeasonStart = DateTime.Today.AddDays(30), SeasonCode = "NEXT" });
+            Server.Push();
+            var seasons = Server.Rows<PriceSeason>().Where(p => p.Fk_Contact == product.Fk_Contact).OrderBy(p => p.SeasonStart).ToList();
+            Func<ManageProductForm, List<PriceLineObj>> lines = f => GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPricing").DataSource as List<PriceLineObj>;
+            UiQueue.OnMainWindow((main, queue) =>
+            {
+                using (var f = new ManageProductForm())
+                {
+                    f.ExecuteMethod(new welrarixapp::WelraRix.Components.GUI.FormEx(), "welrarix.manageproduct", "gkcontactCode", product.GkContactCode);
+                    typeof(ManageProductForm).GetMethod("TimerExecuteMethod_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                    f.Show();
+                    var bsPriceSeason = GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPriceSeason");
+                    GateUi.PumpUntil(() => queue.RunPosted() && bsPriceSeason.Count == 2);
+
+                    // The copy the popup's OK starts, from the priced season into the new one, which is listed first and shown.
+                    var copy = (Task)typeof(ManageProductForm).GetMethod("CopySeason", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(int), typeof(int), typeof(bool) }, null)
+                        .Invoke(f, new object[] { seasons[0].PriceSeasonID, seasons[1].PriceSeasonID, false });
+                    GateUi.PumpUntil(() => queue.RunPosted() && copy.IsCompleted, 5000);
+                    Assert.False(copy.IsFaulted);
+                    Assert.Equal(seasons[1].PriceSeasonID, ((PriceSeason)bsPriceSeason.Current).PriceSeasonID);
+                    Assert.Equal(new[] { 300m, 150m }, lines(f).Select(p => p.PriceInc));
+                }
+            });
+        }
     }
 }

@@ -348,9 +348,11 @@ namespace WelraRix.App.Forms.Agent
                 GkPriceCode = (gridProdPrice.Tag as Keys_PriceSeason).GkPriceCode
             };
             // The copy runs on the server; the returned DTO is discarded and the local cache is
-            // refreshed instead, so the reloaded grids show the copied pricing.
+            // refreshed and the pricing service's cached answers dropped instead, so the reloaded
+            // grids show the copied pricing.
             _ = (PriceSeasonCopyDTO)App.Communication.DoAppRequest(request, AppRoutes.Application_CopyPriceSeason, true, true, 0).ResponseDTO;
             App.Cache.UpdateCache(true);
+            _ProductSetupAPI.CacheReset();
             await LoadDataForCurrentContact();
             ShowDataForCurrentContact(0);
         }
