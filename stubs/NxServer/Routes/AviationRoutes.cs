@@ -601,13 +601,14 @@ namespace NxServer.Routes
             }).ToList();
         }
 
-        /// <summary>A copy of the stored booking and its travellers, as a new booking on the same departure.</summary>
+        /// <summary>A copy of the stored booking and its travellers, as a new Active booking on the same departure.</summary>
         private static object DuplicateBooking(Request r)
         {
             int bookID = r.QInt("bookID");
             var copy = (JObject)Booking(r.Store, bookID).DeepClone();
             foreach (var field in new[] { "Pk_TourBooking", "Fk_TourBooking", "History", "BookingPersons", "BookingGuide", "BookingDetails", "HasBookPerson", "HasBookGuide" }) copy.Remove(field);
             Json.Set(copy, "BalanceInc", Json.Dec(copy, "AmountInc"));
+            Json.Set(copy, "BookStatusE", 10);
             if (Json.Get(copy, "NxID") != null) Json.Set(copy, "NxID", "TB:" + Guid.NewGuid().ToString("N").Substring(0, 8));
             int newId = Json.Int(r.Store["tourBookings"].Add(copy, "Pk_TourBooking"), "Pk_TourBooking");
             foreach (var person in Persons(r.Store, bookID))

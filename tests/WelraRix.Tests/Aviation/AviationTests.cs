@@ -282,18 +282,19 @@ namespace WelraRix.Tests.Aviation
             Assert.Equal("Status set to CheckedIn", history.HistoryTxt);
         }
 
-        /// <summary>Pre-flight check-in's Duplicate: a new booking with the stored booking's travellers, owing its own amount, the original kept.</summary>
+        /// <summary>Pre-flight check-in's Duplicate: a new booking with the stored booking's travellers, Active and owing its own amount, the original kept.</summary>
         [Fact]
         public async Task PreFlightCheckin_DuplicateCopiesTheBookingAndItsTravellers()
         {
-            // The original is paid.
-            Server.Store["tourBookings"].Update(b => true, b => { b["AmountInc"] = 300m; b["BalanceInc"] = 0m; });
+            // The original is paid and checked in.
+            Server.Store["tourBookings"].Update(b => true, b => { b["AmountInc"] = 300m; b["BalanceInc"] = 0m; b["BookStatusE"] = (int)TourBooking.eStatus.CheckedIn; });
             var copy = await Aviation.Post_BookingDuplicate(701);
             Assert.NotEqual(701, copy.Fk_TourBooking);
             Assert.Equal("Ana Rua", Assert.Single(copy.BookingPersons).PersonName);
             Assert.Equal("Ana Rua", Assert.Single((await Aviation.Get_Booking(701)).BookingPersons).PersonName);
             var listed = await new CheckinAPI(App_Session.HttpClientApi).Get_Bookings(Server.Day, 0, 3, "");
             Assert.Equal(300m, listed.Single(p => p.Fk_TourBooking == copy.Fk_TourBooking).BalanceInc);
+            Assert.Equal((int)TourBooking.eStatus.Active, listed.Single(p => p.Fk_TourBooking == copy.Fk_TourBooking).BookStatusE);
             Assert.Equal(0m, listed.Single(p => p.Fk_TourBooking == 701).BalanceInc);
         }
 
