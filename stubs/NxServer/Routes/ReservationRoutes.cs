@@ -79,8 +79,9 @@ namespace NxServer.Routes
         /// <summary>
         /// ReservationBO.SplitByPerson: the people listed move to a new booking of the same
         /// departure, with their places and the units of their options (of those the booking
-        /// holds, the promotion line staying); the value and balance move with them. The new
-        /// booking is in the name of the first of them who is a person, on the same itinerary.
+        /// holds, the promotion line staying); their share of the value, balance and account
+        /// postings moves with them. The new booking is in the name of the first of them who is a
+        /// person, on the same itinerary.
         /// Answers the new booking's number.
         /// </summary>
         private static object SplitByPerson(Request r)
@@ -172,6 +173,16 @@ namespace NxServer.Routes
                 Json.Set(p, "BalanceInc", Json.Dec(p, "BalanceInc") - movedBalance);
             });
             r.Store["bookPersons"].Update(p => ids.Contains(Json.Int(p, "TourBookPersonID")), p => Json.Set(p, "TourBookID", newId));
+            // Each account posting's share of the value moves too, in order, so the new booking's header line stays first.
+            foreach (var posting in r.Store["tourBookAccounts"].Where(p => Json.Int(p, "Fk_TourBooking") == fromId).OrderBy(p => Json.Int(p, "pk_TourBookAccount")))
+            {
+                decimal share = value == 0 ? 0m : Math.Round(Json.Dec(posting, "Amount") * movedValue / value, 2);
+                r.Store["tourBookAccounts"].Update(p => Json.Int(p, "pk_TourBookAccount") == Json.Int(posting, "pk_TourBookAccount"), p => Json.Set(p, "Amount", Json.Dec(p, "Amount") - share));
+                Json.Set(posting, "pk_TourBookAccount", 0);
+                Json.Set(posting, "Fk_TourBooking", newId);
+                Json.Set(posting, "Amount", share);
+                r.Store["tourBookAccounts"].Add(posting, "pk_TourBookAccount");
+            }
 
             // The new booking goes on the itinerary of the one it came from.
             var line = r.Store["itineraryComponents"].Find("Fk_TourBooking", fromId);
@@ -261,18 +272,22 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// Removes the booking's postings as if they were never made, giving its balance back what
-        /// its debtor lines took off it. A booking on an invoice keeps them: its postings can only be reversed.
+        /// Removes the booking's last postings (from the header line of its last Post to invoice on)
+        /// that no invoice holds, as if they were never made, giving its balance back what their
+        /// debtor lines took off it. Postings on an invoice stay: those can only be reversed.
         /// </summary>
         private static string ClearPostings(Store store, int fk_TourBooking)
         {
             Booking(store, fk_TourBooking);
+            var all = store["tourBookAccounts"].Where(p => Json.Int(p, "Fk_TourBooking") == fk_TourBooking);
+            int last = all.Where(p => Json.Int(p, "DetailTypeE") == HeaderType).Select(p => Json.Int(p, "pk_TourBookAccount")).DefaultIfEmpty(0).Max();
+            var postings = all.Where(p => Json.Int(p, "pk_TourBookAccount") >= last && Json.Int(p, "InvoiceNumber") == 0).ToList();
             var invoice = store["invoices"].First(p => (Json.Get(p, "Fk_TourBookIDs") as JArray ?? new JArray()).Any(b => b.Value<int>() == fk_TourBooking));
-            if (invoice != null) throw new ApiError(400, $"Booking {fk_TourBooking} is on invoice {Json.Int(invoice, "Fk_Invoice")}: reverse its postings instead.");
-            var postings = store["tourBookAccounts"].Where(p => Json.Int(p, "Fk_TourBooking") == fk_TourBooking);
+            if (invoice != null && postings.All(p => Json.Int(p, "DetailTypeE") == HeaderType)) throw new ApiError(400, $"Booking {fk_TourBooking} is on invoice {Json.Int(invoice, "Fk_Invoice")}: reverse its postings instead.");
             if (postings.Count == 0) return $"Booking {fk_TourBooking} has no postings to clear.";
             decimal posted = postings.Where(p => Json.Int(p, "DetailTypeE") == DebtorType).Sum(p => Json.Dec(p, "Amount"));
-            store["tourBookAccounts"].Remove(p => Json.Int(p, "Fk_TourBooking") == fk_TourBooking);
+            var ids = postings.Select(p => Json.Int(p, "pk_TourBookAccount")).ToList();
+            store["tourBookAccounts"].Remove(p => Json.Int(p, "Fk_TourBooking") == fk_TourBooking && ids.Contains(Json.Int(p, "pk_TourBookAccount")));
             store["tourBookings"].Update(p => Json.Int(p, "Pk_TourBooking") == fk_TourBooking, p => Json.Set(p, "BalanceInc", Json.Dec(p, "BalanceInc") + posted));
             UpdateLine(store, Booking(store, fk_TourBooking));
             return $"{postings.Count} posting(s) of booking {fk_TourBooking} cleared.";

@@ -12,6 +12,7 @@ using WelraRix.Tests.Departures;
 using WelraRix.Tests.GateController;
 using static WelraRix.Tests.Bookings.BookingsServer;
 using App = welrarixapp::WelraRix.App.App;
+using InvoicingBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.InvoicingBO;
 using Promotion = welrarixapp::WelraRix.Server.Database.BusinessObjects.PromotionBO.Promotion;
 using ReservationBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.ReservationBO;
 
@@ -142,14 +143,44 @@ namespace WelraRix.Tests.Bookings
         }
 
         [Fact]
-        public void ClearingThePostingsOfAnInvoicedBooking_IsRefused_AndTheyStay()
+        public void ClearingThePostingsOfAnInvoicedBooking_IsRefused_TillReversedAndPostedAgain_ThenOnlyTheNewOnesGo()
         {
-            Server.Store["invoices"].Add(JObject.Parse($"{{ Fk_Invoice: 7, BatchID: 1, AccountCode: 'KIWI', Amount: 425, Fk_TourBookIDs: [ {AgentBooking} ] }}"));
+            var batch = new InvoicingBO.InvoiceBatch { InvoiceDate = DateTime.Today, DueDate = DateTime.Today.AddDays(20) };
+            batch.InvoiceRequests.Add(new InvoicingBO.InvoiceRequest { Fk_TourBookIDs = new List<int> { AgentBooking }, Fk_PosTransactions = new List<int>() });
+            Wait(new InvoicingAPI(App_Session.HttpClientApi).Put_Invoices(batch));
+            var bookings = new BookingAPI(App_Session.HttpClientApi);
 
-            var ex = Assert.Throws<NxApiException>(() => Wait(new BookingAPI(App_Session.HttpClientApi).Put_ResetInvoicePostings(AgentBooking, "ADM")));
-
-            Assert.Contains("invoice 7", ex.Message);
+            var ex = Assert.Throws<NxApiException>(() => Wait(bookings.Put_ResetInvoicePostings(AgentBooking, "ADM")));
+            Assert.Contains("invoice 1", ex.Message);
             Assert.Equal(3, Postings(AgentBooking).Count);
+
+            App.Communication.DoAppRequest(new AppBaseDTO { ID = AgentBooking }, AppRoutes.Application_ReverseBookAccPosting, true, true);
+            PostToAccount(AgentBooking, "KIWI");
+            Assert.Equal(0m, Balance(AgentBooking));
+            Assert.Contains("3 posting(s)", Wait(bookings.Put_ResetInvoicePostings(AgentBooking, "ADM")));
+            Assert.Equal(5, Postings(AgentBooking).Count);
+            Assert.Equal(500m, Balance(AgentBooking));
+        }
+
+        [Fact]
+        public void SplittingAPostedBooking_MovesItsShareOfThePostings_SoEachClearedBookingOwesItsOwnShare()
+        {
+            PostToAccount(FamilyBooking, "KIWI");
+            int newId = Wait(new ReservationAPI(App_Session.HttpClientApi).Post_SplitBookingByPerson(new ReservationBO.SplitByPerson { Fk_TourBooking = FamilyBooking, Fk_TourBookPersons = new List<int> { 902, 903 } }));
+
+            var bookings = new BookingAPI(App_Session.HttpClientApi);
+            Wait(bookings.Put_ResetInvoicePostings(FamilyBooking, "ADM"));
+            Wait(bookings.Put_ResetInvoicePostings(newId, "ADM"));
+
+            var lines = Wait(new ItineraryAPI(App_Session.HttpClientApi).Get(FamilyItinerary)).Items.OrderBy(p => p.Fk_TourBooking).ToList();
+            Assert.Equal(new decimal?[] { 99m, 158m }, lines.Select(p => p.BalanceInc));
+        }
+
+        /// <summary>What the Post to invoice screen sends for the booking: all it still needs, to the account.</summary>
+        private static void PostToAccount(int fk_TourBooking, string accountCode)
+        {
+            var post = (BookAccountDTO)App.Communication.DoAppRequest(new BookAccountDTO { Pk_TourBooking = fk_TourBooking, AccountCode = accountCode }, AppRoutes.Application_GetBookAccountPostings, true, true).ResponseDTO;
+            App.Communication.DoAppRequest(new BookAccountDTO { Pk_TourBooking = fk_TourBooking, SaleTypeE = post.SaleTypeE, Postings = post.Postings }, AppRoutes.Application_SetBookAccountPostings, true, true);
         }
     }
 }
