@@ -404,11 +404,15 @@ namespace WelraRix.Tests.Itinerary
             Assert.All(departures.GetAvailability(Server.Day, 1, null, null, null, true), p => Assert.Equal(8, p.AvailPlaces));
         }
 
-        /// <summary>The Itinerary's To POS with a package created: the till charges its price, and once paid it owes nothing.</summary>
+        /// <summary>
+        /// The Itinerary's To POS with a package created, while the till still shows a finished sale:
+        /// the till charges its price on a new sale, and once paid it owes nothing.
+        /// </summary>
         [Fact]
-        public void APackageSentToTheTillByToPos_IsChargedItsPrice_AndOncePaidOwesNothing()
+        public void APackageSentToTheTillByToPos_IsChargedItsPriceOnANewSale_AndOncePaidOwesNothing()
         {
             PosTransactionObj sale = null;
+            var finished = (PosTransactionDTO)App.Communication.DoAppRequest(new PosTransactionDTO { PosStatusE = (int)PosStatus.Completed, Items = { new PosTransactionDTO.Item { Units = 1, UnitListPriceEx = 5m } } }, AppRoutes.Application_SaveTransaction, true).ResponseDTO;
             UiQueue.OnMainWindow((main, context) =>
             {
                 var form = (ItineraryForm)main.ShowForm("welrarix.itinerary");
@@ -421,9 +425,12 @@ namespace WelraRix.Tests.Itinerary
                 var created = create();
                 GateUi.PumpUntil(() => context.RunPosted() && created.IsCompleted, 30000);
                 Assert.Null(created.Result);
+                var pos = (PosForm)main.ShowForm("welrarix.NxPos");
+                pos.Poke(null, new PosForm.Poke_OpenSale { PK_PosTransaction = finished.Pk_PosTransaction }, null);
                 Field<DevExpress.XtraEditors.DropDownButton>(form, "BtnItineraryToPos").PerformClick();
-                GateUi.PumpUntil(() => context.RunPosted() && main.MdiChildren.OfType<PosForm>().Any(), 30000);
-                sale = (PosTransactionObj)typeof(PosForm).GetProperty("Transaction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main.MdiChildren.OfType<PosForm>().Single());
+                Func<PosTransactionObj> till = () => (PosTransactionObj)typeof(PosForm).GetProperty("Transaction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pos);
+                GateUi.PumpUntil(() => context.RunPosted() && till().Items.Any(p => p.PluCode == 700), 30000);
+                sale = till();
             });
 
             var line = Assert.Single(sale.Items);

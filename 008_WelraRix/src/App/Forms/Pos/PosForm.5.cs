@@ -213,6 +213,10 @@ namespace WelraRix.App.Forms.Pos
             if ((data as WelraRix.App.Forms.Pos.PosForm.Poke_Items) != null)
             {
                 var d = (data as WelraRix.App.Forms.Pos.PosForm.Poke_Items);
+                if (!CheckTransactionStatus())
+                {
+                    return;
+                }
                 foreach (var pokeItem in d.Items)
                 {
 
