@@ -378,6 +378,28 @@ namespace WelraRix.Tests.People
         }
 
         /// <summary>
+        /// Enter typed in a cell of the customer screen's search row searches, as its Search button
+        /// does: the key goes the way Mono sends a key to the cell's editor.
+        /// </summary>
+        [Fact]
+        public void EnterInACustomerSearchCell_Searches()
+        {
+            Server.Store["customers"].Add(JObject.Parse("{ ID: 1, FirstName: 'Ann', LastName: 'Lee', Active: true }"));
+            UiQueue.Show(() => DebtorsServer.MakeForm(() => new ManageCustomersForm(false)), form => true, form =>
+            {
+                var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "grdSearch").Controls.OfType<DataGridView>().Single();
+                grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "LastNameLike").Index, 0];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Lee";
+                var enter = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                if (grid.EditingControl.PreProcessControlMessage(ref enter) != PreProcessControlState.MessageProcessed)
+                    typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid.EditingControl, new object[] { enter });
+                var results = GateUi.Field<BindingSource>(form, "bsSearchResult");
+                GateUi.PumpUntil(() => results.Count == 1);
+            });
+        }
+
+        /// <summary>
         /// The loyalty programme's Issue and Expiry calendars draw their days: Mono's MonthCalendar
         /// leaves out a day whose line is taller than its font's height.
         /// </summary>
@@ -415,6 +437,19 @@ namespace WelraRix.Tests.People
         protected override void Seed()
         {
             Store["Membership"].Remove(p => true);
+        }
+
+        protected override void Connected(object root)
+        {
+            try
+            {
+                root.GetType().GetMethod("InitialiseAutoMapper", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(root, null);
+            }
+            catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
+            {
+                // AutoMapper takes its maps once a process; an earlier test gave it the same ones.
+            }
+            base.Connected(root);
         }
 
         /// <summary>A dynamic form's save: the table's changes queued in the cache and pushed to the server.</summary>

@@ -1545,11 +1545,31 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             e.Control.KeyUp -= EditingControl_KeyUp;
             e.Control.KeyUp += EditingControl_KeyUp;
+            e.Control.KeyDown -= EditingControl_KeyDown;
+            e.Control.KeyDown += EditingControl_KeyDown;
+            e.Control.PreviewKeyDown -= EditingControl_PreviewKeyDown;
+            e.Control.PreviewKeyDown += EditingControl_PreviewKeyDown;
         }
 
         private void EditingControl_KeyUp(object sender, KeyEventArgs e)
         {
             GridControl?.RaiseEditorKeyUp(e);
+        }
+
+        // A key pressed in a cell goes to the cell's editor (its column's ColumnEdit), as the
+        // in-place editor raises it; Enter and Escape, which the DataGridView takes before its
+        // editing control, go to it as they are pressed.
+        private void EditingControl_KeyDown(object sender, KeyEventArgs e)
+        {
+            ColumnAt(Grid.CurrentCell?.ColumnIndex ?? -1)?.ColumnEdit?.RaiseKeyDown(sender, e);
+        }
+
+        private void EditingControl_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape)
+            {
+                EditingControl_KeyDown(sender, new KeyEventArgs(e.KeyData));
+            }
         }
 
         private void Grid_DataError(object sender, DataGridViewDataErrorEventArgs e)
