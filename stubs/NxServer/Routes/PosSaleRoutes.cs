@@ -5,7 +5,8 @@
 // are plain HTML pages made from the stored sales, a gift voucher's print a PDF. Persons charged,
 // tour commissions, vouchers and the sales that FindSaleForm lists are read from the same store; a
 // customer linked to a finished sale is set on it. A membership sold to a person makes the
-// person's membership (PeopleRoutes.SellMembership).
+// person's membership (PeopleRoutes.SellMembership). A promotion code put on a sale (a loyalty
+// card's) takes its promotion (promotions) off the sale's lines.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -30,6 +31,7 @@ namespace NxServer.Routes
         {
             routes.Rpc(SaveTransaction, "Application_SaveTransaction");
             routes.Rpc(GetTransaction, "Application_GetTransaction");
+            routes.Rpc(TransactionPromotion, "Application_TransactionPromotion");
             routes.Rpc(GetGiftVoucher, "Application_GetGiftVoucher");
             routes.Rpc(IncrementPrintCount, "Application_IncrementTransactionPrintCount", "Application_GetTicket");
             routes.Rpc(UpdateRetailLocationFromDevice, "Application_UpdateRetailLocationFromDevice");
@@ -456,6 +458,41 @@ namespace NxServer.Routes
                 r.Store["tourCommissions"].Update(p => keys.Contains(Json.Int(p, "Fk_PosCommission")), p => Json.Set(p, "Fk_PosTransItem_Settlement", pkItem));
                 return Json.Int(sale, "Pk_PosTransaction");
             }
+        }
+
+        /// <summary>
+        /// The sale with the promotion its PromotionCode names (the first of its codes that is an
+        /// active promotion) taken off its lines that allow a discount, as a booking is given one
+        /// (ReservationRoutes): the rate as a percentage of the lines, or an amount per unit or per
+        /// sale (at most MaximumDiscount and the lines' value) shared over them by their value; a
+        /// sale of fewer units than MinimumPlaces gets none. CalculationResult says what it gave.
+        /// </summary>
+        private static JObject TransactionPromotion(Request r)
+        {
+            var dto = r.BodyObject;
+            var codes = (Json.Str(dto, "PromotionCode") ?? "").Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            var promotion = r.Store["promotions"].First(p => Json.Bool(p, "Active") && codes.Any(c => Json.Same(p, "Code", c)));
+            var lines = Lines(dto, "Items").Where(p => Json.Int(p, "Units") > 0 && LineTotalInc(p) > 0 && Json.Bool(r.Store["RetailItem"].Find("PrimaryKey", Json.Int(p, "Pk_RetailItem")), "AllowDiscount")).ToList();
+            int units = lines.Sum(p => Json.Int(p, "Units"));
+            if (promotion == null || units == 0 || units < Json.Int(promotion, "MinimumPlaces"))
+            {
+                Json.Set(dto, "CalculationResult", promotion == null ? $"No active promotion has the code '{Json.Str(dto, "PromotionCode")}'." : $"{Json.Str(promotion, "Name")} needs a sale of at least {Math.Max(1, Json.Int(promotion, "MinimumPlaces"))} discountable items.");
+                return dto;
+            }
+            decimal value = lines.Sum(LineTotalInc), rate = Json.Dec(promotion, "Rate");
+            int type = Json.Int(promotion, "PromoTypeE");
+            decimal discount = type == 0 ? value * rate / 100m : type == 2 ? rate : rate * units;
+            if (Json.Dec(promotion, "MaximumDiscount") > 0) discount = Math.Min(discount, Json.Dec(promotion, "MaximumDiscount"));
+            discount = Math.Min(discount, value);
+            foreach (var line in lines)
+            {
+                decimal gross = Json.Dec(line, "UnitListPriceEx") * Json.Int(line, "Units"), before = Json.Dec(line, "LineDiscountEx");
+                Json.Set(line, "LineDiscountEx", Math.Round(before + (gross - before) * discount / value, 4));
+                Json.Set(line, "DiscountNote", Json.Str(promotion, "Name"));
+                Json.Set(line, "Fk_Promotion", Json.Int(promotion, "Fk_Promotion"));
+            }
+            Json.Set(dto, "CalculationResult", $"{Json.Str(promotion, "Name")}: {discount:0.00} off.");
+            return dto;
         }
 
         #endregion

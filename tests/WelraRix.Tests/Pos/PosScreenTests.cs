@@ -154,6 +154,32 @@ namespace WelraRix.Tests.Pos
         }
 
         /// <summary>
+        /// A loyalty card's promotion put on the sale from Customers (the card's Apply promotion):
+        /// the promotion its code names comes off the till's lines, where the till was told of an
+        /// error.
+        /// </summary>
+        [Fact]
+        public void ALoyaltyCardsPromotion_ComesOffTheSale()
+        {
+            decimal total = 0;
+            string[] notes = null;
+            OnTill((pos, context) =>
+            {
+                Type(pos, "810");
+                Type(pos, "811");
+                GateUi.PumpUntil(() => context.RunPosted());
+                GateUi.WhenShown<Form>(box => GateUi.Click(box, "OK"));
+                pos.ApplyPromotion("EARLY10");
+                var sale = (PosTransactionObj)Member(pos, "Transaction");
+                total = sale.TotalValue;
+                notes = sale.Items.Select(p => p.DiscountNote).ToArray();
+            });
+
+            Assert.Equal(5.40m, Math.Round(total, 2));
+            Assert.Equal(new[] { "Early booking", "Early booking" }, notes);
+        }
+
+        /// <summary>
         /// The membership card lookup is the till's dialog: a card typed at the till (/M=card)
         /// opens it on the card's holder and its Close closes it; the main menu offers no lookup.
         /// </summary>
