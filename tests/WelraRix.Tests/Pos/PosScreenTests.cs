@@ -154,29 +154,57 @@ namespace WelraRix.Tests.Pos
         }
 
         /// <summary>
-        /// A loyalty card's promotion put on the sale from Customers (the card's Apply promotion):
-        /// the promotion its code names comes off the till's lines, where the till was told of an
-        /// error.
+        /// A loyalty card's promotion put on the sale from Customers (a click on its card, then
+        /// Apply promotion): the promotion its code names comes off the till's lines, where the
+        /// till was told of an error, and the till comes forward at the size it opened with (Mono
+        /// restored it, maximised, to a bare title bar).
         /// </summary>
         [Fact]
-        public void ALoyaltyCardsPromotion_ComesOffTheSale()
+        public void ALoyaltyCardsPromotion_ComesOffTheSale_WithTheTillInFront()
         {
+            _Server.Store["customers"].Add(JObject.Parse("{ ID: 1, FirstName: 'Mere', LastName: 'Tane', Active: true }"));
             decimal total = 0;
             string[] notes = null;
+            System.Drawing.Size opened = default(System.Drawing.Size), handed = default(System.Drawing.Size);
             OnTill((pos, context) =>
             {
+                opened = pos.Size;
                 Type(pos, "810");
                 Type(pos, "811");
+                var main = (welrarixapp::WelraRix.App.Forms.Shell.MainForm)pos.MdiParent;
+                var customers = (welrarixapp::WelraRix.App.Forms.Customer.ManageCustomersForm)main.ShowForm("welrarix.ManageCustomers");
+                GateUi.PumpUntil(() => context.RunPosted() && customers.Visible);
+                var customer = new welrarixapp::WelraRix.App.Data.Customer.CustomerObj { ID = 1, LastName = "Tane" };
+                customer.LoyaltyPrograms.Add(new welrarixapp::WelraRix.App.Data.Customer.CustomerObj.LoyaltyProgram { ID = 1, CardNumber = "5001", PromoCodes = "EARLY10", Active = true, ExpiryDate = DateTime.Today });
+                GateUi.Field<BindingSource>(customers, "bsCustomer").DataSource = customer;
+                var cards = GateUi.Field<DevExpress.XtraGrid.GridControl>(customers, "grdLoyaltyPrograms").Controls.OfType<DataGridView>().Single();
+                GateUi.PumpUntil(() => context.RunPosted() && cards.RowCount == 1);
+                var cell = cards.GetCellDisplayRectangle(cards.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "CardNumber").Index, 0, false);
+                GateUi.WhenShown<welrarixapp::WelraRix.App.Forms.Customer.CustomerLoyaltyLookupForm>(lookup =>
+                {
+                    var timer = new Timer { Interval = 50 };
+                    timer.Tick += (s, e) =>
+                    {
+                        var box = Application.OpenForms.OfType<Form>().LastOrDefault(f => f.Visible && f.Text == "Discount");
+                        if (box == null) return;
+                        timer.Stop();
+                        GateUi.Click(box, "OK");
+                    };
+                    timer.Start();
+                    GateUi.Click(lookup, "Apply promotion");
+                });
+                typeof(welrarixapp::WelraRix.App.Forms.Customer.ManageCustomersForm).GetMethod("gridViewLoyaltyProgram_MouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(customers, new object[] { GateUi.Field<object>(customers, "gridViewLoyaltyProgram"), new MouseEventArgs(MouseButtons.Left, 1, cards.Left + cell.X + 5, cards.Top + cell.Y + 5, 0) });
                 GateUi.PumpUntil(() => context.RunPosted());
-                GateUi.WhenShown<Form>(box => GateUi.Click(box, "OK"));
-                pos.ApplyPromotion("EARLY10");
                 var sale = (PosTransactionObj)Member(pos, "Transaction");
                 total = sale.TotalValue;
                 notes = sale.Items.Select(p => p.DiscountNote).ToArray();
+                handed = pos.Size;
             });
 
             Assert.Equal(5.40m, Math.Round(total, 2));
             Assert.Equal(new[] { "Early booking", "Early booking" }, notes);
+            Assert.Equal(opened, handed);
         }
 
         /// <summary>
