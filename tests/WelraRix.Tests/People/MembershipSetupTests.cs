@@ -400,6 +400,31 @@ namespace WelraRix.Tests.People
         }
 
         /// <summary>
+        /// Delete Member on the customer screen's last member takes the member off the customer,
+        /// and the screen goes on with the members left.
+        /// </summary>
+        [Fact]
+        public void DeleteMember_OnTheLastMember_LeavesTheOthers()
+        {
+            Server.Store["customers"].Add(JObject.Parse("{ ID: 1, FirstName: 'Ann', LastName: 'Lee', Active: true, Members: [ { ID: 1, Name: 'Ann Lee' }, { ID: 2, Name: 'Tom Lee' } ] }"));
+            string[] left = null;
+            UiQueue.Show(() => DebtorsServer.MakeForm(() => new ManageCustomersForm(false)), form => true, form =>
+            {
+                ((welrarixapp::WelraRix.App.Data.Customer.CustomerSearchObj)GateUi.Field<BindingSource>(form, "bsCustomerSearch").DataSource).LastNameLike = "Lee";
+                GateUi.Field<SimpleButton>(form, "btnSearch").PerformClick();
+                GateUi.PumpUntil(() => form.CurrentCustomer().ID == 1);
+                GateUi.Field<DevExpress.XtraTab.XtraTabControl>(form, "tabCustomer").SelectedTabPage = GateUi.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabMembers");
+                var members = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "grdMembers").Controls.OfType<DataGridView>().Single();
+                GateUi.PumpUntil(() => members.RowCount >= 2);
+                GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewMembers").FocusedRowHandle = 1;
+                GateUi.WhenShown<Form>(box => GateUi.Click(box, "Yes"));
+                GateUi.Field<SimpleButton>(form, "btnDeleteMember").PerformClick();
+                left = form.CurrentCustomer().Members.Select(p => p.Name).ToArray();
+            });
+            Assert.Equal(new[] { "Ann Lee" }, left);
+        }
+
+        /// <summary>
         /// The loyalty programme's Issue and Expiry calendars draw their days: Mono's MonthCalendar
         /// leaves out a day whose line is taller than its font's height.
         /// </summary>

@@ -69,7 +69,9 @@ namespace WelraRix.App.Forms.Customer
         {
             InitializeComponent();
             // Mono's BindingSource does not follow a child list (DataMember) of a single object,
-            // so the customer's lists are bound to it directly each time the customer changes.
+            // so the customer's lists are bound to it directly each time the customer changes;
+            // each is emptied first, as Mono tells the grid of a shorter list before it moves its
+            // position into it (its Current then throws "list position").
             BindCustomerLists();
             bsCustomer.DataSourceChanged += (s, e) => BindCustomerLists();
 
@@ -126,6 +128,7 @@ namespace WelraRix.App.Forms.Customer
         {
             var customer = bsCustomer.DataSource as CustomerObj;
             bsMember.DataMember = bsLoyaltyPrograms.DataMember = bsHistory.DataMember = "";
+            bsMember.DataSource = bsLoyaltyPrograms.DataSource = bsHistory.DataSource = null;
             bsMember.DataSource = customer?.Members;
             bsLoyaltyPrograms.DataSource = customer?.LoyaltyPrograms;
             bsHistory.DataSource = customer?.HistoryItems;
