@@ -135,6 +135,7 @@ namespace NxServer.Routes
             var ids = (Json.Str(dto, "Key") ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToList();
             var found = r.Store["customers"].Where(c =>
                 (ids.Count == 0 || ids.Contains(Json.Long(c, "ID").ToString())) &&
+                (!Json.Bool(dto, "IsActive") || Json.Bool(c, "Active")) &&
                 Like(c, "FirstName", Json.Str(dto, "FirstNameLike")) &&
                 Like(c, "LastName", Json.Str(dto, "LastNameLike")) &&
                 Like(c, "Email", Json.Str(dto, "EmailLike")) &&

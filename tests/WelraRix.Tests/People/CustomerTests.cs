@@ -122,6 +122,14 @@ namespace WelraRix.Tests.People
         }
 
         [Fact]
+        public void ActiveOnly_LeavesOutAnInactiveCustomer()
+        {
+            Call<CustomerObj>("UpdateCustomer", new CustomerObj { FirstName = "Ann", LastName = "Lee", Active = false, CRUDaction = CRUDactionType.Update }, true);
+            Assert.Empty(Call<CustomerSearchObj>("SearchCustomers", new CustomerSearchObj { LastNameLike = "lee", IsActive = true }).Customers);
+            Assert.False(Assert.Single(Call<CustomerSearchObj>("SearchCustomers", new CustomerSearchObj { LastNameLike = "lee" }).Customers).IsActive);
+        }
+
+        [Fact]
         public void ACustomersHistory_ListsTheirSale()
         {
             int id = Call<CustomerObj>("UpdateCustomer", new CustomerObj { FirstName = "Mere", LastName = "Tane", Active = true, CRUDaction = CRUDactionType.Update }, true).ID;
