@@ -3,9 +3,16 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using Newtonsoft.Json.Linq;
 using welrarixapp::WelraRix.App.App_API.DynamicForms;
+using welrarixapp::WelraRix.App.Forms.Dynamic.Helpers;
 using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.InternalAPI;
+using WelraRix.Tests.Departures;
+using WelraRix.Tests.GateController;
 using Xunit;
 
 namespace WelraRix.Tests.Products
@@ -98,6 +105,36 @@ namespace WelraRix.Tests.Products
             // An entry set Inactive (Online 0) is not offered.
             Assert.Equal(new[] { "Australia" }, meta.MarketingRegions.Select(p => p.Name));
             Assert.Equal(new[] { "Wheelchair access" }, meta.ExtraInfo.Select(p => p.Name));
+        }
+
+        /// <summary>
+        /// A ticket priced on the events screen's Pricing tab and saved stays listed there, under the
+        /// key the server gave it.
+        /// </summary>
+        [Fact]
+        public void ATicketPricedOnThePricingTab_StaysListedAfterSave()
+        {
+            Server.Store["Event"].Add(new JObject { ["PrimaryKey"] = 5, ["Code"] = "JAZZ", ["Name"] = "Jazz on the wharf", ["StartDateTime"] = new DateTime(2027, 2, 6, 19, 30, 0), ["Active"] = true });
+            Server.Store["RetailItem"].Update(p => (int)p["PrimaryKey"] == 3, p => p["ItemTypeE"] = 200);
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.event");
+                GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<Task>(form, "_PrepareFormTask").IsCompleted);
+                GateUi.Field<TabbedControlGroup>(form, "TabGroup").SelectedTabPage = GateUi.Field<LayoutControlGroup>(form, "PricingTab");
+                var pricing = GateUi.Field<BindingSource>(form, "_BindingSource_Pricing");
+                GateUi.PumpUntil(() => context.RunPosted() && pricing.DataSource != null);
+                var table = (DataTable)pricing.DataSource;
+                var ticket = table.Rows.Cast<DataRow>().Single(p => (int)p["fk_RetailItem"] == 3);
+                ticket["PriceEx"] = 26.087m;
+                ticket["Active"] = true;
+
+                GateUi.WhenShown<ConfirmSaveForm>(pop => GateUi.Click(pop, "Save"));
+                GateUi.Field<SimpleButton>(form, "SaveButton").PerformClick();
+                GateUi.PumpUntil(() => context.RunPosted() && table.Rows.Cast<DataRow>().All(p => (int)p["PrimaryKey"] > 0));
+                var saved = table.Rows.Cast<DataRow>().Single(p => (int)p["fk_RetailItem"] == 3);
+                Assert.Equal((int)Server.Store["EventItem"].All().Single()["PrimaryKey"], (int)saved["PrimaryKey"]);
+                Assert.Equal(26.087m, saved["PriceEx"]);
+            });
         }
     }
 }

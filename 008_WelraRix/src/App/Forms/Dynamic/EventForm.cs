@@ -85,7 +85,7 @@ namespace WelraRix.App.Forms.Dynamic
             this._DynamicEventHelper = new DynamicEventHelper(this, _DynamicFormModel, this._BindingSource_Events);
             this._DynamicEventHelper.RegisterCommonControls();
 
-            this._DynamicEventHelper_Pricing = new DynamicEventHelper(this, _DynamicFormModel, this._BindingSource_Pricing);
+            this._DynamicEventHelper_Pricing = new DynamicEventHelper(this, _DynamicFormModel_Pricing, this._BindingSource_Pricing);
             this._DynamicEventHelper_Pricing.RegisterCommonControls();
 
             //

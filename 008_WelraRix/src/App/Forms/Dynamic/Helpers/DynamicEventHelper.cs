@@ -388,8 +388,9 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 
 		private void CopyRowValues(DataTable dt, DataRow source, DataRow destination)
 		{
-			// PrimaryKey is skipped, so a row that already exists keeps its own key.
-			foreach (var fld in _DynamicFormModel.Fields.Where(p => !p.FieldName._Same("PrimaryKey", true)))
+			// PrimaryKey is skipped, so a row that already exists keeps its own key, and so is a
+			// field flagged "V", which the server does not send, so it keeps the value the form gave it.
+			foreach (var fld in _DynamicFormModel.Fields.Where(p => !p.FieldName._Same("PrimaryKey", true) && !p.Attributes._Contains("V")))
 			{
 				if (dt.Columns.Contains(fld.FieldName))
 				{
