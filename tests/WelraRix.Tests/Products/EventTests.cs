@@ -136,5 +136,29 @@ namespace WelraRix.Tests.Products
                 Assert.Equal(26.087m, saved["PriceEx"]);
             });
         }
+
+        /// <summary>
+        /// An event's name changed in the events screen's panel and abandoned with Refresh ("Abandon
+        /// changes", Yes): the panel shows the saved name again, as the list does.
+        /// </summary>
+        [Fact]
+        public void AnEditAbandonedWithRefresh_LeavesThePanelShowingTheSavedEvent()
+        {
+            Server.Store["Event"].Add(new JObject { ["PrimaryKey"] = 5, ["Code"] = "JAZZ", ["Name"] = "Jazz on the wharf", ["StartDateTime"] = new DateTime(2027, 2, 6, 19, 30, 0), ["Active"] = true });
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.event");
+                GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<Task>(form, "_PrepareFormTask").IsCompleted);
+                var name = (TextEdit)form.Controls.Find("ui_Name", true).Single();
+                name.EditValue = "Blues night";
+                name.DataBindings[0].WriteValue();
+                Assert.Equal("Blues night", ((DataRowView)GateUi.Field<BindingSource>(form, "_BindingSource_Events").Current)["Name"]);
+
+                GateUi.WhenShown<Form>(box => GateUi.Click(box, "Yes"));
+                GateUi.Field<SimpleButton>(form, "RefreshButton").PerformClick();
+                GateUi.PumpUntil(() => context.RunPosted());
+                Assert.Equal("Jazz on the wharf", name.Text);
+            });
+        }
     }
 }

@@ -181,6 +181,8 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 					return;
 				dt.RejectChanges();
 				dt.DefaultView.RowStateFilter = DataViewRowState.CurrentRows;
+				// The bound editors read the rows again, so they show the values put back.
+				_BindingSource.ResetBindings(false);
 			}
 		}
 
