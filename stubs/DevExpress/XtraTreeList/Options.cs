@@ -34,7 +34,10 @@ namespace DevExpress.XtraTreeList
         public bool ShowRoot { get; set; } = true;
         public bool ShowButtons { get; set; } = true;
         public bool ShowSummaryFooter { get; set; }
-        public bool ShowPreview { get; set; }
+        /// <summary>Preview lines shown below the nodes; a change lays the tree out again.</summary>
+        public bool ShowPreview { get { return _showPreview; } set { _showPreview = value; Changed?.Invoke(); } }
+        private bool _showPreview;
+        internal Action Changed;
         public bool AutoCalcPreviewLineCount { get; set; }
         public bool AutoWidth { get; set; } = true;
         public DefaultNodeCheckBoxStyle CheckBoxStyle { get; set; }

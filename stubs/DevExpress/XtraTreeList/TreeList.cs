@@ -56,6 +56,7 @@ namespace DevExpress.XtraTreeList
             _nodes = new TreeListNodes(this, null);
             Columns = new TreeListColumnCollection(this);
             Selection = new TreeListMultiSelection(this);
+            OptionsView.Changed = LayoutChanged;
             _scroll.Dock = DockStyle.Right;
             _scroll.Visible = false;
             _scroll.ValueChanged += (s, e) => { CloseEditor(); Invalidate(); };

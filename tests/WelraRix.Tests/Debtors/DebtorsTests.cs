@@ -136,6 +136,31 @@ namespace WelraRix.Tests.Debtors
             }
         }
 
+        /// <summary>Show detail, ticked on the pending tree, shows each booking's summary below it at once.</summary>
+        [Fact]
+        public void Debtors_ShowDetailOpensEachBookingsSummaryBelowIt()
+        {
+            GateUi.EnsureDisplay();
+            foreach (int pk in new[] { 605, 606 })
+            {
+                AddBooking(pk, "KIWI", DateTime.Today.AddHours(9), 2, 240m, 0m);
+                Server.Store["tourBookAccounts"].Add(JObject.Parse($"{{ pk_TourBookAccount: {pk}, Fk_TourBooking: {pk}, AccountCode: 'KIWI', DetailTypeE: 20, Amount: 240 }}"));
+            }
+
+            using (var form = DebtorsServer.MakeForm(() => new ManageDebtorsForm()))
+            {
+                DebtorsServer.RunPrivate(form, "LoadPendingTree");
+                var tree = DebtorsServer.Field<DevExpress.XtraTreeList.TreeList>(form, "TreeGenerateInvoices");
+                tree.ExpandAll();
+                Func<int, int?> bookingAt = p => (tree.GetDataRecordByNode(tree.CalcHitInfo(new System.Drawing.Point(60, p)).Node) as DebtorTreeNode)?.Fk_TourBooking;
+                // The top of the second booking's row, as the tree first lays it out.
+                int y = Enumerable.Range(0, tree.Height).First(p => bookingAt(p) == 606);
+
+                DebtorsServer.Field<DevExpress.XtraEditors.CheckEdit>(form, "ChkShowDetail").Checked = true;
+                Assert.Equal(605, bookingAt(y));
+            }
+        }
+
         [Fact]
         public void OptionAnalysis_PivotsTheOptionsOfTheDaysBookings()
         {
