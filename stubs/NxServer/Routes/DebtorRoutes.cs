@@ -264,7 +264,8 @@ namespace NxServer.Routes
             });
         }
         /// <summary>
-        /// The invoice with its document: a one-page PDF of its account, dates, bookings and total.
+        /// The invoice with its document: a one-page PDF of its account, dates, bookings, total and
+        /// the batch's invoice note.
         /// </summary>
         private static object InvoicePdf(Request r)
         {
@@ -284,6 +285,7 @@ namespace NxServer.Routes
             lines.AddRange((Json.Get(invoice, "Fk_PosTransactions") as JArray ?? new JArray()).Select(p => $"Till sale #{p}"));
             lines.Add("");
             lines.Add($"Total {Json.Dec(invoice, "Amount").ToString("0.00", CultureInfo.InvariantCulture)}");
+            if (!string.IsNullOrEmpty(Json.Str(invoice, "InvoiceNote"))) lines.AddRange(new[] { "", Json.Str(invoice, "InvoiceNote") });
             var copy = (JObject)invoice.DeepClone();
             Json.Set(copy, "PDF_Base64", Convert.ToBase64String(PeopleRoutes.Pdf(lines)));
             return copy;

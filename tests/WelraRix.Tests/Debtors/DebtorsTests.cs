@@ -136,6 +136,22 @@ namespace WelraRix.Tests.Debtors
             }
         }
 
+        /// <summary>The invoice note typed for a batch is printed on each invoice of it.</summary>
+        [Fact]
+        public void Debtors_TheInvoiceNoteIsPrintedOnTheInvoice()
+        {
+            AddBooking(607, "KIWI", DateTime.Today.AddHours(9), 2, 240m, 0m);
+            Server.Store["tourBookAccounts"].Add(JObject.Parse("{ pk_TourBookAccount: 1, Fk_TourBooking: 607, AccountCode: 'KIWI', DetailTypeE: 20, Amount: 240 }"));
+            var api = new InvoicingAPI(App_Session.HttpClientApi);
+            var batch = new InvoicingBO.InvoiceBatch { InvoiceDate = DateTime.Today, DueDate = DateTime.Today.AddDays(20), Fk_BusinessUnit = 1, InvoiceNote = "Thank you for the December groups" };
+            batch.InvoiceRequests.Add(new InvoicingBO.InvoiceRequest { Fk_Account = 11, Fk_TourBookIDs = new List<int> { 607 }, Fk_PosTransactions = new List<int>() });
+            api.Put_Invoices(batch).GetAwaiter().GetResult();
+
+            int fk_Invoice = (int)Server.Store["invoices"].All().Single()["Fk_Invoice"];
+            var pdf = Encoding.ASCII.GetString(Convert.FromBase64String(api.Get_InvoicePDF(fk_Invoice).GetAwaiter().GetResult().PDF_Base64));
+            Assert.Contains("(Thank you for the December groups)", pdf);
+        }
+
         /// <summary>Show detail, ticked on the pending tree, shows each booking's summary below it at once.</summary>
         [Fact]
         public void Debtors_ShowDetailOpensEachBookingsSummaryBelowIt()
