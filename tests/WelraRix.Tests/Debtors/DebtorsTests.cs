@@ -136,6 +136,47 @@ namespace WelraRix.Tests.Debtors
             }
         }
 
+        /// <summary>The invoice note typed for a batch is printed on each invoice of it.</summary>
+        [Fact]
+        public void Debtors_TheInvoiceNoteIsPrintedOnTheInvoice()
+        {
+            AddBooking(607, "KIWI", DateTime.Today.AddHours(9), 2, 240m, 0m);
+            Server.Store["tourBookAccounts"].Add(JObject.Parse("{ pk_TourBookAccount: 1, Fk_TourBooking: 607, AccountCode: 'KIWI', DetailTypeE: 20, Amount: 240 }"));
+            var api = new InvoicingAPI(App_Session.HttpClientApi);
+            var batch = new InvoicingBO.InvoiceBatch { InvoiceDate = DateTime.Today, DueDate = DateTime.Today.AddDays(20), Fk_BusinessUnit = 1, InvoiceNote = "Thank you for the December groups" };
+            batch.InvoiceRequests.Add(new InvoicingBO.InvoiceRequest { Fk_Account = 11, Fk_TourBookIDs = new List<int> { 607 }, Fk_PosTransactions = new List<int>() });
+            api.Put_Invoices(batch).GetAwaiter().GetResult();
+
+            int fk_Invoice = (int)Server.Store["invoices"].All().Single()["Fk_Invoice"];
+            var pdf = Encoding.ASCII.GetString(Convert.FromBase64String(api.Get_InvoicePDF(fk_Invoice).GetAwaiter().GetResult().PDF_Base64));
+            Assert.Contains("(Thank you for the December groups)", pdf);
+        }
+
+        /// <summary>Show detail, ticked on the pending tree, shows each booking's summary below it at once.</summary>
+        [Fact]
+        public void Debtors_ShowDetailOpensEachBookingsSummaryBelowIt()
+        {
+            GateUi.EnsureDisplay();
+            foreach (int pk in new[] { 605, 606 })
+            {
+                AddBooking(pk, "KIWI", DateTime.Today.AddHours(9), 2, 240m, 0m);
+                Server.Store["tourBookAccounts"].Add(JObject.Parse($"{{ pk_TourBookAccount: {pk}, Fk_TourBooking: {pk}, AccountCode: 'KIWI', DetailTypeE: 20, Amount: 240 }}"));
+            }
+
+            using (var form = DebtorsServer.MakeForm(() => new ManageDebtorsForm()))
+            {
+                DebtorsServer.RunPrivate(form, "LoadPendingTree");
+                var tree = DebtorsServer.Field<DevExpress.XtraTreeList.TreeList>(form, "TreeGenerateInvoices");
+                tree.ExpandAll();
+                Func<int, int?> bookingAt = p => (tree.GetDataRecordByNode(tree.CalcHitInfo(new System.Drawing.Point(60, p)).Node) as DebtorTreeNode)?.Fk_TourBooking;
+                // The top of the second booking's row, as the tree first lays it out.
+                int y = Enumerable.Range(0, tree.Height).First(p => bookingAt(p) == 606);
+
+                DebtorsServer.Field<DevExpress.XtraEditors.CheckEdit>(form, "ChkShowDetail").Checked = true;
+                Assert.Equal(605, bookingAt(y));
+            }
+        }
+
         [Fact]
         public void OptionAnalysis_PivotsTheOptionsOfTheDaysBookings()
         {
