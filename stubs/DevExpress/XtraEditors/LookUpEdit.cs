@@ -261,7 +261,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreatePopupControl()
         {
-            var box = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.None };
+            var box = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.None, Font = Font };
             foreach (var item in Properties.Items)
             {
                 box.Items.Add(item);

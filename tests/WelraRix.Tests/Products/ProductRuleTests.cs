@@ -277,5 +277,43 @@ namespace WelraRix.Tests.Products
                 }
             });
         }
+
+        /// <summary>Manage pricing's Copy price season: its "Copy pricing from" drop-down shows every season of the company, each row whole.</summary>
+        [Fact]
+        public void TheCopySeasonPopup_ShowsEverySeasonInItsDropDown()
+        {
+            var product = Server.AddPricedActivity("Glacier Heli Tours", "Heli hike", 300m, 150m).GetAwaiter().GetResult();
+            Server.Save(null, new ProductComponent { ProdCompID = Server.TempKey, ProductID = product.ProductID, ComponentName = "Heli hike", GkPriceCode = product.GkProdCode, ProdComp = product.ProdCode });
+            Server.Save(null, new PriceSeason { PriceSeasonID = Server.TempKey, Fk_Contact = product.Fk_Contact, SeasonStart = DateTime.Today.AddDays(30), SeasonCode = "NEXT" });
+            Server.Push();
+            UiQueue.OnMainWindow((main, queue) =>
+            {
+                using (var f = new ManageProductForm())
+                {
+                    f.ExecuteMethod(new welrarixapp::WelraRix.Components.GUI.FormEx(), "welrarix.manageproduct", "gkcontactCode", product.GkContactCode);
+                    typeof(ManageProductForm).GetMethod("TimerExecuteMethod_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                    f.Show();
+                    var bsPriceSeason = GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPriceSeason");
+                    GateUi.PumpUntil(() => queue.RunPosted() && bsPriceSeason.Count == 2 && GateUi.Field<System.Windows.Forms.Control>(f, "gridProdPrice").Tag != null);
+
+                    int rows = 0, height = 0, rowHeight = 0;
+                    GateUi.WhenShown<popCopyPriceSeason>(pop =>
+                    {
+                        var from = GateUi.Field<DevExpress.XtraEditors.ComboBoxEdit>(pop, "cboFrom");
+                        from.ShowPopup();
+                        var list = (System.Windows.Forms.ListBox)typeof(DevExpress.XtraEditors.PopupBaseEdit).GetField("popupContent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(from);
+                        rows = list.Items.Count;
+                        height = list.ClientSize.Height;
+                        rowHeight = list.ItemHeight;
+                        from.CancelPopup();
+                        pop.Close();
+                    });
+                    var copy = (Task)typeof(ManageProductForm).GetMethod("CopySeason", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(f, null);
+                    GateUi.PumpUntil(() => queue.RunPosted() && copy.IsCompleted, 5000);
+                    Assert.Equal(2, rows);
+                    Assert.True(height >= 2 * rowHeight, $"{height} px for rows of {rowHeight} px");
+                }
+            });
+        }
     }
 }
