@@ -1319,7 +1319,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 return;
             }
-            var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Font = Grid.Font };
+            var combo = new TypedList { DropDownStyle = ComboBoxStyle.DropDownList, Font = Grid.Font };
             combo.Items.AddRange(entries.ToArray());
             object current = GetRowCellValue(h, c);
             combo.SelectedIndex = entries.FindIndex(x => ValuesEqual(x.Value, current));
@@ -1957,6 +1957,25 @@ namespace DevExpress.XtraGrid.Views.Base
         public override string ToString()
         {
             return Text;
+        }
+    }
+
+    // The list laid over a lookup cell: the text typed into it picks the entry it names in full, as a lookup's typed
+    // text does (LookUpEditBase.ParseText), and no other entry (Mono's own list picks the next one that begins with
+    // the key typed).
+    internal sealed class TypedList : ComboBox
+    {
+        private string typed = "";
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (char.IsControl(e.KeyChar))
+            {
+                base.OnKeyPress(e);
+                return;
+            }
+            typed += e.KeyChar;
+            SelectedIndex = FindStringExact(typed);
         }
     }
 }
