@@ -278,6 +278,39 @@ namespace WelraRix.Tests.Products
             });
         }
 
+        /// <summary>Manage pricing's Delete season, answered Yes, deletes the season shown and its prices.</summary>
+        [Fact]
+        public void DeleteSeason_DeletesTheSeasonAndItsPrices()
+        {
+            var product = Server.AddPricedActivity("Glacier Heli Tours", "Heli hike", 300m, 150m).GetAwaiter().GetResult();
+            Server.Save(null, new ProductComponent { ProdCompID = Server.TempKey, ProductID = product.ProductID, ComponentName = "Heli hike", GkPriceCode = product.GkProdCode, ProdComp = product.ProdCode });
+            Server.Push();
+            int season = Server.Rows<PriceSeason>().Single(p => p.Fk_Contact == product.Fk_Contact).PriceSeasonID;
+            UiQueue.OnMainWindow((main, queue) =>
+            {
+                using (var f = new ManageProductForm())
+                {
+                    f.ExecuteMethod(new welrarixapp::WelraRix.Components.GUI.FormEx(), "welrarix.manageproduct", "gkcontactCode", product.GkContactCode);
+                    typeof(ManageProductForm).GetMethod("TimerExecuteMethod_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                    f.Show();
+                    var bsPriceSeason = GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPriceSeason");
+                    GateUi.PumpUntil(() => queue.RunPosted() && bsPriceSeason.Count == 1 && (GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPricing").DataSource as List<PriceLineObj>)?.Count == 2);
+
+                    // Each question the delete asks is answered Yes.
+                    var timer = new System.Windows.Forms.Timer { Interval = 50, Enabled = true };
+                    timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(p => p.Modal && p != f).ToList()
+                        .ForEach(p => p.DialogResult = System.Windows.Forms.DialogResult.Yes);
+                    var delete = (Task)typeof(ManageProductForm).GetMethod("DeleteCurrentSeason", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+                    GateUi.PumpUntil(() => queue.RunPosted() && delete.IsCompleted, 5000);
+                    timer.Dispose();
+                    Assert.Null(delete.Exception);
+                    GateUi.PumpUntil(() => queue.RunPosted() && bsPriceSeason.Count == 0, 5000);
+                }
+            });
+            Assert.Null(Server.Store["PriceSeason"].Find("PriceSeasonID", season));
+            Assert.Empty(Server.Store["PriceSeasonOption"].Where(p => (int)p["PriceSeasonID"] == season));
+        }
+
         /// <summary>Manage pricing's Copy price season: its "Copy pricing from" drop-down shows every season of the company, each row whole.</summary>
         [Fact]
         public void TheCopySeasonPopup_ShowsEverySeasonInItsDropDown()

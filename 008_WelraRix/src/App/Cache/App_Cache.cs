@@ -251,7 +251,9 @@ namespace WelraRix.App.Cache
                 return;
             }
             var type = row.GetType();
-            var key = Columns(type).First(p => p.Column.IsPrimaryKey);
+            // An object that maps no columns (a price season option) is keyed by its type's name and ID.
+            var key = Columns(type).FirstOrDefault(p => p.Column.IsPrimaryKey)
+                ?? new MappedColumn() { Property = type.GetProperty(type.Name + "ID"), Name = type.Name + "ID" };
             var change = new DatabaseChangeDTO.ClientDataChange()
             {
                 TableName = TableName(type),
