@@ -65,6 +65,8 @@ namespace WelraRix.Tests.Stock
 
         public void Dispose()
         {
+            // The month's list a screen read stays cached for a while; the next test's server holds none of its documents.
+            Stock.CacheReset();
             Server.Dispose();
         }
 
@@ -173,13 +175,12 @@ namespace WelraRix.Tests.Stock
         public async Task A_PLU_typed_into_a_transfers_new_row_picks_only_the_item_it_names()
         {
             GateUi.EnsureDisplay();
-            await PostPurchase(false, 8);
             int id = await Stock.Put_RetailTransfer(new StockBO.RetailTransfer { Fk_Location_From = Shop, Fk_Location_To = Store, TransferDate = DateTime.Today });
 
             string[] typedOther = null, typedWhole = null;
             OnScreen((form, context) =>
             {
-                typeof(StockManagementForm).GetMethod("LoadTransfer", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { id });
+                // The month's only document, which the screen opens as it loads the month's list.
                 var items = GateUi.Field<BindingSource>(form, "bsTransferItems");
                 GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<BindingSource>(form, "bsTransfer").Current is StockBO.RetailTransfer t && t.Fk_RetailTransfer == id);
                 var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridControlTransfer").Controls.OfType<DataGridView>().Single();
@@ -187,19 +188,19 @@ namespace WelraRix.Tests.Stock
                 {
                     grid.CurrentCell = grid["colPluCodeT", 0];
                     grid.BeginEdit(true);
-                    GateUi.PumpUntil(() => context.RunPosted() && grid.Controls.OfType<ComboBox>().Any(c => c.Visible), 3000);
+                    GateUi.PumpUntil(() => context.RunPosted() && grid.Controls.OfType<ComboBox>().Any(c => c.Visible));
                     var list = grid.Controls.OfType<ComboBox>().Single();
                     var keyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
                     foreach (char key in plu)
                         keyPress.Invoke(list, new object[] { new KeyPressEventArgs(key) });
                     GateUi.Field<GridView>(form, "gridViewTransfer").CloseEditor();
-                    GateUi.PumpUntil(() => context.RunPosted() && !grid.Controls.OfType<ComboBox>().Any(), 3000);
+                    GateUi.PumpUntil(() => context.RunPosted() && !grid.Controls.OfType<ComboBox>().Any());
                     return items.Cast<StockBO.RetailTransferItem>().Select(p => p.PluCode + " " + p.ItemName).ToArray();
                 };
                 // Into the add-new row, then into the line it made.
                 typedOther = type("3999");
                 type("3101");
-                GateUi.PumpUntil(() => context.RunPosted() && items.Cast<StockBO.RetailTransferItem>().All(p => p.ItemName != null), 3000);
+                GateUi.PumpUntil(() => context.RunPosted() && items.Cast<StockBO.RetailTransferItem>().All(p => p.ItemName != null));
                 typedWhole = items.Cast<StockBO.RetailTransferItem>().Select(p => p.PluCode + " " + p.ItemName).ToArray();
             });
 
