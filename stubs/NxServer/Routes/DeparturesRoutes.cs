@@ -46,6 +46,7 @@ namespace NxServer.Routes
         public void Register(RouteTable routes)
         {
             routes.Rpc(GetAvailability, "Public_GetAvailability");
+            routes.Map("GET", "api/app/Activity/availability/product", ProductAvailability);
             routes.Rpc(CreateCharterService, "Application_CreateCharterService");
             routes.Rpc(BookingSearch, "Application_BookingSearch");
             routes.Rpc(BookingForPos, "Application_BookingForPos2");
@@ -208,6 +209,27 @@ namespace NxServer.Routes
             Json.Set(dto, "Departures", list);
             Json.Set(dto, "Error", null);
             return dto;
+        }
+
+        /// <summary>
+        /// ActivityBO.Departure rows: the departures of the product prodCode from startDate up to
+        /// endDate, soonest first, with the places left on their runs (the hire popup's Transport
+        /// keeps the hire times at which a product of the code "transport" departs).
+        /// </summary>
+        private static List<JObject> ProductAvailability(Request r)
+        {
+            DateTime start = QDate(r, "startDate"), end = QDate(r, "endDate");
+            AddRunDepartures(r.Store, start, end.AddTicks(-1));
+            return r.Store["departures"].Where(p => Json.Same(p, "ProductCode", r.Q("prodCode")) && Date(p, "ProductDateTime") >= start && Date(p, "ProductDateTime") < end)
+                .OrderBy(p => Date(p, "ProductDateTime")).Select(p => new JObject
+                {
+                    ["Fk_Product"] = Json.Int(p, "Fk_Product"),
+                    ["DepartureKey"] = Json.Str(p, "DepartureCode"),
+                    ["ProdCode"] = Json.Str(p, "ProductCode"),
+                    ["ProdName"] = Json.Str(p, "ProductName"),
+                    ["ProdDateTime"] = Json.Get(p, "ProductDateTime"),
+                    ["AvailPlaces"] = PlacesLeft(r.Store, Json.Long(p, "Fk_Product"), Date(p, "ProductDateTime")),
+                }).ToList();
         }
 
         /// <summary>
