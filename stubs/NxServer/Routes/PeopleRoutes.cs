@@ -125,6 +125,9 @@ namespace NxServer.Routes
             // The person screen's reset password and registration e-mails (DocumentAPI): the document's id.
             routes.Map("POST", "api/app/Document/Email/Person/ResetPassword", r => PersonEmail(r, r.QInt("fk_Person"), "Reset password"));
             routes.Map("POST", "api/app/Document/Email/Membership/Registration", r => PersonEmail(r, Json.Int(r.Store["personMemberships"].Find("Fk_PersonMembership", r.QInt("fk_PersonMembership")), "Fk_Person"), "Membership registration"));
+            // An e-mail of the Membership views (ViewNames' keys) to a membership's holder, from the members screen.
+            routes.Map("POST", "api/app/Document/Email/Membership/general", r => PersonEmail(r, Json.Int(r.Store["personMemberships"].Find("Fk_PersonMembership", r.QInt("fk_PersonMembership")), "Fk_Person"),
+                Json.Str(r.Store["emailTemplates"].Where(t => Json.Same(t, "TemplateType", "Membership")).ElementAtOrDefault(r.QInt("fk_EmailTemplate") - 1) ?? throw new ApiError(400, $"No membership e-mail has the key {r.QInt("fk_EmailTemplate")}."), "Subject")));
         }
 
         #region Customers

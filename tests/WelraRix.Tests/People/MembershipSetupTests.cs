@@ -296,6 +296,35 @@ namespace WelraRix.Tests.People
         }
 
         /// <summary>
+        /// Manage members: a member's row picked (the CheckBoxRowSelect grid ticks the rows it
+        /// selects) and Send email's Membership news, answered Yes, e-mail the member.
+        /// </summary>
+        [Fact]
+        public void SendEmailOnManageMembers_MailsThePickedMember()
+        {
+            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
+            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 41, ["FirstName"] = "Ana", ["LastName"] = "Reyes", ["Email"] = "ana@example.com" });
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042', StatusE: 1 }"));
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var members = main.ShowForm("welrarix.managemembers");
+                var found = GateUi.Field<BindingSource>(members, "SearchBS");
+                var send = GateUi.Field<DropDownButton>(members, "ButtonSendEmail");
+                GateUi.PumpUntil(() => context.RunPosted() && found.Count == 1 && send.DropDownControl != null);
+                GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(members, "SearchGridView").SelectRow(0);
+                var answer = new Timer { Interval = 50 };
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Text == "Send emails").ToList().ForEach(p => p.DialogResult = DialogResult.Yes);
+                answer.Start();
+                ((DevExpress.Utils.Menu.DXPopupMenu)send.DropDownControl).Items.Single(p => p.Caption == "Membership news").GenerateClickEvent();
+                GateUi.PumpUntil(() => context.RunPosted() && Server.Store["emailsSent"].All().Any(), 5000);
+                answer.Stop();
+            });
+            var sent = Assert.Single(Server.Store["emailsSent"].All());
+            Assert.Equal("ana@example.com", (string)sent["To"]);
+            Assert.Equal("News for our members", (string)sent["Subject"]);
+        }
+
+        /// <summary>
         /// People's Details tab: Send beside Reset password email, answered Yes, e-mails the person
         /// (the server stand-in answered it 'Invalid connection to the server').
         /// </summary>

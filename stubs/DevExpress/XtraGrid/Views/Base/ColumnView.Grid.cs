@@ -201,6 +201,7 @@ namespace DevExpress.XtraGrid.Views.Base
             GridControl.Footer.Paint += Footer_Paint;
             GridControl.FindBox.TextChanged += FindBox_TextChanged;
             g.RowPostPaint += Grid_RowPostPaint;
+            g.SelectionChanged += Grid_SelectionChanged;
         }
 
         private void Unhook()
@@ -247,6 +248,7 @@ namespace DevExpress.XtraGrid.Views.Base
             GridControl.Footer.Paint -= Footer_Paint;
             GridControl.FindBox.TextChanged -= FindBox_TextChanged;
             g.RowPostPaint -= Grid_RowPostPaint;
+            g.SelectionChanged -= Grid_SelectionChanged;
             suppress++;
             ClearRows(g);
             g.Columns.Clear();
@@ -1627,6 +1629,23 @@ namespace DevExpress.XtraGrid.Views.Base
                 RowCellClick?.Invoke(this, new RowCellClickEventArgs(mouse, h, c, GetRowCellValue(h, c)));
             }
             RowClick?.Invoke(this, new RowClickEventArgs(mouse, h));
+        }
+
+        // The check box selector field of a CheckBoxRowSelect view (OptionsSelection.CheckBoxSelectorField) follows
+        // its rows' selection: true for a selected row, false for the others.
+        private void Grid_SelectionChanged(object sender, EventArgs e)
+        {
+            var options = (this as DevExpress.XtraGrid.Views.Grid.GridView)?.OptionsSelection;
+            if (options == null || options.MultiSelectMode != DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CheckBoxRowSelect || string.IsNullOrEmpty(options.CheckBoxSelectorField))
+            {
+                return;
+            }
+            var selected = GetSelectedRows();
+            for (int h = 0; h < DataRowCount; h++)
+            {
+                object row = GetRow(h);
+                FindProperty(row, options.CheckBoxSelectorField)?.SetValue(GetOwner(row, options.CheckBoxSelectorField), selected.Contains(h));
+            }
         }
 
         private void Grid_CellClick(object sender, DataGridViewCellEventArgs e)
