@@ -96,8 +96,23 @@ namespace NxServer.Routes
             routes.Map("PUT", "api/app/Membership/PersonMembership", r => PatchRows(r.Store, r.BodyArray, "PersonMembership", "personMemberships", "Fk_PersonMembership"));
             // The members screen: the memberships' holders, and the e-mail views it can send them.
             routes.Map("GET", "api/app/Membership/search/owners", Owners);
-            routes.Map("GET", "api/app/Document/ViewNames", r => r.Store["emailTemplates"].Where(t => Json.Same(t, "TemplateType", r.Q("template")))
-                .Select((t, i) => new JObject { ["Key"] = i + 1, ["Value"] = Json.Str(t, "ViewName"), ["Disabled"] = false }).ToList());
+            routes.Map("GET", "api/app/Document/ViewNames", r => ViewNames(r.Store, r.Q("template")));
+            // The mail merge (DocEditorForm) of the members picked: the Membership views, and each membership's merge data.
+            routes.Map("GET", "api/app/Document/TemplateNames", r => ViewNames(r.Store, "Membership"));
+            routes.Map("GET", "api/app/Document/MembershipData", r => r.Store["personMemberships"].Where(pm => (r.Q("fk_PersonMemberships") ?? "").Split(',').Contains(Json.Str(pm, "Fk_PersonMembership"))).Select(pm =>
+            {
+                var person = r.Store["persons"].Find("Fk_Person", Json.Int(pm, "Fk_Person"));
+                return new JObject
+                {
+                    ["Fk_PersonMembership"] = Json.Int(pm, "Fk_PersonMembership"),
+                    ["FullName"] = (Json.Str(person, "FirstName") + " " + Json.Str(person, "LastName")).Trim(),
+                    ["EmailAddress"] = Json.Str(person, "Email"),
+                    ["Membership"] = Json.Str(Plan(r.Store, Json.Int(pm, "Fk_Membership")), "Name"),
+                    ["CardRef"] = Json.Str(pm, "CardRef"),
+                    ["StartDate"] = Json.Get(pm, "StartDate"),
+                    ["EndDate"] = Json.Get(pm, "EndDate"),
+                };
+            }).ToList());
             // The statuses of a person's membership (PersonMembership.eStatus), for the screens' drop lists.
             routes.Map("GET", "api/app/Membership/Enumerations", r => new JObject
             {
@@ -761,6 +776,12 @@ namespace NxServer.Routes
         internal static bool IsEmailAddress(string address)
         {
             return address.Contains("@") && address.IndexOf('.', address.IndexOf('@')) > 0;
+        }
+
+        /// <summary>The e-mail views of a template type (DocumentBO.ListItem), keyed by their order.</summary>
+        private static List<JObject> ViewNames(Store store, string type)
+        {
+            return store["emailTemplates"].Where(t => Json.Same(t, "TemplateType", type)).Select((t, i) => new JObject { ["Key"] = i + 1, ["Value"] = Json.Str(t, "ViewName"), ["Disabled"] = false }).ToList();
         }
 
         private static long PersonEmail(Request r, int fk_Person, string subject)

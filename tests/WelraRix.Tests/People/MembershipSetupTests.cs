@@ -325,6 +325,40 @@ namespace WelraRix.Tests.People
         }
 
         /// <summary>
+        /// Manage members: Mail merge on a member's row picked opens the mail merge on their
+        /// membership's data, and its Send e-mail sends the membership e-mail chosen to them.
+        /// </summary>
+        [Fact]
+        public void MailMergeOnManageMembers_SendsTheChosenEmailToThePickedMember()
+        {
+            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
+            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 41, ["FirstName"] = "Ana", ["LastName"] = "Reyes", ["Email"] = "ana@example.com" });
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042', StatusE: 1 }"));
+            DataTable merged = null;
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var members = main.ShowForm("welrarix.managemembers");
+                var found = GateUi.Field<BindingSource>(members, "SearchBS");
+                GateUi.PumpUntil(() => context.RunPosted() && found.Count == 1);
+                GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(members, "SearchGridView").SelectRow(0);
+                var answer = new Timer { Interval = 50 };
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Modal).ToList().ForEach(p => p.Close());
+                answer.Start();
+                members.GetType().GetMethod("MailMergeBtn_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(members, new object[] { null, EventArgs.Empty });
+                Func<Form> merge = () => Application.OpenForms.OfType<welrarixapp::WelraRix.App.Forms.Document.DocEditorForm>().FirstOrDefault();
+                GateUi.PumpUntil(() => context.RunPosted() && merge() != null && GateUi.Field<ComboBox>(merge(), "cboTemplate").Items.Count == 1 && GateUi.Field<DataGridView>(merge(), "gridData").DataSource != null);
+                merged = (DataTable)GateUi.Field<DataGridView>(merge(), "gridData").DataSource;
+                GateUi.Click(merge(), "Send e-mail");
+                GateUi.PumpUntil(() => context.RunPosted() && Server.Store["emailsSent"].All().Any(), 5000);
+                answer.Stop();
+            });
+            Assert.Equal("FAM-0042", (string)Assert.Single(merged.Rows.Cast<DataRow>())["CardRef"]);
+            var sent = Assert.Single(Server.Store["emailsSent"].All());
+            Assert.Equal("ana@example.com", (string)sent["To"]);
+            Assert.Equal("News for our members", (string)sent["Subject"]);
+        }
+
+        /// <summary>
         /// People's Details tab: Send beside Reset password email, answered Yes, e-mails the person
         /// (the server stand-in answered it 'Invalid connection to the server').
         /// </summary>
