@@ -61,17 +61,32 @@ namespace WelraRix.Tests.Products
         }
 
         [Fact]
-        public void TheProductSetupScreen_OpensOnItsFirstComponentsPriceGroups()
+        public void TheProductSetupScreen_OpensOnItsFirstComponentsPriceGroups_AndTheSeasonStartedToday()
         {
             long prodCompID = AddLakeCruise();
+            // The operator's current season, started today, with the component's adult price.
+            Server.Save(null, new PriceSeason { PriceSeasonID = Server.TempKey, Fk_Contact = Server.Rows<Product>().Single(p => p.ProdName == "Lake cruise").Fk_Contact, SeasonStart = DateTime.Today, SeasonCode = "NOW" });
+            Server.Push();
+            int season = Server.Rows<PriceSeason>().Single(p => p.SeasonStart == DateTime.Today).PriceSeasonID;
+            Server.Store["PriceSeasonOption"].Add(new JObject { ["PriceSeasonID"] = season, ["GkPriceCode"] = "LAKECRUI", ["OptionCode"] = "ADULT", ["PlacesPU"] = 1, ["UnitPriceInc"] = 120m }, "PriceSeasonOptionID");
 
             var prepared = typeof(NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic);
             var current = typeof(ProductSetupForm).GetField("_CurrentProdCompID", BindingFlags.Instance | BindingFlags.NonPublic);
-            UiQueue.Show(() => new ProductSetupForm(), f => ((Task)prepared.GetValue(f)).IsCompleted, f =>
+            UiQueue.OnMainWindow((main, context) =>
             {
-                Assert.False(((Task)prepared.GetValue(f)).IsFaulted);
+                var form = main.ShowForm("welrarix.productsetup");
+                GateUi.PumpUntil(() => context.RunPosted() && ((Task)prepared.GetValue(form)).IsCompleted);
+                Assert.False(((Task)prepared.GetValue(form)).IsFaulted);
                 // Save sends the price groups shown, and refuses when they are not the current row's.
-                Assert.Equal(prodCompID, (int)current.GetValue(f));
+                Assert.Equal(prodCompID, (int)current.GetValue(form));
+                Assert.Equal(season, GateUi.Field<welrarixapp::WelraRix.App.UiControls.DropListEx>(form, "lstPriceSeason").EditValue);
+
+                // The product picked in the tree shows the season's price.
+                var tree = GateUi.Field<DevExpress.XtraTreeList.TreeList>(form, "treeProducts");
+                tree.FocusedNode = tree.GetNodeList().Single(n => n.ParentNode != null);
+                var pivot = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridPriceOption");
+                GateUi.PumpUntil(() => context.RunPosted() && (pivot.DataSource as System.Data.DataTable)?.Rows.Count > 0);
+                Assert.Equal(120m, ((System.Data.DataTable)pivot.DataSource).Rows[0]["LAKECRUI"]);
             });
         }
 

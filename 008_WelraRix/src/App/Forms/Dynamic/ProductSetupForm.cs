@@ -216,9 +216,9 @@ namespace WelraRix.App.Forms.Dynamic {
             if (fk_Contact != _SelectedContract) {
                 var seasonList = await _OperatorSetupAPI.Get_PriceSeasons(fk_Contact);
                 lstPriceSeason._SetLookup(seasonList, nameof(WelraRix.Server.Database.BusinessObjects.OperatorSetupBO.PriceSeason.Fk_PriceSeason), nameof(WelraRix.Server.Database.BusinessObjects.OperatorSetupBO.PriceSeason.SeasonStart));
-                // Defaults to the last season in list order that started before today; with no
-                // such season the selection is null and the pivot stays unloaded.
-                lstPriceSeason.EditValue = seasonList.Where(p => p.StartDateTime< DateTime.Today).LastOrDefault()?.Fk_PriceSeason;
+                // Defaults to the current season: the last in list order that started on or before
+                // today; with no such season the selection is null and the pivot stays unloaded.
+                lstPriceSeason.EditValue = seasonList.Where(p => p.StartDateTime<= DateTime.Today).LastOrDefault()?.Fk_PriceSeason;
                 _SelectedContract = fk_Contact;
             }
         }
