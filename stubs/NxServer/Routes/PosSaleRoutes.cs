@@ -462,6 +462,33 @@ namespace NxServer.Routes
 
         #region Gift vouchers
 
+        /// <summary>
+        /// The sale that issues an imported gift voucher (on the till Import, as no till sold it): one
+        /// line of the voucher's item at its value, so the till's redeem finds the voucher's sale and
+        /// line as it does for a voucher it sold.
+        /// </summary>
+        internal static void IssueImportedVoucher(Store store, JObject voucher, JObject item, decimal value)
+        {
+            var sales = store["posTransactions"];
+            lock (sales)
+            {
+                int pkItem = NextKey(sales, "Items", "Pk_PosTransItem");
+                var sale = sales.Add(new JObject
+                {
+                    ["NxGuid"] = Guid.NewGuid().ToString(),
+                    ["TillName"] = "Import",
+                    ["PosStatusE"] = StatusCompleted,
+                    ["PosTransE"] = TypeSale,
+                    ["TransDateTime"] = DateTime.Now,
+                    ["Note"] = "Imported gift voucher " + Json.Str(voucher, "VoucherReference"),
+                    ["Items"] = new JArray(new JObject { ["Pk_PosTransItem"] = pkItem, ["Pk_RetailItem"] = Json.Int(item, "ItemID"), ["PluCode"] = Json.Int(item, "PLUcode"), ["ItemTypeE"] = ItemGiftVoucher, ["SequenceNum"] = 1, ["Description"] = Json.Str(item, "ItemDesc"), ["Units"] = 1, ["UnitListPriceEx"] = value }),
+                    ["Payments"] = new JArray(),
+                }, "Pk_PosTransaction");
+                voucher["Fk_PosTransaction_Issue"] = Json.Int(sale, "Pk_PosTransaction");
+                voucher["Fk_PosTransItem_Issue"] = pkItem;
+            }
+        }
+
         private static JObject GetGiftVoucher(Request r)
         {
             var dto = r.BodyObject;

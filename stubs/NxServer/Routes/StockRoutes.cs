@@ -715,6 +715,8 @@ namespace NxServer.Routes
             voucher["Message"] = Json.Str(sent, "Note");
             voucher["ExpiryDate"] = Json.Get(sent, "ExpiryDate");
             voucher["Value"] = value;
+            if (Json.Int(voucher, "Fk_PosTransItem_Issue") == 0)
+                PosSaleRoutes.IssueImportedVoucher(r.Store, voucher, item, value);
             r.Store["giftVouchers"].Save(voucher, "Fk_GiftVoucher");
             return existing == null ? $"Added gift voucher {reference}" : $"Updated gift voucher {reference}";
         }

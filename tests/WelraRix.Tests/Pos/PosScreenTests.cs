@@ -254,6 +254,26 @@ namespace WelraRix.Tests.Pos
             Assert.Equal("Sun hat", sold);
         }
 
+        /// <summary>
+        /// A gift voucher imported in Setup > Import > Import data is redeemed at the till (/GV= in its
+        /// entry box): its balance pays for the sale, as for a voucher the till sold.
+        /// </summary>
+        [Fact]
+        public void AnImportedGiftVoucher_IsRedeemedAtTheTill()
+        {
+            decimal balance = 0;
+            OnTill((pos, context) =>
+            {
+                var import = new welrarixapp::WelraRix.InternalAPI.ImportAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi);
+                System.Threading.Tasks.Task.Run(() => import.Put_GiftVoucher(new welrarixapp::WelraRix.Server.Database.BusinessObjects.ImportBO.GiftVoucher { VoucherReference = "GV-30001", RetailPlu = 500, PurchaserLastName = "Hill", ValueInc = 5m, ExpiryDate = DateTime.Today.AddYears(1) })).Wait();
+                Type(pos, "811");
+                Type(pos, "/GV=GV-30001");
+                balance = ((PosTransactionObj)Member(pos, "Transaction")).Balance;
+            });
+
+            Assert.Equal(-1.00m, Math.Round(balance, 2));
+        }
+
         [Fact]
         public void UnknownPlu_IsShownInTheTillsFooter()
         {
