@@ -35,6 +35,7 @@ namespace NxServer.Routes
             routes.Rpc(UpdateRetailLocationFromDevice, "Application_UpdateRetailLocationFromDevice");
             routes.Rpc(SetGiftVoucherInactive, "Pos_SetGiftVoucherInActive");
             routes.Rpc(SetCustomerForSale, "Email_SetCustomerForPosTransaction");
+            routes.Rpc(TransactionPromotion, "Application_TransactionPromotion");
             routes.Rpc(r => { r.Store["bookingStatusChanges"].Add(new JObject { ["Fk_TourBookings"] = Json.Str(r.BodyObject, "Key"), ["DateTime"] = DateTime.Now.ToString("s") }); return r.BodyObject; }, "BookingStatusChange");
 
             routes.Rpc(SaleReceipt, "Receipt_SaleReceipt", "Receipt_SaleReceiptA4", "api_Receipt_SaleReceipt");
@@ -187,6 +188,48 @@ namespace NxServer.Routes
                 Json.Set(dto, "Error", pk != 0 ? $"Sale {pk} was not found." : $"Sale {guid} was not found.");
                 return dto;
             }
+            return sale;
+        }
+
+        /// <summary>
+        /// The sale back with the discount of the active promotions its PromotionCode names (codes
+        /// separated by commas, each after its scan's "PV=" where it has one), as the till's
+        /// promotion asks: a percentage promotion takes its rate off each line; another takes its
+        /// rate (per unit, or once for PromoTypeE 2, at most MaximumDiscount) off the sale, shared
+        /// over its lines by value. A sale of fewer units than MinimumPlaces is refused.
+        /// CalculationResult says what was taken off.
+        /// </summary>
+        private static JObject TransactionPromotion(Request r)
+        {
+            var sale = r.BodyObject;
+            var lines = Lines(sale, "Items").Where(p => Json.Int(p, "Units") > 0).ToList();
+            decimal grossEx = lines.Sum(p => Json.Dec(p, "UnitListPriceEx") * Json.Int(p, "Units"));
+            decimal netEx = lines.Sum(p => Json.Dec(p, "UnitListPriceEx") * Json.Int(p, "Units") - Json.Dec(p, "LineDiscountEx"));
+            decimal incPerEx = netEx > 0 ? lines.Sum(LineTotalInc) / netEx : 1m, grossInc = grossEx * incPerEx;
+            int units = lines.Sum(p => Json.Int(p, "Units"));
+            var results = new List<string>();
+            foreach (string code in (Json.Str(sale, "PromotionCode") ?? "").Split(',').Select(p => p.Substring(p.IndexOf('=') + 1).Trim()).Where(p => p.Length > 0))
+            {
+                var promotion = r.Store["promotions"].First(p => Json.Bool(p, "Active") && Json.Same(p, "Code", code));
+                if (promotion == null || grossEx <= 0) continue;
+                string name = Json.Str(promotion, "Name");
+                if (units < Json.Int(promotion, "MinimumPlaces"))
+                {
+                    results.Add($"{name} needs a sale of at least {Json.Int(promotion, "MinimumPlaces")} items.");
+                    continue;
+                }
+                decimal rate = Json.Dec(promotion, "Rate");
+                decimal discount = Json.Int(promotion, "PromoTypeE") == 0 ? grossInc * rate / 100m : Json.Int(promotion, "PromoTypeE") == 2 ? rate : rate * units;
+                if (Json.Dec(promotion, "MaximumDiscount") > 0) discount = Math.Min(discount, Json.Dec(promotion, "MaximumDiscount"));
+                discount = Math.Round(Math.Min(discount, grossInc), 2);
+                foreach (var line in lines)
+                {
+                    Json.Set(line, "LineDiscountEx", Math.Round(discount / incPerEx * Json.Dec(line, "UnitListPriceEx") * Json.Int(line, "Units") / grossEx, 4));
+                    Json.Set(line, "DiscountNote", $"{name} {discount:0.00}");
+                }
+                results.Add($"{name}: {discount:0.00} off.");
+            }
+            Json.Set(sale, "CalculationResult", results.Any() ? string.Join(Environment.NewLine, results) : "No promotion applies to this sale.");
             return sale;
         }
 

@@ -274,6 +274,30 @@ namespace WelraRix.Tests.Pos
             Assert.Equal(-1.00m, Math.Round(balance, 2));
         }
 
+        /// <summary>
+        /// A promotion scanned at the till (/PV= in its entry box) takes its discount off the sale:
+        /// the shipped Early booking (EARLY10) takes 10% off each line.
+        /// </summary>
+        [Fact]
+        public void APromotionScannedAtTheTill_TakesItsDiscountOffTheSale()
+        {
+            decimal total = 0;
+            OnTill((pos, context) =>
+            {
+                Type(pos, "811");
+                using (var answer = new Timer { Interval = 200 })
+                {
+                    // The till tells what the promotion took off in a dialog of its own.
+                    answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Modal).ToList().ForEach(p => p.DialogResult = DialogResult.OK);
+                    answer.Start();
+                    Type(pos, "/PV=EARLY10");
+                }
+                total = ((PosTransactionObj)Member(pos, "Transaction")).TotalValue;
+            });
+
+            Assert.Equal(3.60m, Math.Round(total, 2));
+        }
+
         [Fact]
         public void UnknownPlu_IsShownInTheTillsFooter()
         {
