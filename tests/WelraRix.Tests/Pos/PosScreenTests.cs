@@ -298,6 +298,38 @@ namespace WelraRix.Tests.Pos
             Assert.Equal(3.60m, Math.Round(total, 2));
         }
 
+        /// <summary>
+        /// A reversal voided at the till leaves a new sale, whose empty grid is white again, not in
+        /// the refund's blue.
+        /// </summary>
+        [Fact]
+        public void AVoidedReversal_LeavesTheNewSaleWhite()
+        {
+            System.Drawing.Color refund = default, after = default;
+            _Server.Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: 5, NxGuid: 'a5', TillName: 'TILL1', PosStatusE: 50, PosTransE: 10, TransDateTime: '" + DateTime.Now.ToString("s") + "', Items: [{ Pk_PosTransItem: 50, Pk_RetailItem: 81, PluCode: 810, Description: 'Postcard', Units: 1, UnitListPriceEx: 1.7391, SequenceNum: 1 }] }"));
+            OnTill((pos, context) =>
+            {
+                var grid = (DataGridView)((Control)Member(pos, "gridPos")).Controls.OfType<DataGridView>().Single();
+                using (var answer = new Timer { Interval = 200 })
+                {
+                    // The sale id typed into Reverse sale's box.
+                    answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Modal).ToList().ForEach(p =>
+                    {
+                        p.Controls.OfType<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.OfType<Control>())).OfType<DevExpress.XtraEditors.TextEdit>().Single().Text = "5";
+                        p.DialogResult = DialogResult.OK;
+                    });
+                    answer.Start();
+                    Press(pos, "Reverse sale");
+                }
+                refund = grid.BackgroundColor;
+                Press(pos, "Void");
+                after = grid.BackgroundColor;
+            });
+
+            Assert.Equal(System.Drawing.Color.LightBlue, refund);
+            Assert.Equal(System.Drawing.Color.White, after);
+        }
+
         [Fact]
         public void UnknownPlu_IsShownInTheTillsFooter()
         {

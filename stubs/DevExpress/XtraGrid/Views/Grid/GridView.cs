@@ -14,6 +14,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             OptionsView.NewItemRowPositionChanged = RefreshData;
             OptionsBehavior.EditableChanged = () => { OnColumnsChanged(); RefreshData(); };
+            // The empty area takes a colour set while the grid shows rows at once, not at the next rebuild.
+            Appearance.Empty.Changed += (s, e) => { if (IsAttached && !Appearance.Empty.BackColor.IsEmpty) GridControl.Grid.BackgroundColor = Appearance.Empty.BackColor; };
         }
 
         public GridView(GridControl grid) : this()
