@@ -461,16 +461,17 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// The sale with the promotion its PromotionCode names (the first of its codes that is an
-        /// active promotion) taken off its lines that allow a discount, as a booking is given one
-        /// (ReservationRoutes): the rate as a percentage of the lines, or an amount per unit or per
-        /// sale (at most MaximumDiscount and the lines' value) shared over them by their value; a
-        /// sale of fewer units than MinimumPlaces gets none. CalculationResult says what it gave.
+        /// The sale with the promotion its PromotionCode names (the first of its codes, each after its
+        /// scan's "PV=" where it has one, that is an active promotion) taken off its lines that allow
+        /// a discount, as a booking is given one (ReservationRoutes): the rate as a percentage of the
+        /// lines, or an amount per unit or per sale (at most MaximumDiscount and the lines' value)
+        /// shared over them by their value; a sale of fewer units than MinimumPlaces gets none.
+        /// CalculationResult says what it gave.
         /// </summary>
         private static JObject TransactionPromotion(Request r)
         {
             var dto = r.BodyObject;
-            var codes = (Json.Str(dto, "PromotionCode") ?? "").Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            var codes = (Json.Str(dto, "PromotionCode") ?? "").Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(c => c.Substring(c.IndexOf('=') + 1));
             var promotion = r.Store["promotions"].First(p => Json.Bool(p, "Active") && codes.Any(c => Json.Same(p, "Code", c)));
             var lines = Lines(dto, "Items").Where(p => Json.Int(p, "Units") > 0 && LineTotalInc(p) > 0 && Json.Bool(r.Store["RetailItem"].Find("PrimaryKey", Json.Int(p, "Pk_RetailItem")), "AllowDiscount")).ToList();
             int units = lines.Sum(p => Json.Int(p, "Units"));
@@ -498,6 +499,33 @@ namespace NxServer.Routes
         #endregion
 
         #region Gift vouchers
+
+        /// <summary>
+        /// The sale that issues an imported gift voucher (on the till Import, as no till sold it): one
+        /// line of the voucher's item at its value, so the till's redeem finds the voucher's sale and
+        /// line as it does for a voucher it sold.
+        /// </summary>
+        internal static void IssueImportedVoucher(Store store, JObject voucher, JObject item, decimal value)
+        {
+            var sales = store["posTransactions"];
+            lock (sales)
+            {
+                int pkItem = NextKey(sales, "Items", "Pk_PosTransItem");
+                var sale = sales.Add(new JObject
+                {
+                    ["NxGuid"] = Guid.NewGuid().ToString(),
+                    ["TillName"] = "Import",
+                    ["PosStatusE"] = StatusCompleted,
+                    ["PosTransE"] = TypeSale,
+                    ["TransDateTime"] = DateTime.Now,
+                    ["Note"] = "Imported gift voucher " + Json.Str(voucher, "VoucherReference"),
+                    ["Items"] = new JArray(new JObject { ["Pk_PosTransItem"] = pkItem, ["Pk_RetailItem"] = Json.Int(item, "ItemID"), ["PluCode"] = Json.Int(item, "PLUcode"), ["ItemTypeE"] = ItemGiftVoucher, ["SequenceNum"] = 1, ["Description"] = Json.Str(item, "ItemDesc"), ["Units"] = 1, ["UnitListPriceEx"] = value }),
+                    ["Payments"] = new JArray(),
+                }, "Pk_PosTransaction");
+                voucher["Fk_PosTransaction_Issue"] = Json.Int(sale, "Pk_PosTransaction");
+                voucher["Fk_PosTransItem_Issue"] = pkItem;
+            }
+        }
 
         private static JObject GetGiftVoucher(Request r)
         {

@@ -308,6 +308,82 @@ namespace WelraRix.Tests.Pos
             Assert.Equal("Sun hat", sold);
         }
 
+        /// <summary>
+        /// A gift voucher imported in Setup > Import > Import data is redeemed at the till (/GV= in its
+        /// entry box): its balance pays for the sale, as for a voucher the till sold.
+        /// </summary>
+        [Fact]
+        public void AnImportedGiftVoucher_IsRedeemedAtTheTill()
+        {
+            decimal balance = 0;
+            OnTill((pos, context) =>
+            {
+                var import = new welrarixapp::WelraRix.InternalAPI.ImportAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi);
+                System.Threading.Tasks.Task.Run(() => import.Put_GiftVoucher(new welrarixapp::WelraRix.Server.Database.BusinessObjects.ImportBO.GiftVoucher { VoucherReference = "GV-30001", RetailPlu = 500, PurchaserLastName = "Hill", ValueInc = 5m, ExpiryDate = DateTime.Today.AddYears(1) })).Wait();
+                Type(pos, "811");
+                Type(pos, "/GV=GV-30001");
+                balance = ((PosTransactionObj)Member(pos, "Transaction")).Balance;
+            });
+
+            Assert.Equal(-1.00m, Math.Round(balance, 2));
+        }
+
+        /// <summary>
+        /// A promotion scanned at the till (/PV= in its entry box) takes its discount off the sale:
+        /// the shipped Early booking (EARLY10) takes 10% off each line.
+        /// </summary>
+        [Fact]
+        public void APromotionScannedAtTheTill_TakesItsDiscountOffTheSale()
+        {
+            decimal total = 0;
+            OnTill((pos, context) =>
+            {
+                Type(pos, "811");
+                using (var answer = new Timer { Interval = 200 })
+                {
+                    // The till tells what the promotion took off in a dialog of its own.
+                    answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Modal).ToList().ForEach(p => p.DialogResult = DialogResult.OK);
+                    answer.Start();
+                    Type(pos, "/PV=EARLY10");
+                }
+                total = ((PosTransactionObj)Member(pos, "Transaction")).TotalValue;
+            });
+
+            Assert.Equal(3.60m, Math.Round(total, 2));
+        }
+
+        /// <summary>
+        /// A reversal voided at the till leaves a new sale, whose empty grid is white again, not in
+        /// the refund's blue.
+        /// </summary>
+        [Fact]
+        public void AVoidedReversal_LeavesTheNewSaleWhite()
+        {
+            System.Drawing.Color refund = default, after = default;
+            _Server.Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: 5, NxGuid: 'a5', TillName: 'TILL1', PosStatusE: 50, PosTransE: 10, TransDateTime: '" + DateTime.Now.ToString("s") + "', Items: [{ Pk_PosTransItem: 50, Pk_RetailItem: 81, PluCode: 810, Description: 'Postcard', Units: 1, UnitListPriceEx: 1.7391, SequenceNum: 1 }] }"));
+            OnTill((pos, context) =>
+            {
+                var grid = (DataGridView)((Control)Member(pos, "gridPos")).Controls.OfType<DataGridView>().Single();
+                using (var answer = new Timer { Interval = 200 })
+                {
+                    // The sale id typed into Reverse sale's box.
+                    answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Modal).ToList().ForEach(p =>
+                    {
+                        p.Controls.OfType<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.OfType<Control>())).OfType<DevExpress.XtraEditors.TextEdit>().Single().Text = "5";
+                        p.DialogResult = DialogResult.OK;
+                    });
+                    answer.Start();
+                    Press(pos, "Reverse sale");
+                }
+                refund = grid.BackgroundColor;
+                Press(pos, "Void");
+                after = grid.BackgroundColor;
+            });
+
+            Assert.Equal(System.Drawing.Color.LightBlue, refund);
+            Assert.Equal(System.Drawing.Color.White, after);
+        }
+
         [Fact]
         public void UnknownPlu_IsShownInTheTillsFooter()
         {
