@@ -627,7 +627,8 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// ServiceBO.BookService: the bookings holding places on the service's runs of the date.
+        /// ServiceBO.BookService: the bookings holding places on the service's runs of the date; a
+        /// run with none is a row of its own, with no booking.
         /// </summary>
         private static object BookingServices(Request r)
         {
@@ -635,7 +636,12 @@ namespace NxServer.Routes
             var list = new List<JObject>();
             foreach (var run in DayRuns(r.Store, day, day).Where(p => Json.Int(p, "Fk_Service") == r.QInt("fk_Service")))
             {
-                foreach (var booking in BookingsOfRun(r.Store, Json.Int(run, "Pk_ServiceAvail")).Where(IsActive))
+                var bookings = BookingsOfRun(r.Store, Json.Int(run, "Pk_ServiceAvail")).Where(IsActive).ToList();
+                if (bookings.Count == 0)
+                {
+                    list.Add(new JObject { ["Fk_Service"] = Json.Int(run, "Fk_Service"), ["Fk_ServiceAvail"] = Json.Int(run, "Pk_ServiceAvail"), ["ServiceDateTime"] = Json.Get(run, "ServiceDateTime"), ["ServiceMaxPlaces"] = Json.Int(run, "MaxPlaces") });
+                }
+                foreach (var booking in bookings)
                 {
                     int status = Json.Int(booking, "BookStatusE");
                     list.Add(new JObject

@@ -42,5 +42,24 @@ namespace WelraRix.Tests.Departures
             // Ana's 3 places and Ben's 2 (checked in); the cancelled booking holds none.
             Assert.Equal("2 of 5 checked in", pax);
         }
+
+        [Fact]
+        public void Board_ListsTodaysRunWithNoBookingsAsAnEmptyRow()
+        {
+            GateUi.EnsureDisplay();
+            Server.Store["services"].Add(JObject.Parse("{ Fk_Service: 7, Code: 'JET', Name: 'Jet boat', Active: true, Fk_Contact: 3 }"));
+            Server.Store["serviceAvail"].Update(p => Json.Int(p, "Pk_ServiceAvail") == 1, p => p["ServiceDateTime"] = DateTime.Today.AddHours(9));
+            Server.Store["serviceAvail"].Add(JObject.Parse($"{{ Pk_ServiceAvail: 3, Fk_Service: 7, ServiceCode: 'JET', ServiceName: 'Jet boat', ServiceDateTime: '{DateTime.Today:yyyy-MM-dd}T15:00:00', MaxPlaces: 10 }}"));
+
+            string[] slots = null;
+            UiQueue.Show(() => new OperationalStatusForm(), form => form.Controls.Find("LblPax", true).Single().Text.Length > 0, form =>
+            {
+                var seats = (System.Data.DataTable)GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridServiceAvail").DataSource;
+                slots = seats.Rows.Cast<System.Data.DataRow>().Select(p => (string)p["TimeSlot"]).ToArray();
+            });
+
+            // Not condensed: the 15:00 run is listed though no one has booked it.
+            Assert.Equal(new[] { "9:00", "15:00" }, slots);
+        }
     }
 }
