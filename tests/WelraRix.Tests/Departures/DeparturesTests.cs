@@ -1,5 +1,7 @@
 extern alias welrarixapp;
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using welrarixapp::WelraRix.App.Communication.UrlTemplates;
@@ -7,6 +9,8 @@ using welrarixapp::WelraRix.App.Data.Booking;
 using welrarixapp::WelraRix.App.Data.POS;
 using welrarixapp::WelraRix.App.Helpers;
 using welrarixapp::WelraRix.App.Printing;
+using welrarixapp::WelraRix.App.UiControls;
+using WelraRix.Tests.GateController;
 using WelraRix.DTO.Application;
 using welrarixapp::WelraRix.Server.Database;
 using Xunit;
@@ -46,6 +50,29 @@ namespace WelraRix.Tests.Departures
             var filtered = Controller.GetAvailability(Server.Day, 1, "RAFT1", null, null, true);
             Assert.Equal("RAFT-1300", Assert.Single(filtered).DepartureCode);
             Assert.Empty(Controller.GetAvailability(Server.Day.AddDays(1), 1, null, null, null, true));
+        }
+
+        [Fact]
+        public void Screen_OffersTheOperatorsAndTheirProducts()
+        {
+            string[] operators = null, products = null, operatorsProducts = null;
+            UiQueue.Show(() => new welrarixapp::WelraRix.App.Forms.Booking.DeparturesForm(), f => true, f =>
+            {
+                // Activated, as the window manager raises it when the screen is first focused.
+                f.GetType().GetMethod("AvailabilityForm_Activated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+                Func<string, string[]> offered = name => ((IEnumerable)GateUi.Field<DropListEx>(f, name).Properties.DataSource).Cast<object>()
+                    .Select(p => p is KeyValuePair<string, string> kv ? kv.Value : ((welrarixapp::WelraRix.Server.Database.Contact)p).ContactName).ToArray();
+                operators = offered("dlbOperators");
+                products = offered("dlbAvailProduct");
+                GateUi.Field<DropListEx>(f, "dlbOperators").EditValue = "OPS";
+                operatorsProducts = offered("dlbAvailProduct");
+            });
+
+            // The seed's company, Day operations, is the operator of the boat trip and the kayak hire.
+            Assert.Equal(new[] { "Day operations" }, operators);
+            Assert.Contains("Boat trip", products);
+            Assert.Contains("Kayaks", operatorsProducts);
+            Assert.Contains("Kayak hire 2 hours", operatorsProducts);
         }
 
         [Fact]
