@@ -76,6 +76,35 @@ namespace WelraRix.Tests.Departures
         }
 
         [Fact]
+        public void DateArrow_StepsToTheNextDayAndShowsItsDepartures()
+        {
+            DateTime day = default(DateTime);
+            string[] departures = null;
+            UiQueue.Run(context =>
+            {
+                using (var f = new welrarixapp::WelraRix.App.Forms.Booking.DeparturesForm())
+                {
+                    f.Show();
+                    var date = GateUi.Field<DateEx>(f, "dateAvail");
+                    date.PerformClick(date.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().Single(p => p.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Up));
+                    Func<string[]> shown = () => ((IEnumerable)GateUi.Field<DevExpress.XtraGrid.GridControl>(f, "gridAvail").DataSource ?? new object[0]).Cast<DepartureObj>().Select(p => p.DepartureCode).ToArray();
+                    try
+                    {
+                        GateUi.PumpUntil(() => context.RunPosted() && shown().Length > 0, 5000);
+                    }
+                    catch (TimeoutException)
+                    {
+                    }
+                    day = date.DateStart;
+                    departures = shown();
+                }
+            });
+
+            Assert.Equal(Server.Day, day);
+            Assert.Equal(new[] { "JET-0900", "JETL-0900", "RAFT-1300" }, departures.OrderBy(p => p).ToArray());
+        }
+
+        [Fact]
         public void SearchBookings_ByAgentAndProduct()
         {
             var all = Controller.BookingSearch(Server.Day, 1, null, null, 0);

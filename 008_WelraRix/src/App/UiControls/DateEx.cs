@@ -103,6 +103,7 @@ namespace WelraRix.App.UiControls
             switch (e.Button.Kind)
             {
                 case ButtonPredefines.Right:
+                case ButtonPredefines.Up:
                     // DateStart normalises the value first and drops the time, so stepping always
                     // lands on a midnight.
                     this.EditValue = DateStart.AddDays(1D);
@@ -110,6 +111,7 @@ namespace WelraRix.App.UiControls
                     break;
 
                 case ButtonPredefines.Left:
+                case ButtonPredefines.Down:
                     this.EditValue = DateStart.AddDays(-1D);
                     OnDateRefresh(new EventArgs());
                     break;
