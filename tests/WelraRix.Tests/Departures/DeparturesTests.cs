@@ -75,19 +75,21 @@ namespace WelraRix.Tests.Departures
             Assert.Contains("Kayak hire 2 hours", operatorsProducts);
         }
 
-        [Fact]
-        public void DateArrow_StepsToTheNextDayAndShowsItsDepartures()
+        /// <summary> Opens the screen, clicks the arrow buttons of its date or days boxes, and reads the day, the days and the departures shown. </summary>
+        private static Tuple<DateTime, decimal, string[]> AfterArrows(params Tuple<string, DevExpress.XtraEditors.Controls.ButtonPredefines>[] clicks)
         {
-            DateTime day = default(DateTime);
-            string[] departures = null;
+            Tuple<DateTime, decimal, string[]> result = null;
             UiQueue.Run(context =>
             {
                 using (var f = new welrarixapp::WelraRix.App.Forms.Booking.DeparturesForm())
                 {
                     f.Show();
-                    var date = GateUi.Field<DateEx>(f, "dateAvail");
-                    date.PerformClick(date.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().Single(p => p.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Up));
-                    Func<string[]> shown = () => ((IEnumerable)GateUi.Field<DevExpress.XtraGrid.GridControl>(f, "gridAvail").DataSource ?? new object[0]).Cast<DepartureObj>().Select(p => p.DepartureCode).ToArray();
+                    foreach (var click in clicks)
+                    {
+                        var box = GateUi.Field<DevExpress.XtraEditors.ButtonEdit>(f, click.Item1);
+                        box.PerformClick(box.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().Single(p => p.Kind == click.Item2));
+                    }
+                    Func<string[]> shown = () => ((IEnumerable)GateUi.Field<DevExpress.XtraGrid.GridControl>(f, "gridAvail").DataSource ?? new object[0]).Cast<DepartureObj>().Select(p => p.DepartureCode).OrderBy(p => p).ToArray();
                     try
                     {
                         GateUi.PumpUntil(() => context.RunPosted() && shown().Length > 0, 5000);
@@ -95,13 +97,25 @@ namespace WelraRix.Tests.Departures
                     catch (TimeoutException)
                     {
                     }
-                    day = date.DateStart;
-                    departures = shown();
+                    result = Tuple.Create(GateUi.Field<DateEx>(f, "dateAvail").DateStart, GateUi.Field<TextEx>(f, "txtAvailDays").Value, shown());
                 }
             });
+            return result;
+        }
 
-            Assert.Equal(Server.Day, day);
-            Assert.Equal(new[] { "JET-0900", "JETL-0900", "RAFT-1300" }, departures.OrderBy(p => p).ToArray());
+        [Fact]
+        public void DateAndDaysArrows_ShowTheNextDaysDepartures()
+        {
+            var up = DevExpress.XtraEditors.Controls.ButtonPredefines.Up;
+            var nextDay = AfterArrows(Tuple.Create("dateAvail", up));
+            Assert.Equal(Server.Day, nextDay.Item1);
+            Assert.Equal(new[] { "JET-0900", "JETL-0900", "RAFT-1300" }, nextDay.Item3);
+
+            // From today, two days take in tomorrow's departures.
+            var twoDays = AfterArrows(Tuple.Create("txtAvailDays", up));
+            Assert.Equal(DateTime.Today, twoDays.Item1);
+            Assert.Equal(2m, twoDays.Item2);
+            Assert.Equal(new[] { "JET-0900", "JETL-0900", "RAFT-1300" }, twoDays.Item3);
         }
 
         [Fact]

@@ -8,8 +8,8 @@ namespace WelraRix.App.UiControls
 {
     /// <summary>
     /// The screens' text box: a ButtonEdit that selects its text on entry (Select_Style) or edits
-    /// a currency amount (Currency), highlights itself while focused unless _NoHighLight, and
-    /// raises _EnterKeyPress when Enter is pressed in it.
+    /// a currency amount (Currency), highlights itself while focused unless _NoHighLight, steps
+    /// its number on its Up and Down buttons, and raises _EnterKeyPress when Enter is pressed in it.
     /// </summary>
     public class TextEx : ButtonEdit
     {
@@ -27,6 +27,7 @@ namespace WelraRix.App.UiControls
             this._highlighter = new FocusHighlighter(this);
             this._highlighter.Enabled = true;
             this.Enter += this.TextEx_Enter;
+            this.ButtonClick += this.TextEx_ButtonClick;
         }
 
         public event EventHandler _EnterKeyPress;
@@ -78,6 +79,16 @@ namespace WelraRix.App.UiControls
         {
             if (this._style == StyleE.Select_Style || this._style == StyleE.Currency)
                 this.BeginInvoke((MethodInvoker)this.SelectAll);
+        }
+
+        /// <summary>
+        /// The Up and Down buttons of a number box (e.g. a count of days) step it by one, not
+        /// below 0.
+        /// </summary>
+        private void TextEx_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Up || e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Down)
+                this.Value = Math.Max(0m, this.Value + (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Up ? 1m : -1m));
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
