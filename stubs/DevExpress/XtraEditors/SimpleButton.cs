@@ -94,6 +94,12 @@ namespace DevExpress.XtraEditors
                 button.BackColor = appearance.BackColor;
                 button.UseVisualStyleBackColor = false;
             }
+            else if (!appearance.Options.UseBackColor && !button.UseVisualStyleBackColor)
+            {
+                // The colour is taken off again (set to Color.Empty): the button's own look is back.
+                button.ResetBackColor();
+                button.UseVisualStyleBackColor = true;
+            }
             if (appearance.Options.UseTextOptions && appearance.TextOptions.HAlignment != HorzAlignment.Default)
             {
                 button.TextAlign = appearance.TextOptions.GetContentAlignment();

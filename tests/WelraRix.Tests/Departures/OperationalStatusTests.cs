@@ -44,6 +44,38 @@ namespace WelraRix.Tests.Departures
         }
 
         [Fact]
+        public void Board_AfterABookingChange_RefreshesAndTakesTheRefreshButtonsHighlightOff()
+        {
+            GateUi.EnsureDisplay();
+            Server.Store["services"].Add(JObject.Parse("{ Fk_Service: 7, Code: 'JET', Name: 'Jet boat', Active: true, Fk_Contact: 3 }"));
+            System.Drawing.Color whenChanged = default(System.Drawing.Color), afterRefresh = default(System.Drawing.Color);
+            UiQueue.Run(context =>
+            {
+                using (var form = new OperationalStatusForm())
+                {
+                    form.Show();
+                    var pax = form.Controls.Find("LblPax", true).Single();
+                    GateUi.PumpUntil(() => context.RunPosted() && pax.Text.Length > 0);
+                    var refresh = GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnRefresh");
+                    // The hub's BookingChanged, as a booking is saved elsewhere.
+                    form.GetType().GetMethod("SignalRClient_BookingChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+                    whenChanged = refresh.BackColor;
+                    try
+                    {
+                        GateUi.PumpUntil(() => context.RunPosted() && refresh.BackColor != whenChanged, 5000);
+                    }
+                    catch (TimeoutException)
+                    {
+                    }
+                    afterRefresh = refresh.BackColor;
+                }
+            });
+
+            Assert.Equal(System.Drawing.Color.LightGreen, whenChanged);
+            Assert.NotEqual(System.Drawing.Color.LightGreen, afterRefresh);
+        }
+
+        [Fact]
         public void Board_ListsTodaysRunWithNoBookingsAsAnEmptyRow()
         {
             GateUi.EnsureDisplay();
