@@ -1,5 +1,7 @@
 extern alias welrarixapp;
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using welrarixapp::WelraRix.App.Communication.UrlTemplates;
@@ -7,6 +9,8 @@ using welrarixapp::WelraRix.App.Data.Booking;
 using welrarixapp::WelraRix.App.Data.POS;
 using welrarixapp::WelraRix.App.Helpers;
 using welrarixapp::WelraRix.App.Printing;
+using welrarixapp::WelraRix.App.UiControls;
+using WelraRix.Tests.GateController;
 using WelraRix.DTO.Application;
 using welrarixapp::WelraRix.Server.Database;
 using Xunit;
@@ -46,6 +50,72 @@ namespace WelraRix.Tests.Departures
             var filtered = Controller.GetAvailability(Server.Day, 1, "RAFT1", null, null, true);
             Assert.Equal("RAFT-1300", Assert.Single(filtered).DepartureCode);
             Assert.Empty(Controller.GetAvailability(Server.Day.AddDays(1), 1, null, null, null, true));
+        }
+
+        [Fact]
+        public void Screen_OffersTheOperatorsAndTheirProducts()
+        {
+            string[] operators = null, products = null, operatorsProducts = null;
+            UiQueue.Show(() => new welrarixapp::WelraRix.App.Forms.Booking.DeparturesForm(), f => true, f =>
+            {
+                // Activated, as the window manager raises it when the screen is first focused.
+                f.GetType().GetMethod("AvailabilityForm_Activated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+                Func<string, string[]> offered = name => ((IEnumerable)GateUi.Field<DropListEx>(f, name).Properties.DataSource).Cast<object>()
+                    .Select(p => p is KeyValuePair<string, string> kv ? kv.Value : ((welrarixapp::WelraRix.Server.Database.Contact)p).ContactName).ToArray();
+                operators = offered("dlbOperators");
+                products = offered("dlbAvailProduct");
+                GateUi.Field<DropListEx>(f, "dlbOperators").EditValue = "OPS";
+                operatorsProducts = offered("dlbAvailProduct");
+            });
+
+            // The seed's company, Day operations, is the operator of the boat trip and the kayak hire.
+            Assert.Equal(new[] { "Day operations" }, operators);
+            Assert.Contains("Boat trip", products);
+            Assert.Contains("Kayaks", operatorsProducts);
+            Assert.Contains("Kayak hire 2 hours", operatorsProducts);
+        }
+
+        /// <summary> Opens the screen, clicks the arrow buttons of its date or days boxes, and reads the day, the days and the departures shown. </summary>
+        private static Tuple<DateTime, decimal, string[]> AfterArrows(params Tuple<string, DevExpress.XtraEditors.Controls.ButtonPredefines>[] clicks)
+        {
+            Tuple<DateTime, decimal, string[]> result = null;
+            UiQueue.Run(context =>
+            {
+                using (var f = new welrarixapp::WelraRix.App.Forms.Booking.DeparturesForm())
+                {
+                    f.Show();
+                    foreach (var click in clicks)
+                    {
+                        var box = GateUi.Field<DevExpress.XtraEditors.ButtonEdit>(f, click.Item1);
+                        box.PerformClick(box.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().Single(p => p.Kind == click.Item2));
+                    }
+                    Func<string[]> shown = () => ((IEnumerable)GateUi.Field<DevExpress.XtraGrid.GridControl>(f, "gridAvail").DataSource ?? new object[0]).Cast<DepartureObj>().Select(p => p.DepartureCode).OrderBy(p => p).ToArray();
+                    try
+                    {
+                        GateUi.PumpUntil(() => context.RunPosted() && shown().Length > 0, 5000);
+                    }
+                    catch (TimeoutException)
+                    {
+                    }
+                    result = Tuple.Create(GateUi.Field<DateEx>(f, "dateAvail").DateStart, GateUi.Field<TextEx>(f, "txtAvailDays").Value, shown());
+                }
+            });
+            return result;
+        }
+
+        [Fact]
+        public void DateAndDaysArrows_ShowTheNextDaysDepartures()
+        {
+            var up = DevExpress.XtraEditors.Controls.ButtonPredefines.Up;
+            var nextDay = AfterArrows(Tuple.Create("dateAvail", up));
+            Assert.Equal(Server.Day, nextDay.Item1);
+            Assert.Equal(new[] { "JET-0900", "JETL-0900", "RAFT-1300" }, nextDay.Item3);
+
+            // From today, two days take in tomorrow's departures.
+            var twoDays = AfterArrows(Tuple.Create("txtAvailDays", up));
+            Assert.Equal(DateTime.Today, twoDays.Item1);
+            Assert.Equal(2m, twoDays.Item2);
+            Assert.Equal(new[] { "JET-0900", "JETL-0900", "RAFT-1300" }, twoDays.Item3);
         }
 
         [Fact]
