@@ -2,13 +2,14 @@ extern alias welrarixapp;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
+using System.Threading.Tasks;
 using DevExpress.XtraEditors;
 using welrarixapp::WelraRix.App.Forms.Scheduler;
 using System.Reflection;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using WelraRix.Tests.Debtors;
+using WelraRix.Tests.Departures;
 using WelraRix.Tests.GateController;
 using welrarixapp::WelraRix.App.Forms.Operations;
 using welrarixapp::WelraRix.App.Session;
@@ -86,17 +87,18 @@ namespace WelraRix.Tests.Scheduler
         {
             GateUi.EnsureDisplay();
             int bookID = BookOnKiwi(DateTime.Today.AddDays(1));
-            InBookingPopup(bookID, popup =>
+            InBookingPopup(bookID, (popup, context) =>
             {
                 GateUi.WhenShown<PostToInvoiceForm>(form =>
                 {
-                    GateUi.PumpUntil(() => DebtorsServer.Field<TextEx>(form, "numDebit").Value == 120m);
+                    // Saved once the screen has loaded: its amounts and the booking's financial detail.
+                    GateUi.PumpUntil(() => context.RunPosted() && DebtorsServer.Field<TextEx>(form, "numDebit").Value == 120m && DebtorsServer.Field<BindingSource>(form, "bsTourBookDetail").Count > 0);
                     // The user takes longer over it than the client keeps the booking it read (5 s).
                     welrarixapp::WelraRix.App.App_API.NxHttpClient.ResetCache();
                     form.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
                 });
 
-                DebtorsServer.RunPrivate(popup, "PostToInvoice");
+                Pump(context, popup, "PostToInvoice");
 
                 Assert.Equal(-120m, Assert.Single((List<BookTransaction>)DebtorsServer.Field<GridEx>(popup, "gridTransactions").DataSource).Amount);
                 Assert.Equal(0m.ToString("c"), DebtorsServer.Field<LabelControl>(popup, "BalanceLabel").Text);
@@ -118,36 +120,42 @@ namespace WelraRix.Tests.Scheduler
                 DebtorsServer.RunPrivate(form, "LoadBooking", "", "", true);
                 form.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
             }
-            InBookingPopup(bookID, popup =>
+            InBookingPopup(bookID, (popup, context) =>
             {
                 Assert.Equal(0m.ToString("c"), DebtorsServer.Field<LabelControl>(popup, "BalanceLabel").Text);
                 welrarixapp::WelraRix.App.App_API.NxHttpClient.ResetCache();
-                DebtorsServer.RunPrivate(popup, "ClearPostings");
+                Pump(context, popup, "ClearPostings");
                 Assert.Equal(120m.ToString("c"), DebtorsServer.Field<LabelControl>(popup, "BalanceLabel").Text);
             });
         }
 
         /// <summary>
-        /// The booking opened in the booking popup, as the scheduler opens it, with WinForms' context
-        /// left out, so the popup's awaits go on while this thread waits for them.
+        /// The booking opened in the booking popup, as the scheduler opens it, on a UI thread whose
+        /// context runs the popup's continuations there when the test pumps, as WinForms' own does.
         /// </summary>
-        private void InBookingPopup(int bookID, Action<BookingPopup> use)
+        private void InBookingPopup(int bookID, Action<BookingPopup, UiQueue> use)
         {
-            bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            SynchronizationContext.SetSynchronizationContext(null);
-            try
+            var product = Api.Get_Products_Appointment().GetAwaiter().GetResult().First(p => p.Fk_Product == 1);
+            UiQueue.Run(context =>
             {
                 using (var popup = new BookingPopup())
                 {
-                    popup.EditBooking(bookID, Api.Get_Products_Appointment().GetAwaiter().GetResult().First(p => p.Fk_Product == 1), "ADM").GetAwaiter().GetResult();
-                    use(popup);
+                    Pump(context, popup.EditBooking(bookID, product, "ADM"));
+                    use(popup, context);
                 }
-            }
-            finally
-            {
-                WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
-            }
+            });
+        }
+
+        /// <summary> Runs the popup's own async method, pumping its UI thread till it ends. </summary>
+        private static void Pump(UiQueue context, BookingPopup popup, string method)
+        {
+            Pump(context, (Task)typeof(BookingPopup).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(popup, null));
+        }
+
+        private static void Pump(UiQueue context, Task task)
+        {
+            GateUi.PumpUntil(() => context.RunPosted() && task.IsCompleted);
+            task.GetAwaiter().GetResult();
         }
     }
 }
