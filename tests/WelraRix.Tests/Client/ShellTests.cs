@@ -2,11 +2,15 @@ extern alias welrarixapp;
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using WelraRix.Tests.Departures;
 using WelraRix.Tests.GateController;
+using welrarixapp::WelraRix.App.App_API;
+using welrarixapp::WelraRix.App.Forms.Shell;
 using welrarixapp::WelraRix.App.Helpers;
 using welrarixapp::WelraRix.App.Root;
+using welrarixapp::WelraRix.App.Session;
 using Xunit;
 using App = welrarixapp::WelraRix.App.App;
 using MainForm = welrarixapp::WelraRix.App.Forms.Shell.MainForm;
@@ -57,6 +61,31 @@ namespace WelraRix.Tests.Client
             Assert.Equal(welrarixapp::WelraRix.App.AppMode.LoggingOff, main.ApplicationMode);
             Assert.True(customers.IsDisposed, "The screen with bound edit boxes closed.");
             Assert.True(requestLog.IsDisposed, "The request log closed with its user's main window.");
+        }
+
+        /// <summary>
+        /// A screen whose layout the server has answered before the screen awaits it (on a busy
+        /// machine; here the answer is in the client's memory cache) loads within its constructor,
+        /// and reads its menu item there: the load does not fail, which would open an error box.
+        /// </summary>
+        [Fact]
+        public void AScreenAnsweredBeforeItAwaits_LoadsWithItsMenuItem()
+        {
+            var prepared = typeof(NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic);
+            App_Session.HttpClientDbApi.GetAsync("dynamic/GetDynamicLayout?objectName=Package", 60).GetAwaiter().GetResult();
+            try
+            {
+                UiQueue.OnMainWindow((main, context) =>
+                {
+                    var form = main.ShowForm("welrarix.packaging");
+                    Assert.Equal("  Packages", form.Text);
+                    Assert.False(((Task)prepared.GetValue(form)).IsFaulted, ((Task)prepared.GetValue(form)).Exception?.ToString());
+                });
+            }
+            finally
+            {
+                NxHttpClient.ResetCache();
+            }
         }
 
         [Fact]

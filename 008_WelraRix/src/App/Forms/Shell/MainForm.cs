@@ -336,12 +336,20 @@ namespace WelraRix.App.Forms.Shell
                 return null;
             }
 
-            Form form = screen.Create();
+            Form form;
+            NxForm.MenuItemOpening = this.GetDynamicMenuItem(key);
+            try
+            {
+                form = screen.Create();
+            }
+            finally
+            {
+                NxForm.MenuItemOpening = null;
+            }
             if (form is NxForm nxForm)
             {
                 nxForm.ScreenKey = screenKey;
                 nxForm.NxFormEnum = screen.NxFormEnum;
-                nxForm.DynamicMenuItem = this.GetDynamicMenuItem(key);
             }
             else if (form is FormEx formEx)
             {

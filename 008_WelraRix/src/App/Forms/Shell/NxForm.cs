@@ -22,9 +22,18 @@ namespace WelraRix.App.Forms.Shell
         /// </summary>
         protected Task _PrepareFormTask;
 
+        /// <summary>
+        /// The menu item of the screen that the shell is making on this thread: a screen's load can
+        /// end within its constructor (when the server has answered before it is awaited) and
+        /// reads the menu item there.
+        /// </summary>
+        [ThreadStatic]
+        internal static DynamicMenuItem MenuItemOpening;
+
         public NxForm()
         {
             this.InitialisedDateTime = DateTime.Now;
+            this.DynamicMenuItem = MenuItemOpening;
             this.Shown += (s, e) => this.ShownDateTime = DateTime.Now;
         }
 
