@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using welrarixapp::WelraRix.App.Data.Booking;
 using welrarixapp::WelraRix.App.Session;
@@ -110,6 +111,30 @@ namespace WelraRix.Tests.Departures
 
             Assert.Equal(3, chosen);
             Assert.Equal(new[] { "JET" }, services);
+        }
+
+        /// <summary>
+        /// A run's Time cell whose editor is shut with Escape shows the run's time again, not the
+        /// date and time the editor showed: the key goes the way Mono sends a key to the cell's editor.
+        /// </summary>
+        [Fact]
+        public void TimeCell_EditorShutWithEscape_ShowsTheTimeAgain()
+        {
+            Server.Store["operators"].Add(JObject.Parse("{ Fk_Contact: 3, Code: 'OPJET', Name: 'Jet boats', Active: true }"));
+            Api.Put_ServiceAvail(new List<ServiceAvail> { new ServiceAvail { Fk_Service = 7, ServiceDateTime = DateTime.Today.AddHours(9), MaxPlaces = 12, OnlinePolicyE = 10 } }).GetAwaiter().GetResult();
+            string shown = null;
+            UiQueue.Show(() => new ServiceAvailForm(), form => GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "grid").Controls.OfType<DataGridView>().Single().RowCount == 1, form =>
+            {
+                var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "grid").Controls.OfType<DataGridView>().Single();
+                grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Time").Index, 0];
+                grid.BeginEdit(true);
+                var escape = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
+                if (grid.EditingControl.PreProcessControlMessage(ref escape) != PreProcessControlState.MessageProcessed)
+                    typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid.EditingControl, new object[] { escape });
+                shown = Convert.ToString(grid.CurrentCell.FormattedValue);
+            });
+
+            Assert.Equal("09:00", shown);
         }
 
         [Fact]

@@ -1572,6 +1572,11 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 EditingControl_KeyDown(sender, new KeyEventArgs(e.KeyData));
             }
+            if (e.KeyCode == Keys.Escape)
+            {
+                // Mono's grid cancels the edit on Escape with no CellEndEdit: the cell shows its display text again.
+                editingCell = new Point(-1, -1);
+            }
         }
 
         private void Grid_DataError(object sender, DataGridViewDataErrorEventArgs e)
