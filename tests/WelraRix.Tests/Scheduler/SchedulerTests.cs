@@ -599,6 +599,29 @@ namespace WelraRix.Tests.Scheduler
             Assert.Empty(controller.GetSchedulerNotes(Server.Day));
         }
 
+        /// <summary>
+        /// Scheduler notes' Copy note on a note of the day takes it up, for the next cell clicked to
+        /// place its copy (the build holds no DragPage icon for its cursor).
+        /// </summary>
+        [Fact]
+        public void SchedulerNotes_CopyNote_TakesUpTheNote()
+        {
+            new SchedulerController().SetNote(new SchedulerNoteObj { StartDateTime = DateTime.Today.AddHours(9), EndDateTime = DateTime.Today.AddHours(10), Fk_Resource = Room1, Note = "Fuel check" });
+            OnScreenThread(() =>
+            {
+                using (var board = new welrarixapp::WelraRix.App.Content.Scheduler.ContentSchedulerCtrl())
+                {
+                    board.Initialise();
+                    var scheduler = GateUi.Field<DevExpress.XtraScheduler.SchedulerControl>(board, "Scheduler");
+                    scheduler.SelectedAppointments.Add(scheduler.DataStorage.Appointments.Single());
+
+                    Call(board, "CopyNote_MenuClick", null, EventArgs.Empty);
+
+                    Assert.Equal("Fuel check", GateUi.Field<SchedulerNoteObj>(board, "_noteToCopy").Subject);
+                }
+            });
+        }
+
         [Fact]
         public async Task TextMessage_ForABooking_IsSentToItsCustomer()
         {

@@ -772,9 +772,9 @@ namespace WelraRix.App.Content.Scheduler
             if (_noteToCopy != null)
             {
                 // The drag cursor marks copy mode. The next mouse-up on a cell places the copy,
-                // and a key press or date change cancels it.
-                var copyCursor = new Cursor(Properties.Resources.DragPage.Handle);
-                Cursor = copyCursor;
+                // and a key press or date change cancels it. Where the build holds no DragPage icon,
+                // the hand cursor marks it.
+                Cursor = Properties.Resources.DragPage == null ? Cursors.Hand : new Cursor(Properties.Resources.DragPage.Handle);
             }
         }
 
