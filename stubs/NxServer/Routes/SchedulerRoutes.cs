@@ -586,7 +586,7 @@ namespace NxServer.Routes
 
         /// <summary>
         /// The booking as SchedulerBO.BookingDataset: the booking, its customer and person, its
-        /// account, its priced items and its history as transactions.
+        /// account, its priced items and its postings and till payments as transactions.
         /// </summary>
         private static JObject Dataset(Store store, JObject record)
         {
@@ -614,7 +614,10 @@ namespace NxServer.Routes
                 ["Items"] = Json.Get(record, "Items") as JArray ?? new JArray(),
                 // Its debtor postings: what its account pays comes off what its customer owes.
                 ["Transactions"] = new JArray(store["tourBookAccounts"].Where(p => Json.Int(p, "Fk_TourBooking") == Json.Int(booking, "Fk_Booking") && Json.Int(p, "DetailTypeE") == DebtorType)
-                    .Select(p => new JObject { ["TransDateTime"] = Date(p, "TransDateTime"), ["AccountCode"] = Json.Str(p, "AccountCode"), ["Note"] = Json.Str(p, "Description"), ["RowType"] = "Posted", ["Amount"] = -Json.Dec(p, "Amount") })),
+                    .Select(p => new JObject { ["TransDateTime"] = Date(p, "TransDateTime"), ["AccountCode"] = Json.Str(p, "AccountCode"), ["Note"] = Json.Str(p, "Description"), ["RowType"] = "Posted", ["Amount"] = -Json.Dec(p, "Amount") })
+                    // and what the till's finished sales paid on it.
+                    .Concat(PosSaleRoutes.FinishedSales(store).SelectMany(s => PosSaleRoutes.Lines(s, "Items").Where(p => Json.Int(p, "Pk_TourBooking") == Json.Int(booking, "Fk_Booking"))
+                        .Select(p => new JObject { ["TransDateTime"] = Date(s, "TransDateTime"), ["AccountCode"] = Json.Str(s, "TillName"), ["Note"] = "Sale " + Json.Int(s, "Pk_PosTransaction"), ["RowType"] = "Paid", ["Amount"] = -Math.Round(PosSaleRoutes.LineTotalInc(p), 2) })))),
                 ["UserCode"] = Json.Str(record, "UserCode"),
             };
         }

@@ -130,6 +130,25 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
+        /// A booking paid at the till (its sale saved completed, as the till saves it): its popup
+        /// lists the payment and shows that nothing is owed.
+        /// </summary>
+        [Fact]
+        public void BookingPopup_PaidAtTheTill_ShowsThePaymentAndTheBalance()
+        {
+            GateUi.EnsureDisplay();
+            int bookID = BookOnKiwi(DateTime.Today.AddDays(1));
+            var sold = new WelraRix.DTO.Application.PosTransactionDTO { PosStatusE = (int)PosTransaction.eStatus.Completed, Items = { new WelraRix.DTO.Application.PosTransactionDTO.Item { Pk_TourBooking = bookID, Units = 1, UnitListPriceEx = 120m } } };
+            welrarixapp::WelraRix.App.App.Communication.DoAppRequest(sold, WelraRix.DTO.Application.AppRoutes.Application_SaveTransaction, true);
+
+            InBookingPopup(bookID, (popup, context) =>
+            {
+                Assert.Equal(-120m, Assert.Single((List<BookTransaction>)DebtorsServer.Field<GridEx>(popup, "gridTransactions").DataSource).Amount);
+                Assert.Equal(0m.ToString("c"), DebtorsServer.Field<LabelControl>(popup, "BalanceLabel").Text);
+            });
+        }
+
+        /// <summary>
         /// The booking opened in the booking popup, as the scheduler opens it, on a UI thread whose
         /// context runs the popup's continuations there when the test pumps, as WinForms' own does.
         /// </summary>
