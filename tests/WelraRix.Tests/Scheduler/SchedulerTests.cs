@@ -325,6 +325,37 @@ namespace WelraRix.Tests.Scheduler
             });
         }
 
+        /// <summary>
+        /// The first cell of a room's available time, drawn with its separator line, is drawn grey
+        /// like the cells after it when a booking there leaves the product no start in it.
+        /// </summary>
+        [Fact]
+        public async Task HighlightedTimes_TheFirstCellOfTheAvailableTime_IsGreyWhenBooked()
+        {
+            Server.Store["resourceAvailability"].Add(JObject.FromObject(new { NxID = Guid.NewGuid().ToString("N"), Fk_Resource = Room1, StartDateTime = Server.Day.AddHours(9), EndDateTime = Server.Day.AddHours(12), StatusE = 0 }));
+            await BookWalkIn(9, Room1);
+            var room1 = (await Api.Get_Resources_Appointment()).Single(p => p.Fk_Resource == Room1);
+            var times = await Api.Get_TimeAvailability(Server.Day, Server.Day, "MASSAGE60");
+            OnScreenThread(() =>
+            {
+                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Appointment))
+                using (var bitmap = new System.Drawing.Bitmap(100, 20))
+                using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+                {
+                    form.GetType().GetField("_highlightProductTimes", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, times);
+                    form.GetType().GetField("_ResourceAvailability", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new List<ResourceAvailability> { new ResourceAvailability { Fk_Resource = Room1, StartDateTime = Server.Day.AddHours(9), EndDateTime = Server.Day.AddHours(12) } });
+                    var column = new DevExpress.XtraScheduler.SchedulerResource();
+                    typeof(DevExpress.XtraScheduler.SchedulerResource).GetProperty("RowHandle").SetValue(column, room1);
+                    var first = new DevExpress.XtraScheduler.Drawing.TimeCell { Resource = column, Interval = new DevExpress.XtraScheduler.TimeInterval(Server.Day.AddHours(9), TimeSpan.FromMinutes(10)), Bounds = new System.Drawing.Rectangle(0, 0, 100, 20) };
+                    var drawn = System.Drawing.Color.Empty;
+
+                    Call(form, "SchedulerControl_CustomDrawTimeCell", null, new DevExpress.XtraScheduler.CustomDrawObjectEventArgs(new DevExpress.Utils.Drawing.GraphicsCache(graphics), first, first.Bounds, () => drawn = first.Appearance.BackColor));
+
+                    Assert.Equal(System.Drawing.ColorTranslator.FromHtml("#DDDDDD"), drawn);
+                }
+            });
+        }
+
         [Fact]
         public void MoveBooking_WithNoResource_OntoARoom_AsksFirst()
         {

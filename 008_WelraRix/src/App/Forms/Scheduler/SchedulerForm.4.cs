@@ -261,10 +261,14 @@ namespace WelraRix.App.Forms.Scheduler
                     cell.ToolTipText = resourceAv.Note;
                     // Only the first cell of an availability block gets the separator line and
                     // note text. Setting Handled stops the default drawing from painting over
-                    // them.
+                    // them, so the product highlighting below is applied to it before it is drawn.
                     if (DateTimeEx.SameTime(resourceAv.StartDateTime, cell.Interval.Start))
                     {
                         System.Drawing.Rectangle cellBounds = e.Bounds;
+                        if (_highlightProductTimes != null && _highlightProductTimes.Count > 0)
+                        {
+                            HighlightProductCell(cell, columnObj, false);
+                        }
                         e.DrawDefault();
                         e.Cache.DrawLine(cellBounds.X, cellBounds.Y, cellBounds.X + cellBounds.Width, cellBounds.Y, System.Drawing.Color.DarkGray, 3);
                         if (resourceAv.Note != null)
