@@ -232,9 +232,7 @@ namespace WelraRix.Tests.Products
         [Fact]
         public void ARetypedPrice_IsAnUnsavedChange_UntilSaved()
         {
-            var product = Server.AddPricedActivity("Glacier Heli Tours", "Heli hike", 300m, 150m).GetAwaiter().GetResult();
-            Server.Save(null, new ProductComponent { ProdCompID = Server.TempKey, ProductID = product.ProductID, ComponentName = "Heli hike", GkPriceCode = product.GkProdCode, ProdComp = product.ProdCode });
-            Server.Push();
+            var product = HeliHike(false);
             Func<ManageProductForm, List<PriceLineObj>> lines = f => GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPricing").DataSource as List<PriceLineObj>;
             Func<ManageProductForm, object> changes = f =>
             {
@@ -242,23 +240,17 @@ namespace WelraRix.Tests.Products
                 return typeof(ManageProductForm).GetMethod("GetDataChanges", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
             };
             // The screen opened for the company on the main window, whose forms a save tells of its product.
-            UiQueue.OnMainWindow((main, queue) =>
+            OnManagePricing(product, (f, queue) =>
             {
-                using (var f = new ManageProductForm())
-                {
-                    f.ExecuteMethod(new welrarixapp::WelraRix.Components.GUI.FormEx(), "welrarix.manageproduct", "gkcontactCode", product.GkContactCode);
-                    typeof(ManageProductForm).GetMethod("TimerExecuteMethod_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
-                    f.Show();
-                    GateUi.PumpUntil(() => queue.RunPosted() && lines(f)?.Count == 2);
-                    var shown = lines(f);
-                    shown.Single(p => p.OptionCode == "ADULT").PriceDisplayInc = 320m;
-                    Assert.Equal("Pricing", changes(f));
+                GateUi.PumpUntil(() => queue.RunPosted() && lines(f)?.Count == 2);
+                var shown = lines(f);
+                shown.Single(p => p.OptionCode == "ADULT").PriceDisplayInc = 320m;
+                Assert.Equal("Pricing", changes(f));
 
-                    typeof(ManageProductForm).GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
-                    GateUi.PumpUntil(() => queue.RunPosted() && lines(f) != shown && lines(f)?.Count == 2, 5000);
-                    Assert.Equal(320m, lines(f).Single(p => p.OptionCode == "ADULT").PriceInc);
-                    Assert.Null(changes(f));
-                }
+                typeof(ManageProductForm).GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                GateUi.PumpUntil(() => queue.RunPosted() && lines(f) != shown && lines(f)?.Count == 2, 5000);
+                Assert.Equal(320m, lines(f).Single(p => p.OptionCode == "ADULT").PriceInc);
+                Assert.Null(changes(f));
             });
         }
 
@@ -266,30 +258,21 @@ namespace WelraRix.Tests.Products
         [Fact]
         public void ACopiedSeason_ShowsItsPricesInTheTargetSeasonAtOnce()
         {
-            var product = Server.AddPricedActivity("Glacier Heli Tours", "Heli hike", 300m, 150m).GetAwaiter().GetResult();
-            Server.Save(null, new ProductComponent { ProdCompID = Server.TempKey, ProductID = product.ProductID, ComponentName = "Heli hike", GkPriceCode = product.GkProdCode, ProdComp = product.ProdCode });
-            Server.Save(null, new PriceSeason { PriceSeasonID = Server.TempKey, Fk_Contact = product.Fk_Contact, SeasonStart = DateTime.Today.AddDays(30), SeasonCode = "NEXT" });
-            Server.Push();
+            var product = HeliHike(true);
             var seasons = Server.Rows<PriceSeason>().Where(p => p.Fk_Contact == product.Fk_Contact).OrderBy(p => p.SeasonStart).ToList();
             Func<ManageProductForm, List<PriceLineObj>> lines = f => GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPricing").DataSource as List<PriceLineObj>;
-            UiQueue.OnMainWindow((main, queue) =>
+            OnManagePricing(product, (f, queue) =>
             {
-                using (var f = new ManageProductForm())
-                {
-                    f.ExecuteMethod(new welrarixapp::WelraRix.Components.GUI.FormEx(), "welrarix.manageproduct", "gkcontactCode", product.GkContactCode);
-                    typeof(ManageProductForm).GetMethod("TimerExecuteMethod_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
-                    f.Show();
-                    var bsPriceSeason = GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPriceSeason");
-                    GateUi.PumpUntil(() => queue.RunPosted() && bsPriceSeason.Count == 2);
+                var bsPriceSeason = GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPriceSeason");
+                GateUi.PumpUntil(() => queue.RunPosted() && bsPriceSeason.Count == 2);
 
-                    // The copy the popup's OK starts, from the priced season into the new one, which is listed first and shown.
-                    var copy = (Task)typeof(ManageProductForm).GetMethod("CopySeason", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(int), typeof(int), typeof(bool) }, null)
-                        .Invoke(f, new object[] { seasons[0].PriceSeasonID, seasons[1].PriceSeasonID, false });
-                    GateUi.PumpUntil(() => queue.RunPosted() && copy.IsCompleted, 5000);
-                    Assert.False(copy.IsFaulted);
-                    Assert.Equal(seasons[1].PriceSeasonID, ((PriceSeason)bsPriceSeason.Current).PriceSeasonID);
-                    Assert.Equal(new[] { 300m, 150m }, lines(f).Select(p => p.PriceInc));
-                }
+                // The copy the popup's OK starts, from the priced season into the new one, which is listed first and shown.
+                var copy = (Task)typeof(ManageProductForm).GetMethod("CopySeason", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(int), typeof(int), typeof(bool) }, null)
+                    .Invoke(f, new object[] { seasons[0].PriceSeasonID, seasons[1].PriceSeasonID, false });
+                GateUi.PumpUntil(() => queue.RunPosted() && copy.IsCompleted, 5000);
+                Assert.False(copy.IsFaulted);
+                Assert.Equal(seasons[1].PriceSeasonID, ((PriceSeason)bsPriceSeason.Current).PriceSeasonID);
+                Assert.Equal(new[] { 300m, 150m }, lines(f).Select(p => p.PriceInc));
             });
         }
 
@@ -297,30 +280,22 @@ namespace WelraRix.Tests.Products
         [Fact]
         public void DeleteSeason_DeletesTheSeasonAndItsPrices()
         {
-            var product = Server.AddPricedActivity("Glacier Heli Tours", "Heli hike", 300m, 150m).GetAwaiter().GetResult();
-            Server.Save(null, new ProductComponent { ProdCompID = Server.TempKey, ProductID = product.ProductID, ComponentName = "Heli hike", GkPriceCode = product.GkProdCode, ProdComp = product.ProdCode });
-            Server.Push();
+            var product = HeliHike(false);
             int season = Server.Rows<PriceSeason>().Single(p => p.Fk_Contact == product.Fk_Contact).PriceSeasonID;
-            UiQueue.OnMainWindow((main, queue) =>
+            OnManagePricing(product, (f, queue) =>
             {
-                using (var f = new ManageProductForm())
-                {
-                    f.ExecuteMethod(new welrarixapp::WelraRix.Components.GUI.FormEx(), "welrarix.manageproduct", "gkcontactCode", product.GkContactCode);
-                    typeof(ManageProductForm).GetMethod("TimerExecuteMethod_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
-                    f.Show();
-                    var bsPriceSeason = GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPriceSeason");
-                    GateUi.PumpUntil(() => queue.RunPosted() && bsPriceSeason.Count == 1 && (GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPricing").DataSource as List<PriceLineObj>)?.Count == 2);
+                var bsPriceSeason = GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPriceSeason");
+                GateUi.PumpUntil(() => queue.RunPosted() && bsPriceSeason.Count == 1 && (GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPricing").DataSource as List<PriceLineObj>)?.Count == 2);
 
-                    // Each question the delete asks is answered Yes.
-                    var timer = new System.Windows.Forms.Timer { Interval = 50, Enabled = true };
-                    timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(p => p.Modal && p != f).ToList()
-                        .ForEach(p => p.DialogResult = System.Windows.Forms.DialogResult.Yes);
-                    var delete = (Task)typeof(ManageProductForm).GetMethod("DeleteCurrentSeason", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
-                    GateUi.PumpUntil(() => queue.RunPosted() && delete.IsCompleted, 5000);
-                    timer.Dispose();
-                    Assert.Null(delete.Exception);
-                    GateUi.PumpUntil(() => queue.RunPosted() && bsPriceSeason.Count == 0, 5000);
-                }
+                // Each question the delete asks is answered Yes.
+                var timer = new System.Windows.Forms.Timer { Interval = 50, Enabled = true };
+                timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(p => p.Modal && p != f).ToList()
+                    .ForEach(p => p.DialogResult = System.Windows.Forms.DialogResult.Yes);
+                var delete = (Task)typeof(ManageProductForm).GetMethod("DeleteCurrentSeason", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+                GateUi.PumpUntil(() => queue.RunPosted() && delete.IsCompleted, 5000);
+                timer.Dispose();
+                Assert.Null(delete.Exception);
+                GateUi.PumpUntil(() => queue.RunPosted() && bsPriceSeason.Count == 0, 5000);
             });
             Assert.Null(Server.Store["PriceSeason"].Find("PriceSeasonID", season));
             Assert.Empty(Server.Store["PriceSeasonOption"].Where(p => (int)p["PriceSeasonID"] == season));
@@ -330,10 +305,45 @@ namespace WelraRix.Tests.Products
         [Fact]
         public void TheCopySeasonPopup_ShowsEverySeasonInItsDropDown()
         {
+            var product = HeliHike(true);
+            OnManagePricing(product, (f, queue) =>
+            {
+                var bsPriceSeason = GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPriceSeason");
+                GateUi.PumpUntil(() => queue.RunPosted() && bsPriceSeason.Count == 2 && GateUi.Field<System.Windows.Forms.Control>(f, "gridProdPrice").Tag != null);
+
+                int rows = 0, height = 0, rowHeight = 0;
+                GateUi.WhenShown<popCopyPriceSeason>(pop =>
+                {
+                    var from = GateUi.Field<DevExpress.XtraEditors.ComboBoxEdit>(pop, "cboFrom");
+                    from.ShowPopup();
+                    var list = (System.Windows.Forms.ListBox)typeof(DevExpress.XtraEditors.PopupBaseEdit).GetField("popupContent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(from);
+                    rows = list.Items.Count;
+                    height = list.ClientSize.Height;
+                    rowHeight = list.ItemHeight;
+                    from.CancelPopup();
+                    pop.Close();
+                });
+                var copy = (Task)typeof(ManageProductForm).GetMethod("CopySeason", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(f, null);
+                GateUi.PumpUntil(() => queue.RunPosted() && copy.IsCompleted, 5000);
+                Assert.Equal(2, rows);
+                Assert.True(height >= 2 * rowHeight, $"{height} px for rows of {rowHeight} px");
+            });
+        }
+
+        /// <summary>Glacier Heli Tours' Heli hike priced 300 and 150 with its component, and a second season from 30 days on where asked.</summary>
+        private Product HeliHike(bool nextSeason)
+        {
             var product = Server.AddPricedActivity("Glacier Heli Tours", "Heli hike", 300m, 150m).GetAwaiter().GetResult();
             Server.Save(null, new ProductComponent { ProdCompID = Server.TempKey, ProductID = product.ProductID, ComponentName = "Heli hike", GkPriceCode = product.GkProdCode, ProdComp = product.ProdCode });
-            Server.Save(null, new PriceSeason { PriceSeasonID = Server.TempKey, Fk_Contact = product.Fk_Contact, SeasonStart = DateTime.Today.AddDays(30), SeasonCode = "NEXT" });
+            if (nextSeason)
+                Server.Save(null, new PriceSeason { PriceSeasonID = Server.TempKey, Fk_Contact = product.Fk_Contact, SeasonStart = DateTime.Today.AddDays(30), SeasonCode = "NEXT" });
             Server.Push();
+            return product;
+        }
+
+        /// <summary>Manage pricing opened for the product's company on the main window, as a screen that hands it a company code opens it.</summary>
+        private static void OnManagePricing(Product product, Action<ManageProductForm, UiQueue> use)
+        {
             UiQueue.OnMainWindow((main, queue) =>
             {
                 using (var f = new ManageProductForm())
@@ -341,25 +351,7 @@ namespace WelraRix.Tests.Products
                     f.ExecuteMethod(new welrarixapp::WelraRix.Components.GUI.FormEx(), "welrarix.manageproduct", "gkcontactCode", product.GkContactCode);
                     typeof(ManageProductForm).GetMethod("TimerExecuteMethod_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
                     f.Show();
-                    var bsPriceSeason = GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPriceSeason");
-                    GateUi.PumpUntil(() => queue.RunPosted() && bsPriceSeason.Count == 2 && GateUi.Field<System.Windows.Forms.Control>(f, "gridProdPrice").Tag != null);
-
-                    int rows = 0, height = 0, rowHeight = 0;
-                    GateUi.WhenShown<popCopyPriceSeason>(pop =>
-                    {
-                        var from = GateUi.Field<DevExpress.XtraEditors.ComboBoxEdit>(pop, "cboFrom");
-                        from.ShowPopup();
-                        var list = (System.Windows.Forms.ListBox)typeof(DevExpress.XtraEditors.PopupBaseEdit).GetField("popupContent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(from);
-                        rows = list.Items.Count;
-                        height = list.ClientSize.Height;
-                        rowHeight = list.ItemHeight;
-                        from.CancelPopup();
-                        pop.Close();
-                    });
-                    var copy = (Task)typeof(ManageProductForm).GetMethod("CopySeason", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(f, null);
-                    GateUi.PumpUntil(() => queue.RunPosted() && copy.IsCompleted, 5000);
-                    Assert.Equal(2, rows);
-                    Assert.True(height >= 2 * rowHeight, $"{height} px for rows of {rowHeight} px");
+                    use(f, queue);
                 }
             });
         }
