@@ -302,9 +302,7 @@ namespace WelraRix.Tests.People
         [Fact]
         public void SendEmailOnManageMembers_MailsThePickedMember()
         {
-            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
-            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 41, ["FirstName"] = "Ana", ["LastName"] = "Reyes", ["Email"] = "ana@example.com" });
-            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042', StatusE: 1 }"));
+            AddMember();
             UiQueue.OnMainWindow((main, context) =>
             {
                 var members = main.ShowForm("welrarix.managemembers");
@@ -319,9 +317,7 @@ namespace WelraRix.Tests.People
                 GateUi.PumpUntil(() => context.RunPosted() && Server.Store["emailsSent"].All().Any(), 5000);
                 answer.Stop();
             });
-            var sent = Assert.Single(Server.Store["emailsSent"].All());
-            Assert.Equal("ana@example.com", (string)sent["To"]);
-            Assert.Equal("News for our members", (string)sent["Subject"]);
+            AssertMembershipNewsSentToTheMember();
         }
 
         /// <summary>
@@ -331,9 +327,7 @@ namespace WelraRix.Tests.People
         [Fact]
         public void MailMergeOnManageMembers_SendsTheChosenEmailToThePickedMember()
         {
-            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
-            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 41, ["FirstName"] = "Ana", ["LastName"] = "Reyes", ["Email"] = "ana@example.com" });
-            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042', StatusE: 1 }"));
+            AddMember();
             DataTable merged = null;
             UiQueue.OnMainWindow((main, context) =>
             {
@@ -353,6 +347,19 @@ namespace WelraRix.Tests.People
                 answer.Stop();
             });
             Assert.Equal("FAM-0042", (string)Assert.Single(merged.Rows.Cast<DataRow>())["CardRef"]);
+            AssertMembershipNewsSentToTheMember();
+        }
+
+        /// <summary>Ana Reyes (ana@example.com), a member of the Family pass, card FAM-0042.</summary>
+        private void AddMember()
+        {
+            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
+            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 41, ["FirstName"] = "Ana", ["LastName"] = "Reyes", ["Email"] = "ana@example.com" });
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042', StatusE: 1 }"));
+        }
+
+        private void AssertMembershipNewsSentToTheMember()
+        {
             var sent = Assert.Single(Server.Store["emailsSent"].All());
             Assert.Equal("ana@example.com", (string)sent["To"]);
             Assert.Equal("News for our members", (string)sent["Subject"]);
