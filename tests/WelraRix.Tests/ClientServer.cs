@@ -71,6 +71,21 @@ namespace WelraRix.Tests
             login.SystemInitialize(null, App.Session.Settings, false);
         }
 
+        /// <summary>
+        /// The object maps the program makes at its start (Root.Initialise), through which the screens
+        /// read their data. AutoMapper takes its maps once a process; an earlier test may have given it the same ones.
+        /// </summary>
+        internal static void InitialiseAutoMapper(object root)
+        {
+            try
+            {
+                root.GetType().GetMethod("InitialiseAutoMapper", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(root, null);
+            }
+            catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
+            {
+            }
+        }
+
         protected static object Cache => typeof(App).GetProperty("Cache", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
 
         /// <summary>The rows of the client's cache table of that type (App.Cache.DB.&lt;table&gt;, internal to the client).</summary>

@@ -47,13 +47,7 @@ namespace WelraRix.Tests.Itinerary
         {
             new welrarixapp::WelraRix.InternalAPI.ItineraryAPI(App_Session.HttpClientApi).CacheReset();
             // The till reads a sale through AutoMapper's maps, as Root.Initialise makes them once a process.
-            try
-            {
-                root.GetType().GetMethod("InitialiseAutoMapper", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(root, null);
-            }
-            catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
-            {
-            }
+            ClientServer.InitialiseAutoMapper(root);
             base.Connected(root);
         }
 

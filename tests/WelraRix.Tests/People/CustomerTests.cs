@@ -67,14 +67,7 @@ namespace WelraRix.Tests.People
             root.GetType().GetProperty("SettingsPathMaster").SetValue(root, SettingsFolder);
             root.GetType().GetProperty("SettingsPath").SetValue(root, SettingsFolder);
             typeof(App).GetProperty("Root", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, root);
-            try
-            {
-                root.GetType().GetMethod("InitialiseAutoMapper", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(root, null);
-            }
-            catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
-            {
-                // AutoMapper takes its maps once a process; an earlier test gave it the same ones.
-            }
+            ClientServer.InitialiseAutoMapper(root);
             string error;
             Assert.True(App.CreateSession(ServerCode, App_Session.ConnectionMethodE.Nx, out error), error);
 

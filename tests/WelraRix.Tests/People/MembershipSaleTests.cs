@@ -37,14 +37,7 @@ namespace WelraRix.Tests.People
 
             protected override void Connected(object root)
             {
-                try
-                {
-                    root.GetType().GetMethod("InitialiseAutoMapper", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(root, null);
-                }
-                catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
-                {
-                    // AutoMapper takes its maps once a process; an earlier test gave it the same ones.
-                }
+                ClientServer.InitialiseAutoMapper(root);
                 base.Connected(root);
             }
         }

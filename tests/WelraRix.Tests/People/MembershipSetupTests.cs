@@ -536,14 +536,7 @@ namespace WelraRix.Tests.People
 
         protected override void Connected(object root)
         {
-            try
-            {
-                root.GetType().GetMethod("InitialiseAutoMapper", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(root, null);
-            }
-            catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
-            {
-                // AutoMapper takes its maps once a process; an earlier test gave it the same ones.
-            }
+            ClientServer.InitialiseAutoMapper(root);
             base.Connected(root);
         }
 

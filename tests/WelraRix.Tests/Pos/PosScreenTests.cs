@@ -40,14 +40,7 @@ namespace WelraRix.Tests.Pos
             /// <summary>The till looks up its customer through AutoMapper's maps, which the program makes at its start.</summary>
             protected override void Connected(object root)
             {
-                try
-                {
-                    root.GetType().GetMethod("InitialiseAutoMapper", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(root, null);
-                }
-                catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
-                {
-                    // AutoMapper takes its maps once a process; an earlier test gave it the same ones.
-                }
+                ClientServer.InitialiseAutoMapper(root);
                 base.Connected(root);
             }
         }

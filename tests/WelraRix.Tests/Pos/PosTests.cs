@@ -50,14 +50,7 @@ namespace WelraRix.Tests.Pos
             var root = Activator.CreateInstance(rootType, true);
             appType.GetProperty("Root", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).SetValue(null, root);
             // The object maps Program.Main makes (App.Root.Initialise), without the root's timers.
-            try
-            {
-                rootType.GetMethod("InitialiseAutoMapper", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(root, null);
-            }
-            catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
-            {
-                // AutoMapper takes its maps once a process; an earlier test gave it the same ones.
-            }
+            ClientServer.InitialiseAutoMapper(root);
             string serverCode = "POSTEST" + Guid.NewGuid().ToString("N").Substring(0, 6);
             _IniFile = Path.Combine((string)rootType.GetProperty("SettingsPath").GetValue(root), serverCode + ".ini");
             File.WriteAllLines(_IniFile, new[] { "[WelraRix-05]", "NxConnectionURL=http://127.0.0.1:" + port });

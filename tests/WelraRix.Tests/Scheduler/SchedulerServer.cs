@@ -54,13 +54,7 @@ namespace WelraRix.Tests.Scheduler
             new welrarixapp::WelraRix.InternalAPI.SchedulerAPI(App_Session.HttpClientApi).CacheReset();
             // As Root.Initialise makes them. AutoMapper takes one initialisation a process; another
             // test's session may have made them.
-            try
-            {
-                root.GetType().GetMethod("InitialiseAutoMapper", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(root, null);
-            }
-            catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
-            {
-            }
+            ClientServer.InitialiseAutoMapper(root);
         }
     }
 }
