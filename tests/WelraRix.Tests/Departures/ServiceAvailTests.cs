@@ -128,9 +128,7 @@ namespace WelraRix.Tests.Departures
                 var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "grid").Controls.OfType<DataGridView>().Single();
                 grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Time").Index, 0];
                 grid.BeginEdit(true);
-                var escape = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
-                if (grid.EditingControl.PreProcessControlMessage(ref escape) != PreProcessControlState.MessageProcessed)
-                    typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid.EditingControl, new object[] { escape });
+                GateUi.PressKey(grid.EditingControl, Keys.Escape);
                 shown = Convert.ToString(grid.CurrentCell.FormattedValue);
             });
 

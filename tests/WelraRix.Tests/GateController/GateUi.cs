@@ -107,6 +107,14 @@ namespace WelraRix.Tests.GateController
             FindAll(form).OfType<Button>().Single(b => b.Text == caption).PerformClick();
         }
 
+        /// <summary> A key pressed in the control the way Mono sends it: the control's pre-processing, then its window procedure. </summary>
+        public static void PressKey(Control control, Keys key)
+        {
+            var down = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            if (control.PreProcessControlMessage(ref down) != PreProcessControlState.MessageProcessed)
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { down });
+        }
+
         public static T Find<T>(Control parent) where T : Control
         {
             return FindAll(parent).OfType<T>().First();

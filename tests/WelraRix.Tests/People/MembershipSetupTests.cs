@@ -461,9 +461,7 @@ namespace WelraRix.Tests.People
                 grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "LastNameLike").Index, 0];
                 grid.BeginEdit(true);
                 grid.EditingControl.Text = "Lee";
-                var enter = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
-                if (grid.EditingControl.PreProcessControlMessage(ref enter) != PreProcessControlState.MessageProcessed)
-                    typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid.EditingControl, new object[] { enter });
+                GateUi.PressKey(grid.EditingControl, Keys.Enter);
                 var results = GateUi.Field<BindingSource>(form, "bsSearchResult");
                 GateUi.PumpUntil(() => results.Count == 1);
             });
