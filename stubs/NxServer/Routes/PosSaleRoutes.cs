@@ -480,11 +480,9 @@ namespace NxServer.Routes
                 Json.Set(dto, "CalculationResult", promotion == null ? $"No active promotion has the code '{Json.Str(dto, "PromotionCode")}'." : $"{Json.Str(promotion, "Name")} needs a sale of at least {Math.Max(1, Json.Int(promotion, "MinimumPlaces"))} discountable items.");
                 return dto;
             }
-            decimal value = lines.Sum(LineTotalInc), rate = Json.Dec(promotion, "Rate");
-            int type = Json.Int(promotion, "PromoTypeE");
-            decimal discount = type == 0 ? value * rate / 100m : type == 2 ? rate : rate * units;
-            if (Json.Dec(promotion, "MaximumDiscount") > 0) discount = Math.Min(discount, Json.Dec(promotion, "MaximumDiscount"));
-            discount = Math.Min(discount, value);
+            decimal value = lines.Sum(LineTotalInc);
+            // A percentage is not rounded here (28 decimals): the lines below take their shares to 4.
+            decimal discount = ReservationRoutes.PromotionDiscount(promotion, value, units, units, 28);
             foreach (var line in lines)
             {
                 decimal gross = Json.Dec(line, "UnitListPriceEx") * Json.Int(line, "Units"), before = Json.Dec(line, "LineDiscountEx");

@@ -206,6 +206,19 @@ namespace NxServer.Routes
 
         #region Promotions
         /// <summary>
+        /// A promotion's discount on a value: the rate as a percentage of it (rounded to the decimals
+        /// given), per place, per booking or per unit, at most MaximumDiscount and the value.
+        /// </summary>
+        internal static decimal PromotionDiscount(JObject promotion, decimal value, int places, int units, int decimals)
+        {
+            decimal rate = Json.Dec(promotion, "Rate");
+            int type = Json.Int(promotion, "PromoTypeE");
+            decimal discount = type == PerPerson ? rate * places : type == PerBooking ? rate : type == PerItem ? rate * units : Math.Round(value * rate / 100m, decimals);
+            if (Json.Dec(promotion, "MaximumDiscount") > 0) discount = Math.Min(discount, Json.Dec(promotion, "MaximumDiscount"));
+            return Math.Min(discount, value);
+        }
+
+        /// <summary>
         /// Gives the booking the promotion's discount as its PROMO line (replacing one it had) and
         /// takes it off its value and balance. The discount is the rate as a percentage of the
         /// booking's value (before any promotion), per place, per booking or per unit, at most
@@ -224,12 +237,8 @@ namespace NxServer.Routes
             var old = items?.FirstOrDefault(IsPromo);
             decimal oldDiscount = old == null ? 0m : Json.Int(old, "Units") * Json.Dec(old, "UnitPriceInc");
             decimal value = Json.Dec(booking, "AmountInc") - oldDiscount;
-            decimal rate = Json.Dec(promotion, "Rate");
             int units = items == null ? places : items.Where(i => !IsPromo(i)).Sum(i => Json.Int(i, "Units"));
-            int type = Json.Int(promotion, "PromoTypeE");
-            decimal discount = type == PerPerson ? rate * places : type == PerBooking ? rate : type == PerItem ? rate * units : Math.Round(value * rate / 100m, 2);
-            if (Json.Dec(promotion, "MaximumDiscount") > 0) discount = Math.Min(discount, Json.Dec(promotion, "MaximumDiscount"));
-            discount = Math.Min(discount, value);
+            decimal discount = PromotionDiscount(promotion, value, places, units, 2);
 
             if (items != null)
             {
