@@ -1,4 +1,5 @@
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 using System;
 using System.Globalization;
@@ -85,10 +86,10 @@ namespace WelraRix.App.UiControls
         /// The Up and Down buttons of a number box (e.g. a count of days) step it by one, not
         /// below 0.
         /// </summary>
-        private void TextEx_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        private void TextEx_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Up || e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Down)
-                this.Value = Math.Max(0m, this.Value + (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Up ? 1m : -1m));
+            if (e.Button.Kind == ButtonPredefines.Up || e.Button.Kind == ButtonPredefines.Down)
+                this.Value = Math.Max(0m, this.Value + (e.Button.Kind == ButtonPredefines.Up ? 1m : -1m));
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
