@@ -302,9 +302,7 @@ namespace WelraRix.Tests.People
         [Fact]
         public void SendEmailOnManageMembers_MailsThePickedMember()
         {
-            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
-            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 41, ["FirstName"] = "Ana", ["LastName"] = "Reyes", ["Email"] = "ana@example.com" });
-            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042', StatusE: 1 }"));
+            AddMember();
             UiQueue.OnMainWindow((main, context) =>
             {
                 var members = main.ShowForm("welrarix.managemembers");
@@ -319,9 +317,7 @@ namespace WelraRix.Tests.People
                 GateUi.PumpUntil(() => context.RunPosted() && Server.Store["emailsSent"].All().Any(), 5000);
                 answer.Stop();
             });
-            var sent = Assert.Single(Server.Store["emailsSent"].All());
-            Assert.Equal("ana@example.com", (string)sent["To"]);
-            Assert.Equal("News for our members", (string)sent["Subject"]);
+            AssertMembershipNewsSentToTheMember();
         }
 
         /// <summary>
@@ -331,9 +327,7 @@ namespace WelraRix.Tests.People
         [Fact]
         public void MailMergeOnManageMembers_SendsTheChosenEmailToThePickedMember()
         {
-            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
-            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 41, ["FirstName"] = "Ana", ["LastName"] = "Reyes", ["Email"] = "ana@example.com" });
-            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042', StatusE: 1 }"));
+            AddMember();
             DataTable merged = null;
             UiQueue.OnMainWindow((main, context) =>
             {
@@ -353,6 +347,19 @@ namespace WelraRix.Tests.People
                 answer.Stop();
             });
             Assert.Equal("FAM-0042", (string)Assert.Single(merged.Rows.Cast<DataRow>())["CardRef"]);
+            AssertMembershipNewsSentToTheMember();
+        }
+
+        /// <summary>Ana Reyes (ana@example.com), a member of the Family pass, card FAM-0042.</summary>
+        private void AddMember()
+        {
+            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "FAM", ["Name"] = "Family pass", ["Active"] = true });
+            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 41, ["FirstName"] = "Ana", ["LastName"] = "Reyes", ["Email"] = "ana@example.com" });
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 5, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0042', StatusE: 1 }"));
+        }
+
+        private void AssertMembershipNewsSentToTheMember()
+        {
             var sent = Assert.Single(Server.Store["emailsSent"].All());
             Assert.Equal("ana@example.com", (string)sent["To"]);
             Assert.Equal("News for our members", (string)sent["Subject"]);
@@ -454,9 +461,7 @@ namespace WelraRix.Tests.People
                 grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "LastNameLike").Index, 0];
                 grid.BeginEdit(true);
                 grid.EditingControl.Text = "Lee";
-                var enter = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
-                if (grid.EditingControl.PreProcessControlMessage(ref enter) != PreProcessControlState.MessageProcessed)
-                    typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid.EditingControl, new object[] { enter });
+                GateUi.PressKey(grid.EditingControl, Keys.Enter);
                 var results = GateUi.Field<BindingSource>(form, "bsSearchResult");
                 GateUi.PumpUntil(() => results.Count == 1);
             });
@@ -529,14 +534,7 @@ namespace WelraRix.Tests.People
 
         protected override void Connected(object root)
         {
-            try
-            {
-                root.GetType().GetMethod("InitialiseAutoMapper", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(root, null);
-            }
-            catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
-            {
-                // AutoMapper takes its maps once a process; an earlier test gave it the same ones.
-            }
+            ClientServer.InitialiseAutoMapper(root);
             base.Connected(root);
         }
 
