@@ -203,6 +203,8 @@ namespace DevExpress.XtraVerticalGrid
             }
             _writing = true;
             pd.SetValue(record, value);
+            // A posted value is the record's own (a DataRowView's row is then Modified), as the grid posts it.
+            (record as IEditableObject)?.EndEdit();
             _writing = false;
             return true;
         }

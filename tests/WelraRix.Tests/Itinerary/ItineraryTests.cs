@@ -549,6 +549,30 @@ namespace WelraRix.Tests.Itinerary
         }
 
         [Fact]
+        public void ANameChangedOnThePersonTab_IsSaved_AndTheItineraryShowsIt()
+        {
+            string caption = null;
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_Person { Fk_Person = 41 }, null);
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(form, "TreeItinerary");
+                tree.FocusedNode = tree.GetNodeList().Single(n => tree.GetDataRecordByNode(n) is ItineraryTreeNode p && p.NodeType == ItineraryTreeNode.eNodeType.Person);
+                var grid = GateUi.Field<DevExpress.XtraVerticalGrid.VGridControl>(Field<welrarixapp::WelraRix.App.UiControls.PersonCtrl>(form, "PersonCtrl"), "VGridPerson");
+                Func<IEnumerable<DevExpress.XtraVerticalGrid.Rows.BaseRow>, IEnumerable<DevExpress.XtraVerticalGrid.Rows.BaseRow>> all = null;
+                all = rows => rows.SelectMany(p => new[] { p }.Concat(all(p.ChildRows)));
+                await Until(() => all(grid.Rows).Any(p => p.Properties.FieldName == "LastName" && "Ngata".Equals(p.Properties.Value)));
+                // The value typed in the LastName cell, as its editor posts it.
+                all(grid.Rows).Single(p => p.Properties.FieldName == "LastName").Properties.Value = "Ngata-Smith";
+                Field<DevExpress.XtraEditors.SimpleButton>(form, "BtnSavePerson").PerformClick();
+                await Until(() => Tree(form).Any(p => p.Caption == "Aroha Ngata-Smith"));
+                caption = Tree(form).Single(p => p.NodeType == ItineraryTreeNode.eNodeType.Person).Caption;
+            });
+
+            Assert.Equal("Aroha Ngata-Smith", caption);
+            Assert.Equal("Ngata-Smith", (string)Server.Store["persons"].Find("Fk_Person", 41)["LastName"]);
+        }
+
+        [Fact]
         public void ABookingsTicket_NamesItsTripAndPlaces()
         {
             AddBooking(2, 198);
