@@ -273,5 +273,38 @@ namespace WelraRix.Tests.Stock
             });
             Assert.StartsWith("Added", supplier.Result);
         }
+
+        /// <summary>
+        /// ImportDataForm's Raw data grid draws a sheet with fewer than 11 columns: its first four
+        /// rows merge column 0 across the columns there are.
+        /// </summary>
+        [Fact]
+        public void ImportData_draws_a_sheet_with_fewer_columns_than_its_merged_rows_span()
+        {
+            var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "impcols-" + Guid.NewGuid().ToString("N") + ".csv");
+            System.IO.File.WriteAllText(file, "CompanyName,City\r\nSuppliers,\r\nHarbour Knits,Nelson\r\n");
+            try
+            {
+                UiQueue.Run(context =>
+                {
+                    using (var form = new ImportDataForm())
+                    {
+                        form.Show();
+                        GateUi.PumpUntil(() => context.RunPosted());
+                        var source = new DevExpress.DataAccess.Excel.ExcelDataSource { FileName = file };
+                        source.SourceOptions = new DevExpress.DataAccess.Excel.ExcelSourceOptions(new DevExpress.DataAccess.Excel.ExcelWorksheetSettings("Sheet1")) { UseFirstRowAsHeader = true };
+                        source.Fill();
+                        GateUi.Field<BindingSource>(form, "BsRawData").DataSource = source;
+                        var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "GridRawData").Controls.OfType<DataGridView>().Single();
+                        using (var bitmap = new System.Drawing.Bitmap(grid.Width, grid.Height))
+                            grid.DrawToBitmap(bitmap, grid.ClientRectangle);
+                    }
+                });
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
     }
 }

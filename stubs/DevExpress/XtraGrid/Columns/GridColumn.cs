@@ -353,6 +353,9 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumnReadOnlyCollection(IList<GridColumn> list) : base(list)
         {
         }
+
+        // An index past either end gives null, not an exception.
+        public new GridColumn this[int index] => index >= 0 && index < Count ? base[index] : null;
     }
 
     public class GridColumnSortInfo

@@ -73,8 +73,8 @@ namespace WelraRix.App.Forms.Import
 
 			if (e.Column.VisibleIndex == 0) {
 				Rectangle bounds = e.Bounds;
-				// VisibleColumns[i] is indexed directly, so this assumes at least 11 visible
-				// columns whenever one of the first 4 rows is drawn.
+				// VisibleColumns[i] is null past the last visible column, so a sheet with fewer
+				// than 11 columns widens column 0 across those it has.
 				for (int i = 1; i <= 10; i++) {
 					var xx = view.VisibleColumns[i];
 					if (xx != null)
