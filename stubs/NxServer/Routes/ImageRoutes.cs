@@ -15,7 +15,7 @@ namespace NxServer.Routes
         {
             // The client's ImageAPI.Get gives null for a name not in the library.
             routes.Map("GET", "api/app/Image", r => r.Store["images"].Find("Name", r.Q("name") ?? ""));
-            routes.Map("PUT", "api/app/Image", r => Json.Long(Save(r, r.BodyObject), "Fk_ImageLibrary"));
+            routes.Map("PUT", "api/app/Image", r => Save(r, r.BodyObject));
             routes.Map("GET", "api/app/Image/FileList", r => r.Store["images"]
                 .Where(p => (Json.Str(p, "Name") ?? "").StartsWith(r.Q("prefix") ?? "", StringComparison.OrdinalIgnoreCase))
                 .Select(p => { p["Data_Base64"] = null; return p; }).ToList());
