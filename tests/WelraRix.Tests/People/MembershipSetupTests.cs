@@ -435,6 +435,20 @@ namespace WelraRix.Tests.People
             Assert.True((int)Assert.Single(table.Rows.Cast<DataRow>())["PrimaryKey"] > 0);
         }
 
+        /// <summary>
+        /// People's photo saved (PictureEx.SaveToServer through ImageAPI.Put, which reads back the
+        /// image the server kept): the upload is answered with the image, and it shows again.
+        /// </summary>
+        [Fact]
+        public async Task APersonsPhotoSaved_IsAnsweredWithTheImage_AndShowsAgain()
+        {
+            var photo = new welrarixapp::WelraRix.Server.Database.BusinessObjects.ImageBO.ImageData { Name = "Person_41", Format = "jpg", Data_Base64 = Convert.ToBase64String(new byte[] { 1, 2, 3 }) };
+            var images = new welrarixapp::WelraRix.App.App_API.Image.ImageAPI();
+
+            Assert.Equal("Person_41", (await images.Put(photo)).Name);
+            Assert.Equal(photo.Data_Base64, (await images.Get("Person_41")).Data_Base64);
+        }
+
         [Fact]
         public void APhotoIsKeptInTheCustomerPhotoFolder()
         {

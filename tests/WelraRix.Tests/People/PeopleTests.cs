@@ -130,21 +130,6 @@ namespace WelraRix.Tests.People
             Assert.Equal(new[] { "Identifier set to K-1", "Added" }, history.Select(h => h.Description).ToArray());
         }
 
-        /// <summary>
-        /// People's photo saved (PictureEx.SaveToServer through ImageAPI.Put, which reads back the
-        /// image the server kept): the upload is answered with the image, and it shows again.
-        /// </summary>
-        [Fact]
-        public async Task APersonsPhotoSaved_IsAnsweredWithTheImage_AndShowsAgain()
-        {
-            var photo = new ImageBO.ImageData { Name = "Person_41", Format = "jpg", Data_Base64 = Convert.ToBase64String(new byte[] { 1, 2, 3 }) };
-            var response = await Http.PutAsync("api/app/Image", new StringContent(JsonConvert.SerializeObject(photo), Encoding.UTF8, "application/json"));
-
-            Assert.Equal("Person_41", (await response.Content.ReadAsAsync<ImageBO.ImageData>()).Name);
-            var shown = JsonConvert.DeserializeObject<ImageBO.ImageData>(await Http.GetStringAsync("api/app/Image?name=Person_41"));
-            Assert.Equal(photo.Data_Base64, shown.Data_Base64);
-        }
-
         [Fact]
         public async Task APersonsSignedAgreements_OpenAsPdf()
         {
