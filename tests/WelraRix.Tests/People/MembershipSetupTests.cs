@@ -310,12 +310,7 @@ namespace WelraRix.Tests.People
                 var send = GateUi.Field<DropDownButton>(members, "ButtonSendEmail");
                 GateUi.PumpUntil(() => context.RunPosted() && found.Count == 1 && send.DropDownControl != null);
                 GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(members, "SearchGridView").SelectRow(0);
-                var answer = new Timer { Interval = 50 };
-                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Text == "Send emails").ToList().ForEach(p => p.DialogResult = DialogResult.Yes);
-                answer.Start();
-                ((DevExpress.Utils.Menu.DXPopupMenu)send.DropDownControl).Items.Single(p => p.Caption == "Membership news").GenerateClickEvent();
-                GateUi.PumpUntil(() => context.RunPosted() && Server.Store["emailsSent"].All().Any(), 5000);
-                answer.Stop();
+                SendAnsweringYes(context, "Send emails", () => ((DevExpress.Utils.Menu.DXPopupMenu)send.DropDownControl).Items.Single(p => p.Caption == "Membership news").GenerateClickEvent());
             });
             AssertMembershipNewsSentToTheMember();
         }
@@ -350,6 +345,20 @@ namespace WelraRix.Tests.People
             AssertMembershipNewsSentToTheMember();
         }
 
+        /// <summary>
+        /// A click that sends an e-mail after asking: the dialog of that title is answered Yes, and
+        /// the steps go on once the server has the e-mail (or 5 s have passed).
+        /// </summary>
+        private void SendAnsweringYes(UiQueue context, string title, Action click)
+        {
+            var answer = new Timer { Interval = 50 };
+            answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Text == title).ToList().ForEach(p => p.DialogResult = DialogResult.Yes);
+            answer.Start();
+            click();
+            GateUi.PumpUntil(() => context.RunPosted() && Server.Store["emailsSent"].All().Any(), 5000);
+            answer.Stop();
+        }
+
         /// <summary>Ana Reyes (ana@example.com), a member of the Family pass, card FAM-0042.</summary>
         private void AddMember()
         {
@@ -380,12 +389,7 @@ namespace WelraRix.Tests.People
                 var people = main.MdiChildren.OfType<welrarixapp::WelraRix.App.Forms.Person.PersonForm>().Single();
                 var person = GateUi.Field<welrarixapp::WelraRix.App.UiControls.PersonCtrl>(people, "PersonCtrl");
                 GateUi.PumpUntil(() => context.RunPosted() && poked.IsCompleted && person.Fk_Person == 41);
-                var answer = new Timer { Interval = 50 };
-                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Text == "Reset password").ToList().ForEach(p => p.DialogResult = DialogResult.Yes);
-                answer.Start();
-                people.GetType().GetMethod("BtnResetPasswordEmail_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(people, new object[] { null, EventArgs.Empty });
-                GateUi.PumpUntil(() => context.RunPosted() && Server.Store["emailsSent"].All().Any(), 5000);
-                answer.Stop();
+                SendAnsweringYes(context, "Reset password", () => people.GetType().GetMethod("BtnResetPasswordEmail_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(people, new object[] { null, EventArgs.Empty }));
             });
             Assert.Equal("ana@example.com", (string)Assert.Single(Server.Store["emailsSent"].All())["To"]);
         }
@@ -405,12 +409,7 @@ namespace WelraRix.Tests.People
                 var form = main.ShowForm("welrarix.person");
                 GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<Task>(form, "_PrepareFormTask").IsCompleted);
                 GateUi.Field<BindingSource>(form, "bsMemberships").DataSource = new[] { new welrarixapp::WelraRix.Server.Database.BusinessObjects.MembershipBO.Search { Fk_PersonMembership = 5, Fk_Membership = 7, PersonFullName = "Ana Reyes" } };
-                var answer = new Timer { Interval = 50 };
-                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Text == "Send message").ToList().ForEach(p => p.DialogResult = DialogResult.Yes);
-                answer.Start();
-                form.GetType().GetMethod("BtnRegistrationEmail_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
-                GateUi.PumpUntil(() => context.RunPosted() && Server.Store["emailsSent"].All().Any(), 5000);
-                answer.Stop();
+                SendAnsweringYes(context, "Send message", () => form.GetType().GetMethod("BtnRegistrationEmail_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }));
                 form.GetType().GetMethod("BtnValidateMembership_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
                 GateUi.PumpUntil(() => context.RunPosted() && (int)Server.Store["personMemberships"].All().Single()["StatusE"] == -1, 5000);
             });
