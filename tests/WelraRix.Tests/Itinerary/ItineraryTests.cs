@@ -167,16 +167,25 @@ namespace WelraRix.Tests.Itinerary
         }
 
         /// <summary>
+        /// Itinerary 7 of person 41 with booking 900 of two adults on the jet boat run at when, at
+        /// the unit price given, owing balance.
+        /// </summary>
+        private void AddItineraryWithABookingOfTwo(string when, decimal unitPrice, decimal balance)
+        {
+            Server.Store["itineraries"].Add(JObject.Parse("{ Fk_Itinerary: 7, NxID: 'ITN:7', Fk_Person: 41 }"));
+            Server.Store["itineraryComponents"].Add(JObject.Parse(FormattableString.Invariant($"{{ Fk_ItineraryComponent: 70, Fk_Itinerary: 7, Fk_TourBooking: 900, DateTime: '{when}', ProdName: 'Jet boat ride', ValueInc: {2 * unitPrice}, BalanceInc: {balance}, Pax: 2 }}")));
+            Server.Store["tourBookings"].Add(JObject.Parse(FormattableString.Invariant($@"{{ Pk_TourBooking: 900, Fk_TourBooking: 900, NxID: 'TB:900', NxID_Itinerary: 'ITN:7', DepartureCode: '{Server.JetKey}', ProdDateTime: '{when}', StartDateTime: '{when}', BookStatusE: 10,
+                Places: 2, AmountInc: {2 * unitPrice}, BalanceInc: {balance}, Items: [ {{ Code: 'ADULT', Name: 'ADULT', Units: 2, UnitPriceInc: {unitPrice}, PlacesPerUnit: 1 }} ] }}")));
+        }
+
+        /// <summary>
         /// A booking's Functions > Clear postings: the itinerary shows what the booking owes again.
         /// </summary>
         [Fact]
         public void ClearingABookingsPostings_ShowsWhatItOwesAgain()
         {
             string when = Server.Day.ToString("yyyy-MM-dd") + "T10:30:00";
-            Server.Store["itineraries"].Add(JObject.Parse("{ Fk_Itinerary: 7, NxID: 'ITN:7', Fk_Person: 41 }"));
-            Server.Store["itineraryComponents"].Add(JObject.Parse($"{{ Fk_ItineraryComponent: 70, Fk_Itinerary: 7, Fk_TourBooking: 900, DateTime: '{when}', ProdName: 'Jet boat ride', ValueInc: 240, BalanceInc: 0, Pax: 2 }}"));
-            Server.Store["tourBookings"].Add(JObject.Parse($@"{{ Pk_TourBooking: 900, Fk_TourBooking: 900, NxID: 'TB:900', NxID_Itinerary: 'ITN:7', DepartureCode: '{Server.JetKey}', ProdDateTime: '{when}', StartDateTime: '{when}', BookStatusE: 10,
-                Places: 2, AmountInc: 240, BalanceInc: 0, Items: [ {{ Code: 'ADULT', Name: 'ADULT', Units: 2, UnitPriceInc: 120, PlacesPerUnit: 1 }} ] }}"));
+            AddItineraryWithABookingOfTwo(when, 120m, 0m);
             Server.Store["tourBookAccounts"].Add(JObject.Parse("{ Fk_TourBooking: 900, AccountCode: 'TOURCO', DetailTypeE: 20, Amount: 240 }"));
 
             decimal? balance = null;
@@ -527,10 +536,7 @@ namespace WelraRix.Tests.Itinerary
         public void ABookingPaidAtTheTill_IsListedUnderItsItinerarysPayments()
         {
             string when = Server.Day.ToString("yyyy-MM-dd") + "T09:00:00";
-            Server.Store["itineraries"].Add(JObject.Parse("{ Fk_Itinerary: 7, NxID: 'ITN:7', Fk_Person: 41 }"));
-            Server.Store["itineraryComponents"].Add(JObject.Parse($"{{ Fk_ItineraryComponent: 70, Fk_Itinerary: 7, Fk_TourBooking: 900, DateTime: '{when}', ProdName: 'Jet boat ride', ValueInc: 198, BalanceInc: 198, Pax: 2 }}"));
-            Server.Store["tourBookings"].Add(JObject.Parse($@"{{ Pk_TourBooking: 900, Fk_TourBooking: 900, NxID: 'TB:900', NxID_Itinerary: 'ITN:7', DepartureCode: '{Server.JetKey}', ProdDateTime: '{when}', StartDateTime: '{when}', BookStatusE: 10,
-                Places: 2, AmountInc: 198, BalanceInc: 198, Items: [ {{ Code: 'ADULT', Name: 'ADULT', Units: 2, UnitPriceInc: 99, PlacesPerUnit: 1 }} ] }}"));
+            AddItineraryWithABookingOfTwo(when, 99m, 198m);
             var sold = new PosTransactionDTO { PosStatusE = (int)PosStatus.Completed, Items = { new PosTransactionDTO.Item { Pk_TourBooking = 900, Units = 1, UnitListPriceEx = 198m } } };
             sold = (PosTransactionDTO)App.Communication.DoAppRequest(sold, AppRoutes.Application_SaveTransaction, true).ResponseDTO;
 
