@@ -465,8 +465,9 @@ namespace NxServer.Routes
         /// scan's "PV=" where it has one, that is an active promotion) taken off its lines that allow
         /// a discount, as a booking is given one (ReservationRoutes): the rate as a percentage of the
         /// lines, or an amount per unit or per sale (at most MaximumDiscount and the lines' value)
-        /// shared over them by their value; a sale of fewer units than MinimumPlaces gets none.
-        /// CalculationResult says what it gave.
+        /// shared over them by their value; a sale of fewer units than MinimumPlaces gets none. A line
+        /// that carries the promotion already keeps its share and gets no more, so the promotion
+        /// applied again is taken off once. CalculationResult says what it gave.
         /// </summary>
         private static JObject TransactionPromotion(Request r)
         {
@@ -483,14 +484,16 @@ namespace NxServer.Routes
             decimal value = lines.Sum(LineTotalInc);
             // A percentage is not rounded here (28 decimals): the lines below take their shares to 4.
             decimal discount = ReservationRoutes.PromotionDiscount(promotion, value, units, units, 28);
-            foreach (var line in lines)
+            var fresh = lines.Where(p => Json.Int(p, "Fk_Promotion") != Json.Int(promotion, "Fk_Promotion")).ToList();
+            decimal given = discount * fresh.Sum(LineTotalInc) / value;
+            foreach (var line in fresh)
             {
                 decimal gross = Json.Dec(line, "UnitListPriceEx") * Json.Int(line, "Units"), before = Json.Dec(line, "LineDiscountEx");
                 Json.Set(line, "LineDiscountEx", Math.Round(before + (gross - before) * discount / value, 4));
                 Json.Set(line, "DiscountNote", Json.Str(promotion, "Name"));
                 Json.Set(line, "Fk_Promotion", Json.Int(promotion, "Fk_Promotion"));
             }
-            Json.Set(dto, "CalculationResult", $"{Json.Str(promotion, "Name")}: {discount:0.00} off.");
+            Json.Set(dto, "CalculationResult", $"{Json.Str(promotion, "Name")}: {given:0.00} off.");
             return dto;
         }
 

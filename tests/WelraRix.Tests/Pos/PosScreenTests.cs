@@ -323,7 +323,8 @@ namespace WelraRix.Tests.Pos
 
         /// <summary>
         /// A promotion scanned at the till (/PV= in its entry box) takes its discount off the sale:
-        /// the shipped Early booking (EARLY10) takes 10% off each line.
+        /// the shipped Early booking (EARLY10) takes 10% off each line, once, though it is scanned
+        /// twice.
         /// </summary>
         [Fact]
         public void APromotionScannedAtTheTill_TakesItsDiscountOffTheSale()
@@ -337,6 +338,7 @@ namespace WelraRix.Tests.Pos
                     // The till tells what the promotion took off in a dialog of its own.
                     answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Modal).ToList().ForEach(p => p.DialogResult = DialogResult.OK);
                     answer.Start();
+                    Type(pos, "/PV=EARLY10");
                     Type(pos, "/PV=EARLY10");
                 }
                 total = ((PosTransactionObj)Member(pos, "Transaction")).TotalValue;
