@@ -653,6 +653,31 @@ namespace WelraRix.Tests.Scheduler
             });
         }
 
+        /// <summary>
+        /// Scheduler notes draws a booking of the seeded kayak hire on its product's colour, opaque,
+        /// with its text in a contrasting colour (not white on the board's white).
+        /// </summary>
+        [Fact]
+        public void SchedulerNotes_ABookingOfASeededProduct_IsDrawnReadablyOnItsProductsColour()
+        {
+            Pump(Book(Kayak, "KAYAK2H", KayakA, 0, 9, 120, new Customer { FirstName = "Sam", LastName = "Reed", PhoneNumber = "021 999 888" }));
+            OnScreenThread(() =>
+            {
+                using (var board = new welrarixapp::WelraRix.App.Content.Scheduler.ContentSchedulerCtrl())
+                {
+                    GateUi.Field<DateEx>(board, "dateEx").EditValue = Server.Day;
+                    board.Initialise();
+                    var scheduler = GateUi.Field<DevExpress.XtraScheduler.SchedulerControl>(board, "Scheduler");
+                    var info = new DevExpress.XtraScheduler.Drawing.AppointmentViewInfo(scheduler.DataStorage.Appointments.Single());
+
+                    Call(board, "Scheduler_AppointmentViewInfoCustomizing", scheduler, new DevExpress.XtraScheduler.AppointmentViewInfoCustomizingEventArgs(info));
+
+                    Assert.Equal(255, info.Appearance.BackColor.A);
+                    Assert.True(Math.Abs(info.Appearance.BackColor.GetBrightness() - info.Appearance.ForeColor.GetBrightness()) > 0.5f);
+                }
+            });
+        }
+
         [Fact]
         public async Task TextMessage_ForABooking_IsSentToItsCustomer()
         {
