@@ -631,25 +631,37 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
-        /// Scheduler notes' Copy note on a note of the day takes it up, for the next cell clicked to
-        /// place its copy (the build holds no DragPage icon for its cursor).
+        /// Scheduler notes, as the main window opens it: Copy note on a note of the day takes it up
+        /// (the build holds no DragPage icon for its cursor), a cell clicked then gets one copy, and
+        /// after a key press on the board a further click places none.
         /// </summary>
         [Fact]
-        public void SchedulerNotes_CopyNote_TakesUpTheNote()
+        public void SchedulerNotes_CopyNote_PlacesACopyUntilAKeyIsPressed()
         {
-            new SchedulerController().SetNote(new SchedulerNoteObj { StartDateTime = DateTime.Today.AddHours(9), EndDateTime = DateTime.Today.AddHours(10), Fk_Resource = Room1, Note = "Fuel check" });
-            OnScreenThread(() =>
+            var controller = new SchedulerController();
+            controller.SetNote(new SchedulerNoteObj { StartDateTime = DateTime.Today.AddHours(9), EndDateTime = DateTime.Today.AddHours(10), Fk_Resource = Room1, Note = "Fuel check" });
+            UiQueue.OnMainWindow((main, context) =>
             {
-                using (var board = new welrarixapp::WelraRix.App.Content.Scheduler.ContentSchedulerCtrl())
+                var board = GateUi.Find<welrarixapp::WelraRix.App.Content.Scheduler.ContentSchedulerCtrl>(main.ShowForm("welrarix.schedulernotes"));
+                var scheduler = GateUi.Field<DevExpress.XtraScheduler.SchedulerControl>(board, "Scheduler");
+                scheduler.SelectedAppointments.Add(scheduler.DataStorage.Appointments.Single());
+                Call(board, "CopyNote_MenuClick", null, EventArgs.Empty);
+                Assert.Equal("Fuel check", GateUi.Field<SchedulerNoteObj>(board, "_noteToCopy").Subject);
+
+                var cells = scheduler.ActiveView.ViewInfo.Cells.Where(c => c.HitTestType == DevExpress.XtraScheduler.SchedulerHitTest.Cell && scheduler.ClientRectangle.Contains(c.Bounds)).ToList();
+                Action<System.Drawing.Rectangle> click = cell =>
                 {
-                    board.Initialise();
-                    var scheduler = GateUi.Field<DevExpress.XtraScheduler.SchedulerControl>(board, "Scheduler");
-                    scheduler.SelectedAppointments.Add(scheduler.DataStorage.Appointments.Single());
+                    var at = new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+                    Cursor.Position = scheduler.PointToScreen(at);
+                    GateUi.PumpUntil(() => scheduler.PointToClient(Control.MousePosition) == at);
+                    Call(scheduler, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+                };
+                click(cells.First().Bounds);
+                Assert.Equal(2, controller.GetSchedulerNotes(DateTime.Today).Count);
 
-                    Call(board, "CopyNote_MenuClick", null, EventArgs.Empty);
-
-                    Assert.Equal("Fuel check", GateUi.Field<SchedulerNoteObj>(board, "_noteToCopy").Subject);
-                }
+                Call(scheduler, "WndProc", Message.Create(scheduler.Handle, 0x102 /* WM_CHAR */, (IntPtr)Keys.Escape, IntPtr.Zero));
+                click(cells.Last().Bounds);
+                Assert.Equal(2, controller.GetSchedulerNotes(DateTime.Today).Count);
             });
         }
 
