@@ -71,6 +71,20 @@ namespace WelraRix.Tests.GateController
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
+        /// <summary> The named date pickers' calendars draw their days: Mono's MonthCalendar leaves out a day whose line is taller than its font's height. </summary>
+        public static void AssertCalendarsDrawTheirDays(Form form, params string[] pickers)
+        {
+            foreach (string name in pickers)
+            {
+                var picker = Field<DateTimePicker>(form, name);
+                using (var graphics = picker.CreateGraphics())
+                {
+                    float line = graphics.MeasureString("28", picker.CalendarFont).Height;
+                    Xunit.Assert.True(line <= picker.CalendarFont.Height, $"{name}: a day's line is {line} high in a cell {picker.CalendarFont.Height} high");
+                }
+            }
+        }
+
         /// <summary> Types the text into the scan box and ends it with Enter, as the scanner does. </summary>
         public static void Type(GateControllerForm form, string text)
         {

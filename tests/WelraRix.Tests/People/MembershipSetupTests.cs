@@ -512,17 +512,7 @@ namespace WelraRix.Tests.People
         [Fact]
         public void ALoyaltyProgrammesDateCalendars_DrawTheirDays()
         {
-            UiQueue.Show(() => new popCustomerLoyalty(), form => true, form =>
-            {
-                foreach (var picker in new[] { "dteIssue", "dteExpiry" }.Select(p => GateUi.Field<DateTimePicker>(form, p)))
-                {
-                    using (var graphics = picker.CreateGraphics())
-                    {
-                        float line = graphics.MeasureString("28", picker.CalendarFont).Height;
-                        Assert.True(line <= picker.CalendarFont.Height, $"{picker.Name}: a day's line is {line} high in a cell {picker.CalendarFont.Height} high");
-                    }
-                }
-            });
+            UiQueue.Show(() => new popCustomerLoyalty(), form => true, form => GateUi.AssertCalendarsDrawTheirDays(form, "dteIssue", "dteExpiry"));
         }
     }
 

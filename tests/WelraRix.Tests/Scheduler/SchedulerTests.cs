@@ -700,6 +700,17 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
+        /// Scheduler setup's Copy availability (its From and To) and the scheduler note editor (its
+        /// Start and End) open calendars that draw their days, so a day can be picked on them.
+        /// </summary>
+        [Fact]
+        public void CopyAvailabilityAndNoteEditor_CalendarsDrawTheirDays()
+        {
+            UiQueue.Show(() => new popCopySchedulerAvailability(new Setup.CopyAvailability { DestinationStartDate = Server.Day, DestinationEndDate = Server.Day }, "Copy"), form => true, form => GateUi.AssertCalendarsDrawTheirDays(form, "dtFrom", "dtTo"));
+            UiQueue.Show(() => new welrarixapp::WelraRix.App.Content.Scheduler.SchedulerAppointmentNotePopup(new SchedulerNoteObj { StartDateTime = Server.Day.AddHours(9), EndDateTime = Server.Day.AddHours(10) }, null), form => true, form => GateUi.AssertCalendarsDrawTheirDays(form, "dtStart", "dtEnd"));
+        }
+
+        /// <summary>
         /// The hire popup with Transport ticked keeps the hire times at which a product of the code
         /// "transport" departs: of the kayaks' 9:00 and 11:00, the 11:00 of the shuttle's run.
         /// </summary>

@@ -2,6 +2,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using System.Collections;
+using System.Drawing;
 using System.Linq;
 
 namespace WelraRix.App.Helpers
@@ -43,6 +44,24 @@ namespace WelraRix.App.Helpers
             int width = lookUp.Columns.Cast<LookUpColumnInfo>().Where(p => p.Visible).Sum(p => p.Width);
             if (width > 0)
                 lookUp.PopupWidth = width + 20;
+        }
+
+        /// <summary>
+        /// The largest size of the font, in quarter steps, whose line fits a date picker's calendar
+        /// day: Mono's MonthCalendar makes its day cells Font.Height tall and leaves out a day's text
+        /// whose line is taller.
+        /// </summary>
+        public static Font FitCalendarFont(Font font)
+        {
+            using (var bitmap = new Bitmap(1, 1))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                while (font.Size > 6 && graphics.MeasureString("28", font).Height > font.Height)
+                {
+                    font = new Font(font.FontFamily, font.Size - 0.25f, font.Style, font.Unit);
+                }
+            }
+            return font;
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using WelraRix.App.Data.Scheduler;
 using WelraRix.App.Forms.Shell;
+using WelraRix.App.Helpers;
 using WelraRix.Components.Classes;
 
 namespace WelraRix.App.Content.Scheduler
@@ -51,6 +52,7 @@ namespace WelraRix.App.Content.Scheduler
             AddRow(panel, "", chkAllDay, 3);
             AddRow(panel, "Online group", lstOnlineGroup, 4);
             this.SetEditor(panel, 400, 220);
+            dtStart.CalendarFont = dtEnd.CalendarFont = UiHelper.FitCalendarFont(dtStart.CalendarFont);
         }
 
         private static void AddRow(TableLayoutPanel panel, string label, Control editor, int row)

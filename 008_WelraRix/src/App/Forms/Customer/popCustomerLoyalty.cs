@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using WelraRix.App.Data.Customer;
+using WelraRix.App.Helpers;
 
 namespace WelraRix.App.Forms.Customer
 {
@@ -43,7 +44,7 @@ namespace WelraRix.App.Forms.Customer
             this.Controls.Add(chkActive);
             dteIssue.Format = DateTimePickerFormat.Short;
             dteExpiry.Format = DateTimePickerFormat.Short;
-            dteIssue.CalendarFont = dteExpiry.CalendarFont = FitCalendarFont(dteIssue.CalendarFont);
+            dteIssue.CalendarFont = dteExpiry.CalendarFont = UiHelper.FitCalendarFont(dteIssue.CalendarFont);
             dteExpiry.Enabled = App.Session.SysSettings.Customer_EditExpityDate;
 
             btnOK.Text = "OK";
@@ -84,21 +85,6 @@ namespace WelraRix.App.Forms.Customer
         private static void SetDate(DateTimePicker picker, DateTime value)
         {
             picker.Value = value < picker.MinDate || value > picker.MaxDate ? DateTime.Today : value;
-        }
-
-        // Mono's MonthCalendar makes its day cells Font.Height tall and leaves out a day's text whose line is
-        // taller, so the calendars take the largest size of their font, in quarter steps, whose line fits.
-        private static Font FitCalendarFont(Font font)
-        {
-            using (var bitmap = new Bitmap(1, 1))
-            using (Graphics graphics = Graphics.FromImage(bitmap))
-            {
-                while (font.Size > 6 && graphics.MeasureString("28", font).Height > font.Height)
-                {
-                    font = new Font(font.FontFamily, font.Size - 0.25f, font.Style, font.Unit);
-                }
-            }
-            return font;
         }
 
         private void AddRow(string caption, Control editor, string name, int top)

@@ -2,6 +2,7 @@ using System;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using WelraRix.App.Forms.Shell;
+using WelraRix.App.Helpers;
 using WelraRix.Components.Classes;
 using static WelraRix.Server.Database.BusinessObjects.SchedulerSetupBO;
 
@@ -48,6 +49,7 @@ namespace WelraRix.App.Forms.Scheduler
             panel.Controls.Add(new Label() { Text = "Weekdays", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 2);
             panel.Controls.Add(days, 1, 2);
             this.SetEditor(panel, 420, 130);
+            dtFrom.CalendarFont = dtTo.CalendarFont = UiHelper.FitCalendarFont(dtFrom.CalendarFont);
         }
 
         public DialogResult ShowAsDialogue()
