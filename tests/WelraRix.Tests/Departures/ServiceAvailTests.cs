@@ -176,11 +176,10 @@ namespace WelraRix.Tests.Departures
             var day = Server.Day.AddDays(4);
             Api.Put_ApplyTemplate(Api.Get_Templates(1).GetAwaiter().GetResult().Single().Fk_ServiceTemplate, day).GetAwaiter().GetResult();
 
-            // The boat trip product rides the boat service: a departure on each of the day's runs.
+            // The boat trip and the transport products ride the boat service: a departure of each on each of the day's runs.
             var departures = new BookingController().GetAvailability(day, 1, null, null, null, true);
-            Assert.Equal(new[] { day.AddHours(9), day.AddHours(13) }, departures.Select(p => p.ProductDateTime).ToArray());
+            Assert.Equal(new[] { "09:00 BOAT1", "09:00 TRANSPORT", "13:00 BOAT1", "13:00 TRANSPORT" }, departures.Select(p => $"{p.ProductDateTime:HH:mm} {new DepartureKeyHelper(p.DepartureCode).ProdCode}").OrderBy(p => p).ToArray());
             Assert.All(departures, p => Assert.Equal(12, p.AvailPlaces));
-            Assert.Equal("BOAT1", new DepartureKeyHelper(departures[0].DepartureCode).ProdCode);
         }
     }
 }

@@ -701,16 +701,15 @@ namespace WelraRix.Tests.Scheduler
 
         /// <summary>
         /// The hire popup with Transport ticked keeps the hire times at which a product of the code
-        /// "transport" departs: of the kayaks' 9:00 and 11:00, the 11:00 of the shuttle's run.
+        /// "transport" departs: of the kayaks' 9:00 and 11:00, the 11:00 of a run of the boat, whose
+        /// service the seed's Transport product departs on.
         /// </summary>
         [Fact]
         public void HirePopup_Transport_KeepsTheTimesATransportDepartsAt()
         {
             foreach (var kayak in new[] { KayakA, KayakB })
                 Server.Store["resourceAvailability"].Add(JObject.FromObject(new { NxID = Guid.NewGuid().ToString("N"), Fk_Resource = kayak, StartDateTime = Server.Day.AddHours(9), EndDateTime = Server.Day.AddHours(13), StatusE = 0 }));
-            Server.Store["Product"].Add(JObject.Parse("{ProductID: 950, ProdCode: 'TRANSPORT', ProdName: 'Shuttle', ProdTypeE: 10}"));
-            Server.Store["ProductComponent"].Add(JObject.Parse("{ProductID: 950, fk_Service: 95}"));
-            Server.Store["serviceAvail"].Add(JObject.FromObject(new { Pk_ServiceAvail = 95, Fk_Service = 95, ServiceDateTime = Server.Day.AddHours(11), MaxPlaces = 10 }));
+            Server.Store["serviceAvail"].Add(JObject.FromObject(new { Pk_ServiceAvail = 95, Fk_Service = 1, ServiceDateTime = Server.Day.AddHours(11), MaxPlaces = 10 }));
             OnScreenThread(() =>
             {
                 using (var popup = new popHire())
