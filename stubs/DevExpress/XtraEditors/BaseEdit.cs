@@ -18,6 +18,7 @@ namespace DevExpress.XtraEditors
         private string toolTip;
         private string toolTipTitle;
         private bool entered;
+        private bool leaving;
 
         public BaseEdit()
         {
@@ -306,15 +307,23 @@ namespace DevExpress.XtraEditors
             base.OnEnter(e);
         }
 
+        protected override void OnLeave(EventArgs e)
+        {
+            leaving = true;
+            base.OnLeave(e);
+        }
+
         // A closing form validates only its focused control under .NET but every control under Mono: Validated is
-        // raised only for an editor entered since it was last validated, as the user would see it under .NET.
+        // raised only for an editor entered since it was last validated, as the user would see it under .NET. Mono
+        // validates an editor being left while it still holds the focus, so one left is no longer entered.
         protected override void OnValidated(EventArgs e)
         {
             if (entered)
             {
-                entered = ContainsFocus;
+                entered = ContainsFocus && !leaving;
                 base.OnValidated(e);
             }
+            leaving = false;
         }
 
         protected override void OnValidating(CancelEventArgs e)

@@ -505,6 +505,29 @@ namespace WelraRix.Tests.Stock
         }
 
         /// <summary>
+        /// Retail items: a price typed in Price inc and left, then saved: the editors the close
+        /// validates change no item, so the screen has no unsaved changes to ask about.
+        /// </summary>
+        [Fact]
+        public void Retail_items_closed_after_a_saved_price_have_no_changes_to_save()
+        {
+            GateUi.EnsureDisplay();
+            bool changed = true;
+            UiQueue.Show(() => new ItemForm(), form => GateUi.Field<BindingSource>(form, "bsRetailItem").Count > 0, form =>
+            {
+                var priceInc = GateUi.Field<DevExpress.XtraEditors.TextEdit>(form, "txtPriceInc");
+                priceInc.Focus();
+                GateUi.PumpUntil(() => priceInc.ContainsFocus);
+                priceInc.EditValue = 26m;
+                GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnSave").Focus();
+                GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnSave").PerformClick();
+                form.ValidateChildren();
+                changed = (bool)typeof(ItemForm).GetProperty("ChangesMade", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            });
+            Assert.False(changed);
+        }
+
+        /// <summary>
         /// Retail items: a supplier picked while a row further down than its item count is focused
         /// lists its items, with the add-new row.
         /// </summary>
