@@ -281,7 +281,9 @@ namespace DevExpress.XtraLayout
             var cuts = placed.Select(top).Concat(new[] { 0, designedHeight }).Where(y => !placed.Any(o => top(o) < y && y < bottom(o))).Distinct().OrderBy(y => y).ToList();
             var bands = cuts.Skip(1).Select((y, k) => Tuple.Create(cuts[k], y)).ToList();
             Func<BaseLayoutItem, Tuple<int, int>, bool> inBand = (o, b) => top(o) >= b.Item1 && bottom(o) <= b.Item2;
-            var mapBands = new AxisMap(designedHeight, content.Height, bands.Where(b => stretchY.Any(o => inBand(o, b)) && !placed.Any(o => top(o) == b.Item1 && bottom(o) == b.Item2 && FixedHeight(o))));
+            // Items added at run time go below the designed ones, which give them the height they need.
+            int flowHeight = flowing.Count > 0 ? ArrangeRows(flowing, new Rectangle(0, 0, content.Width, 0), false, enabled, false) : 0;
+            var mapBands = new AxisMap(designedHeight, content.Height - flowHeight, bands.Where(b => stretchY.Any(o => inBand(o, b)) && !placed.Any(o => top(o) == b.Item1 && bottom(o) == b.Item2 && FixedHeight(o))));
             int flowTop = content.Y;
             foreach (var item in placed)
             {

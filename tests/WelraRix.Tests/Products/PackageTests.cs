@@ -85,6 +85,27 @@ namespace WelraRix.Tests.Products
         }
 
         /// <summary>
+        /// Products > Packaging: the Package detail tab shows the package's fields, in sight, below
+        /// the space its designer left for them.
+        /// </summary>
+        [Fact]
+        public void ThePackagingScreensDetailTab_ShowsThePackagesFieldsInSight()
+        {
+            Server.AddRow(DynamicFormAPI.TableNames.Package, ("Code", "JETPACK"), ("Name", "Jet ride package"), ("PackageTypeE", 0), ("Adults", 2), ("Children", 0), ("Active", true)).GetAwaiter().GetResult();
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.packaging");
+                GateUi.PumpUntil(() => context.RunPosted() && ((Task)Prepared.GetValue(form)).IsCompleted && form.Controls.Find("ui_Code", true).Any(c => c.Text == "JETPACK"));
+                var code = form.Controls.Find("ui_Code", true).Single();
+                var layout = GateUi.Field<LayoutControl>(form, "LayoutParent1");
+                Assert.True(code.Visible && code.Height > 0, "The Code box is shown.");
+                Assert.True(layout.RectangleToScreen(layout.ClientRectangle).Contains(code.RectangleToScreen(code.ClientRectangle)), "The Code box lies in the screen's visible area.");
+            });
+        }
+
+        private static readonly FieldInfo Prepared = typeof(NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        /// <summary>
         /// Packages > Setup > Components: the Add popup offers the products as the component's
         /// Product list, and the product picked there is the new component's.
         /// </summary>
@@ -93,12 +114,11 @@ namespace WelraRix.Tests.Products
         {
             int fk_Product = Server.AddPricedActivity("Jet Boats Ltd", "Jet ride", 99m, 59m).GetAwaiter().GetResult().ProductID;
             Server.AddRow(DynamicFormAPI.TableNames.Package, ("Code", "JETPACK"), ("Name", "Jet ride package"), ("PackageTypeE", 0), ("Adults", 2), ("Children", 0), ("Active", true)).GetAwaiter().GetResult();
-            var prepared = typeof(NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic);
             object picked = null;
             UiQueue.OnMainWindow((main, context) =>
             {
                 var form = main.ShowForm("welrarix.package");
-                GateUi.PumpUntil(() => context.RunPosted() && ((Task)prepared.GetValue(form)).IsCompleted);
+                GateUi.PumpUntil(() => context.RunPosted() && ((Task)Prepared.GetValue(form)).IsCompleted);
                 GateUi.Field<TabbedControlGroup>(form, "TabGroup").SelectedTabPage = GateUi.Field<LayoutControlGroup>(form, "TabSetup");
                 GateUi.Field<TabbedControlGroup>(form, "TabGroupSetup").SelectedTabPage = GateUi.Field<LayoutControlGroup>(form, "TabSetupComponents");
                 var components = GateUi.Field<BindingSource>(form, "_BindingSource_Component");
