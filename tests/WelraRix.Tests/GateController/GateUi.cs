@@ -87,13 +87,13 @@ namespace WelraRix.Tests.GateController
             }
         }
 
-        /// <summary> Once a window of type T opens (a dialog that the next step shows), acts on the newest. </summary>
-        public static void WhenShown<T>(Action<T> act) where T : Form
+        /// <summary> Once a window of type T (that which holds for) opens (a dialog that the next step shows), acts on the newest. </summary>
+        public static void WhenShown<T>(Action<T> act, Func<T, bool> which = null) where T : Form
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var shown = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+                var shown = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && (which == null || which(f)));
                 if (shown == null)
                     return;
                 timer.Stop();

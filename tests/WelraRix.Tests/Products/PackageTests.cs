@@ -103,6 +103,32 @@ namespace WelraRix.Tests.Products
             });
         }
 
+        /// <summary>
+        /// Products > Packages: a package's name changed in its Details panel is saved by Save.
+        /// </summary>
+        [Fact]
+        public void APackagesNameChangedInItsDetails_IsSavedBySave()
+        {
+            int fk_Package = Server.AddRow(DynamicFormAPI.TableNames.Package, ("Code", "JETPACK"), ("Name", "Jet ride package"), ("PackageTypeE", 0), ("Adults", 2), ("Children", 0), ("Active", true)).GetAwaiter().GetResult();
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.package");
+                GateUi.PumpUntil(() => context.RunPosted() && ((Task)Prepared.GetValue(form)).IsCompleted && form.Controls.Find("ui_Name", true).Any(c => c.Text == "Jet ride package"));
+                var name = GateUi.Find<TextBox>(form.Controls.Find("ui_Name", true).Single());
+                var save = GateUi.Field<SimpleButton>(form, "SaveButton");
+                name.Focus();
+                GateUi.PumpUntil(() => name.Focused);
+                name.Text = "Jet ride day";
+                save.Focus();
+                GateUi.PumpUntil(() => save.Focused);
+                GateUi.WhenShown<ConfirmSaveForm>(pop => GateUi.Click(pop, "Save"));
+                GateUi.WhenShown<Form>(box => GateUi.Click(box, "OK"), box => box.GetType().Name == "MessageBoxForm");
+                save.PerformClick();
+                GateUi.PumpUntil(() => context.RunPosted() && !Application.OpenForms.OfType<Form>().Any(f => f.GetType().Name == "MessageBoxForm"));
+            });
+            Assert.Equal("Jet ride day", (string)Server.Store["Package"].Find("PrimaryKey", fk_Package)["Name"]);
+        }
+
         private static readonly FieldInfo Prepared = typeof(NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic);
 
         /// <summary>

@@ -1656,6 +1656,7 @@ namespace WelraRix.App.Forms.Dynamic
         {
             // Saves run in a fixed order: packages, then components when that tab has been set up,
             // then options, then pricing.
+            _BindingSource_Package.EndEdit();
             await _DynamicEventHelper_Package.DoSave(_BindingSource_Package, true);
             if (_DynamicEventHelper_Component != null)
                 await _DynamicEventHelper_Component.DoSave(_BindingSource_Component, true);
