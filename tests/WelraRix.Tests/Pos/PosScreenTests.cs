@@ -1,5 +1,6 @@
 extern alias welrarixapp;
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -273,6 +274,31 @@ namespace WelraRix.Tests.Pos
             });
 
             Assert.Equal("Completed", status);
+        }
+
+        /// <summary>
+        /// A sale paid in cash opens the till's cash drawer (the shipped machine's drawer 1, on its
+        /// receipt printer): the opening is a line in the print folder's cashdrawer.log.
+        /// </summary>
+        [Fact]
+        public void ASalePaidInCash_OpensTheCashDrawer()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "posdrawer" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
+            try
+            {
+                OnTill((pos, context) =>
+                {
+                    Type(pos, "810");
+                    GateUi.WhenShown<Form>(box => GateUi.Click(box, "OK"), box => box.Modal);
+                    Press(pos, "Cash");
+                });
+                Assert.Contains("drawer 1", File.ReadAllText(Path.Combine(folder, "cashdrawer.log")));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
+            }
         }
 
         /// <summary>
