@@ -139,7 +139,13 @@ namespace NxServer.Routes
         internal static int PlacesLeft(Store store, long fk_Product, DateTime when)
         {
             var run = ProductRuns(store, fk_Product, when, when).FirstOrDefault(p => (DateTime?)Json.Get(p, "ServiceDateTime") == when);
-            return run == null ? 99 : Math.Max(0, Json.Int(run, "MaxPlaces") - TakenPlaces(store, Json.Int(run, "Pk_ServiceAvail")));
+            return run == null ? 99 : Math.Max(0, OpenPlaces(run) - TakenPlaces(store, Json.Int(run, "Pk_ServiceAvail")));
+        }
+
+        /// <summary>The run's places to book: none once its policy is Inactive (ServiceAvail.eOnlinePolicy 0), as Service availability closes a run.</summary>
+        internal static int OpenPlaces(JObject run)
+        {
+            return Json.Same(run, "OnlinePolicyE", 0) ? 0 : Json.Int(run, "MaxPlaces");
         }
 
         private static JObject Refuse(JObject dto, string message)
@@ -187,7 +193,7 @@ namespace NxServer.Routes
             {
                 JObject run;
                 runs.TryGetValue(Json.Int(departure, "Fk_ServiceAvail"), out run);
-                int total = Json.Int(run, "MaxPlaces");
+                int total = OpenPlaces(run);
                 int taken = run == null ? 0 : TakenPlaces(r.Store, Json.Int(run, "Pk_ServiceAvail"));
                 list.Add(new JObject
                 {

@@ -254,7 +254,7 @@ namespace NxServer.Routes
             var options = product == null ? new List<JObject>() : ProductOptions(store, product, when);
             // A run's places are shared by its departures: taken are the places of their active bookings
             // (this one's aside) and packages. A slot with no run of its own (scheduler, hire) sets no limit of places here.
-            int avail = run == null ? 999 : Math.Max(0, Json.Int(run, "MaxPlaces") - DeparturesRoutes.BookingsOfRun(store, Json.Int(run, "Pk_ServiceAvail"))
+            int avail = run == null ? 999 : Math.Max(0, DeparturesRoutes.OpenPlaces(run) - DeparturesRoutes.BookingsOfRun(store, Json.Int(run, "Pk_ServiceAvail"))
                 .Where(p => Json.Long(p, "Pk_TourBooking") != excludeBookingID && DeparturesRoutes.IsActive(p)).Sum(p => Json.Int(p, "Places")) - DeparturesRoutes.PackagePlaces(store, run));
             return new JObject
             {

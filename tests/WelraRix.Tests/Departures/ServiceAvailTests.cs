@@ -85,6 +85,22 @@ namespace WelraRix.Tests.Departures
         }
 
         [Fact]
+        public void ARunClosedWithTheInactivePolicy_OffersNoPlacesToBook()
+        {
+            Server.Store["services"].Add(JObject.Parse("{ Fk_Service: 1, Code: 'BOAT', Name: 'Boat trip', Active: true, Fk_Contact: 1 }"));
+            var day = Server.Day.AddDays(2);
+            Api.Put_ServiceAvail(new List<ServiceAvail> { new ServiceAvail { Fk_Service = 1, ServiceDateTime = day.AddHours(14), MaxPlaces = 12, OnlinePolicyE = 10 } }).GetAwaiter().GetResult();
+            var run = Assert.Single(Day(day));
+            run.OnlinePolicyE = 0;
+            run.IsEdited = true;
+            Api.Put_ServiceAvail(new List<ServiceAvail> { run }).GetAwaiter().GetResult();
+
+            var departure = Assert.Single(new BookingController().GetAvailability(day, 1, "BOAT1", null, null, true));
+            Assert.Equal(0, departure.AvailPlaces);
+            Assert.Equal(0, new BookingAPI(App_Session.HttpClientApi).Get_DepartureMeta(departure.DepartureCode).GetAwaiter().GetResult().AvailPlaces);
+        }
+
+        [Fact]
         public void Screen_OpensOnTheOperatorOfThisMachinesTill()
         {
             Server.Store["operators"].Add(JObject.Parse("{ Fk_Contact: 3, Code: 'OPJET', Name: 'Jet boats', Active: true }"));
