@@ -359,6 +359,23 @@ namespace WelraRix.Tests.Itinerary
         }
 
         [Fact]
+        public void ABookingOnAnAgentsAccount_IsSettledByTheDeparturesCheckinTabsAutoSettle()
+        {
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
+                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 2;
+                // The seed's Tour Co Ltd, a debtor (agent) account.
+                Field<DevExpress.XtraEditors.BaseEdit>(form, "ListAccount").EditValue = 1;
+                Assert.Null(await Call<string>(form, "SaveBooking"));
+            });
+
+            // Auto settle (btnAutoPost) posts the balance of the run's agent bookings to their accounts.
+            var settled = Assert.Single(new welrarixapp::WelraRix.App.Data.Booking.BookingController().GetCheckinList(1, true));
+            Assert.Equal(0m, settled.BalanceInc);
+        }
+
+        [Fact]
         public void ABookingOfARunAddedByHand_IsListedOnTheDeparturesCheckinTab()
         {
             // Service availability's Add: a run of the shipped boat trip, whose service needs a check-in.

@@ -808,12 +808,15 @@ namespace WelraRix.App.Forms.Itinerary
                 booking.BookName = person.FullName;
         }
 
+        /// <summary>An account picked for the booking gives it the sale type of its account type, as the scheduler's booking popup does.</summary>
         private void ListAccount_EditValueChanged(object sender, EventArgs e)
         {
             if (!_BookingInEditMode)
                 return;
             var account = ListAccount._Selected as Account;
             TextAccountInfo.EditValue = account?.Note;
+            if (account != null && BsBooking.DataSource is Booking booking)
+                ListSaleType.EditValue = booking.SaleTypeE = (int)BookingBO.SaleTypeFromAccountType(account.AccountSaleType);
         }
 
         /// <summary>
