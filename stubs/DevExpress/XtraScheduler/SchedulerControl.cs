@@ -685,6 +685,9 @@ namespace DevExpress.XtraScheduler
 
             var rowStart = view.TopRowTime < shown.Start ? shown.Start : view.TopRowTime;
             var firstRow = (int)((rowStart - shown.Start).Ticks / scale.Ticks);
+            // A top row past the last page (the scheduler scrolls to an hour ago, late in the day)
+            // shows the last page.
+            firstRow = Math.Max(0, Math.Min(firstRow, (int)Math.Ceiling((double)shown.Duration.Ticks / scale.Ticks) - (bounds.Bottom - top) / rowHeight));
             rowStart = shown.Start + TimeSpan.FromTicks(scale.Ticks * firstRow);
             info.TopRowTime = rowStart;
             for (var t = rowStart; t < shown.End && top + (info.VisibleRows.Count + 1) * rowHeight <= bounds.Bottom + rowHeight - 1; t += scale)

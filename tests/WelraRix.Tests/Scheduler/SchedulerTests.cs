@@ -356,6 +356,25 @@ namespace WelraRix.Tests.Scheduler
             });
         }
 
+        /// <summary>
+        /// Opened late in the day, the board scrolls to an hour ago, past its last hour (20:00 by
+        /// default): it shows its last rows, up to the day's end, where it showed none.
+        /// </summary>
+        [Fact]
+        public void DayView_ScrolledPastTheDaysEnd_ShowsItsLastRows()
+        {
+            OnScreenThread(() =>
+            {
+                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Appointment))
+                {
+                    var view = Field<DevExpress.XtraScheduler.SchedulerControl>(form, "SchedulerControl").DayView;
+                    view.TopRowTime = TimeSpan.FromHours(21.5);
+
+                    Assert.Equal(view.VisibleTime.End - view.TimeScale, view.ViewInfo.VisibleRows.Last().Time);
+                }
+            });
+        }
+
         [Fact]
         public void MoveBooking_WithNoResource_OntoARoom_AsksFirst()
         {
