@@ -280,7 +280,7 @@ namespace DevExpress.XtraScheduler
         {
             var step = DayView.TimeScale.Ticks > 0 ? DayView.TimeScale : TimeSpan.FromMinutes(30);
             var shown = DayView.ShownTime;
-            var top = DayView.TopRowTime + (e.Delta > 0 ? -step : step);
+            var top = Painter.ViewInfo.TopRowTime + (e.Delta > 0 ? -step : step);
             if (top < shown.Start)
             {
                 top = shown.Start;

@@ -358,7 +358,8 @@ namespace WelraRix.Tests.Scheduler
 
         /// <summary>
         /// Opened late in the day, the board scrolls to an hour ago, past its last hour (20:00 by
-        /// default): it shows its last rows, up to the day's end, where it showed none.
+        /// default): it shows its last rows, up to the day's end, where it showed none, and the
+        /// mouse wheel scrolls up from there at once.
         /// </summary>
         [Fact]
         public void DayView_ScrolledPastTheDaysEnd_ShowsItsLastRows()
@@ -367,10 +368,14 @@ namespace WelraRix.Tests.Scheduler
             {
                 using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Appointment))
                 {
-                    var view = Field<DevExpress.XtraScheduler.SchedulerControl>(form, "SchedulerControl").DayView;
+                    var board = Field<DevExpress.XtraScheduler.SchedulerControl>(form, "SchedulerControl");
+                    var view = board.DayView;
                     view.TopRowTime = TimeSpan.FromHours(21.5);
 
                     Assert.Equal(view.VisibleTime.End - view.TimeScale, view.ViewInfo.VisibleRows.Last().Time);
+                    var lastPage = view.ViewInfo.TopRowTime;
+                    Call(board, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+                    Assert.Equal(lastPage - view.TimeScale, view.ViewInfo.TopRowTime);
                 }
             });
         }
