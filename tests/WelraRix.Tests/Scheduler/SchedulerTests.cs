@@ -238,18 +238,48 @@ namespace WelraRix.Tests.Scheduler
                     var loaded = form.LoadAllData();
                     GateUi.PumpUntil(() => context.RunPosted() && loaded.IsCompleted);
                     var tree = Field<TreeList>(form, "ProductsTree");
-                    var at = Enumerable.Range(0, tree.Height).Select(y => new System.Drawing.Point(tree.Width / 2, y))
-                        .First(p => tree.CalcHitInfo(p).Node?.GetValue("Name") as string == "Kayak hire 2 hours");
-                    var click = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
-                    for (int i = 0; i < 2; i++)
-                    {
-                        Call(tree, "OnMouseDown", click);
-                        Call(tree, "OnMouseUp", click);
-                    }
+                    ClickTwice(tree, "Kayak hire 2 hours");
 
                     Assert.Null(tree.ActiveEditor);
                 }
             });
+        }
+
+        /// <summary>
+        /// A booking found by the activity view's search and clicked again (the double-click that
+        /// opens it, once its PIN popup is shut) opens no editor over its name, which would take
+        /// the next double-click.
+        /// </summary>
+        [Fact]
+        public void ActivityView_AFoundBookingClickedAgain_OpensNoEditor()
+        {
+            Pump(BookWalkIn(9));
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Activity))
+                {
+                    form.Show();
+                    var found = (Task)Call(form, "DoBookingSearch", "Hona");
+                    GateUi.PumpUntil(() => context.RunPosted() && found.IsCompleted);
+                    var tree = Field<TreeList>(form, "SearchTree");
+                    ClickTwice(tree, "Wiremu Hona");
+
+                    Assert.Null(tree.ActiveEditor);
+                }
+            });
+        }
+
+        /// <summary>Clicks a tree's node showing the text twice, as a user's two clicks on it.</summary>
+        private static void ClickTwice(TreeList tree, string text)
+        {
+            var at = Enumerable.Range(0, tree.Height).Select(y => new System.Drawing.Point(tree.Width / 2, y))
+                .First(p => tree.CalcHitInfo(p).Node?.GetValue(0) as string == text);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
+            for (int i = 0; i < 2; i++)
+            {
+                Call(tree, "OnMouseDown", click);
+                Call(tree, "OnMouseUp", click);
+            }
         }
 
         /// <summary>Runs a screen's job on this thread with the screen thread's context, as the screen's awaits need.</summary>

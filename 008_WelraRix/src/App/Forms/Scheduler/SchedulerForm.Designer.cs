@@ -126,6 +126,7 @@ namespace WelraRix.App.Forms.Scheduler
             this.SearchTree.Name = "SearchTree";
             this.SearchTree.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { this.treeListColumn3 });
             this.SearchTree.OptionsView.ShowColumns = false;
+            this.SearchTree.OptionsBehavior.Editable = false;
             this.treeListColumn3.Caption = "Booking";
             this.treeListColumn3.Name = "treeListColumn3";
             this.treeListColumn3.Visible = true;
