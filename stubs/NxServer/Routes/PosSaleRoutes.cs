@@ -737,17 +737,19 @@ namespace NxServer.Routes
 
         /// <summary>
         /// The till's takings since its last Z-off, by pay code: the X-off reads them (till named by
-        /// tillName), the Z-off reads those it closed (the Z-off sale named by id).
+        /// tillName), the Z-off reads those it closed (the Z-off sale named by id) under its own date, as a reprint shows it.
         /// </summary>
         private static object TillReport(Request r, bool zoff)
         {
             List<JObject> sales;
             string till;
+            DateTime at = DateTime.Now;
             if (zoff)
             {
                 var z = r.Store["posTransactions"].Find("Pk_PosTransaction", r.QInt("id"));
                 if (z == null) throw new ApiError(404, $"Z-off {r.QInt("id")} was not found.");
                 till = Json.Str(z, "TillName");
+                at = DateOf(z, "TransDateTime");
                 sales = r.Store["posTransactions"].Where(p => Json.Int(p, "Fk_PosTransaction_Zoff") == r.QInt("id"));
             }
             else
@@ -757,7 +759,7 @@ namespace NxServer.Routes
             }
             sales = sales.Where(p => !Json.Bool(p, "IsVoid")).ToList();
             var html = new StringBuilder();
-            Para(html, (zoff ? "Z-OFF" : "X-OFF") + $" till {till}   {DateTime.Now:d MMM yyyy HH:mm}");
+            Para(html, (zoff ? "Z-OFF" : "X-OFF") + $" till {till}   {at:d MMM yyyy HH:mm}");
             foreach (var group in sales.SelectMany(p => Lines(p, "Payments")).GroupBy(p => Json.Str(p, "PayCode") ?? "").OrderBy(g => g.Key))
             {
                 Row(html, group.Key, group.Sum(p => Json.Dec(p, "Amount")));

@@ -280,11 +280,13 @@ namespace WelraRix.Tests.Pos
             sale.AddPayment(PayType("Cash"), 9m, "");
             var sold = Complete(sale);
             // As the till's DoZoff saves it: as it starts, status New; it comes back closed.
-            var zoff = Controller.SaveTransaction(new PosTransactionObj(PosTransaction.eTransactionType.Zoff), false);
+            // Made yesterday evening, its report (as Find sale reprints it) is dated then.
+            var closedAt = DateTime.Today.AddDays(-1).AddHours(17.5);
+            var zoff = Controller.SaveTransaction(new PosTransactionObj(PosTransaction.eTransactionType.Zoff) { TransDateTime = closedAt }, false);
             Assert.Equal(PosTransaction.eStatus.Completed, zoff.Status);
 
             string report = Report(new ReportsUrl_Zoff(zoff.Pk_PosTransaction));
-            Assert.Contains("Z-OFF till TILL1", report);
+            Assert.Contains($"Z-OFF till TILL1   {closedAt:d MMM yyyy HH:mm}", report);
             Assert.Contains("9.00", report);
             Assert.Equal(PosTransaction.eStatus.Zoff, Controller.GetTransaction(sold.Pk_PosTransaction).Status);
             // The next X-off starts from nothing.
