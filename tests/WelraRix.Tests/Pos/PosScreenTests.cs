@@ -311,14 +311,45 @@ namespace WelraRix.Tests.Pos
             decimal balance = 0;
             OnTill((pos, context) =>
             {
-                var import = new welrarixapp::WelraRix.InternalAPI.ImportAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi);
-                System.Threading.Tasks.Task.Run(() => import.Put_GiftVoucher(new welrarixapp::WelraRix.Server.Database.BusinessObjects.ImportBO.GiftVoucher { VoucherReference = "GV-30001", RetailPlu = 500, PurchaserLastName = "Hill", ValueInc = 5m, ExpiryDate = DateTime.Today.AddYears(1) })).Wait();
+                ImportVoucher("GV-30001", 5m);
                 Type(pos, "811");
                 Type(pos, "/GV=GV-30001");
                 balance = ((PosTransactionObj)Member(pos, "Transaction")).Balance;
             });
 
             Assert.Equal(-1.00m, Math.Round(balance, 2));
+        }
+
+        /// <summary>A gift voucher of the till's voucher item (PLU 500) imported as Setup > Import > Import data does.</summary>
+        private static void ImportVoucher(string reference, decimal value)
+        {
+            var import = new welrarixapp::WelraRix.InternalAPI.ImportAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi);
+            System.Threading.Tasks.Task.Run(() => import.Put_GiftVoucher(new welrarixapp::WelraRix.Server.Database.BusinessObjects.ImportBO.GiftVoucher { VoucherReference = reference, RetailPlu = 500, PurchaserLastName = "Hill", ValueInc = value, ExpiryDate = DateTime.Today.AddYears(1) })).Wait();
+        }
+
+        /// <summary>
+        /// A voucher that pays the whole sale leaves $0 to pay: Cash asks whether to complete the sale
+        /// without a payment, a question longer than a line, shown whole.
+        /// </summary>
+        [Fact]
+        public void ASalePaidByAVoucher_AsksToCompleteIt_InAQuestionShownWhole()
+        {
+            Label question = null;
+            OnTill((pos, context) =>
+            {
+                ImportVoucher("GV-30002", 4m);
+                Type(pos, "811");
+                Type(pos, "/GV=GV-30002");
+                GateUi.WhenShown<Form>(box =>
+                {
+                    question = box.Controls.OfType<Label>().Single();
+                    GateUi.Click(box, "Complete Sale");
+                });
+                Press(pos, "Cash");
+            });
+
+            Assert.StartsWith("The balance of the sale is $0", question.Text);
+            Assert.True(question.Height >= question.GetPreferredSize(new System.Drawing.Size(question.Width, 0)).Height, $"{question.Size} shows one line of the question");
         }
 
         /// <summary>
