@@ -85,6 +85,22 @@ namespace WelraRix.Tests.Departures
         }
 
         [Fact]
+        public void ARunClosedWithTheInactivePolicy_OffersNoPlacesToBook()
+        {
+            Server.Store["services"].Add(JObject.Parse("{ Fk_Service: 1, Code: 'BOAT', Name: 'Boat trip', Active: true, Fk_Contact: 1 }"));
+            var day = Server.Day.AddDays(2);
+            Api.Put_ServiceAvail(new List<ServiceAvail> { new ServiceAvail { Fk_Service = 1, ServiceDateTime = day.AddHours(14), MaxPlaces = 12, OnlinePolicyE = 10 } }).GetAwaiter().GetResult();
+            var run = Assert.Single(Day(day));
+            run.OnlinePolicyE = 0;
+            run.IsEdited = true;
+            Api.Put_ServiceAvail(new List<ServiceAvail> { run }).GetAwaiter().GetResult();
+
+            var departure = Assert.Single(new BookingController().GetAvailability(day, 1, "BOAT1", null, null, true));
+            Assert.Equal(0, departure.AvailPlaces);
+            Assert.Equal(0, new BookingAPI(App_Session.HttpClientApi).Get_DepartureMeta(departure.DepartureCode).GetAwaiter().GetResult().AvailPlaces);
+        }
+
+        [Fact]
         public void Screen_OpensOnTheOperatorOfThisMachinesTill()
         {
             Server.Store["operators"].Add(JObject.Parse("{ Fk_Contact: 3, Code: 'OPJET', Name: 'Jet boats', Active: true }"));
@@ -176,11 +192,10 @@ namespace WelraRix.Tests.Departures
             var day = Server.Day.AddDays(4);
             Api.Put_ApplyTemplate(Api.Get_Templates(1).GetAwaiter().GetResult().Single().Fk_ServiceTemplate, day).GetAwaiter().GetResult();
 
-            // The boat trip product rides the boat service: a departure on each of the day's runs.
+            // The boat trip and the transport products ride the boat service: a departure of each on each of the day's runs.
             var departures = new BookingController().GetAvailability(day, 1, null, null, null, true);
-            Assert.Equal(new[] { day.AddHours(9), day.AddHours(13) }, departures.Select(p => p.ProductDateTime).ToArray());
+            Assert.Equal(new[] { "09:00 BOAT1", "09:00 TRANSPORT", "13:00 BOAT1", "13:00 TRANSPORT" }, departures.Select(p => $"{p.ProductDateTime:HH:mm} {new DepartureKeyHelper(p.DepartureCode).ProdCode}").OrderBy(p => p).ToArray());
             Assert.All(departures, p => Assert.Equal(12, p.AvailPlaces));
-            Assert.Equal("BOAT1", new DepartureKeyHelper(departures[0].DepartureCode).ProdCode);
         }
     }
 }

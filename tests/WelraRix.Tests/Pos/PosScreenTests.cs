@@ -1,5 +1,6 @@
 extern alias welrarixapp;
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -276,6 +277,31 @@ namespace WelraRix.Tests.Pos
         }
 
         /// <summary>
+        /// A sale paid in cash opens the till's cash drawer (the shipped machine's drawer 1, on its
+        /// receipt printer): the opening is a line in the print folder's cashdrawer.log.
+        /// </summary>
+        [Fact]
+        public void ASalePaidInCash_OpensTheCashDrawer()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "posdrawer" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
+            try
+            {
+                OnTill((pos, context) =>
+                {
+                    Type(pos, "810");
+                    GateUi.WhenShown<Form>(box => GateUi.Click(box, "OK"), box => box.Modal);
+                    Press(pos, "Cash");
+                });
+                Assert.Contains("drawer 1", File.ReadAllText(Path.Combine(folder, "cashdrawer.log")));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
+            }
+        }
+
+        /// <summary>
         /// On the shipped setup a retail item is typed in (Stock > Retail items: a supplier picked
         /// in its filter, then a new row, saved) and sold at the till by its PLU.
         /// </summary>
@@ -354,7 +380,8 @@ namespace WelraRix.Tests.Pos
 
         /// <summary>
         /// A promotion scanned at the till (/PV= in its entry box) takes its discount off the sale:
-        /// the shipped Early booking (EARLY10) takes 10% off each line.
+        /// the shipped Early booking (EARLY10) takes 10% off each line, once, though it is scanned
+        /// twice.
         /// </summary>
         [Fact]
         public void APromotionScannedAtTheTill_TakesItsDiscountOffTheSale()
@@ -368,6 +395,7 @@ namespace WelraRix.Tests.Pos
                     // The till tells what the promotion took off in a dialog of its own.
                     answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Modal).ToList().ForEach(p => p.DialogResult = DialogResult.OK);
                     answer.Start();
+                    Type(pos, "/PV=EARLY10");
                     Type(pos, "/PV=EARLY10");
                 }
                 total = ((PosTransactionObj)Member(pos, "Transaction")).TotalValue;

@@ -631,24 +631,61 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
-        /// Scheduler notes' Copy note on a note of the day takes it up, for the next cell clicked to
-        /// place its copy (the build holds no DragPage icon for its cursor).
+        /// Scheduler notes, as the main window opens it: Copy note on a note of the day takes it up
+        /// (the build holds no DragPage icon for its cursor), a cell clicked then gets one copy, and
+        /// after a key press on the board a further click places none.
         /// </summary>
         [Fact]
-        public void SchedulerNotes_CopyNote_TakesUpTheNote()
+        public void SchedulerNotes_CopyNote_PlacesACopyUntilAKeyIsPressed()
         {
-            new SchedulerController().SetNote(new SchedulerNoteObj { StartDateTime = DateTime.Today.AddHours(9), EndDateTime = DateTime.Today.AddHours(10), Fk_Resource = Room1, Note = "Fuel check" });
+            var controller = new SchedulerController();
+            controller.SetNote(new SchedulerNoteObj { StartDateTime = DateTime.Today.AddHours(9), EndDateTime = DateTime.Today.AddHours(10), Fk_Resource = Room1, Note = "Fuel check" });
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var board = GateUi.Find<welrarixapp::WelraRix.App.Content.Scheduler.ContentSchedulerCtrl>(main.ShowForm("welrarix.schedulernotes"));
+                var scheduler = GateUi.Field<DevExpress.XtraScheduler.SchedulerControl>(board, "Scheduler");
+                scheduler.SelectedAppointments.Add(scheduler.DataStorage.Appointments.Single());
+                Call(board, "CopyNote_MenuClick", null, EventArgs.Empty);
+                Assert.Equal("Fuel check", GateUi.Field<SchedulerNoteObj>(board, "_noteToCopy").Subject);
+
+                var cells = scheduler.ActiveView.ViewInfo.Cells.Where(c => c.HitTestType == DevExpress.XtraScheduler.SchedulerHitTest.Cell && scheduler.ClientRectangle.Contains(c.Bounds)).ToList();
+                Action<System.Drawing.Rectangle> click = cell =>
+                {
+                    var at = new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+                    Cursor.Position = scheduler.PointToScreen(at);
+                    GateUi.PumpUntil(() => scheduler.PointToClient(Control.MousePosition) == at);
+                    Call(scheduler, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+                };
+                click(cells.First().Bounds);
+                Assert.Equal(2, controller.GetSchedulerNotes(DateTime.Today).Count);
+
+                Call(scheduler, "WndProc", Message.Create(scheduler.Handle, 0x102 /* WM_CHAR */, (IntPtr)Keys.Escape, IntPtr.Zero));
+                click(cells.Last().Bounds);
+                Assert.Equal(2, controller.GetSchedulerNotes(DateTime.Today).Count);
+            });
+        }
+
+        /// <summary>
+        /// Scheduler notes draws a booking of the seeded kayak hire on its product's colour, opaque,
+        /// with its text in a contrasting colour (not white on the board's white).
+        /// </summary>
+        [Fact]
+        public void SchedulerNotes_ABookingOfASeededProduct_IsDrawnReadablyOnItsProductsColour()
+        {
+            Pump(Book(Kayak, "KAYAK2H", KayakA, 0, 9, 120, new Customer { FirstName = "Sam", LastName = "Reed", PhoneNumber = "021 999 888" }));
             OnScreenThread(() =>
             {
                 using (var board = new welrarixapp::WelraRix.App.Content.Scheduler.ContentSchedulerCtrl())
                 {
+                    GateUi.Field<DateEx>(board, "dateEx").EditValue = Server.Day;
                     board.Initialise();
                     var scheduler = GateUi.Field<DevExpress.XtraScheduler.SchedulerControl>(board, "Scheduler");
-                    scheduler.SelectedAppointments.Add(scheduler.DataStorage.Appointments.Single());
+                    var info = new DevExpress.XtraScheduler.Drawing.AppointmentViewInfo(scheduler.DataStorage.Appointments.Single());
 
-                    Call(board, "CopyNote_MenuClick", null, EventArgs.Empty);
+                    Call(board, "Scheduler_AppointmentViewInfoCustomizing", scheduler, new DevExpress.XtraScheduler.AppointmentViewInfoCustomizingEventArgs(info));
 
-                    Assert.Equal("Fuel check", GateUi.Field<SchedulerNoteObj>(board, "_noteToCopy").Subject);
+                    Assert.Equal(255, info.Appearance.BackColor.A);
+                    Assert.True(Math.Abs(info.Appearance.BackColor.GetBrightness() - info.Appearance.ForeColor.GetBrightness()) > 0.5f);
                 }
             });
         }
@@ -700,17 +737,27 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
+        /// Scheduler setup's Copy availability (its From and To) and the scheduler note editor (its
+        /// Start and End) open calendars that draw their days, so a day can be picked on them.
+        /// </summary>
+        [Fact]
+        public void CopyAvailabilityAndNoteEditor_CalendarsDrawTheirDays()
+        {
+            UiQueue.Show(() => new popCopySchedulerAvailability(new Setup.CopyAvailability { DestinationStartDate = Server.Day, DestinationEndDate = Server.Day }, "Copy"), form => true, form => GateUi.AssertCalendarsDrawTheirDays(form, "dtFrom", "dtTo"));
+            UiQueue.Show(() => new welrarixapp::WelraRix.App.Content.Scheduler.SchedulerAppointmentNotePopup(new SchedulerNoteObj { StartDateTime = Server.Day.AddHours(9), EndDateTime = Server.Day.AddHours(10) }, null), form => true, form => GateUi.AssertCalendarsDrawTheirDays(form, "dtStart", "dtEnd"));
+        }
+
+        /// <summary>
         /// The hire popup with Transport ticked keeps the hire times at which a product of the code
-        /// "transport" departs: of the kayaks' 9:00 and 11:00, the 11:00 of the shuttle's run.
+        /// "transport" departs: of the kayaks' 9:00 and 11:00, the 11:00 of a run of the boat, whose
+        /// service the seed's Transport product departs on.
         /// </summary>
         [Fact]
         public void HirePopup_Transport_KeepsTheTimesATransportDepartsAt()
         {
             foreach (var kayak in new[] { KayakA, KayakB })
                 Server.Store["resourceAvailability"].Add(JObject.FromObject(new { NxID = Guid.NewGuid().ToString("N"), Fk_Resource = kayak, StartDateTime = Server.Day.AddHours(9), EndDateTime = Server.Day.AddHours(13), StatusE = 0 }));
-            Server.Store["Product"].Add(JObject.Parse("{ProductID: 950, ProdCode: 'TRANSPORT', ProdName: 'Shuttle', ProdTypeE: 10}"));
-            Server.Store["ProductComponent"].Add(JObject.Parse("{ProductID: 950, fk_Service: 95}"));
-            Server.Store["serviceAvail"].Add(JObject.FromObject(new { Pk_ServiceAvail = 95, Fk_Service = 95, ServiceDateTime = Server.Day.AddHours(11), MaxPlaces = 10 }));
+            Server.Store["serviceAvail"].Add(JObject.FromObject(new { Pk_ServiceAvail = 95, Fk_Service = 1, ServiceDateTime = Server.Day.AddHours(11), MaxPlaces = 10 }));
             OnScreenThread(() =>
             {
                 using (var popup = new popHire())
