@@ -370,7 +370,7 @@ namespace WelraRix.Tests.Pos
                 {
                     question = box.Controls.OfType<Label>().Single();
                     GateUi.Click(box, "Complete Sale");
-                });
+                }, box => box.Modal);
                 Press(pos, "Cash");
             });
 
