@@ -336,8 +336,9 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// Saves each price sent as its price code's option in the season (made when the option is
-        /// new to the code; an empty price removes it). Returns how many were saved or removed.
+        /// Saves each price sent as its price code's option in the season, with its ex-tax price
+        /// (made when the option is new to the code; an empty price removes it). Returns how many
+        /// were saved or removed.
         /// </summary>
         private static object PutPricing(Request r)
         {
@@ -355,6 +356,7 @@ namespace NxServer.Routes
                 var option = Options(r.Store, p => Json.Long(p, "PriceSeasonID") == season && Json.Same(p, "GkPriceCode", code) && Json.Same(p, "OptionCode", optionCode)).FirstOrDefault()
                     ?? new JObject { ["PriceSeasonID"] = season, ["GkPriceCode"] = code, ["OptionCode"] = optionCode, ["OrderNum"] = Json.Int(point, "ListOrder"), ["PlacesPU"] = 1 };
                 Json.Set(option, "UnitPriceInc", Json.Get(point, "UnitSellInc"));
+                Json.Set(option, "UnitPriceEx", StockRoutes.PriceEx(r.Store, Json.Dec(point, "UnitSellInc")));
                 var stored = r.Store["PriceSeasonOption"].Save(option, "PriceSeasonOptionID");
                 Json.Set(stored, "Fk_PriceSeasonOption", Json.Long(stored, "PriceSeasonOptionID"));
                 r.Store["PriceSeasonOption"].Save(stored, "PriceSeasonOptionID");

@@ -658,7 +658,7 @@ namespace NxServer.Routes
         }
 
         /// <summary>The ex-tax price of a tax-inclusive one, as ItemForm works it out: the system's tax model's RemoveTax, to the column's 4 places.</summary>
-        private static decimal PriceEx(Store store, decimal priceInc)
+        internal static decimal PriceEx(Store store, decimal priceInc)
         {
             var taxType = (TaxHelperFactory.eTaxType)Json.Int(store["system"].All().FirstOrDefault() ?? new JObject(), "TaxCodeE");
             return new TaxHelperFactory().GetTaxHelper(taxType).RemoveTax(priceInc, 4);

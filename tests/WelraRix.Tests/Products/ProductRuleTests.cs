@@ -228,29 +228,52 @@ namespace WelraRix.Tests.Products
             });
         }
 
+        /// <summary>The areas Manage pricing asks to save before it closes or reloads, once the pricing grid is read: null when none.</summary>
+        private static object UnsavedChanges(ManageProductForm f)
+        {
+            typeof(ManageProductForm).GetMethod("ReadPricingFromUI", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+            return typeof(ManageProductForm).GetMethod("GetDataChanges", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+        }
+
         /// <summary>A retyped price is an unsaved change, which the screen asks about before it closes or reloads, until it is saved.</summary>
         [Fact]
         public void ARetypedPrice_IsAnUnsavedChange_UntilSaved()
         {
             var product = HeliHike(false);
             Func<ManageProductForm, List<PriceLineObj>> lines = f => GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPricing").DataSource as List<PriceLineObj>;
-            Func<ManageProductForm, object> changes = f =>
-            {
-                typeof(ManageProductForm).GetMethod("ReadPricingFromUI", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
-                return typeof(ManageProductForm).GetMethod("GetDataChanges", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
-            };
             // The screen opened for the company on the main window, whose forms a save tells of its product.
             OnManagePricing(product, (f, queue) =>
             {
                 GateUi.PumpUntil(() => queue.RunPosted() && lines(f)?.Count == 2);
                 var shown = lines(f);
                 shown.Single(p => p.OptionCode == "ADULT").PriceDisplayInc = 320m;
-                Assert.Equal("Pricing", changes(f));
+                Assert.Equal("Pricing", UnsavedChanges(f));
 
                 typeof(ManageProductForm).GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
                 GateUi.PumpUntil(() => queue.RunPosted() && lines(f) != shown && lines(f)?.Count == 2, 5000);
                 Assert.Equal(320m, lines(f).Single(p => p.OptionCode == "ADULT").PriceInc);
-                Assert.Null(changes(f));
+                Assert.Null(UnsavedChanges(f));
+            });
+        }
+
+        /// <summary>Prices changed in Product setup's pivot show in Manage pricing, which opens on them with no unsaved change.</summary>
+        [Fact]
+        public void PricesChangedInProductSetup_OpenInManagePricingWithNoUnsavedChange()
+        {
+            var product = HeliHike(false);
+            int season = Server.Rows<PriceSeason>().Single(p => p.Fk_Contact == product.Fk_Contact).PriceSeasonID;
+            // The pivot's save: each option's new price, through the client's pricing service.
+            var api = new welrarixapp::WelraRix.InternalAPI.OperatorSetupAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi);
+            api.CacheReset();
+            var pricing = api.Get_ProductPricing(product.ProductID, season).GetAwaiter().GetResult();
+            pricing.ForEach(p => p.UnitSellInc += 20m);
+            api.Put_ProductPricing(pricing).GetAwaiter().GetResult();
+            Func<ManageProductForm, List<PriceLineObj>> lines = f => GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPricing").DataSource as List<PriceLineObj>;
+            OnManagePricing(product, (f, queue) =>
+            {
+                GateUi.PumpUntil(() => queue.RunPosted() && lines(f)?.Count == 2);
+                Assert.Equal(new[] { 320m, 170m }, lines(f).Select(p => p.PriceInc));
+                Assert.Null(UnsavedChanges(f));
             });
         }
 
