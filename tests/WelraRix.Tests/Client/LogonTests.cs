@@ -2,7 +2,10 @@ extern alias welrarixapp;
 using System;
 using System.IO;
 using System.Reflection;
+using System.Drawing;
 using NxServer.Server;
+using WelraRix.Tests.GateController;
+using welrarixapp::WelraRix.App.Forms.Shell;
 using welrarixapp::WelraRix.App.Exceptions;
 using welrarixapp::WelraRix.App.Root;
 using welrarixapp::WelraRix.App.Session.Login;
@@ -90,6 +93,24 @@ namespace WelraRix.Tests.Client
             var ex = Assert.Throws<NxLogonException>(() => new NxLogin().Logon(null, App.Session.Settings, "admin", "wrong", null, false));
 
             Assert.Equal("Invalid logon name or password.", ex.Message);
+        }
+
+        /// <summary>
+        /// The password prompt that a right click on the logon's server button opens for the
+        /// versions tab shows the whole of its message, on as many lines as it takes.
+        /// </summary>
+        [Fact]
+        public void TheVersionsTabsPasswordPrompt_ShowsItsWholeMessage()
+        {
+            GateUi.Run(() =>
+            {
+                DevExpress.XtraEditors.LabelControl message = null;
+                GateUi.WhenShown<popPassword>(prompt => { message = GateUi.Find<DevExpress.XtraEditors.LabelControl>(prompt); prompt.Close(); });
+                new popPassword(false).ShowAsDialogue("!", "Password required for versions tab", false, "A password is required to show the versions.Please enter to continue");
+
+                int needed = message.GetPreferredSize(new Size(message.Width, 0)).Height;
+                Assert.True(message.Height >= needed, $"The message is {message.Height} high; its lines take {needed}.");
+            });
         }
 
         [Fact]

@@ -107,7 +107,12 @@ namespace WelraRix.App.Forms.Shell
             this.lblMessage.MaximumSize = new Size(width - 2 * Gap, 0);
             int top = Gap;
             if (!string.IsNullOrEmpty(this.lblMessage.Text))
-                top = this.lblMessage.Top + this.lblMessage.GetPreferredSize(new Size(width - 2 * Gap, 0)).Height + Gap;
+            {
+                // Mono sizes an autosized label to one line within its maximum width: the message is given the size of its wrapped lines.
+                this.lblMessage.AutoSize = false;
+                this.lblMessage.Size = this.lblMessage.GetPreferredSize(new Size(width - 2 * Gap, 0));
+                top = this.lblMessage.Bottom + Gap;
+            }
             if (this._editor != null)
             {
                 this._editor.Location = new Point(Gap, top);
