@@ -45,6 +45,14 @@ namespace WelraRix.Tests.Departures
             return Api.Get_ServiceAvail(day, day, "").GetAwaiter().GetResult();
         }
 
+        /// <summary>A run of the shipped boat trip's service 1 (the service added), saved as Service availability saves a new row, read back.</summary>
+        private ServiceAvail BoatRun(DateTime at, int places)
+        {
+            Server.Store["services"].Add(JObject.Parse("{ Fk_Service: 1, Code: 'BOAT', Name: 'Boat trip', Active: true, Fk_Contact: 1 }"));
+            Api.Put_ServiceAvail(new List<ServiceAvail> { new ServiceAvail { Fk_Service = 1, ServiceDateTime = at, MaxPlaces = places, OnlinePolicyE = 10 } }).GetAwaiter().GetResult();
+            return Assert.Single(Day(at.Date));
+        }
+
         [Fact]
         public void DayServices_AreAddedAndTakenOff()
         {
@@ -67,13 +75,11 @@ namespace WelraRix.Tests.Departures
         public void ADayServiceMovedOrTakenOff_TakesItsDeparturesWithIt()
         {
             // The shipped boat trip product rides service 1: Departures offers it at each run.
-            Server.Store["services"].Add(JObject.Parse("{ Fk_Service: 1, Code: 'BOAT', Name: 'Boat trip', Active: true, Fk_Contact: 1 }"));
             var day = Server.Day.AddDays(2);
             var departures = new BookingController();
-            Api.Put_ServiceAvail(new List<ServiceAvail> { new ServiceAvail { Fk_Service = 1, ServiceDateTime = day.AddHours(20), MaxPlaces = 6, OnlinePolicyE = 10 } }).GetAwaiter().GetResult();
+            var run = BoatRun(day.AddHours(20), 6);
             Assert.Equal(day.AddHours(20), Assert.Single(departures.GetAvailability(day, 1, "BOAT1", null, null, true)).ProductDateTime);
 
-            var run = Assert.Single(Day(day));
             run.ServiceDateTime = day.AddHours(20.5);
             run.IsEdited = true;
             Api.Put_ServiceAvail(new List<ServiceAvail> { run }).GetAwaiter().GetResult();
@@ -87,10 +93,8 @@ namespace WelraRix.Tests.Departures
         [Fact]
         public void ARunClosedWithTheInactivePolicy_OffersNoPlacesToBook()
         {
-            Server.Store["services"].Add(JObject.Parse("{ Fk_Service: 1, Code: 'BOAT', Name: 'Boat trip', Active: true, Fk_Contact: 1 }"));
             var day = Server.Day.AddDays(2);
-            Api.Put_ServiceAvail(new List<ServiceAvail> { new ServiceAvail { Fk_Service = 1, ServiceDateTime = day.AddHours(14), MaxPlaces = 12, OnlinePolicyE = 10 } }).GetAwaiter().GetResult();
-            var run = Assert.Single(Day(day));
+            var run = BoatRun(day.AddHours(14), 12);
             run.OnlinePolicyE = 0;
             run.IsEdited = true;
             Api.Put_ServiceAvail(new List<ServiceAvail> { run }).GetAwaiter().GetResult();
