@@ -228,6 +228,12 @@ namespace WelraRix.Tests.Products
             });
         }
 
+        /// <summary>The price lines Manage pricing's grid shows.</summary>
+        private static List<PriceLineObj> PricingLines(ManageProductForm f)
+        {
+            return GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPricing").DataSource as List<PriceLineObj>;
+        }
+
         /// <summary>The areas Manage pricing asks to save before it closes or reloads, once the pricing grid is read: null when none.</summary>
         private static object UnsavedChanges(ManageProductForm f)
         {
@@ -240,18 +246,17 @@ namespace WelraRix.Tests.Products
         public void ARetypedPrice_IsAnUnsavedChange_UntilSaved()
         {
             var product = HeliHike(false);
-            Func<ManageProductForm, List<PriceLineObj>> lines = f => GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPricing").DataSource as List<PriceLineObj>;
             // The screen opened for the company on the main window, whose forms a save tells of its product.
             OnManagePricing(product, (f, queue) =>
             {
-                GateUi.PumpUntil(() => queue.RunPosted() && lines(f)?.Count == 2);
-                var shown = lines(f);
+                GateUi.PumpUntil(() => queue.RunPosted() && PricingLines(f)?.Count == 2);
+                var shown = PricingLines(f);
                 shown.Single(p => p.OptionCode == "ADULT").PriceDisplayInc = 320m;
                 Assert.Equal("Pricing", UnsavedChanges(f));
 
                 typeof(ManageProductForm).GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
-                GateUi.PumpUntil(() => queue.RunPosted() && lines(f) != shown && lines(f)?.Count == 2, 5000);
-                Assert.Equal(320m, lines(f).Single(p => p.OptionCode == "ADULT").PriceInc);
+                GateUi.PumpUntil(() => queue.RunPosted() && PricingLines(f) != shown && PricingLines(f)?.Count == 2, 5000);
+                Assert.Equal(320m, PricingLines(f).Single(p => p.OptionCode == "ADULT").PriceInc);
                 Assert.Null(UnsavedChanges(f));
             });
         }
@@ -268,11 +273,10 @@ namespace WelraRix.Tests.Products
             var pricing = api.Get_ProductPricing(product.ProductID, season).GetAwaiter().GetResult();
             pricing.ForEach(p => p.UnitSellInc += 20m);
             api.Put_ProductPricing(pricing).GetAwaiter().GetResult();
-            Func<ManageProductForm, List<PriceLineObj>> lines = f => GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPricing").DataSource as List<PriceLineObj>;
             OnManagePricing(product, (f, queue) =>
             {
-                GateUi.PumpUntil(() => queue.RunPosted() && lines(f)?.Count == 2);
-                Assert.Equal(new[] { 320m, 170m }, lines(f).Select(p => p.PriceInc));
+                GateUi.PumpUntil(() => queue.RunPosted() && PricingLines(f)?.Count == 2);
+                Assert.Equal(new[] { 320m, 170m }, PricingLines(f).Select(p => p.PriceInc));
                 Assert.Null(UnsavedChanges(f));
             });
         }
@@ -283,7 +287,6 @@ namespace WelraRix.Tests.Products
         {
             var product = HeliHike(true);
             var seasons = Server.Rows<PriceSeason>().Where(p => p.Fk_Contact == product.Fk_Contact).OrderBy(p => p.SeasonStart).ToList();
-            Func<ManageProductForm, List<PriceLineObj>> lines = f => GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPricing").DataSource as List<PriceLineObj>;
             OnManagePricing(product, (f, queue) =>
             {
                 var bsPriceSeason = GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsPriceSeason");
@@ -295,7 +298,7 @@ namespace WelraRix.Tests.Products
                 GateUi.PumpUntil(() => queue.RunPosted() && copy.IsCompleted, 5000);
                 Assert.False(copy.IsFaulted);
                 Assert.Equal(seasons[1].PriceSeasonID, ((PriceSeason)bsPriceSeason.Current).PriceSeasonID);
-                Assert.Equal(new[] { 300m, 150m }, lines(f).Select(p => p.PriceInc));
+                Assert.Equal(new[] { 300m, 150m }, PricingLines(f).Select(p => p.PriceInc));
             });
         }
 
