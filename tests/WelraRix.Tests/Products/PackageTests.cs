@@ -37,6 +37,12 @@ namespace WelraRix.Tests.Products
             Server.Dispose();
         }
 
+        /// <summary>The package JETPACK (Jet ride package, two adults), as the Packages screen adds it.</summary>
+        private Task<int> AddJetPackage()
+        {
+            return Server.AddRow(DynamicFormAPI.TableNames.Package, ("Code", "JETPACK"), ("Name", "Jet ride package"), ("PackageTypeE", 0), ("Adults", 2), ("Children", 0), ("Active", true));
+        }
+
         [Fact]
         public async Task APackageOfAProduct_PricedDiscountedAndGrouped()
         {
@@ -44,7 +50,7 @@ namespace WelraRix.Tests.Products
             int fk_Product = (await Server.AddPricedActivity("Jet Boats Ltd", "Jet ride", 99m, 59m)).ProductID;
 
             // The package, its component (the product) and its options.
-            int fk_Package = await Server.AddRow(DynamicFormAPI.TableNames.Package, ("Code", "JETPACK"), ("Name", "Jet ride package"), ("PackageTypeE", 0), ("Adults", 2), ("Children", 0), ("Active", true));
+            int fk_Package = await AddJetPackage();
             await Server.AddRow(DynamicFormAPI.TableNames.PackageComponent, ("Fk_Package", fk_Package), ("Fk_Product", fk_Product), ("Units", 1), ("DayOffset", 0), ("Group", 0), ("Active", true));
             await Server.AddRow(DynamicFormAPI.TableNames.PackageOption, ("Fk_Package", fk_Package), ("Code", "ADULT"), ("Places", 1), ("ListOrder", 0), ("Active", true));
             await Server.AddRow(DynamicFormAPI.TableNames.PackageOption, ("Fk_Package", fk_Package), ("Code", "CHILD"), ("Places", 1), ("ListOrder", 1), ("Active", true));
@@ -91,7 +97,7 @@ namespace WelraRix.Tests.Products
         [Fact]
         public void ThePackagingScreensDetailTab_ShowsThePackagesFieldsInSight()
         {
-            Server.AddRow(DynamicFormAPI.TableNames.Package, ("Code", "JETPACK"), ("Name", "Jet ride package"), ("PackageTypeE", 0), ("Adults", 2), ("Children", 0), ("Active", true)).GetAwaiter().GetResult();
+            AddJetPackage().GetAwaiter().GetResult();
             UiQueue.OnMainWindow((main, context) =>
             {
                 var form = main.ShowForm("welrarix.packaging");
@@ -109,7 +115,7 @@ namespace WelraRix.Tests.Products
         [Fact]
         public void APackagesNameChangedInItsDetails_IsSavedBySave()
         {
-            int fk_Package = Server.AddRow(DynamicFormAPI.TableNames.Package, ("Code", "JETPACK"), ("Name", "Jet ride package"), ("PackageTypeE", 0), ("Adults", 2), ("Children", 0), ("Active", true)).GetAwaiter().GetResult();
+            int fk_Package = AddJetPackage().GetAwaiter().GetResult();
             UiQueue.OnMainWindow((main, context) =>
             {
                 var form = main.ShowForm("welrarix.package");
@@ -139,7 +145,7 @@ namespace WelraRix.Tests.Products
         public void APackagesAddComponentPopup_PicksTheProductFromItsList()
         {
             int fk_Product = Server.AddPricedActivity("Jet Boats Ltd", "Jet ride", 99m, 59m).GetAwaiter().GetResult().ProductID;
-            Server.AddRow(DynamicFormAPI.TableNames.Package, ("Code", "JETPACK"), ("Name", "Jet ride package"), ("PackageTypeE", 0), ("Adults", 2), ("Children", 0), ("Active", true)).GetAwaiter().GetResult();
+            AddJetPackage().GetAwaiter().GetResult();
             object picked = null;
             UiQueue.OnMainWindow((main, context) =>
             {
