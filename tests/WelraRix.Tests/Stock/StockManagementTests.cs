@@ -494,14 +494,21 @@ namespace WelraRix.Tests.Stock
         [Fact]
         public void Retail_items_closed_untouched_have_no_changes_to_save()
         {
+            Assert.False(ChangesMadeOnClose(form => { }));
+        }
+
+        /// <summary>Whether Retail items, once the job is done on it, has changes to save when the close validates its editors.</summary>
+        private static bool ChangesMadeOnClose(Action<ItemForm> job)
+        {
             GateUi.EnsureDisplay();
             bool changed = true;
             UiQueue.Show(() => new ItemForm(), form => GateUi.Field<BindingSource>(form, "bsRetailItem").Count > 0, form =>
             {
+                job(form);
                 form.ValidateChildren();
                 changed = (bool)typeof(ItemForm).GetProperty("ChangesMade", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
             });
-            Assert.False(changed);
+            return changed;
         }
 
         /// <summary>
@@ -511,9 +518,7 @@ namespace WelraRix.Tests.Stock
         [Fact]
         public void Retail_items_closed_after_a_saved_price_have_no_changes_to_save()
         {
-            GateUi.EnsureDisplay();
-            bool changed = true;
-            UiQueue.Show(() => new ItemForm(), form => GateUi.Field<BindingSource>(form, "bsRetailItem").Count > 0, form =>
+            Assert.False(ChangesMadeOnClose(form =>
             {
                 var priceInc = GateUi.Field<DevExpress.XtraEditors.TextEdit>(form, "txtPriceInc");
                 priceInc.Focus();
@@ -521,10 +526,7 @@ namespace WelraRix.Tests.Stock
                 priceInc.EditValue = 26m;
                 GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnSave").Focus();
                 GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnSave").PerformClick();
-                form.ValidateChildren();
-                changed = (bool)typeof(ItemForm).GetProperty("ChangesMade", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-            });
-            Assert.False(changed);
+            }));
         }
 
         /// <summary>
