@@ -41,6 +41,13 @@ namespace WelraRix.Tests.Itinerary
             return (List<ItineraryTreeNode>)Field<DevExpress.XtraTreeList.TreeList>(form, "TreeItinerary").DataSource;
         }
 
+        /// <summary>The Departures screen's booking of the jet boat run (Server.JetKey), with its first option's units.</summary>
+        private async Task BookJet(ItineraryForm form, int units)
+        {
+            await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
+            ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = units;
+        }
+
         private static async Task Until(Func<bool> done)
         {
             for (int i = 0; i < 500 && !done(); i++)
@@ -245,8 +252,7 @@ namespace WelraRix.Tests.Itinerary
             OnScreen(async form =>
             {
                 Field<DevExpress.XtraEditors.BaseEdit>(form, "DateWorking").EditValue = Server.Day;
-                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
-                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 2;
+                await BookJet(form, 2);
                 await Call<string>(form, "SaveBooking");
                 found = (List<ItineraryTreeNode>)Field<BindingSource>(form, "BsSearchTree").DataSource;
             });
@@ -264,8 +270,7 @@ namespace WelraRix.Tests.Itinerary
             int id = 0;
             OnScreen(async form =>
             {
-                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
-                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 2;
+                await BookJet(form, 2);
                 await Call<string>(form, "SaveBooking");
                 await Call<string>(form, "SaveBooking");
                 id = ((Booking)Field<BindingSource>(form, "BsBooking").DataSource).Fk_TourBooking;
@@ -283,8 +288,7 @@ namespace WelraRix.Tests.Itinerary
             string saved = null, reopened = null;
             OnScreen(async form =>
             {
-                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
-                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 3;
+                await BookJet(form, 3);
                 await Call<string>(form, "SaveBooking");
                 saved = Field<DevExpress.XtraEditors.LabelControl>(form, "lblRhsLower").Text;
                 await form.PokeAsync(null, new ItineraryForm.Poke_EditBooking { Fk_TourBooking = ((Booking)Field<BindingSource>(form, "BsBooking").DataSource).Fk_TourBooking }, null);
@@ -304,8 +308,7 @@ namespace WelraRix.Tests.Itinerary
                 await form.PokeAsync(null, new ItineraryForm.Poke_Person { Fk_Person = 41 }, null);
                 Server.Store["itineraryPersons"].Add(new JObject { ["Fk_Itinerary"] = Server.Store["itineraries"].All().Single()["Fk_Itinerary"], ["Fk_Person"] = 42 }, "Fk_ItineraryPerson");
                 await form.PokeAsync(null, new ItineraryForm.Poke_Refresh(), null);
-                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
-                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 2;
+                await BookJet(form, 2);
                 await Call<string>(form, "SaveBooking");
                 Field<DevExpress.XtraEditors.BaseEdit>(form, "ListBookPerson").EditValue = 42;
                 await Call<string>(form, "SaveBooking");
@@ -337,8 +340,7 @@ namespace WelraRix.Tests.Itinerary
         {
             OnScreen(async form =>
             {
-                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
-                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 2;
+                await BookJet(form, 2);
                 Assert.Null(await Call<string>(form, "SaveBooking"));
             });
             // The Departures screen's check-in (MenuDoCheckin_Click) under the name given at the desk.
@@ -363,8 +365,7 @@ namespace WelraRix.Tests.Itinerary
         {
             OnScreen(async form =>
             {
-                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
-                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 2;
+                await BookJet(form, 2);
                 // The seed's Tour Co Ltd, a debtor (agent) account.
                 Field<DevExpress.XtraEditors.BaseEdit>(form, "ListAccount").EditValue = 1;
                 Assert.Null(await Call<string>(form, "SaveBooking"));
@@ -428,8 +429,7 @@ namespace WelraRix.Tests.Itinerary
                 ((PackageInstance)Field<BindingSource>(form, "BsPackage").DataSource).Options[0].Units = 9;
                 packageRefusal = await Call<string>(form, "SavePackage");
                 // A booking of the ride on the same run has the places the package's two adults left.
-                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
-                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 9;
+                await BookJet(form, 9);
                 refusal = await Call<string>(form, "SaveBooking");
             });
             Assert.Equal("Jet and shirt", package.PackageName);
@@ -486,8 +486,7 @@ namespace WelraRix.Tests.Itinerary
             OnScreen(async form =>
             {
                 await form.PokeAsync(null, new ItineraryForm.Poke_Person { Fk_Person = 41 }, null);
-                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
-                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 11;
+                await BookJet(form, 11);
                 refusal = await Call<string>(form, "SaveBooking");
                 tree = Tree(form);
             });
