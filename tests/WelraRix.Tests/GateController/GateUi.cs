@@ -101,7 +101,7 @@ namespace WelraRix.Tests.GateController
             }
         }
 
-        /// <summary> Once a window of type T (that which holds for) opens (a dialog that the next step shows), acts on the newest. </summary>
+        /// <summary> Once a window of type T opens (a dialog that the next step shows; one <paramref name="which"/> holds for, where it is given), acts on the newest. </summary>
         public static void WhenShown<T>(Action<T> act, Func<T, bool> which = null) where T : Form
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
