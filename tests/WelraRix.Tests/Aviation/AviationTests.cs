@@ -228,9 +228,7 @@ namespace WelraRix.Tests.Aviation
             Assert.Empty(await checkin.Get_Bookings(Server.Day, 1, 3, ""));
 
             // Its boarding passes go to the voucher (label) printer.
-            string folder = Path.Combine(Path.GetTempPath(), "avpasses" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
-            try
+            GateUi.PrintingTo("avpasses", folder =>
             {
                 var obj = new BookingObj { FirstName = "Ana", LastName = "Rua", ProductName = "Tandem 12000ft" };
                 obj.Items = new[] { new BookingObj.Item { Name = "TAN12", Units = 2 }, new BookingObj.Item { Name = "VIDEO", Units = 0 } }.ToList();
@@ -238,12 +236,7 @@ namespace WelraRix.Tests.Aviation
                 string pass = File.ReadAllText(Directory.GetFiles(folder, "PassPrinter*.prn").Single());
                 Assert.Contains("Ana Rua", pass);
                 Assert.Contains("TAN12", pass);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
-                if (Directory.Exists(folder)) Directory.Delete(folder, true);
-            }
+            });
         }
 
         /// <summary>The people the Person cell lists and the one it picks, with the e-mail the person screens keep.</summary>
@@ -305,19 +298,12 @@ namespace WelraRix.Tests.Aviation
             var persons = (await Aviation.Get_Booking(701)).BookingPersons;
             persons.ForEach(p => p.PersonWeight = 70);
             await Aviation.Put_TourBookPerson(new Booking { Fk_TourBooking = 701, BookingPersons = persons });
-            string folder = Path.Combine(Path.GetTempPath(), "avcertificate" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
-            try
+            GateUi.PrintingTo("avcertificate", folder =>
             {
                 var people = new[] { new CheckinListDTO.BookPerson { TourBookPersonID = 1 } }.ToList();
                 UiQueue.Show(() => new welrarixapp::WelraRix.App.Forms.Operations.CreateServiceResAvailForm(people), f => true, f => GateUi.Click(f, "Certificate"));
                 Assert.Contains("Weight: 70", File.ReadAllText(Directory.GetFiles(folder).Single()));
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
-                if (Directory.Exists(folder)) Directory.Delete(folder, true);
-            }
+            });
         }
 
         [Fact]

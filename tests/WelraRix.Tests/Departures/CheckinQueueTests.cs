@@ -48,9 +48,7 @@ namespace WelraRix.Tests.Departures
         [Fact]
         public void TheCertificate_PrintsWithItsShippedLayout()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "certificates" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
-            try
+            GateUi.PrintingTo("certificates", folder =>
             {
                 var report = new CheckinCertificateReport();
                 // PrintEx refuses (in a message box) a report with no layout saved for its view.
@@ -58,11 +56,7 @@ namespace WelraRix.Tests.Departures
                 report.PrintEx(null, new CheckinCertificateReport.ReportData { CustomerName = "Ana Rua", ProductName = "Jet boat 09:00", ActivityCount = 2 });
                 string printed = File.ReadAllText(Directory.GetFiles(folder).Single());
                 Assert.Contains("CustomerName: Ana Rua", printed);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
-            }
+            });
         }
     }
 }

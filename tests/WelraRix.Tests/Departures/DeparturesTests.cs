@@ -217,20 +217,14 @@ namespace WelraRix.Tests.Departures
         {
             var sale = new PosTransactionObj(PosTransaction.eTransactionType.Sale);
             sale.AddItem(DeparturesServer.Rows<RetailItem>().Single(p => p.PLUcode == 300), 2);
-            string folder = Path.Combine(Path.GetTempPath(), "tickets" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
-            try
+            GateUi.PrintingTo("tickets", folder =>
             {
                 // PosForm's PrintVouchers: a single ticket where group tickets are not asked for.
                 new VoucherPrintingHelper().PrintTickets(sale, false);
                 string printed = File.ReadAllText(Directory.GetFiles(folder).Single());
                 Assert.Contains("Boat trip", printed);
                 Assert.DoesNotContain("Admits", printed);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
-            }
+            });
         }
     }
 }

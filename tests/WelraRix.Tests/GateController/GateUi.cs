@@ -101,6 +101,22 @@ namespace WelraRix.Tests.GateController
             }
         }
 
+        /// <summary> Runs the job with the print stand-ins writing to a new folder (WELRARIX_PRINT_DIR), which it is handed. </summary>
+        public static void PrintingTo(string name, Action<string> job)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), name + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
+            try
+            {
+                job(folder);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+        }
+
         /// <summary> Once a window of type T opens (a dialog that the next step shows; one <paramref name="which"/> holds for, where it is given), acts on the newest. </summary>
         public static void WhenShown<T>(Action<T> act, Func<T, bool> which = null) where T : Form
         {

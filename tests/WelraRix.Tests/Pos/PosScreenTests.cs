@@ -283,9 +283,7 @@ namespace WelraRix.Tests.Pos
         [Fact]
         public void ASalePaidInCash_OpensTheCashDrawer()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "posdrawer" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
-            try
+            GateUi.PrintingTo("posdrawer", folder =>
             {
                 OnTill((pos, context) =>
                 {
@@ -294,11 +292,7 @@ namespace WelraRix.Tests.Pos
                     Press(pos, "Cash");
                 });
                 Assert.Contains("drawer 1", File.ReadAllText(Path.Combine(folder, "cashdrawer.log")));
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
-            }
+            });
         }
 
         /// <summary>

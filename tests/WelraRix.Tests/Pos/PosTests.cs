@@ -13,6 +13,7 @@ using welrarixapp::WelraRix.App.Session;
 using welrarixapp::WelraRix.App.Session.Login;
 using welrarixapp::WelraRix.InternalAPI;
 using welrarixapp::WelraRix.Server.Database;
+using WelraRix.Tests.GateController;
 using Xunit;
 using App = welrarixapp::WelraRix.App.App;
 using AppRoutes = WelraRix.DTO.Application.AppRoutes;
@@ -438,19 +439,13 @@ namespace WelraRix.Tests.Pos
             Assert.Contains("1 x Coffee", html);
             Assert.Contains("9.00", html);
 
-            string folder = Path.Combine(Path.GetTempPath(), "posprint" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
-            try
+            GateUi.PrintingTo("posprint", folder =>
             {
                 Assert.True(welrarixapp::WelraRix.App.Printing.ThermalReport.Print(new ReportsUrl_SaleReceipt(saved.Pk_PosTransaction, "", "Thank you, it's yours"), false, "Thermal.txt"));
                 string printed = File.ReadAllText(Directory.GetFiles(folder).Single());
                 Assert.Contains("Muffin", printed);
                 Assert.Contains("Thank you, it's yours", printed);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
-            }
+            });
 
             var documents = new DocumentAPI(App_Session.HttpClientApi);
             await documents.Post_Email(new welrarixapp::WelraRix.Server.Database.BusinessObjects.DocumentBO.Email { ToAddress = "ana@example.com", Subject = "Your receipt", Message = html });

@@ -434,24 +434,17 @@ namespace WelraRix.Tests.Stock
         [Fact]
         public async Task Stock_labels_print_one_label_a_unit_to_a_file()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "stocklabels" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", folder);
-            try
+            var labels = await Stock.Get_StockLabels("3101");
+            labels.Single().Units = 3;
+            GateUi.PrintingTo("stocklabels", folder =>
             {
-                var labels = await Stock.Get_StockLabels("3101");
-                labels.Single().Units = 3;
                 using (var report = new StockLabelReport { DataSource = labels })
                 {
                     string text = File.ReadAllText(report.PrintToFile());
                     Assert.Equal(3, text.Split('\n').Count(p => p.StartsWith("Wool beanie")));
                     Assert.Contains("9400000031016", text);
                 }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("WELRARIX_PRINT_DIR", null);
-                if (Directory.Exists(folder)) Directory.Delete(folder, true);
-            }
+            });
         }
 
         /// <summary>
