@@ -173,6 +173,8 @@ namespace NxServer.Routes
                 Json.Set(p, "BalanceInc", Json.Dec(p, "BalanceInc") - movedBalance);
             });
             r.Store["bookPersons"].Update(p => ids.Contains(Json.Int(p, "TourBookPersonID")), p => Json.Set(p, "TourBookID", newId));
+            // Their manifest lines (pre-flight check-in's, by BookPersonRef "TBP.<id>") go with them.
+            r.Store["aviationBookGuides"].Update(g => ids.Any(id => Json.Same(g, "BookPersonRef", "TBP." + id)), g => Json.Set(g, "Fk_TourBooking", newId));
             // Each account posting's share of the value moves too, in order, so the new booking's header line stays first.
             foreach (var posting in r.Store["tourBookAccounts"].Where(p => Json.Int(p, "Fk_TourBooking") == fromId).OrderBy(p => Json.Int(p, "pk_TourBookAccount")))
             {

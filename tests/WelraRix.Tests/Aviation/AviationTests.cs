@@ -298,6 +298,19 @@ namespace WelraRix.Tests.Aviation
             Assert.Equal(0m, listed.Single(p => p.Fk_TourBooking == 701).BalanceInc);
         }
 
+        /// <summary>Pre-flight check-in's Split after its manifest is saved: the traveller split off takes her manifest line to the new booking.</summary>
+        [Fact]
+        public async Task PreFlightCheckin_SplitMovesTheTravellersManifestLineToTheNewBooking()
+        {
+            Server.Store["bookPersons"].Add(JObject.Parse("{ TourBookPersonID: 2, TourBookID: 701, PersonName: 'Mia Rua', Weight: 55, Places: 1, OptionCode: 'TAN12' }"));
+            var guides = (await Aviation.Get_Booking(701)).BookingPersons.Select(p => new BookingGuide { GroupName = p.PersonName, PersonName = p.PersonName, BookPersonRef = "TBP." + p.Fk_TourBookPerson, ListOrder = 2, DeliveryStatusE = 1 }).ToList();
+            await Aviation.Put_TourBookGuide(new Booking { Fk_TourBooking = 701, BookingGuide = guides });
+
+            int newId = await new ReservationAPI(App_Session.HttpClientApi).Post_SplitBookingByPerson(new welrarixapp::WelraRix.Server.Database.BusinessObjects.ReservationBO.SplitByPerson { Fk_TourBooking = 701, Fk_TourBookPersons = new System.Collections.Generic.List<int> { 2 } });
+            Assert.Equal("Ana Rua", Assert.Single((await Aviation.Get_Booking(701)).BookingGuide).PersonName);
+            Assert.Equal("Mia Rua", Assert.Single((await Aviation.Get_Booking(newId)).BookingGuide).PersonName);
+        }
+
         /// <summary>A traveller weighed at pre-flight check-in: her check-in queue's certificate prints her weight.</summary>
         [Fact]
         public async Task PreFlightWeight_IsPrintedOnTheCheckinQueuesCertificate()
