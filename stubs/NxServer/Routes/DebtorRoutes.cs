@@ -210,7 +210,6 @@ namespace NxServer.Routes
             var batch = r.BodyObject;
             var invoices = r.Store["invoices"];
             int batchId = invoices.All().Select(p => Json.Int(p, "BatchID")).DefaultIfEmpty(0).Max() + 1;
-            bool asCredit = Json.Bool(batch, "AsCreditInvoice");
             int made = 0;
             foreach (var request in (Json.Get(batch, "InvoiceRequests") as JArray ?? new JArray()).OfType<JObject>())
             {
@@ -236,7 +235,7 @@ namespace NxServer.Routes
                     ["AccountCode"] = account == null ? bookings.Select(p => Json.Str(p, "AccountCode")).FirstOrDefault() : Json.Str(account, "AccountCode"),
                     ["AccountName"] = account == null ? null : Json.Str(account, "AccountName"),
                     ["EmailAddress"] = account == null ? null : Json.Str(account, "EmailAddress"),
-                    ["Amount"] = asCredit ? -amount : amount,
+                    ["Amount"] = amount,
                     ["Lines"] = bookings.Count,
                     ["Fk_TourBookIDs"] = new JArray(ids),
                     ["Fk_PosTransactions"] = new JArray(saleIds),

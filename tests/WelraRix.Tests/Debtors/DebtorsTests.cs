@@ -107,17 +107,23 @@ namespace WelraRix.Tests.Debtors
             }
         }
 
+        /// <summary>A finished till sale of Coffee, paid by the till's Account payment to KIWI.</summary>
+        private void AddTillSaleChargedToKiwi(int pk, int units, decimal amount)
+        {
+            Server.Store["posTransactions"].Add(new JObject
+            {
+                ["Pk_PosTransaction"] = pk, ["PosStatusE"] = 50, ["TransDateTime"] = DateTime.Today.AddHours(10),
+                ["Items"] = new JArray(new JObject { ["Description"] = "Coffee", ["Units"] = units }),
+                ["Payments"] = new JArray(new JObject { ["PayCode"] = "Account", ["Amount"] = amount, ["AccountCode"] = "KIWI", ["Fk_Account"] = 11 }),
+            });
+        }
+
         /// <summary>A till sale charged to an account (the till's Account payment) is the account's debtor until it is invoiced.</summary>
         [Fact]
         public void Debtors_ATillSaleChargedToAnAccountIsInvoiced()
         {
             GateUi.EnsureDisplay();
-            Server.Store["posTransactions"].Add(new JObject
-            {
-                ["Pk_PosTransaction"] = 71, ["PosStatusE"] = 50, ["TransDateTime"] = DateTime.Today.AddHours(10),
-                ["Items"] = JArray.Parse("[ { Description: 'Coffee', Units: 2 } ]"),
-                ["Payments"] = JArray.Parse("[ { PayCode: 'Account', Amount: 9.5, AccountCode: 'KIWI', Fk_Account: 11 } ]"),
-            });
+            AddTillSaleChargedToKiwi(71, 2, 9.5m);
 
             using (var form = DebtorsServer.MakeForm(() => new ManageDebtorsForm()))
             {
@@ -133,6 +139,29 @@ namespace WelraRix.Tests.Debtors
                 Assert.Equal(9.5m, ((List<InvoiceTreeNode>)DebtorsServer.Field<BindingSource>(form, "bsInvoice").DataSource).Single(p => p.Fk_Invoice > 0).Amount);
                 DebtorsServer.RunPrivate(form, "LoadPendingTree");
                 Assert.DoesNotContain((List<DebtorTreeNode>)DebtorsServer.Field<BindingSource>(form, "bsDebtorTree").DataSource, p => p.NodeType == DebtorTreeNode.eNodeType.Booking);
+            }
+        }
+
+        /// <summary>A till refund to an account is listed under Creditors, and its credit invoice is for the amount owed to the account.</summary>
+        [Fact]
+        public void Debtors_ATillRefundToAnAccountIsCreditedAsOwedToIt()
+        {
+            GateUi.EnsureDisplay();
+            AddTillSaleChargedToKiwi(72, -2, -9.5m);
+
+            using (var form = DebtorsServer.MakeForm(() => new ManageDebtorsForm()))
+            {
+                DebtorsServer.Field<DevExpress.XtraEditors.ToggleSwitch>(form, "ChkCreditors").IsOn = true;
+                DebtorsServer.RunPrivate(form, "LoadPendingTree");
+                var refund = ((List<DebtorTreeNode>)DebtorsServer.Field<BindingSource>(form, "bsDebtorTree").DataSource).Single(p => p.NodeType == DebtorTreeNode.eNodeType.Booking);
+                Assert.Equal(-9.5m, refund.DebtorAmount);
+
+                var batch = new InvoicingBO.InvoiceBatch { InvoiceDate = DateTime.Today, DueDate = DateTime.Today.AddDays(20), Fk_BusinessUnit = 1, AsCreditInvoice = true };
+                batch.InvoiceRequests.Add(new InvoicingBO.InvoiceRequest { Fk_Account = refund.Fk_Account, Fk_TourBookIDs = new List<int>(), Fk_PosTransactions = new List<int> { refund.Fk_PosTransaction } });
+                new InvoicingAPI(App_Session.HttpClientApi).Put_Invoices(batch).GetAwaiter().GetResult();
+
+                DebtorsServer.RunPrivate(form, "LoadInvoiceList");
+                Assert.Equal(-9.5m, ((List<InvoiceTreeNode>)DebtorsServer.Field<BindingSource>(form, "bsInvoice").DataSource).Single(p => p.Fk_Invoice > 0).Amount);
             }
         }
 
