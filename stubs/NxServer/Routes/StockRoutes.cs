@@ -504,10 +504,12 @@ namespace NxServer.Routes
             {
                 int id = Json.Int(doc, "Fk_RetailPurchase");
                 bool credit = Json.Bool(doc, "IsCredit");
+                // As the purchase totals itself (StockBO.ItemSubTotalNoTax): by the units delivered once it is delivered.
+                string units = credit || Json.Int(doc, "PurchaseStatusE") >= 30 ? "UnitsDelivered" : "UnitsOrdered";
                 var lines = store["retailPurchaseItems"].Where(p => Json.Int(p, "Fk_RetailPurchase") == id);
                 rows.Add(SummaryRow(doc, "PurchaseStatusE", "OrderDate", credit ? "2 Credits" : "1 Purchases",
                     Json.Str(store["Contact"].Find("ContactID", Json.Int(doc, "Fk_Contact")) ?? new JObject(), "ContactName"), LocationName(store, Json.Int(doc, "Fk_Location")),
-                    lines.Sum(p => Json.Int(p, credit ? "UnitsDelivered" : "UnitsOrdered")), lines.Sum(p => Json.Dec(p, "UnitCostEx") * Json.Int(p, credit ? "UnitsDelivered" : "UnitsOrdered"))));
+                    lines.Sum(p => Json.Int(p, units)), lines.Sum(p => Json.Dec(p, "UnitCostEx") * Json.Int(p, units))));
                 rows.Last()["Fk_RetailPurchase"] = id;
                 rows.Last()["Purchase_IsCredit"] = credit;
             }

@@ -83,10 +83,10 @@ namespace WelraRix.Tests.Stock
             });
         }
 
-        private async Task<int> PostPurchase(bool isCredit, int units)
+        private async Task<int> PostPurchase(bool isCredit, int units, int? ordered = null)
         {
             var purchase = new StockBO.RetailPurchase { IsCredit = isCredit, Fk_Contact = Supplier, Fk_Location = Shop, OrderDate = DateTime.Today, UserCode = "ADM" };
-            purchase.Items.Add(new StockBO.RetailPurchaseItem { Fk_RetailItem = Beanie, UnitsOrdered = units, UnitsDelivered = units, UnitCostEx = 11.50m });
+            purchase.Items.Add(new StockBO.RetailPurchaseItem { Fk_RetailItem = Beanie, UnitsOrdered = ordered ?? units, UnitsDelivered = units, UnitCostEx = 11.50m });
             int id = await Stock.Put_RetailPurchase(purchase);
             await Stock.Put_RetailPurchase_SetStatus(id, (int)welrarixapp::WelraRix.Server.Database.RetailPurchase.eStatus.Posted);
             return id;
@@ -221,6 +221,29 @@ namespace WelraRix.Tests.Stock
             });
 
             Assert.Equal(highlighted, opened);
+        }
+
+        /// <summary>
+        /// The month's list shows a purchase delivered short at the total the purchase itself
+        /// shows: its units delivered, not those ordered.
+        /// </summary>
+        [Fact]
+        public async Task The_months_list_shows_a_purchase_delivered_short_at_its_own_total()
+        {
+            GateUi.EnsureDisplay();
+            await PostPurchase(false, 6, ordered: 10);
+
+            decimal? listed = null, total = null;
+            OnScreen((form, context) =>
+            {
+                var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
+                GateUi.PumpUntil(() => context.RunPosted() && purchase.Current is StockBO.RetailPurchase);
+                listed = ((StockBO.RetailSummary)GateUi.Field<BindingSource>(form, "bsSummary").Current).Amount;
+                total = ((StockBO.RetailPurchase)purchase.Current).ItemSubTotalNoTax;
+            });
+
+            Assert.Equal(69m, total);
+            Assert.Equal(total, listed);
         }
 
         /// <summary>
