@@ -118,7 +118,7 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// Itineraries (or, for Search/Booking, their bookings) whose people match every word of the
+        /// Itineraries (or, for Search/Booking, their bookings and packages) whose people match every word of the
         /// search (name, email, phone) or whose itinerary or booking number is the search; with no
         /// search, those with a component on the date.
         /// </summary>
@@ -156,7 +156,8 @@ namespace NxServer.Routes
                     result.Add(item);
                     continue;
                 }
-                foreach (var component in components.Where(p => Json.Long(p, "Fk_TourBooking") > 0))
+                // A package is listed by its first line, under its itinerary.
+                foreach (var component in components.Where(p => Json.Long(p, "Fk_TourBooking") > 0 || Json.Str(p, "PackageInstanceNxID") != null && Json.Long(p, "Fk_ItineraryPackage") == 0))
                 {
                     var booking = (JObject)item.DeepClone();
                     Json.Set(booking, "Fk_TourBooking", Json.Long(component, "Fk_TourBooking"));

@@ -255,6 +255,32 @@ namespace WelraRix.Tests.Itinerary
         }
 
         /// <summary>
+        /// A package created on a new itinerary: the search of its date (as Refresh runs it) lists
+        /// the itinerary, under Active and not under Cancelled.
+        /// </summary>
+        [Fact]
+        public void APackageCreatedOnANewItinerary_IsListedInTheSearchOfItsDate()
+        {
+            Server.Store["ProductComponent"].Add(JObject.Parse("{ ProductID: 70, fk_Service: 7, ProdComp: 'JET' }"));
+            List<ItineraryTreeNode> active = null, cancelled = null;
+            OnScreen(async form =>
+            {
+                Field<DevExpress.XtraEditors.BaseEdit>(form, "DateWorking").EditValue = Server.Day;
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.PackageKey }, null);
+                Assert.Null(await Call<string>(form, "SavePackage"));
+                var runSearch = typeof(ItineraryForm).GetMethod("RunSearch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                await (Task)runSearch.Invoke(form, null);
+                active = (List<ItineraryTreeNode>)Field<BindingSource>(form, "BsSearchTree").DataSource;
+                Field<RadioButton>(form, "RadioBtnXld").Checked = true;
+                await (Task)runSearch.Invoke(form, null);
+                cancelled = (List<ItineraryTreeNode>)Field<BindingSource>(form, "BsSearchTree").DataSource;
+            });
+
+            Assert.Single(active, p => p.NodeType == ItineraryTreeNode.eNodeType.Itinerary);
+            Assert.Empty(cancelled);
+        }
+
+        /// <summary>
         /// A booking's Functions > Booking history and Tour driver guide: the server answers with
         /// what was done to it, and with no driver or guide where none is set.
         /// </summary>
