@@ -543,7 +543,7 @@ namespace NxServer.Routes
 
         /// <summary>
         /// Keeps the package instance on its itinerary: one itinerary line for each component's
-        /// selected item, the package's price on the first. Returns the package's itinerary line.
+        /// selected item, the package's price on the first, less what was paid on it before. Returns the package's itinerary line.
         /// A package of more people than a run it books has left (its own earlier places aside) is refused.
         /// </summary>
         private static object PutPackage(Request r)
@@ -560,6 +560,7 @@ namespace NxServer.Routes
                     && Json.Long(p, "Fk_PackageComponent") == Json.Long(item, "Fk_PackageComponent") && (DateTime?)Json.Get(p, "DateTime") == AvailTime(item)).Sum(p => Json.Int(p, "Pax"));
                 if (pax > left) throw new ApiError(400, $"Only {left} places are left on this departure.");
             }
+            decimal paid = r.Store["itineraryComponents"].Where(p => Json.Same(p, "PackageInstanceNxID", nxID)).Sum(p => Json.Dec(p, "ValueInc") - Json.Dec(p, "BalanceInc"));
             r.Store["packageInstances"].Remove(p => Json.Same(p, "NxID", nxID));
             r.Store["packageInstances"].Add(instance);
             r.Store["itineraryComponents"].Remove(p => Json.Same(p, "PackageInstanceNxID", nxID));
@@ -589,7 +590,7 @@ namespace NxServer.Routes
                     ["PersonName"] = Json.Str(instance, "BookName"),
                     ["PluCode"] = first == 0 ? Json.Int(r.Store["Product"].Find("ProductID", Json.Long(item, "Fk_Product")), "PLUcode") : 0,
                     ["ValueInc"] = first == 0 ? value : 0m,
-                    ["BalanceInc"] = first == 0 ? value : 0m,
+                    ["BalanceInc"] = first == 0 ? value - paid : 0m,
                 }, "Fk_ItineraryComponent");
                 if (first == 0) first = Json.Long(line, "Fk_ItineraryComponent");
             }

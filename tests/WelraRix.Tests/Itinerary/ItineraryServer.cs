@@ -81,5 +81,10 @@ namespace WelraRix.Tests.Itinerary
         {
             return (Task<T>)typeof(ItineraryForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
         }
+
+        public static Task Call(ItineraryForm form, string method, params object[] args)
+        {
+            return (Task)typeof(ItineraryForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+        }
     }
 }

@@ -268,11 +268,10 @@ namespace WelraRix.Tests.Itinerary
                 Field<DevExpress.XtraEditors.BaseEdit>(form, "DateWorking").EditValue = Server.Day;
                 await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.PackageKey }, null);
                 Assert.Null(await Call<string>(form, "SavePackage"));
-                var runSearch = typeof(ItineraryForm).GetMethod("RunSearch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                await (Task)runSearch.Invoke(form, null);
+                await Call(form, "RunSearch");
                 active = (List<ItineraryTreeNode>)Field<BindingSource>(form, "BsSearchTree").DataSource;
                 Field<RadioButton>(form, "RadioBtnXld").Checked = true;
-                await (Task)runSearch.Invoke(form, null);
+                await Call(form, "RunSearch");
                 cancelled = (List<ItineraryTreeNode>)Field<BindingSource>(form, "BsSearchTree").DataSource;
             });
 
@@ -468,7 +467,8 @@ namespace WelraRix.Tests.Itinerary
 
         /// <summary>
         /// The Itinerary's To POS with a package created, while the till still shows a finished sale:
-        /// the till charges its price on a new sale, and once paid it owes nothing.
+        /// the till charges its price on a new sale, and once paid it owes nothing; updated then to a
+        /// third adult, it owes only that adult's price.
         /// </summary>
         [Fact]
         public void APackageSentToTheTillByToPos_IsChargedItsPriceOnANewSale_AndOncePaidOwesNothing()
@@ -501,7 +501,20 @@ namespace WelraRix.Tests.Itinerary
             // The till saves the sale completed.
             var sold = new PosTransactionDTO { PosStatusE = (int)PosStatus.Completed, Items = { new PosTransactionDTO.Item { Pk_ItineraryComponent = line.Pk_ItineraryComponent, Units = 1, UnitListPriceEx = line.UnitListPriceEx, LineTax = line.LineTax } } };
             App.Communication.DoAppRequest(sold, AppRoutes.Application_SaveTransaction, true);
-            Assert.Empty(new welrarixapp::WelraRix.InternalAPI.ItineraryAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi).Get_ToPosItems((int)Server.Store["itineraries"].All().Single()["Fk_Itinerary"]).GetAwaiter().GetResult());
+            var itineraries = new welrarixapp::WelraRix.InternalAPI.ItineraryAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi);
+            int fk_Itinerary = (int)Server.Store["itineraries"].All().Single()["Fk_Itinerary"];
+            Assert.Empty(itineraries.Get_ToPosItems(fk_Itinerary).GetAwaiter().GetResult());
+
+            OnScreen(async form =>
+            {
+                await Call(form, "LoadItinerary", fk_Itinerary);
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(form, "TreeItinerary");
+                tree.FocusedNode = tree.GetNodeList().Single(n => tree.GetDataRecordByNode(n) is ItineraryTreeNode p && p.NodeType == ItineraryTreeNode.eNodeType.Package);
+                await Until(() => Field<BindingSource>(form, "BsPackage").DataSource is PackageInstance);
+                ((PackageInstance)Field<BindingSource>(form, "BsPackage").DataSource).Options[0].Units = 3;
+                Assert.Null(await Call<string>(form, "SavePackage"));
+            });
+            Assert.Equal(114m, Assert.Single(itineraries.Get_ToPosItems(fk_Itinerary).GetAwaiter().GetResult()).ToPosAmount);
         }
 
         [Fact]
