@@ -416,7 +416,7 @@ namespace NxServer.Routes
                     ["Fk_Product"] = Json.Int(departure, "Fk_Product"),
                     ["ProductDateTime"] = Json.Get(booking, "ProductDateTime"),
                     ["ProdCode"] = Json.Str(booking, "ProdCode"),
-                    ["PlacesAvail"] = run == null ? null : (JToken)(Json.Int(run, "MaxPlaces") - TakenPlaces(r.Store, Json.Int(run, "Pk_ServiceAvail"))),
+                    ["PlacesAvail"] = run == null ? null : (JToken)Math.Max(0, OpenPlaces(run) - TakenPlaces(r.Store, Json.Int(run, "Pk_ServiceAvail"))),
                     ["IsDeposit"] = Json.Int(booking, "SaleTypeE") == 30,
                     ["IsReferral"] = Json.Int(booking, "SaleTypeE") == 20,
                     ["Options"] = options,

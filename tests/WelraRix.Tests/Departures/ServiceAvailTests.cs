@@ -102,6 +102,10 @@ namespace WelraRix.Tests.Departures
             var departure = Assert.Single(new BookingController().GetAvailability(day, 1, "BOAT1", null, null, true));
             Assert.Equal(0, departure.AvailPlaces);
             Assert.Equal(0, new BookingAPI(App_Session.HttpClientApi).Get_DepartureMeta(departure.DepartureCode).GetAwaiter().GetResult().AvailPlaces);
+
+            // Departures' Search tab heads a booking of the closed run with the places left on it.
+            Server.Store["tourBookings"].Add(new JObject { ["Pk_TourBooking"] = 600, ["DepartureCode"] = departure.DepartureCode, ["ProductDateTime"] = day.AddHours(14), ["BookStatusE"] = 10, ["Places"] = 3 });
+            Assert.Equal(0, Assert.Single(new BookingAPI(App_Session.HttpClientApi).Get_BookingSummaries(day, day).GetAwaiter().GetResult()).PlacesAvail);
         }
 
         [Fact]
