@@ -920,6 +920,8 @@ namespace NxServer.Routes
                 queue[field] = Json.Get(dto, field)?.DeepClone();
             }
             queue["DeliveryStatus"] = Json.Int(dto, "lst_DeliveryStatus");
+            // Delivered when first marked Completed (delivery status 10).
+            if (Json.Int(queue, "DeliveryStatus") == 10 && Json.Get(queue, "DeliveredDateTime") == null) queue["DeliveredDateTime"] = DateTime.Now;
             queue = queues.Save(queue, "ServiceResAvailID");
             id = Json.Int(queue, "ServiceResAvailID");
 

@@ -43,6 +43,8 @@ namespace WelraRix.Tests.Departures
             list.WorkingDate = DateTime.Today;
             list = (CheckinListDTO)App.Communication.DoAppRequest(list, AppRoutes.Application_GetCheckinList, true, true).ResponseDTO;
             Assert.Equal("Completed", list.ServiceResourceAvailList.Single().DeliveryCaption);
+            // The queue list's Delivered time shows when it was completed.
+            Assert.NotNull(list.ServiceResourceAvailList.Single().DeliveredDateTime);
         }
 
         [Fact]
