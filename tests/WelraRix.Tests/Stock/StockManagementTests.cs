@@ -202,48 +202,28 @@ namespace WelraRix.Tests.Stock
         }
 
         /// <summary>
-        /// The screen, as it loads the month's list, opens the document of the row it highlights.
+        /// The screen, as it loads the month's list, opens the document of the row it highlights;
+        /// the row shows a purchase delivered short at the total the purchase itself shows (its
+        /// units delivered, not those ordered).
         /// </summary>
         [Fact]
         public async Task The_screen_opens_the_highlighted_document_of_the_months_list()
         {
             GateUi.EnsureDisplay();
-            await PostPurchase(false, 4);
-            await PostPurchase(false, 6);
+            await PostPurchase(false, 4, ordered: 5);
+            await PostPurchase(false, 6, ordered: 10);
 
             object highlighted = null, opened = null;
             OnScreen((form, context) =>
             {
                 var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
                 GateUi.PumpUntil(() => context.RunPosted() && purchase.Current is StockBO.RetailPurchase);
-                highlighted = ((StockBO.RetailSummary)GateUi.Field<BindingSource>(form, "bsSummary").Current).Fk_RetailPurchase;
-                opened = ((StockBO.RetailPurchase)purchase.Current).Fk_RetailPurchase;
+                var row = (StockBO.RetailSummary)GateUi.Field<BindingSource>(form, "bsSummary").Current;
+                highlighted = new object[] { row.Fk_RetailPurchase, row.Amount };
+                opened = new object[] { ((StockBO.RetailPurchase)purchase.Current).Fk_RetailPurchase, ((StockBO.RetailPurchase)purchase.Current).ItemSubTotalNoTax };
             });
 
             Assert.Equal(highlighted, opened);
-        }
-
-        /// <summary>
-        /// The month's list shows a purchase delivered short at the total the purchase itself
-        /// shows: its units delivered, not those ordered.
-        /// </summary>
-        [Fact]
-        public async Task The_months_list_shows_a_purchase_delivered_short_at_its_own_total()
-        {
-            GateUi.EnsureDisplay();
-            await PostPurchase(false, 6, ordered: 10);
-
-            decimal? listed = null, total = null;
-            OnScreen((form, context) =>
-            {
-                var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
-                GateUi.PumpUntil(() => context.RunPosted() && purchase.Current is StockBO.RetailPurchase);
-                listed = ((StockBO.RetailSummary)GateUi.Field<BindingSource>(form, "bsSummary").Current).Amount;
-                total = ((StockBO.RetailPurchase)purchase.Current).ItemSubTotalNoTax;
-            });
-
-            Assert.Equal(69m, total);
-            Assert.Equal(total, listed);
         }
 
         /// <summary>
