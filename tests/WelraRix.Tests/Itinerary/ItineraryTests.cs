@@ -267,7 +267,6 @@ namespace WelraRix.Tests.Itinerary
         [Fact]
         public void APackageCreatedOnANewItinerary_IsListedInTheSearchOfItsDate()
         {
-            Server.Store["ProductComponent"].Add(JObject.Parse("{ ProductID: 70, fk_Service: 7, ProdComp: 'JET' }"));
             List<ItineraryTreeNode> active = null, cancelled = null;
             OnScreen(async form =>
             {
