@@ -302,7 +302,7 @@ namespace DevExpress.XtraEditors
         }
 
         // Mono's MonthCalendar makes its day cells Font.Height tall and leaves out a day's text whose line is
-        // taller, so the calendar takes the largest size of the editor's font, in quarter steps, whose line fits.
+        // taller, so the calendar takes the largest size of the font given (the editor's, or a date navigator's), in quarter steps, whose line fits.
         internal static void FitCalendarFont(MonthCalendar cal, Font font)
         {
             using (var bitmap = new Bitmap(1, 1))

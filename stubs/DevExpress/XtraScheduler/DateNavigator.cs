@@ -32,7 +32,7 @@ namespace DevExpress.XtraScheduler
             _calendar.Dock = DockStyle.Fill;
             _calendar.DateChanged += Calendar_DateChanged;
             Controls.Add(_calendar);
-            FitCalendarFont();
+            DateEdit.FitCalendarFont(_calendar, Font);
         }
 
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
@@ -96,23 +96,7 @@ namespace DevExpress.XtraScheduler
         protected override void OnFontChanged(EventArgs e)
         {
             base.OnFontChanged(e);
-            FitCalendarFont();
-        }
-
-        // Mono's MonthCalendar makes its day cells Font.Height tall and leaves out a day's text whose line is
-        // taller, so the calendar takes the largest size of this font, in quarter steps, whose line fits.
-        private void FitCalendarFont()
-        {
-            Font font = Font;
-            using (Bitmap bitmap = new Bitmap(1, 1))
-            using (Graphics graphics = Graphics.FromImage(bitmap))
-            {
-                while (font.Size > 6 && graphics.MeasureString("28", font).Height > font.Height)
-                {
-                    font = new Font(font.FontFamily, font.Size - 0.25f, font.Style, font.Unit);
-                }
-            }
-            _calendar.Font = font;
+            DateEdit.FitCalendarFont(_calendar, Font);
         }
 
         private void SetDate(DateTime value)
