@@ -65,7 +65,7 @@ namespace NxServer.Routes
             routes.Map("PUT", "api/app/Stock/RetailPurchase", r => SaveDocument(r.Store, Purchases, r.BodyObject));
             routes.Map("DELETE", "api/app/Stock/RetailPurchase", r => Delete(r.Store, "retailPurchases", "retailPurchaseItems", "Fk_RetailPurchase", r.QInt("fk_RetailPurchase"), "PurchaseStatusE"));
             routes.Map("GET", "api/app/Stock/RetailPurchase/Items", r => Lines(r.Store, Purchases, r.QInt("fk_RetailPurchase")));
-            routes.Map("PUT", "api/app/Stock/RetailPurchase/Items", r => SaveLines(r.Store, Purchases, OpenDocument(r.Store, Purchases, r.QInt("fk_RetailPurchase")), r.BodyArray));
+            routes.Map("PUT", "api/app/Stock/RetailPurchase/Items", r => SavePurchaseLines(r.Store, r.QInt("fk_RetailPurchase"), r.BodyArray));
             routes.Map("POST", "api/app/Stock/RetailPurchase/SetStatus", r => SetStatus(r.Store, Purchases, r.QInt("fk_RetailPurchase"), r.QInt("newStatus")));
             routes.Map("GET", "api/app/Stock/RetailTransfer", r => Document(r.Store, Transfers, r.QInt("id")));
             routes.Map("PUT", "api/app/Stock/RetailTransfer", r => SaveDocument(r.Store, Transfers, r.BodyObject));
@@ -406,6 +406,28 @@ namespace NxServer.Routes
                 lines.Save(item, kind.LineKey);
             }
             return lines.Where(p => Json.Int(p, kind.Key) == id).Count;
+        }
+
+        /// <summary>
+        /// A purchase's lines as sent; a posted one's lines take only their reorder mark (Functions >
+        /// Reorder undelivered items), a line it does not hold or whose units differ being refused.
+        /// </summary>
+        private static int SavePurchaseLines(Store store, int id, JArray items)
+        {
+            var doc = store[Purchases.Table].Find(Purchases.Key, id);
+            if (doc == null || Json.Int(doc, Purchases.Status) != Posted)
+                return SaveLines(store, Purchases, OpenDocument(store, Purchases, id), items);
+            var lines = store[Purchases.LineTable];
+            var marked = items.OfType<JObject>().Where(p => Json.Int(p, "Fk_RetailItem") != 0)
+                .Select(p => new { Sent = p, Line = lines.First(l => Json.Int(l, Purchases.Key) == id && Json.Int(l, Purchases.LineKey) == Json.Int(p, Purchases.LineKey)) }).ToList();
+            if (marked.Any(p => p.Line == null || Json.Bool(p.Sent, "_RemoveLine") || Json.Int(p.Line, "UnitsOrdered") != Json.Int(p.Sent, "UnitsOrdered") || Json.Int(p.Line, "UnitsDelivered") != Json.Int(p.Sent, "UnitsDelivered")))
+                OpenDocument(store, Purchases, id);
+            foreach (var p in marked)
+            {
+                Json.Set(p.Line, "ReOrdered", Json.Bool(p.Sent, "ReOrdered"));
+                lines.Save(p.Line, Purchases.LineKey);
+            }
+            return lines.Where(p => Json.Int(p, Purchases.Key) == id).Count;
         }
 
         /// <summary>The document's lines with their items' names and codes.</summary>

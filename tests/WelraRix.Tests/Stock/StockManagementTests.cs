@@ -294,6 +294,35 @@ namespace WelraRix.Tests.Stock
         }
 
         /// <summary>
+        /// Functions > Reorder undelivered items on a posted purchase of 10 delivered 7 opens a new
+        /// purchase of the 3 to come; the posted one's line is marked reordered and keeps its units
+        /// and stock.
+        /// </summary>
+        [Fact]
+        public async Task Reorder_undelivered_items_orders_a_posted_purchases_missing_units()
+        {
+            GateUi.EnsureDisplay();
+            int posted = await PostPurchase(false, 7, 10);
+            int reorder = 0;
+            OnScreen((form, context) =>
+            {
+                var purchase = GateUi.Field<BindingSource>(form, "bsPurchase");
+                GateUi.PumpUntil(() => context.RunPosted() && (purchase.Current as StockBO.RetailPurchase)?.Fk_RetailPurchase == posted);
+                var item = new DevExpress.Utils.Menu.DXMenuItem("Reorder") { Tag = (int)StockManagementForm.eFunctionsMenu.fmCheckItemsOnOrder };
+                typeof(StockManagementForm).GetMethod("FunctionsMenu_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { item, EventArgs.Empty });
+                GateUi.PumpUntil(() => context.RunPosted() && ((StockBO.RetailPurchase)purchase.Current).Fk_RetailPurchase > posted);
+                reorder = ((StockBO.RetailPurchase)purchase.Current).Fk_RetailPurchase;
+            });
+
+            var line = (await Stock.Get_RetailPurchase_Items(reorder)).Single();
+            Assert.Equal(new[] { 3, 0 }, new[] { line.UnitsOrdered, line.UnitsDelivered });
+            var old = (await Stock.Get_RetailPurchase_Items(posted)).Single();
+            Assert.Equal(new[] { 10, 7 }, new[] { old.UnitsOrdered, old.UnitsDelivered });
+            Assert.True(old.ReOrdered);
+            Assert.Equal(7, await UnitsAt(Shop));
+        }
+
+        /// <summary>
         /// A new purchase (made by Purchase with no supplier) whose supplier is then picked shows a
         /// scanned item's line with its PLU code and name before it is saved.
         /// </summary>
@@ -547,7 +576,7 @@ namespace WelraRix.Tests.Stock
         public async Task A_posted_document_cannot_be_changed_or_deleted()
         {
             int id = await PostPurchase(false, 4);
-            await Assert.ThrowsAnyAsync<Exception>(() => Stock.Put_RetailPurchase_Items(id, new List<StockBO.RetailPurchaseItem>()));
+            await Assert.ThrowsAnyAsync<Exception>(() => Stock.Put_RetailPurchase_Items(id, new List<StockBO.RetailPurchaseItem> { new StockBO.RetailPurchaseItem { Fk_RetailItem = Beanie, UnitsOrdered = 4, UnitsDelivered = 5 } }));
             await Assert.ThrowsAnyAsync<Exception>(() => Stock.Delete_RetailPurchase(id));
             Assert.Equal(4, await UnitsAt(Shop));
         }
