@@ -400,20 +400,29 @@ namespace WelraRix.Tests.Itinerary
             Assert.Equal(0m, settled.BalanceInc);
         }
 
-        [Fact]
-        public void ABookingOfARunAddedByHand_IsListedOnTheDeparturesCheckinTab()
+        /// <summary>
+        /// Service availability's Add: a run of the shipped boat service at 15:00, whose service
+        /// needs a check-in, and the departure key of the shipped product on it, whose ADULT this
+        /// season is 95 under the price code of its first component, as Products keys a price.
+        /// </summary>
+        private string PricedRunAt15(int fk_Product, string prodCode)
         {
-            // Service availability's Add: a run of the shipped boat trip, whose service needs a check-in.
             var when = Server.Day.AddHours(15);
-            string code = Rows<welrarixapp::WelraRix.Server.Database.ProductComponent>().Where(p => p.ProductID == 901).OrderBy(p => p.Priority).First().GkPriceCode;
+            string code = Rows<welrarixapp::WelraRix.Server.Database.ProductComponent>().Where(p => p.ProductID == fk_Product).OrderBy(p => p.Priority).First().GkPriceCode;
             Server.Store["PriceSeason"].Add(JObject.Parse($"{{ PriceSeasonID: 2, fk_Contact: 1, SeasonStart: '{DateTime.Today:yyyy-MM-dd}' }}"));
             Server.Store["PriceSeasonOption"].Add(new JObject { ["PriceSeasonOptionID"] = 21, ["PriceSeasonID"] = 2, ["GkPriceCode"] = code, ["OptionCode"] = "ADULT", ["PlacesPU"] = 1, ["UnitPriceInc"] = 95 });
             new welrarixapp::WelraRix.InternalAPI.ServiceAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi).Put_ServiceAvail(new List<welrarixapp::WelraRix.Server.Database.BusinessObjects.ServiceBO.ServiceAvail>
             {
                 new welrarixapp::WelraRix.Server.Database.BusinessObjects.ServiceBO.ServiceAvail { Fk_Service = 1, ServiceDateTime = when, MaxPlaces = 12, OnlinePolicyE = 10 },
             }).GetAwaiter().GetResult();
+            return new welrarixapp::WelraRix.App.Data.Booking.BookingController().GetAvailability(Server.Day, 1, prodCode, null, null, true).Single(p => p.ProductDateTime == when).DepartureCode;
+        }
+
+        [Fact]
+        public void ABookingOfARunAddedByHand_IsListedOnTheDeparturesCheckinTab()
+        {
             var controller = new welrarixapp::WelraRix.App.Data.Booking.BookingController();
-            string key = controller.GetAvailability(Server.Day, 1, "BOAT1", null, null, true).Single(p => p.ProductDateTime == when).DepartureCode;
+            string key = PricedRunAt15(901, "BOAT1");
             OnScreen(async form =>
             {
                 await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = key }, null);
@@ -424,6 +433,48 @@ namespace WelraRix.Tests.Itinerary
             // The Check-in tab's services (dlbCheckinService) and the bookings of the one picked.
             var run = Assert.Single(controller.GetServiceAvailList(Server.Day, false, true, 0));
             Assert.Equal((int)Server.Store["tourBookings"].All().Single()["Pk_TourBooking"], Assert.Single(controller.GetCheckinList(run.Key, false)).Pk_TourBooking);
+        }
+
+        /// <summary>
+        /// The shipped Transport booked for two on a boat run: the Itinerary's To POS and the
+        /// Departures Check-in tab's Take to Point of Sale sell it at its own till item, and once
+        /// paid it is checked in.
+        /// </summary>
+        [Fact]
+        public void AShippedTransportBookingForTwo_IsSoldAtItsOwnTillItem_AndOncePaidCheckedIn()
+        {
+            string key = PricedRunAt15(902, "TRANSPORT");
+            PosItems toPos = null;
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = key }, null);
+                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = 2;
+                Assert.Null(await Call<string>(form, "SaveBooking"));
+                toPos = await Call<PosItems>(form, "PosItems", false, null);
+            });
+            var item = Assert.Single(toPos.Items);
+            Assert.Equal(301, item.PluCode);
+            Assert.Equal(190m, item.PriceInc * item.Units);
+
+            PosTransactionObj sale = null;
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var pos = (PosForm)main.ShowForm("welrarix.NxPos");
+                GateUi.PumpUntil(() => context.RunPosted() && pos.Visible);
+                pos.Poke(null, new PosForm.Poke_Bookings { PK_TourBookings = { item.Fk_TourBooking } }, null);
+                sale = (PosTransactionObj)typeof(PosForm).GetProperty("Transaction", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pos);
+            });
+            var line = Assert.Single(sale.Items);
+            Assert.Equal(301, line.PluCode);
+            Assert.Equal(190m, Math.Round(line.LineTotalInc, 2));
+
+            // The till saves the sale completed; the Check-in tab then checks the booking in.
+            App.Communication.DoAppRequest(new PosTransactionDTO { PosStatusE = (int)PosStatus.Completed, Items = { new PosTransactionDTO.Item { Pk_TourBooking = item.Fk_TourBooking, Units = 1, UnitListPriceEx = line.UnitListPriceEx, LineTax = line.LineTax } } }, AppRoutes.Application_SaveTransaction, true);
+            var controller = new welrarixapp::WelraRix.App.Data.Booking.BookingController();
+            var run = Assert.Single(controller.GetServiceAvailList(Server.Day, false, true, 0));
+            Assert.Equal(0m, Assert.Single(controller.GetCheckinList(run.Key, false)).BalanceInc);
+            controller.UpdateBooking(new BookingCheckinDTO.CheckinClass { Pk_TourBooking = item.Fk_TourBooking, BookStatusE = (int)welrarixapp::WelraRix.Server.Database.TourBooking.eStatus.CheckedIn });
+            Assert.Equal(welrarixapp::WelraRix.Server.Database.TourBooking.eStatus.CheckedIn, Assert.Single(controller.GetCheckinList(run.Key, false)).Status);
         }
 
         [Fact]
