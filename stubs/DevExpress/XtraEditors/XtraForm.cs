@@ -138,9 +138,10 @@ namespace DevExpress.XtraEditors
                     form.Controls.Add(pic);
                     left = pic.Right + 12;
                 }
-                var label = new Label { Text = args.AllowHtmlText == DefaultBoolean.True ? HtmlText.ToPlain(args.Text) : args.Text ?? "", Location = new Point(left, 16) };
+                var label = new Label { Text = args.AllowHtmlText == DefaultBoolean.True ? HtmlText.ToPlain(args.Text) : args.Text ?? "", Location = new Point(left, 16), UseCompatibleTextRendering = true };
                 form.Controls.Add(label);
                 // Sized to its text wrapped at 480 wide: Mono's AutoSize keeps a MaximumSize label to one line, cutting a long message off.
+                // Measured as Mono's Label draws it (GDI+): the GDI measure gives one line no room for underscores and descenders.
                 label.Size = label.GetPreferredSize(new Size(480, 0));
 
                 var buttons = new Dictionary<DialogResult, SimpleButton>();

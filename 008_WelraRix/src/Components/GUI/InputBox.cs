@@ -62,9 +62,11 @@ namespace WelraRix.Components.GUI
                 this.ShowInTaskbar = false;
                 this.StartPosition = FormStartPosition.CenterParent;
 
-                var lblPrompt = new LabelControl { AllowHtmlString = true, Text = prompt, AutoSize = true, Location = new Point(12, 12), MaximumSize = new Size(376, 0) };
+                var lblPrompt = new LabelControl { AllowHtmlString = true, Text = prompt, AutoSize = false, Location = new Point(12, 12), MaximumSize = new Size(376, 0) };
                 this.Controls.Add(lblPrompt);
-                int top = lblPrompt.PreferredSize.Height + 22;
+                // Mono sizes an autosized label to one line within its maximum width: the prompt is given the size of its wrapped lines.
+                lblPrompt.Size = lblPrompt.GetPreferredSize(new Size(376, 0));
+                int top = lblPrompt.Height + 22;
 
                 this.txtInput = new TextEdit { Name = "txtInput", Location = new Point(12, top), Size = new Size(376, 24) };
                 this.txtInput.EditValue = defaultText;

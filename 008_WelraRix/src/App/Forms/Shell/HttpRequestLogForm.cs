@@ -17,7 +17,6 @@ namespace WelraRix.App.Forms.Shell
     {
         private readonly BindingList<App_Communication.ApiRequestLogItem> _items = new BindingList<App_Communication.ApiRequestLogItem>();
         private readonly DataGridView grdRequests;
-        private readonly SimpleButton btnClear;
         private readonly Timer _refreshTimer;
 
         public HttpRequestLogForm()
@@ -43,12 +42,6 @@ namespace WelraRix.App.Forms.Shell
                     pathColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             };
             this.Controls.Add(this.grdRequests);
-
-            var pnlButtons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
-            this.btnClear = new SimpleButton { Text = "Clear", Size = new Size(90, 28), Location = new Point(6, 6) };
-            this.btnClear.Click += (s, e) => this.HandBack();
-            pnlButtons.Controls.Add(this.btnClear);
-            this.Controls.Add(pnlButtons);
 
             this._refreshTimer = new Timer { Interval = 2000 };
             this._refreshTimer.Tick += (s, e) => this.RefreshLog();
