@@ -203,12 +203,60 @@ namespace DevExpress.XtraGrid
         }
     }
 
-    // The DataGridView the grid shows; double buffered, as the views repaint it often.
+    // The DataGridView the grid shows; double buffered, as the views repaint it often. Mono's DataGridView raises
+    // no RowValidating, so it asks CanLeaveRow before a press or a key moves the current
+    // row, and keeps the row when told no.
     internal class GridDataView : DataGridView
     {
+        private bool keyMove, keptRow;
+
         public GridDataView()
         {
             DoubleBuffered = true;
+        }
+
+        internal Func<bool> CanLeaveRow { get; set; }
+
+        private bool MayMoveTo(int rowIndex)
+        {
+            return rowIndex < 0 || rowIndex == CurrentCellAddress.Y || CurrentCellAddress.Y < 0 || CanLeaveRow == null || CanLeaveRow();
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (MayMoveTo(HitTest(e.X, e.Y).RowIndex))
+            {
+                base.OnMouseDown(e);
+            }
+        }
+
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            keyMove = true;
+            keptRow = false;
+            try
+            {
+                return base.ProcessDataGridViewKey(e);
+            }
+            finally
+            {
+                keyMove = false;
+                // Mono clears the selection when the move is refused.
+                if (keptRow)
+                {
+                    CurrentRow.Selected = true;
+                }
+            }
+        }
+
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (keyMove && !MayMoveTo(rowIndex))
+            {
+                keptRow = true;
+                return false;
+            }
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
     }
 

@@ -506,6 +506,48 @@ namespace WelraRix.Tests.People
         }
 
         /// <summary>
+        /// A customer changed on the customer screen and another picked in the results asks to save
+        /// it: No (a press on the row) moves on without the change, Yes (the Up key) saves it, and a
+        /// save refused for a missing last name keeps the customer.
+        /// </summary>
+        [Fact]
+        public void AChangedCustomerLeftInTheResults_AsksToSaveIt()
+        {
+            Server.Store["customers"].Add(JObject.Parse("{ ID: 1, FirstName: 'Ann', LastName: 'Lee', Active: true }"));
+            Server.Store["customers"].Add(JObject.Parse("{ ID: 2, FirstName: 'Tom', LastName: 'Lee', Active: true }"));
+            UiQueue.Show(() => DebtorsServer.MakeForm(() => new ManageCustomersForm(false)), form => true, form =>
+            {
+                ((welrarixapp::WelraRix.App.Data.Customer.CustomerSearchObj)GateUi.Field<BindingSource>(form, "bsCustomerSearch").DataSource).LastNameLike = "Lee";
+                GateUi.Field<SimpleButton>(form, "btnSearch").PerformClick();
+                GateUi.PumpUntil(() => form.CurrentCustomer().ID == 1);
+                var results = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "grdSearchResults").Controls.OfType<DataGridView>().Single();
+
+                form.CurrentCustomer().Phone = "021 555 0101";
+                GateUi.WhenShown<Form>(box => GateUi.Click(box, "No"));
+                var row = results.GetCellDisplayRectangle(1, 1, false);
+                typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(results, new object[] { new MouseEventArgs(MouseButtons.Left, 1, row.X + 4, row.Y + 4, 0) });
+                Assert.Equal(2, form.CurrentCustomer().ID);
+
+                form.CurrentCustomer().Phone = "021 555 0102";
+                GateUi.WhenShown<Form>(box => GateUi.Click(box, "Yes"));
+                GateUi.PressKey(results, Keys.Up);
+                Assert.Equal(1, form.CurrentCustomer().ID);
+
+                GateUi.Field<TextEdit>(form, "txtLastName").EditValue = form.CurrentCustomer().LastName = null;
+                GateUi.WhenShown<Form>(box =>
+                {
+                    GateUi.WhenShown<Form>(refused => GateUi.Click(refused, "OK"));
+                    GateUi.Click(box, "Yes");
+                });
+                GateUi.PressKey(results, Keys.Down);
+                Assert.Equal(1, form.CurrentCustomer().ID);
+                Assert.True(results.Rows[0].Selected);
+            });
+            Assert.Equal(new[] { null, "021 555 0102" }, Server.Store["customers"].All().Select(p => (string)p["Phone"]).ToArray());
+        }
+
+        /// <summary>
         /// The loyalty programme's Issue and Expiry calendars draw their days: Mono's MonthCalendar
         /// leaves out a day whose line is taller than its font's height.
         /// </summary>

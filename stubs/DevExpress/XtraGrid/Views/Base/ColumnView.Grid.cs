@@ -180,7 +180,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CurrentCellDirtyStateChanged += Grid_CurrentCellDirtyStateChanged;
             g.EditingControlShowing += Grid_EditingControlShowing;
             g.DataError += Grid_DataError;
-            g.RowValidating += Grid_RowValidating;
+            GridControl.Grid.CanLeaveRow = Grid_CanLeaveRow;
             g.RowValidated += Grid_RowValidated;
             g.Leave += Grid_Leave;
             GridControl.VisibleChanged += Grid_Leave;
@@ -225,7 +225,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CurrentCellDirtyStateChanged -= Grid_CurrentCellDirtyStateChanged;
             g.EditingControlShowing -= Grid_EditingControlShowing;
             g.DataError -= Grid_DataError;
-            g.RowValidating -= Grid_RowValidating;
+            GridControl.Grid.CanLeaveRow = null;
             g.RowValidated -= Grid_RowValidated;
             g.Leave -= Grid_Leave;
             GridControl.VisibleChanged -= Grid_Leave;
@@ -1584,18 +1584,16 @@ namespace DevExpress.XtraGrid.Views.Base
             e.ThrowException = false;
         }
 
-        private void Grid_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
+        // The user moves to another row (a press or a key): BeforeLeaveRow may keep the focused row.
+        private bool Grid_CanLeaveRow()
         {
             if (suppress > 0 || BeforeLeaveRow == null)
             {
-                return;
+                return true;
             }
-            var args = new RowAllowEventArgs(HandleAt(e.RowIndex), true);
+            var args = new RowAllowEventArgs(lastFocusedHandle, true);
             BeforeLeaveRow(this, args);
-            if (!args.Allow)
-            {
-                e.Cancel = true;
-            }
+            return args.Allow;
         }
 
         private void Grid_RowValidated(object sender, DataGridViewCellEventArgs e)
