@@ -401,6 +401,35 @@ namespace WelraRix.Tests.Itinerary
         }
 
         /// <summary>
+        /// A booking opened again (the search list's, the Departures Check-in tab's or pre-flight
+        /// check-in's Edit booking) on the itinerary shown, after pre-flight check-in split a
+        /// traveller off the first booking and Auto settle posted the second's balance: its lines
+        /// and balances are read again.
+        /// </summary>
+        [Fact]
+        public void ABookingOpenedAgain_ShowsItsItinerarySplitAndSettledByOtherScreens()
+        {
+            List<ItineraryTreeNode> tree = null;
+            OnScreen(async form =>
+            {
+                await BookJet(form, 2);
+                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[1].Units = 1;
+                Assert.Null(await Call<string>(form, "SaveBooking"));
+                await BookJet(form, 2);
+                Field<DevExpress.XtraEditors.BaseEdit>(form, "ListAccount").EditValue = 1;
+                Assert.Null(await Call<string>(form, "SaveBooking"));
+
+                int child = (int)Server.Store["bookPersons"].Where(p => (int)p["TourBookID"] == 1).Last()["TourBookPersonID"];
+                await new welrarixapp::WelraRix.InternalAPI.ReservationAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi).Post_SplitBookingByPerson(new welrarixapp::WelraRix.Server.Database.BusinessObjects.ReservationBO.SplitByPerson { Fk_TourBooking = 1, Fk_TourBookPersons = new List<int> { child } });
+                await Task.Run(() => new welrarixapp::WelraRix.App.Data.Booking.BookingController().GetCheckinList(1, true));
+                await form.PokeAsync(null, new ItineraryForm.Poke_EditBooking { Fk_TourBooking = 2 }, null);
+                tree = Tree(form);
+            });
+
+            Assert.Equal(new[] { "09:00 Jet boat ride: 2 ADULT 198 198", "09:00 Jet boat ride: 2 ADULT 198 0", "09:00 Jet boat ride: 1 CHILD 59 59" }, tree.Where(p => p.Fk_TourBooking > 0).Select(p => $"{p.Caption} {p.ValueInc:0} {p.BalanceInc:0}"));
+        }
+
+        /// <summary>
         /// Service availability's Add: a run of the shipped boat service at 15:00, whose service
         /// needs a check-in, and the departure key of the shipped product on it, whose ADULT this
         /// season is 95 under the price code of its first component, as Products keys a price.

@@ -754,11 +754,11 @@ namespace WelraRix.App.Forms.Itinerary
             });
         }
 
-        /// <summary>A saved booking, in its itinerary.</summary>
+        /// <summary>A saved booking, in its itinerary (read again, also when it is the one shown).</summary>
         private async Task EditBooking(int fk_TourBooking)
         {
             int fk_Itinerary = await _BookingAPI.Get_ItineraryID(fk_TourBooking);
-            if (fk_Itinerary > 0 && _Itinerary?.Fk_Itinerary != fk_Itinerary)
+            if (fk_Itinerary > 0)
                 await LoadItinerary(fk_Itinerary);
             await ShowBooking(await _BookingAPI.Get_Booking(fk_TourBooking));
         }
