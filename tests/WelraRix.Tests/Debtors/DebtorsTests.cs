@@ -151,9 +151,11 @@ namespace WelraRix.Tests.Debtors
 
             using (var form = DebtorsServer.MakeForm(() => new ManageDebtorsForm()))
             {
+                // The toggle's own handler loads the creditors' tree; a second load beside it would race it.
                 DebtorsServer.Field<DevExpress.XtraEditors.ToggleSwitch>(form, "ChkCreditors").IsOn = true;
-                DebtorsServer.RunPrivate(form, "LoadPendingTree");
-                var refund = ((List<DebtorTreeNode>)DebtorsServer.Field<BindingSource>(form, "bsDebtorTree").DataSource).Single(p => p.NodeType == DebtorTreeNode.eNodeType.Booking);
+                Func<List<DebtorTreeNode>> tree = () => DebtorsServer.Field<BindingSource>(form, "bsDebtorTree").DataSource as List<DebtorTreeNode>;
+                GateUi.PumpUntil(() => tree()?.Any(p => p.NodeType == DebtorTreeNode.eNodeType.Booking) == true);
+                var refund = tree().Single(p => p.NodeType == DebtorTreeNode.eNodeType.Booking);
                 Assert.Equal(-9.5m, refund.DebtorAmount);
 
                 var batch = new InvoicingBO.InvoiceBatch { InvoiceDate = DateTime.Today, DueDate = DateTime.Today.AddDays(20), Fk_BusinessUnit = 1, AsCreditInvoice = true };
