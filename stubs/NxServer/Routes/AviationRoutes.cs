@@ -206,7 +206,8 @@ namespace NxServer.Routes
         /// <summary>
         /// A new flight for the day and location: the next flight number, taking off when the
         /// day's last flight lands, but not before half an hour from now (today) or 08:00 (another
-        /// day), landing FlightDuration later.
+        /// day), landing FlightDuration later; late in the day, the day's last take-off that lands
+        /// on it, so the flight stays on the day asked for.
         /// </summary>
         private static object FlightTemplate(Request r)
         {
@@ -218,6 +219,7 @@ namespace NxServer.Routes
             var soonest = now.Date == date ? now.Date.AddMinutes(Math.Ceiling(now.TimeOfDay.TotalMinutes / 10) * 10 + 30) : date.AddHours(8);
             var takeOff = last != null && Date(last, "LandingDateTime") > soonest ? Date(last, "LandingDateTime") : soonest;
             int duration = Json.Int(Settings(r.Store), "FlightDuration");
+            if (takeOff.AddMinutes(duration) >= date.AddDays(1)) takeOff = date.AddDays(1).AddMinutes(-duration - 1);
             return new JObject
             {
                 ["Fk_Flight"] = 0, ["Fk_Location_Manifest"] = locationID, ["Fk_Location_Takeoff"] = locationID, ["Fk_Location_Landing"] = locationID,

@@ -380,6 +380,66 @@ namespace WelraRix.Tests.Aviation
         [Fact]
         public void FlightPlanner_OpensWithItsAddButtonInSight()
         {
+            OnPlanner((main, planner, context) =>
+            {
+                var add = GateUi.Field<DevExpress.XtraEditors.SimpleButton>(planner, "AddFlightButton");
+                var button = add.RectangleToScreen(add.ClientRectangle);
+                var area = main.Controls.OfType<System.Windows.Forms.MdiClient>().Single();
+                var layout = GateUi.Field<DevExpress.XtraLayout.LayoutControl>(planner, "layoutControl1");
+                Assert.True(area.RectangleToScreen(area.ClientRectangle).Contains(button), "Add lies in the main window's free area.");
+                Assert.True(layout.RectangleToScreen(layout.ClientRectangle).Contains(button), "Add lies in the layout's visible area.");
+            });
+        }
+
+        /// <summary>
+        /// The planner's Add flight on a day whose last flight lands after midnight: the template's
+        /// take-off stays on the planner's day, so the times typed (23:40 to 23:55) make a flight
+        /// of that day.
+        /// </summary>
+        [Fact]
+        public async Task FlightPlanner_AddFlightLateInTheDayKeepsItOnThatDay()
+        {
+            var late = await Aviation.Get_FlightTemplate(1, Server.Day);
+            late.Fk_Aircraft = 1;
+            late.Fk_Staff_Pilot = 1;
+            late.TakeOffDateTime = Server.Day.AddHours(23.5);
+            late.LandingDateTime = Server.Day.AddDays(1).AddMinutes(10);
+            await Aviation.Put_Flight(late);
+
+            OnPlanner((main, planner, context) =>
+            {
+                var flights = GateUi.Field<System.Windows.Forms.BindingSource>(planner, "FlightsBS");
+                GateUi.PumpUntil(() => context.RunPosted() && flights.DataSource != null);
+                GateUi.Field<welrarixapp::WelraRix.App.UiControls.DateEx>(planner, "WorkingDate").EditValue = Server.Day;
+                GateUi.PumpUntil(() => context.RunPosted() && flights.Count == 1);
+                GateUi.WhenShown<welrarixapp::WelraRix.App.Forms.Aviation.popSetupFlight>(pop =>
+                {
+                    GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<System.Windows.Forms.BindingSource>(pop, "FlightBS").DataSource is Flight);
+                    foreach (string list in new[] { "AircraftList", "PilotList" })
+                    {
+                        var box = GateUi.Field<welrarixapp::WelraRix.App.UiControls.DropListEx>(pop, list);
+                        box.EditValue = 1;
+                        box.DataBindings[0].WriteValue();
+                    }
+                    GateUi.Field<DevExpress.XtraEditors.TextEdit>(pop, "TimeTakeoffText").Text = "23:40";
+                    GateUi.Field<DevExpress.XtraEditors.TextEdit>(pop, "TimeLandingText").Text = "23:55";
+                    GateUi.Field<DevExpress.XtraEditors.SimpleButton>(pop, "btnSave").PerformClick();
+                });
+                GateUi.Field<DevExpress.XtraEditors.SimpleButton>(planner, "AddFlightButton").PerformClick();
+                GateUi.PumpUntil(() => context.RunPosted() && Server.Store["aviationFlights"].All().Count() == 2);
+            });
+
+            var added = Assert.Single(await Aviation.Get_Flights(1, Server.Day), f => f.FlightNum == 2);
+            Assert.Equal(Server.Day.AddHours(23).AddMinutes(40), added.TakeOffDateTime);
+            Assert.Equal(Server.Day.AddHours(23).AddMinutes(55), added.LandingDateTime);
+        }
+
+        /// <summary>
+        /// Runs steps on the flight planner, opened from the menu of a 1600 x 1000 main window as the
+        /// main window opens it, then closes the main window.
+        /// </summary>
+        private static void OnPlanner(Action<welrarixapp::WelraRix.App.Forms.Shell.MainForm, System.Windows.Forms.Form, UiQueue> steps)
+        {
             UiQueue.Run(context =>
             {
                 var main = new welrarixapp::WelraRix.App.Forms.Shell.MainForm();
@@ -390,13 +450,7 @@ namespace WelraRix.Tests.Aviation
                 GateUi.PumpUntil(() => context.RunPosted() && menu.Count > 0);
                 var planner = main.ShowForm("welrarix.FlightPlanner");
                 GateUi.PumpUntil(() => context.RunPosted() && planner.Visible);
-
-                var add = GateUi.Field<DevExpress.XtraEditors.SimpleButton>(planner, "AddFlightButton");
-                var button = add.RectangleToScreen(add.ClientRectangle);
-                var area = main.Controls.OfType<System.Windows.Forms.MdiClient>().Single();
-                var layout = GateUi.Field<DevExpress.XtraLayout.LayoutControl>(planner, "layoutControl1");
-                Assert.True(area.RectangleToScreen(area.ClientRectangle).Contains(button), "Add lies in the main window's free area.");
-                Assert.True(layout.RectangleToScreen(layout.ClientRectangle).Contains(button), "Add lies in the layout's visible area.");
+                steps(main, planner, context);
                 main.DoClose(true);
                 GateUi.PumpUntil(() => context.RunPosted());
             });

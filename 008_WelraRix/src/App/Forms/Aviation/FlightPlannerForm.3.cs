@@ -326,8 +326,10 @@ namespace WelraRix.App.Forms.Aviation
                 // minutes past 59 into the hours, so 14:55 gives 60 plus 30 and becomes 15:30.
                 int minRound10 = (int)Math.Ceiling(DateTime.Now.Minute / 10.0) * 10;
                 TimeSpan ts = new TimeSpan(DateTime.Now.Hour, minRound10 + 30, 0);
-                // Keeps the template's date and replaces only the time of day.
-                newFlight.TakeOffDateTime = newFlight.TakeOffDateTime.Date + ts;
+                // Keeps the template's date and replaces only the time of day. After 23:20 the
+                // rounded time passes midnight, and the template's own take-off is kept.
+                if (ts.Days == 0)
+                    newFlight.TakeOffDateTime = newFlight.TakeOffDateTime.Date + ts;
                 frm.ShowAsDialogue(newFlight);
                 if (frm.DialogResult == DialogResult.OK)
                 {
