@@ -208,7 +208,7 @@ namespace DevExpress.XtraGrid
     // row, and keeps the row when told no.
     internal class GridDataView : DataGridView
     {
-        private bool keyMove, keptRow;
+        private bool keyMove, keptRow, leaving;
 
         public GridDataView()
         {
@@ -257,6 +257,23 @@ namespace DevExpress.XtraGrid
                 return false;
             }
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+        // Leaving ends the cell's edit; Mono, removing the focused editor, would select the grid again while the focus
+        // moves on, and the control clicked would show entered but take no keys: the grid is not selected while left.
+        protected override void OnLeave(EventArgs e)
+        {
+            leaving = true;
+            base.OnLeave(e);
+            leaving = false;
+        }
+
+        protected override void Select(bool directed, bool forward)
+        {
+            if (!leaving)
+            {
+                base.Select(directed, forward);
+            }
         }
     }
 

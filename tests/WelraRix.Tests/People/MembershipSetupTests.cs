@@ -548,6 +548,38 @@ namespace WelraRix.Tests.People
         }
 
         /// <summary>
+        /// A customer clicked in the results (the press opens the cell's editor), then the phone
+        /// clicked and typed: the phone takes the keys, and Close asks to save the change.
+        /// </summary>
+        [Fact]
+        public void APhoneTypedAfterAClickInTheResults_IsAskedAboutOnClose()
+        {
+            Server.Store["customers"].Add(JObject.Parse("{ ID: 1, FirstName: 'Ann', LastName: 'Lee', Active: true }"));
+            Server.Store["customers"].Add(JObject.Parse("{ ID: 2, FirstName: 'Tom', LastName: 'Lee', Active: true }"));
+            bool asked = false;
+            UiQueue.Show(() => DebtorsServer.MakeForm(() => new ManageCustomersForm(false)), form => true, form =>
+            {
+                ((welrarixapp::WelraRix.App.Data.Customer.CustomerSearchObj)GateUi.Field<BindingSource>(form, "bsCustomerSearch").DataSource).LastNameLike = "Lee";
+                GateUi.Field<SimpleButton>(form, "btnSearch").PerformClick();
+                GateUi.PumpUntil(() => form.CurrentCustomer().ID == 1);
+                var results = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "grdSearchResults").Controls.OfType<DataGridView>().Single();
+                var row = results.GetCellDisplayRectangle(1, 1, false);
+                typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(results, new object[] { new MouseEventArgs(MouseButtons.Left, 1, row.X + 4, row.Y + 4, 0) });
+                GateUi.PumpUntil(() => form.CurrentCustomer().ID == 2);
+
+                var phone = GateUi.Find<TextBox>(GateUi.Field<TextEdit>(form, "txtPhone"));
+                phone.Focus();
+                Application.DoEvents();
+                Assert.True(phone.Focused);
+                GateUi.WhenShown<Form>(box => { asked = true; GateUi.Click(box, "No"); });
+                phone.Text = "021 555 0102";
+                GateUi.Field<SimpleButton>(form, "btnClose").PerformClick();
+            });
+            Assert.True(asked);
+        }
+
+        /// <summary>
         /// The loyalty programme's Issue and Expiry calendars draw their days: Mono's MonthCalendar
         /// leaves out a day whose line is taller than its font's height.
         /// </summary>
