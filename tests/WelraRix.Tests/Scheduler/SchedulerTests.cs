@@ -854,6 +854,36 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
+        /// Scheduler setup with one manager picked: Copy offers the week shown's next week, and OK
+        /// copies each day of the week onto it.
+        /// </summary>
+        [Fact]
+        public void Setup_CopyOneManager_CopiesTheWeekOntoTheNext()
+        {
+            var setup = new SchedulerSetupAPI();
+            foreach (int day in new[] { 0, 1 })
+                Pump(setup.Put_ManagerAvailability(new Setup.ManagerAvailability { NxID = Guid.NewGuid().ToString("N"), Fk_SysUser = Jo, StartDateTime = DateTime.Today.AddDays(day).AddHours(9), EndDateTime = DateTime.Today.AddDays(day).AddHours(12) }));
+            bool copied = false;
+            UiQueue.Run(context =>
+            {
+                using (var form = new SchedulerSetupForm())
+                {
+                    form.Show();
+                    var managers = Field<DevExpress.XtraEditors.ListBoxControl>(form, "lstManagers");
+                    GateUi.PumpUntil(() => context.RunPosted() && managers.ItemCount == 3);
+                    managers.SelectedIndex = 2;
+                    GateUi.WhenShown<popCopySchedulerAvailability>(popup => GateUi.Click(popup, "OK"));
+                    GateUi.WhenShown<Form>(box => { copied = true; GateUi.Click(box, "OK"); }, box => box.Text == "Copy result");
+                    Call(form, "btnCopyManager_Click", null, EventArgs.Empty);
+                    GateUi.PumpUntil(() => context.RunPosted() && copied);
+                }
+            });
+
+            var week = Pump(setup.Get_ManagerAvailability(DateTime.Today.AddDays(7), DateTime.Today.AddDays(13)));
+            Assert.Equal(new[] { 7, 8 }, week.Select(p => (p.StartDateTime.Date - DateTime.Today).Days).OrderBy(p => p).ToArray());
+        }
+
+        /// <summary>
         /// Product resources and managers: a manager ticked for a product is still ticked when the
         /// product is picked again after another, as its links are read again from the server.
         /// </summary>

@@ -112,7 +112,7 @@ namespace WelraRix.App.Forms.Scheduler
                 // source week start.
                 copyData.WeekMode = true;
                 copyData.DestinationStartDate = copyData.SourceDate.AddDays(7);
-                copyData.DestinationEndDate = copyData.SourceDate.AddDays(6);
+                copyData.DestinationEndDate = copyData.DestinationStartDate.AddDays(6);
                 copyData.Fk_SysUser_ToCopy = new List<int> { lstManager.Fk_SysUser };
                 copyForText = "Copy availability for manager <b>{0}</b> from week starting <b>{1:ddd d MMM yyyy}</b>".FormatEx(lstManager.Name, copyData.SourceDate);
             }
@@ -156,7 +156,7 @@ namespace WelraRix.App.Forms.Scheduler
                 // start.
                 copyData.WeekMode = true;
                 copyData.DestinationStartDate = copyData.SourceDate.AddDays(7);
-                copyData.DestinationEndDate = copyData.SourceDate.AddDays(6);
+                copyData.DestinationEndDate = copyData.DestinationStartDate.AddDays(6);
                 copyData.Fk_Resources_ToCopy = new List<int> { lstResource.Fk_Resource };
                 copyForText = "Copy availability for resource <b>{0}</b> from week starting <b>{1:ddd d MMM yyyy}</b>".FormatEx(lstResource.Name, copyData.SourceDate);
             }
