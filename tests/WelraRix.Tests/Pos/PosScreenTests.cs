@@ -430,6 +430,31 @@ namespace WelraRix.Tests.Pos
             Assert.Equal(System.Drawing.Color.White, after);
         }
 
+        /// <summary>
+        /// A tour code set (More > Tour code) on a finished sale opened from Find sale is kept with the
+        /// sale, so the tour's commission is reckoned from it.
+        /// </summary>
+        [Fact]
+        public void ATourCodeSetOnAFinishedSale_IsKeptWithTheSale()
+        {
+            _Server.Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: 6, NxGuid: 'a6', TillName: 'TILL1', PosStatusE: 50, PosTransE: 10, TransDateTime: '" + DateTime.Now.ToString("s") + "', Items: [{ Pk_PosTransItem: 60, Pk_RetailItem: 81, PluCode: 810, Description: 'Postcard', Units: 1, UnitListPriceEx: 1.7391, SequenceNum: 1 }] }"));
+            Func<string> kept = () => (string)_Server.Store["posTransactions"].Find("Pk_PosTransaction", 6)["TourCode"];
+            OnTill((pos, context) =>
+            {
+                pos.Poke(null, new PosForm.Poke_OpenSale { PK_PosTransaction = 6 }, null);
+                GateUi.WhenShown<PosForms.popTourCode>(pop =>
+                {
+                    GateUi.Find<TextBox>(pop).Text = "BUS1";
+                    GateUi.Click(pop, "OK");
+                    // The dialog closes once the server has the code.
+                    GateUi.PumpUntil(() => context.RunPosted() && pop.DialogResult == DialogResult.OK);
+                });
+                Press(pos, "Tour code");
+            });
+
+            Assert.Equal("BUS1", kept());
+        }
+
         [Fact]
         public void UnknownPlu_IsShownInTheTillsFooter()
         {
