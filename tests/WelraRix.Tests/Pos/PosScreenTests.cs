@@ -498,6 +498,31 @@ namespace WelraRix.Tests.Pos
             Assert.Contains("Postcard", message);
         }
 
+        /// <summary>
+        /// The till's Find held sale lists the held sales (the seed's sale 1 and one more), not the
+        /// day's settled ones, which are many here, so their list comes back last.
+        /// </summary>
+        [Fact]
+        public void FindHeldSale_ListsTheHeldSales()
+        {
+            _Server.Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: 7, TillName: 'TILL1', PosStatusE: 30, PosTransE: 10, TransDateTime: '" + DateTime.Now.ToString("s") + "', Items: [] }"));
+            for (int pk = 100; pk < 1600; pk++)
+            {
+                _Server.Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: " + pk + ", TillName: 'TILL1', PosStatusE: 50, PosTransE: 10, TransDateTime: '" + DateTime.Now.ToString("s") + "', Items: [{ Description: 'Postcard', Units: 1, UnitListPriceEx: 2 }] }"));
+            }
+            int[] listed = null;
+            OnTill((pos, context) =>
+            {
+                Press(pos, "Find held sale");
+                var find = Application.OpenForms.OfType<PosForms.FindSaleForm>().Single();
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                GateUi.PumpUntil(() => context.RunPosted() && watch.ElapsedMilliseconds > 3000);
+                listed = GateUi.Field<BindingSource>(find, "bsSales").List.Cast<welrarixapp::WelraRix.Server.Database.BusinessObjects.PosBO.TransactionSummary>().Select(p => p.PK_PosTransaction).ToArray();
+            });
+
+            Assert.Equal(new[] { 7, 1 }, listed);
+        }
+
         [Fact]
         public void FindHeldSale_OpensTheHeldTab()
         {

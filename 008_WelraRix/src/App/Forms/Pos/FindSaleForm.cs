@@ -267,9 +267,9 @@ namespace WelraRix.App.Forms.Pos
 		private void FindSaleForm_Shown(object sender, EventArgs e)
 		{
 			// Runs only when no poke has searched first, so a plain open still fills the grid
-			// once.
-			if (!SearchDone)
-				DoSearch();
+			// once. Mono raises Shown inside Show, before the poke that opened the screen picks its
+			// tab, so the check waits for the queued messages, as Windows raises Shown after them.
+			BeginInvoke(new Action(() => { if (!SearchDone) DoSearch(); }));
 		}
 
 		private async void FindSaleForm_Load(object sender, EventArgs e)
