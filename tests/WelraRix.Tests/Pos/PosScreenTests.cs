@@ -430,6 +430,31 @@ namespace WelraRix.Tests.Pos
             Assert.Equal(System.Drawing.Color.White, after);
         }
 
+        /// <summary>
+        /// A tour code set (More > Tour code) on a finished sale opened from Find sale is kept with the
+        /// sale, so the tour's commission is reckoned from it.
+        /// </summary>
+        [Fact]
+        public void ATourCodeSetOnAFinishedSale_IsKeptWithTheSale()
+        {
+            _Server.Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: 6, NxGuid: 'a6', TillName: 'TILL1', PosStatusE: 50, PosTransE: 10, TransDateTime: '" + DateTime.Now.ToString("s") + "', Items: [{ Pk_PosTransItem: 60, Pk_RetailItem: 81, PluCode: 810, Description: 'Postcard', Units: 1, UnitListPriceEx: 1.7391, SequenceNum: 1 }] }"));
+            Func<string> kept = () => (string)_Server.Store["posTransactions"].Find("Pk_PosTransaction", 6)["TourCode"];
+            OnTill((pos, context) =>
+            {
+                pos.Poke(null, new PosForm.Poke_OpenSale { PK_PosTransaction = 6 }, null);
+                GateUi.WhenShown<PosForms.popTourCode>(pop =>
+                {
+                    GateUi.Find<TextBox>(pop).Text = "BUS1";
+                    GateUi.Click(pop, "OK");
+                    // The dialog closes once the server has the code.
+                    GateUi.PumpUntil(() => context.RunPosted() && pop.DialogResult == DialogResult.OK);
+                });
+                Press(pos, "Tour code");
+            });
+
+            Assert.Equal("BUS1", kept());
+        }
+
         [Fact]
         public void UnknownPlu_IsShownInTheTillsFooter()
         {
@@ -471,6 +496,31 @@ namespace WelraRix.Tests.Pos
             Assert.True(run.Wait(60000), "The till's dialogs waited for the server on their own thread.");
             Assert.Contains("Kiri  balance", found);
             Assert.Contains("Postcard", message);
+        }
+
+        /// <summary>
+        /// The till's Find held sale lists the held sales (the seed's sale 1 and one more), not the
+        /// day's settled ones, which are many here, so their list comes back last.
+        /// </summary>
+        [Fact]
+        public void FindHeldSale_ListsTheHeldSales()
+        {
+            _Server.Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: 7, TillName: 'TILL1', PosStatusE: 30, PosTransE: 10, TransDateTime: '" + DateTime.Now.ToString("s") + "', Items: [] }"));
+            for (int pk = 100; pk < 1600; pk++)
+            {
+                _Server.Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: " + pk + ", TillName: 'TILL1', PosStatusE: 50, PosTransE: 10, TransDateTime: '" + DateTime.Now.ToString("s") + "', Items: [{ Description: 'Postcard', Units: 1, UnitListPriceEx: 2 }] }"));
+            }
+            int[] listed = null;
+            OnTill((pos, context) =>
+            {
+                Press(pos, "Find held sale");
+                var find = Application.OpenForms.OfType<PosForms.FindSaleForm>().Single();
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                GateUi.PumpUntil(() => context.RunPosted() && watch.ElapsedMilliseconds > 3000);
+                listed = GateUi.Field<BindingSource>(find, "bsSales").List.Cast<welrarixapp::WelraRix.Server.Database.BusinessObjects.PosBO.TransactionSummary>().Select(p => p.PK_PosTransaction).ToArray();
+            });
+
+            Assert.Equal(new[] { 7, 1 }, listed);
         }
 
         [Fact]
