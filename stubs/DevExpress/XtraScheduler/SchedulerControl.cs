@@ -107,9 +107,14 @@ namespace DevExpress.XtraScheduler
                 _start = day;
                 _selectedInterval = new TimeInterval(day + _selectedInterval.Start.TimeOfDay, _selectedInterval.Duration);
                 SelectedAppointments.Clear();
-                Invalidate();
-                VisibleIntervalChanged?.Invoke(this, EventArgs.Empty);
+                VisibleIntervalMoved();
             }
+        }
+
+        internal void VisibleIntervalMoved()
+        {
+            Invalidate();
+            VisibleIntervalChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public SchedulerDataStorage DataStorage

@@ -153,6 +153,7 @@ namespace DevExpress.XtraScheduler
     public class DayView : SchedulerViewBase
     {
         private TimeSpan? _topRowTime;
+        private int _dayCount = 1;
 
         public DayView(SchedulerControl control) : base(control) { }
 
@@ -168,7 +169,8 @@ namespace DevExpress.XtraScheduler
         public bool ShowDayHeaders { get; set; } = true;
         public bool ShowAllDayArea { get; set; } = true;
         public bool ShowWorkTimeOnly { get; set; }
-        public int DayCount { get; set; } = 1;
+        // A changed day count changes the days shown, as a move of Start does.
+        public int DayCount { get { return _dayCount; } set { if (value != _dayCount) { _dayCount = value; Control.VisibleIntervalMoved(); } } }
         public int ResourcesPerPage { get; set; }
         public int RowHeight { get; set; }
         public int StatusLineWidth { get; set; } = 5;

@@ -802,6 +802,30 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
+        /// Scheduler setup: a staff member picked in its list shows their week, with the
+        /// availability set on each of its days, not only on the day shown before.
+        /// </summary>
+        [Fact]
+        public void Setup_AStaffMemberPicked_ShowsTheirAvailabilityOnEachDayOfTheWeek()
+        {
+            foreach (var day in new[] { DateTime.Today, DateTime.Today.AddDays(3) })
+                Server.Store["managerAvailability"].Add(JObject.FromObject(new { NxID = Guid.NewGuid().ToString("N"), Fk_SysUser = Jo, StartDateTime = day.AddHours(9), EndDateTime = day.AddHours(12), StatusE = 0 }));
+            Func<SchedulerSetupForm, int> shown = form => ((System.Collections.IList)Field<DevExpress.XtraScheduler.SchedulerDataStorage>(form, "schedulerDataStorage").Appointments.DataSource)?.Count ?? 0;
+            UiQueue.Run(context =>
+            {
+                using (var form = new SchedulerSetupForm())
+                {
+                    form.Show();
+                    var staff = Field<DevExpress.XtraEditors.ListBoxControl>(form, "lstManagers");
+                    GateUi.PumpUntil(() => context.RunPosted() && staff.ItemCount == 3 && shown(form) == 1);
+                    staff.SelectedIndex = 2;
+
+                    GateUi.PumpUntil(() => context.RunPosted() && shown(form) == 2);
+                }
+            });
+        }
+
+        /// <summary>
         /// The hire popup with Transport ticked keeps the hire times at which a product of the code
         /// "transport" departs: of the kayaks' 9:00 and 11:00, the 11:00 of a run of the boat, whose
         /// service the seed's Transport product departs on.
