@@ -154,6 +154,7 @@ namespace DevExpress.XtraScheduler
     {
         private TimeSpan? _topRowTime;
         private int _dayCount = 1;
+        private TimeSpan _timeScale = TimeSpan.FromMinutes(30);
 
         public DayView(SchedulerControl control) : base(control) { }
 
@@ -163,7 +164,7 @@ namespace DevExpress.XtraScheduler
         public TimeRulerCollection TimeRulers { get; } = new TimeRulerCollection { new TimeRuler() };
         public AppointmentDisplayOptions AppointmentDisplayOptions { get; } = new AppointmentDisplayOptions();
         public TimeIndicatorDisplayOptions TimeIndicatorDisplayOptions { get; } = new TimeIndicatorDisplayOptions();
-        public TimeSpan TimeScale { get; set; } = TimeSpan.FromMinutes(30);
+        public TimeSpan TimeScale { get { return _timeScale; } set { _timeScale = value; Control.Invalidate(); } }
         public TimeOfDayInterval WorkTime { get; set; } = new TimeOfDayInterval(TimeSpan.FromHours(9), TimeSpan.FromHours(18));
         public TimeOfDayInterval VisibleTime { get; set; } = new TimeOfDayInterval();
         public bool ShowDayHeaders { get; set; } = true;

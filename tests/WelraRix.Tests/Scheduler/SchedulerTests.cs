@@ -720,6 +720,30 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
+        /// Scheduler notes: a Time Interval button (15) redraws the board in rows of its minutes.
+        /// </summary>
+        [Fact]
+        public void SchedulerNotes_ATimeIntervalButton_RedrawsTheBoardInItsRows()
+        {
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var board = GateUi.Find<welrarixapp::WelraRix.App.Content.Scheduler.ContentSchedulerCtrl>(main.ShowForm("welrarix.schedulernotes"));
+                var scheduler = GateUi.Field<DevExpress.XtraScheduler.SchedulerControl>(board, "Scheduler");
+                var painter = typeof(DevExpress.XtraScheduler.SchedulerControl).GetProperty("Painter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(scheduler);
+                Func<TimeSpan> drawnRow = () =>
+                {
+                    var rows = ((DevExpress.XtraScheduler.Drawing.DayViewInfo)painter.GetType().GetProperty("LastPainted").GetValue(painter))?.VisibleRows;
+                    return rows == null || rows.Count < 2 ? TimeSpan.Zero : rows[1].Time - rows[0].Time;
+                };
+                GateUi.PumpUntil(() => context.RunPosted() && drawnRow() == TimeSpan.FromMinutes(30));
+
+                Call(GateUi.Field<DevExpress.XtraEditors.CheckButton>(board, "btnInterval15"), "OnClick", EventArgs.Empty);
+
+                GateUi.PumpUntil(() => context.RunPosted() && drawnRow() == TimeSpan.FromMinutes(15), 3000);
+            });
+        }
+
+        /// <summary>
         /// Scheduler notes draws a booking of the seeded kayak hire on its product's colour, opaque,
         /// with its text in a contrasting colour (not white on the board's white).
         /// </summary>
