@@ -153,6 +153,8 @@ namespace DevExpress.XtraScheduler
     public class DayView : SchedulerViewBase
     {
         private TimeSpan? _topRowTime;
+        private int _dayCount = 1;
+        private TimeSpan _timeScale = TimeSpan.FromMinutes(30);
 
         public DayView(SchedulerControl control) : base(control) { }
 
@@ -162,13 +164,14 @@ namespace DevExpress.XtraScheduler
         public TimeRulerCollection TimeRulers { get; } = new TimeRulerCollection { new TimeRuler() };
         public AppointmentDisplayOptions AppointmentDisplayOptions { get; } = new AppointmentDisplayOptions();
         public TimeIndicatorDisplayOptions TimeIndicatorDisplayOptions { get; } = new TimeIndicatorDisplayOptions();
-        public TimeSpan TimeScale { get; set; } = TimeSpan.FromMinutes(30);
+        public TimeSpan TimeScale { get { return _timeScale; } set { _timeScale = value; Control.Invalidate(); } }
         public TimeOfDayInterval WorkTime { get; set; } = new TimeOfDayInterval(TimeSpan.FromHours(9), TimeSpan.FromHours(18));
         public TimeOfDayInterval VisibleTime { get; set; } = new TimeOfDayInterval();
         public bool ShowDayHeaders { get; set; } = true;
         public bool ShowAllDayArea { get; set; } = true;
         public bool ShowWorkTimeOnly { get; set; }
-        public int DayCount { get; set; } = 1;
+        // A changed day count changes the days shown, as a move of Start does.
+        public int DayCount { get { return _dayCount; } set { if (value != _dayCount) { _dayCount = value; Control.VisibleIntervalMoved(); } } }
         public int ResourcesPerPage { get; set; }
         public int RowHeight { get; set; }
         public int StatusLineWidth { get; set; } = 5;

@@ -720,6 +720,30 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
+        /// Scheduler notes: a Time Interval button (15) redraws the board in rows of its minutes.
+        /// </summary>
+        [Fact]
+        public void SchedulerNotes_ATimeIntervalButton_RedrawsTheBoardInItsRows()
+        {
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var board = GateUi.Find<welrarixapp::WelraRix.App.Content.Scheduler.ContentSchedulerCtrl>(main.ShowForm("welrarix.schedulernotes"));
+                var scheduler = GateUi.Field<DevExpress.XtraScheduler.SchedulerControl>(board, "Scheduler");
+                var painter = typeof(DevExpress.XtraScheduler.SchedulerControl).GetProperty("Painter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(scheduler);
+                Func<TimeSpan> drawnRow = () =>
+                {
+                    var rows = ((DevExpress.XtraScheduler.Drawing.DayViewInfo)painter.GetType().GetProperty("LastPainted").GetValue(painter))?.VisibleRows;
+                    return rows == null || rows.Count < 2 ? TimeSpan.Zero : rows[1].Time - rows[0].Time;
+                };
+                GateUi.PumpUntil(() => context.RunPosted() && drawnRow() == TimeSpan.FromMinutes(30));
+
+                Call(GateUi.Field<DevExpress.XtraEditors.CheckButton>(board, "btnInterval15"), "OnClick", EventArgs.Empty);
+
+                GateUi.PumpUntil(() => context.RunPosted() && drawnRow() == TimeSpan.FromMinutes(15), 3000);
+            });
+        }
+
+        /// <summary>
         /// Scheduler notes draws a booking of the seeded kayak hire on its product's colour, opaque,
         /// with its text in a contrasting colour (not white on the board's white).
         /// </summary>
@@ -799,6 +823,30 @@ namespace WelraRix.Tests.Scheduler
         {
             UiQueue.Show(() => new popCopySchedulerAvailability(new Setup.CopyAvailability { DestinationStartDate = Server.Day, DestinationEndDate = Server.Day }, "Copy"), form => true, form => GateUi.AssertCalendarsDrawTheirDays(form, "dtFrom", "dtTo"));
             UiQueue.Show(() => new welrarixapp::WelraRix.App.Content.Scheduler.SchedulerAppointmentNotePopup(new SchedulerNoteObj { StartDateTime = Server.Day.AddHours(9), EndDateTime = Server.Day.AddHours(10) }, null), form => true, form => GateUi.AssertCalendarsDrawTheirDays(form, "dtStart", "dtEnd"));
+        }
+
+        /// <summary>
+        /// Scheduler setup: a staff member picked in its list shows their week, with the
+        /// availability set on each of its days, not only on the day shown before.
+        /// </summary>
+        [Fact]
+        public void Setup_AStaffMemberPicked_ShowsTheirAvailabilityOnEachDayOfTheWeek()
+        {
+            foreach (var day in new[] { DateTime.Today, DateTime.Today.AddDays(3) })
+                Server.Store["managerAvailability"].Add(JObject.FromObject(new { NxID = Guid.NewGuid().ToString("N"), Fk_SysUser = Jo, StartDateTime = day.AddHours(9), EndDateTime = day.AddHours(12), StatusE = 0 }));
+            Func<SchedulerSetupForm, int> shown = form => ((System.Collections.IList)Field<DevExpress.XtraScheduler.SchedulerDataStorage>(form, "schedulerDataStorage").Appointments.DataSource)?.Count ?? 0;
+            UiQueue.Run(context =>
+            {
+                using (var form = new SchedulerSetupForm())
+                {
+                    form.Show();
+                    var staff = Field<DevExpress.XtraEditors.ListBoxControl>(form, "lstManagers");
+                    GateUi.PumpUntil(() => context.RunPosted() && staff.ItemCount == 3 && shown(form) == 1);
+                    staff.SelectedIndex = 2;
+
+                    GateUi.PumpUntil(() => context.RunPosted() && shown(form) == 2);
+                }
+            });
         }
 
         /// <summary>
