@@ -714,8 +714,7 @@ namespace NxServer.Routes
 
         /// <summary>
         /// Whether the booking can be moved to the new time, resource and manager: Response lists
-        /// the clashes with other active bookings and the time outside the resource's availability,
-        /// empty when there are none.
+        /// the clashes with other active bookings, empty when there are none.
         /// </summary>
         private static object CheckSaveable(Request r)
         {
