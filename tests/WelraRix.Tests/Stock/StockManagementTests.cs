@@ -463,6 +463,43 @@ namespace WelraRix.Tests.Stock
             Assert.Equal(4, (await Stock.Get_RetailAdjustment_Items(id)).Single().UnitsResult);
         }
 
+        /// <summary>
+        /// Units typed in an adjustment's add-new row, with no item picked, make a line that Save
+        /// drops: the grid then shows the saved lines, where it drew a red cross and the save ended
+        /// in "Object reference not set".
+        /// </summary>
+        [Fact]
+        public async Task Save_drops_a_line_with_no_item_and_shows_the_saved_lines()
+        {
+            GateUi.EnsureDisplay();
+            var adjustment = new StockBO.RetailAdjustment { Fk_Location = Shop, AdjustmentDate = DateTime.Today };
+            adjustment.Items.Add(new StockBO.RetailAdjustItem { Fk_RetailItem = Beanie, UnitsChange = -2 });
+            int id = await Stock.Put_RetailAdjustment(adjustment);
+
+            string[] shown = null;
+            OnScreen((form, context) =>
+            {
+                var items = GateUi.Field<BindingSource>(form, "bsAdjustmentItems");
+                GateUi.PumpUntil(() => context.RunPosted() && (GateUi.Field<BindingSource>(form, "bsAdjustment").Current as StockBO.RetailAdjustment)?.Fk_RetailAdjustment == id && items.Count == 1);
+                var grid = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridControlAdjustment").Controls.OfType<DataGridView>().Single();
+                int units = grid.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "UnitsChange").Index;
+                grid.CurrentCell = grid[units, 1];
+                grid.BeginEdit(true);
+                GateUi.PumpUntil(() => context.RunPosted() && grid.EditingControl != null);
+                grid.EditingControl.Text = "1";
+                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Enter });
+                GateUi.PumpUntil(() => context.RunPosted() && items.Count == 2);
+                object before = items.DataSource;
+                GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "BtnSaveAdjustment").PerformClick();
+                GateUi.PumpUntil(() => context.RunPosted() && items.DataSource != before);
+                using (var bitmap = new System.Drawing.Bitmap(grid.Width, grid.Height))
+                    grid.DrawToBitmap(bitmap, grid.ClientRectangle);
+                shown = grid.Rows.Cast<DataGridViewRow>().Take(items.Count).Select(r => r.Cells[units].FormattedValue?.ToString()).ToArray();
+            });
+
+            Assert.Equal(new[] { "-2" }, shown);
+        }
+
         [Fact]
         public async Task Stock_labels_print_one_label_a_unit_to_a_file()
         {

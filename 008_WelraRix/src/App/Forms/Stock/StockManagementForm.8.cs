@@ -496,8 +496,9 @@ namespace WelraRix.App.Forms.Stock
                 NxDialogExtra.Exclamation(this, "Choose the location first.", "Save");
                 return;
             }
-            // A grid line with no item chosen is no line.
+            // A grid line with no item chosen is no line; the grid is told its list is shorter.
             purchase.Items.RemoveAll(p => p.Fk_RetailItem == 0);
+            lines.ResetBindings(false);
             using (new HourGlassII())
             {
                 int id = await _StockAPI.Put_RetailPurchase(purchase);
@@ -520,6 +521,7 @@ namespace WelraRix.App.Forms.Stock
                 return;
             }
             transfer.Items.RemoveAll(p => p.Fk_RetailItem == 0);
+            bsTransferItems.ResetBindings(false);
             using (new HourGlassII())
             {
                 int id = await _StockAPI.Put_RetailTransfer(transfer);
@@ -542,6 +544,7 @@ namespace WelraRix.App.Forms.Stock
                 return;
             }
             adjustment.Items.RemoveAll(p => p.Fk_RetailItem == 0);
+            bsAdjustmentItems.ResetBindings(false);
             using (new HourGlassII())
             {
                 int id = await _StockAPI.Put_RetailAdjustment(adjustment);
