@@ -517,36 +517,45 @@ namespace WelraRix.Tests.Stock
         }
 
         /// <summary>
-        /// The stock count sends its adjustment's id back when its counts are applied: the screen
-        /// shows that adjustment with its lines and its month's summary.
+        /// The stock count sends its adjustment's id back when its counts are applied: the screen,
+        /// open since before the counts were applied, shows that adjustment with its lines and its
+        /// month's summary at the adjustment's new total.
         /// </summary>
         [Fact]
         public async Task The_screen_shows_the_adjustment_the_stock_count_sends_back()
         {
             GateUi.EnsureDisplay();
             var adjustment = new StockBO.RetailAdjustment { Fk_Location = Shop, AdjustmentDate = DateTime.Today };
-            adjustment.Items.Add(new StockBO.RetailAdjustItem { Fk_RetailItem = Beanie, UnitsChange = 3 });
+            adjustment.Items.Add(new StockBO.RetailAdjustItem { Fk_RetailItem = Beanie, UnitsChange = 3, UnitCostEx = 11.50m });
             int id = await Stock.Put_RetailAdjustment(adjustment);
+            int count = await Stock.Put_StockCount(new welrarixapp::WelraRix.App.Utility.StockCount { Fk_RetailAdjustment = id, UserCode = "ANN" });
+            await Stock.Put_StockCountItem(new welrarixapp::WelraRix.App.Utility.StockCountItem { Fk_StockCount = count, Fk_RetailItem = Beanie, Count = 5 });
 
             string caption = null;
             int lines = 0, summaryRows = 0;
+            object[] totals = null;
             UiQueue.Run(context =>
             {
                 using (var form = new StockManagementForm())
                 {
                     form.Show();
+                    var summary = GateUi.Field<BindingSource>(form, "bsSummary");
+                    GateUi.PumpUntil(() => context.RunPosted() && summary.Count == 1);
+                    Task.Run(() => Stock.Put_UpdateStockTakeFromCounts(id)).Wait();
                     form.Poke(null, id, null);
                     var label = form.Controls.Find("lblSelectedTab", true).Single();
                     GateUi.PumpUntil(() => context.RunPosted() && label.Text == "Adjustment " + id);
                     caption = label.Text;
                     lines = ((IList)GateUi.Field<BindingSource>(form, "bsAdjustmentItems").DataSource).Count;
-                    summaryRows = ((IList)GateUi.Field<BindingSource>(form, "bsSummary").DataSource).Count;
+                    summaryRows = ((IList)summary.DataSource).Count;
+                    totals = new object[] { ((StockBO.RetailSummary)summary[0]).Amount, ((StockBO.RetailAdjustment)GateUi.Field<BindingSource>(form, "bsAdjustment").Current).TotalCost };
                 }
             });
 
             Assert.Equal("Adjustment " + id, caption);
             Assert.Equal(1, lines);
             Assert.Equal(1, summaryRows);
+            Assert.Equal(new object[] { 57.50m, 57.50m }, totals);
         }
 
         /// <summary>

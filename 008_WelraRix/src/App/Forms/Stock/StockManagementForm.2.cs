@@ -97,7 +97,9 @@ namespace WelraRix.App.Forms.Stock
             }
             else if (data is int fk_RetailAdjustment)
             {
-                // The stock count sends back the adjustment its counts were added to.
+                // The stock count sends back the adjustment its counts were added to; the month's
+                // list is read again for its new total.
+                await LoadSearchGrid();
                 await NavigateToAdjustment(fk_RetailAdjustment);
             }
         }
