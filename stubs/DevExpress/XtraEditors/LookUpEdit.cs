@@ -264,7 +264,7 @@ namespace DevExpress.XtraEditors
             var box = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.None, Font = Font };
             foreach (var item in Properties.Items)
             {
-                box.Items.Add(item);
+                box.Items.Add(item ?? string.Empty);
             }
             box.SelectedIndex = Math.Min(SelectedIndex, box.Items.Count - 1);
             box.Size = new Size(Math.Max(Width, Properties.PopupWidth), Math.Max(1, Math.Min(box.Items.Count, Properties.DropDownRows)) * box.ItemHeight + 4);
@@ -287,7 +287,7 @@ namespace DevExpress.XtraEditors
         {
             if (box.SelectedIndex >= 0)
             {
-                ClosePopup(box.SelectedItem, true, PopupCloseMode.Normal);
+                ClosePopup(Properties.Items[box.SelectedIndex], true, PopupCloseMode.Normal);
             }
         }
 

@@ -356,6 +356,22 @@ namespace WelraRix.Tests.Products
             });
         }
 
+        /// <summary>The Details tab's Category drop-down opens on the categories in use, a product with none among them.</summary>
+        [Fact]
+        public void TheCategoryDropDown_OpensWithTheEmptyCategoryOfAProductWithNone()
+        {
+            var product = HeliHike(false);
+            OnManagePricing(product, (f, queue) =>
+            {
+                var category = GateUi.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "dlbProdGroup1");
+                GateUi.PumpUntil(() => queue.RunPosted() && category.Properties.Items.Count == 1 && category.Enabled);
+                category.ShowPopup();
+                var list = (System.Windows.Forms.ListBox)typeof(DevExpress.XtraEditors.PopupBaseEdit).GetField("popupContent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(category);
+                Assert.Equal(new object[] { "" }, list.Items.Cast<object>());
+                category.CancelPopup();
+            });
+        }
+
         /// <summary>Glacier Heli Tours' Heli hike priced 300 and 150 with its component, and a second season from 30 days on where asked.</summary>
         private Product HeliHike(bool nextSeason)
         {
