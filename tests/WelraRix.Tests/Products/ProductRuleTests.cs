@@ -261,6 +261,26 @@ namespace WelraRix.Tests.Products
             });
         }
 
+        /// <summary>A product renamed and saved is still the one shown, ahead of the company's other product.</summary>
+        [Fact]
+        public void ARenamedProduct_IsStillTheOneShownAfterSave()
+        {
+            var product = HeliHike(false);
+            Server.AddEntity("AddProduct", Server.Rows<Contact>().Single(p => p.ContactID == product.Fk_Contact), "Glacier walk", Product.eType.Activity);
+            OnManagePricing(product, (f, queue) =>
+            {
+                var bsProduct = GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsProduct");
+                GateUi.PumpUntil(() => queue.RunPosted() && bsProduct.Count == 2 && PricingLines(f)?.Count == 2);
+                var shown = (Product)bsProduct.Current;
+                Assert.Equal(product.ProductID, shown.ProductID);
+                shown.ProdName = "Heli hike and glacier";
+
+                typeof(ManageProductForm).GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                GateUi.PumpUntil(() => queue.RunPosted() && bsProduct.Current != shown && bsProduct.Count == 2, 5000);
+                Assert.Equal("Heli hike and glacier", ((Product)bsProduct.Current).ProdName);
+            });
+        }
+
         /// <summary>Prices changed in Product setup's pivot show in Manage pricing, which opens on them with no unsaved change.</summary>
         [Fact]
         public void PricesChangedInProductSetup_OpenInManagePricingWithNoUnsavedChange()

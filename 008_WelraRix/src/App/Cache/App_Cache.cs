@@ -180,13 +180,22 @@ namespace WelraRix.App.Cache
                 {
                     foreach (var row in table.Changes)
                     {
-                        Execute(connection, $"DELETE FROM [{table.TableName}] WHERE [{table.PrimaryKeyFieldName}] = @p0", row.PrimaryKey);
-                        if (row.ChangeAction == AppBaseDTO.DbAction.Insert || row.ChangeAction == AppBaseDTO.DbAction.Update)
+                        bool write = row.ChangeAction == AppBaseDTO.DbAction.Insert || row.ChangeAction == AppBaseDTO.DbAction.Update;
+                        var fields = new List<string>() { table.PrimaryKeyFieldName };
+                        var values = new List<object>() { row.PrimaryKey };
+                        if (write)
                         {
-                            var fields = new List<string>() { table.PrimaryKeyFieldName };
-                            var values = new List<object>() { row.PrimaryKey };
                             fields.AddRange(table.FieldNames.Where(p => p != table.PrimaryKeyFieldName));
                             values.AddRange(row.Values.Where((p, i) => table.FieldNames[i] != table.PrimaryKeyFieldName));
+                        }
+                        // A changed row is updated where it is stored, as the screens list a table's rows in that order.
+                        if (row.ChangeAction == AppBaseDTO.DbAction.Update && Execute(connection, $"UPDATE [{table.TableName}] SET {string.Join(", ", fields.Select((p, i) => $"[{p}] = @p{i}"))} WHERE [{table.PrimaryKeyFieldName}] = @p0", values.ToArray()) > 0)
+                        {
+                            continue;
+                        }
+                        Execute(connection, $"DELETE FROM [{table.TableName}] WHERE [{table.PrimaryKeyFieldName}] = @p0", row.PrimaryKey);
+                        if (write)
+                        {
                             var names = fields.Select((p, i) => "@p" + i);
                             Execute(connection, $"INSERT INTO [{table.TableName}] ({string.Join(", ", fields.Select(p => "[" + p + "]"))}) VALUES ({string.Join(", ", names)})", values.ToArray());
                         }
@@ -212,7 +221,7 @@ namespace WelraRix.App.Cache
             return connection;
         }
 
-        private static void Execute(SqlCeConnection connection, string sql, params object[] values)
+        private static int Execute(SqlCeConnection connection, string sql, params object[] values)
         {
             using (var command = new SqlCeCommand(sql, connection))
             {
@@ -220,7 +229,7 @@ namespace WelraRix.App.Cache
                 {
                     command.Parameters.Add(new SqlCeParameter("@p" + i, values[i] ?? DBNull.Value));
                 }
-                command.ExecuteNonQuery();
+                return command.ExecuteNonQuery();
             }
         }
 
