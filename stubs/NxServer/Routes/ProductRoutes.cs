@@ -484,7 +484,8 @@ namespace NxServer.Routes
                     {
                         continue;
                     }
-                    var product = ComponentOptions(store, (int)fk_Component, null).FirstOrDefault(p => Json.Same(p, "RemoteCode", Json.Str(option, "Code")));
+                    // A retail item's one option, the item at its price, prices every package option.
+                    var product = ComponentOptions(store, (int)fk_Component, null).FirstOrDefault(p => Json.Long(component, "Fk_RetailItem") != 0 || Json.Same(p, "RemoteCode", Json.Str(option, "Code")));
                     decimal? retail = product == null ? (decimal?)null : (decimal)product["RetailPrice"] * Math.Max(1, Json.Int(component, "Units"));
                     lines.Add(new JObject
                     {

@@ -90,6 +90,21 @@ namespace WelraRix.Tests.Products
             Assert.True((await grouping.Get_PackageGroupPackage(fk_Group)).Single(p => p.Fk_Package == fk_Package).Active);
         }
 
+        /// <summary>A package's retail item is priced in its options at the item's price, beside its product's price.</summary>
+        [Fact]
+        public async Task APackagesRetailItem_IsPricedInItsOptions()
+        {
+            int fk_Product = (await Server.AddPricedActivity("Jet Boats Ltd", "Jet ride", 99m, 59m)).ProductID;
+            int fk_Package = await AddJetPackage();
+            await Server.AddRow(DynamicFormAPI.TableNames.PackageComponent, ("Fk_Package", fk_Package), ("Fk_Product", fk_Product), ("Units", 1), ("DayOffset", 0), ("Group", 0), ("Active", true));
+            await Server.AddRow(DynamicFormAPI.TableNames.PackageComponent, ("Fk_Package", fk_Package), ("Fk_RetailItem", 3), ("Units", 1), ("DayOffset", 0), ("Group", 0), ("Active", true));
+            await Server.AddRow(DynamicFormAPI.TableNames.PackageOption, ("Fk_Package", fk_Package), ("Code", "ADULT"), ("Places", 1), ("ListOrder", 0), ("Active", true));
+
+            var packages = new PackageAPI(App_Session.HttpClientApi);
+            await packages.Method_BuildOptions(fk_Package);
+            Assert.Equal(new[] { 30m, 99m }, (await packages.Get_Options(fk_Package)).Select(p => p.UnitPrice).OrderBy(p => p));
+        }
+
         /// <summary>
         /// Products > Packaging: the Package detail tab shows the package's fields, in sight, below
         /// the space its designer left for them.
