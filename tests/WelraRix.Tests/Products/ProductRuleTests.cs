@@ -81,8 +81,9 @@ namespace WelraRix.Tests.Products
                 Assert.Equal(prodCompID, (int)current.GetValue(form));
                 Assert.Equal(season, GateUi.Field<welrarixapp::WelraRix.App.UiControls.DropListEx>(form, "lstPriceSeason").EditValue);
 
-                // The product picked in the tree shows the season's price.
+                // The product picked in the tree, which shows each product once, in its one column of captions, shows the season's price.
                 var tree = GateUi.Field<DevExpress.XtraTreeList.TreeList>(form, "treeProducts");
+                Assert.Equal(new[] { "Caption" }, Enumerable.Range(0, tree.Columns.Count).Select(i => tree.Columns[i]).Where(p => p.Visible).Select(p => p.FieldName));
                 tree.FocusedNode = tree.GetNodeList().Single(n => n.ParentNode != null);
                 var pivot = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridPriceOption");
                 GateUi.PumpUntil(() => context.RunPosted() && (pivot.DataSource as System.Data.DataTable)?.Rows.Count > 0);

@@ -136,7 +136,8 @@ namespace DevExpress.XtraTreeList.Columns
         {
             column.TreeList = _treeList;
             _items.Add(column);
-            if (column.VisibleIndex < 0 && column.Name == null && !column.Visible)
+            // A column added in code shows only where the tree shows none, as a tree's own columns stay its display.
+            if (column.VisibleIndex < 0 && column.Name == null && !column.Visible && !_items.Any(c => c.Visible))
             {
                 column.Visible = true;
             }
