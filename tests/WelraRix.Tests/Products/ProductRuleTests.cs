@@ -81,8 +81,9 @@ namespace WelraRix.Tests.Products
                 Assert.Equal(prodCompID, (int)current.GetValue(form));
                 Assert.Equal(season, GateUi.Field<welrarixapp::WelraRix.App.UiControls.DropListEx>(form, "lstPriceSeason").EditValue);
 
-                // The product picked in the tree shows the season's price.
+                // The product picked in the tree, which shows each product once, in its one column of captions, shows the season's price.
                 var tree = GateUi.Field<DevExpress.XtraTreeList.TreeList>(form, "treeProducts");
+                Assert.Equal(new[] { "Caption" }, Enumerable.Range(0, tree.Columns.Count).Select(i => tree.Columns[i]).Where(p => p.Visible).Select(p => p.FieldName));
                 tree.FocusedNode = tree.GetNodeList().Single(n => n.ParentNode != null);
                 var pivot = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridPriceOption");
                 GateUi.PumpUntil(() => context.RunPosted() && (pivot.DataSource as System.Data.DataTable)?.Rows.Count > 0);
@@ -261,6 +262,26 @@ namespace WelraRix.Tests.Products
             });
         }
 
+        /// <summary>A product renamed and saved is still the one shown, ahead of the company's other product.</summary>
+        [Fact]
+        public void ARenamedProduct_IsStillTheOneShownAfterSave()
+        {
+            var product = HeliHike(false);
+            Server.AddEntity("AddProduct", Server.Rows<Contact>().Single(p => p.ContactID == product.Fk_Contact), "Glacier walk", Product.eType.Activity);
+            OnManagePricing(product, (f, queue) =>
+            {
+                var bsProduct = GateUi.Field<System.Windows.Forms.BindingSource>(f, "bsProduct");
+                GateUi.PumpUntil(() => queue.RunPosted() && bsProduct.Count == 2 && PricingLines(f)?.Count == 2);
+                var shown = (Product)bsProduct.Current;
+                Assert.Equal(product.ProductID, shown.ProductID);
+                shown.ProdName = "Heli hike and glacier";
+
+                typeof(ManageProductForm).GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                GateUi.PumpUntil(() => queue.RunPosted() && bsProduct.Current != shown && bsProduct.Count == 2, 5000);
+                Assert.Equal("Heli hike and glacier", ((Product)bsProduct.Current).ProdName);
+            });
+        }
+
         /// <summary>Prices changed in Product setup's pivot show in Manage pricing, which opens on them with no unsaved change.</summary>
         [Fact]
         public void PricesChangedInProductSetup_OpenInManagePricingWithNoUnsavedChange()
@@ -353,6 +374,22 @@ namespace WelraRix.Tests.Products
                 GateUi.PumpUntil(() => queue.RunPosted() && copy.IsCompleted, 5000);
                 Assert.Equal(2, rows);
                 Assert.True(height >= 2 * rowHeight, $"{height} px for rows of {rowHeight} px");
+            });
+        }
+
+        /// <summary>The Details tab's Category drop-down opens on the categories in use, a product with none among them.</summary>
+        [Fact]
+        public void TheCategoryDropDown_OpensWithTheEmptyCategoryOfAProductWithNone()
+        {
+            var product = HeliHike(false);
+            OnManagePricing(product, (f, queue) =>
+            {
+                var category = GateUi.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "dlbProdGroup1");
+                GateUi.PumpUntil(() => queue.RunPosted() && category.Properties.Items.Count == 1 && category.Enabled);
+                category.ShowPopup();
+                var list = (System.Windows.Forms.ListBox)typeof(DevExpress.XtraEditors.PopupBaseEdit).GetField("popupContent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(category);
+                Assert.Equal(new object[] { "" }, list.Items.Cast<object>());
+                category.CancelPopup();
             });
         }
 
