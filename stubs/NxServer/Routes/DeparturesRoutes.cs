@@ -835,14 +835,14 @@ namespace NxServer.Routes
 
         #region Check-in queues and resources
         /// <summary>
-        /// CheckinMetaDTO: the resources and their managers.
+        /// CheckinMetaDTO: the resources and their managers (the active resources marked IsResManager).
         /// </summary>
         private static object CheckinMeta(Request r)
         {
             var dto = r.BodyObject;
             var resources = r.Store["serviceResources"].All();
             Json.Set(dto, "Resources", new JArray(resources.Select(p => new JObject { ["Key"] = Json.Int(p, "Fk_ServiceResource"), ["Value"] = Json.Str(p, "ResourceName") })));
-            var managers = r.Store["serviceResAvail"].All().Select(p => Json.Str(p, "ResourceManager")).Where(p => !string.IsNullOrEmpty(p)).Distinct().OrderBy(p => p);
+            var managers = r.Store["ServiceResource"].Where(p => Json.Bool(p, "IsResManager") && Json.Bool(p, "Active")).Select(p => Json.Str(p, "ResName")).Distinct().OrderBy(p => p);
             Json.Set(dto, "ResourceManagers", new JArray(managers.Select((p, i) => new JObject { ["Key"] = i + 1, ["Value"] = p })));
             Json.Set(dto, "Error", null);
             return dto;

@@ -27,7 +27,7 @@ namespace WelraRix.Tests.Departures
         }
 
         [Fact]
-        public void TheQueuesStatusList_OffersTheDeliveryStatuses_AndTheQueueListShowsTheOneSaved()
+        public void TheQueuesStatusAndManagerLists_OfferTheDeliveryStatusesAndTheManagers_AndTheQueueListShowsThoseSaved()
         {
             var people = new[] { 9001, 9002 }.Select(p => new CheckinListDTO.BookPerson { TourBookPersonID = p }).ToList();
             UiQueue.Show(() => new CreateServiceResAvailForm(people), f => true, f =>
@@ -36,6 +36,10 @@ namespace WelraRix.Tests.Departures
                 var offered = ((IEnumerable<WelraRix.DTO.System.SysListDTO.Item>)status.Properties.DataSource).ToList();
                 Assert.Equal(new[] { "New", "Pending", "Manifested", "Completed" }, offered.Select(p => p.ListText));
                 status.EditValue = offered.Single(p => p.ListText == "Completed").ID;
+                // The Manager list offers the resources marked as managers (the seed's Pilot 1).
+                var manager = GateUi.Field<welrarixapp::WelraRix.App.UiControls.DropListEx>(f, "dlbResManager");
+                manager.EditValue = "Pilot 1";
+                Assert.Equal("Pilot 1", manager.Text);
                 GateUi.Click(f, "OK");
             });
 
@@ -43,6 +47,7 @@ namespace WelraRix.Tests.Departures
             list.WorkingDate = DateTime.Today;
             list = (CheckinListDTO)App.Communication.DoAppRequest(list, AppRoutes.Application_GetCheckinList, true, true).ResponseDTO;
             Assert.Equal("Completed", list.ServiceResourceAvailList.Single().DeliveryCaption);
+            Assert.Equal("Pilot 1", list.ServiceResourceAvailList.Single().ResourceManager);
             // The queue list's Delivered time shows when it was completed.
             Assert.NotNull(list.ServiceResourceAvailList.Single().DeliveredDateTime);
         }
