@@ -19,6 +19,7 @@ namespace DevExpress.XtraGrid
         private object dataSource;
         private BaseView mainView;
         private int initCount;
+        private ToolTipController toolTipController;
 
         public GridControl()
         {
@@ -62,7 +63,17 @@ namespace DevExpress.XtraGrid
         public GridControlNavigator EmbeddedNavigator { get; } = new GridControlNavigator();
         public GridLevelNode LevelTree { get; }
         public bool ShowOnlyPredefinedDetails { get; set; }
-        public ToolTipController ToolTipController { get; set; }
+        // A controller given to the grid asks for its hints where the mouse rests on the grid.
+        public ToolTipController ToolTipController
+        {
+            get { return toolTipController; }
+            set
+            {
+                toolTipController?.DetachFrom(this);
+                toolTipController = value;
+                value?.AttachTo(this);
+            }
+        }
 
         public event KeyEventHandler EditorKeyUp;
         public event ViewOperationEventHandler ViewRegistered;

@@ -44,6 +44,26 @@ namespace WelraRix.Tests.Departures
         }
 
         [Fact]
+        public void Board_NamesTheBookingAndProductOfTheSeatTheMouseRestsOn()
+        {
+            GateUi.EnsureDisplay();
+            Server.Store["services"].Add(JObject.Parse("{ Fk_Service: 7, Code: 'JET', Name: 'Jet boat', Active: true, Fk_Contact: 3 }"));
+            Server.Store["serviceAvail"].Update(p => Json.Int(p, "Pk_ServiceAvail") == 1, p => p["ServiceDateTime"] = DateTime.Today.AddHours(9));
+
+            string hint = null;
+            UiQueue.Show(() => new OperationalStatusForm(), form => form.Controls.Find("LblPax", true).Single().Text.Length > 0, form =>
+            {
+                GateUi.Field<DevExpress.Utils.ToolTipController>(form, "toolTipController1").BeforeShow += (s, e) => hint = e.ToolTip;
+                var seats = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridServiceAvail").Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                var seat = seats.GetCellDisplayRectangle(1, 0, false);
+                typeof(System.Windows.Forms.Control).GetMethod("OnMouseMove", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(seats, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, 0, seat.X + 5, seat.Y + 5, 0) });
+            });
+
+            Assert.Equal("Ana Rua - Jet boat 09:00", hint);
+        }
+
+        [Fact]
         public void Board_AfterABookingChange_RefreshesAndTakesTheRefreshButtonsHighlightOff()
         {
             GateUi.EnsureDisplay();
