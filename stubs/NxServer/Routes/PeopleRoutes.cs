@@ -1,5 +1,5 @@
 // Stand-in for the client's server (NxServer): customers, people, memberships and the e-mails and
-// text messages sent to a booking's customers (and a person's reset password and registration e-mails). Collections: customers (CustomerDTO rows, with the
+// text messages sent to a booking's customers (and a person's reset password, registration and renewal e-mails). Collections: customers (CustomerDTO rows, with the
 // loyalty programmes they joined), LoyaltyProgram (the programmes, seeded), persons
 // (PersonBO.Person rows), personDetails (Fk_Person, Code, Value, Alert), personQuestions,
 // personHistory (what was done to a person, newest first), memberships and Membership (plans; the
@@ -137,11 +137,12 @@ namespace NxServer.Routes
             routes.Rpc(r => Email(r, "BookingThankyou"), "Email_BookingThankyou");
             routes.Rpc(r => Email(r, "ProformaInvoice"), "Email_ProformaInvoice");
             routes.Rpc(r => Email(r, "SaleReceipt"), "Email_SaleReceipt");
-            // The person screen's reset password and registration e-mails (DocumentAPI): the document's id.
+            // The person screen's reset password, registration and renewal e-mails (DocumentAPI): the document's id.
             routes.Map("POST", "api/app/Document/Email/Person/ResetPassword", r => PersonEmail(r, r.QInt("fk_Person"), "Reset password"));
-            routes.Map("POST", "api/app/Document/Email/Membership/Registration", r => PersonEmail(r, Json.Int(r.Store["personMemberships"].Find("Fk_PersonMembership", r.QInt("fk_PersonMembership")), "Fk_Person"), "Membership registration"));
+            routes.Map("POST", "api/app/Document/Email/Membership/Registration", r => PersonEmail(r, Holder(r), "Membership registration"));
+            routes.Map("POST", "api/app/Document/Email/Membership/Renewal", r => PersonEmail(r, Holder(r), "Membership renewal"));
             // An e-mail of the Membership views (ViewNames' keys) to a membership's holder, from the members screen.
-            routes.Map("POST", "api/app/Document/Email/Membership/general", r => PersonEmail(r, Json.Int(r.Store["personMemberships"].Find("Fk_PersonMembership", r.QInt("fk_PersonMembership")), "Fk_Person"),
+            routes.Map("POST", "api/app/Document/Email/Membership/general", r => PersonEmail(r, Holder(r),
                 Json.Str(r.Store["emailTemplates"].Where(t => Json.Same(t, "TemplateType", "Membership")).ElementAtOrDefault(r.QInt("fk_EmailTemplate") - 1) ?? throw new ApiError(400, $"No membership e-mail has the key {r.QInt("fk_EmailTemplate")}."), "Subject")));
         }
 
@@ -783,6 +784,12 @@ namespace NxServer.Routes
         private static List<JObject> ViewNames(Store store, string type)
         {
             return store["emailTemplates"].Where(t => Json.Same(t, "TemplateType", type)).Select((t, i) => new JObject { ["Key"] = i + 1, ["Value"] = Json.Str(t, "ViewName"), ["Disabled"] = false }).ToList();
+        }
+
+        /// <summary>The holder (Fk_Person) of the membership that the request's fk_PersonMembership names.</summary>
+        private static int Holder(Request r)
+        {
+            return Json.Int(r.Store["personMemberships"].Find("Fk_PersonMembership", r.QInt("fk_PersonMembership")), "Fk_Person");
         }
 
         private static long PersonEmail(Request r, int fk_Person, string subject)

@@ -416,6 +416,24 @@ namespace WelraRix.Tests.People
             Assert.Equal("ana@example.com", (string)Assert.Single(Server.Store["emailsSent"].All())["To"]);
         }
 
+        /// <summary>
+        /// Person memberships' Reminder e-mails the membership's holder (it stopped on 'Invalid
+        /// connection to the server').
+        /// </summary>
+        [Fact]
+        public void ReminderOnPersonMemberships_MailsTheHolder()
+        {
+            AddMember();
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var memberships = main.ShowForm("welrarix.personmembership");
+                GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<BindingSource>(memberships, "_BindingSource1").Count == 1);
+                memberships.GetType().GetMethod("ReminderEmailButton_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(memberships, new object[] { null, EventArgs.Empty });
+                GateUi.PumpUntil(() => context.RunPosted() && Server.Store["emailsSent"].All().Any(), 5000);
+            });
+            Assert.Equal("ana@example.com", (string)Assert.Single(Server.Store["emailsSent"].All())["To"]);
+        }
+
         [Fact]
         public async Task APersonMembershipSaved_IsShownAgainUnderTheServersKey()
         {
