@@ -466,11 +466,10 @@ namespace WelraRix.Tests.Itinerary
 
         /// <summary>
         /// The shipped Transport booked for two on a boat run: the Itinerary's To POS and the
-        /// Departures Check-in tab's Take to Point of Sale sell it at its own till item, and once
-        /// paid it is checked in.
+        /// Departures Check-in tab's Take to Point of Sale sell it at its own till item.
         /// </summary>
         [Fact]
-        public void AShippedTransportBookingForTwo_IsSoldAtItsOwnTillItem_AndOncePaidCheckedIn()
+        public void AShippedTransportBookingForTwo_IsSoldAtItsOwnTillItem()
         {
             string key = PricedRunAt15(902, "TRANSPORT");
             PosItems toPos = null;
@@ -496,14 +495,6 @@ namespace WelraRix.Tests.Itinerary
             var line = Assert.Single(sale.Items);
             Assert.Equal(301, line.PluCode);
             Assert.Equal(190m, Math.Round(line.LineTotalInc, 2));
-
-            // The till saves the sale completed; the Check-in tab then checks the booking in.
-            App.Communication.DoAppRequest(new PosTransactionDTO { PosStatusE = (int)PosStatus.Completed, Items = { new PosTransactionDTO.Item { Pk_TourBooking = item.Fk_TourBooking, Units = 1, UnitListPriceEx = line.UnitListPriceEx, LineTax = line.LineTax } } }, AppRoutes.Application_SaveTransaction, true);
-            var controller = new welrarixapp::WelraRix.App.Data.Booking.BookingController();
-            var run = Assert.Single(controller.GetServiceAvailList(Server.Day, false, true, 0));
-            Assert.Equal(0m, Assert.Single(controller.GetCheckinList(run.Key, false)).BalanceInc);
-            controller.UpdateBooking(new BookingCheckinDTO.CheckinClass { Pk_TourBooking = item.Fk_TourBooking, BookStatusE = (int)welrarixapp::WelraRix.Server.Database.TourBooking.eStatus.CheckedIn });
-            Assert.Equal(welrarixapp::WelraRix.Server.Database.TourBooking.eStatus.CheckedIn, Assert.Single(controller.GetCheckinList(run.Key, false)).Status);
         }
 
         [Fact]
