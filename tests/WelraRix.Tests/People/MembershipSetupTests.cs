@@ -513,20 +513,11 @@ namespace WelraRix.Tests.People
         [Fact]
         public void AChangedCustomerLeftInTheResults_AsksToSaveIt()
         {
-            Server.Store["customers"].Add(JObject.Parse("{ ID: 1, FirstName: 'Ann', LastName: 'Lee', Active: true }"));
-            Server.Store["customers"].Add(JObject.Parse("{ ID: 2, FirstName: 'Tom', LastName: 'Lee', Active: true }"));
-            UiQueue.Show(() => DebtorsServer.MakeForm(() => new ManageCustomersForm(false)), form => true, form =>
+            OnTheLeesFound((form, results, pressTom) =>
             {
-                ((welrarixapp::WelraRix.App.Data.Customer.CustomerSearchObj)GateUi.Field<BindingSource>(form, "bsCustomerSearch").DataSource).LastNameLike = "Lee";
-                GateUi.Field<SimpleButton>(form, "btnSearch").PerformClick();
-                GateUi.PumpUntil(() => form.CurrentCustomer().ID == 1);
-                var results = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "grdSearchResults").Controls.OfType<DataGridView>().Single();
-
                 form.CurrentCustomer().Phone = "021 555 0101";
                 GateUi.WhenShown<Form>(box => GateUi.Click(box, "No"));
-                var row = results.GetCellDisplayRectangle(1, 1, false);
-                typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(results, new object[] { new MouseEventArgs(MouseButtons.Left, 1, row.X + 4, row.Y + 4, 0) });
+                pressTom();
                 Assert.Equal(2, form.CurrentCustomer().ID);
 
                 form.CurrentCustomer().Phone = "021 555 0102";
@@ -554,18 +545,10 @@ namespace WelraRix.Tests.People
         [Fact]
         public void APhoneTypedAfterAClickInTheResults_IsAskedAboutOnClose()
         {
-            Server.Store["customers"].Add(JObject.Parse("{ ID: 1, FirstName: 'Ann', LastName: 'Lee', Active: true }"));
-            Server.Store["customers"].Add(JObject.Parse("{ ID: 2, FirstName: 'Tom', LastName: 'Lee', Active: true }"));
             bool asked = false;
-            UiQueue.Show(() => DebtorsServer.MakeForm(() => new ManageCustomersForm(false)), form => true, form =>
+            OnTheLeesFound((form, results, pressTom) =>
             {
-                ((welrarixapp::WelraRix.App.Data.Customer.CustomerSearchObj)GateUi.Field<BindingSource>(form, "bsCustomerSearch").DataSource).LastNameLike = "Lee";
-                GateUi.Field<SimpleButton>(form, "btnSearch").PerformClick();
-                GateUi.PumpUntil(() => form.CurrentCustomer().ID == 1);
-                var results = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "grdSearchResults").Controls.OfType<DataGridView>().Single();
-                var row = results.GetCellDisplayRectangle(1, 1, false);
-                typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(results, new object[] { new MouseEventArgs(MouseButtons.Left, 1, row.X + 4, row.Y + 4, 0) });
+                pressTom();
                 GateUi.PumpUntil(() => form.CurrentCustomer().ID == 2);
 
                 var phone = GateUi.Find<TextBox>(GateUi.Field<TextEdit>(form, "txtPhone"));
@@ -577,6 +560,29 @@ namespace WelraRix.Tests.People
                 GateUi.Field<SimpleButton>(form, "btnClose").PerformClick();
             });
             Assert.True(asked);
+        }
+
+        /// <summary>
+        /// Runs steps on the customer screen with Ann and Tom Lee found by its search, Ann shown;
+        /// pressTom presses Tom's row in the results.
+        /// </summary>
+        private void OnTheLeesFound(Action<ManageCustomersForm, DataGridView, Action> steps)
+        {
+            Server.Store["customers"].Add(JObject.Parse("{ ID: 1, FirstName: 'Ann', LastName: 'Lee', Active: true }"));
+            Server.Store["customers"].Add(JObject.Parse("{ ID: 2, FirstName: 'Tom', LastName: 'Lee', Active: true }"));
+            UiQueue.Show(() => DebtorsServer.MakeForm(() => new ManageCustomersForm(false)), form => true, form =>
+            {
+                ((welrarixapp::WelraRix.App.Data.Customer.CustomerSearchObj)GateUi.Field<BindingSource>(form, "bsCustomerSearch").DataSource).LastNameLike = "Lee";
+                GateUi.Field<SimpleButton>(form, "btnSearch").PerformClick();
+                GateUi.PumpUntil(() => form.CurrentCustomer().ID == 1);
+                var results = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "grdSearchResults").Controls.OfType<DataGridView>().Single();
+                steps(form, results, () =>
+                {
+                    var row = results.GetCellDisplayRectangle(1, 1, false);
+                    typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(results, new object[] { new MouseEventArgs(MouseButtons.Left, 1, row.X + 4, row.Y + 4, 0) });
+                });
+            });
         }
 
         /// <summary>
