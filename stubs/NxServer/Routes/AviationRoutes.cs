@@ -307,7 +307,7 @@ namespace NxServer.Routes
             store["aviationFlightConfigs"].Update(c => Json.Int(c, "Fk_Flight") == flightID && configIDs.Contains(Json.Int(c, "Fk_FlightConfig")), c =>
             {
                 foreach (var field in new[] { "Fk_TourBooking", "Fk_TourBookGuide", "Fk_Staff", "PersonWeight", "GearWeight", "CogMoment" }) Json.Set(c, field, 0);
-                foreach (var field in new[] { "PersonName", "Grouping", "Certifications", "ProdCode", "ProdName", "BookPersonRef" }) Json.Set(c, field, null);
+                foreach (var field in new[] { "PersonName", "Grouping", "Certifications", "ProdCode", "ProdName", "BookPersonRef", "BookingInfo" }) Json.Set(c, field, null);
             });
         }
 
@@ -352,6 +352,7 @@ namespace NxServer.Routes
                     Json.Set(c, "ProdCode", Json.Str(group, "ProdCode"));
                     Json.Set(c, "ProdName", Json.Str(group, "ProductName"));
                     Json.Set(c, "ProdColour", Json.Str(group, "Colour"));
+                    Json.Set(c, "BookingInfo", isGuide ? null : $"{booking} {Json.Str(group, "ProductName")}");
                 });
                 r.Store["aviationBookGuides"].Update(g => Json.Int(g, "Fk_TourBookGuide") == Json.Int(detail, "Fk_TourBookGuide"), g =>
                 {
@@ -399,7 +400,7 @@ namespace NxServer.Routes
             var source = r.Store["aviationFlightConfigs"].Find("Fk_FlightConfig", Json.Int(move, "Fk_FlightConfig_Source"));
             var target = r.Store["aviationFlightConfigs"].Find("Fk_FlightConfig", Json.Int(move, "Fk_FlightConfig_Target"));
             if (source == null || target == null) throw new ApiError(400, "Seat not found.");
-            var held = new[] { "Fk_TourBooking", "Fk_TourBookGuide", "Fk_Staff", "PersonWeight", "GearWeight", "PersonName", "Grouping", "Certifications", "ProdCode", "ProdName", "ProdColour" };
+            var held = new[] { "Fk_TourBooking", "Fk_TourBookGuide", "Fk_Staff", "PersonWeight", "GearWeight", "PersonName", "Grouping", "Certifications", "ProdCode", "ProdName", "ProdColour", "BookingInfo" };
             foreach (var pair in new[] { new[] { source, target }, new[] { target, source } })
             {
                 r.Store["aviationFlightConfigs"].Update(c => Json.Int(c, "Fk_FlightConfig") == Json.Int(pair[0], "Fk_FlightConfig"), c =>
@@ -432,7 +433,7 @@ namespace NxServer.Routes
                 throw new ApiError(400, "The group's seats from there are not free.");
             }
             ClearSeats(r.Store, flightID, seated.Select(c => Json.Int(c, "Fk_FlightConfig")).ToList());
-            var held = new[] { "Fk_TourBooking", "Fk_TourBookGuide", "Fk_Staff", "PersonWeight", "GearWeight", "PersonName", "Grouping", "Certifications", "ProdCode", "ProdName", "ProdColour" };
+            var held = new[] { "Fk_TourBooking", "Fk_TourBookGuide", "Fk_Staff", "PersonWeight", "GearWeight", "PersonName", "Grouping", "Certifications", "ProdCode", "ProdName", "ProdColour", "BookingInfo" };
             for (int i = 0; i < seated.Count; i++)
             {
                 var from = seated[i];

@@ -89,6 +89,9 @@ namespace WelraRix.Tests.Aviation
 
             var flight = await PlanFlightWithTandem();
             Assert.Empty(await Aviation.Get_People_UnAssigned(Server.Day, 3));
+            // The seat map's Detail beside a seated passenger shows her booking.
+            var ana = (await Aviation.Get_FlightConfigs(flight.Fk_Flight)).Single(p => p.PersonName == "Ana Rua");
+            Assert.Equal("701 Tandem 12000ft", new welrarixapp::WelraRix.App.Forms.Aviation.FlightConfigRow { LH_FlightConfig = ana }.L_Detail);
             var listed = Assert.Single(await Aviation.Get_Flights(1, Server.Day));
             Assert.Equal("ZK-SKY", listed.CallSign);
             Assert.Equal("Pat Pilot", listed.Pilot);
