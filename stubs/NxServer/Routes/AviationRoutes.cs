@@ -40,7 +40,7 @@ namespace NxServer.Routes
             routes.Map("GET", Root + "dropzones", r => r.Store["aviationAerodromes"].Where(p => Json.Bool(p, "IsDropzone")));
             routes.Map("GET", Root + "Settings", r => r.Store["aviationSettings"].All().FirstOrDefault() ?? new JObject());
             routes.Map("GET", Root + "staff", r => r.Store["aviationStaff"].All());
-            routes.Map("GET", Root + "staff/working", r => StaffWorking(r.Store, r.QInt("locationID")));
+            routes.Map("GET", Root + "staff/working", r => StaffWorking(r.Store, r.QInt("locationID"), DateArg(r, "date")));
             routes.Map("PUT", Root + "staff/working", PutStaffWorking);
 
             routes.Map("GET", Root + "flights", r => Flights(r.Store, r.QInt("manifestLocID"), DateArg(r, "date")));
@@ -155,13 +155,29 @@ namespace NxServer.Routes
         #endregion
 
         #region Staff
-        private static List<JObject> StaffWorking(Store store, int locationID)
+        private static List<JObject> StaffWorking(Store store, int locationID, DateTime date)
         {
-            // Every staff member, AtWork only where they were put to work at this location.
+            // Every staff member, AtWork only where they were put to work at this location, with
+            // what they did on the day's flights there: a flight piloted (PILOT), a group guided
+            // (the options its traveller booked, e.g. TI,HCAM).
             var staff = store["aviationStaff"].All();
+            var flights = store["aviationFlights"].Where(f => Date(f, "TakeOffDateTime").Date == date && (locationID == 0 || Json.Int(f, "Fk_Location_Manifest") == locationID));
             foreach (var s in staff)
             {
                 Json.Set(s, "AtWork", Json.Bool(s, "AtWork") && (locationID == 0 || Json.Int(s, "Fk_Location") == locationID));
+                var activity = new JArray();
+                foreach (var f in flights)
+                {
+                    Func<string, int, JObject> act = (action, booking) => new JObject { ["Fk_Staff"] = Json.Int(s, "Fk_Staff"), ["DateTime"] = Json.Str(f, "TakeOffDateTime"), ["Action"] = action, ["Reference"] = booking.ToString(), ["FlightNum"] = Json.Int(f, "FlightNum") };
+                    if (Json.Int(f, "Fk_Staff_Pilot") == Json.Int(s, "Fk_Staff")) activity.Add(act("PILOT", 0));
+                    foreach (var seat in Configs(store, Json.Int(f, "Fk_Flight")).Where(c => Json.Int(c, "Fk_Staff") == Json.Int(s, "Fk_Staff")))
+                    {
+                        var guide = store["aviationBookGuides"].Find("Fk_TourBookGuide", Json.Int(seat, "Fk_TourBookGuide")) ?? new JObject();
+                        var traveller = store["aviationBookGuides"].First(g => Json.Int(g, "Fk_TourBooking") == Json.Int(seat, "Fk_TourBooking") && Json.Same(g, "GroupName", Json.Str(guide, "GroupName")) && !Json.Bool(g, "IsGuide"));
+                        activity.Add(act(traveller == null ? "" : Json.Str(traveller, "Options"), Json.Int(seat, "Fk_TourBooking")));
+                    }
+                }
+                s["Activity"] = activity;
             }
             return staff;
         }
@@ -179,7 +195,7 @@ namespace NxServer.Routes
                     Json.Set(p, "WorkNote", Json.Str(s, "WorkNote"));
                 });
             }
-            return StaffWorking(r.Store, locationID);
+            return StaffWorking(r.Store, locationID, DateArg(r, "date"));
         }
         #endregion
 

@@ -92,6 +92,9 @@ namespace WelraRix.Tests.Aviation
             // The seat map's Detail beside a seated passenger shows her booking.
             var ana = (await Aviation.Get_FlightConfigs(flight.Fk_Flight)).Single(p => p.PersonName == "Ana Rua");
             Assert.Equal("701 Tandem 12000ft", new welrarixapp::WelraRix.App.Forms.Aviation.FlightConfigRow { LH_FlightConfig = ana }.L_Detail);
+            // The staff list counts the day's work: Pat flew flight 1, Tia guided Ana's tandem.
+            var staff = await Aviation.Get_StaffWorking(Server.Day, 1);
+            Assert.Equal(new[] { "PILOT|1", "TAN12|1" }, new[] { 1, 2 }.Select(id => staff.Single(p => p.Fk_Staff == id).Activity.Single()).Select(a => a.Action + "|" + a.FlightNum).ToArray());
             var listed = Assert.Single(await Aviation.Get_Flights(1, Server.Day));
             Assert.Equal("ZK-SKY", listed.CallSign);
             Assert.Equal("Pat Pilot", listed.Pilot);
