@@ -29,7 +29,7 @@ namespace WelraRix.App.Forms.Booking
             this.btnOK.Text = "Check in";
 
             _table = new TableLayoutPanel { ColumnCount = 2 };
-            _table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110));
+            _table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 130));
             _table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             AddRow("First name", txtFirstName, "txtFirstName");
             AddRow("Last name", txtLastName, "txtLastName");
