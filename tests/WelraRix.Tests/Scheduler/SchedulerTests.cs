@@ -720,6 +720,22 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
+        /// Scheduler notes opened from the menu shows the whole board: its last Time Interval
+        /// button lies inside the window.
+        /// </summary>
+        [Fact]
+        public void SchedulerNotes_OpenedFromTheMenu_ShowsItsTimeIntervalButtons()
+        {
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.schedulernotes");
+                var button = GateUi.Field<DevExpress.XtraEditors.CheckButton>(GateUi.Find<welrarixapp::WelraRix.App.Content.Scheduler.ContentSchedulerCtrl>(form), "btnInterval10");
+                GateUi.PumpUntil(() => context.RunPosted() && button.IsHandleCreated);
+                Assert.True(form.ClientRectangle.Contains(form.RectangleToClient(button.RectangleToScreen(button.ClientRectangle))), $"{form.ClientSize}");
+            });
+        }
+
+        /// <summary>
         /// Scheduler notes: a Time Interval button (15) redraws the board in rows of its minutes.
         /// </summary>
         [Fact]

@@ -38,7 +38,7 @@ namespace WelraRix.App.Forms.Shell
             { "Scheduler:Hire", new Screen(eNxForms.Scheduler, () => new Scheduler.SchedulerForm(Scheduler.SchedulerForm.eScreenMode.Hire)) },
             { "SchedulerSetup", new Screen(eNxForms.None, () => new Scheduler.SchedulerSetupForm()) },
             { "ProductRelationship", new Screen(eNxForms.None, () => new Scheduler.ProductRelationshipForm()) },
-            { "SchedulerNotes", new Screen(eNxForms.None, () => { var board = new Content.Scheduler.ContentSchedulerCtrl { Dock = DockStyle.Fill }; var form = new WelraRix.Components.GUI.FormEx { Text = "Scheduler notes", KeyPreview = true }; form.KeyPress += board.ParentFormKeyDown; form.Controls.Add(board); form.Load += (s, e) => board.Initialise(); return form; }) },
+            { "SchedulerNotes", new Screen(eNxForms.None, () => { var board = new Content.Scheduler.ContentSchedulerCtrl { Dock = DockStyle.Fill }; var form = new WelraRix.Components.GUI.FormEx { Text = "Scheduler notes", KeyPreview = true, ClientSize = board.Size }; form.KeyPress += board.ParentFormKeyDown; form.Controls.Add(board); form.Load += (s, e) => board.Initialise(); return form; }) },
             { "Person", new Screen(eNxForms.Person, () => new Person.PersonForm()) },
             { "ManageCustomers", new Screen(eNxForms.None, () => new Customer.ManageCustomersForm()) },
             { "DynamicPerson", new Screen(eNxForms.None, () => new Dynamic.PersonForm()) },
