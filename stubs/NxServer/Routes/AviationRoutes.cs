@@ -221,8 +221,8 @@ namespace NxServer.Routes
 
         /// <summary>
         /// A new flight for the day and location: the next flight number, taking off when the
-        /// day's last flight lands, but not before half an hour from now (today) or 08:00 (another
-        /// day), landing FlightDuration later; late in the day, the day's last take-off that lands
+        /// day's last flight lands, but not before half an hour after the current minute rounded up
+        /// to the 10, as the planner rounds it (today), or 08:00 (another day), landing FlightDuration later; late in the day, the day's last take-off that lands
         /// on it, so the flight stays on the day asked for.
         /// </summary>
         private static object FlightTemplate(Request r)
@@ -232,7 +232,7 @@ namespace NxServer.Routes
             var flights = Flights(r.Store, locationID, date);
             var last = flights.OrderBy(f => Date(f, "LandingDateTime")).LastOrDefault();
             var now = DateTime.Now;
-            var soonest = now.Date == date ? now.Date.AddMinutes(Math.Ceiling(now.TimeOfDay.TotalMinutes / 10) * 10 + 30) : date.AddHours(8);
+            var soonest = now.Date == date ? now.Date.AddMinutes(Math.Ceiling((int)now.TimeOfDay.TotalMinutes / 10.0) * 10 + 30) : date.AddHours(8);
             var takeOff = last != null && Date(last, "LandingDateTime") > soonest ? Date(last, "LandingDateTime") : soonest;
             int duration = Json.Int(Settings(r.Store), "FlightDuration");
             if (takeOff.AddMinutes(duration) >= date.AddDays(1)) takeOff = date.AddDays(1).AddMinutes(-duration - 1);
