@@ -72,18 +72,22 @@ namespace NxServer.Routes
             routes.Map("PUT", "api/app/Checkin/CheckBookingStatus", CheckBookingStatus);
             routes.Map("GET", "api/app/Checkin/Booking/PersonsCheckedin", PersonsCheckedin);
             // The people the person screens keep (collection persons), as the check-in reads them.
-            routes.Map("GET", "api/app/Checkin/persons", r => r.Store["persons"].Where(p => (r.Q("personIDs") ?? "").Split(',').Contains(Json.Str(p, "Fk_Person"))).Select(CheckinPerson).ToList());
+            routes.Map("GET", "api/app/Checkin/persons", r => r.Store["persons"].Where(p => (r.Q("personIDs") ?? "").Split(',').Contains(Json.Str(p, "Fk_Person"))).Select(p => CheckinPerson(r.Store, p)).ToList());
             // Check-in names the person by id (its fk_Person stays 0).
-            routes.Map("GET", "api/app/Checkin/person", r => CheckinPerson(r.Store["persons"].Find("Fk_Person", r.QInt("fk_Person") > 0 ? r.QInt("fk_Person") : r.QInt("id"))));
+            routes.Map("GET", "api/app/Checkin/person", r => CheckinPerson(r.Store, r.Store["persons"].Find("Fk_Person", r.QInt("fk_Person") > 0 ? r.QInt("fk_Person") : r.QInt("id"))));
         }
 
         #region Helpers
-        /// <summary>CheckinBO.Person of a person: the person screens keep its e-mail as Email, the check-in reads EmailAddress.</summary>
-        private static JObject CheckinPerson(JObject person)
+        /// <summary>
+        /// CheckinBO.Person of a person: the person screens keep its e-mail as Email, the check-in reads EmailAddress;
+        /// they keep its medical conditions as the answer to the question Medical, the check-in reads MedicalSummary.
+        /// </summary>
+        private static JObject CheckinPerson(Store store, JObject person)
         {
             if (person == null) return null;
             var reply = (JObject)person.DeepClone();
             Json.Set(reply, "EmailAddress", Json.Str(person, "Email"));
+            Json.Set(reply, "MedicalSummary", Json.Str(person, "MedicalSummary") ?? store["personDetails"].Where(d => Json.Int(d, "Fk_Person") == Json.Int(person, "Fk_Person") && Json.Same(d, "Code", "Medical")).Select(d => Json.Str(d, "Value")).FirstOrDefault());
             return reply;
         }
 

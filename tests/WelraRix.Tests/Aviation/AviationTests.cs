@@ -245,14 +245,19 @@ namespace WelraRix.Tests.Aviation
             });
         }
 
-        /// <summary>The people the Person cell lists and the one it picks, with the e-mail the person screens keep.</summary>
+        /// <summary>
+        /// The people the Person cell lists and the one it picks, with the e-mail the person screens keep,
+        /// and the medical conditions answered on the person panel (the travellers grid's Medical column).
+        /// </summary>
         [Fact]
-        public async Task PreFlightCheckin_ATravellersEmailComesWithHer()
+        public async Task PreFlightCheckin_ATravellersEmailAndMedicalConditionsComeWithHer()
         {
             Server.Store["persons"].Add(JObject.Parse("{ Fk_Person: 77, FirstName: 'Ana', LastName: 'Rua', Email: 'ana@rua.example' }"));
+            await new PersonAPI(App_Session.HttpClientApi).Put_Patch(new System.Collections.Generic.List<welrarixapp::WelraRix.Server.Database.BusinessObjects.PersonBO.PatchData> { new welrarixapp::WelraRix.Server.Database.BusinessObjects.PersonBO.PatchData { TableName = "PersonDetail", PrimaryKey = 77, FieldName = "Medical", NewValue = "Asthma" } });
             var checkin = new CheckinAPI(App_Session.HttpClientApi);
             Assert.Equal("ana@rua.example", (await checkin.Get_Persons("77")).Single().EmailAddress);
             Assert.Equal("ana@rua.example", (await checkin.Get_Person("77")).EmailAddress);
+            Assert.Equal("Asthma", (await checkin.Get_Person("77")).MedicalSummary);
         }
 
         /// <summary>The History tab of pre-flight check-in lists the booking's check-in.</summary>
