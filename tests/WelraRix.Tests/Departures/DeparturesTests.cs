@@ -217,6 +217,7 @@ namespace WelraRix.Tests.Departures
         {
             var sale = new PosTransactionObj(PosTransaction.eTransactionType.Sale);
             sale.AddItem(DeparturesServer.Rows<RetailItem>().Single(p => p.PLUcode == 300), 2);
+            sale.Items[0].Pk_PosTransItem = 42;
             GateUi.PrintingTo("tickets", folder =>
             {
                 // PosForm's PrintVouchers: a single ticket where group tickets are not asked for.
@@ -224,6 +225,8 @@ namespace WelraRix.Tests.Departures
                 string printed = File.ReadAllText(Directory.GetFiles(folder).Single());
                 Assert.Contains("Boat trip", printed);
                 Assert.DoesNotContain("Admits", printed);
+                // The code the gate reads (GateRoutes' CheckGateScan takes "pti=<sale line>").
+                Assert.Contains("TICKET pti=42", printed);
             });
         }
     }

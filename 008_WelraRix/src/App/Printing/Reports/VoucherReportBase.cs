@@ -104,7 +104,7 @@ namespace WelraRix.App.Reports
 
     /// <summary>
     /// Entry tickets and voucher duplicates, one ticket a line added, each with the code the gate
-    /// scans ("/" and the item id).
+    /// scans ("pti=" and the item id).
     /// </summary>
     public class GateTicketReport : VoucherReportBase
     {
@@ -124,7 +124,7 @@ namespace WelraRix.App.Reports
 
             public void AddPosTransItem(int pk_PosTransItem, string description, int? groupCount = null, int? printCount = null, DateTime? untilDateEnding = null, string summary = "")
             {
-                Tickets.Add(new Ticket { Code = "/" + pk_PosTransItem, Description = description, GroupCount = groupCount, PrintCount = printCount, UntilDateEnding = untilDateEnding, Summary = summary });
+                Tickets.Add(new Ticket { Code = "pti=" + pk_PosTransItem, Description = description, GroupCount = groupCount, PrintCount = printCount, UntilDateEnding = untilDateEnding, Summary = summary });
             }
 
             public void AddVoucherDuplicate(string voucherID, DateTime untilDateEnding, string description)
