@@ -799,7 +799,8 @@ namespace NxServer.Routes
         private static void Row(StringBuilder html, string text, decimal? amount)
         {
             string value = amount.HasValue ? amount.Value.ToString("0.00", CultureInfo.InvariantCulture) : "";
-            html.Append(WebUtility.HtmlEncode((text ?? "").PadRight(30) + value.PadLeft(10))).Append("<br/>");
+            // A run of spaces keeps its width through HTML's white-space folding as "&nbsp;&nbsp;" pairs.
+            html.Append(WebUtility.HtmlEncode((text ?? "").PadRight(30) + value.PadLeft(10)).Replace("  ", "&nbsp;&nbsp;")).Append("<br/>");
         }
 
         private static Reply Page(StringBuilder body)

@@ -445,6 +445,8 @@ namespace WelraRix.Tests.Pos
                 string printed = File.ReadAllText(Directory.GetFiles(folder).Single());
                 Assert.Contains("Muffin", printed);
                 Assert.Contains("Thank you, it's yours", printed);
+                // The amounts stand in the receipt's right-hand column, 40 characters wide.
+                Assert.Contains("TOTAL" + new string(' ', 31) + "9.00", printed);
             });
 
             var documents = new DocumentAPI(App_Session.HttpClientApi);
