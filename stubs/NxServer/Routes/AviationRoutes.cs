@@ -226,8 +226,9 @@ namespace NxServer.Routes
         /// <summary>
         /// A new flight for the day and location: the next flight number, taking off when the
         /// day's last flight lands, but not before half an hour after the current minute rounded up
-        /// to the 10, as the planner rounds it (today), or 08:00 (another day), landing FlightDuration later; late in the day, the day's last take-off that lands
-        /// on it, so the flight stays on the day asked for.
+        /// to the 10, as the planner rounds it (today), or 08:00 (another day), landing
+        /// FlightDuration later; late in the day, the day's last take-off that lands on it, so the
+        /// flight stays on the day asked for.
         /// </summary>
         private static object FlightTemplate(Request r)
         {
@@ -319,6 +320,9 @@ namespace NxServer.Routes
         {
             return store["aviationFlightConfigs"].Where(c => Json.Int(c, "Fk_Flight") == flightID).OrderBy(c => Json.Int(c, "RowNum")).ThenBy(c => Json.Str(c, "LateralPos")).ToList();
         }
+
+        /// <summary>What a seat holds of its occupant, moved with them to another seat.</summary>
+        private static readonly string[] SeatHolding = new[] { "Fk_TourBooking", "Fk_TourBookGuide", "Fk_Staff", "PersonWeight", "GearWeight", "PersonName", "Grouping", "Certifications", "ProdCode", "ProdName", "ProdColour", "BookingInfo" };
 
         private static void ClearSeats(Store store, int flightID, List<int> configIDs)
         {
@@ -420,12 +424,11 @@ namespace NxServer.Routes
             var source = r.Store["aviationFlightConfigs"].Find("Fk_FlightConfig", Json.Int(move, "Fk_FlightConfig_Source"));
             var target = r.Store["aviationFlightConfigs"].Find("Fk_FlightConfig", Json.Int(move, "Fk_FlightConfig_Target"));
             if (source == null || target == null) throw new ApiError(400, "Seat not found.");
-            var held = new[] { "Fk_TourBooking", "Fk_TourBookGuide", "Fk_Staff", "PersonWeight", "GearWeight", "PersonName", "Grouping", "Certifications", "ProdCode", "ProdName", "ProdColour", "BookingInfo" };
             foreach (var pair in new[] { new[] { source, target }, new[] { target, source } })
             {
                 r.Store["aviationFlightConfigs"].Update(c => Json.Int(c, "Fk_FlightConfig") == Json.Int(pair[0], "Fk_FlightConfig"), c =>
                 {
-                    foreach (var field in held) Json.Set(c, field, Json.Get(pair[1], field));
+                    foreach (var field in SeatHolding) Json.Set(c, field, Json.Get(pair[1], field));
                     Json.Set(c, "CogMoment", (Dec(pair[1], "PersonWeight") + Dec(pair[1], "GearWeight")) * Dec(c, "CogArm"));
                 });
             }
@@ -453,13 +456,12 @@ namespace NxServer.Routes
                 throw new ApiError(400, "The group's seats from there are not free.");
             }
             ClearSeats(r.Store, flightID, seated.Select(c => Json.Int(c, "Fk_FlightConfig")).ToList());
-            var held = new[] { "Fk_TourBooking", "Fk_TourBookGuide", "Fk_Staff", "PersonWeight", "GearWeight", "PersonName", "Grouping", "Certifications", "ProdCode", "ProdName", "ProdColour", "BookingInfo" };
             for (int i = 0; i < seated.Count; i++)
             {
                 var from = seated[i];
                 r.Store["aviationFlightConfigs"].Update(c => Json.Int(c, "Fk_FlightConfig") == Json.Int(seats[i], "Fk_FlightConfig"), c =>
                 {
-                    foreach (var field in held) Json.Set(c, field, Json.Get(from, field));
+                    foreach (var field in SeatHolding) Json.Set(c, field, Json.Get(from, field));
                     Json.Set(c, "CogMoment", (Dec(from, "PersonWeight") + Dec(from, "GearWeight")) * Dec(c, "CogArm"));
                 });
             }
