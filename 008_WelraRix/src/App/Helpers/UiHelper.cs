@@ -4,6 +4,7 @@ using DevExpress.XtraEditors.Repository;
 using System.Collections;
 using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 
 namespace WelraRix.App.Helpers
 {
@@ -62,6 +63,16 @@ namespace WelraRix.App.Helpers
                 }
             }
             return font;
+        }
+
+        /// <summary>
+        /// Gives a label the size of its text wrapped at the width: Mono sizes an autosized label to
+        /// one line within its maximum width, cutting a longer text off.
+        /// </summary>
+        public static void SizeToWrappedLines(Control label, int width)
+        {
+            label.AutoSize = false;
+            label.Size = label.GetPreferredSize(new Size(width, 0));
         }
     }
 }

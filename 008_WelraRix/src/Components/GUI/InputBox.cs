@@ -2,6 +2,7 @@ using DevExpress.XtraEditors;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using WelraRix.App.Helpers;
 using WelraRix.Components.Classes;
 
 namespace WelraRix.Components.GUI
@@ -62,10 +63,9 @@ namespace WelraRix.Components.GUI
                 this.ShowInTaskbar = false;
                 this.StartPosition = FormStartPosition.CenterParent;
 
-                var lblPrompt = new LabelControl { AllowHtmlString = true, Text = prompt, AutoSize = false, Location = new Point(12, 12), MaximumSize = new Size(376, 0) };
+                var lblPrompt = new LabelControl { AllowHtmlString = true, Text = prompt, AutoSize = true, Location = new Point(12, 12), MaximumSize = new Size(376, 0) };
                 this.Controls.Add(lblPrompt);
-                // Mono sizes an autosized label to one line within its maximum width: the prompt is given the size of its wrapped lines.
-                lblPrompt.Size = lblPrompt.GetPreferredSize(new Size(376, 0));
+                UiHelper.SizeToWrappedLines(lblPrompt, 376);
                 int top = lblPrompt.Height + 22;
 
                 this.txtInput = new TextEdit { Name = "txtInput", Location = new Point(12, top), Size = new Size(376, 24) };

@@ -36,13 +36,12 @@ namespace WelraRix.App.Forms.Shell
             this.ClientSize = new Size(480, 170);
 
             this.lblMessage = new LabelControl();
-            this.lblMessage.AutoSize = false;
+            this.lblMessage.AutoSize = true;
             this.lblMessage.MaximumSize = new Size(456, 0);
             this.lblMessage.Location = new Point(12, 12);
             this.lblMessage.Text = string.Format("Enter the activation key for the server '{0}' on this machine ({1}).", conData.ServerCode, EnvironmentHelper.UniqueMachineName);
             this.Controls.Add(this.lblMessage);
-            // Mono sizes an autosized label to one line within its maximum width: the message is given the size of its wrapped lines.
-            this.lblMessage.Size = this.lblMessage.GetPreferredSize(new Size(456, 0));
+            UiHelper.SizeToWrappedLines(this.lblMessage, 456);
 
             this.txtKey = new TextEdit();
             this.txtKey.Name = "txtKey";

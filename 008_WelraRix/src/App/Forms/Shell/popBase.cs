@@ -2,6 +2,7 @@ using DevExpress.XtraEditors;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using WelraRix.App.Helpers;
 
 namespace WelraRix.App.Forms.Shell
 {
@@ -108,9 +109,7 @@ namespace WelraRix.App.Forms.Shell
             int top = Gap;
             if (!string.IsNullOrEmpty(this.lblMessage.Text))
             {
-                // Mono sizes an autosized label to one line within its maximum width: the message is given the size of its wrapped lines.
-                this.lblMessage.AutoSize = false;
-                this.lblMessage.Size = this.lblMessage.GetPreferredSize(new Size(width - 2 * Gap, 0));
+                UiHelper.SizeToWrappedLines(this.lblMessage, width - 2 * Gap);
                 top = this.lblMessage.Bottom + Gap;
             }
             if (this._editor != null)
