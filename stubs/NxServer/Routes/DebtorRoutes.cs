@@ -263,8 +263,8 @@ namespace NxServer.Routes
             });
         }
         /// <summary>
-        /// The invoice with its document: a one-page PDF of its account, dates, bookings, total and
-        /// the batch's invoice note.
+        /// The invoice with its document: a one-page PDF of its account, dates, bookings and till sales
+        /// with their amounts, the commission taken off, the total and the batch's invoice note.
         /// </summary>
         private static object InvoicePdf(Request r)
         {
@@ -277,11 +277,16 @@ namespace NxServer.Routes
                 "",
             };
             var ids = (Json.Get(invoice, "Fk_TourBookIDs") as JArray ?? new JArray()).Select(p => p.Value<int>()).ToList();
+            // Each line shows the sum of its postings on this invoice; the commission, which the total takes off, a line of its own.
+            int fk_Invoice = Json.Int(invoice, "Fk_Invoice");
+            var posted = r.Store["tourBookAccounts"].Where(p => Json.Int(p, "InvoiceNumber") == fk_Invoice);
+            Func<IEnumerable<JObject>, string> sum = p => p.Sum(q => Json.Dec(q, "Amount")).ToString("0.00", CultureInfo.InvariantCulture);
             foreach (var booking in r.Store["tourBookings"].Where(p => ids.Contains(Json.Int(p, "Pk_TourBooking"))))
             {
-                lines.Add($"#{Json.Int(booking, "Pk_TourBooking")}  {Json.Str(booking, "BookingName")}  {Json.Str(booking, "ProductName")}  {DeparturesRoutes.Date(booking, "ProductDateTime"):d MMM yyyy HH:mm}  {Json.Str(booking, "Voucher")}");
+                lines.Add($"#{Json.Int(booking, "Pk_TourBooking")}  {Json.Str(booking, "BookingName")}  {Json.Str(booking, "ProductName")}  {DeparturesRoutes.Date(booking, "ProductDateTime"):d MMM yyyy HH:mm}  {Json.Str(booking, "Voucher")}  {sum(posted.Where(p => Json.Int(p, "Fk_TourBooking") == Json.Int(booking, "Pk_TourBooking") && Json.Int(p, "DetailTypeE") == DebtorType))}");
             }
-            lines.AddRange((Json.Get(invoice, "Fk_PosTransactions") as JArray ?? new JArray()).Select(p => $"Till sale #{p}"));
+            lines.AddRange((Json.Get(invoice, "Fk_PosTransactions") as JArray ?? new JArray()).Select(p => $"Till sale #{p}  {sum((Json.Get(r.Store["posTransactions"].Find("Pk_PosTransaction", (int)p), "Payments") as JArray ?? new JArray()).OfType<JObject>().Where(q => Json.Int(q, "InvoiceNumber") == fk_Invoice))}"));
+            if (posted.Any(p => Json.Int(p, "DetailTypeE") == CommissionType)) lines.Add($"Commission {sum(posted.Where(p => Json.Int(p, "DetailTypeE") == CommissionType))}");
             lines.Add("");
             lines.Add($"Total {Json.Dec(invoice, "Amount").ToString("0.00", CultureInfo.InvariantCulture)}");
             if (!string.IsNullOrEmpty(Json.Str(invoice, "InvoiceNote"))) lines.AddRange(new[] { "", Json.Str(invoice, "InvoiceNote") });

@@ -167,20 +167,29 @@ namespace WelraRix.Tests.Debtors
             }
         }
 
-        /// <summary>The invoice note typed for a batch is printed on each invoice of it.</summary>
+        /// <summary>
+        /// The invoice printed lists each booking's and till sale's amount and the commission taken
+        /// off, which add up to its total, and the invoice note typed for its batch.
+        /// </summary>
         [Fact]
-        public void Debtors_TheInvoiceNoteIsPrintedOnTheInvoice()
+        public void Debtors_TheInvoicePdfListsEachAmountTheCommissionAndTheNote()
         {
-            AddBooking(607, "KIWI", DateTime.Today.AddHours(9), 2, 240m, 0m);
-            Server.Store["tourBookAccounts"].Add(JObject.Parse("{ pk_TourBookAccount: 1, Fk_TourBooking: 607, AccountCode: 'KIWI', DetailTypeE: 20, Amount: 240 }"));
+            AddBooking(607, "KIWI", DateTime.Today.AddHours(9), 2, 198m, 0m);
+            AddBooking(608, "KIWI", DateTime.Today.AddHours(9), 1, 99m, 0m);
+            Server.Store["tourBookAccounts"].Add(JObject.Parse("{ pk_TourBookAccount: 1, Fk_TourBooking: 607, AccountCode: 'KIWI', DetailTypeE: 20, Amount: 198 }"));
+            Server.Store["tourBookAccounts"].Add(JObject.Parse("{ pk_TourBookAccount: 2, Fk_TourBooking: 607, AccountCode: 'KIWI', DetailTypeE: 80, Amount: -19.8 }"));
+            Server.Store["tourBookAccounts"].Add(JObject.Parse("{ pk_TourBookAccount: 3, Fk_TourBooking: 608, AccountCode: 'KIWI', DetailTypeE: 20, Amount: 99 }"));
+            Server.Store["tourBookAccounts"].Add(JObject.Parse("{ pk_TourBookAccount: 4, Fk_TourBooking: 608, AccountCode: 'KIWI', DetailTypeE: 80, Amount: -9.9 }"));
+            AddTillSaleChargedToKiwi(73, 2, 9.5m);
             var api = new InvoicingAPI(App_Session.HttpClientApi);
             var batch = new InvoicingBO.InvoiceBatch { InvoiceDate = DateTime.Today, DueDate = DateTime.Today.AddDays(20), Fk_BusinessUnit = 1, InvoiceNote = "Thank you for the December groups" };
-            batch.InvoiceRequests.Add(new InvoicingBO.InvoiceRequest { Fk_Account = 11, Fk_TourBookIDs = new List<int> { 607 }, Fk_PosTransactions = new List<int>() });
+            batch.InvoiceRequests.Add(new InvoicingBO.InvoiceRequest { Fk_Account = 11, Fk_TourBookIDs = new List<int> { 607, 608 }, Fk_PosTransactions = new List<int> { 73 } });
             api.Put_Invoices(batch).GetAwaiter().GetResult();
 
             int fk_Invoice = (int)Server.Store["invoices"].All().Single()["Fk_Invoice"];
             var pdf = Encoding.ASCII.GetString(Convert.FromBase64String(api.Get_InvoicePDF(fk_Invoice).GetAwaiter().GetResult().PDF_Base64));
-            Assert.Contains("(Thank you for the December groups)", pdf);
+            foreach (var line in new[] { "V607  198.00)", "V608  99.00)", "(Till sale #73  9.50)", "(Commission -29.70)", "(Total 276.80)", "(Thank you for the December groups)" })
+                Assert.Contains(line, pdf);
         }
 
         /// <summary>Show detail, ticked on the pending tree, shows each booking's summary below it at once.</summary>
