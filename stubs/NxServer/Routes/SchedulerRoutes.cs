@@ -476,7 +476,8 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// A hire product's start times from startDate to endDate: in steps of its duration through
+        /// A hire product's start times from startDate up to endDate, [startDate, endDate) as the
+        /// hire popup asks for its week: in steps of its duration through
         /// the bookable time of its resources, with how many are free (the bookings in
         /// excludeBookings not counted) and the hire's departure code.
         /// </summary>
@@ -491,7 +492,7 @@ namespace NxServer.Routes
             var length = TimeSpan.FromMinutes(Minutes(product));
             var starts = new SortedSet<DateTime>();
             foreach (var window in r.Store["resourceAvailability"].Where(p => resources.Contains(Json.Int(p, "Fk_Resource")) && Json.Int(p, "StatusE") < FirstUnavailableStatus
-                && Date(p, "StartDateTime").Date >= QDate(r, "startDate").Date && Date(p, "StartDateTime").Date <= QDate(r, "endDate").Date))
+                && Date(p, "StartDateTime").Date >= QDate(r, "startDate").Date && Date(p, "StartDateTime").Date < QDate(r, "endDate").Date))
             {
                 for (var start = Date(window, "StartDateTime"); start + length <= Date(window, "EndDateTime"); start += length)
                     starts.Add(start);

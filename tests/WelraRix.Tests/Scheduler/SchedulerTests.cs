@@ -552,7 +552,7 @@ namespace WelraRix.Tests.Scheduler
 
             Assert.Equal(KayakA, first.Booking.Fk_Resource);
             Assert.Equal(KayakB, second.Booking.Fk_Resource);
-            Assert.Equal(0, (await Api.Get_HireAvailability("KAYAK2H", Server.Day, Server.Day, null))[0].Units);
+            Assert.Equal(0, (await Api.Get_HireAvailability("KAYAK2H", Server.Day, Server.Day.AddDays(1), null))[0].Units);
             await Assert.ThrowsAsync<ApiException>(() => Book(Kayak, key.ProdCode, 0, 0, 9, 120, new Customer { FirstName = "Late", LastName = "Comer" }));
             Assert.Equal(2, (await Api.Get_Bookings_Hire(Server.Day, Server.Day.AddDays(1))).Count);
             Assert.Empty(await Api.Get_Bookings_Appointment(Server.Day, Server.Day.AddDays(1)));
@@ -876,21 +876,46 @@ namespace WelraRix.Tests.Scheduler
             foreach (var kayak in new[] { KayakA, KayakB })
                 Server.Store["resourceAvailability"].Add(JObject.FromObject(new { NxID = Guid.NewGuid().ToString("N"), Fk_Resource = kayak, StartDateTime = Server.Day.AddHours(9), EndDateTime = Server.Day.AddHours(13), StatusE = 0 }));
             Server.Store["serviceAvail"].Add(JObject.FromObject(new { Pk_ServiceAvail = 95, Fk_Service = 1, ServiceDateTime = Server.Day.AddHours(11), MaxPlaces = 10 }));
+
+            Assert.Equal(new[] { "11:00|2" }, HirePopupWeek(transport: true));
+        }
+
+        /// <summary>
+        /// The hire popup opened on a day whose eighth day has the kayaks' times too (their week
+        /// copied onto the next in Scheduler setup) shows the times of its own week, [day, day + 7).
+        /// </summary>
+        [Fact]
+        public void HirePopup_TheNextWeekAvailableToo_ShowsItsOwnWeeksTimes()
+        {
+            foreach (var day in new[] { Server.Day, Server.Day.AddDays(7) })
+                foreach (var kayak in new[] { KayakA, KayakB })
+                    Server.Store["resourceAvailability"].Add(JObject.FromObject(new { NxID = Guid.NewGuid().ToString("N"), Fk_Resource = kayak, StartDateTime = day.AddHours(9), EndDateTime = day.AddHours(13), StatusE = 0 }));
+
+            Assert.Equal(new[] { "09:00|2", "11:00|2" }, HirePopupWeek(transport: false));
+        }
+
+        /// <summary>
+        /// The kayak hire's week in the hire popup from Server.Day, as its ShowAsDialogue fills it
+        /// short of showing it: each row's time and the units of its first day.
+        /// </summary>
+        private string[] HirePopupWeek(bool transport)
+        {
+            string[] week = null;
             OnScreenThread(() =>
             {
                 using (var popup = new popHire())
                 {
-                    // As its ShowAsDialogue fills it, short of showing it.
                     Field<DevExpress.XtraEditors.Controls.CalendarControl>(popup, "CalendarControl").EditValue = Server.Day;
                     typeof(popHire).GetField("_bookingMeta", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(popup, Pump(Api.Get_Booking_Meta()));
                     Pump((Task)Call(popup, "LoadLists", Kayak));
-                    Field<DevExpress.XtraEditors.CheckEdit>(popup, "TransportCheckbox").Checked = true;
+                    Field<DevExpress.XtraEditors.CheckEdit>(popup, "TransportCheckbox").Checked = transport;
                     Pump((Task)Call(popup, "RefreshGrid"));
 
                     var rows = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(popup, "DeparturesGrid").DataSource;
-                    Assert.Equal(new[] { "11:00" }, rows.Rows.Cast<System.Data.DataRow>().Select(p => (string)p["time"]).ToArray());
+                    week = rows.Rows.Cast<System.Data.DataRow>().Select(p => p["time"] + "|" + (p["d0"] as string)?.Split('|')[0]).ToArray();
                 }
             });
+            return week;
         }
 
         [Fact]
