@@ -106,5 +106,33 @@ namespace WelraRix.Tests.Departures
             File.Delete(file);
             Assert.Equal(new[] { "Reference,ResManager,ItemCode", "1-1,Tia,FLY" }, lines);
         }
+
+        [Fact]
+        public void ResourceLoads_OfADayWithACheckinQueueOnABoat_ShowAndExportTheAircraftOnly()
+        {
+            // The day's check-in queues: one on Boat 1 with its passenger, one on the shipped aircraft with hers.
+            string t = DateTime.Today.ToString("s");
+            Server.Store["serviceResAvail"].Add(JObject.Parse($"{{ ServiceResAvailID: 50, ServiceResourceID: 1, StartDateTime: '{t}', CheckinNum: 1 }}"));
+            Server.Store["serviceResAvail"].Add(JObject.Parse($"{{ ServiceResAvailID: 60, ServiceResourceID: 2, ResourceManager: 'Pilot 1, 80kg', StartDateTime: '{t}', CheckinNum: 2 }}"));
+            Server.Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: 601, ProdCode: 'FLY', ProductName: 'Scenic flight', ProductDateTime: '{t}', BookStatusE: 10, Places: 2 }}"));
+            Server.Store["bookPersons"].Add(JObject.Parse("{ TourBookPersonID: 9101, TourBookID: 601, PersonName: 'Kim Ora', OptionCode: 'FLY', ServiceResAvailID: 60, Note: '75kg, Z#1', BookPersonRef: '1-1', ResManager: 'Tia, 70kg' }"));
+            Server.Store["bookPersons"].Add(JObject.Parse("{ TourBookPersonID: 9102, TourBookID: 601, PersonName: 'Tui Ora', OptionCode: 'JET', ServiceResAvailID: 50, BookPersonRef: '1-2' }"));
+            string file = Path.Combine(Path.GetTempPath(), "loads-" + Guid.NewGuid().ToString("N") + ".csv");
+
+            int[] departures = null;
+            string[] load = null;
+            UiQueue.Show(() => new ResourcePlanner2(), form => GateUi.Field<BindingSource>(form, "bsServiceResAvail").Count > 0, form =>
+            {
+                departures = GateUi.Field<BindingSource>(form, "bsServiceResAvail").Cast<ServiceResAvail>().Select(p => p.Pk_ServiceResAvail).ToArray();
+                load = GateUi.Field<BindingSource>(form, "bsAircraft").Cast<ZoneItem>().Where(p => p.BookPersonObj != null).Select(p => p.BookPersonObj.PersonName).ToArray();
+                form.GetType().GetMethod("DoExport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { file });
+            });
+
+            Assert.Equal(new[] { 60 }, departures);
+            Assert.Equal(new[] { "Kim Ora" }, load);
+            var lines = File.ReadAllLines(file);
+            File.Delete(file);
+            Assert.Equal(new[] { "Reference,ResManager,ItemCode", "1-1,Tia,FLY" }, lines);
+        }
     }
 }

@@ -139,7 +139,8 @@ namespace WelraRix.App.Forms.Operations
             }
 
             _ServiceResAvail = new List<ServiceResAvail>();
-            foreach (var item in response.ServiceResourceAvailList)
+            var aircraftKeys = App.Cache.DB.ServiceResource.Where(p => p.ResGroup == "Aircraft").Select(p => p.PrimaryKey).ToList();
+            foreach (var item in response.ServiceResourceAvailList.Where(p => aircraftKeys.Contains(p.ServiceResourceID)))
             {
                 var sra = new ServiceResAvail();
                 sra.Pk_ServiceResAvail = item.ServiceResAvailID;
