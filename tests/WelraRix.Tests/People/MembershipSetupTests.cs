@@ -434,6 +434,29 @@ namespace WelraRix.Tests.People
             Assert.Equal("ana@example.com", (string)Assert.Single(Server.Store["emailsSent"].All())["To"]);
         }
 
+        /// <summary>
+        /// Person memberships' Validation, on a membership with one more person joined to it, sends
+        /// the registration e-mail to its holder (it sent the membership's key as a member row's to
+        /// the invite call, and stopped on 'Invalid connection to the server').
+        /// </summary>
+        [Fact]
+        public void ValidationOnPersonMemberships_MailsTheHolderTheRegistration()
+        {
+            AddMember();
+            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 42, ["FirstName"] = "Tom", ["LastName"] = "Reyes", ["Email"] = "tom@example.com" });
+            Server.Store["personMembershipPersons"].Add(new JObject { ["Fk_PersonMembership"] = 5, ["Fk_Person"] = 42 }, "Fk_PersonMembershipPerson");
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var memberships = main.ShowForm("welrarix.personmembership");
+                GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<BindingSource>(memberships, "_BindingSource1").Count == 1);
+                memberships.GetType().GetMethod("ValidationEmailButton_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(memberships, new object[] { null, EventArgs.Empty });
+                GateUi.PumpUntil(() => context.RunPosted() && Server.Store["emailsSent"].All().Any(), 5000);
+            });
+            var sent = Assert.Single(Server.Store["emailsSent"].All());
+            Assert.Equal("ana@example.com", (string)sent["To"]);
+            Assert.Equal("Membership registration", (string)sent["Subject"]);
+        }
+
         [Fact]
         public async Task APersonMembershipSaved_IsShownAgainUnderTheServersKey()
         {

@@ -148,7 +148,7 @@ namespace WelraRix.App.Forms.Person
             // This reads PrimaryKey as a boxed int. A null or differently typed value in that
             // column throws here, and the exception escapes the async void handler.
             int primaryKey = (int)rowView.Row["PrimaryKey"];
-            await _DocumentAPI.Post_EmailMembershipInvite(primaryKey, "");
+            await _DocumentAPI.Post_EmailMembershipRegistration(primaryKey, "");
         }
 
         /// <summary>
