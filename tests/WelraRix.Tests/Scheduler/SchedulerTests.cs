@@ -454,6 +454,42 @@ namespace WelraRix.Tests.Scheduler
             Assert.Equal(Server.Day.AddHours(11.5), test.EndDateTime);
         }
 
+        /// <summary>
+        /// SchedulerForm's Reschedule of a 9:00 booking, then a right-click on Jo's 10:30 cell near
+        /// its foot and a click on the menu's Reschedule item, which lies below that cell: the
+        /// booking moves to 10:30, the cell right-clicked, not 10:40, the cell under the item.
+        /// </summary>
+        [Fact]
+        public void Reschedule_MovesTheBookingToTheCellRightClicked()
+        {
+            var booked = Pump(BookWalkIn(9));
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Appointment))
+                {
+                    form.Show();
+                    var loaded = form.LoadAllData();
+                    GateUi.PumpUntil(() => context.RunPosted() && loaded.IsCompleted);
+                    var found = (Task)Call(form, "FindBooking", booked.Booking.Fk_Booking);
+                    GateUi.PumpUntil(() => context.RunPosted() && found.IsCompleted);
+                    var board = Field<DevExpress.XtraScheduler.SchedulerControl>(form, "SchedulerControl");
+                    Call(form, "SchedulerMenu_Reschedule", new DevExpress.Utils.Menu.DXMenuItem("Reschedule") { Tag = board.SelectedAppointments.Single() }, EventArgs.Empty);
+
+                    var cell = board.ActiveView.ViewInfo.Cells.Single(c => c.HitTestType == DevExpress.XtraScheduler.SchedulerHitTest.Cell && c.Interval.Start == Server.Day.AddHours(10.5) && Equals(c.Resource.Id, Jo)).Bounds;
+                    var rightClick = new System.Drawing.Point(cell.X + cell.Width / 2, cell.Bottom - 3);
+                    Call(board, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, rightClick.X, rightClick.Y, 0));
+                    var onItem = new System.Drawing.Point(rightClick.X + 20, rightClick.Y + 10);
+                    Cursor.Position = board.PointToScreen(onItem);
+                    GateUi.PumpUntil(() => board.PointToClient(Control.MousePosition) == onItem);
+                    GateUi.WhenShown<Form>(box => GateUi.Click(box, "Yes"), box => box.Text == "Change the booking ?");
+                    Call(form, "SchedulerMenu_Reschedule_Click", null, EventArgs.Empty);
+                    GateUi.PumpUntil(() => context.RunPosted() && Field<SchedulerItem>(form, "_bookingToReschedule") == null);
+                }
+            });
+
+            Assert.Equal(Server.Day.AddHours(10.5), Pump(Api.Get_Bookings_Appointment(Server.Day, Server.Day.AddDays(1))).Single().Start);
+        }
+
         [Fact]
         public void FindBooking_ListsItsRelatedBookingsOnce()
         {

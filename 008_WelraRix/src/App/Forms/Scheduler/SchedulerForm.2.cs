@@ -271,12 +271,10 @@ namespace WelraRix.App.Forms.Scheduler
 
         private async void SchedulerMenu_Reschedule_Click(object sender, EventArgs e)
         {
-            // The target time and column come from the cell under the cursor at the moment the
-            // item is clicked.
-            var hInfo = SchedulerControl.ActiveView.ViewInfo.CalcHitInfo(SchedulerControl.PointToClient(MousePosition), false);
-
-            DateTime newTime = hInfo.ViewInfo.Interval.Start;
-            int newColID = (int)hInfo.ViewInfo.Resource.Id;
+            // The target time and column are the cell the right-click selected, as for a new
+            // booking (the cursor is on the menu item now, below that cell).
+            DateTime newTime = SchedulerControl.SelectedInterval.Start;
+            int newColID = (int)SchedulerControl.SelectedResource.Id;
             var prod = SelectedTreeProduct();
             // A different product selected in the tree turns the reschedule into a product change
             // as well.
