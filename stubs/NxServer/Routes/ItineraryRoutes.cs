@@ -561,6 +561,8 @@ namespace NxServer.Routes
                 if (pax > left) throw new ApiError(400, $"Only {left} places are left on this departure.");
             }
             decimal paid = r.Store["itineraryComponents"].Where(p => Json.Same(p, "PackageInstanceNxID", nxID)).Sum(p => Json.Dec(p, "ValueInc") - Json.Dec(p, "BalanceInc"));
+            // Each component's line keeps its key, by which the sales that paid it find it.
+            var keys = r.Store["itineraryComponents"].Where(p => Json.Same(p, "PackageInstanceNxID", nxID)).GroupBy(p => Json.Long(p, "Fk_PackageComponent")).ToDictionary(p => p.Key, p => Json.Long(p.First(), "Fk_ItineraryComponent"));
             r.Store["packageInstances"].Remove(p => Json.Same(p, "NxID", nxID));
             r.Store["packageInstances"].Add(instance);
             r.Store["itineraryComponents"].Remove(p => Json.Same(p, "PackageInstanceNxID", nxID));
@@ -573,6 +575,7 @@ namespace NxServer.Routes
                 DateTime when = AvailTime(item);
                 var line = r.Store["itineraryComponents"].Add(new JObject
                 {
+                    ["Fk_ItineraryComponent"] = keys.TryGetValue(Json.Long(item, "Fk_PackageComponent"), out long key) ? key : 0,
                     ["Fk_Itinerary"] = Json.Long(itinerary, "Fk_Itinerary"),
                     ["Fk_PackageComponent"] = Json.Long(item, "Fk_PackageComponent"),
                     ["Fk_ItineraryPackage"] = first == 0 ? (long?)null : first,

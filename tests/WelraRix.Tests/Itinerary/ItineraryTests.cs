@@ -538,7 +538,8 @@ namespace WelraRix.Tests.Itinerary
         /// <summary>
         /// The Itinerary's To POS with a package created, while the till still shows a finished sale:
         /// the till charges its price on a new sale, and once paid it owes nothing; updated then to a
-        /// third adult, it owes only that adult's price.
+        /// third adult, after another itinerary's booking, it owes only that adult's price, its
+        /// Payments still list the sale, and that price paid leaves it owing nothing.
         /// </summary>
         [Fact]
         public void APackageSentToTheTillByToPos_IsChargedItsPriceOnANewSale_AndOncePaidOwesNothing()
@@ -570,11 +571,17 @@ namespace WelraRix.Tests.Itinerary
             Assert.Equal(228m, Math.Round(line.LineTotalInc, 2));
             // The till saves the sale completed.
             var sold = new PosTransactionDTO { PosStatusE = (int)PosStatus.Completed, Items = { new PosTransactionDTO.Item { Pk_ItineraryComponent = line.Pk_ItineraryComponent, Units = 1, UnitListPriceEx = line.UnitListPriceEx, LineTax = line.LineTax } } };
-            App.Communication.DoAppRequest(sold, AppRoutes.Application_SaveTransaction, true);
+            sold = (PosTransactionDTO)App.Communication.DoAppRequest(sold, AppRoutes.Application_SaveTransaction, true).ResponseDTO;
             var itineraries = new welrarixapp::WelraRix.InternalAPI.ItineraryAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi);
             int fk_Itinerary = (int)Server.Store["itineraries"].All().Single()["Fk_Itinerary"];
             Assert.Empty(itineraries.Get_ToPosItems(fk_Itinerary).GetAwaiter().GetResult());
 
+            List<ItineraryTreeNode> nodes = null;
+            OnScreen(async form =>
+            {
+                await BookJet(form, 2);
+                Assert.Null(await Call<string>(form, "SaveBooking"));
+            });
             OnScreen(async form =>
             {
                 await Call(form, "LoadItinerary", fk_Itinerary);
@@ -583,8 +590,14 @@ namespace WelraRix.Tests.Itinerary
                 await Until(() => Field<BindingSource>(form, "BsPackage").DataSource is PackageInstance);
                 ((PackageInstance)Field<BindingSource>(form, "BsPackage").DataSource).Options[0].Units = 3;
                 Assert.Null(await Call<string>(form, "SavePackage"));
+                await Call(form, "LoadItinerary", fk_Itinerary);
+                nodes = Tree(form);
             });
-            Assert.Equal(114m, Assert.Single(itineraries.Get_ToPosItems(fk_Itinerary).GetAwaiter().GetResult()).ToPosAmount);
+            var owed = Assert.Single(itineraries.Get_ToPosItems(fk_Itinerary).GetAwaiter().GetResult());
+            Assert.Equal(114m, owed.ToPosAmount);
+            Assert.Equal(sold.Pk_PosTransaction, ((SettlementWrapper)Assert.Single(nodes, p => p.NodeType == ItineraryTreeNode.eNodeType.Settlement).Tag).Settlement.Fk_PosTransaction);
+            App.Communication.DoAppRequest(new PosTransactionDTO { PosStatusE = (int)PosStatus.Completed, Items = { new PosTransactionDTO.Item { Pk_ItineraryComponent = owed.Fk_ItineraryComponent, Units = 1, UnitListPriceEx = 114m } } }, AppRoutes.Application_SaveTransaction, true);
+            Assert.Equal(0m, itineraries.Get(fk_Itinerary).GetAwaiter().GetResult().CustomerBalance);
         }
 
         [Fact]
