@@ -73,6 +73,8 @@ namespace NxServer.Routes
                 var keys = people.SelectMany(k => MembershipsOf(r.Store, k)).Select(pm => Json.Int(pm, "Fk_PersonMembership")).ToList();
                 return Cards(r.Store, pm => keys.Contains(Json.Int(pm, "Fk_PersonMembership")));
             });
+            // The same grid refreshed by the keys of its rows (after a person is joined to or taken off a membership).
+            routes.Map("GET", "api/app/Membership/search/personMembership", r => Cards(r.Store, pm => (r.Q("fk_PersonMembershipCSV") ?? "").Split(',').Contains(Json.Str(pm, "Fk_PersonMembership"))));
             routes.Map("GET", "api/app/Membership/Dataset/PersonMembership", r => Dataset(r.Store, r.QInt("fk_PersonMembership")));
             routes.Map("PUT", "api/app/Membership/Relationship", r => Relate(r.Store, r.QInt("fk_Person"), r.QInt("fk_PersonMembership"), r.Q("isChild") == "True"));
             // The person screen's Check status (Validate): a current or pending membership past its end expires; the rows changed.

@@ -457,6 +457,36 @@ namespace WelraRix.Tests.People
             Assert.Equal("Membership registration", (string)sent["Subject"]);
         }
 
+        /// <summary>
+        /// People's Memberships tab, on a membership for two adults: Add adult with a person picked
+        /// joins them, and the tab lists the membership again with both on it (its refresh stopped on
+        /// 'Invalid connection to the server').
+        /// </summary>
+        [Fact]
+        public void AddAdultOnPeoplesMembershipsTab_JoinsThePersonPicked_AndListsTheMembershipAgain()
+        {
+            AddMember();
+            Server.Store["Membership"].Update(p => true, p => p["Adults"] = 2);
+            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 42, ["FirstName"] = "Tom", ["LastName"] = "Reyes" });
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.person");
+                GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<Task>(form, "_PrepareFormTask").IsCompleted);
+                var shown = (Task)form.GetType().GetMethod("ShowMemberships", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { "ana@example.com" });
+                var memberships = GateUi.Field<BindingSource>(form, "bsMemberships");
+                GateUi.PumpUntil(() => context.RunPosted() && shown.IsCompleted && memberships.Count == 1);
+                GateUi.WhenShown<welrarixapp::WelraRix.App.Forms.Person.AddPersonForm>(picker =>
+                {
+                    GateUi.Field<ListBox>(picker, "lstResults").DataSource = new[] { new welrarixapp::WelraRix.Server.Database.BusinessObjects.PersonBO.Search { Fk_Person = 42 } };
+                    GateUi.Click(picker, "Select");
+                });
+                var addAdult = new DevExpress.Utils.Menu.DXMenuItem("Add adult (1 remaining)") { Tag = new welrarixapp::WelraRix.App.Forms.Person.PersonForm.AddToMembership { Fk_PersonMembership = 5 } };
+                form.GetType().GetMethod("AddToMembershipMenu_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { addAdult, EventArgs.Empty });
+                GateUi.PumpUntil(() => context.RunPosted() && memberships.Count == 2, 5000);
+                Assert.Equal(new[] { "Ana Reyes", "Tom Reyes" }, memberships.Cast<welrarixapp::WelraRix.Server.Database.BusinessObjects.MembershipBO.Search>().Select(p => p.PersonFullName));
+            });
+        }
+
         [Fact]
         public async Task APersonMembershipSaved_IsShownAgainUnderTheServersKey()
         {
