@@ -125,6 +125,30 @@ namespace WelraRix.Tests.Products
         }
 
         /// <summary>
+        /// Products > Packaging: the Product pricing tab totals each option code in dollars and
+        /// cents, as the client shows money elsewhere, whatever decimals the price came with.
+        /// </summary>
+        [Fact]
+        public void ThePackagingScreensTotals_ShowDollarsAndCents()
+        {
+            int fk_Product = Server.AddPricedActivity("Jet Boats Ltd", "Jet ride", 99m, 59m).GetAwaiter().GetResult().ProductID;
+            int fk_Package = AddJetPackage().GetAwaiter().GetResult();
+            Server.AddRow(DynamicFormAPI.TableNames.PackageComponent, ("Fk_Package", fk_Package), ("Fk_Product", fk_Product), ("Units", 1), ("DayOffset", 0), ("Group", 0), ("Active", true)).GetAwaiter().GetResult();
+            Server.AddRow(DynamicFormAPI.TableNames.PackageOption, ("Fk_Package", fk_Package), ("Code", "ADULT"), ("Places", 1), ("ListOrder", 0), ("Active", true)).GetAwaiter().GetResult();
+            string totals = null;
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.packaging");
+                GateUi.PumpUntil(() => context.RunPosted() && ((Task)Prepared.GetValue(form)).IsCompleted);
+                GateUi.Field<TabbedControlGroup>(form, "TabGroup").SelectedTabPage = GateUi.Field<LayoutControlGroup>(form, "TabPricing");
+                var label = GateUi.Field<LabelControl>(form, "lblTotals");
+                GateUi.PumpUntil(() => context.RunPosted() && !string.IsNullOrEmpty(label.Text));
+                totals = label.Text.Trim();
+            });
+            Assert.Equal("ADULT - $99.00", totals);
+        }
+
+        /// <summary>
         /// Products > Packages: a package's name changed in its Details panel is saved by Save.
         /// </summary>
         [Fact]

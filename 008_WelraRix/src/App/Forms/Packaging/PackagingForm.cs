@@ -273,7 +273,7 @@ namespace WelraRix.App.Forms.Packaging
                 foreach (var codes in groups)
                 {
                     decimal code_total = codes.Sum(p => p.UnitPrice) + retail;// all paying passengers
-                    lblTotals.Text += $"{codes.FirstOrDefault().Code} - ${code_total} \r\n";
+                    lblTotals.Text += $"{codes.FirstOrDefault().Code} - ${code_total:0.00} \r\n";
                 }
             }
             else
@@ -295,7 +295,7 @@ namespace WelraRix.App.Forms.Packaging
                     group_total += groupPriceForCode;
                 }
                 group_total += retail;//common to all pax 
-                lblTotals.Text += $"Group - ${group_total}";
+                lblTotals.Text += $"Group - ${group_total:0.00}";
             }
         }
 
