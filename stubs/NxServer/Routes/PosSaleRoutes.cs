@@ -40,7 +40,8 @@ namespace NxServer.Routes
             routes.Rpc(r => { r.Store["bookingStatusChanges"].Add(new JObject { ["Fk_TourBookings"] = Json.Str(r.BodyObject, "Key"), ["DateTime"] = DateTime.Now.ToString("s") }); return r.BodyObject; }, "BookingStatusChange");
 
             routes.Rpc(SaleReceipt, "Receipt_SaleReceipt", "Receipt_SaleReceiptA4", "api_Receipt_SaleReceipt");
-            routes.Rpc(RetailVoucher, "Receipt_RetailVoucher");
+            routes.Rpc(r => RetailVoucher(r, 80, 100, 101, 110), "Receipt_RetailVoucher");
+            routes.Rpc(r => RetailVoucher(r, 200), "Receipt_EventTicket");
             routes.Rpc(r => TillReport(r, false), "Receipt_Xoff");
             routes.Rpc(r => TillReport(r, true), "Receipt_Zoff");
             routes.Rpc(r => SalesReport(r, "Revenue by till", p => Json.Str(p, "TillName")), "Receipt_DaySales");
@@ -713,16 +714,17 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// The tickets of a sale (its admission, ticket and voucher lines) as the voucher printer
-        /// prints them: each with the scan reference the gate reads (pti=&lt;sale item&gt;), one a
-        /// unit when single, else one a line; a reprint says DUPLICATE.
+        /// The tickets of a sale (its lines of the item types asked: admission, ticket and voucher,
+        /// or event ticket) as the voucher printer prints them: each with the scan reference the
+        /// gate reads (pti=&lt;sale item&gt;), one a unit when single, else one a line; a reprint
+        /// says DUPLICATE.
         /// </summary>
-        private static object RetailVoucher(Request r)
+        private static object RetailVoucher(Request r, params int[] itemTypes)
         {
             var sale = r.Store["posTransactions"].Find("Pk_PosTransaction", r.QInt("id"));
             if (sale == null) throw new ApiError(404, $"Sale {r.QInt("id")} was not found.");
             var html = new StringBuilder();
-            foreach (var item in Lines(sale, "Items").Where(p => new[] { 80, 100, 101, 110 }.Contains(Json.Int(p, "ItemTypeE")) && Json.Int(p, "Units") > 0).OrderBy(p => Json.Int(p, "SequenceNum")))
+            foreach (var item in Lines(sale, "Items").Where(p => itemTypes.Contains(Json.Int(p, "ItemTypeE")) && Json.Int(p, "Units") > 0).OrderBy(p => Json.Int(p, "SequenceNum")))
             {
                 int units = Json.Int(item, "Units");
                 for (int i = 0; i < (r.Q("single") == "True" ? units : 1); i++)

@@ -32,6 +32,7 @@ namespace WelraRix.Tests.Pos
             {
                 Store["RetailItem"].Add(JObject.Parse("{ ItemID: 81, PrimaryKey: 81, Active: true, AllowDiscount: true, ItemDesc: 'Postcard', ItemGroup: 'Shop', ItemTypeE: 50, PLUcode: 810, PriceEx: 1.7391, PriceInc: 2.00, PriceTypeE: 0, CostEx: 0.50 }"));
                 Store["RetailItem"].Add(JObject.Parse("{ ItemID: 82, PrimaryKey: 82, Active: true, AllowDiscount: true, ItemDesc: 'Town map', ItemGroup: 'Shop', ItemTypeE: 50, PLUcode: 811, PriceEx: 3.4783, PriceInc: 4.00, PriceTypeE: 0, CostEx: 1.00 }"));
+                Store["RetailItem"].Add(JObject.Parse("{ ItemID: 83, PrimaryKey: 83, Active: true, ItemDesc: 'Ticket', ItemGroup: 'Events', ItemTypeE: 200, PLUcode: 830, PriceEx: 0, PriceInc: 0, PriceTypeE: 0 }"));
                 Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: 1, TillName: 'TILL1', PosStatusE: 30, PosTransE: 10, TransDateTime: '" + DateTime.Now.ToString("s") + "', Items: [{ Description: 'Postcard', Units: 1, UnitListPriceEx: 2 }] }"));
                 Store["giftVouchers"].Add(JObject.Parse("{ Fk_GiftVoucher: 1, VoucherReference: 'GV1', RecipientFirstName: 'Kiri', Balance: 50 }"));
                 Store["persons"].Add(JObject.Parse("{ Fk_Person: 41, FirstName: 'Ana', LastName: 'Reyes' }"));
@@ -453,6 +454,39 @@ namespace WelraRix.Tests.Pos
             });
 
             Assert.Equal("BUS1", kept());
+        }
+
+        /// <summary>
+        /// An event ticket typed in at the till is sold for the event picked among the active events
+        /// (Products > Events), at the price its Pricing tab gives the ticket, and the sale's event
+        /// tickets print with the code the gate reads.
+        /// </summary>
+        [Fact]
+        public void AnEventTicket_IsSoldAtItsEventsPrice_AndItsTicketsPrint()
+        {
+            _Server.Store["Event"].Add(JObject.Parse("{ PrimaryKey: 5, Code: 'JAZZ', Name: 'Jazz on the wharf', StartDateTime: '2027-02-06T19:30:00', Active: true }"));
+            _Server.Store["EventItem"].Add(JObject.Parse("{ PrimaryKey: 7, fk_Event: 5, fk_RetailItem: 83, PriceEx: 20, CheckinRuleE: 0, Active: true }"));
+            PosTransactionObj.Item line = null;
+            OnTill((pos, context) =>
+            {
+                GateUi.WhenShown<PosForms.popEvent>(pop =>
+                {
+                    var grid = GateUi.Find<DataGridView>(pop);
+                    GateUi.PumpUntil(() => context.RunPosted() && grid.Rows.Count > 0);
+                    ((PosForms.popEvent.EventSelection)grid.Rows[0].DataBoundItem).Units = 2;
+                    // The till asks whether to link a customer to the sale.
+                    GateUi.WhenShown<Form>(box => GateUi.Click(box, "No"), box => box.Modal && !(box is PosForms.popEvent));
+                    GateUi.Click(pop, "OK");
+                });
+                Type(pos, "830");
+                line = ((PosTransactionObj)Member(pos, "Transaction")).Items.Single();
+            });
+
+            Assert.Equal(new object[] { "Ticket (Jazz on the wharf)", 2, 20m, 7 }, new object[] { line.Description, line.Units, line.UnitListPriceEx, line.Pk_EventItem });
+            _Server.Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: 9, PosStatusE: 50, TransDateTime: '" + DateTime.Now.ToString("s") + "', Items: [{ Pk_PosTransItem: 90, ItemTypeE: 200, Description: 'Ticket (Jazz on the wharf)', Units: 2, SequenceNum: 1 }] }"));
+            string tickets = App.Communication.DoReportRequest(new welrarixapp::WelraRix.App.Communication.UrlTemplates.ReportsUrl_EventTicket(9, false, true));
+            Assert.Contains("Ticket 2 of 2", tickets);
+            Assert.Contains("pti=90", tickets);
         }
 
         [Fact]
