@@ -369,7 +369,8 @@ namespace NxServer.Routes
             NewNxID(booking, "Fk_TourBooking", "TB");
             if (Json.Int(booking, "BookStatusE") == 0) Json.Set(booking, "BookStatusE", 10);
             Json.Set(booking, "UserCode", r.Q("userCode"));
-            decimal value = items.Sum(i => Json.Int(i, "Units") * Json.Dec(i, "UnitPriceInc"));
+            // A cancelled booking has no value: what was paid on it is owed back.
+            decimal value = Json.Int(booking, "BookStatusE") == 20 ? 0m : items.Sum(i => Json.Int(i, "Units") * Json.Dec(i, "UnitPriceInc"));
             decimal paid = ((JArray)Json.Get(booking, "Transactions") ?? new JArray()).OfType<JObject>().Sum(t => Json.Dec(t, "Amount"));
             long id = Json.Long(booking, "Fk_TourBooking");
             var stored = id == 0 ? null : r.Store["tourBookings"].Find("Pk_TourBooking", id);

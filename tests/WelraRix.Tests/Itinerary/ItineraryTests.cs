@@ -306,6 +306,29 @@ namespace WelraRix.Tests.Itinerary
             Assert.Empty(api.Get_TourDriverGuide(id).GetAwaiter().GetResult());
         }
 
+        /// <summary>
+        /// A booking saved, then saved again with the status Cancelled: the pre-flight check-in's
+        /// list of the day shows it owing nothing, where it kept its price as owing.
+        /// </summary>
+        [Fact]
+        public void ABookingCancelledUnpaid_OwesNothingOnTheCheckinList()
+        {
+            int id = 0;
+            OnScreen(async form =>
+            {
+                await BookJet(form, 2);
+                var booking = (Booking)Field<BindingSource>(form, "BsBooking").DataSource;
+                await Call<string>(form, "SaveBooking");
+                booking.BookStatusE = 20;
+                Assert.Null(await Call<string>(form, "SaveBooking"));
+                id = booking.Fk_TourBooking;
+            });
+
+            var checkin = new welrarixapp::WelraRix.InternalAPI.CheckinAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi);
+            var listed = checkin.Get_Bookings(Server.Day, 0, 0, "").GetAwaiter().GetResult().Single(p => p.Fk_TourBooking == id);
+            Assert.Equal(0m, listed.BalanceInc);
+        }
+
         [Fact]
         public void ASavedBooking_ShowsThePlacesLeftBesideItsOwn()
         {
