@@ -120,13 +120,18 @@ namespace DevExpress.XtraEditors
             UpdatePrompt();
         }
 
-        // The text shown while the user edits: the edit format (which DevExpress leaves unused under a numeric mask),
-        // or the value as it is.
+        // The text shown while the user edits: the value written by a numeric mask (DevExpress then leaves the edit
+        // format unused), the edit format, or the value as it is.
         protected virtual string GetEditText(object value)
         {
             if (value == null)
             {
                 return "";
+            }
+            string masked = Properties.IsNumericMask ? Properties.FormatByMask(value) : null;
+            if (masked != null)
+            {
+                return masked;
             }
             if (!Properties.EditFormat.IsEmpty && !Properties.IsNumericMask)
             {
@@ -168,6 +173,11 @@ namespace DevExpress.XtraEditors
                 decimal d;
                 if (decimal.TryParse(text.Replace(CultureInfo.CurrentCulture.NumberFormat.PercentSymbol, ""), NumberStyles.Any, CultureInfo.CurrentCulture, out d))
                 {
+                    // A percent mask writes the value times 100 (as the display text does), so what is typed is read back as a hundredth.
+                    if (Properties.IsNumericMask && Properties.EffectiveEditMask.StartsWith("p", StringComparison.OrdinalIgnoreCase))
+                    {
+                        d /= 100;
+                    }
                     if (old != null && IsNumber(old))
                     {
                         try

@@ -296,6 +296,36 @@ namespace WelraRix.Tests.Pos
         }
 
         /// <summary>
+        /// Cash's Cash tendered box shows the balance by its currency mask, in dollars and cents, as
+        /// the cashier edits it; an amount typed over it is what the customer pays, the change
+        /// handed back.
+        /// </summary>
+        [Fact]
+        public void CashTendered_ShowsTheBalanceInDollarsAndCents_AndPaysTheAmountTyped()
+        {
+            string shown = null, expected = null;
+            decimal[] paid = null;
+            OnTill((pos, context) =>
+            {
+                Type(pos, "811");
+                expected = 4m.ToString("c");
+                GateUi.WhenShown<Form>(box =>
+                {
+                    var amount = GateUi.Find<TextBox>(box);
+                    shown = amount.Text;
+                    amount.Text = "50";
+                    GateUi.WhenShown<PosForms.popReturnChange>(change => change.DialogResult = DialogResult.OK);
+                    GateUi.Click(box, "OK");
+                }, box => box.Modal);
+                Press(pos, "Cash");
+                paid = ((PosTransactionObj)Member(pos, "Transaction")).Payments.OrderBy(p => p.SequenceNum).Select(p => p.Amount).ToArray();
+            });
+
+            Assert.Equal(expected, shown);
+            Assert.Equal(new[] { 50m, -46m }, paid);
+        }
+
+        /// <summary>
         /// On the shipped setup a retail item is typed in (Stock > Retail items: a supplier picked
         /// in its filter, then a new row, saved) and sold at the till by its PLU.
         /// </summary>

@@ -99,21 +99,32 @@ namespace DevExpress.XtraEditors.Repository
             {
                 return "";
             }
-            if (DisplayFormat.IsEmpty && (IsNumericMask || mask.UseMaskAsDisplayFormat && IsDateMask) && EffectiveEditMask.Length > 0)
+            if (DisplayFormat.IsEmpty && (IsNumericMask || mask.UseMaskAsDisplayFormat && IsDateMask))
             {
-                var f = editValue as IFormattable;
-                if (f != null)
+                string text = FormatByMask(editValue);
+                if (text != null)
                 {
-                    try
-                    {
-                        return f.ToString(EffectiveEditMask, CultureInfo.CurrentCulture);
-                    }
-                    catch (FormatException)
-                    {
-                    }
+                    return text;
                 }
             }
             return base.GetDisplayText(editValue);
+        }
+
+        // The value written by the edit mask, or null where the mask does not format it.
+        internal string FormatByMask(object value)
+        {
+            var f = value as IFormattable;
+            if (f != null && EffectiveEditMask.Length > 0)
+            {
+                try
+                {
+                    return f.ToString(EffectiveEditMask, CultureInfo.CurrentCulture);
+                }
+                catch (FormatException)
+                {
+                }
+            }
+            return null;
         }
 
         public override BaseEdit CreateEditor()
