@@ -26,6 +26,8 @@ namespace NxServer.Routes
         private const int ItemGiftVoucher = 90, ItemMembership = 70;
         // PosPayType.eBehaviour.EftposOnline: a payment taken online.
         private const int PayOnline = 55;
+        // The till of the sales that issue imported gift vouchers: sold in another system, so in no day's sales report.
+        private const string ImportTill = "Import";
 
         public void Register(RouteTable routes)
         {
@@ -515,7 +517,7 @@ namespace NxServer.Routes
                 var sale = sales.Add(new JObject
                 {
                     ["NxGuid"] = Guid.NewGuid().ToString(),
-                    ["TillName"] = "Import",
+                    ["TillName"] = ImportTill,
                     ["PosStatusE"] = StatusCompleted,
                     ["PosTransE"] = TypeSale,
                     ["TransDateTime"] = DateTime.Now,
@@ -776,7 +778,7 @@ namespace NxServer.Routes
         private static object SalesReport(Request r, string title, Func<JObject, string> groupOf)
         {
             DateTime day = QDate(r, "date");
-            var sales = r.Store["posTransactions"].Where(p => DateOf(p, "TransDateTime").Date == day.Date && Json.Int(p, "PosStatusE") >= StatusCompleted && !Json.Bool(p, "IsVoid") && Json.Int(p, "PosTransE") != TypeNoSale && Json.Int(p, "PosTransE") != TypeZoff);
+            var sales = r.Store["posTransactions"].Where(p => DateOf(p, "TransDateTime").Date == day.Date && Json.Int(p, "PosStatusE") >= StatusCompleted && !Json.Bool(p, "IsVoid") && Json.Int(p, "PosTransE") != TypeNoSale && Json.Int(p, "PosTransE") != TypeZoff && !Json.Same(p, "TillName", ImportTill));
             var html = new StringBuilder();
             Para(html, $"{title}   {day:d MMM yyyy}");
             foreach (var group in sales.GroupBy(p => groupOf(p) ?? "").OrderBy(g => g.Key))

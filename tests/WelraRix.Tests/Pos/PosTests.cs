@@ -19,6 +19,7 @@ using App = welrarixapp::WelraRix.App.App;
 using AppRoutes = WelraRix.DTO.Application.AppRoutes;
 using CustomerObj = welrarixapp::WelraRix.App.Data.Customer.CustomerObj;
 using EmailDTO = WelraRix.DTO.Application.EmailDTO;
+using ImportBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.ImportBO;
 using SaleBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.SaleBO;
 
 namespace WelraRix.Tests.Pos
@@ -305,6 +306,22 @@ namespace WelraRix.Tests.Pos
             Assert.Contains("ADM (1)", Report(new ReportsUrl_UserSales(DateTime.Today)));
             Assert.Contains("BUS1 (1)", Report(new ReportsUrl_TourSales(DateTime.Today)));
             Assert.DoesNotContain("BUS1", Report(new ReportsUrl_TourSales(DateTime.Today.AddDays(-1))));
+        }
+
+        /// <summary>
+        /// A gift voucher imported in Setup > Import > Import data was sold in another system: the
+        /// day's and the user's sales count only the till's own.
+        /// </summary>
+        [Fact]
+        public async System.Threading.Tasks.Task SalesReports_LeaveOutAnImportedGiftVoucher()
+        {
+            var sale = CoffeeAndMuffin();
+            sale.AddPayment(PayType("Cash"), 9m, "");
+            Complete(sale);
+            await new ImportAPI(App_Session.HttpClientApi).Put_GiftVoucher(new ImportBO.GiftVoucher { VoucherReference = "GV-30001", RetailPlu = 500, PurchaserLastName = "Hill", ValueInc = 50m, ExpiryDate = DateTime.Today.AddYears(1) });
+
+            Assert.Contains("Total (1)", Report(new ReportsUrl_DaySales(DateTime.Today)));
+            Assert.Contains("Total (1)", Report(new ReportsUrl_UserSales(DateTime.Today)));
         }
 
         [Fact]
