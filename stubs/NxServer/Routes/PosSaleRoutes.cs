@@ -719,7 +719,8 @@ namespace NxServer.Routes
         /// The tickets of a sale (its lines of the item types asked: admission, ticket and voucher,
         /// or event ticket) as the voucher printer prints them: each with the scan reference the
         /// gate reads (pti=&lt;sale item&gt;), one a unit when single, else one a line; a reprint
-        /// says DUPLICATE.
+        /// says DUPLICATE. A sale with none of those lines gets an empty answer, of which the client
+        /// prints nothing.
         /// </summary>
         private static object RetailVoucher(Request r, params int[] itemTypes)
         {
@@ -739,7 +740,7 @@ namespace NxServer.Routes
                     html.Append("<!--CUT-->");
                 }
             }
-            return Page(html);
+            return html.Length == 0 ? new Reply { ContentType = "text/html; charset=utf-8", Body = new byte[0] } : Page(html);
         }
 
         /// <summary>

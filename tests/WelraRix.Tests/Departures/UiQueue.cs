@@ -21,12 +21,16 @@ namespace WelraRix.Tests.Departures
             _Posted.Enqueue(Tuple.Create(d, state));
         }
 
+        /// <summary> How many of the posted callbacks have run. </summary>
+        public int Ran { get; private set; }
+
         public bool RunPosted()
         {
             Tuple<SendOrPostCallback, object> item;
             while (_Posted.TryDequeue(out item))
             {
                 item.Item1(item.Item2);
+                Ran++;
             }
             return true;
         }

@@ -489,7 +489,7 @@ namespace WelraRix.Tests.Pos
         /// <summary>
         /// An event ticket typed in at the till is sold for the event picked among the active events
         /// (Products > Events), at the price its Pricing tab gives the ticket, and the sale's event
-        /// tickets print with the code the gate reads.
+        /// tickets print with the code the gate reads, with no blank voucher page beside them.
         /// </summary>
         [Fact]
         public void AnEventTicket_IsSoldAtItsEventsPrice_AndItsTicketsPrint()
@@ -514,9 +514,20 @@ namespace WelraRix.Tests.Pos
 
             Assert.Equal(new object[] { "Ticket (Jazz on the wharf)", 2, 20m, 7 }, new object[] { line.Description, line.Units, line.UnitListPriceEx, line.Pk_EventItem });
             _Server.Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: 9, PosStatusE: 50, TransDateTime: '" + DateTime.Now.ToString("s") + "', Items: [{ Pk_PosTransItem: 90, ItemTypeE: 200, Description: 'Ticket (Jazz on the wharf)', Units: 2, SequenceNum: 1 }] }"));
-            string tickets = App.Communication.DoReportRequest(new welrarixapp::WelraRix.App.Communication.UrlTemplates.ReportsUrl_EventTicket(9, false, true));
-            Assert.Contains("Ticket 2 of 2", tickets);
-            Assert.Contains("pti=90", tickets);
+            // Printed as the till prints a finished sale's tickets on a thermal voucher printer: its
+            // vouchers' page and its event tickets' page, both fetched in the background; this sale
+            // has no voucher lines, so only the event tickets print.
+            App.Session.SettingsMachine.VoucherPrinter = "Voucher";
+            App.Session.SettingsMachine.Pos_VoucherLayoutType = welrarixapp::WelraRix.App.Session.SettingsMachine.VoucherLayoutType.ThermalVoucher;
+            var sale = new PosTransactionController().GetTransaction(9);
+            GateUi.PrintingTo("eventtickets", folder => UiQueue.Run(context =>
+            {
+                new welrarixapp::WelraRix.App.Printing.VoucherPrintingHelper().PrintTickets(sale, false);
+                GateUi.PumpUntil(() => context.RunPosted() && context.Ran == 2);
+                string tickets = File.ReadAllText(Directory.GetFiles(folder).Single());
+                Assert.Contains("Ticket 2 of 2", tickets);
+                Assert.Contains("pti=90", tickets);
+            }));
         }
 
         [Fact]
