@@ -465,7 +465,10 @@ namespace WelraRix.Tests.Scheduler
             var booked = Pump(BookWalkIn(9));
             UiQueue.OnMainWindow((main, context) =>
             {
-                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Appointment))
+                // At the screen's corner: Mono places each new window 22 pixels below and right of
+                // the last, so after the suite's earlier windows the cell could lie off the screen,
+                // where the pointer cannot go.
+                using (var form = new SchedulerForm(SchedulerForm.eScreenMode.Appointment) { StartPosition = FormStartPosition.Manual, Location = System.Drawing.Point.Empty })
                 {
                     form.Show();
                     var loaded = form.LoadAllData();
