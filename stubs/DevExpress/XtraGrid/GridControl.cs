@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : UserControl, ISupportInitialize
+    public class GridControl : UserControl, ISupportInitialize, DevExpress.XtraEditors.ISearchControlClient
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = int.MinValue + 1;
@@ -50,6 +50,12 @@ namespace DevExpress.XtraGrid
             Grid.DragOver += (s, e) => OnDragOver(e);
             Grid.DragDrop += (s, e) => OnDragDrop(e);
             Grid.DragLeave += (s, e) => OnDragLeave(e);
+        }
+
+        // A SearchControl whose Client is this grid filters its rows as the find panel does.
+        void DevExpress.XtraEditors.ISearchControlClient.ApplyFindFilter(string filterText)
+        {
+            FindBox.Text = filterText ?? "";
         }
 
         internal GridDataView Grid { get; }

@@ -227,6 +227,33 @@ namespace WelraRix.Tests.Stock
         }
 
         /// <summary>
+        /// Text typed in the screen's search box keeps only the month's documents that show it (a
+        /// purchase's supplier here, not the transfer's locations) and opens their groups.
+        /// </summary>
+        [Fact]
+        public async Task The_search_box_keeps_the_months_documents_that_show_its_text()
+        {
+            GateUi.EnsureDisplay();
+            int purchaseID = await PostPurchase(false, 4);
+            await Stock.Put_RetailTransfer(new StockBO.RetailTransfer { Fk_Location_From = Shop, Fk_Location_To = Store, TransferDate = DateTime.Today });
+
+            int? found = null;
+            bool opened = false;
+            OnScreen((form, context) =>
+            {
+                var view = GateUi.Field<GridView>(form, "gridViewSummary");
+                GateUi.PumpUntil(() => context.RunPosted() && view.DataRowCount == 2);
+                GateUi.Field<DevExpress.XtraEditors.SearchControl>(form, "TxtSearch").Text = "Alpine";
+                GateUi.PumpUntil(() => context.RunPosted() && view.DataRowCount == 1, 5000);
+                found = ((StockBO.RetailSummary)view.GetRow(0)).Fk_RetailPurchase;
+                opened = view.GetRowExpanded(-1);
+            });
+
+            Assert.Equal(purchaseID, found);
+            Assert.True(opened);
+        }
+
+        /// <summary>
         /// A new purchase made with Purchase while a posted one is shown offers its add-new row at
         /// once, and a PLU typed in it adds the line: the posted one's lines are read-only, the new
         /// one's editable again.

@@ -1929,6 +1929,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             findText = GridControl.FindBox.Text.Trim();
             BuildRows();
+            ColumnFilterChanged?.Invoke(this, EventArgs.Empty);
         }
 
         // Footer ---------------------------------------------------------------------------------------
