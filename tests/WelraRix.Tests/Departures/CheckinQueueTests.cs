@@ -53,6 +53,24 @@ namespace WelraRix.Tests.Departures
         }
 
         [Fact]
+        public void TheQueueList_ShowsItsQueuesUnderTheirStatus_GroupsOpen()
+        {
+            var dto = (CheckinServiceResourceDTO)App.Communication.PopulateAppDTO(new CheckinServiceResourceDTO());
+            dto.BookPersonList = new[] { 9001 }.Select(p => new CheckinServiceResourceDTO.BookPerson { TourBookPersonID = p }).ToList();
+            dto.StartDateTime = DateTime.Now;
+            App.Communication.DoAppRequest(dto, AppRoutes.Application_SetCheckinServiceResAvail, true, true);
+
+            // The list groups its queues by status; its designer opens the groups (AutoExpandAllGroups).
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)null;
+            UiQueue.Show(() => new CheckinManagerForm2(), f => (view = (DevExpress.XtraGrid.Views.Grid.GridView)GateUi.Field<welrarixapp::WelraRix.App.UiControls.GridEx>(f, "grdServiceRes").MainView).DataRowCount > 0, f =>
+            {
+                // Its status's group row and, under it, the queue.
+                Assert.Equal(2, view.RowCount);
+                Assert.True(view.GetRowExpanded(-1));
+            });
+        }
+
+        [Fact]
         public void TheCertificate_PrintsWithItsShippedLayout()
         {
             GateUi.PrintingTo("certificates", folder =>

@@ -93,7 +93,7 @@ namespace WelraRix.App.UiControls
             view.OptionsView.AllowCellMerge = this._AllowMerge;
             view.OptionsView.ShowGroupPanel = this._HideGroupCaptionHeader != true;
             view.OptionsView.ShowGroupExpandCollapseButtons = this._ShowExpandButton || view.OptionsView.ShowGroupExpandCollapseButtons;
-            view.OptionsBehavior.AutoExpandAllGroups = this._ViewExpanded;
+            view.OptionsBehavior.AutoExpandAllGroups = this._ViewExpanded || view.OptionsBehavior.AutoExpandAllGroups;
 
             switch (this._IbisLayout)
             {
