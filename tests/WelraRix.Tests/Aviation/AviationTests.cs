@@ -446,6 +446,33 @@ namespace WelraRix.Tests.Aviation
         }
 
         /// <summary>
+        /// The planner moved from the day of a flight to a day with none shows no seat plan: the
+        /// flight of the day before is no longer on the screen to be acted on.
+        /// </summary>
+        [Fact]
+        public async Task FlightPlanner_ADayWithNoFlightsShowsNoSeatPlan()
+        {
+            var flight = await Aviation.Get_FlightTemplate(1, Server.Day);
+            flight.Fk_Aircraft = 1;
+            flight.Fk_Staff_Pilot = 1;
+            await Aviation.Put_Flight(flight);
+
+            OnPlanner((main, planner, context) =>
+            {
+                var flights = GateUi.Field<System.Windows.Forms.BindingSource>(planner, "FlightsBS");
+                var seats = GateUi.Field<System.Windows.Forms.BindingSource>(planner, "FlightConfigBS");
+                var day = GateUi.Field<welrarixapp::WelraRix.App.UiControls.DateEx>(planner, "WorkingDate");
+                GateUi.PumpUntil(() => context.RunPosted() && flights.DataSource != null);
+                day.EditValue = Server.Day;
+                GateUi.PumpUntil(() => context.RunPosted() && seats.Count > 0);
+                var shown = flights.DataSource;
+                day.EditValue = Server.Day.AddDays(1);
+                GateUi.PumpUntil(() => context.RunPosted() && flights.DataSource != shown);
+                Assert.Equal(0, seats.Count);
+            });
+        }
+
+        /// <summary>
         /// Runs steps on the flight planner, opened from the menu of a 1600 x 1000 main window as the
         /// main window opens it, then closes the main window.
         /// </summary>

@@ -169,6 +169,11 @@ namespace WelraRix.App.Forms.Aviation
             // The list is ordered by FlightNum so that the flight order is the same on every
             // refresh.
             FlightsBS.DataSource = x.OrderBy(p => p.FlightNum).ToList();
+
+            // Mono raises no CurrentChanged when the list is replaced by an empty one, so the
+            // previous day's seat plan is cleared here.
+            if (FlightsBS.Count == 0)
+                await RefreshDisplayedFlight();
         }
 
         private void StaffGrid_ViewRegistered(object sender, ViewOperationEventArgs e)
