@@ -521,7 +521,7 @@ namespace WelraRix.Tests.Itinerary
         }
 
         [Fact]
-        public void APackageWhoseProductRunsThatDay_IsOfferedByDepartures_AndOpensOnThePackageTab_AndOnceCreatedTakesItsPeopleOffTheRun_AsItShowsOpenedAgain()
+        public void APackageWhoseProductRunsThatDay_IsOfferedByDepartures_AndOpensOnThePackageTab_AndOnceCreatedTakesItsPeopleOffTheRun_AsItShowsSavedAndOpenedAgain()
         {
             // The jet boat ride is sold on the runs of the jet boat service.
             Server.Store["ProductComponent"].Add(JObject.Parse("{ ProductID: 70, fk_Service: 7, ProdComp: 'JET' }"));
@@ -530,7 +530,7 @@ namespace WelraRix.Tests.Itinerary
             Assert.Equal(Server.PackageKey, departure.DepartureCode);
             Assert.Equal(10, departure.AvailPlaces);
 
-            PackageInstance package = null, opened = null;
+            PackageInstance package = null, saved = null, opened = null;
             string refusal = null, packageRefusal = null;
             OnScreen(async form =>
             {
@@ -538,10 +538,11 @@ namespace WelraRix.Tests.Itinerary
                 package = (PackageInstance)Field<BindingSource>(form, "BsPackage").DataSource;
                 Assert.Equal(10, package.Components[0].Items[0].SpaceAvail);
                 Assert.Null(await Call<string>(form, "SavePackage"));
-                // Opened again from the itinerary, it shows the places its run has left now; a package of nine more is refused.
+                saved = (PackageInstance)Field<BindingSource>(form, "BsPackage").DataSource;
+                // Saved, and opened again from the itinerary, it shows the places its run has left now; a package of nine more is refused.
                 var tree = Field<DevExpress.XtraTreeList.TreeList>(form, "TreeItinerary");
                 tree.FocusedNode = tree.GetNodeList().Single(n => tree.GetDataRecordByNode(n) is ItineraryTreeNode p && p.NodeType == ItineraryTreeNode.eNodeType.Package);
-                await Until(() => Field<BindingSource>(form, "BsPackage").DataSource != package);
+                await Until(() => Field<BindingSource>(form, "BsPackage").DataSource != saved);
                 opened = (PackageInstance)Field<BindingSource>(form, "BsPackage").DataSource;
                 await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = departure.DepartureCode }, null);
                 ((PackageInstance)Field<BindingSource>(form, "BsPackage").DataSource).Options[0].Units = 9;
@@ -552,6 +553,7 @@ namespace WelraRix.Tests.Itinerary
             });
             Assert.Equal("Jet and shirt", package.PackageName);
             Assert.Equal(departure.DepartureCode, package.AvailCode);
+            Assert.Equal(8, saved.Components[0].Items[0].SpaceAvail);
             Assert.Equal(8, opened.Components[0].Items[0].SpaceAvail);
             Assert.Equal("Only 8 places are left on this departure.", packageRefusal);
             Assert.Equal("Only 8 places are left on this departure.", refusal);

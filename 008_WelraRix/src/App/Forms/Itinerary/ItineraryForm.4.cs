@@ -1069,7 +1069,8 @@ namespace WelraRix.App.Forms.Itinerary
             // A new package is known by the number its save gave its first line; saving it again
             // updates it.
             package.NxID = _Itinerary.Items.FirstOrDefault(p => p.Fk_ItineraryComponent == fk_ItineraryComponent)?.PackageInstanceNxID ?? package.NxID;
-            ShowPackage(package, false);
+            // Read again, so its runs show the places left after this save.
+            ShowPackage(await _BookingAPI.Get_PackageInstance(package.NxID), false);
             return null;
         }
 
