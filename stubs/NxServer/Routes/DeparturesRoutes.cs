@@ -997,7 +997,8 @@ namespace NxServer.Routes
 
         /// <summary>
         /// CheckinListDTO from the resource planner: saves the runs listed (new ones, with a
-        /// negative or 0 ServiceResAvailID, get a key) and puts each person listed on its run.
+        /// negative or 0 ServiceResAvailID, get a key) and puts each person listed on its run,
+        /// with the note and the staff member (ResManager) the planner gave them there.
         /// </summary>
         private static object SetResourceLoads(Request r)
         {
@@ -1023,6 +1024,7 @@ namespace NxServer.Routes
                 {
                     Json.Set(p, "ServiceResAvailID", run);
                     Json.Set(p, "Note", Json.Str(person, "Note"));
+                    Json.Set(p, "ResManager", Json.Str(person, "ResManager"));
                 });
             }
             Json.Set(dto, "Error", null);

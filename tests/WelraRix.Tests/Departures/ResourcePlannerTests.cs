@@ -135,4 +135,55 @@ namespace WelraRix.Tests.Departures
             Assert.Equal(new[] { "Reference,ResManager,ItemCode", "1-1,Tia,FLY" }, lines);
         }
     }
+
+    /// <summary>
+    /// The resource loads saved: the planner saves only for a user whose e-mail address names
+    /// edit-manifest, so the seeded user has one here.
+    /// </summary>
+    [Collection("ClientSession")]
+    public class ResourceLoadsSaveTests : IDisposable
+    {
+        private readonly ManifestServer Server = new ManifestServer();
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        private class ManifestServer : DeparturesServer
+        {
+            /// <summary>Also today's check-in queue on the shipped aircraft, one passenger on it in zone 1.</summary>
+            protected override void Seed()
+            {
+                base.Seed();
+                Store["users"].Update(p => true, p => p["EmailAddress"] = "edit-manifest@welrarix.example");
+                string t = DateTime.Today.ToString("s");
+                Store["serviceResAvail"].Add(JObject.Parse($"{{ ServiceResAvailID: 60, ServiceResourceID: 2, ResourceManager: 'Pilot 1, 80kg', StartDateTime: '{t}', CheckinNum: 1 }}"));
+                Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: 601, ProdCode: 'FLY', ProductName: 'Scenic flight', ProductDateTime: '{t}', BookStatusE: 10, Places: 1 }}"));
+                Store["bookPersons"].Add(JObject.Parse("{ TourBookPersonID: 9101, TourBookID: 601, PersonName: 'Kim Ora', OptionCode: 'FLY', ServiceResAvailID: 60, Note: '75kg, Z#1' }"));
+            }
+        }
+
+        [Fact]
+        public void ResourceLoads_AStaffMemberPutOnAPassengerAndSaved_IsOnHerSeatWhenTheLoadsOpenAgain()
+        {
+            Func<ResourcePlanner2, ZoneItem> seat = form => GateUi.Field<BindingSource>(form, "bsAircraft").Cast<ZoneItem>().Single(p => p.BookPersonObj != null);
+            UiQueue.Show(() => new ResourcePlanner2(), form => GateUi.Field<BindingSource>(form, "bsAircraft").Count > 0, form =>
+            {
+                // Pilot 1 dropped from the staff list on her seat (as grid_DragDrop does), then Save.
+                seat(form).SetService(GateUi.Field<BindingSource>(form, "bsServiceResource").Cast<welrarixapp::WelraRix.Server.Database.ServiceResource>().Single(p => p.ResName == "Pilot 1"));
+                form.GetType().GetMethod("btnSaveAircraftConfig_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            });
+
+            string staff = null;
+            double weight = 0;
+            UiQueue.Show(() => new ResourcePlanner2(), form => GateUi.Field<BindingSource>(form, "bsAircraft").Count > 0, form =>
+            {
+                staff = seat(form).ResourceName;
+                weight = seat(form).JumpMasterWeight;
+            });
+            Assert.Equal("Pilot 1", staff);
+            Assert.Equal(80, weight);
+        }
+    }
 }
