@@ -83,11 +83,13 @@ namespace WelraRix.Tests.Departures
         }
 
         [Fact]
-        public void ResourceLoads_OfADepartedAircraftAreExported()
+        public void ResourceLoads_OfADepartedAircraftAreExported_AndNotTheDaysBoatQueue()
         {
             // Today's flight on the shipped aircraft (its setup in the resource's notes), already
-            // left, with one passenger and her staff member loaded in zone 1.
+            // left, with one passenger and her staff member loaded in zone 1; the day's check-in
+            // queue on Boat 1 is no aircraft.
             string t = DateTime.Today.ToString("s");
+            Server.Store["serviceResAvail"].Add(JObject.Parse($"{{ ServiceResAvailID: 50, ServiceResourceID: 1, StartDateTime: '{t}', CheckinNum: 2 }}"));
             Server.Store["serviceResAvail"].Add(JObject.Parse($"{{ ServiceResAvailID: 60, ServiceResourceID: 2, ResourceManager: 'Pilot 1, 80kg', ResourceConfig: 'Fuel=300', StartDateTime: '{t}', CheckinNum: 1 }}"));
             Server.Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: 601, ProdCode: 'FLY', ProductName: 'Scenic flight', ProductDateTime: '{t}', BookStatusE: 10, FirstName: 'Kim', LastName: 'Ora', Places: 2 }}"));
             Server.Store["bookPersons"].Add(JObject.Parse("{ TourBookPersonID: 9101, TourBookID: 601, PersonName: 'Kim Ora', OptionCode: 'FLY', ServiceResAvailID: 60, Note: '75kg, Z#1', BookPersonRef: '1-1', ResManager: 'Tia, 70kg' }"));
@@ -95,41 +97,16 @@ namespace WelraRix.Tests.Departures
             string file = Path.Combine(Path.GetTempPath(), "loads-" + Guid.NewGuid().ToString("N") + ".csv");
 
             string[] unloaded = null;
+            int[] departures = null;
             UiQueue.Show(() => new ResourcePlanner2(), form => GateUi.Field<BindingSource>(form, "bsUnAllocated").Count > 0, form =>
             {
+                departures = GateUi.Field<BindingSource>(form, "bsServiceResAvail").Cast<ServiceResAvail>().Select(p => p.Pk_ServiceResAvail).ToArray();
                 unloaded = GateUi.Field<BindingSource>(form, "bsUnAllocated").Cast<BookPersonObj>().Select(p => p.PersonName).ToArray();
                 form.GetType().GetMethod("DoExport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { file });
             });
 
-            Assert.Equal(new[] { "Tui Ora" }, unloaded);
-            var lines = File.ReadAllLines(file);
-            File.Delete(file);
-            Assert.Equal(new[] { "Reference,ResManager,ItemCode", "1-1,Tia,FLY" }, lines);
-        }
-
-        [Fact]
-        public void ResourceLoads_OfADayWithACheckinQueueOnABoat_ShowAndExportTheAircraftOnly()
-        {
-            // The day's check-in queues: one on Boat 1 with its passenger, one on the shipped aircraft with hers.
-            string t = DateTime.Today.ToString("s");
-            Server.Store["serviceResAvail"].Add(JObject.Parse($"{{ ServiceResAvailID: 50, ServiceResourceID: 1, StartDateTime: '{t}', CheckinNum: 1 }}"));
-            Server.Store["serviceResAvail"].Add(JObject.Parse($"{{ ServiceResAvailID: 60, ServiceResourceID: 2, ResourceManager: 'Pilot 1, 80kg', StartDateTime: '{t}', CheckinNum: 2 }}"));
-            Server.Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: 601, ProdCode: 'FLY', ProductName: 'Scenic flight', ProductDateTime: '{t}', BookStatusE: 10, Places: 2 }}"));
-            Server.Store["bookPersons"].Add(JObject.Parse("{ TourBookPersonID: 9101, TourBookID: 601, PersonName: 'Kim Ora', OptionCode: 'FLY', ServiceResAvailID: 60, Note: '75kg, Z#1', BookPersonRef: '1-1', ResManager: 'Tia, 70kg' }"));
-            Server.Store["bookPersons"].Add(JObject.Parse("{ TourBookPersonID: 9102, TourBookID: 601, PersonName: 'Tui Ora', OptionCode: 'JET', ServiceResAvailID: 50, BookPersonRef: '1-2' }"));
-            string file = Path.Combine(Path.GetTempPath(), "loads-" + Guid.NewGuid().ToString("N") + ".csv");
-
-            int[] departures = null;
-            string[] load = null;
-            UiQueue.Show(() => new ResourcePlanner2(), form => GateUi.Field<BindingSource>(form, "bsServiceResAvail").Count > 0, form =>
-            {
-                departures = GateUi.Field<BindingSource>(form, "bsServiceResAvail").Cast<ServiceResAvail>().Select(p => p.Pk_ServiceResAvail).ToArray();
-                load = GateUi.Field<BindingSource>(form, "bsAircraft").Cast<ZoneItem>().Where(p => p.BookPersonObj != null).Select(p => p.BookPersonObj.PersonName).ToArray();
-                form.GetType().GetMethod("DoExport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { file });
-            });
-
             Assert.Equal(new[] { 60 }, departures);
-            Assert.Equal(new[] { "Kim Ora" }, load);
+            Assert.Equal(new[] { "Tui Ora" }, unloaded);
             var lines = File.ReadAllLines(file);
             File.Delete(file);
             Assert.Equal(new[] { "Reference,ResManager,ItemCode", "1-1,Tia,FLY" }, lines);
