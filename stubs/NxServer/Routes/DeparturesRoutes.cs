@@ -154,9 +154,11 @@ namespace NxServer.Routes
             return dto;
         }
 
+        /// <summary>The booking's name; one saved blank (the Itinerary's unnamed booking) takes the first and last name, as check-in gives them.</summary>
         internal static string BookingName(JObject booking)
         {
-            return Json.Str(booking, "BookingName") ?? $"{Json.Str(booking, "FirstName")} {Json.Str(booking, "LastName")}".Trim();
+            string name = Json.Str(booking, "BookingName");
+            return string.IsNullOrWhiteSpace(name) ? $"{Json.Str(booking, "FirstName")} {Json.Str(booking, "LastName")}".Trim() : name;
         }
         #endregion
 

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Newtonsoft.Json.Linq;
 using welrarixapp::WelraRix.App.Communication.UrlTemplates;
 using welrarixapp::WelraRix.App.Data.Booking;
 using welrarixapp::WelraRix.App.Data.POS;
@@ -176,6 +177,22 @@ namespace WelraRix.Tests.Departures
             after = Controller.GetCheckinList(jetRun, false).Single(p => p.Pk_TourBooking == 502);
             Assert.Equal(TourBooking.eStatus.Active, after.Status);
             Assert.Equal("021 555 0102", after.Phone);
+        }
+
+        [Fact]
+        public void CheckIn_OfABookingSavedWithABlankName_ListsItUnderTheNameCheckedIn()
+        {
+            // The Itinerary saves a booking with no customer under the blank name its hidden name box holds.
+            Server.Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: 505, DepartureCode: 'JET-0900', ProdCode: 'JET1', ProductName: 'Jet boat 09:00', ProductDateTime: '{Server.Day:yyyy-MM-dd}T09:00:00', SaleTypeE: 40, BookStatusE: 10, BookingName: '', Places: 2 }}"));
+            var data = Controller.GetBookingCheckin(505);
+            data.FirstName = "Ann";
+            data.LastName = "Smith";
+            data.BookStatusE = (int)TourBooking.eStatus.CheckedIn;
+            Controller.UpdateBooking(data);
+
+            var after = Controller.GetCheckinList(1, false).Single(p => p.Pk_TourBooking == 505);
+            Assert.Equal("Ann Smith", after.BookingName);
+            Assert.Equal("Ann Smith, 2 place(s) on Jet boat 09:00", after.BookingSummary);
         }
 
         [Fact]
