@@ -106,7 +106,18 @@ namespace DevExpress.Utils
         {
             options = CreateOptions();
             options.Changed += (s, e) => OnChanged();
-            textOptions.Changed += (s, e) => OnChanged();
+            // A horizontal alignment set switches UseTextOptions on, as a colour set switches its option on.
+            textOptions.Changed += (s, e) =>
+            {
+                if (textOptions.HAlignment != HorzAlignment.Default && !options.UseTextOptions)
+                {
+                    options.UseTextOptions = true;
+                }
+                else
+                {
+                    OnChanged();
+                }
+            };
         }
 
         protected virtual AppearanceOptions CreateOptions()

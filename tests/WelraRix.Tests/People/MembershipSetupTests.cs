@@ -114,6 +114,12 @@ namespace WelraRix.Tests.People
         }
 
         [Fact]
+        public void APlansNumbers_StandAtTheRightOfTheirBoxes()
+        {
+            OnPlansScreen(form => Assert.Equal(HorizontalAlignment.Right, GateUi.Find<TextBox>(form.Controls.Find("ui_Adults", true).Single()).TextAlign));
+        }
+
+        [Fact]
         public void TheCardPromptOfANewMembership_ShowsNoTags()
         {
             string shown = null;
