@@ -155,6 +155,7 @@ namespace DevExpress.XtraEditors
                 return;
             }
             SetEditValue(ParseText(box.Text), false);
+            UpdatePrompt();
             OnTextChanged(e);
         }
 

@@ -254,6 +254,31 @@ namespace WelraRix.Tests.Stock
         }
 
         /// <summary>
+        /// Text typed in the search box hides its grey Search... hint, also once the box has been left.
+        /// </summary>
+        [Fact]
+        public void Text_typed_in_the_search_box_hides_its_hint()
+        {
+            GateUi.EnsureDisplay();
+            bool before = false, after = true;
+            OnScreen((form, context) =>
+            {
+                var box = GateUi.Find<TextBox>(GateUi.Field<DevExpress.XtraEditors.SearchControl>(form, "TxtSearch"));
+                var hint = GateUi.Find<Label>(box);
+                // Focus moves on, as Mono's activation of the opened screen runs Leave after the click's Enter.
+                box.Focus();
+                GateUi.Field<DevExpress.XtraEditors.TextEdit>(form, "txtSearchID").Focus();
+                GateUi.PumpUntil(() => context.RunPosted() && !box.Focused);
+                before = hint.Visible;
+                box.Text = "Alpine";
+                after = hint.Visible;
+            });
+
+            Assert.True(before);
+            Assert.False(after);
+        }
+
+        /// <summary>
         /// A new purchase made with Purchase while a posted one is shown offers its add-new row at
         /// once, and a PLU typed in it adds the line: the posted one's lines are read-only, the new
         /// one's editable again.
