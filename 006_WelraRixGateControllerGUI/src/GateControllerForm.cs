@@ -430,7 +430,7 @@ namespace WelraRix.GateController.GUI
         private void txtScanData_KeyPress(object sender, KeyPressEventArgs e)
         {
             // The scanner ends each card with Enter. Characters build up in the box until then.
-            if (e.KeyChar != (char)13) //check enter is pressed
+            if (e.KeyChar != (char)13 || !txtScanData.Enabled) //check enter is pressed, and no scan is being shown (Mono sends keys to a disabled box too)
                 return;
             if (txtScanData.Text == null)
                 return;

@@ -38,7 +38,8 @@ namespace WelraRix.Tests.GateController
 
             var store = new Store();
             store["posTransactions"].Add(JObject.Parse(@"{ Pk_PosTransaction: 1, PosStatusE: 50, IsVoid: false,
-                Items: [ { Pk_PosTransItem: 101, Pk_RetailItem: 5, Description: 'Adult admission', Units: 1 } ] }"));
+                Items: [ { Pk_PosTransItem: 101, Pk_RetailItem: 5, Description: 'Adult admission', Units: 1 },
+                         { Pk_PosTransItem: 102, Pk_RetailItem: 5, Description: 'Family admission', Units: 2 } ] }"));
             store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 7, CardRef: 'AP-0007', StatusE: 1 }"));
             Server = new HttpHost(Port, store, RouteTable.Discover());
             Server.Start();
@@ -137,6 +138,32 @@ namespace WelraRix.Tests.GateController
                 Assert.Equal("Adult admission (1 of 1)", GateUi.Text(form, "lblSubCaption"));
                 GateUi.PumpUntil(() => { lock (gate) return gate.Count == 2; });
                 Assert.Equal(new[] { "Gate 'GATE-T' opened", "Gate 'GATE-T' closed" }, gate);
+                form.Close();
+            });
+        }
+
+        /// <summary>
+        /// A ticket of two units: a second Enter while the first scan's result shows (the box
+        /// disabled; Mono still sends it the key) sends nothing, and the scan after the display
+        /// resets is let through for the second unit.
+        /// </summary>
+        [Fact]
+        public void TicketOfTwoUnits_EnterPressedTwice_IsUsedOnceUntilTheDisplayResets()
+        {
+            GateUi.Run(() =>
+            {
+                var form = OpenGate();
+                var box = GateUi.Field<TextBox>(form, "txtScanData");
+
+                GateUi.Type(form, "pti=102");
+                var enter = Message.Create(box.Handle, 0x102, (IntPtr)'\r', IntPtr.Zero);
+                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(box, new object[] { enter });
+
+                Assert.Equal("Please proceed", GateUi.Text(form, "lblMainCaption"));
+                Assert.Equal("Family admission (1 of 2)", GateUi.Text(form, "lblSubCaption"));
+                GateUi.PumpUntil(() => box.Enabled);
+                GateUi.Type(form, "pti=102");
+                Assert.Equal("Family admission (2 of 2)", GateUi.Text(form, "lblSubCaption"));
                 form.Close();
             });
         }
