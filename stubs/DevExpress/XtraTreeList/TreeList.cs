@@ -610,7 +610,7 @@ namespace DevExpress.XtraTreeList
                 return;
             }
             var cm = BindingContext[_dataSource] as CurrencyManager;
-            if (cm != null && node.RecordIndex < cm.Count && cm.Position != node.RecordIndex)
+            if (cm != null && node.RecordIndex < cm.Count && cm.Position < cm.Count && cm.Position != node.RecordIndex)
             {
                 cm.Position = node.RecordIndex;
             }

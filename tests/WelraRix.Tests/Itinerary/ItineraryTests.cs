@@ -346,6 +346,42 @@ namespace WelraRix.Tests.Itinerary
             Assert.Equal("7 places left", reopened);
         }
 
+        /// <summary>
+        /// A booking of two lines saved with its second line focused, then a departure of one
+        /// option: the booking tab shows the new departure's header, no booking number, and its places.
+        /// </summary>
+        [Fact]
+        public void AOneOptionDeparture_AfterABookingSavedOnItsSecondLine_ShowsItsOwnHeaderAndPlaces()
+        {
+            Server.Store["Product"].Add(JObject.Parse("{ ProductID: 71, ProdCode: 'SHUTTLE', ProdName: 'Shuttle', fk_Contact: 3, gkProdCode: 'SHUTTLE', Active: true, PLUcode: 701 }"));
+            Server.Store["PriceSeasonOption"].Add(JObject.Parse("{ PriceSeasonOptionID: 13, PriceSeasonID: 1, GkPriceCode: 'SHUTTLE', OptionCode: 'ADULT', OrderNum: 0, PlacesPU: 1, UnitPriceInc: 10 }"));
+            string shuttleKey = "departure." + Server.Day.AddHours(9).ToString("yyyyMMddTHHmm") + ".SHUTTLE";
+            Server.Store["departures"].Add(JObject.Parse($"{{ DepartureCode: '{shuttleKey}', Fk_ServiceAvail: 1, Fk_Product: 71, ProductCode: 'SHUTTLE', ProductName: 'Shuttle', ProductTypeE: 30, ProductDateTime: '{Server.Day:yyyy-MM-dd}T09:00:00' }}"));
+
+            string header = null, places = null;
+            object number = null;
+            OnScreen(async form =>
+            {
+                // A message the screen shows is closed as it shows.
+                var timer = new Timer { Interval = 50, Enabled = true };
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p != form).ToList().ForEach(p => p.Close());
+                await BookJet(form, 1);
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(form, "TreeBooking");
+                ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[1].Units = 1;
+                tree.FocusedNode = tree.Nodes[1];
+                Assert.Null(await Call<string>(form, "SaveBooking"));
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = shuttleKey }, null);
+                timer.Dispose();
+                header = Field<DevExpress.XtraEditors.LabelControl>(form, "lblRhsTop").Text;
+                number = Field<DevExpress.XtraEditors.BaseEdit>(form, "TxtBookID").EditValue;
+                places = Field<DevExpress.XtraEditors.LabelControl>(form, "lblRhsLower").Text;
+            });
+
+            Assert.StartsWith("Shuttle", header);
+            Assert.Null(number);
+            Assert.Equal("8 places left", places);
+        }
+
         [Fact]
         public void ACustomerPickedForASavedBooking_NamesItAndItsPlaces()
         {
