@@ -114,8 +114,8 @@ namespace WelraRix.Tests.Departures
     }
 
     /// <summary>
-    /// The resource loads saved: the planner saves only for a user whose e-mail address names
-    /// edit-manifest, so the seeded user has one here.
+    /// The resource loads saved by the seeded admin: the planner saves only for a user whose
+    /// e-mail address names edit-manifest, as the shipped admin's does.
     /// </summary>
     [Collection("ClientSession")]
     public class ResourceLoadsSaveTests : IDisposable
@@ -133,7 +133,6 @@ namespace WelraRix.Tests.Departures
             protected override void Seed()
             {
                 base.Seed();
-                Store["users"].Update(p => true, p => p["EmailAddress"] = "edit-manifest@welrarix.example");
                 string t = DateTime.Today.ToString("s");
                 Store["serviceResAvail"].Add(JObject.Parse($"{{ ServiceResAvailID: 60, ServiceResourceID: 2, ResourceManager: 'Pilot 1, 80kg', StartDateTime: '{t}', CheckinNum: 1 }}"));
                 Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: 601, ProdCode: 'FLY', ProductName: 'Scenic flight', ProductDateTime: '{t}', BookStatusE: 10, Places: 1 }}"));
@@ -145,10 +144,13 @@ namespace WelraRix.Tests.Departures
         public void ResourceLoads_AStaffMemberPutOnAPassengerAndSaved_IsOnHerSeatWhenTheLoadsOpenAgain()
         {
             Func<ResourcePlanner2, ZoneItem> seat = form => GateUi.Field<BindingSource>(form, "bsAircraft").Cast<ZoneItem>().Single(p => p.BookPersonObj != null);
+            string refused = null;
             UiQueue.Show(() => new ResourcePlanner2(), form => GateUi.Field<BindingSource>(form, "bsAircraft").Count > 0, form =>
             {
-                // Pilot 1 dropped from the staff list on her seat (as grid_DragDrop does), then Save.
+                // Pilot 1 dropped from the staff list on her seat (as grid_DragDrop does), then Save;
+                // a refusal's message box is closed and kept.
                 seat(form).SetService(GateUi.Field<BindingSource>(form, "bsServiceResource").Cast<welrarixapp::WelraRix.Server.Database.ServiceResource>().Single(p => p.ResName == "Pilot 1"));
+                GateUi.WhenShown<Form>(box => { refused = box.Text; box.Close(); }, box => box.Modal);
                 form.GetType().GetMethod("btnSaveAircraftConfig_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
             });
 
@@ -159,6 +161,7 @@ namespace WelraRix.Tests.Departures
                 staff = seat(form).ResourceName;
                 weight = seat(form).JumpMasterWeight;
             });
+            Assert.Null(refused);
             Assert.Equal("Pilot 1", staff);
             Assert.Equal(80, weight);
         }
