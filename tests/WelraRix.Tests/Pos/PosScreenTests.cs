@@ -615,5 +615,41 @@ namespace WelraRix.Tests.Pos
 
             Assert.Equal("tabHeld", tab);
         }
+
+        /// <summary>
+        /// The till's lines sorted by a click on a column header, then lines put on the sale by
+        /// another screen (the Itinerary's To POS) while the till is behind it, and the till left and
+        /// come back to: the grid shows every row of the sale, the new line focused.
+        /// </summary>
+        [Fact]
+        public void ASortedLineGrid_ShowsEveryRow_AfterToPosFromAnotherScreen_AndOnComingBack()
+        {
+            int rows = 0, shown = 0, back = 0, focused = -1;
+            OnTill((pos, context) =>
+            {
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Member(pos, "gridView3");
+                var grid = ((Control)Member(pos, "gridPos")).Controls.OfType<DataGridView>().Single();
+                view.SortInfo.ClearAndAddRange(new[] { new DevExpress.XtraGrid.Columns.GridColumnSortInfo(view.Columns["Discount"], DevExpress.Data.ColumnSortOrder.Ascending) });
+                var main = (welrarixapp::WelraRix.App.Forms.Shell.MainForm)pos.MdiParent;
+                var other = main.ShowForm("welrarix.departures");
+                GateUi.PumpUntil(() => context.RunPosted() && other.Visible);
+                App.Forms.PokeForm(other, welrarixapp::WelraRix.App.Forms.eNxForms.NxPos, new PosForm.Poke_Items { Items = { new PosForm.Poke_Items.Item { PluCode = 810, Units = 1, PriceInc = 2 } } }, null, true, true);
+                GateUi.PumpUntil(() => context.RunPosted());
+                rows = grid.RowCount;
+                shown = grid.DisplayedRowCount(false);
+                focused = view.FocusedRowHandle;
+                other.Activate();
+                GateUi.PumpUntil(() => context.RunPosted());
+                pos.Activate();
+                GateUi.PumpUntil(() => context.RunPosted());
+                back = grid.DisplayedRowCount(false);
+            });
+
+            // The line, the Total and the Balance, the line last: an empty Discount sorts after none.
+            Assert.Equal(3, rows);
+            Assert.Equal(2, focused);
+            Assert.Equal(3, shown);
+            Assert.Equal(3, back);
+        }
     }
 }

@@ -614,7 +614,9 @@ namespace DevExpress.XtraGrid.Views.Base
                     g.ClearSelection();
                     g.Rows[vi].Selected = true;
                 }
-                g.CurrentCell = g[col, vi];
+                // A grid with no room for a row (a screen behind another) is given no current cell: Mono's grid would
+                // scroll past its rows to show it, and keep that scroll once the grid is shown again.
+                g.CurrentCell = g.ClientSize.Height > (g.ColumnHeadersVisible ? g.ColumnHeadersHeight : 0) ? g[col, vi] : null;
             }
             // Mono's grid also throws ArgumentOutOfRangeException when it scrolls to a row while it shows none (a screen behind another).
             catch (Exception ex) when (ex is InvalidOperationException || ex is ArgumentOutOfRangeException)
