@@ -625,6 +625,7 @@ namespace WelraRix.Tests.Pos
         public void ASortedLineGrid_ShowsEveryRow_AfterToPosFromAnotherScreen_AndOnComingBack()
         {
             int rows = 0, shown = 0, back = 0, focused = -1;
+            bool[] selected = null;
             OnTill((pos, context) =>
             {
                 var view = (DevExpress.XtraGrid.Views.Grid.GridView)Member(pos, "gridView3");
@@ -638,6 +639,7 @@ namespace WelraRix.Tests.Pos
                 rows = grid.RowCount;
                 shown = grid.DisplayedRowCount(false);
                 focused = view.FocusedRowHandle;
+                selected = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Selected).ToArray();
                 other.Activate();
                 GateUi.PumpUntil(() => context.RunPosted());
                 pos.Activate();
@@ -648,6 +650,7 @@ namespace WelraRix.Tests.Pos
             // The line, the Total and the Balance, the line last: an empty Discount sorts after none.
             Assert.Equal(3, rows);
             Assert.Equal(2, focused);
+            Assert.Equal(new[] { false, false, true }, selected);
             Assert.Equal(3, shown);
             Assert.Equal(3, back);
         }

@@ -608,15 +608,23 @@ namespace DevExpress.XtraGrid.Views.Base
             suppress++;
             try
             {
+                // A grid with no room for a row (a screen behind another) is given no current cell, only the row selected:
+                // Mono's grid would scroll past its rows to show it, and keep that scroll once the grid is shown again.
+                bool room = g.ClientSize.Height > (g.ColumnHeadersVisible ? g.ColumnHeadersHeight : 0);
+                if (!room)
+                {
+                    g.CurrentCell = null;
+                }
                 // The row is selected first: Mono's grid moves its current cell, then throws before it selects.
                 if (!MultiSelectOn)
                 {
                     g.ClearSelection();
                     g.Rows[vi].Selected = true;
                 }
-                // A grid with no room for a row (a screen behind another) is given no current cell: Mono's grid would
-                // scroll past its rows to show it, and keep that scroll once the grid is shown again.
-                g.CurrentCell = g.ClientSize.Height > (g.ColumnHeadersVisible ? g.ColumnHeadersHeight : 0) ? g[col, vi] : null;
+                if (room)
+                {
+                    g.CurrentCell = g[col, vi];
+                }
             }
             // Mono's grid also throws ArgumentOutOfRangeException when it scrolls to a row while it shows none (a screen behind another).
             catch (Exception ex) when (ex is InvalidOperationException || ex is ArgumentOutOfRangeException)
