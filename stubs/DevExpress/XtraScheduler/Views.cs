@@ -161,7 +161,7 @@ namespace DevExpress.XtraScheduler
         public override SchedulerViewType Type { get { return SchedulerViewType.Day; } }
         public DayViewAppearance Appearance { get; } = new DayViewAppearance();
         public TimeSlotCollection TimeSlots { get; } = new TimeSlotCollection();
-        public TimeRulerCollection TimeRulers { get; } = new TimeRulerCollection { new TimeRuler() };
+        public TimeRulerCollection TimeRulers { get; } = new TimeRulerCollection();
         public AppointmentDisplayOptions AppointmentDisplayOptions { get; } = new AppointmentDisplayOptions();
         public TimeIndicatorDisplayOptions TimeIndicatorDisplayOptions { get; } = new TimeIndicatorDisplayOptions();
         public TimeSpan TimeScale { get { return _timeScale; } set { _timeScale = value; Control.Invalidate(); } }

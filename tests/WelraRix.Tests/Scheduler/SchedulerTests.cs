@@ -905,6 +905,25 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
+        /// Scheduler setup's day shows the designer's time ruler, with its minutes, and the one the
+        /// screen adds on the right: two rulers, as its code means, and no third of hours only.
+        /// </summary>
+        [Fact]
+        public void Setup_DayView_ShowsTheDesignersRulerAndTheRightOne()
+        {
+            UiQueue.Run(context =>
+            {
+                using (var form = new SchedulerSetupForm())
+                {
+                    form.Show();
+                    context.RunPosted();
+                    var rulers = Field<DevExpress.XtraScheduler.SchedulerControl>(form, "SchedulerControl").DayView.TimeRulers;
+                    Assert.Equal(new[] { "True|Left", "True|Right" }, rulers.Select(p => p.ShowMinutes + "|" + p.HorizontalAlignment).ToArray());
+                }
+            });
+        }
+
+        /// <summary>
         /// The hire popup with Transport ticked keeps the hire times at which a product of the code
         /// "transport" departs: of the kayaks' 9:00 and 11:00, the 11:00 of a run of the boat, whose
         /// service the seed's Transport product departs on.
