@@ -946,7 +946,8 @@ namespace DevExpress.XtraTreeList
         private static void Apply(AppearanceObject target, AppearanceObject source, Color back, Color fore)
         {
             target.BackColor = source.Options.UseBackColor ? source.BackColor : back;
-            target.ForeColor = source.Options.UseForeColor ? source.ForeColor : fore;
+            // An appearance that names only its own back colour keeps the cell's text colour.
+            target.ForeColor = source.Options.UseForeColor ? source.ForeColor : source.Options.UseBackColor ? target.ForeColor : fore;
             if (source.Options.UseFont)
             {
                 target.Font = source.Font;

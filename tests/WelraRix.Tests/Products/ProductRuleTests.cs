@@ -88,6 +88,12 @@ namespace WelraRix.Tests.Products
                 var pivot = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "gridPriceOption");
                 GateUi.PumpUntil(() => context.RunPosted() && (pivot.DataSource as System.Data.DataTable)?.Rows.Count > 0);
                 Assert.Equal(120m, ((System.Data.DataTable)pivot.DataSource).Rows[0]["LAKECRUI"]);
+
+                // The focused product's caption stands out from the light colour the screen gives the focused node.
+                DevExpress.Utils.AppearanceObject drawn = null;
+                tree.CustomDrawNodeCell += (s, e) => { if (e.Node == tree.FocusedNode) drawn = e.Appearance; };
+                tree.DrawToBitmap(new System.Drawing.Bitmap(tree.Width, tree.Height), new System.Drawing.Rectangle(0, 0, tree.Width, tree.Height));
+                Assert.True(drawn.BackColor.GetBrightness() - drawn.ForeColor.GetBrightness() > 0.5f, $"{drawn.ForeColor} on {drawn.BackColor}");
             });
         }
 
