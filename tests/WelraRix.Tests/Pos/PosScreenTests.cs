@@ -100,6 +100,7 @@ namespace WelraRix.Tests.Pos
         {
             string[] lines = null;
             bool lastSelected = false;
+            DataGridViewCellStyle focusedCell = null;
             OnTill((pos, context) =>
             {
                 Type(pos, "810");
@@ -109,10 +110,17 @@ namespace WelraRix.Tests.Pos
                 var sale = (PosTransactionObj)Member(pos, "Transaction");
                 lines = sale.Items.OrderBy(p => p.SequenceNum).Select(p => p.Description).ToArray();
                 lastSelected = ReferenceEquals(Member(pos, "SelectedItem"), sale.Items.Single(p => p.PluCode == 811));
+
+                // The focused line is drawn as the till colours it, light grey, in the line's own text colour.
+                var grid = ((Control)Member(pos, "gridPos")).Controls.OfType<DataGridView>().Single();
+                grid.CellFormatting += (s, e) => { if (e.RowIndex == grid.CurrentCell?.RowIndex) focusedCell = e.CellStyle.Clone(); };
+                grid.DrawToBitmap(new System.Drawing.Bitmap(grid.Width, grid.Height), new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
             });
 
             Assert.Equal(new[] { "Postcard", "Town map" }, lines);
             Assert.True(lastSelected, "The line of the item typed last is the selected line.");
+            Assert.Equal(System.Drawing.Color.Gainsboro, focusedCell.SelectionBackColor);
+            Assert.Equal(focusedCell.ForeColor, focusedCell.SelectionForeColor);
         }
 
         /// <summary>

@@ -1028,6 +1028,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 {
                     style.SelectionForeColor = focused.ForeColor;
                 }
+                else if (focused.Options.UseBackColor && !focused.BackColor.IsEmpty)
+                {
+                    // An appearance that names only its own back colour keeps the cell's text colour.
+                    style.SelectionForeColor = style.ForeColor.IsEmpty ? SystemColors.WindowText : style.ForeColor;
+                }
             }
         }
 
