@@ -382,6 +382,57 @@ namespace WelraRix.Tests.Itinerary
             Assert.Equal("8 places left", places);
         }
 
+        /// <summary>
+        /// A saved booking's Edit > Reschedule opens Departures; the run picked there, sent back as
+        /// Departures sends it, becomes the booking's: the same booking at the new time, its places
+        /// taken off the old run and on the new one.
+        /// </summary>
+        [Fact]
+        public void ABookingRescheduled_MovesToTheRunPickedInDepartures_WithItsPlaces()
+        {
+            Server.Store["serviceAvail"].Add(JObject.Parse($"{{ Pk_ServiceAvail: 2, Fk_Service: 7, ServiceCode: 'JET', ServiceName: 'Jet boat', ServiceDateTime: '{Server.Day:yyyy-MM-dd}T13:00:00', MaxPlaces: 10 }}"));
+            string key13 = "departure." + Server.Day.AddHours(13).ToString("yyyyMMddTHHmm") + ".JET1";
+            Server.Store["departures"].Add(JObject.Parse($"{{ DepartureCode: '{key13}', Fk_ServiceAvail: 2, Fk_Product: 70, ProductCode: 'JET1', ProductName: 'Jet boat ride', ProductTypeE: 10, ProductDateTime: '{Server.Day:yyyy-MM-dd}T13:00:00' }}"));
+
+            int number = 0;
+            bool departuresOpened = false;
+            string header = null, places = null;
+            List<ItineraryTreeNode> tree = null;
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = (ItineraryForm)main.ShowForm("welrarix.itinerary");
+                GateUi.PumpUntil(() => context.RunPosted() && form.Visible);
+                Func<Task> steps = async () =>
+                {
+                    await BookJet(form, 2);
+                    Assert.Null(await Call<string>(form, "SaveBooking"));
+                    number = ((Booking)Field<BindingSource>(form, "BsBooking").DataSource).Fk_TourBooking;
+                    typeof(ItineraryForm).GetMethod("BookingEditMenu_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { new DevExpress.Utils.Menu.DXMenuItem { Tag = (int)ItineraryForm.eBookingEditMenu.ReSchedule }, EventArgs.Empty });
+                    departuresOpened = Application.OpenForms.OfType<welrarixapp::WelraRix.App.Forms.Booking.DeparturesForm>().Any();
+                    await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = key13 }, null);
+                    header = Field<DevExpress.XtraEditors.LabelControl>(form, "lblRhsTop").Text;
+                    places = Field<DevExpress.XtraEditors.LabelControl>(form, "lblRhsLower").Text;
+                    tree = Tree(form);
+                };
+                var run = steps();
+                GateUi.PumpUntil(() => context.RunPosted() && run.IsCompleted, 30000);
+                run.GetAwaiter().GetResult();
+            });
+
+            Assert.True(departuresOpened);
+            var booking = Assert.Single(Server.Store["tourBookings"].All());
+            Assert.Equal(number, (int)booking["Pk_TourBooking"]);
+            Assert.Equal(key13, (string)booking["DepartureCode"]);
+            Assert.Equal(Server.Day.AddHours(13), (DateTime)booking["ProductDateTime"]);
+            Assert.Equal(2, (int)booking["Places"]);
+            Assert.EndsWith("13:00", header);
+            Assert.Equal("8 places left", places);
+            Assert.StartsWith("13:00 ", tree.Single(p => p.Fk_TourBooking == number).Caption);
+            var bookingAPI = new welrarixapp::WelraRix.InternalAPI.BookingAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi);
+            Assert.Equal(10, bookingAPI.Get_DepartureMeta(Server.JetKey).GetAwaiter().GetResult().AvailPlaces);
+        }
+
         [Fact]
         public void ACustomerPickedForASavedBooking_NamesItAndItsPlaces()
         {

@@ -59,6 +59,9 @@ namespace WelraRix.App.Forms.Itinerary
         /// <summary>Set by Add person: the next person the People screen sends joins this itinerary.</summary>
         private bool _AddPersonPending;
 
+        /// <summary>Set by the booking's Reschedule: the next departure sent here becomes this booking's.</summary>
+        private int _RescheduleFk_TourBooking;
+
         public Defaults FormDefaults { get; } = new Defaults();
 
         #region Start and pokes
@@ -158,6 +161,9 @@ namespace WelraRix.App.Forms.Itinerary
                         {
                             await NewItinerary(person.Fk_Person);
                         }
+                        break;
+                    case Poke_Departure departure when _RescheduleFk_TourBooking > 0:
+                        await RescheduleBooking(departure.DepartureKey);
                         break;
                     case Poke_Departure departure:
                         await NewFromDeparture(departure.DepartureKey);
@@ -763,9 +769,29 @@ namespace WelraRix.App.Forms.Itinerary
             await ShowBooking(await _BookingAPI.Get_Booking(fk_TourBooking));
         }
 
-        /// <summary>The booking on the booking tab, its items refreshed from its departure.</summary>
+        /// <summary>
+        /// The booking being rescheduled moves to the departure sent, at its time, keeping the units
+        /// of the options that departure sells, and is saved, so its places leave the old run.
+        /// </summary>
+        private async Task RescheduleBooking(string departureKey)
+        {
+            var booking = await _BookingAPI.Get_Booking(_RescheduleFk_TourBooking);
+            booking.DepartureCode = departureKey;
+            booking.ProdDateTime = booking.StartDateTime = (await _BookingAPI.Get_DepartureMeta(departureKey)).ProdDateTime;
+            booking.PickupDateTime = default;
+            await ShowBooking(booking);
+            string refusal = await SaveBooking();
+            if (refusal != null)
+            {
+                NxDialog.Exclamation(this, refusal, "Reschedule");
+                await EditBooking(booking.Fk_TourBooking);
+            }
+        }
+
+        /// <summary>The booking on the booking tab, its items refreshed from its departure; a reschedule waiting for a departure is dropped.</summary>
         private async Task ShowBooking(Booking booking)
         {
+            _RescheduleFk_TourBooking = 0;
             _BookingInEditMode = false;
             BsBooking.DataSource = booking;
             var meta = await InflateBooking(booking);
@@ -866,8 +892,9 @@ namespace WelraRix.App.Forms.Itinerary
             switch ((eBookingEditMenu)(int)((DXMenuItem)sender).Tag)
             {
                 case eBookingEditMenu.ReSchedule:
-                    // The Departures screen sends the new departure back as a new booking.
+                    // The departure picked in the Departures screen comes back here and becomes this booking's.
                     BtnAvailability_Click(sender, e);
+                    _RescheduleFk_TourBooking = booking.Fk_TourBooking;
                     break;
                 case eBookingEditMenu.ToScheduler:
                     App.Forms.PokeForm(this, eNxForms.Scheduler, new Scheduler.SchedulerForm.Poke_Open { Fk_TourBooking = booking.Fk_TourBooking }, null, true, true);
