@@ -457,13 +457,16 @@ namespace NxServer.Routes
 
         /// <summary>
         /// The membership plans: those kept here and those the membership setup screen saved
-        /// through the dynamic forms (the Membership table, keyed by PrimaryKey).
+        /// through the dynamic forms (the Membership table, keyed by PrimaryKey). A plan with no
+        /// promo codes gives them as an empty text, as the till's Promotion button reads them.
         /// </summary>
         private static List<JObject> Plans(Store store)
         {
             var saved = store["Membership"].All();
             saved.Where(m => Json.Long(m, "Fk_Membership") == 0).ToList().ForEach(m => Json.Set(m, "Fk_Membership", Json.Long(m, "PrimaryKey")));
-            return store["memberships"].All().Concat(saved).ToList();
+            var plans = store["memberships"].All().Concat(saved).ToList();
+            plans.Where(m => Json.Str(m, "PromoCodes") == null).ToList().ForEach(m => Json.Set(m, "PromoCodes", ""));
+            return plans;
         }
 
         internal static JObject Plan(Store store, int fk_Membership)

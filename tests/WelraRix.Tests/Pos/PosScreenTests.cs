@@ -84,6 +84,21 @@ namespace WelraRix.Tests.Pos
             typeof(PosForm).GetMethod("ProcessMenuEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pos, new object[] { Member(pos, "buttonPanelBottom"), button, "", "" });
         }
 
+        /// <summary> Presses OK on the till's "Discount" message once it shows, then runs answered. </summary>
+        private static void AnswerDiscountBox(Action answered)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.OfType<Form>().LastOrDefault(f => f.Visible && f.Text == "Discount");
+                if (box == null) return;
+                timer.Stop();
+                GateUi.Click(box, "OK");
+                answered();
+            };
+            timer.Start();
+        }
+
         /// <summary> The till opened from the main window, as the cashier opens it. </summary>
         private static void OnTill(Action<PosForm, UiQueue> act)
         {
@@ -177,15 +192,7 @@ namespace WelraRix.Tests.Pos
                 var cell = cards.GetCellDisplayRectangle(cards.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "CardNumber").Index, 0, false);
                 GateUi.WhenShown<welrarixapp::WelraRix.App.Forms.Customer.CustomerLoyaltyLookupForm>(lookup =>
                 {
-                    var timer = new Timer { Interval = 50 };
-                    timer.Tick += (s, e) =>
-                    {
-                        var box = Application.OpenForms.OfType<Form>().LastOrDefault(f => f.Visible && f.Text == "Discount");
-                        if (box == null) return;
-                        timer.Stop();
-                        GateUi.Click(box, "OK");
-                    };
-                    timer.Start();
+                    AnswerDiscountBox(() => { });
                     GateUi.Click(lookup, "Apply promotion");
                 });
                 typeof(welrarixapp::WelraRix.App.Forms.Customer.ManageCustomersForm).GetMethod("gridViewLoyaltyProgram_MouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
@@ -200,6 +207,29 @@ namespace WelraRix.Tests.Pos
             Assert.Equal(5.40m, Math.Round(total, 2));
             Assert.Equal(new[] { "Early booking", "Early booking" }, notes);
             Assert.Equal(opened, handed);
+        }
+
+        /// <summary>
+        /// The Promotion button of the till's person panel, for a person whose plan (the seed's
+        /// Annual pass) names no promo codes: no error, and the sale keeps its price.
+        /// </summary>
+        [Fact]
+        public void PromotionButton_ForAPersonWhosePlanHasNoPromoCodes_LeavesTheSale()
+        {
+            decimal total = 0;
+            OnTill((pos, context) =>
+            {
+                Type(pos, "810");
+                pos.Poke(pos.MdiParent, new PosForm.Poke_SetPerson { Fk_Person = 41 }, null);
+                GateUi.PumpUntil(() => context.RunPosted());
+                bool answered = false;
+                AnswerDiscountBox(() => answered = true);
+                GateUi.Click(pos, "Promotion");
+                GateUi.PumpUntil(() => context.RunPosted() && answered);
+                total = ((PosTransactionObj)Member(pos, "Transaction")).TotalValue;
+            });
+
+            Assert.Equal(2.00m, Math.Round(total, 2));
         }
 
         /// <summary>
