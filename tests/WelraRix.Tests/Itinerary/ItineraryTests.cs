@@ -433,6 +433,50 @@ namespace WelraRix.Tests.Itinerary
             Assert.Equal(10, bookingAPI.Get_DepartureMeta(Server.JetKey).GetAwaiter().GetResult().AvailPlaces);
         }
 
+        /// <summary>
+        /// A saved package's Reschedule on the package tab opens Departures; the package departure
+        /// picked there becomes the package's: the same package, with its people, on the new run,
+        /// its places taken off the old run.
+        /// </summary>
+        [Fact]
+        public void APackageRescheduled_MovesToTheRunPickedInDepartures_WithItsPeople()
+        {
+            Server.Store["ProductComponent"].Add(JObject.Parse("{ ProductID: 70, fk_Service: 7, ProdComp: 'JET' }"));
+            Server.Store["serviceAvail"].Add(JObject.Parse($"{{ Pk_ServiceAvail: 2, Fk_Service: 7, ServiceCode: 'JET', ServiceName: 'Jet boat', ServiceDateTime: '{Server.Day:yyyy-MM-dd}T13:00:00', MaxPlaces: 10 }}"));
+            string key13 = "package(JETPACK)." + Server.Day.AddHours(13).ToString("yyyyMMddTHHmm") + ".JET1";
+
+            string nxID = null, shownAs = null;
+            PackageInstance shown = null;
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = (ItineraryForm)main.ShowForm("welrarix.itinerary");
+                GateUi.PumpUntil(() => context.RunPosted() && form.Visible);
+                Func<Task> steps = async () =>
+                {
+                    await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.PackageKey }, null);
+                    ((PackageInstance)Field<BindingSource>(form, "BsPackage").DataSource).Options[0].Units = 3;
+                    Assert.Null(await Call<string>(form, "SavePackage"));
+                    nxID = ((PackageInstance)Field<BindingSource>(form, "BsPackage").DataSource).NxID;
+                    typeof(ItineraryForm).GetMethod("BtnPackageReschedule_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = key13 }, null);
+                    shown = (PackageInstance)Field<BindingSource>(form, "BsPackage").DataSource;
+                    shownAs = Field<DevExpress.XtraEditors.LabelControl>(form, "lblRhsLower").Text;
+                };
+                var run = steps();
+                GateUi.PumpUntil(() => context.RunPosted() && run.IsCompleted, 30000);
+                run.GetAwaiter().GetResult();
+            });
+
+            var package = Assert.Single(Server.Store["packageInstances"].All());
+            Assert.Equal(nxID, (string)package["NxID"]);
+            Assert.Equal(key13, (string)package["AvailCode"]);
+            Assert.Equal(nxID, shownAs);
+            Assert.Equal(7, shown.Components[0].Items[0].SpaceAvail);
+            Assert.All(Server.Store["itineraryComponents"].All(), p => Assert.Equal(Server.Day.AddHours(13), (DateTime)p["DateTime"]));
+            var departures = new welrarixapp::WelraRix.App.Data.Booking.BookingController().GetAvailability(Server.Day, 1, null, null, null, true);
+            Assert.Equal(10, departures.Single(p => p.DepartureCode == Server.JetKey).AvailPlaces);
+        }
+
         [Fact]
         public void ACustomerPickedForASavedBooking_NamesItAndItsPlaces()
         {

@@ -62,6 +62,9 @@ namespace WelraRix.App.Forms.Itinerary
         /// <summary>Set by the booking's Reschedule: the next departure sent here becomes this booking's.</summary>
         private int _RescheduleFk_TourBooking;
 
+        /// <summary>Set by the package tab's Reschedule: the next package departure sent here becomes this package's.</summary>
+        private string _RescheduleNxID_Package;
+
         public Defaults FormDefaults { get; } = new Defaults();
 
         #region Start and pokes
@@ -164,6 +167,9 @@ namespace WelraRix.App.Forms.Itinerary
                         break;
                     case Poke_Departure departure when _RescheduleFk_TourBooking > 0:
                         await RescheduleBooking(departure.DepartureKey);
+                        break;
+                    case Poke_Departure departure when _RescheduleNxID_Package._HasValue():
+                        await ReschedulePackage(departure.DepartureKey);
                         break;
                     case Poke_Departure departure:
                         await NewFromDeparture(departure.DepartureKey);
@@ -792,6 +798,7 @@ namespace WelraRix.App.Forms.Itinerary
         private async Task ShowBooking(Booking booking)
         {
             _RescheduleFk_TourBooking = 0;
+            _RescheduleNxID_Package = null;
             _BookingInEditMode = false;
             BsBooking.DataSource = booking;
             var meta = await InflateBooking(booking);
@@ -1029,9 +1036,11 @@ namespace WelraRix.App.Forms.Itinerary
 
         #region Packages
 
-        /// <summary>The package on the package tab: its components, each with the items to choose from.</summary>
+        /// <summary>The package on the package tab: its components, each with the items to choose from; a reschedule waiting for a departure is dropped.</summary>
         private void ShowPackage(PackageInstance package, bool isNew)
         {
+            _RescheduleFk_TourBooking = 0;
+            _RescheduleNxID_Package = null;
             BsPackage.DataSource = package;
             BsPackageItems.DataSource = PackageNodes(package);
             GridPackageOptions.DataSource = package.Options;
@@ -1126,10 +1135,33 @@ namespace WelraRix.App.Forms.Itinerary
             }
         }
 
-        /// <summary>Opens the Departures screen; the package departure chosen there comes back as the package anew.</summary>
+        /// <summary>Opens the Departures screen; the package departure chosen there comes back here and becomes this saved package's.</summary>
         private void BtnPackageReschedule_Click(object sender, EventArgs e)
         {
             BtnAvailability_Click(sender, e);
+            _RescheduleNxID_Package = (BsPackage.DataSource as PackageInstance)?.NxID;
+        }
+
+        /// <summary>
+        /// The package being rescheduled becomes the package of the departure sent, keeping its
+        /// itinerary, person, account and option units, and is saved, so its places leave the old runs.
+        /// </summary>
+        private async Task ReschedulePackage(string departureKey)
+        {
+            var old = await _BookingAPI.Get_PackageInstance(_RescheduleNxID_Package);
+            var package = await _BookingAPI.Get_PackageTemplate(departureKey, 2, true);
+            package.NxID = old.NxID;
+            package.NxID_Itinerary = old.NxID_Itinerary;
+            package.Fk_Person = old.Fk_Person;
+            package.Fk_Account = old.Fk_Account;
+            package.Options.ForEach(p => p.Units = old.Options.FirstOrDefault(o => o.Code == p.Code)?.Units ?? 0);
+            ShowPackage(package, false);
+            string refusal = await SavePackage();
+            if (refusal != null)
+            {
+                NxDialog.Exclamation(this, refusal, "Reschedule");
+                ShowPackage(old, false);
+            }
         }
 
         private async void BtnInspector_Click(object sender, EventArgs e)
