@@ -1,6 +1,7 @@
 extern alias welrarixapp;
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -86,6 +87,48 @@ namespace WelraRix.Tests.Client
             {
                 NxHttpClient.ResetCache();
             }
+        }
+
+        /// <summary>
+        /// A screen minimised by its minimise button and opened again from its menu comes back as it
+        /// was: the till, maximised, by the box the main menu shows for it (Mono gave it back as a
+        /// bare title bar); Departures, opened at its size in a large window (Mono left it an icon).
+        /// </summary>
+        [Fact]
+        public void AMinimisedScreen_OpenedAgainFromItsMenu_ComesBackAsItWas()
+        {
+            FormWindowState tillState = FormWindowState.Minimized;
+            System.Drawing.Rectangle tillOpened = default(System.Drawing.Rectangle), tillBack = default(System.Drawing.Rectangle);
+            System.Drawing.Rectangle departuresOpened = default(System.Drawing.Rectangle), departuresBack = default(System.Drawing.Rectangle);
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var till = main.ShowForm("welrarix.NxPos");
+                GateUi.PumpUntil(() => context.RunPosted() && till.Visible);
+                tillOpened = till.Bounds;
+                // The minimise box of the maximised till's control strip: the last box on the main menu.
+                main.MainMenuStrip.Items.Cast<ToolStripItem>().Last(i => i.GetType().Name == "ControlBoxMenuItem").PerformClick();
+                GateUi.PumpUntil(() => context.RunPosted() && till.WindowState == FormWindowState.Minimized);
+                main.ShowForm("welrarix.NxPos");
+                GateUi.PumpUntil(() => context.RunPosted());
+                tillState = till.WindowState;
+                tillBack = till.Bounds;
+                till.Close();
+
+                main.ClientSize = new System.Drawing.Size(1590, 960);
+                var departures = main.ShowForm("welrarix.Departures");
+                GateUi.PumpUntil(() => context.RunPosted() && departures.Visible);
+                departuresOpened = departures.Bounds;
+                // What Mono's minimise button on a screen's own title bar does.
+                departures.WindowState = FormWindowState.Minimized;
+                GateUi.PumpUntil(() => context.RunPosted());
+                main.ShowForm("welrarix.Departures");
+                GateUi.PumpUntil(() => context.RunPosted());
+                departuresBack = departures.Bounds;
+            });
+
+            Assert.Equal(FormWindowState.Maximized, tillState);
+            Assert.Equal(tillOpened, tillBack);
+            Assert.Equal(departuresOpened, departuresBack);
         }
 
         [Fact]

@@ -393,7 +393,15 @@ namespace WelraRix.App.Forms.Shell
         {
             if (form.WindowState == FormWindowState.Minimized)
             {
-                form.WindowState = FormWindowState.Normal;
+                // Mono restores a minimised screen at its icon's bounds (at none where it was maximised), though the screen
+                // still holds its bounds from before: it gets them back, maximised where they covered the window's free area.
+                Rectangle bounds = form.Bounds;
+                bool maximised = form.IsMdiChild && bounds.Contains(form.Parent.ClientRectangle);
+                form.WindowState = maximised ? FormWindowState.Maximized : FormWindowState.Normal;
+                if (!maximised)
+                {
+                    form.Bounds = bounds;
+                }
             }
             form.Activate();
             form.BringToFront();
