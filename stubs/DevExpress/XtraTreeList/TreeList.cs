@@ -938,6 +938,8 @@ namespace DevExpress.XtraTreeList
             var focusedColumn = FocusedColumn ?? Columns.Shown().FirstOrDefault();
             if (focused && column == focusedColumn && OptionsSelection.EnableAppearanceFocusedCell)
             {
+                // A focused cell given only its own back colour shows the cell's text colour, not the focused row's highlight text.
+                if (Appearance.FocusedCell.Options.UseBackColor && !Appearance.FocusedRow.Options.UseForeColor) a.ForeColor = cellApp.Options.UseForeColor ? cellApp.ForeColor : ForeColor;
                 Apply(a, Appearance.FocusedCell, OptionsSelection.EnableAppearanceFocusedRow ? a.BackColor : SystemColors.Highlight, OptionsSelection.EnableAppearanceFocusedRow ? a.ForeColor : SystemColors.HighlightText);
             }
             return a;

@@ -1032,7 +1032,8 @@ namespace WelraRix.Tests.Scheduler
 
         /// <summary>
         /// Product resources and managers: a manager ticked for a product is still ticked when the
-        /// product is picked again after another, as its links are read again from the server.
+        /// product is picked again after another, as its links are read again from the server, and
+        /// the picked product's caption can be read on the focused cell's colour.
         /// </summary>
         [Fact]
         public void ProductLinks_ATickedManagerShowsWhenItsProductIsPickedAgain()
@@ -1064,6 +1065,12 @@ namespace WelraRix.Tests.Scheduler
                     pick("Massage 60 min");
 
                     Assert.True(managers.GetItemChecked(1));
+
+                    // The picked product's caption stands out from the light green the screen gives the focused cell.
+                    DevExpress.Utils.AppearanceObject drawn = null;
+                    tree.CustomDrawNodeCell += (s, e) => { if (e.Node == tree.FocusedNode) drawn = e.Appearance; };
+                    tree.DrawToBitmap(new System.Drawing.Bitmap(tree.Width, tree.Height), new System.Drawing.Rectangle(0, 0, tree.Width, tree.Height));
+                    Assert.True(drawn.BackColor.GetBrightness() - drawn.ForeColor.GetBrightness() > 0.5f, $"{drawn.ForeColor} on {drawn.BackColor}");
                 }
             });
         }
