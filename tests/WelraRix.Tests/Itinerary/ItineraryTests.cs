@@ -48,6 +48,26 @@ namespace WelraRix.Tests.Itinerary
             ((List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource)[0].Units = units;
         }
 
+        /// <summary>A jet boat run at 13:00 beside the 9:00 one: its departure key.</summary>
+        private string AddJetRunAt13()
+        {
+            Server.Store["serviceAvail"].Add(JObject.Parse($"{{ Pk_ServiceAvail: 2, Fk_Service: 7, ServiceCode: 'JET', ServiceName: 'Jet boat', ServiceDateTime: '{Server.Day:yyyy-MM-dd}T13:00:00', MaxPlaces: 10 }}"));
+            string key13 = "departure." + Server.Day.AddHours(13).ToString("yyyyMMddTHHmm") + ".JET1";
+            Server.Store["departures"].Add(JObject.Parse($"{{ DepartureCode: '{key13}', Fk_ServiceAvail: 2, Fk_Product: 70, ProductCode: 'JET1', ProductName: 'Jet boat ride', ProductTypeE: 10, ProductDateTime: '{Server.Day:yyyy-MM-dd}T13:00:00' }}"));
+            return key13;
+        }
+
+        /// <summary>The jet boat booked for two and saved, then its Edit > Reschedule: the booking's number.</summary>
+        private async Task<int> BookJetAndReschedule(ItineraryForm form)
+        {
+            await BookJet(form, 2);
+            Assert.Null(await Call<string>(form, "SaveBooking"));
+            int number = ((Booking)Field<BindingSource>(form, "BsBooking").DataSource).Fk_TourBooking;
+            typeof(ItineraryForm).GetMethod("BookingEditMenu_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(form, new object[] { new DevExpress.Utils.Menu.DXMenuItem { Tag = (int)ItineraryForm.eBookingEditMenu.ReSchedule }, EventArgs.Empty });
+            return number;
+        }
+
         private static async Task Until(Func<bool> done)
         {
             for (int i = 0; i < 500 && !done(); i++)
@@ -390,9 +410,7 @@ namespace WelraRix.Tests.Itinerary
         [Fact]
         public void ABookingRescheduled_MovesToTheRunPickedInDepartures_WithItsPlaces()
         {
-            Server.Store["serviceAvail"].Add(JObject.Parse($"{{ Pk_ServiceAvail: 2, Fk_Service: 7, ServiceCode: 'JET', ServiceName: 'Jet boat', ServiceDateTime: '{Server.Day:yyyy-MM-dd}T13:00:00', MaxPlaces: 10 }}"));
-            string key13 = "departure." + Server.Day.AddHours(13).ToString("yyyyMMddTHHmm") + ".JET1";
-            Server.Store["departures"].Add(JObject.Parse($"{{ DepartureCode: '{key13}', Fk_ServiceAvail: 2, Fk_Product: 70, ProductCode: 'JET1', ProductName: 'Jet boat ride', ProductTypeE: 10, ProductDateTime: '{Server.Day:yyyy-MM-dd}T13:00:00' }}"));
+            string key13 = AddJetRunAt13();
 
             int number = 0;
             bool departuresOpened = false;
@@ -404,11 +422,7 @@ namespace WelraRix.Tests.Itinerary
                 GateUi.PumpUntil(() => context.RunPosted() && form.Visible);
                 Func<Task> steps = async () =>
                 {
-                    await BookJet(form, 2);
-                    Assert.Null(await Call<string>(form, "SaveBooking"));
-                    number = ((Booking)Field<BindingSource>(form, "BsBooking").DataSource).Fk_TourBooking;
-                    typeof(ItineraryForm).GetMethod("BookingEditMenu_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(form, new object[] { new DevExpress.Utils.Menu.DXMenuItem { Tag = (int)ItineraryForm.eBookingEditMenu.ReSchedule }, EventArgs.Empty });
+                    number = await BookJetAndReschedule(form);
                     departuresOpened = Application.OpenForms.OfType<welrarixapp::WelraRix.App.Forms.Booking.DeparturesForm>().Any();
                     await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = key13 }, null);
                     header = Field<DevExpress.XtraEditors.LabelControl>(form, "lblRhsTop").Text;
@@ -475,6 +489,52 @@ namespace WelraRix.Tests.Itinerary
             Assert.All(Server.Store["itineraryComponents"].All(), p => Assert.Equal(Server.Day.AddHours(13), (DateTime)p["DateTime"]));
             var departures = new welrarixapp::WelraRix.App.Data.Booking.BookingController().GetAvailability(Server.Day, 1, null, null, null, true);
             Assert.Equal(10, departures.Single(p => p.DepartureCode == Server.JetKey).AvailPlaces);
+        }
+
+        /// <summary>
+        /// A booking's Reschedule left without a pick, its Departures screen closed (then opened
+        /// again) or a new itinerary started: the departure picked next is a new booking, and the
+        /// saved booking stays on its run.
+        /// </summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ARescheduleLeft_ByClosingDeparturesOrANewItinerary_LeavesTheNextDepartureANewBooking(bool closeDepartures)
+        {
+            string key13 = AddJetRunAt13();
+            object shownNumber = null;
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = (ItineraryForm)main.ShowForm("welrarix.itinerary");
+                GateUi.PumpUntil(() => context.RunPosted() && form.Visible);
+                Func<Task> steps = async () =>
+                {
+                    await BookJetAndReschedule(form);
+                    var departures = Application.OpenForms.OfType<welrarixapp::WelraRix.App.Forms.Booking.DeparturesForm>().Single();
+                    if (closeDepartures)
+                    {
+                        departures.Close();
+                        GateUi.PumpUntil(() => context.RunPosted());
+                        departures = (welrarixapp::WelraRix.App.Forms.Booking.DeparturesForm)main.ShowForm("welrarix.departures");
+                        GateUi.PumpUntil(() => context.RunPosted());
+                    }
+                    else
+                    {
+                        var itinerary = Field<DevExpress.XtraEditors.BaseEdit>(form, "TxtItineraryNum");
+                        object first = itinerary.EditValue;
+                        typeof(ItineraryForm).GetMethod("BtnNewItinerary_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                        GateUi.PumpUntil(() => context.RunPosted() && !Equals(first, itinerary.EditValue));
+                    }
+                    await form.PokeAsync(departures, new ItineraryForm.Poke_Departure { DepartureKey = key13 }, null);
+                    shownNumber = Field<DevExpress.XtraEditors.BaseEdit>(form, "TxtBookID").EditValue;
+                };
+                var run = steps();
+                GateUi.PumpUntil(() => context.RunPosted() && run.IsCompleted, 30000);
+                run.GetAwaiter().GetResult();
+            });
+            var booking = Assert.Single(Server.Store["tourBookings"].All());
+            Assert.Equal(Server.JetKey, (string)booking["DepartureCode"]);
+            Assert.Null(shownNumber);
         }
 
         [Fact]

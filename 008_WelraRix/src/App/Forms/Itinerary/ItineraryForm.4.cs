@@ -196,9 +196,11 @@ namespace WelraRix.App.Forms.Itinerary
 
         #region Itinerary
 
-        /// <summary>A new itinerary, with the person (if any) as its owner; it is shown.</summary>
+        /// <summary>A new itinerary, with the person (if any) as its owner; it is shown, and a reschedule waiting for a departure is dropped.</summary>
         private async Task NewItinerary(int fk_Person)
         {
+            _RescheduleFk_TourBooking = 0;
+            _RescheduleNxID_Package = null;
             int fk_Itinerary = await _ItineraryAPI.Put_Itinerary(new ItineraryBO.Itinerary { StartDateTime = DateWorking.DateTime });
             if (fk_Person > 0)
             {
@@ -397,10 +399,22 @@ namespace WelraRix.App.Forms.Itinerary
             App.Forms.PokeForm(this, eNxForms.Person, new Person.PersonForm.Poke_Search(), null, true, true);
         }
 
-        /// <summary>Opens the Departures screen on the working date; its booking comes back here.</summary>
+        /// <summary>Opens the Departures screen on the working date; its booking comes back here. Its closing drops a reschedule waiting for a departure.</summary>
         private void BtnAvailability_Click(object sender, EventArgs e)
         {
             App.Forms.PokeForm(this, eNxForms.Departures, new DeparturesForm.Poke_SetDate { WorkingDate = DateWorking.DateTime }, null, true, true);
+            var departures = Application.OpenForms.OfType<DeparturesForm>().FirstOrDefault();
+            if (departures != null)
+            {
+                departures.FormClosed -= Departures_FormClosed;
+                departures.FormClosed += Departures_FormClosed;
+            }
+        }
+
+        private void Departures_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            _RescheduleFk_TourBooking = 0;
+            _RescheduleNxID_Package = null;
         }
 
         private void BtnItineraryFunctions_Click(object sender, EventArgs e)
