@@ -999,7 +999,8 @@ namespace NxServer.Routes
 
         /// <summary>
         /// CheckinListDTO from the resource planner: saves the runs listed (new ones, with a
-        /// negative or 0 ServiceResAvailID, get a key) and puts each person listed on its run,
+        /// negative or 0 ServiceResAvailID, get a key), with the fields the planner sets (a check-in
+        /// queue keeps its number and delivery status), and puts each person listed on its run,
         /// with the note and the staff member (ResManager) the planner gave them there.
         /// </summary>
         private static object SetResourceLoads(Request r)
@@ -1011,8 +1012,8 @@ namespace NxServer.Routes
             {
                 int id = Json.Int(run, "ServiceResAvailID");
                 var stored = id > 0 ? queues.Find("ServiceResAvailID", id) : null;
-                var copy = (JObject)run.DeepClone();
-                if (stored == null) Json.Set(copy, "ServiceResAvailID", 0);
+                var copy = stored == null ? new JObject { ["ServiceResAvailID"] = 0 } : (JObject)stored.DeepClone();
+                foreach (var field in new[] { "ServiceResourceID", "ResourceManager", "ResAvailNum", "ResourceConfig", "Note", "StartDateTime" }) copy[field] = Json.Get(run, field)?.DeepClone();
                 var saved = queues.Save(copy, "ServiceResAvailID");
                 newKeys[id] = Json.Int(saved, "ServiceResAvailID");
             }

@@ -165,5 +165,22 @@ namespace WelraRix.Tests.Departures
             Assert.Equal("Pilot 1", staff);
             Assert.Equal(80, weight);
         }
+
+        [Fact]
+        public void ResourceLoads_ADepartureSaved_KeepsItsCheckinQueuesNumberAndStatus()
+        {
+            // The queue was marked Manifested at check-in; the loads give its aircraft fuel and save.
+            Server.Store["serviceResAvail"].Update(p => true, p => p["DeliveryStatus"] = 5);
+            UiQueue.Show(() => new ResourcePlanner2(), form => GateUi.Field<BindingSource>(form, "bsAircraft").Count > 0, form =>
+            {
+                GateUi.Field<Aircraft>(form, "_AirCraft").Fuel_Weight = 300;
+                form.GetType().GetMethod("btnSaveAircraftConfig_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            });
+
+            var queue = Server.Store["serviceResAvail"].All().Single();
+            Assert.Equal("Fuel=300", (string)queue["ResourceConfig"]);
+            Assert.Equal(1, (int)queue["CheckinNum"]);
+            Assert.Equal(5, (int)queue["DeliveryStatus"]);
+        }
     }
 }
