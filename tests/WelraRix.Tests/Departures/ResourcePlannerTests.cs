@@ -181,6 +181,18 @@ namespace WelraRix.Tests.Departures
             Assert.Equal("Fuel=300", (string)queue["ResourceConfig"]);
             Assert.Equal(1, (int)queue["CheckinNum"]);
             Assert.Equal(5, (int)queue["DeliveryStatus"]);
+
+            // Saved with no co-pilot, the aircraft opens again with none: the pilot and Kim are its Pax.
+            string pax = null;
+            string coPilot = null;
+            UiQueue.Show(() => new ResourcePlanner2(), form => GateUi.Field<BindingSource>(form, "bsAircraft").Count > 0, form =>
+            {
+                var aircraft = GateUi.Field<Aircraft>(form, "_AirCraft");
+                coPilot = aircraft.ServiceResAvail.CoPilot;
+                pax = aircraft.CalculateSafetyChecks().Check_Pax;
+            });
+            Assert.Equal("", coPilot);
+            Assert.StartsWith("OK 2 ", pax);
         }
     }
 }

@@ -28,16 +28,17 @@ namespace WelraRix.App.Data.Operations
 
         /// <summary>
         /// Expects "name,NNkg|name,NNkg"; pilot fields come from text before the bar, co-pilot
-        /// fields from text after it.
+        /// fields from text after it. A part with no name (", 0kg", as a save writes for nobody)
+        /// names nobody.
         /// </summary>
         public void SetPilotAndWeight(string pilotAndWeight)
         {
             var pilots =  pilotAndWeight.TextBefore("|");
             //e.g. "Placeholder,75kg|CoPlaceholder,80kg";
-            Pilot = pilotAndWeight.TextBefore(",");
+            Pilot = pilots?.StartsWith(",") == true ? "" : pilots.TextBefore(",");
             PilotWeight = pilotAndWeight.TextBetween(",","kg")._Int();
             var copilotData = pilotAndWeight.TextAfter("|");
-            CoPilot = copilotData.TextBefore(",");
+            CoPilot = copilotData?.StartsWith(",") == true ? "" : copilotData.TextBefore(",");
             CoPilotWeight = copilotData.TextBetween(",", "kg")._Int();
         }
     }
