@@ -199,8 +199,7 @@ namespace WelraRix.App.Forms.Itinerary
         /// <summary>A new itinerary, with the person (if any) as its owner; it is shown, and a reschedule waiting for a departure is dropped.</summary>
         private async Task NewItinerary(int fk_Person)
         {
-            _RescheduleFk_TourBooking = 0;
-            _RescheduleNxID_Package = null;
+            DropReschedule();
             int fk_Itinerary = await _ItineraryAPI.Put_Itinerary(new ItineraryBO.Itinerary { StartDateTime = DateWorking.DateTime });
             if (fk_Person > 0)
             {
@@ -412,6 +411,12 @@ namespace WelraRix.App.Forms.Itinerary
         }
 
         private void Departures_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            DropReschedule();
+        }
+
+        /// <summary>Drops a booking's or package's reschedule waiting for a departure.</summary>
+        private void DropReschedule()
         {
             _RescheduleFk_TourBooking = 0;
             _RescheduleNxID_Package = null;
@@ -811,8 +816,7 @@ namespace WelraRix.App.Forms.Itinerary
         /// <summary>The booking on the booking tab, its items refreshed from its departure; a reschedule waiting for a departure is dropped.</summary>
         private async Task ShowBooking(Booking booking)
         {
-            _RescheduleFk_TourBooking = 0;
-            _RescheduleNxID_Package = null;
+            DropReschedule();
             _BookingInEditMode = false;
             BsBooking.DataSource = booking;
             var meta = await InflateBooking(booking);
@@ -1053,8 +1057,7 @@ namespace WelraRix.App.Forms.Itinerary
         /// <summary>The package on the package tab: its components, each with the items to choose from; a reschedule waiting for a departure is dropped.</summary>
         private void ShowPackage(PackageInstance package, bool isNew)
         {
-            _RescheduleFk_TourBooking = 0;
-            _RescheduleNxID_Package = null;
+            DropReschedule();
             BsPackage.DataSource = package;
             BsPackageItems.DataSource = PackageNodes(package);
             GridPackageOptions.DataSource = package.Options;
