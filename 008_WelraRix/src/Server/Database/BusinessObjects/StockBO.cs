@@ -93,10 +93,10 @@ namespace WelraRix.Server.Database.BusinessObjects
 
             public decimal? ItemSubTotalNoTax
             {
-                // The switch is on IsCredit or status: credits and purchases at Partial or later
+                // The switch is on IsCredit or status: credits and purchases at Delivered or later
                 // are costed on units delivered, the rest on units ordered. For example 3 lines of
                 // 10 ordered at 2.00 with 4 delivered give 60.00 before delivery and 24.00 once
-                // Partial.
+                // Delivered.
                 get
                 {
                     // Sum over an empty Items list gives 0, so this never yields null in practice
