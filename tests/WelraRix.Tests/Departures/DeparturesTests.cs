@@ -180,6 +180,28 @@ namespace WelraRix.Tests.Departures
         }
 
         [Fact]
+        public void CheckInTab_CountsTheActivePlacesLeftToCheckIn_NotACancelledBookings()
+        {
+            string before = null, after = null;
+            UiQueue.Show(() => new welrarixapp::WelraRix.App.Forms.Booking.DeparturesForm(), f => true, f =>
+            {
+                var refresh = f.GetType().GetMethod("RefreshCheckin", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                GateUi.Field<DateEx>(f, "dateAvail").DateTime = Server.Day;
+                refresh.Invoke(f, new object[] { false });
+                GateUi.Field<DropListEx>(f, "dlbCheckinService").EditValue = 1;
+                refresh.Invoke(f, new object[] { false });
+                before = GateUi.Field<DevExpress.XtraEditors.LabelControl>(f, "lblCheckinSummary").Text;
+                Controller.UpdateBooking(new BookingCheckinDTO.CheckinClass { Pk_TourBooking = 502, BookStatusE = (int)TourBooking.eStatus.CheckedIn });
+                refresh.Invoke(f, new object[] { false });
+                after = GateUi.Field<DevExpress.XtraEditors.LabelControl>(f, "lblCheckinSummary").Text;
+            });
+
+            // The jet run: 501 (3) and 502 (2) active, 503 (4) cancelled.
+            Assert.Equal("5 remaining of 5", before);
+            Assert.Equal("3 remaining of 5", after);
+        }
+
+        [Fact]
         public void CheckIn_OfABookingSavedWithABlankName_ListsItUnderTheNameCheckedIn()
         {
             // The Itinerary saves a booking with no customer under the blank name its hidden name box holds.

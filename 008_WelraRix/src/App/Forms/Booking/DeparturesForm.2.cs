@@ -409,10 +409,9 @@ namespace WelraRix.App.Forms.Booking
 
                     var bookingSummaryList = this.BookingController.GetCheckinList(selectedServiceID, autoPostDebtors);
 
-                    // Remaining counts every booking not yet checked in, whatever its booking
-                    // status. Taken counts only bookings with an active status, so the two figures
-                    // can come from different sets of bookings.
-                    int? remainingPlaces = bookingSummaryList.Where(p => p.Status != TourBooking.eStatus.CheckedIn).Sum(p => p.Places);
+                    // Remaining counts the places of the taken ones still to check in (status
+                    // Active); a cancelled booking's places are neither.
+                    int? remainingPlaces = bookingSummaryList.Where(p => p.Status == TourBooking.eStatus.Active).Sum(p => p.Places);
                     int? takenPlaces = bookingSummaryList.Where(p => TourBooking.BookStatusE_Active.Contains(p.BookStatusE)).Sum(p => p.Places);
                     this.lblCheckinSummary.Text = StringEx.FormatEx("{0} remaining of {1}", new object[] { remainingPlaces, takenPlaces });
 
