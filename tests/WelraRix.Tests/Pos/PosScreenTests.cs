@@ -609,6 +609,10 @@ namespace WelraRix.Tests.Pos
             Assert.True(run.Wait(60000), "The till's dialogs waited for the server on their own thread.");
             Assert.Contains("Kiri  balance", found);
             Assert.Contains("Postcard", message);
+            Assert.DoesNotContain("<br", message);
+            Assert.DoesNotContain("&nbsp;", message);
+            Assert.Contains("Postcard", (string)_Server.Store["emailsSent"].All().Single()["Html"]);
+            Assert.Contains("<br", (string)_Server.Store["emailsSent"].All().Single()["Html"]);
         }
 
         /// <summary>

@@ -26,6 +26,7 @@ namespace WelraRix.App.Forms.Pos
         private readonly TextBox txtMessage;
         private readonly Button btnSend;
         private Poke_SaleReceipt _poke;
+        private string _receiptHtml;
 
         public EmailerForm()
         {
@@ -41,7 +42,7 @@ namespace WelraRix.App.Forms.Pos
             table.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             txtTo = new TextBox { Dock = DockStyle.Fill };
             txtSubject = new TextBox { Dock = DockStyle.Fill };
-            txtMessage = new TextBox { Dock = DockStyle.Fill, Multiline = true, ScrollBars = ScrollBars.Vertical };
+            txtMessage = new TextBox { Dock = DockStyle.Fill, Multiline = true, ScrollBars = ScrollBars.Vertical, ReadOnly = true, Font = new Font(FontFamily.GenericMonospace, 10f) };
             btnSend = new Button { Text = "Send", Size = new Size(100, 32) };
             btnSend.Click += BtnSend_Click;
             table.Controls.Add(new Label { Text = "To", AutoSize = true }, 0, 0);
@@ -62,7 +63,8 @@ namespace WelraRix.App.Forms.Pos
             txtSubject.Text = $"Your receipt ({_poke.PK_PosTransaction})";
             try
             {
-                txtMessage.Text = await new ReceiptAPI(App_Session.HttpClientApi).Get_SalesReceiptHTML(_poke.PK_PosTransaction);
+                _receiptHtml = await new ReceiptAPI(App_Session.HttpClientApi).Get_SalesReceiptHTML(_poke.PK_PosTransaction);
+                txtMessage.Text = popPosDialog.PageText(_receiptHtml);
             }
             catch (Exception ex)
             {
@@ -85,7 +87,7 @@ namespace WelraRix.App.Forms.Pos
             }
             try
             {
-                var email = new DocumentBO.Email { ToAddress = txtTo.Text.Trim(), Subject = txtSubject.Text, Message = txtMessage.Text };
+                var email = new DocumentBO.Email { ToAddress = txtTo.Text.Trim(), Subject = txtSubject.Text, Message = _receiptHtml };
                 await new DocumentAPI(App_Session.HttpClientApi).Post_Email(email);
                 DialogResult = DialogResult.OK;
                 Close();

@@ -115,11 +115,15 @@ namespace WelraRix.App.Forms.Pos
             using (var client = new WebClient())
             {
                 client.Encoding = System.Text.Encoding.UTF8;
-                string html = client.DownloadString(url);
-                var doc = new HtmlAgilityPack.HtmlDocument();
-                doc.LoadHtml(html.Replace("<br>", "\n").Replace("<br/>", "\n").Replace("</tr>", "</tr>\n").Replace("</p>", "</p>\n").Replace("</h1>", "</h1>\n").Replace("</h2>", "</h2>\n").Replace("</div>", "</div>\n").Replace("</td>", "</td>\t"));
-                return WebUtility.HtmlDecode(doc.DocumentNode.InnerText).Replace("\r", "").Replace("\n", Environment.NewLine);
+                return PageText(client.DownloadString(url));
             }
+        }
+
+        internal static string PageText(string html)
+        {
+            var doc = new HtmlAgilityPack.HtmlDocument();
+            doc.LoadHtml(html.Replace("<br>", "\n").Replace("<br/>", "\n").Replace("</tr>", "</tr>\n").Replace("</p>", "</p>\n").Replace("</h1>", "</h1>\n").Replace("</h2>", "</h2>\n").Replace("</div>", "</div>\n").Replace("</td>", "</td>\t"));
+            return WebUtility.HtmlDecode(doc.DocumentNode.InnerText).Replace("\r", "").Replace("\n", Environment.NewLine);
         }
 
         protected static decimal ParseAmount(string text)
