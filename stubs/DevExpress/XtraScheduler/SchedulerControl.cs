@@ -23,7 +23,7 @@ namespace DevExpress.XtraScheduler
     public class SchedulerControl : Control, ISupportInitialize, ISchedulerStorageBase
     {
         private const int HeaderHeight = 24;
-        private const int RulerWidth = 56;
+        internal const int RulerWidth = 56;
         private SchedulerDataStorage _storage;
         private DateTime _start = DateTime.Today;
         private int _updateCount;
@@ -752,7 +752,15 @@ namespace DevExpress.XtraScheduler
             return info;
         }
 
-        private static int RulerWidthFor(int rulers) { return 56 * rulers; }
+        // Each ruler's column is as wide as its widest hour label (e.g. "10:00 p.m."), never under RulerWidth.
+        private int RulerWidthFor(int rulers)
+        {
+            var view = _owner.DayView;
+            var font = view.Appearance.TimeRuler.Options.UseFont ? view.Appearance.TimeRuler.Font : _owner.Font;
+            var labels = view.TimeRulers.Where(r => r.Visible).DefaultIfEmpty(new TimeRuler())
+                .SelectMany(r => Enumerable.Range(0, 24).Select(h => DateTime.Today.AddHours(h).ToString(_owner.TimeFormat(r, true))));
+            return rulers * labels.Select(t => TextRenderer.MeasureText(t, font).Width + 4).Concat(new[] { SchedulerControl.RulerWidth }).Max();
+        }
 
         private void LayoutAppointments(DayViewInfo info, DayViewColumn column, TimeSpan rowStart, TimeSpan scale, int rowHeight, int top, int allDayTop)
         {
@@ -917,11 +925,12 @@ namespace DevExpress.XtraScheduler
             var back = appearance.Options.UseBackColor ? appearance.BackColor : Color.FromArgb(245, 245, 245);
             var fore = appearance.Options.UseForeColor ? appearance.ForeColor : Color.Black;
             g.FillRectangle(new SolidBrush(back), info.RulerBounds);
+            var width = info.RulerBounds.Width / rulers.Count;
             for (int i = 0; i < rulers.Count; i++)
             {
                 foreach (var row in info.VisibleRows)
                 {
-                    var r = new Rectangle(info.RulerBounds.Left + i * 56, row.Bounds.Top, 56, row.Bounds.Height);
+                    var r = new Rectangle(info.RulerBounds.Left + i * width, row.Bounds.Top, width, row.Bounds.Height);
                     var onHour = row.Time.Minutes == 0;
                     var time = DateTime.Today + row.Time;
                     if (onHour || rulers[i].ShowMinutes)

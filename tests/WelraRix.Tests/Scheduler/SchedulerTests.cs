@@ -906,19 +906,34 @@ namespace WelraRix.Tests.Scheduler
 
         /// <summary>
         /// Scheduler setup's day shows the designer's time ruler, with its minutes, and the one the
-        /// screen adds on the right: two rulers, as its code means, and no third of hours only.
+        /// screen adds on the right: two rulers, as its code means, and no third of hours only; each
+        /// ruler's column holds an evening label whole ("10:00 p.m." under en-NZ), not cut to "10:00".
         /// </summary>
         [Fact]
-        public void Setup_DayView_ShowsTheDesignersRulerAndTheRightOne()
+        public void Setup_DayView_ShowsTheDesignersRulerAndTheRightOne_EachWideEnoughForItsLabels()
         {
             UiQueue.Run(context =>
             {
-                using (var form = new SchedulerSetupForm())
+                var culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-NZ");
+                try
                 {
-                    form.Show();
-                    context.RunPosted();
-                    var rulers = Field<DevExpress.XtraScheduler.SchedulerControl>(form, "SchedulerControl").DayView.TimeRulers;
-                    Assert.Equal(new[] { "True|Left", "True|Right" }, rulers.Select(p => p.ShowMinutes + "|" + p.HorizontalAlignment).ToArray());
+                    using (var form = new SchedulerSetupForm())
+                    {
+                        form.Show();
+                        context.RunPosted();
+                        var control = Field<DevExpress.XtraScheduler.SchedulerControl>(form, "SchedulerControl");
+                        var rulers = control.DayView.TimeRulers;
+                        Assert.Equal(new[] { "True|Left", "True|Right" }, rulers.Select(p => p.ShowMinutes + "|" + p.HorizontalAlignment).ToArray());
+                        var format = ((DevExpress.XtraScheduler.Services.ITimeRulerFormatStringService)control.GetService(typeof(DevExpress.XtraScheduler.Services.ITimeRulerFormatStringService))).GetHourFormat(rulers[0]);
+                        var appearance = control.DayView.Appearance.TimeRuler;
+                        var label = TextRenderer.MeasureText(DateTime.Today.AddHours(22).ToString(format), appearance.Options.UseFont ? appearance.Font : control.Font).Width;
+                        Assert.True(control.DayView.ViewInfo.RulerBounds.Width / 2 >= label, control.DayView.ViewInfo.RulerBounds.Width / 2 + " px column, " + label + " px label");
+                    }
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
                 }
             });
         }
