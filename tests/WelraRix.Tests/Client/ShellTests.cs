@@ -131,6 +131,46 @@ namespace WelraRix.Tests.Client
             Assert.Equal(departuresOpened, departuresBack);
         }
 
+        /// <summary>
+        /// The operational status board adds " - Connected" (or " - Could not connect") to its Text once it has tried the
+        /// hub: its title bar on the screen shows that Text, as a fresh paint of it (a resize) does.
+        /// </summary>
+        [Fact]
+        public void AScreensTitleChangedWhileOpen_IsShownOnItsTitleBar()
+        {
+            int[] shown = null, repainted = null;
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var board = main.ShowForm("welrarix.OperationalStatus");
+                GateUi.PumpUntil(() => context.RunPosted() && board.Text.Contains(" - "));
+                var settle = System.Diagnostics.Stopwatch.StartNew();
+                GateUi.PumpUntil(() => context.RunPosted() && settle.ElapsedMilliseconds > 500);
+                shown = TitleBarPixels(board);
+                board.Width += 1;
+                board.Width -= 1;
+                settle.Restart();
+                GateUi.PumpUntil(() => context.RunPosted() && settle.ElapsedMilliseconds > 500);
+                repainted = TitleBarPixels(board);
+            });
+
+            Assert.Equal(0, shown.Zip(repainted, (a, b) => a == b ? 0 : 1).Sum());
+        }
+
+        /// <summary> The screen's title bar as the display shows it, its buttons left out. </summary>
+        private static int[] TitleBarPixels(Form screen)
+        {
+            var window = screen.Parent.PointToScreen(screen.Location);
+            int height = screen.PointToScreen(System.Drawing.Point.Empty).Y - window.Y;
+            using (var strip = new System.Drawing.Bitmap(screen.Width - 80, height))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(strip))
+                {
+                    g.CopyFromScreen(window, System.Drawing.Point.Empty, strip.Size);
+                }
+                return Enumerable.Range(0, strip.Width * strip.Height).Select(i => strip.GetPixel(i % strip.Width, i / strip.Width).ToArgb()).ToArray();
+            }
+        }
+
         [Fact]
         public void UploadErrors_SendsALogOnceAndDeletesIt()
         {

@@ -48,6 +48,9 @@ namespace WelraRix.App.Forms.Shell
         {
             this.SuspendLayout();
             this.IsMdiContainer = true;
+            // Mono paints a screen's title bar itself, again only as the screen is moved, sized or activated: a screen
+            // whose Text changes while open (the operational status board's "Connected") has its title bar painted then.
+            this.Controls.OfType<MdiClient>().Single().ControlAdded += (s, e) => { e.Control.TextChanged -= PaintTitleBar; e.Control.TextChanged += PaintTitleBar; };
             this.Text = "WelraRix";
             this.Icon = WelraRix.App.Properties.Resources.ibissquare32bit;
             this.ClientSize = new Size(1024, 700);
@@ -406,6 +409,16 @@ namespace WelraRix.App.Forms.Shell
             form.Activate();
             form.BringToFront();
             return form;
+        }
+
+        private static void PaintTitleBar(object sender, EventArgs e)
+        {
+            var screen = (Form)sender;
+            if (screen.IsHandleCreated && screen.Visible)
+            {
+                var ncPaint = Message.Create(screen.Handle, 0x85 /* WM_NCPAINT */, IntPtr.Zero, IntPtr.Zero);
+                screen.WindowTarget.OnMessage(ref ncPaint);
+            }
         }
 
         private Form ShowAppScreen(string key, string progCode)
