@@ -255,6 +255,26 @@ namespace WelraRix.Tests.People
             });
         }
 
+        /// <summary>
+        /// People, opened from the menu of a 1600 x 1000 main window and sized by the server's Person layout
+        /// (FormSize): its Close button lies inside the layout's visible area, under no scroll bar.
+        /// </summary>
+        [Fact]
+        public void ThePeopleScreen_OpensWithItsCloseButtonInSight()
+        {
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                main.Bounds = new System.Drawing.Rectangle(0, 0, 1600, 1000);
+                var form = main.ShowForm("welrarix.person");
+                GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<Task>(form, "_PrepareFormTask").IsCompleted);
+
+                var close = GateUi.Field<SimpleButton>(form, "CloseButton");
+                var layout = GateUi.Field<DevExpress.XtraLayout.LayoutControl>(form, "layoutParent");
+                Assert.False(layout.HorizontalScroll.Visible, "No horizontal scroll bar under the buttons.");
+                Assert.True(layout.ClientRectangle.Contains(close.Bounds), "Close lies in the layout's visible area: " + close.Bounds + " in " + layout.ClientRectangle);
+            });
+        }
+
         [Fact]
         public void ThePeopleScreensMembershipTab_ShowsThePlansName()
         {
