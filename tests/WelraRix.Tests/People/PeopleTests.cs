@@ -208,5 +208,21 @@ namespace WelraRix.Tests.People
             Assert.True(fk_Person > 0);
             Assert.Equal("Mere Ngata", (await new PersonAPI(App_Session.HttpClientApi).Get_Person(fk_Person)).FullName);
         }
+
+        /// <summary>
+        /// Person details: the header above the details names the person listed, first and last
+        /// name, as People's header does.
+        /// </summary>
+        [Fact]
+        public void PersonDetails_HeaderNamesThePersonListed()
+        {
+            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 41, ["FirstName"] = "Sam", ["LastName"] = "Stone" });
+            Departures.UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.dynamicperson");
+                GateController.GateUi.PumpUntil(() => context.RunPosted() && GateController.GateUi.Field<Task>(form, "_PrepareFormTask").IsCompleted);
+                Assert.Equal("Sam Stone", GateController.GateUi.Field<DevExpress.XtraEditors.LabelControl>(form, "HeaderLabel").Text);
+            });
+        }
     }
 }
