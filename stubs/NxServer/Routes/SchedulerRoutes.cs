@@ -477,9 +477,9 @@ namespace NxServer.Routes
 
         /// <summary>
         /// A hire product's start times from startDate up to endDate, [startDate, endDate) as the
-        /// hire popup asks for its week: in steps of its duration through
-        /// the bookable time of its resources, with how many are free (the bookings in
-        /// excludeBookings not counted) and the hire's departure code.
+        /// hire popup asks for its week: every time cell through the bookable time of its resources
+        /// where its whole duration fits, as TimeAvailability gives the calendar, with how many are
+        /// free (the bookings in excludeBookings not counted) and the hire's departure code.
         /// </summary>
         private static object HireAvailability(Request r)
         {
@@ -494,7 +494,7 @@ namespace NxServer.Routes
             foreach (var window in r.Store["resourceAvailability"].Where(p => resources.Contains(Json.Int(p, "Fk_Resource")) && Json.Int(p, "StatusE") < FirstUnavailableStatus
                 && Date(p, "StartDateTime").Date >= QDate(r, "startDate").Date && Date(p, "StartDateTime").Date < QDate(r, "endDate").Date))
             {
-                for (var start = Date(window, "StartDateTime"); start + length <= Date(window, "EndDateTime"); start += length)
+                for (var start = Date(window, "StartDateTime"); start + length <= Date(window, "EndDateTime"); start += StartStep)
                     starts.Add(start);
             }
             return starts.Select(start =>

@@ -581,7 +581,7 @@ namespace WelraRix.Tests.Scheduler
             foreach (var kayak in new[] { KayakA, KayakB })
                 Server.Store["resourceAvailability"].Add(JObject.FromObject(new { NxID = Guid.NewGuid().ToString("N"), Fk_Resource = kayak, StartDateTime = Server.Day.AddHours(9), EndDateTime = Server.Day.AddHours(13), StatusE = 0 }));
             var slots = await Api.Get_HireAvailability("KAYAK2H", Server.Day, Server.Day.AddDays(6), null);
-            Assert.Equal(new[] { 9, 11 }, slots.Select(p => p.StartDateTime.Hour).ToArray());
+            Assert.Equal(new[] { Server.Day.AddHours(9), Server.Day.AddHours(11) }, new[] { slots.First().StartDateTime, slots.Last().StartDateTime });
             Assert.All(slots, p => Assert.Equal(2, p.Units));
 
             // What popHire books for the slot picked: the hire's product and time, no resource.
@@ -940,7 +940,7 @@ namespace WelraRix.Tests.Scheduler
 
         /// <summary>
         /// The hire popup with Transport ticked keeps the hire times at which a product of the code
-        /// "transport" departs: of the kayaks' 9:00 and 11:00, the 11:00 of a run of the boat, whose
+        /// "transport" departs: of the kayaks' starts from 9:00 to 11:00, the 11:00 of a run of the boat, whose
         /// service the seed's Transport product departs on.
         /// </summary>
         [Fact]
@@ -964,7 +964,21 @@ namespace WelraRix.Tests.Scheduler
                 foreach (var kayak in new[] { KayakA, KayakB })
                     Server.Store["resourceAvailability"].Add(JObject.FromObject(new { NxID = Guid.NewGuid().ToString("N"), Fk_Resource = kayak, StartDateTime = day.AddHours(9), EndDateTime = day.AddHours(13), StatusE = 0 }));
 
-            Assert.Equal(new[] { "09:00|2", "11:00|2" }, HirePopupWeek(transport: false));
+            Assert.Equal(Enumerable.Range(0, 13).Select(i => Server.Day.AddHours(9).AddMinutes(10 * i).ToString("HH:mm") + "|2"), HirePopupWeek(transport: false));
+        }
+
+        /// <summary>
+        /// Kayak A available 9:00-12:00: the hire popup offers the two-hour hire at each start the
+        /// hire view highlights for it, 9:00 to 10:00, not one start per hire's length.
+        /// </summary>
+        [Fact]
+        public void HirePopup_OffersTheStartsTheHireViewHighlights()
+        {
+            Server.Store["resourceAvailability"].Add(JObject.FromObject(new { NxID = Guid.NewGuid().ToString("N"), Fk_Resource = KayakA, StartDateTime = Server.Day.AddHours(9), EndDateTime = Server.Day.AddHours(12), StatusE = 0 }));
+            var highlighted = Pump(Api.Get_TimeAvailability(Server.Day, Server.Day, "KAYAK2H")).Select(p => p.StartDateTime.ToString("HH:mm") + "|1").ToArray();
+
+            Assert.Equal(7, highlighted.Length);
+            Assert.Equal(highlighted, HirePopupWeek(transport: false));
         }
 
         /// <summary>
