@@ -168,6 +168,22 @@ namespace WelraRix.Tests.Departures
             Assert.Equal(new[] { 70, 71 }, manifest.Select(p => p.Fk_Product).OrderBy(p => p).ToArray());
         }
 
+        /// <summary>
+        /// The Manifests screen names each booking by its number, so a booking of no customer is
+        /// told apart from the others on its run.
+        /// </summary>
+        [Fact]
+        public void ManifestScreen_ShowsEachBookingsNumber_AlsoForABookingOfNoCustomer()
+        {
+            Server.Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: 505, DepartureCode: 'JET-0900', ProdCode: 'JET1', ProductName: 'Jet boat 09:00', ProductTypeE: 10, ProductDateTime: '{Server.Day:yyyy-MM-dd}T09:00:00', OperatorID: 3, SaleTypeE: 40, BookStatusE: 10, Places: 1 }}"));
+            string[] shown = null;
+            UiQueue.Show(() => new ServiceAvailReportForm(new List<int> { 1 }, false, welrarixapp::WelraRix.Server.Database.SysReport.eReportType.Operational, "Operational manifests"),
+                form => GateUi.Field<ListView>(form, "lstBookings").Items.Count == 3,
+                form => shown = GateUi.Field<ListView>(form, "lstBookings").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).OrderBy(t => t).ToArray());
+
+            Assert.Equal(new[] { "501 Ana Rua", "502 Ben Tui", "505" }, shown);
+        }
+
         [Fact]
         public void DayTemplate_FillsADayOnce()
         {

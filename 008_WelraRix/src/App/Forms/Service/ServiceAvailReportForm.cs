@@ -58,7 +58,7 @@ namespace WelraRix.App.Forms.Service
             }
             foreach (var booking in _Bookings.OrderBy(p => p.StartDateTime).ThenBy(p => p.BookName))
             {
-                lstBookings.Items.Add(new ListViewItem(new[] { booking.StartDateTime.ToString("d MMM HH:mm"), booking.ProductName, booking.BookName }));
+                lstBookings.Items.Add(new ListViewItem(new[] { booking.StartDateTime.ToString("d MMM HH:mm"), booking.ProductName, $"{booking.Fk_Booking} {booking.BookName}".TrimEnd() }));
             }
             btnEmail.Enabled = _Bookings.Count > 0;
         }
