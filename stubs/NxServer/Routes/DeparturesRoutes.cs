@@ -386,7 +386,7 @@ namespace NxServer.Routes
                 if (value != null && value.Type != JTokenType.Null) row[field] = value.DeepClone();
             }
             row["BookingName"] = BookingName(booking);
-            row["BookingSummary"] = $"{BookingName(booking)}, {Json.Int(booking, "Places")} place(s) on {Json.Str(booking, "ProductName")}";
+            row["BookingSummary"] = string.Join(", ", new[] { BookingName(booking), $"{Json.Int(booking, "Places")} place(s) on {Json.Str(booking, "ProductName")}" }.Where(p => p != ""));
             return row;
         }
 

@@ -184,6 +184,8 @@ namespace WelraRix.Tests.Departures
         {
             // The Itinerary saves a booking with no customer under the blank name its hidden name box holds.
             Server.Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: 505, DepartureCode: 'JET-0900', ProdCode: 'JET1', ProductName: 'Jet boat 09:00', ProductDateTime: '{Server.Day:yyyy-MM-dd}T09:00:00', SaleTypeE: 40, BookStatusE: 10, BookingName: '', Places: 2 }}"));
+            // Until then the check-in footer's summary has no name to lead it.
+            Assert.Equal("2 place(s) on Jet boat 09:00", Controller.GetCheckinList(1, false).Single(p => p.Pk_TourBooking == 505).BookingSummary);
             var data = Controller.GetBookingCheckin(505);
             data.FirstName = "Ann";
             data.LastName = "Smith";
