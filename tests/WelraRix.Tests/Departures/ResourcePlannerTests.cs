@@ -60,6 +60,34 @@ namespace WelraRix.Tests.Departures
         }
 
         [Fact]
+        public void AResourceAdded_ShowsInTheResourceTree_WithoutARefresh()
+        {
+            Server.Store["operators"].Add(JObject.Parse("{ Fk_Contact: 3, Code: 'OPJET', Name: 'Jet boats', Active: true }"));
+            Server.Store["serviceResources"].Add(JObject.Parse("{ Fk_ServiceResource: 4, ResourceName: 'Boat 1', Group: 'Boats' }"));
+
+            string[] runs = null;
+            UiQueue.Run(context =>
+            {
+                using (var form = new ResourcePlannerForm())
+                {
+                    form.Show();
+                    GateUi.PumpUntil(() => context.RunPosted() && Tree(form, "TreeAllocated").Columns.Count > 0);
+                    // Add resource: Boat 1 picked, its time and places as the popup offers them, OK.
+                    GateUi.WhenShown<popServiceResAvail>(pop =>
+                    {
+                        GateUi.Field<DevExpress.XtraEditors.LookUpEdit>(pop, "dlbResource").EditValue = 4;
+                        ((IButtonControl)pop.AcceptButton).PerformClick();
+                    });
+                    GateUi.Field<Button>(form, "BtnAddResource").PerformClick();
+                    GateUi.PumpUntil(() => context.RunPosted() && Tree(form, "TreeAllocated").Nodes.Count > 0);
+                    runs = Tree(form, "TreeAllocated").Nodes.Select(p => p.GetDisplayText(0)).ToArray();
+                }
+            });
+
+            Assert.Equal(new[] { "Boat 1  00:00 - " }, runs);
+        }
+
+        [Fact]
         public void ResourceLoads_ADepartureAddedForAnAircraftWithNoPilotYet_OpensOnTheAircraftPanel()
         {
             // The day's check-in queue, on the shipped aircraft: the planner has had its reply once it lists it.

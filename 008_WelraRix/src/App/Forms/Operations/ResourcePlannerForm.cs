@@ -731,8 +731,8 @@ namespace WelraRix.App.Forms.Operations
         }
 
         /// <summary>
-        /// A new resource defaults to the selected date. The resource tree is rebuilt from the
-        /// cached availability list, which this handler doesn't reload.
+        /// A new resource defaults to the selected date. The day is reloaded, so the resource tree
+        /// shows the new resource.
         /// </summary>
         private async void BtnAddResource_Click(object sender, EventArgs e)
         {
@@ -747,7 +747,7 @@ namespace WelraRix.App.Forms.Operations
                     await this._ResourceAPI.Put_ServiceAvailResource(sra);
                 }
 
-                this.RefreshAllocatedTree();
+                await this.RefreshAll();
             }
         }
 
