@@ -423,7 +423,7 @@ namespace NxServer.Routes
 
         #region Analysis
         /// <summary>
-        /// View_OptionAnalysisRow: per booking in [startDate, endDate] and option of its items (else
+        /// View_OptionAnalysisRow: per booking in [startDate, endDate] not cancelled and option of its items (else
         /// of its people, the booking's amount shared among them), its units, places and amount.
         /// </summary>
         private static object OptionAnalysis(Request r)
@@ -432,7 +432,7 @@ namespace NxServer.Routes
             DateTime.TryParse(r.Q("startDate"), CultureInfo.InvariantCulture, DateTimeStyles.None, out start);
             if (!DateTime.TryParse(r.Q("endDate"), CultureInfo.InvariantCulture, DateTimeStyles.None, out end)) end = DateTime.MaxValue;
             var list = new JArray();
-            foreach (var booking in r.Store["tourBookings"].Where(p => DeparturesRoutes.Date(p, "ProductDateTime").Date >= start.Date && DeparturesRoutes.Date(p, "ProductDateTime").Date <= end.Date))
+            foreach (var booking in r.Store["tourBookings"].Where(p => DeparturesRoutes.Date(p, "ProductDateTime").Date >= start.Date && DeparturesRoutes.Date(p, "ProductDateTime").Date <= end.Date && Json.Int(p, "BookStatusE") != 20))
             {
                 int pk = Json.Int(booking, "Pk_TourBooking");
                 decimal amount = Json.Dec(booking, "AmountInc");

@@ -229,6 +229,9 @@ namespace WelraRix.Tests.Debtors
             {
                 Server.Store["bookPersons"].Add(new JObject { ["TourBookID"] = 611, ["OptionCode"] = option });
             }
+            // A booking of the day cancelled in the Itinerary keeps its items; it sold nothing.
+            AddBooking(613, "KIWI", DateTime.Today.AddHours(13), 1, 50m, 0m);
+            Server.Store["tourBookings"].Update(p => (int)p["Pk_TourBooking"] == 613, p => { p["BookStatusE"] = 20; p["Items"] = JArray.Parse("[ { Code: 'SENIOR', Units: 1, PlacesPerUnit: 1, UnitPriceInc: 50 } ]"); });
 
             using (var form = DebtorsServer.MakeForm(() => new DrateLorOptionAnalysis(new welrarixapp::WelraRix.VbForms.Controller(), null)))
             {
