@@ -1,6 +1,6 @@
 // Stand-in for the client's server (NxServer): the gate-scan check. The Gate Controller (006)
 // posts a GateScanDTO to /Application/CheckGateScan, the client's GateScanHelper sends it as
-// AppRoutes.OperationsGateScanCheck. The ticket is a person membership ("pm=N") or a line of a stored till sale (collection
+// AppRoutes.OperationsGateScanCheck. The ticket is a person membership ("pm=N" or its card) or a line of a stored till sale (collection
 // "posTransactions", as PosTransactionDTO with its Items); each accepted scan is kept in "itemUsages".
 using System;
 using System.Globalization;
@@ -26,7 +26,8 @@ namespace NxServer.Routes
 
         /// <summary>
         /// Scan data "pti=N" (or just N) names the sale line; "v=CODE" (or a code alone) its voucher
-        /// reference. A line may be used as many times as its Units (at least once).
+        /// reference, or a person membership's card, checked as "pm=" is. A line may be used as
+        /// many times as its Units (at least once).
         /// </summary>
         private static object CheckGateScan(Request r)
         {
@@ -40,6 +41,9 @@ namespace NxServer.Routes
             string voucher = args["v"] ?? (args["pti"] == null && pti == 0 ? scanData : null);
             if (pti <= 0 && string.IsNullOrEmpty(voucher))
                 return Refuse(dto, InvalidScanData, "Unreadable ticket: " + scanData);
+            var card = voucher == null ? null : r.Store["personMemberships"].First(p => Json.Same(p, "CardRef", voucher));
+            if (card != null)
+                return CheckMembership(r, dto, scanData, Json.Str(card, "Fk_PersonMembership"));
 
             Func<JObject, bool> isTicket = p => pti > 0 ? Json.Long(p, "Pk_PosTransItem") == pti : Json.Same(p, "VoucherReference", voucher);
             var sale = r.Store["posTransactions"].First(s => Items(s).Any(isTicket));
@@ -77,7 +81,7 @@ namespace NxServer.Routes
         }
 
         /// <summary>
-        /// Scan data "pm=N" (the membership card lookup's Gate scan) names a person membership: it
+        /// Scan data "pm=N" (the membership card lookup's Gate scan) or its card names a person membership: it
         /// passes while the membership is Current (StatusE 1) and today is within its dates.
         /// </summary>
         private static object CheckMembership(Request r, JObject dto, string scanData, string key)

@@ -41,6 +41,9 @@ namespace WelraRix.Tests.GateController
                 Items: [ { Pk_PosTransItem: 101, Pk_RetailItem: 5, Description: 'Adult admission', Units: 1 },
                          { Pk_PosTransItem: 102, Pk_RetailItem: 5, Description: 'Family admission', Units: 2 } ] }"));
             store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 7, CardRef: 'AP-0007', StatusE: 1 }"));
+            // The till's sale of that membership, its card reference on the line as People's Add puts it.
+            store["posTransactions"].Add(JObject.Parse(@"{ Pk_PosTransaction: 2, PosStatusE: 50, IsVoid: false,
+                Items: [ { Pk_PosTransItem: 201, Pk_RetailItem: 9, Description: 'Annual pass', Units: 1, VoucherReference: 'AP-0007' } ] }"));
             Server = new HttpHost(Port, store, RouteTable.Discover());
             Server.Start();
             Directory.CreateDirectory(LogFolder);
@@ -168,7 +171,11 @@ namespace WelraRix.Tests.GateController
             });
         }
 
-        /// <summary> A current membership's card (the membership lookup's "pm=" scan) opens the gate as a ticket does. </summary>
+        /// <summary>
+        /// A current membership's card (the membership lookup's "pm=" scan, or the card's own
+        /// reference, which the till's membership sale also puts on its line) opens the gate as a
+        /// ticket does, on each visit: the card is not a ticket of one unit.
+        /// </summary>
         [Fact]
         public void CurrentMembershipCard_OpensTheGateThenClosesIt()
         {
@@ -184,6 +191,13 @@ namespace WelraRix.Tests.GateController
                 Assert.Equal("AP-0007", GateUi.Text(form, "lblSubCaption"));
                 GateUi.PumpUntil(() => { lock (gate) return gate.Count == 2; });
                 Assert.Equal(new[] { "Gate 'GATE-T' opened", "Gate 'GATE-T' closed" }, gate);
+                foreach (var visit in new[] { 1, 2 })
+                {
+                    GateUi.PumpUntil(() => GateUi.Field<TextBox>(form, "txtScanData").Enabled);
+                    GateUi.Type(form, "AP-0007");
+                    Assert.Equal("Please proceed", GateUi.Text(form, "lblMainCaption"));
+                    Assert.Equal("AP-0007", GateUi.Text(form, "lblSubCaption"));
+                }
                 form.Close();
             });
         }
