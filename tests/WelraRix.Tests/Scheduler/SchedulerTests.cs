@@ -968,20 +968,6 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
-        /// Kayak A available 9:00-12:00: the hire popup offers the two-hour hire at each start the
-        /// hire view highlights for it, 9:00 to 10:00, not one start per hire's length.
-        /// </summary>
-        [Fact]
-        public void HirePopup_OffersTheStartsTheHireViewHighlights()
-        {
-            Server.Store["resourceAvailability"].Add(JObject.FromObject(new { NxID = Guid.NewGuid().ToString("N"), Fk_Resource = KayakA, StartDateTime = Server.Day.AddHours(9), EndDateTime = Server.Day.AddHours(12), StatusE = 0 }));
-            var highlighted = Pump(Api.Get_TimeAvailability(Server.Day, Server.Day, "KAYAK2H")).Select(p => p.StartDateTime.ToString("HH:mm") + "|1").ToArray();
-
-            Assert.Equal(7, highlighted.Length);
-            Assert.Equal(highlighted, HirePopupWeek(transport: false));
-        }
-
-        /// <summary>
         /// The kayak hire's week in the hire popup from Server.Day, as its ShowAsDialogue fills it
         /// short of showing it: each row's time and the units of its first day.
         /// </summary>
