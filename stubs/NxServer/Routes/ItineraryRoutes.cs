@@ -545,12 +545,13 @@ namespace NxServer.Routes
         /// <summary>
         /// Keeps the package instance on its itinerary: one itinerary line for each component's
         /// selected item, the package's price on the first, less what was paid on it before. Returns the package's itinerary line.
-        /// A package of more people than a run it books has left (its own earlier places aside) is refused.
+        /// A package of more people than a run it books has left (its own earlier places aside) is refused, and so is a cancelled one.
         /// </summary>
         private static object PutPackage(Request r)
         {
             var instance = NewNxID(r.BodyObject, "Fk_ItineraryPackage", "PKG");
             var itinerary = r.Store["itineraries"].Find("NxID", Json.Str(instance, "NxID_Itinerary")) ?? throw new ApiError(400, $"Itinerary {Json.Str(instance, "NxID_Itinerary")} does not exist.");
+            if (r.Store["itineraryComponents"].Where(p => Json.Same(p, "PackageInstanceNxID", Json.Str(instance, "NxID"))).Any(p => Json.Bool(p, "IsCancelled"))) throw new ApiError(400, "The package is cancelled.");
             var options = ((JArray)Json.Get(instance, "Options") ?? new JArray()).OfType<JObject>().ToList();
             int pax = options.Sum(p => Json.Int(p, "Units") * Math.Max(1, Json.Int(p, "PlacesPerUnit")));
             if (pax + Json.Int(instance, "GroupCount") <= 0) throw new ApiError(400, "The package has no people.");

@@ -752,6 +752,30 @@ namespace WelraRix.Tests.Itinerary
         }
 
         /// <summary>
+        /// A created package cancelled (the call of the package tab's Cancel package) gives its run
+        /// its places back; its Update package then is refused and books nothing again.
+        /// </summary>
+        [Fact]
+        public void APackageCancelled_GivesItsPlacesBack_AndAnUpdateOfItIsRefused()
+        {
+            Server.Store["ProductComponent"].Add(JObject.Parse("{ ProductID: 70, fk_Service: 7, ProdComp: 'JET' }"));
+            var departures = new welrarixapp::WelraRix.App.Data.Booking.BookingController();
+            var bookings = new welrarixapp::WelraRix.InternalAPI.BookingAPI(welrarixapp::WelraRix.App.Session.App_Session.HttpClientApi);
+            string refusal = null;
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.PackageKey }, null);
+                Assert.Null(await Call<string>(form, "SavePackage"));
+                Assert.All(departures.GetAvailability(Server.Day, 1, null, null, null, true), p => Assert.Equal(8, p.AvailPlaces));
+                await bookings.Put_PackageCancelled(((PackageInstance)Field<BindingSource>(form, "BsPackage").DataSource).NxID, 1);
+                Assert.All(departures.GetAvailability(Server.Day, 1, null, null, null, true), p => Assert.Equal(10, p.AvailPlaces));
+                refusal = await Call<string>(form, "SavePackage");
+            });
+            Assert.Equal("The package is cancelled.", refusal);
+            Assert.All(departures.GetAvailability(Server.Day, 1, null, null, null, true), p => Assert.Equal(10, p.AvailPlaces));
+        }
+
+        /// <summary>
         /// The Itinerary's To POS with a package created, while the till still shows a finished sale:
         /// the till charges its price on a new sale, and once paid it owes nothing; updated then to a
         /// third adult, after another itinerary's booking, it owes only that adult's price, its
