@@ -651,9 +651,10 @@ namespace NxServer.Routes
             };
         }
 
+        /// <summary>The runs of the days from startDate up to endDate, the day after the screen's last.</summary>
         private static object GetServiceAvail(Request r)
         {
-            return RunRows(r.Store, DayRuns(r.Store, QDate(r, "startDate"), QDate(r, "endDate")), Csv(r.Q("fk_Service_CSV")));
+            return RunRows(r.Store, DayRuns(r.Store, QDate(r, "startDate"), QDate(r, "endDate").AddDays(-1)), Csv(r.Q("fk_Service_CSV")));
         }
 
         /// <summary>

@@ -42,7 +42,7 @@ namespace WelraRix.Tests.Departures
 
         private List<ServiceAvail> Day(DateTime day)
         {
-            return Api.Get_ServiceAvail(day, day, "").GetAwaiter().GetResult();
+            return Api.Get_ServiceAvail(day, day.AddDays(1), "").GetAwaiter().GetResult();
         }
 
         /// <summary>A run of the shipped boat trip's service 1 (the service added), saved as Service availability saves a new row, read back.</summary>
@@ -157,6 +157,23 @@ namespace WelraRix.Tests.Departures
             });
 
             Assert.Equal("09:00", shown);
+        }
+
+        /// <summary>The screen's day lists that day's runs only: the next day's run is not among them.</summary>
+        [Fact]
+        public void DayView_ListsTheRunsOfItsDayOnly()
+        {
+            Server.Store["operators"].Add(JObject.Parse("{ Fk_Contact: 3, Code: 'OPJET', Name: 'Jet boats', Active: true }"));
+            Api.Put_ServiceAvail(new List<ServiceAvail>
+            {
+                new ServiceAvail { Fk_Service = 7, ServiceDateTime = DateTime.Today.AddHours(9), MaxPlaces = 12, OnlinePolicyE = 10 },
+                new ServiceAvail { Fk_Service = 7, ServiceDateTime = DateTime.Today.AddDays(1).AddHours(9), MaxPlaces = 12, OnlinePolicyE = 10 },
+            }).GetAwaiter().GetResult();
+            List<DateTime> shown = null;
+            UiQueue.Show(() => new ServiceAvailForm(), form => GateUi.Field<BindingSource>(form, "bsServiceAvail").DataSource is List<ServiceAvail>,
+                form => shown = ((List<ServiceAvail>)GateUi.Field<BindingSource>(form, "bsServiceAvail").DataSource).Select(p => p.ServiceDateTime).ToList());
+
+            Assert.Equal(new[] { DateTime.Today.AddHours(9) }, shown);
         }
 
         [Fact]
