@@ -287,6 +287,15 @@ namespace DevExpress.XtraTreeList
                     node.SetValue(column, editor.EditValue);
                 }
             };
+            // Enter keeps the typed value and closes the editor, the tree taking the keys again.
+            editor.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Enter && _editor == editor)
+                {
+                    Focus();
+                    CloseEditor();
+                }
+            };
             editor.Bounds = bounds;
             _editor = editor;
             _editorNode = node;
@@ -1113,7 +1122,8 @@ namespace DevExpress.XtraTreeList
         {
             var hit = CalcHitInfo(e.Location);
             _dragNode = null;
-            _clickOnFocused = hit.Node != null && hit.Node == _focusedNode && hit.HitInfoType == HitInfoType.Cell && e.Button == MouseButtons.Left;
+            // A click opens the cell's editor on a focused node, or on any node where the editor shows on mouse up.
+            _clickOnFocused = hit.Node != null && (hit.Node == _focusedNode || OptionsBehavior.EditorShowMode == TreeListEditorShowMode.MouseUp) && hit.HitInfoType == HitInfoType.Cell && e.Button == MouseButtons.Left;
             if (_editor != null)
             {
                 CloseEditor();
@@ -1322,6 +1332,22 @@ namespace DevExpress.XtraTreeList
                     break;
             }
             base.OnKeyDown(e);
+        }
+
+        // A character typed on the focused node opens its focused cell's editor with that character in it.
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (_editor == null && _focusedNode != null && !char.IsControl(e.KeyChar) && e.KeyChar != ' ')
+            {
+                ShowEditor(_focusedNode, FocusedColumn);
+                if (_editor is DevExpress.XtraEditors.TextEdit edit)
+                {
+                    edit.Text = e.KeyChar.ToString();
+                    edit.SelectionStart = edit.Text.Length;
+                    e.Handled = true;
+                }
+            }
+            base.OnKeyPress(e);
         }
 
         private void ToggleCheck(TreeListNode node)

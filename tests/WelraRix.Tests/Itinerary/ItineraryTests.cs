@@ -403,6 +403,65 @@ namespace WelraRix.Tests.Itinerary
         }
 
         /// <summary>
+        /// Units typed into the booking's option lines one after the other, as a user does: ADULT's
+        /// Units cell clicked and 2 typed, then CHILD's cell clicked, or Enter and Down pressed, and
+        /// 1 typed: both lines keep their units.
+        /// </summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void UnitsTypedIntoTwoOptionLines_OneAfterTheOther_AreBothKept(bool byKeyboard)
+        {
+            List<BookingTreeNode> lines = null;
+            OnScreen(async form =>
+            {
+                await form.PokeAsync(null, new ItineraryForm.Poke_Departure { DepartureKey = Server.JetKey }, null);
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(form, "TreeBooking");
+                lines = (List<BookingTreeNode>)Field<BindingSource>(form, "BsBookTree").DataSource;
+                void Raise(Control control, string handler, EventArgs args) =>
+                    typeof(Control).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { args });
+                void ClickUnits(int line)
+                {
+                    var at = Enumerable.Range(0, tree.Width).SelectMany(x => Enumerable.Range(0, tree.Height).Select(y => new System.Drawing.Point(x, y)))
+                        .First(p => tree.CalcHitInfo(p).Node == tree.Nodes[line] && tree.CalcHitInfo(p).Column?.FieldName == "Units");
+                    Raise(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+                    Raise(tree, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+                }
+                // A key goes to the cell's editor while one is open, else to the tree.
+                void Key(Keys key)
+                {
+                    if (tree.ActiveEditor != null)
+                        typeof(DevExpress.XtraEditors.BaseEdit).GetMethod("OnInnerKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tree.ActiveEditor, new object[] { new KeyEventArgs(key) });
+                    else
+                        Raise(tree, "OnKeyDown", new KeyEventArgs(key));
+                }
+                void Type(char units)
+                {
+                    if (tree.ActiveEditor != null)
+                        tree.ActiveEditor.Text = units.ToString();
+                    else
+                        Raise(tree, "OnKeyPress", new KeyPressEventArgs(units));
+                }
+
+                ClickUnits(0);
+                Type('2');
+                if (byKeyboard)
+                {
+                    Key(Keys.Enter);
+                    Key(Keys.Down);
+                }
+                else
+                {
+                    ClickUnits(1);
+                    Assert.NotNull(tree.ActiveEditor);
+                }
+                Type('1');
+            });
+
+            Assert.Equal(new int?[] { 2, 1 }, lines.Select(p => p.Units));
+        }
+
+        /// <summary>
         /// A saved booking's Edit > Reschedule opens Departures; the run picked there, sent back as
         /// Departures sends it, becomes the booking's: the same booking at the new time, its places
         /// taken off the old run and on the new one.
