@@ -72,7 +72,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Something has gone wrong, handle it here.
-                    JsonErrorMsg errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                    JsonErrorMsg errorMsg = JsonErrorMsg.Read(content, response);
                     string logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                     LogCritical("API_ERROR: " + path, logMsg);
                     throw new NxApiException(errorMsg.Message);
@@ -126,7 +126,7 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                 // Something has gone wrong, handle it here.
-                JsonErrorMsg errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                JsonErrorMsg errorMsg = JsonErrorMsg.Read(content, response);
                 string logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, logMsg);
                 throw new NxApiException(errorMsg.Message);
@@ -182,7 +182,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Something has gone wrong, handle it here.
-                    JsonErrorMsg errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                    JsonErrorMsg errorMsg = JsonErrorMsg.Read(content, response);
                     string logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                     LogCritical("API_ERROR: " + path, logMsg);
                     throw new NxApiException(errorMsg.Message);

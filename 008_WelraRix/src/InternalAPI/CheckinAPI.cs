@@ -102,10 +102,10 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     // Every other failure status is expected to carry a JSON error body whose
-                    // Message becomes the exception text. A body that is not valid JSON makes
-                    // DeserializeObject throw a Json.NET exception instead of NxApiException.
+                    // Message becomes the exception text. A body that is empty or not JSON gives
+                    // a message naming the status instead.
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     // The full URL is built by plain string concatenation of BaseAddress and path,
                     // for the log only. The thrown exception carries just the server's message.
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
@@ -153,7 +153,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -198,7 +198,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -243,7 +243,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -289,7 +289,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -341,7 +341,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -390,7 +390,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -435,7 +435,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -480,7 +480,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -525,7 +525,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -572,7 +572,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -617,7 +617,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -676,7 +676,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     // The exception text and the critical log both use the masked path, so the
                     // password appears in neither.
                     var msg = $"Request to '{_httpClient.BaseAddress}{logPath}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
@@ -722,7 +722,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -766,7 +766,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -810,7 +810,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -854,7 +854,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -900,7 +900,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -950,7 +950,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -997,7 +997,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -1047,7 +1047,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);
@@ -1093,7 +1093,7 @@ namespace WelraRix.InternalAPI
             else
             {
                 var errMsg =
-                    JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                    JsonErrorMsg.Read(content, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(errMsg.Message);
@@ -1135,7 +1135,7 @@ namespace WelraRix.InternalAPI
             else
             {
                 var errMsg =
-                    JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                    JsonErrorMsg.Read(content, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(errMsg.Message);
@@ -1177,7 +1177,7 @@ namespace WelraRix.InternalAPI
             else
             {
                 var errMsg =
-                    JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                    JsonErrorMsg.Read(content, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(errMsg.Message);
@@ -1216,7 +1216,7 @@ namespace WelraRix.InternalAPI
             else
             {
                 var errMsg =
-                    JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                    JsonErrorMsg.Read(content, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(errMsg.Message);
@@ -1255,7 +1255,7 @@ namespace WelraRix.InternalAPI
             else
             {
                 var errMsg =
-                    JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                    JsonErrorMsg.Read(content, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(errMsg.Message);
@@ -1297,7 +1297,7 @@ namespace WelraRix.InternalAPI
             else
             {
                 var errMsg =
-                    JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                    JsonErrorMsg.Read(content, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(errMsg.Message);
@@ -1339,7 +1339,7 @@ namespace WelraRix.InternalAPI
             else
             {
                 var errMsg =
-                    JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                    JsonErrorMsg.Read(content, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(errMsg.Message);
@@ -1379,7 +1379,7 @@ namespace WelraRix.InternalAPI
             else
             {
                 var errMsg =
-                    JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                    JsonErrorMsg.Read(content, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(errMsg.Message);
@@ -1422,7 +1422,7 @@ namespace WelraRix.InternalAPI
             else
             {
                 var errMsg =
-                    JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                    JsonErrorMsg.Read(content, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(errMsg.Message);
@@ -1463,7 +1463,7 @@ namespace WelraRix.InternalAPI
             else
             {
                 var errMsg =
-                    JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                    JsonErrorMsg.Read(content, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(errMsg.Message);
@@ -1504,7 +1504,7 @@ namespace WelraRix.InternalAPI
             else
             {
                 var errMsg =
-                    JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                    JsonErrorMsg.Read(content, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(errMsg.Message);
@@ -1556,7 +1556,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     var errMsg =
-                        JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errMsg.Message);

@@ -59,7 +59,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var jsonErrorMsg = Newtonsoft.Json.JsonConvert.DeserializeObject<JsonErrorMsg>(s);
+                        var jsonErrorMsg = JsonErrorMsg.Read(s, response);
                         var errorMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErrorMsg.Message}";
                         LogCritical("API_ERROR: " + path, errorMsg, GetType());
                         throw new NxApiException(jsonErrorMsg.Message);
@@ -106,7 +106,7 @@ namespace WelraRix.InternalAPI
                 }
                 else
                 {
-                    var jsonErrorMsg = Newtonsoft.Json.JsonConvert.DeserializeObject<JsonErrorMsg>(s);
+                    var jsonErrorMsg = JsonErrorMsg.Read(s, response);
                     var errorMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErrorMsg.Message}";
                     LogCritical("API_ERROR: " + path, errorMsg, GetType());
                     throw new NxApiException(jsonErrorMsg.Message);
@@ -157,7 +157,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var jsonErrorMsg = Newtonsoft.Json.JsonConvert.DeserializeObject<JsonErrorMsg>(s);
+                        var jsonErrorMsg = JsonErrorMsg.Read(s, response);
                         var errorMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErrorMsg.Message}";
                         LogCritical("API_ERROR: " + path, errorMsg, GetType());
                         throw new NxApiException(jsonErrorMsg.Message);
@@ -208,7 +208,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var jsonErrorMsg = Newtonsoft.Json.JsonConvert.DeserializeObject<JsonErrorMsg>(s);
+                        var jsonErrorMsg = JsonErrorMsg.Read(s, response);
                         var errorMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErrorMsg.Message}";
                         LogCritical("API_ERROR: " + path, errorMsg, GetType());
                         throw new NxApiException(jsonErrorMsg.Message);

@@ -90,9 +90,8 @@ namespace WelraRix.InternalAPI
                     }
 
                     // This expects the failure body to be a JSON object with a Message field. A
-                    // body in another shape fails here instead of producing the NxApiException
-                    // below.
-                    var errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(stringResult);
+                    // body in another shape gives a message naming the status instead.
+                    var errorMsg = JsonErrorMsg.Read(stringResult, response);
                     var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                     LogCritical("API_ERROR: " + path, errorMessage);
 
@@ -146,7 +145,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
 
-                    var errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(stringResult);
+                    var errorMsg = JsonErrorMsg.Read(stringResult, response);
                     var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                     LogCritical("API_ERROR: " + path, errorMessage);
                     throw new NxApiException(errorMsg.Message);
@@ -204,7 +203,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
 
-                    var errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(stringResult);
+                    var errorMsg = JsonErrorMsg.Read(stringResult, response);
                     var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                     LogCritical("API_ERROR: " + path, errorMessage);
                     throw new NxApiException(errorMsg.Message);
@@ -260,7 +259,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
 
-                    var errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(stringResult);
+                    var errorMsg = JsonErrorMsg.Read(stringResult, response);
                     var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                     LogCritical("API_ERROR: " + path, errorMessage);
                     throw new NxApiException(errorMsg.Message);
@@ -312,7 +311,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
 
-                    var errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(stringResult);
+                    var errorMsg = JsonErrorMsg.Read(stringResult, response);
                     var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                     LogCritical("API_ERROR: " + path, errorMessage);
                     throw new NxApiException(errorMsg.Message);
@@ -363,7 +362,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
 
-                    var errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(stringResult);
+                    var errorMsg = JsonErrorMsg.Read(stringResult, response);
                     var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                     LogCritical("API_ERROR: " + path, errorMessage);
                     throw new NxApiException(errorMsg.Message);
@@ -413,7 +412,7 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
 
-                var errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(stringResult);
+                var errorMsg = JsonErrorMsg.Read(stringResult, response);
                 var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, errorMessage);
                 throw new NxApiException(errorMsg.Message);
@@ -456,7 +455,7 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
 
-                var errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(stringResult);
+                var errorMsg = JsonErrorMsg.Read(stringResult, response);
                 var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, errorMessage);
                 throw new NxApiException(errorMsg.Message);
@@ -497,7 +496,7 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
 
-                var errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(stringResult);
+                var errorMsg = JsonErrorMsg.Read(stringResult, response);
                 var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, errorMessage);
                 throw new NxApiException(errorMsg.Message);
@@ -540,7 +539,7 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
 
-                var errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(stringResult);
+                var errorMsg = JsonErrorMsg.Read(stringResult, response);
                 var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, errorMessage);
 
@@ -586,7 +585,7 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
 
-                var errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(stringResult);
+                var errorMsg = JsonErrorMsg.Read(stringResult, response);
                 var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, errorMessage);
 
@@ -635,7 +634,7 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
 
-                var errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(stringResult);
+                var errorMsg = JsonErrorMsg.Read(stringResult, response);
                 var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, errorMessage);
 
@@ -680,7 +679,7 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
 
-                var errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(stringResult);
+                var errorMsg = JsonErrorMsg.Read(stringResult, response);
                 var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, errorMessage);
 
@@ -723,7 +722,7 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
 
-                var errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(stringResult);
+                var errorMsg = JsonErrorMsg.Read(stringResult, response);
                 var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, errorMessage);
 
@@ -768,7 +767,7 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
 
-                var errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(stringResult);
+                var errorMsg = JsonErrorMsg.Read(stringResult, response);
                 var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, errorMessage);
                 throw new NxApiException(errorMsg.Message);
@@ -813,7 +812,7 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
 
-                var errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(stringResult);
+                var errorMsg = JsonErrorMsg.Read(stringResult, response);
                 var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, errorMessage);
                 throw new NxApiException(errorMsg.Message);

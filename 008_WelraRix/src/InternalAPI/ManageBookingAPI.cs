@@ -77,7 +77,7 @@ namespace WelraRix.InternalAPI
 
                         // Any other failure is expected to carry a JSON error body whose Message
                         // is logged and rethrown.
-                        var jsonError = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                        var jsonError = JsonErrorMsg.Read(content, response);
                         string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonError.Message}";
                         LogCritical("API_ERROR: " + path, msg);
                         throw new NxApiException(jsonError.Message);
@@ -115,7 +115,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                var jsonError = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                var jsonError = JsonErrorMsg.Read(content, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonError.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(jsonError.Message);

@@ -78,7 +78,7 @@ namespace WelraRix.InternalAPI
                     // does not exist on this server, so the fixed message replaces any
                     // server-supplied one.
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var exception = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var exception = JsonErrorMsg.Read(responseContent, response);
                     // BaseAddress is joined directly to the relative path for the log text only.
                     // The exception thrown below carries just the server's message.
                     var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
@@ -115,7 +115,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var exception = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var exception = JsonErrorMsg.Read(responseContent, response);
                     var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
                     LogCritical("API_ERROR: " + path, text, GetType());
                     throw new NxApiException(exception.Message);
@@ -153,7 +153,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var exception = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var exception = JsonErrorMsg.Read(responseContent, response);
                     var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
                     LogCritical("API_ERROR: " + path, text, GetType());
                     throw new NxApiException(exception.Message);
@@ -191,7 +191,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var exception = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var exception = JsonErrorMsg.Read(responseContent, response);
                     var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
                     LogCritical("API_ERROR: " + path, text, GetType());
                     throw new NxApiException(exception.Message);
@@ -228,7 +228,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var exception = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var exception = JsonErrorMsg.Read(responseContent, response);
                     var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
                     LogCritical("API_ERROR: " + path, text, GetType());
                     throw new NxApiException(exception.Message);
@@ -275,7 +275,7 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var exception = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var exception = JsonErrorMsg.Read(responseContent, response);
                     var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
                     LogCritical("API_ERROR: " + path, text, GetType());
                     throw new NxApiException(exception.Message);

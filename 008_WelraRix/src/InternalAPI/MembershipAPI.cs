@@ -93,7 +93,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                var message = JsonErrorMsg.Read(responseContent, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(message.Message);
@@ -166,7 +166,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     // Only the server's message text reaches the caller in the exception. The
@@ -217,7 +217,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -266,7 +266,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -314,7 +314,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -364,7 +364,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -414,7 +414,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -463,7 +463,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -513,7 +513,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -563,7 +563,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -614,7 +614,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -664,7 +664,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -713,7 +713,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -762,7 +762,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -811,7 +811,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -864,7 +864,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -913,7 +913,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -967,7 +967,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -1015,7 +1015,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -1067,7 +1067,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -1121,7 +1121,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -1172,7 +1172,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -1225,7 +1225,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -1277,7 +1277,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -1334,7 +1334,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -1380,7 +1380,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                var message = JsonErrorMsg.Read(responseContent, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(message.Message);
@@ -1420,7 +1420,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                var message = JsonErrorMsg.Read(responseContent, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(message.Message);
@@ -1465,7 +1465,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                var message = JsonErrorMsg.Read(responseContent, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(message.Message);
@@ -1504,7 +1504,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                var message = JsonErrorMsg.Read(responseContent, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(message.Message);
@@ -1553,7 +1553,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                var message = JsonErrorMsg.Read(responseContent, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(message.Message);
@@ -1598,7 +1598,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                var message = JsonErrorMsg.Read(responseContent, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(message.Message);
@@ -1639,7 +1639,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                var message = JsonErrorMsg.Read(responseContent, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(message.Message);
@@ -1689,7 +1689,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);
@@ -1739,7 +1739,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var message = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var message = JsonErrorMsg.Read(responseContent, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {message.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(message.Message);

@@ -92,7 +92,7 @@ namespace WelraRix.InternalAPI
                     // Every other non-success status is expected to carry a JSON error body with a
                     // Message. That message is logged with the full URL and numeric status, then
                     // rethrown as NxApiException, so callers see the server's own text.
-                    JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                    JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                     string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                     LogCritical("API_ERROR: " + path, responseText, GetType());
                     throw new NxApiException(responseErr.Message);
@@ -140,7 +140,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                    JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                     string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                     LogCritical("API_ERROR: " + path, responseText, GetType());
                     throw new NxApiException(responseErr.Message);
@@ -182,7 +182,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                    JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                     string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                     LogCritical("API_ERROR: " + path, responseText, GetType());
                     throw new NxApiException(responseErr.Message);
@@ -226,7 +226,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                    JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                     string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                     LogCritical("API_ERROR: " + path, responseText, GetType());
                     throw new NxApiException(responseErr.Message);
@@ -273,7 +273,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                    JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                     string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                     LogCritical("API_ERROR: " + path, responseText, GetType());
                     throw new NxApiException(responseErr.Message);
@@ -322,7 +322,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                    JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                     string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                     LogCritical("API_ERROR: " + path, responseText, GetType());
                     throw new NxApiException(responseErr.Message);
@@ -366,7 +366,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                    JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                     string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                     LogCritical("API_ERROR: " + path, responseText, GetType());
                     throw new NxApiException(responseErr.Message);
@@ -409,7 +409,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                    JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                     string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                     LogCritical("API_ERROR: " + path, responseText, GetType());
                     throw new NxApiException(responseErr.Message);
@@ -454,7 +454,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                 string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                 LogCritical("API_ERROR: " + path, responseText, GetType());
                 throw new NxApiException(responseErr.Message);
@@ -501,7 +501,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                 string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                 LogCritical("API_ERROR: " + path, responseText, GetType());
                 throw new NxApiException(responseErr.Message);
@@ -542,7 +542,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                 string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                 LogCritical("API_ERROR: " + path, responseText, GetType());
                 throw new NxApiException(responseErr.Message);
@@ -587,7 +587,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                    JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                     string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                     LogCritical("API_ERROR: " + path, responseText, GetType());
                     throw new NxApiException(responseErr.Message);
@@ -634,7 +634,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                    JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                     string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                     LogCritical("API_ERROR: " + path, responseText, GetType());
                     throw new NxApiException(responseErr.Message);
@@ -674,7 +674,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                 string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                 LogCritical("API_ERROR: " + path, responseText, GetType());
                 throw new NxApiException(responseErr.Message);
@@ -715,7 +715,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                    JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                     string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                     LogCritical("API_ERROR: " + path, responseText, GetType());
                     throw new NxApiException(responseErr.Message);
@@ -757,7 +757,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                    JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                     string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                     LogCritical("API_ERROR: " + path, responseText, GetType());
                     throw new NxApiException(responseErr.Message);
@@ -797,7 +797,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                 string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                 LogCritical("API_ERROR: " + path, responseText, GetType());
                 throw new NxApiException(responseErr.Message);
@@ -838,7 +838,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg responseErr = JsonConvert.DeserializeObject<JsonErrorMsg>(responseData);
+                JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
                 string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
                 LogCritical("API_ERROR: " + path, responseText, GetType());
                 throw new NxApiException(responseErr.Message);

@@ -158,7 +158,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -216,7 +216,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -279,7 +279,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{logPath}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {logPath}", msg);
 					throw new NxApiException(description: error.Message);
@@ -337,7 +337,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -395,7 +395,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -453,7 +453,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -511,7 +511,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -569,7 +569,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -627,7 +627,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -685,7 +685,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -743,7 +743,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -801,7 +801,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -859,7 +859,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -917,7 +917,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -975,7 +975,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -1035,7 +1035,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -1093,7 +1093,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -1151,7 +1151,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -1209,7 +1209,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -1273,7 +1273,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -1339,7 +1339,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -1399,7 +1399,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -1463,7 +1463,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -1519,7 +1519,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -1577,7 +1577,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -1633,7 +1633,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -1691,7 +1691,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -1747,7 +1747,7 @@ namespace WelraRix.InternalAPI
 						throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 					}
 
-					var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+					var error = JsonErrorMsg.Read(content, response);
 					var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 					this.LogCritical($"API_ERROR: {path}", msg);
 					throw new NxApiException(description: error.Message);
@@ -1799,7 +1799,7 @@ namespace WelraRix.InternalAPI
 					throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 				}
 
-				var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+				var error = JsonErrorMsg.Read(content, response);
 				var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 				this.LogCritical($"API_ERROR: {path}", msg);
 				throw new NxApiException(description: error.Message);
@@ -1848,7 +1848,7 @@ namespace WelraRix.InternalAPI
 					throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 				}
 
-				var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+				var error = JsonErrorMsg.Read(content, response);
 				var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 				this.LogCritical($"API_ERROR: {path}", msg);
 				throw new NxApiException(description: error.Message);
@@ -1894,7 +1894,7 @@ namespace WelraRix.InternalAPI
 					throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 				}
 
-				var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+				var error = JsonErrorMsg.Read(content, response);
 				var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 				this.LogCritical($"API_ERROR: {path}", msg);
 				throw new NxApiException(description: error.Message);
@@ -1940,7 +1940,7 @@ namespace WelraRix.InternalAPI
 					throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 				}
 
-				var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+				var error = JsonErrorMsg.Read(content, response);
 				var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 				this.LogCritical($"API_ERROR: {path}", msg);
 				throw new NxApiException(description: error.Message);
@@ -1986,7 +1986,7 @@ namespace WelraRix.InternalAPI
 					throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 				}
 
-				var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+				var error = JsonErrorMsg.Read(content, response);
 				var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 				this.LogCritical($"API_ERROR: {path}", msg);
 				throw new NxApiException(description: error.Message);
@@ -2034,7 +2034,7 @@ namespace WelraRix.InternalAPI
 					throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 				}
 
-				var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+				var error = JsonErrorMsg.Read(content, response);
 				var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 				this.LogCritical($"API_ERROR: {path}", msg);
 				throw new NxApiException(description: error.Message);
@@ -2081,7 +2081,7 @@ namespace WelraRix.InternalAPI
 					throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 				}
 
-				var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+				var error = JsonErrorMsg.Read(content, response);
 				var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 				this.LogCritical($"API_ERROR: {path}", msg);
 				throw new NxApiException(description: error.Message);
@@ -2130,7 +2130,7 @@ namespace WelraRix.InternalAPI
 					throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 				}
 
-				var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+				var error = JsonErrorMsg.Read(content, response);
 				var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
 				this.LogCritical($"API_ERROR: {path}", msg);
 				throw new NxApiException(description: error.Message);
@@ -2182,7 +2182,7 @@ namespace WelraRix.InternalAPI
 					throw new NxApiException(description: $"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 				}
 
-				var error = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+				var error = JsonErrorMsg.Read(content, response);
 				var msg = $"Request to '{_httpClient.BaseAddress}{logPath}' returned error code {(int)response.StatusCode}: {error.Message}";
 				this.LogCritical($"API_ERROR: {logPath}", msg);
 				throw new NxApiException(description: error.Message);

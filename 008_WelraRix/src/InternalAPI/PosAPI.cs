@@ -83,7 +83,7 @@ namespace WelraRix.InternalAPI
           }
           // Any other failure status is expected to carry a JSON body with a Message. That text
           // becomes the exception message shown to the caller.
-          JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+          JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
           var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
           // Logged with the full address, BaseAddress plus path, so the server and query that
           // failed can be found from the log alone.
@@ -128,7 +128,7 @@ namespace WelraRix.InternalAPI
         {
           throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
         }
-        JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+        JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
         var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
         LogCritical("API_ERROR: " + path, logMsg);
         throw new NxApiException(errorMessage.Message);
@@ -166,7 +166,7 @@ namespace WelraRix.InternalAPI
         {
           throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
         }
-        JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+        JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
         var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
         LogCritical("API_ERROR: " + path, logMsg);
         throw new NxApiException(errorMessage.Message);
@@ -212,7 +212,7 @@ namespace WelraRix.InternalAPI
           {
             throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
           }
-          JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+          JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
           var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
           LogCritical("API_ERROR: " + path, logMsg);
           throw new NxApiException(errorMessage.Message);
@@ -261,7 +261,7 @@ namespace WelraRix.InternalAPI
           {
             throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
           }
-          JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+          JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
           var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
           LogCritical("API_ERROR: " + path, logMsg);
           throw new NxApiException(errorMessage.Message);
@@ -303,7 +303,7 @@ namespace WelraRix.InternalAPI
           {
             throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
           }
-          JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+          JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
           var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
           LogCritical("API_ERROR: " + path, logMsg);
           throw new NxApiException(errorMessage.Message);
@@ -345,7 +345,7 @@ namespace WelraRix.InternalAPI
           {
             throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
           }
-          JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+          JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
           var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
           LogCritical("API_ERROR: " + path, logMsg);
           throw new NxApiException(errorMessage.Message);
@@ -387,7 +387,7 @@ namespace WelraRix.InternalAPI
           {
             throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
           }
-          JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+          JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
           var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
           LogCritical("API_ERROR: " + path, logMsg);
           throw new NxApiException(errorMessage.Message);
@@ -429,7 +429,7 @@ namespace WelraRix.InternalAPI
           {
             throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
           }
-          JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+          JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
           var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
           LogCritical("API_ERROR: " + path, logMsg);
           throw new NxApiException(errorMessage.Message);
@@ -471,7 +471,7 @@ namespace WelraRix.InternalAPI
           {
             throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
           }
-          JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+          JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
           var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
           LogCritical("API_ERROR: " + path, logMsg);
           throw new NxApiException(errorMessage.Message);
@@ -513,7 +513,7 @@ namespace WelraRix.InternalAPI
           {
             throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
           }
-          JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+          JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
           var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
           LogCritical("API_ERROR: " + path, logMsg);
           throw new NxApiException(errorMessage.Message);
@@ -558,7 +558,7 @@ namespace WelraRix.InternalAPI
           {
             throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
           }
-          JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+          JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
           var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
           LogCritical("API_ERROR: " + path, logMsg);
           throw new NxApiException(errorMessage.Message);
@@ -603,7 +603,7 @@ namespace WelraRix.InternalAPI
           {
             throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
           }
-          JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+          JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
           var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
           LogCritical("API_ERROR: " + path, logMsg);
           throw new NxApiException(errorMessage.Message);
@@ -650,7 +650,7 @@ namespace WelraRix.InternalAPI
           {
             throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
           }
-          JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+          JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
           var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
           LogCritical("API_ERROR: " + path, logMsg);
           throw new NxApiException(errorMessage.Message);
@@ -697,7 +697,7 @@ namespace WelraRix.InternalAPI
           {
             throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
           }
-          JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+          JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
           var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
           LogCritical("API_ERROR: " + path, logMsg);
           throw new NxApiException(errorMessage.Message);
@@ -743,7 +743,7 @@ namespace WelraRix.InternalAPI
         {
           throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
         }
-        JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+        JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
         var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
         LogCritical("API_ERROR: " + path, logMsg);
         throw new NxApiException(errorMessage.Message);
@@ -781,7 +781,7 @@ namespace WelraRix.InternalAPI
         {
           throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
         }
-        JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+        JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
         var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
         LogCritical("API_ERROR: " + path, logMsg);
         throw new NxApiException(errorMessage.Message);
@@ -819,7 +819,7 @@ namespace WelraRix.InternalAPI
         {
           throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
         }
-        JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+        JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
         var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
         LogCritical("API_ERROR: " + path, logMsg);
         throw new NxApiException(errorMessage.Message);
@@ -858,7 +858,7 @@ namespace WelraRix.InternalAPI
         {
           throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
         }
-        JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+        JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
         var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
         LogCritical("API_ERROR: " + path, logMsg);
         throw new NxApiException(errorMessage.Message);
@@ -905,7 +905,7 @@ namespace WelraRix.InternalAPI
           {
             throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
           }
-          JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+          JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
           var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
           LogCritical("API_ERROR: " + path, logMsg);
           throw new NxApiException(errorMessage.Message);
@@ -952,7 +952,7 @@ namespace WelraRix.InternalAPI
           {
             throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
           }
-          JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+          JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
           var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
           LogCritical("API_ERROR: " + path, logMsg);
           throw new NxApiException(errorMessage.Message);
@@ -991,7 +991,7 @@ namespace WelraRix.InternalAPI
         {
           throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
         }
-        JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+        JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
         var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
         LogCritical("API_ERROR: " + path, logMsg);
         throw new NxApiException(errorMessage.Message);
@@ -1028,7 +1028,7 @@ namespace WelraRix.InternalAPI
         {
           throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
         }
-        JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+        JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
         var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
         LogCritical("API_ERROR: " + path, logMsg);
         throw new NxApiException(errorMessage.Message);
@@ -1071,7 +1071,7 @@ namespace WelraRix.InternalAPI
         {
           throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
         }
-        JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+        JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
         var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
         LogCritical("API_ERROR: " + path, logMsg);
         throw new NxApiException(errorMessage.Message);
@@ -1118,7 +1118,7 @@ namespace WelraRix.InternalAPI
           {
             throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
           }
-          JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+          JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
           var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
           LogCritical("API_ERROR: " + path, logMsg);
           throw new NxApiException(errorMessage.Message);
@@ -1161,7 +1161,7 @@ namespace WelraRix.InternalAPI
         {
           throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
         }
-        JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+        JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
         var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
         LogCritical("API_ERROR: " + path, logMsg);
         throw new NxApiException(errorMessage.Message);
@@ -1212,7 +1212,7 @@ namespace WelraRix.InternalAPI
           {
             throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
           }
-          JsonErrorMsg errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+          JsonErrorMsg errorMessage = JsonErrorMsg.Read(content, response);
           var logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMessage.Message}";
           LogCritical("API_ERROR: " + path, logMsg);
           throw new NxApiException(errorMessage.Message);

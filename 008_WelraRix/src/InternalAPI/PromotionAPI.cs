@@ -66,7 +66,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    JsonErrorMsg jsonErr = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                    JsonErrorMsg jsonErr = JsonErrorMsg.Read(json, response);
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErr.Message}";
                     LogCritical("API_ERROR: " + path, msg, GetType(), "Get");
 
@@ -115,7 +115,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    JsonErrorMsg jsonErr = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                    JsonErrorMsg jsonErr = JsonErrorMsg.Read(json, response);
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErr.Message}";
                     LogCritical("API_ERROR: " + path, msg, GetType(), "Get_List");
 
@@ -167,7 +167,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                JsonErrorMsg jsonErr = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                JsonErrorMsg jsonErr = JsonErrorMsg.Read(json, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErr.Message}";
                 LogCritical("API_ERROR: " + path, msg, GetType(), "Put_ApplyTobooking");
 
@@ -218,7 +218,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                JsonErrorMsg jsonErr = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                JsonErrorMsg jsonErr = JsonErrorMsg.Read(json, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErr.Message}";
                 LogCritical("API_ERROR: " + path, msg, GetType(), "Put_Calculate");
 
@@ -266,7 +266,7 @@ namespace WelraRix.InternalAPI
                 // The 404 check comes before parsing the error body, just as in the other calls.
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                JsonErrorMsg jsonErr = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                JsonErrorMsg jsonErr = JsonErrorMsg.Read(json, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErr.Message}";
                 LogCritical("API_ERROR: " + path, msg, GetType(), "Calculate_BestPromotion");
 
@@ -312,7 +312,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                JsonErrorMsg jsonErr = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                JsonErrorMsg jsonErr = JsonErrorMsg.Read(json, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErr.Message}";
                 LogCritical("API_ERROR: " + path, msg, GetType(), "Method_CheckPromotions");
 

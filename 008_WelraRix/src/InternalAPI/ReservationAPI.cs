@@ -63,9 +63,9 @@ namespace WelraRix.InternalAPI
                 // booking, and is thrown before the body is parsed as an error message.
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                // Other failures expect a JSON error body; an empty or non-JSON body leaves e null
-                // or throws, so the logged message depends on the server sending JsonErrorMsg.
-                var e = JsonConvert.DeserializeObject<JsonErrorMsg>(res);
+                // Other failures expect a JSON error body; an empty or non-JSON body gives a
+                // message naming the status instead.
+                var e = JsonErrorMsg.Read(res, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(e.Message);
@@ -107,7 +107,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var e = JsonConvert.DeserializeObject<JsonErrorMsg>(res);
+                var e = JsonErrorMsg.Read(res, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(e.Message);
@@ -169,7 +169,7 @@ namespace WelraRix.InternalAPI
                     // START REQUEST / RESPONSE FAIL
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var e = JsonConvert.DeserializeObject<JsonErrorMsg>(res);
+                    var e = JsonErrorMsg.Read(res, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(e.Message);

@@ -80,9 +80,9 @@ namespace WelraRix.InternalAPI
                     // START REQUEST / RESPONSE FAIL
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    // The error path expects a JsonErrorMsg body; anything else causes a failure
-                    // while building the message rather than a clean NxApiException.
-                    var e = JsonConvert.DeserializeObject<JsonErrorMsg>(res);
+                    // The error path expects a JsonErrorMsg body; anything else gives a message
+                    // naming the status instead.
+                    var e = JsonErrorMsg.Read(res, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(e.Message);
@@ -138,7 +138,7 @@ namespace WelraRix.InternalAPI
                     // START REQUEST / RESPONSE FAIL
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var e = JsonConvert.DeserializeObject<JsonErrorMsg>(res);
+                    var e = JsonErrorMsg.Read(res, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(e.Message);
@@ -196,7 +196,7 @@ namespace WelraRix.InternalAPI
                     // START REQUEST / RESPONSE FAIL
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var e = JsonConvert.DeserializeObject<JsonErrorMsg>(res);
+                    var e = JsonErrorMsg.Read(res, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(e.Message);
@@ -251,7 +251,7 @@ namespace WelraRix.InternalAPI
                     // START REQUEST / RESPONSE FAIL
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var e = JsonConvert.DeserializeObject<JsonErrorMsg>(res);
+                    var e = JsonErrorMsg.Read(res, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(e.Message);
@@ -300,7 +300,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var e = JsonConvert.DeserializeObject<JsonErrorMsg>(res);
+                var e = JsonErrorMsg.Read(res, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(e.Message);
@@ -342,7 +342,7 @@ namespace WelraRix.InternalAPI
                 // and any other failure carries the server's message in NxApiException.
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var e = JsonConvert.DeserializeObject<JsonErrorMsg>(res);
+                var e = JsonErrorMsg.Read(res, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(e.Message);

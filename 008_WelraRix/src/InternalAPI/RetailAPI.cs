@@ -88,7 +88,7 @@ namespace WelraRix.InternalAPI {
                     }
                     /* JSON deserialise the error message and output as a Alert Message (message arrives with some legacy 
                      * title fluff that will eventually be cleaned out */
-                    var errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var errorMessage = JsonErrorMsg.Read(responseString, response);
                     // The full request address, with the status code as a number (for example
                     // "...returned error code 500: ..."), goes only to the critical log. The
                     // thrown exception carries just the server's message.
@@ -144,7 +144,7 @@ namespace WelraRix.InternalAPI {
                     }
                     /* JSON deserialise the error message and output as a Alert Message (message arrives with some legacy 
                      * title fluff that will eventually be cleaned out */
-                    var errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var errorMessage = JsonErrorMsg.Read(responseString, response);
                     string msg = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, errorMessage.Message);
                     LogCritical("API_ERROR: " + path, msg, this.GetType(), "Get_ItemByKey", 98);
                     throw new NxApiException(errorMessage.Message);
@@ -190,7 +190,7 @@ namespace WelraRix.InternalAPI {
 
                     /* JSON deserialise the error message and output as a Alert Message (message arrives with some legacy 
                      * title fluff that will eventually be cleaned out */
-                    var errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var errorMessage = JsonErrorMsg.Read(responseString, response);
                     string msg = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, errorMessage.Message);
                     LogCritical("API_ERROR: " + path, msg, this.GetType(), "Get_ItemsRetail", 138);
                     throw new NxApiException(errorMessage.Message);
@@ -235,7 +235,7 @@ namespace WelraRix.InternalAPI {
 
                     /* JSON deserialise the error message and output as a Alert Message (message arrives with some legacy 
                      * title fluff that will eventually be cleaned out */
-                    var errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var errorMessage = JsonErrorMsg.Read(responseString, response);
                     string msg = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, errorMessage.Message);
                     LogCritical("API_ERROR: " + path, msg, this.GetType(), "Get_ItemsGiftVoucher", 178);
                     throw new NxApiException(errorMessage.Message);
@@ -279,7 +279,7 @@ namespace WelraRix.InternalAPI {
 
                     /* JSON deserialise the error message and output as a Alert Message (message arrives with some legacy 
                      * title fluff that will eventually be cleaned out */
-                    var errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var errorMessage = JsonErrorMsg.Read(responseString, response);
                     string msg = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, errorMessage.Message);
                     LogCritical("API_ERROR: " + path, msg, this.GetType(), "Get_ItemsMembership", 218);
                     throw new NxApiException(errorMessage.Message);
@@ -323,7 +323,7 @@ namespace WelraRix.InternalAPI {
 
                     /* JSON deserialise the error message and output as a Alert Message (message arrives with some legacy 
                      * title fluff that will eventually be cleaned out */
-                    var errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var errorMessage = JsonErrorMsg.Read(responseString, response);
                     string msg = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, errorMessage.Message);
                     LogCritical("API_ERROR: " + path, msg, this.GetType(), "Get_ItemsAdmission", 258);
                     throw new NxApiException(errorMessage.Message);
@@ -372,7 +372,7 @@ namespace WelraRix.InternalAPI {
 
                     /* JSON deserialise the error message and output as a Alert Message (message arrives with some legacy 
                      * title fluff that will eventually be cleaned out */
-                    var errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var errorMessage = JsonErrorMsg.Read(responseString, response);
                     string msg = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, errorMessage.Message);
                     LogCritical("API_ERROR: " + path, msg, this.GetType(), "Get_GroupsRetail", 299);
                     throw new NxApiException(errorMessage.Message);
@@ -418,7 +418,7 @@ namespace WelraRix.InternalAPI {
 
                     /* JSON deserialise the error message and output as a Alert Message (message arrives with some legacy 
                      * title fluff that will eventually be cleaned out */
-                    var errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var errorMessage = JsonErrorMsg.Read(responseString, response);
                     string msg = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, errorMessage.Message);
                     LogCritical("API_ERROR: " + path, msg, this.GetType(), "Get_GroupsGiftVoucher", 340);
                     throw new NxApiException(errorMessage.Message);
@@ -463,7 +463,7 @@ namespace WelraRix.InternalAPI {
 
                     /* JSON deserialise the error message and output as a Alert Message (message arrives with some legacy 
                      * title fluff that will eventually be cleaned out */
-                    var errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var errorMessage = JsonErrorMsg.Read(responseString, response);
                     string msg = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, errorMessage.Message);
                     LogCritical("API_ERROR: " + path, msg, this.GetType(), "Get_GroupsMembership", 381);
                     throw new NxApiException(errorMessage.Message);
@@ -508,7 +508,7 @@ namespace WelraRix.InternalAPI {
 
                     /* JSON deserialise the error message and output as a Alert Message (message arrives with some legacy 
                      * title fluff that will eventually be cleaned out */
-                    var errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var errorMessage = JsonErrorMsg.Read(responseString, response);
                     string msg = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, errorMessage.Message);
                     LogCritical("API_ERROR: " + path, msg, this.GetType(), "Get_GroupsAdmission", 422);
                     throw new NxApiException(errorMessage.Message);
@@ -559,7 +559,7 @@ namespace WelraRix.InternalAPI {
 
                     /* JSON deserialise the error message and output as a Alert Message (message arrives with some legacy 
                      * title fluff that will eventually be cleaned out */
-                    var errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var errorMessage = JsonErrorMsg.Read(responseString, response);
                     string msg = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, errorMessage.Message);
                     LogCritical("API_ERROR: " + path, msg, this.GetType(), "Get_GiftVoucherInfo", 463);
                     throw new NxApiException(errorMessage.Message);
@@ -610,7 +610,7 @@ namespace WelraRix.InternalAPI {
 
                     /* JSON deserialise the error message and output as a Alert Message (message arrives with some legacy 
                      * title fluff that will eventually be cleaned out */
-                    var errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var errorMessage = JsonErrorMsg.Read(responseString, response);
                     string msg = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, errorMessage.Message);
                     LogCritical("API_ERROR: " + path, msg, this.GetType(), "Get_Events", 505);
                     throw new NxApiException(errorMessage.Message);
@@ -659,7 +659,7 @@ namespace WelraRix.InternalAPI {
 
                     /* JSON deserialise the error message and output as a Alert Message (message arrives with some legacy 
                      * title fluff that will eventually be cleaned out */
-                    var errorMessage = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var errorMessage = JsonErrorMsg.Read(responseString, response);
                     string msg = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, errorMessage.Message);
                     LogCritical("API_ERROR: " + path, msg, this.GetType(), "Get_Event", 546);
                     throw new NxApiException(errorMessage.Message);

@@ -116,7 +116,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     // BaseAddress joined to the relative URL gives the full address, so the log
                     // shows exactly where the request went.
@@ -182,7 +182,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_AppointmentAvail_ByGroup_Web));
@@ -243,7 +243,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_BookingSearch));
@@ -301,7 +301,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_BookingSearch_Appointment));
@@ -356,7 +356,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_BookingSearch_Hire));
@@ -412,7 +412,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Bookings_Related));
@@ -467,7 +467,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Accounts));
@@ -522,7 +522,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Bookings_Activity));
@@ -577,7 +577,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Booking_Activity_Unassigned));
@@ -630,7 +630,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Bookings_Appointment));
@@ -683,7 +683,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Bookings_Hire));
@@ -737,7 +737,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Bookings_Cancelled));
@@ -792,7 +792,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Booking_Dataset));
@@ -846,7 +846,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_BookingSet));
@@ -900,7 +900,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_BookingSet_TourBooking));
@@ -952,7 +952,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Transactions));
@@ -1006,7 +1006,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Meta));
@@ -1059,7 +1059,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Bookings));
@@ -1110,7 +1110,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_MetaECommerce));
@@ -1162,7 +1162,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_ManagersStatus));
@@ -1214,7 +1214,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_ResourceStatus));
@@ -1275,7 +1275,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     // The server's error body is read as a JsonErrorMsg to get its Message.
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_BookItems));
                     // Nothing is cached on failure.
@@ -1327,7 +1327,7 @@ namespace WelraRix.InternalAPI
                     // Any 404 produces the version message.
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Pickups));
                     // Nothing is cached on failure.
@@ -1383,7 +1383,7 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                 // Try to read error message
-                var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                var errObj = JsonErrorMsg.Read(jsonString, response);
 
                 string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                 LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Put_CheckBookingSaveable));
@@ -1439,7 +1439,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Defaults));
@@ -1491,7 +1491,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Managers));
@@ -1544,7 +1544,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_ManagersActive));
@@ -1597,7 +1597,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_ManagersTime));
@@ -1649,7 +1649,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_ProductGroups));
@@ -1704,7 +1704,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Products));
@@ -1758,7 +1758,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_ProductDetail));
@@ -1810,7 +1810,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Products_Activity));
@@ -1864,7 +1864,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Products_Appointment));
@@ -1918,7 +1918,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Products_Hire));
@@ -1968,7 +1968,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Products_Scheduler));
@@ -2023,7 +2023,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Product_Calendar));
@@ -2076,7 +2076,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Resources));
@@ -2127,7 +2127,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Resources_Activity));
@@ -2178,7 +2178,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Resources_Appointment));
@@ -2229,7 +2229,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Resources_Hire));
@@ -2286,7 +2286,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_ProductTimeRanges));
@@ -2341,7 +2341,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_TimeAvailability));
@@ -2395,7 +2395,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Person));
@@ -2448,7 +2448,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_PersonSearch));
@@ -2499,7 +2499,7 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                 // Try to read error message
-                var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                var errObj = JsonErrorMsg.Read(jsonString, response);
 
                 string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                 LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Post_Email_SendBookingConfirmation));
@@ -2555,7 +2555,7 @@ namespace WelraRix.InternalAPI
                     // Any 404 produces the version message.
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Pricing));
                     // Nothing is cached on failure.
@@ -2600,7 +2600,7 @@ namespace WelraRix.InternalAPI
                 // Any 404 produces the version message.
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                var errObj = JsonErrorMsg.Read(jsonString, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                 LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Put_BookingCancelled));
                 // The server's message becomes the exception text.
@@ -2642,7 +2642,7 @@ namespace WelraRix.InternalAPI
                 // Any 404 produces the version message.
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                var errObj = JsonErrorMsg.Read(jsonString, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                 LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Put_Booking_ActiveStatus));
                 throw new NxApiException(errObj.Message);
@@ -2684,7 +2684,7 @@ namespace WelraRix.InternalAPI
                 // Any 404 produces the version message.
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                var errObj = JsonErrorMsg.Read(jsonString, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                 LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Put_BookingAttention));
                 throw new NxApiException(errObj.Message);
@@ -2730,7 +2730,7 @@ namespace WelraRix.InternalAPI
                 // Any 404 produces the version message.
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                var errObj = JsonErrorMsg.Read(jsonString, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                 LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Put_Booking));
                 // The server's message becomes the exception text.
@@ -2770,7 +2770,7 @@ namespace WelraRix.InternalAPI
                 // Any 404 produces the version message.
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                var errObj = JsonErrorMsg.Read(jsonString, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                 LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Put_ManagerAvailability));
                 throw new NxApiException(errObj.Message);
@@ -2808,7 +2808,7 @@ namespace WelraRix.InternalAPI
                 // Any 404 produces the version message.
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                var errObj = JsonErrorMsg.Read(jsonString, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                 LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Put_BookServiceResourceTime));
                 throw new NxApiException(errObj.Message);
@@ -2871,7 +2871,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_HireAvailability));
@@ -2923,7 +2923,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Memberships));
@@ -2966,7 +2966,7 @@ namespace WelraRix.InternalAPI
                 // Any 404 produces the version message.
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                var errObj = JsonErrorMsg.Read(jsonString, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                 LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Put_Booking2));
                 // The server's message becomes the exception text.
@@ -3016,7 +3016,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_BookingHistory));
@@ -3068,7 +3068,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Groups_Appointment));
@@ -3119,7 +3119,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Try to read error message
-                    var errObj = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    var errObj = JsonErrorMsg.Read(jsonString, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{fullUrl}' returned error code {(int)response.StatusCode}: {errObj.Message}";
                     LogCritical($"API_ERROR: {fullUrl}", msg, GetType(), nameof(Get_Groups_Hire));

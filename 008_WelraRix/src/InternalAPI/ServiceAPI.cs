@@ -73,7 +73,7 @@ namespace WelraRix.InternalAPI
                     // For any other failure the body is expected to be a JsonErrorMsg. The message
                     // reaching the caller is the server's own message, while the log also records
                     // the full URL and the numeric status code.
-                    JsonErrorMsg error = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
                     var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Get_Services));
                     throw new NxApiException(error.Message);
@@ -117,7 +117,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    JsonErrorMsg error = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
                     var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Get_Bookings));
                     throw new NxApiException(error.Message);
@@ -166,7 +166,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    JsonErrorMsg error = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
                     var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Get_ServiceAvail));
                     throw new NxApiException(error.Message);
@@ -214,7 +214,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    JsonErrorMsg error = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
                     var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Get_BookingServices));
                     throw new NxApiException(error.Message);
@@ -266,7 +266,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    JsonErrorMsg error = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
                     var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Get_Calendar));
                     throw new NxApiException(error.Message);
@@ -312,7 +312,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    JsonErrorMsg error = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
                     var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Get_Templates));
                     throw new NxApiException(error.Message);
@@ -360,7 +360,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    JsonErrorMsg error = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                    JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
                     var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Get_ServiceTemplate));
                     throw new NxApiException(error.Message);
@@ -404,7 +404,7 @@ namespace WelraRix.InternalAPI
                 if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                JsonErrorMsg error = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
                 var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Put_ServiceAvail));
                 throw new NxApiException(error.Message);
@@ -448,7 +448,7 @@ namespace WelraRix.InternalAPI
                 if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                JsonErrorMsg error = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
                 var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Put_ServiceTemplate));
                 throw new NxApiException(error.Message);
@@ -492,7 +492,7 @@ namespace WelraRix.InternalAPI
                 if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                JsonErrorMsg error = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+                JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
                 var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Put_ApplyTemplate));
                 throw new NxApiException(error.Message);
@@ -590,7 +590,7 @@ namespace WelraRix.InternalAPI
             }
             if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                 throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-            JsonErrorMsg error = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonString);
+            JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
             var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
             LogCritical("API_ERROR: " + path, m, this.GetType(), methodName);
             throw new NxApiException(error.Message);

@@ -65,7 +65,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        JsonErrorMsg err = JsonErrorMsg.Read(responseContent, response);
                         string errmsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {err.Message}";
                         LogCritical("API_ERROR: " + path, errmsg);
                         throw new NxApiException(err.Message);
@@ -129,10 +129,9 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        // This assumes the error body is a JSON object with a Message. If it is
-                        // not, the exception comes from the deserializer and not from
-                        // NxApiException, and nothing is logged as critical.
-                        JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        // This expects the error body to be a JSON object with a Message. If it is
+                        // not, the message names the status instead.
+                        JsonErrorMsg err = JsonErrorMsg.Read(responseContent, response);
                         string errmsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {err.Message}";
                         LogCritical("API_ERROR: " + path, errmsg);
                         throw new NxApiException(err.Message);
@@ -186,7 +185,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        JsonErrorMsg err = JsonErrorMsg.Read(responseContent, response);
                         string errmsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {err.Message}";
                         LogCritical("API_ERROR: " + path, errmsg);
                         throw new NxApiException(err.Message);
@@ -233,7 +232,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        JsonErrorMsg err = JsonErrorMsg.Read(responseContent, response);
                         string errmsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {err.Message}";
                         LogCritical("API_ERROR: " + path, errmsg);
                         throw new NxApiException(err.Message);
@@ -285,7 +284,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        JsonErrorMsg err = JsonErrorMsg.Read(responseContent, response);
                         string errmsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {err.Message}";
                         LogCritical("API_ERROR: " + path, errmsg);
                         throw new NxApiException(err.Message);
@@ -338,7 +337,7 @@ namespace WelraRix.InternalAPI
                 }
                 else
                 {
-                    JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    JsonErrorMsg err = JsonErrorMsg.Read(responseContent, response);
                     string errmsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {err.Message}";
                     LogCritical("API_ERROR: " + path, errmsg);
                     throw new NxApiException(err.Message);
@@ -389,7 +388,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        JsonErrorMsg err = JsonErrorMsg.Read(responseContent, response);
                         string errmsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {err.Message}";
                         LogCritical("API_ERROR: " + path, errmsg);
                         throw new NxApiException(err.Message);
@@ -435,7 +434,7 @@ namespace WelraRix.InternalAPI
                 }
                 else
                 {
-                    JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    JsonErrorMsg err = JsonErrorMsg.Read(responseContent, response);
                     string errmsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {err.Message}";
                     LogCritical("API_ERROR: " + path, errmsg);
                     throw new NxApiException(err.Message);
@@ -483,7 +482,7 @@ namespace WelraRix.InternalAPI
                 }
                 else
                 {
-                    JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    JsonErrorMsg err = JsonErrorMsg.Read(responseContent, response);
                     string errmsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {err.Message}";
                     LogCritical("API_ERROR: " + path, errmsg);
                     throw new NxApiException(err.Message);

@@ -75,7 +75,7 @@ namespace WelraRix.InternalAPI
                 if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                var error = JsonErrorMsg.Read(objectJson, response);
                 var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msgErr);
                 throw new NxApiException(error.Message);

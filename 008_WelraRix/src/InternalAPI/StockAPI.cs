@@ -90,10 +90,10 @@ namespace WelraRix.InternalAPI
                      if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    // Any other failure must carry a JsonErrorMsg body. Only its Message becomes
+                    // Any other failure should carry a JsonErrorMsg body. Only its Message becomes
                     // the exception text; the full URL and numeric status go only to the critical
                     // log.
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     // BaseAddress comes before the relative path so the log shows the absolute
                     // URL. The status is cast to its number, so InternalServerError reads as
                     // "returned error code 500".
@@ -143,7 +143,7 @@ namespace WelraRix.InternalAPI
                      if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -195,7 +195,7 @@ namespace WelraRix.InternalAPI
                  if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                var error = JsonErrorMsg.Read(objectJson, response);
                 var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msgErr);
                 throw new NxApiException(error.Message);
@@ -240,7 +240,7 @@ namespace WelraRix.InternalAPI
                  if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                var error = JsonErrorMsg.Read(objectJson, response);
                 var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msgErr);
                 throw new NxApiException(error.Message);
@@ -285,7 +285,7 @@ namespace WelraRix.InternalAPI
                  if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                var error = JsonErrorMsg.Read(objectJson, response);
                 var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msgErr);
                 throw new NxApiException(error.Message);
@@ -327,7 +327,7 @@ namespace WelraRix.InternalAPI
                  if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                var error = JsonErrorMsg.Read(objectJson, response);
                 var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msgErr);
                 throw new NxApiException(error.Message);
@@ -369,7 +369,7 @@ namespace WelraRix.InternalAPI
                  if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                var error = JsonErrorMsg.Read(objectJson, response);
                 var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msgErr);
                 throw new NxApiException(error.Message);
@@ -416,7 +416,7 @@ namespace WelraRix.InternalAPI
                  if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                var error = JsonErrorMsg.Read(objectJson, response);
                 var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msgErr);
                 throw new NxApiException(error.Message);
@@ -459,7 +459,7 @@ namespace WelraRix.InternalAPI
                      if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -504,7 +504,7 @@ namespace WelraRix.InternalAPI
                      if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -547,7 +547,7 @@ namespace WelraRix.InternalAPI
                  if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                var error = JsonErrorMsg.Read(objectJson, response);
                 var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msgErr);
                 throw new NxApiException(error.Message);
@@ -589,7 +589,7 @@ namespace WelraRix.InternalAPI
                  if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                var error = JsonErrorMsg.Read(objectJson, response);
                 var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msgErr);
                 throw new NxApiException(error.Message);
@@ -631,7 +631,7 @@ namespace WelraRix.InternalAPI
                  if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                var error = JsonErrorMsg.Read(objectJson, response);
                 var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msgErr);
                 throw new NxApiException(error.Message);
@@ -675,7 +675,7 @@ namespace WelraRix.InternalAPI
                      if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -720,7 +720,7 @@ namespace WelraRix.InternalAPI
                      if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -763,7 +763,7 @@ namespace WelraRix.InternalAPI
                  if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                var error = JsonErrorMsg.Read(objectJson, response);
                 var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msgErr);
                 throw new NxApiException(error.Message);
@@ -805,7 +805,7 @@ namespace WelraRix.InternalAPI
                  if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                var error = JsonErrorMsg.Read(objectJson, response);
                 var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msgErr);
                 throw new NxApiException(error.Message);
@@ -847,7 +847,7 @@ namespace WelraRix.InternalAPI
                  if(response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                var error = JsonErrorMsg.Read(objectJson, response);
                 var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msgErr);
                 throw new NxApiException(error.Message);
@@ -891,7 +891,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -937,7 +937,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -983,7 +983,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -1037,7 +1037,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -1081,7 +1081,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -1128,7 +1128,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -1174,7 +1174,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -1219,7 +1219,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -1268,7 +1268,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -1315,7 +1315,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -1360,7 +1360,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -1411,7 +1411,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -1454,7 +1454,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -1496,7 +1496,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -1547,7 +1547,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -1603,7 +1603,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);
@@ -1651,7 +1651,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(objectJson);
+                    var error = JsonErrorMsg.Read(objectJson, response);
                     var msgErr = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msgErr);
                     throw new NxApiException(error.Message);

@@ -73,10 +73,9 @@ namespace WelraRix.InternalAPI
                 }
                 else // error
                 {
-                    // Assumes the error body is JSON shaped like JsonErrorMsg. If the body is
-                    // empty, deserialization yields null and error.Message throws instead of
-                    // NxApiException.
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                    // Expects the error body to be JSON shaped like JsonErrorMsg. If the body is
+                    // empty or not JSON, the message names the status instead.
+                    var error = JsonErrorMsg.Read(json, response);
                     var errorText = $"Request to '{_httpClient.BaseAddress}{query}' returned error code {(int)response.StatusCode}: {error.Message}";
 
                     LogCritical("API_ERROR: " + query, errorText, GetType());
@@ -119,7 +118,7 @@ namespace WelraRix.InternalAPI
             }
             else // error
             {
-                var error = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                var error = JsonErrorMsg.Read(json, response);
                 var errorText = $"Request to '{_httpClient.BaseAddress}{query}' returned error code {(int)response.StatusCode}: {error.Message}";
 
                 LogCritical("API_ERROR: " + query, errorText, GetType());
@@ -167,7 +166,7 @@ namespace WelraRix.InternalAPI
                 }
                 else // error
                 {
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                    var error = JsonErrorMsg.Read(json, response);
                     var errorText = $"Request to '{_httpClient.BaseAddress}{query}' returned error code {(int)response.StatusCode}: {error.Message}";
 
                     LogCritical("API_ERROR: " + query, errorText, GetType());
@@ -222,7 +221,7 @@ namespace WelraRix.InternalAPI
                 }
                 else // error
                 {
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                    var error = JsonErrorMsg.Read(json, response);
                     var errorText = $"Request to '{_httpClient.BaseAddress}{query}' returned error code {(int)response.StatusCode}: {error.Message}";
 
                     LogCritical("API_ERROR: " + query, errorText, GetType());
