@@ -39,7 +39,7 @@ namespace WelraRix.DTO.Application
             public string ItemDescription { get; set; }
             public int Units { get; set; }
             public decimal AmountToPOSInc { get; set; }
-            public System.DateTime ProductDateTime { get; set; }
+            public global::System.DateTime ProductDateTime { get; set; }
             public string TourBooking_nxID { get; set; }
         }
 
