@@ -185,7 +185,7 @@ namespace WelraRix.Updater
                 //If any file is in use we will assum that the rest are too
                 if (File.Exists(destFullPath) && FileInUse(destFullPath))
                 {
-                    lstFiles.Items.Add("Cannot Update - File In Use " + @destFullPath);
+                    Invoke((MethodInvoker)delegate { lstFiles.Items.Add("Cannot Update - File In Use " + @destFullPath); });
                     isInUse = true;
                 }
             }
@@ -250,7 +250,7 @@ namespace WelraRix.Updater
             }
             catch (Exception ex)
             {
-                lstFiles.Items.Add("Cannot Delete:" + fileName + " Error:" + ex.GetBaseException().ToString());
+                Invoke((MethodInvoker)delegate { lstFiles.Items.Add("Cannot Delete:" + fileName + " Error:" + ex.GetBaseException().ToString()); });
                 return false;
             }
         }
@@ -289,12 +289,15 @@ namespace WelraRix.Updater
             }
             else
             {
-                MessageBox.Show(this, "One or more of the previous version of the files is in use, so the update cannot proceed ", "Cannot Update",
-                                MessageBoxButtons.OK,
-                                MessageBoxIcon.Error);
+                Invoke((MethodInvoker)delegate
+                {
+                    MessageBox.Show(this, "One or more of the previous version of the files is in use, so the update cannot proceed ", "Cannot Update",
+                                    MessageBoxButtons.OK,
+                                    MessageBoxIcon.Error);
 
-                // The log is expanded so the user can see which files are locked.
-                ToggleMore(true);
+                    // The log is expanded so the user can see which files are locked.
+                    ToggleMore(true);
+                });
             }
             return ret;
         }
