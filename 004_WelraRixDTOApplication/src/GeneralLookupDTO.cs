@@ -9,6 +9,7 @@ namespace WelraRix.DTO.Application
     [Serializable]
     public class GeneralLookupDTO
     {
+        [Serializable]
         public class GeneralLookupItem
         {
             public int LookupID { get; set; }
