@@ -155,8 +155,14 @@ namespace WelraRix.GateController.GUI
                 if (!Connecting)
                 {
                     Connecting = true;
-                    var connected = await this.SignalR.ConnectToHubAsync(AppSettings.HubServerURL, AppSettings.IbisServerCode);
-                    Connecting = false;
+                    try
+                    {
+                        var connected = await this.SignalR.ConnectToHubAsync(AppSettings.HubServerURL, AppSettings.IbisServerCode);
+                    }
+                    finally
+                    {
+                        Connecting = false;
+                    }
                 }
             }
             catch (Exception ex)
