@@ -75,8 +75,8 @@ namespace WelraRix.App.App_API.Document
             HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(uri, httpTimeout: 300);
 
 
-            // The body is returned as is, including error text when the request fails, because no
-            // status check is made first.
+            // A failed request is handled here before the body is returned as is.
+            await CheckHttpResponse(response);
             string result = await response.Content.ReadAsStringAsync();
             return result;
 
