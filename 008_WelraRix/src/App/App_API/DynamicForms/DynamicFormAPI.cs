@@ -89,7 +89,7 @@ namespace WelraRix.App.App_API.DynamicForms
             // Columns are built from the layout, not from the JSON. Fields flagged "X" get no
             // column, and ListOrder decides the column order. Fields flagged "V" are not requested
             // from the server (see BuildFieldList), but they still get an empty column here.
-            var fieldList2 = model.Fields.Where(p => !p.Attributes._Contains("X")).OrderBy(p => p.ListOrder);
+            var fieldList2 = model.Fields.Where(p => p.GridActive).OrderBy(p => p.ListOrder);
             DataTable dataTable2 = new DataTable(model.ObjectName);
             // Reorder columns to we can use TableLayoutEditor's existing column alignment checker
             foreach (var field in fieldList2)
@@ -121,7 +121,7 @@ namespace WelraRix.App.App_API.DynamicForms
         {
             // Only fields with neither "X" nor "V" are sent as the comma-separated fieldList. A
             // model with no such fields sends an empty list.
-            string[] fields = model.Fields.Where(p => !p.Attributes._Contains("X") && !p.Attributes._Contains("V")).Select(p => p.FieldName).ToArray();
+            string[] fields = model.Fields.Where(p => p.GridActive && !p.FlagText._Contains("V")).Select(p => p.FieldName).ToArray();
             return string.Join(",", fields);
         }
 

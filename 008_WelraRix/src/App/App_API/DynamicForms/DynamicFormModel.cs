@@ -74,7 +74,7 @@ namespace WelraRix.App.App_API.DynamicForms
             [JsonIgnore]
             public bool Required
             {
-                get { return this.Attributes._Contains("R"); }
+                get { return this.FlagText._Contains("R"); }
             }
             [JsonIgnore]
             public bool HasDefault
@@ -114,26 +114,36 @@ namespace WelraRix.App.App_API.DynamicForms
                 }
             }
             [JsonIgnore]
+            public string FlagText
+            {
+                get
+                {
+                    string a = this.Attributes;
+                    int eq = a == null ? -1 : a.IndexOf('=');
+                    return eq >= 0 ? a.Substring(0, eq) : a;
+                }
+            }
+            [JsonIgnore]
             public bool AddPopup
             {
-                get {return this.Attributes._Contains("A");} //If true a 'New' button appears for lookup fields
+                get {return this.FlagText._Contains("A");} //If true a 'New' button appears for lookup fields
             }
             [JsonIgnore]
             public bool GridActive
             {
-                get {return !this.Attributes._Contains("X");} //if false the column does not show at all in tabular lists
+                get {return !this.FlagText._Contains("X");} //if false the column does not show at all in tabular lists
             }
             [JsonIgnore]
             public bool PanelActive
             {
                 // The field is left out of panels when it is excluded ("X") or grid-hidden ("H").
                 // "H" alone still leaves it active in grids.
-                get {return !(this.Attributes._Contains("X") | this.Attributes._Contains("H")); } // If true show it in search/edit forms
+                get {return !(this.FlagText._Contains("X") | this.FlagText._Contains("H")); } // If true show it in search/edit forms
             }
             [JsonIgnore]
             public bool GridVisible
             {
-                get {return (this.Attributes._Contains("G"));} // If true show it in tabular lists
+                get {return (this.FlagText._Contains("G"));} // If true show it in tabular lists
             }
 
             /// <summary>
@@ -143,7 +153,7 @@ namespace WelraRix.App.App_API.DynamicForms
             [JsonIgnore]
             public bool HiddenGridVisible
             {
-                get { return (this.Attributes._Contains("H")); }
+                get { return (this.FlagText._Contains("H")); }
             }
             /// <summary>
             /// Means the field is not publicly editable (hard coded to be editable in UI). 
@@ -151,12 +161,12 @@ namespace WelraRix.App.App_API.DynamicForms
             [JsonIgnore]
             public bool IsLocked
             {
-                get { return this.Attributes._Contains("L");}
+                get { return this.FlagText._Contains("L");}
             }
             [JsonIgnore]
             public bool IbisOnly
             {
-                get { return this.Attributes._Contains("I"); }
+                get { return this.FlagText._Contains("I"); }
             }
             [JsonIgnore]
             public bool AllowDbNull

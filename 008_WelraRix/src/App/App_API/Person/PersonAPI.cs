@@ -174,7 +174,7 @@ namespace WelraRix.App.App_API.Person {
       DataTable dt = new DataTable(model.ObjectName);
       // Fields carrying the "X" attribute get no column, and the remaining columns appear in
       // ListOrder.
-      foreach(var field in model.Fields.Where(p => !p.Attributes._Contains("X")).OrderBy(p => p.ListOrder)) {
+      foreach(var field in model.Fields.Where(p => p.GridActive).OrderBy(p => p.ListOrder)) {
         var column = new DataColumn(field.FieldName,field.DataType);
         // MaxLength applies only to string columns; other data types have no length limit.
         if(field.DataType==typeof(string)) {

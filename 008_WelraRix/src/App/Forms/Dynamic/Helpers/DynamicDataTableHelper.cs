@@ -26,7 +26,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
             // Only fields with C in Attributes become columns, in ListOrder. With none, the table
             // holds only PrimaryKey. Duplicate FieldNames make Add throw.
             var lstColumns = model.Fields
-                .Where(p => p.Attributes._Contains("C"))
+                .Where(p => p.FlagText._Contains("C"))
                 .OrderBy(p => p.ListOrder);
             foreach (var column in lstColumns)
             {

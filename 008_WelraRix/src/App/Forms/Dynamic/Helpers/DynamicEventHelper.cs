@@ -392,7 +392,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 		{
 			// PrimaryKey is skipped, so a row that already exists keeps its own key, and so is a
 			// field flagged "V", which the server does not send, so it keeps the value the form gave it.
-			foreach (var fld in _DynamicFormModel.Fields.Where(p => !p.FieldName._Same("PrimaryKey", true) && !p.Attributes._Contains("V")))
+			foreach (var fld in _DynamicFormModel.Fields.Where(p => !p.FieldName._Same("PrimaryKey", true) && !p.FlagText._Contains("V")))
 			{
 				if (dt.Columns.Contains(fld.FieldName))
 				{

@@ -60,7 +60,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
             if(labelHeader != null)
             {
                 // active text
-                labelHeader.Tag = model.Fields.Where(p => p.GridActive && p.Attributes._Contains("T")).FirstOrDefault();
+                labelHeader.Tag = model.Fields.Where(p => p.GridActive && p.FlagText._Contains("T")).FirstOrDefault();
             }
 
             LayoutControlGroup lastGroup = null;
@@ -361,7 +361,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
                 {
                     // "L" in Attributes locks the field. Add forms skip this so that every field
                     // stays editable when a new record is entered.
-                    ctrl.Enabled = !fieldDef.Attributes._Contains("L");
+                    ctrl.Enabled = !fieldDef.IsLocked;
                 }
                 layoutParent.Controls.Add(ctrl);
 
@@ -371,7 +371,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
                 {
                     if (!asAddForm)
                     {
-                        ctrl2.Enabled = !fieldDef.Attributes._Contains("L");
+                        ctrl2.Enabled = !fieldDef.IsLocked;
                     }
                     layoutParent.Controls.Add(ctrl2);
                     AddControlToPannel(layoutParent, containerControl, ctrl2, fieldDef, "Time", asAddForm);
