@@ -18,8 +18,9 @@ namespace WelraRix.App.App_API.Stock
             // The second argument is 0 here but 60 in the other two fetches; its meaning lies in
             // GetAsync's overload.
             var resp = await App_Session.HttpClientDbApi.GetAsync(url, 0);
-            // The status code is never checked, so an error response still goes to
+            // An error status throws here, so an error response never goes to
             // deserialization.
+            resp.EnsureSuccessStatusCode();
             var result = await resp.Content
                             .ReadAsAsync<RetailPurchase>();
             return result;
@@ -29,6 +30,7 @@ namespace WelraRix.App.App_API.Stock
         {
             var url = String.Format("app/stock/RetailAdjustment?id=" + pk);
             var resp = await App_Session.HttpClientDbApi.GetAsync(url, 60);
+            resp.EnsureSuccessStatusCode();
             var result = await resp.Content
                             .ReadAsAsync<RetailAdjustment>();
             return result;
@@ -38,6 +40,7 @@ namespace WelraRix.App.App_API.Stock
         {
             var url = String.Format("app/stock/RetailTransfer?id=" + pk);
             var resp = await App_Session.HttpClientDbApi.GetAsync(url, 60);
+            resp.EnsureSuccessStatusCode();
             var result = await resp.Content
                             .ReadAsAsync<RetailTransfer>();
             return result;
