@@ -16,10 +16,11 @@ namespace WelraRix.App.App_API.TextMessage
             // The enum goes into the query by its name, e.g. type=BookingConfirmation.
             string path = $"app/textmessage/templates?type={templateType}";
 
-            // The GET methods here do not call CheckHttpResponse, so a failure status reaches the
-            // JSON read directly.
+            // The GET methods here call CheckHttpResponse, so a failure status throws before the
+            // JSON read.
             var response = await App_Session.HttpClientDbApi.GetAsync(path);
 
+            await CheckHttpResponse(response);
             List<TextMessageTemplate> templates = await response.Content.ReadAsAsync<List<TextMessageTemplate>>();
             return templates;
         }
@@ -29,6 +30,7 @@ namespace WelraRix.App.App_API.TextMessage
             string path = $"app/textmessage/messages/bookingconfirmation?bookID={bookID}";
             var response = await App_Session.HttpClientDbApi.GetAsync(path);
 
+            await CheckHttpResponse(response);
             List <TextMessageDetail> details = await response.Content.ReadAsAsync<List<TextMessageDetail>>();
             return details;
         }
@@ -41,6 +43,7 @@ namespace WelraRix.App.App_API.TextMessage
             string path = $"app/textmessage/messages/bookingconfirmationII?bookID={bookID}&personName={Uri.EscapeDataString(personName ?? "")}&phoneNumber={Uri.EscapeDataString(phoneNumber ?? "")}";
             var response = await App_Session.HttpClientDbApi.GetAsync(path);
 
+            await CheckHttpResponse(response);
             List<TextMessageDetail> details = await response.Content.ReadAsAsync<List<TextMessageDetail>>();
             return details;
         }
@@ -53,6 +56,7 @@ namespace WelraRix.App.App_API.TextMessage
             string path = $"app/textmessage/phonedetails?bookIdCSV={formatted_BookIDs}";
             var response = await App_Session.HttpClientDbApi.GetAsync(path);
 
+            await CheckHttpResponse(response);
             List<CommunicationDetail> details = await response.Content.ReadAsAsync<List<CommunicationDetail>>();
             return details;
         }
