@@ -71,8 +71,8 @@ namespace WelraRix.App.Cache {
                                 object val = dRow[column.ColumnName];
                                 if (column.DataType.Equals(typeof(Boolean))) {
                                     // Booleans go in as 1 or 0; a DBNull value in a boolean column
-                                    // throws on the cast.
-                                    int transformat = ((bool)val == true) ? 1 : 0;
+                                    // is passed on as DBNull.
+                                    object transformat = (val == DBNull.Value) ? (object)DBNull.Value : (((bool)val == true) ? 1 : 0);
                                     SqlCeParameter paramDate = new SqlCeParameter("@" + column.ColumnName, transformat);
                                     cmd1.Parameters.Add(paramDate);
                                 }
