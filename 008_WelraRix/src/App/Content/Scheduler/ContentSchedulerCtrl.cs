@@ -1366,7 +1366,7 @@ namespace WelraRix.App.Content.Scheduler
 
         private void Scheduler_SelectionChanged(object sender, EventArgs e)
         {
-            var item = Scheduler.SelectedAppointments.FirstOrDefault().GetSourceObject(schedulerStorage);
+            var item = Scheduler.SelectedAppointments.FirstOrDefault()?.GetSourceObject(schedulerStorage);
             var booking = GetBooking(item);
             var note = GetSchedulerNote(item);
 
