@@ -166,7 +166,7 @@ namespace WelraRix.App.Data.Operations
                 var zone = new AircraftZone(this);
                 // Double.Parse throws on a non-numeric arm and follows the current culture's
                 // decimal separator.
-                zone.ArmLength = Double.Parse(cog);
+                zone.ArmLength = ConvertLength(Double.Parse(cog));
                 zone.ZoneID = field;
                 zone.Items = new List<ZoneItem>();
                 Zones.Add(zone);
@@ -204,7 +204,7 @@ namespace WelraRix.App.Data.Operations
             // Converts a pounds input to kg, so it divides by Lbs_Per_Kg; e.g. 2000 lb becomes
             // about 907 kg.
             if (InputUnit == UnitOfMeasure.Imperial)
-                return num * Lbs_Per_Kg;
+                return num / Lbs_Per_Kg;
 
             return num;
         }
@@ -217,7 +217,7 @@ namespace WelraRix.App.Data.Operations
             // Converts an inches input to metres by dividing by Inches_Per_Metre; e.g. 138.6 in
             // becomes about 3.521 m.
             if (InputUnit == UnitOfMeasure.Imperial)
-                return num * Inches_Per_Metre;
+                return num / Inches_Per_Metre;
 
 
             return num;
