@@ -625,6 +625,7 @@ namespace WelraRix.App.Forms.Aviation
             {
                 string content = $"{msg}.{Environment.NewLine}{Environment.NewLine}<b>No changes have been saved.</b>";
                 NxDialogExtra.Critical(this, content, "Invalid Setting");
+                ok = false;
             }
 
             return ok;
