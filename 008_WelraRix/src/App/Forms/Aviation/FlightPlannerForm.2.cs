@@ -487,7 +487,9 @@ namespace WelraRix.App.Forms.Aviation
 
                 // ask for a list of flight passengers that are part of the same group
 
-                var idList = FlightConfigIDsForGroupName(flightConfig.Grouping);
+                var idList = flightConfig.Grouping.Empty()
+                    ? new List<int> { flightConfig.Fk_FlightConfig }
+                    : FlightConfigIDsForGroupName(flightConfig.Grouping);
 
                 // pass the ids off therefore api gets deletion
 
