@@ -76,6 +76,11 @@ namespace WelraRix.App.Forms.Aviation
                 endCol = colR_Weigth;
             }
 
+            if (_DragDropFlightConfig == null || startCol == null || endCol == null)
+            {
+                e.Cancel = true;
+                return;
+            }
             // A slot with Fk_TourBookGuide of 0 holds nothing to move, so the drag is cancelled;
             // the preview is still built below.
             e.Cancel = _DragDropFlightConfig.Fk_TourBookGuide == 0;
