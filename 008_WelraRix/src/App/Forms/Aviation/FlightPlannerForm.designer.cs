@@ -1293,7 +1293,7 @@ namespace WelraRix.App.Forms.Aviation
             // colProdDateTime
             // 
             this.colProdDateTime.Caption = "Time";
-            this.colProdDateTime.DisplayFormat.FormatString = "hh:mm";
+            this.colProdDateTime.DisplayFormat.FormatString = "HH:mm";
             this.colProdDateTime.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.colProdDateTime.FieldName = "ProdDateTime";
             this.colProdDateTime.GroupFormat.FormatString = "HH:mm";
