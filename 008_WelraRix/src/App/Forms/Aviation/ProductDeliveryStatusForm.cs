@@ -134,9 +134,10 @@ namespace WelraRix.App.Forms.Aviation
 
         private async void AllDnjButton_Click(object sender, EventArgs e)
         {
-            // Assumes the data source is the List<PersonFlight> bound in Shown; the loop sends one
+            // Does nothing until Shown has bound the List<PersonFlight>; the loop sends one
             // request per person, in order, awaiting each.
             var people = PeopleGrid.DataSource as List<PersonFlight>;
+            if (people == null) return;
             using (new HourGlassII())
             {
                 foreach (PersonFlight personFlight in people)
