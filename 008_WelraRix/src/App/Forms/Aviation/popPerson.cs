@@ -36,48 +36,55 @@ namespace WelraRix.App.Forms.Aviation
 
         /// <summary>
         /// Runs after the form is visible, so the dialog opens empty and fills once the three
-        /// awaited calls return in sequence. As async void, an exception from any call is not
-        /// caught here.
+        /// awaited calls return in sequence. Any exception while loading is caught and shown
+        /// in a message box.
         /// </summary>
         private async void PopPerson_Shown(object sender, EventArgs e)
         {
-            var _Person = await _PersonAPI.Get_Person(_Fk_Person);
-            var _PersonDetails = await _PersonAPI.Get_Details(_Fk_Person);
-            var _PersonQuestions = await _PersonAPI.Get_Questions();
-
-            PersonBS.DataSource = _Person;
-
-
-            // Drops the designer's placeholder rows so only fetched details appear.
-            DetailVGrid.Rows.Clear();
-            foreach (var dtl in _PersonDetails.OrderBy(p=>p.Code))
+            try
             {
-                var row = new EditorRow();
-                row.Name = $"rowDetail{dtl.Code}";
-                var question = _PersonQuestions.Where(p => p.Code._SameTim(dtl.Code)).FirstOrDefault();
-                if(question != null)
+                var _Person = await _PersonAPI.Get_Person(_Fk_Person);
+                var _PersonDetails = await _PersonAPI.Get_Details(_Fk_Person);
+                var _PersonQuestions = await _PersonAPI.Get_Questions();
+
+                PersonBS.DataSource = _Person;
+
+
+                // Drops the designer's placeholder rows so only fetched details appear.
+                DetailVGrid.Rows.Clear();
+                foreach (var dtl in _PersonDetails.OrderBy(p=>p.Code))
                 {
-                    // Uses the question text as caption, falling back to the code; with no
-                    // matching question the caption stays unset.
-                    row.Properties.Caption = StringEx.FirstWithValue(question.Question, dtl.Code);
+                    var row = new EditorRow();
+                    row.Name = $"rowDetail{dtl.Code}";
+                    var question = _PersonQuestions.Where(p => p.Code._SameTim(dtl.Code)).FirstOrDefault();
+                    if(question != null)
+                    {
+                        // Uses the question text as caption, falling back to the code; with no
+                        // matching question the caption stays unset.
+                        row.Properties.Caption = StringEx.FirstWithValue(question.Question, dtl.Code);
+                    }
+                    if (dtl.Value.IsIsoDate())
+                    {
+                        // Parse uses the current culture, shown e.g. as "Tue 3 Mar 2020".
+                        var date = DateTime.Parse(dtl.Value);
+                        row.Properties.Value = date.ToString("ddd d MMM yyyy");
+                    }
+                    else
+                    {
+                        row.Properties.Value = dtl.Value;
+                    }
+                    if(dtl.Alert)
+                    {
+                        row.AppearanceCell.BackColor = Color.LightSalmon;
+                        row.AppearanceCell.Options.UseBackColor = true;
+                    }
+                    row.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+                    DetailVGrid.Rows.Add(row);
                 }
-                if (dtl.Value.IsIsoDate())
-                {
-                    // Parse uses the current culture, shown e.g. as "Tue 3 Mar 2020".
-                    var date = DateTime.Parse(dtl.Value);
-                    row.Properties.Value = date.ToString("ddd d MMM yyyy");
-                }
-                else
-                {
-                    row.Properties.Value = dtl.Value;
-                }
-                if(dtl.Alert)
-                {
-                    row.AppearanceCell.BackColor = Color.LightSalmon;
-                    row.AppearanceCell.Options.UseBackColor = true;
-                }
-                row.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-                DetailVGrid.Rows.Add(row);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message, "Person not loaded");
             }
         }
 
