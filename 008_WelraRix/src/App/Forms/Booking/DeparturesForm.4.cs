@@ -22,8 +22,20 @@ namespace WelraRix.App.Forms.Booking
             {
                 // The tab controls may only be read and refreshed on the UI thread, so a call from
                 // another thread is passed to the form's thread and runs this method again there.
+                // An error there is shown as the form thread's errors are, not thrown back to the
+                // calling thread, where nothing would catch it.
                 if (InvokeRequired)
-                    Invoke(new Action(() => RefreshSelectedTab()));
+                    await (Task)Invoke(new Func<Task>(async () =>
+                    {
+                        try
+                        {
+                            await RefreshSelectedTab();
+                        }
+                        catch (Exception ex)
+                        {
+                            System.Windows.Forms.Application.OnThreadException(ex);
+                        }
+                    }));
                 else
                 {
                     // Tabs are compared by reference. If the open tab is none of the three below,
