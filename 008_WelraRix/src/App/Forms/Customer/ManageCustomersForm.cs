@@ -774,6 +774,7 @@ namespace WelraRix.App.Forms.Customer
             {
                 NxDialogExtra.Critical(this, "The customer could not be saved. \r\n\r\n" + obj.Error, "Error Saving Customer");
                 LoadCustomer(obj.ID);
+                Saved = false;
             }
             this.SetInformationLabel("");
             return Saved;
