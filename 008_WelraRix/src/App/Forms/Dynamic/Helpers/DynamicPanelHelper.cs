@@ -375,10 +375,9 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
                     }
                     layoutParent.Controls.Add(ctrl2);
                     AddControlToPannel(layoutParent, containerControl, ctrl2, fieldDef, "Time", asAddForm);
-                    // The second pair carries ctrl, the date editor, not ctrl2, so a "datetime"
-                    // field yields two pairs for the same date control and none for the time
-                    // editor.
-                    result.Add(new BoundPair() { Control = ctrl, FieldDef = fieldDef });
+                    // The second pair carries ctrl2, the time editor, so a "datetime" field
+                    // yields one pair for the date control and one for the time editor.
+                    result.Add(new BoundPair() { Control = ctrl2, FieldDef = fieldDef });
                 }
             }
             return result;
