@@ -192,7 +192,7 @@ namespace WelraRix.App.Forms.Dynamic
             var opDef = App.Session.LoadSetting(new Defaults());
             // A saved service ID of 0 means no default has been saved yet, so the first service by
             // name is used.
-            if (opDef.SelectedServiceID != 0)
+            if (opDef.SelectedServiceID != 0 && list.Any(p => p.Fk_Service == opDef.SelectedServiceID))
                 listServices.EditValue = opDef.SelectedServiceID;
             else
                 listServices.EditValue = list.First().Fk_Service; // default to first service if no default 
@@ -386,7 +386,7 @@ namespace WelraRix.App.Forms.Dynamic
                 if (tourbookingID > 0)
                 {
                     var status = _bookingServices.Where(p => p.Fk_TourBooking == tourbookingID).FirstOrDefault().BookStatusE;
-                    if (status.Value == BookStatusChecked)
+                    if (status == BookStatusChecked)
                         e.Appearance.BackColor = Color.LightGreen;
                     else
                         e.Appearance.BackColor = Color.LightCoral;
