@@ -293,9 +293,9 @@ namespace WelraRix.App.Forms.Dynamic
 					string value = currentValue.ToString();
 					// Dates are sent as date-only ISO text and booleans as "Yes"/"No".
 					// DisplayPerson reads them back through ToDateTimeDB and ToBool.
-					if(col.DataType == typeof(DateTime))
+					if(col.DataType == typeof(DateTime) && currentValue != DBNull.Value)
 						value = ((DateTime) currentValue)._ToIsoFormatDateOnly();
-					else if(col.DataType == typeof(bool))
+					else if(col.DataType == typeof(bool) && currentValue != DBNull.Value)
 						value = ((bool) currentValue) ? "Yes" : "No";
 
 					details.Add(new PersonDetail { Code = col.ColumnName, Value = value });
@@ -455,6 +455,8 @@ namespace WelraRix.App.Forms.Dynamic
 
 			// Pending detail edits are offered for saving before leaving for the booking screen.
 			await this.CheckSaveDetails().ConfigureAwait(true);
+			if(drv.Row["PrimaryKey"] == DBNull.Value || (int) drv.Row["PrimaryKey"] < 0)
+				return;
 			int pk_Customer = (int) drv.Row["PrimaryKey"];
 			Customer customer = await this._PersonAPI.Get_Customer(pk_Customer).ConfigureAwait(true);
 
