@@ -25,7 +25,17 @@ namespace DevExpress.DataAccess.Excel
         public string WorksheetName { get; set; }
     }
 
-    public class ExcelSourceOptions
+    public abstract class ExcelSourceOptionsBase
+    {
+        public bool UseFirstRowAsHeader { get; set; } = true;
+        public bool SkipEmptyRows { get; set; } = true;
+    }
+
+    public class CsvSourceOptions : ExcelSourceOptionsBase
+    {
+    }
+
+    public class ExcelSourceOptions : ExcelSourceOptionsBase
     {
         public ExcelSourceOptions()
             : this(new ExcelWorksheetSettings())
@@ -38,8 +48,6 @@ namespace DevExpress.DataAccess.Excel
         }
 
         public ExcelWorksheetSettings ImportSettings { get; set; }
-        public bool UseFirstRowAsHeader { get; set; } = true;
-        public bool SkipEmptyRows { get; set; } = true;
         public bool SkipHiddenRows { get; set; } = true;
         public bool SkipHiddenColumns { get; set; } = true;
     }
@@ -49,7 +57,7 @@ namespace DevExpress.DataAccess.Excel
         private ViewRowList rows = new ViewRowList(new string[0], new Type[0]);
 
         public string FileName { get; set; }
-        public ExcelSourceOptions SourceOptions { get; set; } = new ExcelSourceOptions();
+        public ExcelSourceOptionsBase SourceOptions { get; set; } = new ExcelSourceOptions();
         public string Name { get; set; }
 
         public bool ContainsListCollection
@@ -62,11 +70,13 @@ namespace DevExpress.DataAccess.Excel
             return rows;
         }
 
-        // Reads the worksheet the options name (or the first one) from FileName; a .csv file has only one.
+        // Reads the worksheet the options name (or the first one) from FileName; a .csv file has only one
+        // (CsvSourceOptions are for it).
         public void Fill()
         {
             var options = SourceOptions ?? new ExcelSourceOptions();
-            string sheet = options.ImportSettings?.WorksheetName;
+            var excel = options as ExcelSourceOptions;
+            string sheet = excel?.ImportSettings?.WorksheetName;
             var raw = new List<object[]>();
             bool csv = string.Equals(Path.GetExtension(FileName), ".csv", StringComparison.OrdinalIgnoreCase);
             using (var stream = File.Open(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
@@ -80,7 +90,7 @@ namespace DevExpress.DataAccess.Excel
                         found = true;
                         while (reader.Read())
                         {
-                            if (options.SkipHiddenRows && reader.RowHeight == 0)
+                            if (excel != null && excel.SkipHiddenRows && reader.RowHeight == 0)
                             {
                                 continue;
                             }

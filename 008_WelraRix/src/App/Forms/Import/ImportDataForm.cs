@@ -179,15 +179,28 @@ namespace WelraRix.App.Forms.Import
 
 				ExcelDataSource excelDataSource = new ExcelDataSource ();
 				excelDataSource.FileName = ofd.FileName;
-				// Only a worksheet named "Sheet1" is read, with its first row used as headers.
-				// Hidden and empty rows are kept so that row indices stay aligned with the sheet.
-				var worksheetSettings = new ExcelWorksheetSettings ("Sheet1");
-				var sourceOptions = new ExcelSourceOptions (worksheetSettings);
-				sourceOptions.UseFirstRowAsHeader = true;
-				sourceOptions.SkipHiddenRows = false;
-				sourceOptions.SkipEmptyRows = false;
-				excelDataSource.SourceOptions = sourceOptions;
-				excelDataSource.Fill ();
+				// A CSV file is read with CSV options; from a workbook only a worksheet named "Sheet1" is
+				// read. The first row is used as headers, and hidden and empty rows are kept so that row
+				// indices stay aligned with the sheet. A file that cannot be read leaves the grid empty.
+				if (string.Equals (System.IO.Path.GetExtension (ofd.FileName), ".csv", StringComparison.OrdinalIgnoreCase)) {
+					var csvOptions = new CsvSourceOptions ();
+					csvOptions.UseFirstRowAsHeader = true;
+					csvOptions.SkipEmptyRows = false;
+					excelDataSource.SourceOptions = csvOptions;
+				} else {
+					var worksheetSettings = new ExcelWorksheetSettings ("Sheet1");
+					var sourceOptions = new ExcelSourceOptions (worksheetSettings);
+					sourceOptions.UseFirstRowAsHeader = true;
+					sourceOptions.SkipHiddenRows = false;
+					sourceOptions.SkipEmptyRows = false;
+					excelDataSource.SourceOptions = sourceOptions;
+				}
+				try {
+					excelDataSource.Fill ();
+				} catch (Exception ex) {
+					MessageBox.Show ("The file could not be loaded:\r\n\r\n" + ex.Message);
+					return;
+				}
 
 				BsRawData.DataSource = excelDataSource;
 
