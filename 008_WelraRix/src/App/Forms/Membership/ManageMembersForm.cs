@@ -68,6 +68,7 @@ namespace WelraRix.App.Forms.Membership
 		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
 		int _StatusActive = 100;
 		int _StatusAll = -100;
+		int _RefreshVersion = 0;
 
 		public ManageMembersForm()
 		{
@@ -226,7 +227,8 @@ namespace WelraRix.App.Forms.Membership
 		private async void MailMergeBtn_Click(object sender, EventArgs e)
 		{
 			// Only rows ticked through the Selected checkbox column are passed to the mail merge.
-			var dataList = (List<MembershipBO.PersonMembershipEx>)SearchBS.DataSource;
+			var dataList = SearchBS.DataSource as List<MembershipBO.PersonMembershipEx>;
+			if (dataList == null) { return; }
 			var poke = new DocEditorForm.Poke_Membership()
 			{
 				Fk_PersonMemberships = dataList.Where(p => p.Selected).Select(p => p.Fk_PersonMembership).ToList(),
@@ -251,7 +253,10 @@ namespace WelraRix.App.Forms.Membership
 			{
 				status = s.Key;
 			}
+			var version = ++_RefreshVersion;
 			var data = await _MembershipAPI.Get_Search_Owners(fk_Membership, status, SearchText.Text);
+			// Only the most recently started search updates the grid and summary.
+			if (version != _RefreshVersion) { return; }
 			SearchBS.DataSource = data;
 			// Counts are grouped on the returned rows, so they reflect the current filter; for
 			// example two Active rows and one Lapsed give "Active=2, Lapsed=1".
@@ -282,9 +287,9 @@ namespace WelraRix.App.Forms.Membership
 		{
 			var menu = (DXMenuItem)sender;
 			var fk_EmailTemplate = (int)menu.Tag;
-			// SearchBS.DataSource is a list after RefreshData, so this cast assumes at least one
-			// refresh has completed.
-			var membershipEx = (List<MembershipBO.PersonMembershipEx>)SearchBS.DataSource;
+			// SearchBS.DataSource is a list only once a search has completed; before that nothing is sent.
+			var membershipEx = SearchBS.DataSource as List<MembershipBO.PersonMembershipEx>;
+			if (membershipEx == null) { return; }
 			var fk_PersonMemberships = membershipEx.Where(p => p.Selected)
 				.Select(p => p.Fk_PersonMembership).ToList();
 
