@@ -32,13 +32,16 @@ namespace WelraRix.App.Forms.Membership
         
         private MembershipBO.Membership       _Membership;
         private MembershipBO.PersonMembership _PersonMembership;
+
+        private GridColumn _ColRemoveAdult;
+        private GridColumn _ColRemoveChild;
        
         public MembershipSetupForm()
         {
             InitializeComponent();
 
-            GridColumn colRemoveAdult = GridAdults._AddHyperlinkColumn("Remove");
-            GridColumn colRemoveChild = GridChildren._AddHyperlinkColumn("Remove");
+            GridColumn colRemoveAdult = _ColRemoveAdult = GridAdults._AddHyperlinkColumn("Remove");
+            GridColumn colRemoveChild = _ColRemoveChild = GridChildren._AddHyperlinkColumn("Remove");
 
             // This chained assignment sets both Remove columns to a width of 60.
             colRemoveAdult.Width = 
@@ -56,7 +59,7 @@ namespace WelraRix.App.Forms.Membership
             // is deleted.
             var row  = view.GetRow(hf.RowHandle) as MembershipBO.PersonMembershipPerson;
 
-            if (row != null)
+            if (row != null && (hf.Column == _ColRemoveAdult || hf.Column == _ColRemoveChild))
             {
                 await _MembershipAPI.Delete_Relationship(row.Fk_Person, row.Fk_PersonMembership);
                 
