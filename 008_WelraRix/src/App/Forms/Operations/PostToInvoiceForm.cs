@@ -82,14 +82,14 @@ namespace WelraRix.App.Forms.Operations
         /// <summary>
         /// Required for receiving commands from other forms
         /// </summary>
-        public void ExecuteMethod(System.Windows.Forms.Form sender, string targetForm, string paramData, object data)
+        public async void ExecuteMethod(System.Windows.Forms.Form sender, string targetForm, string paramData, object data)
         {
             // Data must be the booking key as an int. Other values fail the cast before anything
             // loads.
             if (paramData._Same("LoadBooking", true))
             {
                 Pk_TourBooking = (int)data;
-                LoadBooking("", "", true);
+                await LoadBooking("", "", true);
             }
         }
         #endregion
@@ -167,13 +167,13 @@ namespace WelraRix.App.Forms.Operations
             numDebit.Enabled = txtDebtor.Enabled = chkDebit.Checked;
         }
 
-        private void dlbAccount_EditValueChanged(object sender, EventArgs e)
+        private async void dlbAccount_EditValueChanged(object sender, EventArgs e)
         {
             // A cleared or non-account selection is ignored. Otherwise the booking is recalculated
             // with that account's code and commission.
             Account account = this.dlbAccount._Selected as Account;
             if (account != null)
-                LoadBooking(account.AccountCode, account.Commission, false);
+                await LoadBooking(account.AccountCode, account.Commission, false);
         }
 
         private void Form_SavePosition(object sender, EventArgs e)
@@ -241,12 +241,12 @@ namespace WelraRix.App.Forms.Operations
                 var debtor = _BookAccountDTO.Postings.Where(p => p.DetailTypeE == (int)TourBooking.eBookingAccountDetail.Debtor).FirstOrDefault();
                 txtDebtor.EditValue = debtor?.Description;
                 numDebit.EditValue = debtor == null ? 0m : debtor.Amount;
-                chkDebit.Checked = debtor.Amount != 0m;
+                chkDebit.Checked = debtor != null && debtor.Amount != 0m;
                 // Commission
                 var commission = _BookAccountDTO.Postings.Where(p => p.DetailTypeE == (int)TourBooking.eBookingAccountDetail.Commission).FirstOrDefault();
                 txtCommission.EditValue = commission == null ? null : commission.Description;
                 numCommission.EditValue = commission == null ? 0m : commission.Amount;
-                chkCommission.Checked = commission.Amount != 0m;
+                chkCommission.Checked = commission != null && commission.Amount != 0m;
 
                 // Special figures
                 BookingValue = _BookAccountDTO.BookingValue;
@@ -303,8 +303,8 @@ namespace WelraRix.App.Forms.Operations
         {
             
             var header = _BookAccountDTO.Postings.Where(p => p.DetailTypeE == (int)TourBooking.eBookingAccountDetail.Header).FirstOrDefault();
-            var debtor = _BookAccountDTO.Postings.Where(p => p.DetailTypeE == (int)TourBooking.eBookingAccountDetail.Debtor).FirstOrDefault();
-            var commission = _BookAccountDTO.Postings.Where(p => p.DetailTypeE == (int)TourBooking.eBookingAccountDetail.Commission).FirstOrDefault();
+            var debtor = _BookAccountDTO.Postings.Where(p => p.DetailTypeE == (int)TourBooking.eBookingAccountDetail.Debtor).FirstOrDefault() ?? new BookAccountDTO.Posting();
+            var commission = _BookAccountDTO.Postings.Where(p => p.DetailTypeE == (int)TourBooking.eBookingAccountDetail.Commission).FirstOrDefault() ?? new BookAccountDTO.Posting();
             switch (saleType)
             {
                 case TourBooking.eSaleType.AgentAll:
@@ -332,12 +332,12 @@ namespace WelraRix.App.Forms.Operations
         private TourBooking.eSaleType SaleType => (TourBooking.eSaleType)((WelraRix.Base.Classes.EnumNameValuePair)dlbSaleType._Selected).Value;
         #endregion
 
-        private void btnRefresh_Click(object sender, EventArgs e)
+        private async void btnRefresh_Click(object sender, EventArgs e)
         {
             // Recalculates using the selected account and the rate typed in the commission rate
             // box, so a hand-edited rate takes effect here.
             Account account = (Account)dlbAccount._Selected;
-            LoadBooking(account.AccountCode, txtCommRate.Text);
+            await LoadBooking(account.AccountCode, txtCommRate.Text);
         }
 
         /// <summary>
