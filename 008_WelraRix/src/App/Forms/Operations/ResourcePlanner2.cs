@@ -242,6 +242,7 @@ namespace WelraRix.App.Forms.Operations
             }
             else
             {
+                var wasEdited = serviceResAvail._Edited;
                 // Single throws if the resource is missing from the cache or appears twice.
                 var serviceResource = App.Cache.DB.ServiceResource
                     .Where(p => p.PrimaryKey == serviceResAvail.Pk_ServiceResource)
@@ -256,9 +257,9 @@ namespace WelraRix.App.Forms.Operations
 
                 LoadPeopleOntoAircraft(_AirCraft);
 
-                // Loading a departure into the grid does not count as a user edit. Only later
-                // changes should light the Save button.
-                _AirCraft.ServiceResAvail._Edited = false;
+                // Loading a departure into the grid does not count as a user edit, so the flag
+                // keeps the value it had before loading. Only later changes should light the Save button.
+                _AirCraft.ServiceResAvail._Edited = wasEdited;
                 RefreshAircraft();
                 layoutGroupAirPlane.Enabled = true;
             }
@@ -367,7 +368,7 @@ namespace WelraRix.App.Forms.Operations
                     item.BookPersonObj.JumpMaster = "";
                     item.BookPersonObj.JumpMasterWeight = 0;
                     item.BookPersonObj._Edited = true;
-                    sourceZoneItem.AircraftZone.Items.Remove(item);
+                    item.AircraftZone.Items.Remove(item);
                 }
 
 
@@ -603,7 +604,7 @@ namespace WelraRix.App.Forms.Operations
                 dtObp.TourBookPersonID = bp.Pk_TourBookPerson;
                 dtObp.ServiceResAvailID = bp.Pk_ServiceResAvail;
                 dtObp.ResName = bp.ResName;
-                if (bp.Pk_ServiceResAvail > 0)
+                if (bp.Pk_ServiceResAvail != 0)
                 {
                     dtObp.ResManager = StringEx.Empty(bp.JumpMaster) ? "" :
                         "{0}, {1}kg".FormatEx(bp.JumpMaster, bp.JumpMasterWeight);
