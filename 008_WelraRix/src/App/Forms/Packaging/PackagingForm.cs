@@ -30,6 +30,7 @@ namespace WelraRix.App.Forms.Packaging
         Dictionary<int, List<ProductOption>> _DictComponentPricing = new Dictionary<int, List<ProductOption>>();
         private PackageConfig _PackageConfig;
         private bool _ComponentGridsConfigured;
+        private int _PricingLoadId;
 
         public PackagingForm() 
         {
@@ -172,6 +173,8 @@ namespace WelraRix.App.Forms.Packaging
             riLookupRemoteCode.Columns.Add(new LookUpColumnInfo("RemoteCode"));
             riLookupRemoteCode.Columns.Add(new LookUpColumnInfo("RetailPrice"));
             
+            if (option == null || !_DictComponentPricing.ContainsKey(option.Fk_PackageComponent))
+                return;
             var products = _DictComponentPricing[option.Fk_PackageComponent];
             riLookupRemoteCode.DataSource = products;
         }
@@ -232,14 +235,18 @@ namespace WelraRix.App.Forms.Packaging
         /// </summary>
         async Task LoadPricing(int fk_Package)
         {
+            int loadId = ++_PricingLoadId;
             List<PriceOption> options = await _PackageSetupAPI.Get_ProductPriceOptions(fk_Package);
             var uniqueComponents = options.Select(p => p.Fk_PackageComponent).Distinct().ToList();
-            _DictComponentPricing = new Dictionary<int, List<ProductOption>>();
+            var dictPricing = new Dictionary<int, List<ProductOption>>();
             foreach (var fk_PackageComponent in uniqueComponents)
             {
                 List<ProductOption> productOptions = await _PackageSetupAPI.Get_ProductPricing (fk_PackageComponent);
-                _DictComponentPricing.Add(fk_PackageComponent, productOptions);
+                dictPricing.Add(fk_PackageComponent, productOptions);
             }
+            if (loadId != _PricingLoadId)
+                return;
+            _DictComponentPricing = dictPricing;
 
             
 
@@ -319,25 +326,31 @@ namespace WelraRix.App.Forms.Packaging
             using (new HourGlassII())
             {
                 _BindingSource_Package.CurrentChanged -= _BindingSource_Package_CurrentChanged;
-                int pos = _BindingSource_Package.Position;
-                _BindingSource_Package.EndEdit();
-                await _DynamicEventHelper_Package.DoSave(_BindingSource_Package, showDialogues: true);
-                // Restores the position after the save so the same package stays focused and
-                // selected in the grid.
-                _BindingSource_Package.Position = pos;
-                GridViewPackages.FocusedRowHandle = _BindingSource_Package.IndexOf(_BindingSource_Package.Current);
-                GridViewPackages.SelectRow(GridViewPackages.FocusedRowHandle);
-                if (TabGroup.SelectedTabPage == TabComponents)
+                try
                 {
-                    await SaveComponents(fk_Package);
+                    int pos = _BindingSource_Package.Position;
+                    _BindingSource_Package.EndEdit();
+                    await _DynamicEventHelper_Package.DoSave(_BindingSource_Package, showDialogues: true);
+                    // Restores the position after the save so the same package stays focused and
+                    // selected in the grid.
+                    _BindingSource_Package.Position = pos;
+                    GridViewPackages.FocusedRowHandle = _BindingSource_Package.IndexOf(_BindingSource_Package.Current);
+                    GridViewPackages.SelectRow(GridViewPackages.FocusedRowHandle);
+                    if (TabGroup.SelectedTabPage == TabComponents)
+                    {
+                        await SaveComponents(fk_Package);
+                    }
+                    else if (TabGroup.SelectedTabPage == TabPricing )
+                    {
+                        await SavePricing(fk_Package);
+                    }
                 }
-                else if (TabGroup.SelectedTabPage == TabPricing )
+                finally
                 {
-                    await SavePricing(fk_Package);
+                    // Reattached before the final refresh, which reloads the panels from the server
+                    // after the save.
+                    _BindingSource_Package.CurrentChanged += _BindingSource_Package_CurrentChanged;
                 }
-                // Reattached before the final refresh, which reloads the panels from the server
-                // after the save.
-                _BindingSource_Package.CurrentChanged += _BindingSource_Package_CurrentChanged;
                 await RefreshRhPanels();
                 
             }
