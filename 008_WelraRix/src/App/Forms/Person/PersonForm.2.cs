@@ -301,7 +301,7 @@ namespace WelraRix.App.Forms.Person
                 await ShowPersonDetails(searchObj.Fk_Person);
                 // The underscore version of _EndsWith is a project extension and is used on
                 // purpose, as the existing note says.
-                if (hi.Column.Name._EndsWith("_UseThis")) // NB _EndsWith extension method NOT EndsWith
+                if (hi.Column != null && hi.Column.Name._EndsWith("_UseThis")) // NB _EndsWith extension method NOT EndsWith
                 {
                     var eventObj = new WelraRix.App.Forms.Pos.PosForm.Poke_MembershipLookup()
                     {
@@ -310,7 +310,7 @@ namespace WelraRix.App.Forms.Person
                     App.Forms.PokeForm(this, eNxForms.NxPos, eventObj, null, true, false);
 
                 }
-                else if (hi.Column.Name._EndsWith("_add"))
+                else if (hi.Column != null && hi.Column.Name._EndsWith("_add"))
                 {
                     //Get the membership
                     var mems = await _MembershipAPI.Get_Dataset_PersonMembership(searchObj.Fk_PersonMembership);
@@ -358,7 +358,7 @@ namespace WelraRix.App.Forms.Person
             if (rowObj is SearchChild childObj)
             {
                 await ShowPersonDetails(childObj.Fk_Person);
-                if (hi.Column.Name._EndsWith("_remove"))
+                if (hi.Column != null && hi.Column.Name._EndsWith("_remove"))
                 {
                     if (MessageBox.Show($"Remove {childObj.PersonFullName} from {childObj.Fk_PersonMembership}", "Change membership", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                     {
@@ -400,7 +400,7 @@ namespace WelraRix.App.Forms.Person
 
             if (retailItem != null)
             {
-                if (hitInfo.Column.FieldName._EndsWith("_add"))
+                if (hitInfo.Column != null && hitInfo.Column.FieldName._EndsWith("_add"))
                 {
                     // Extract necessary details from PersonCtrl and bsPersonSearch
                     string personName = PersonCtrl.FullName;
