@@ -345,6 +345,8 @@ namespace WelraRix.App.Forms.Person
             }
         }
 
+        private bool _MembershipsLoading;
+
         private async void VGridPerson_CustomDrawRowHeaderCell(object sender, CustomDrawRowHeaderCellEventArgs e)
         {
             string field = e.Row.Properties.FieldName;
@@ -362,7 +364,20 @@ namespace WelraRix.App.Forms.Person
             // The membership definitions are fetched once and cached for later header draws.
             if (_Memberships == null)
             {
-                _Memberships = await _MembershipAPI.Get_Memberships();
+                if (!_MembershipsLoading)
+                {
+                    _MembershipsLoading = true;
+                    try
+                    {
+                        _Memberships = await _MembershipAPI.Get_Memberships();
+                    }
+                    finally
+                    {
+                        _MembershipsLoading = false;
+                    }
+                    (sender as Control)?.Invalidate();
+                }
+                return;
             }
             var membership = _Memberships.Where(p => p.Fk_Membership == personMembership.Fk_Membership).FirstOrDefault();
             if (membership != null)
