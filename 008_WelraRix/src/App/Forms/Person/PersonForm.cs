@@ -211,6 +211,9 @@ namespace WelraRix.App.Forms.Person
 
             if(mem != null)
             {
+                // Pending edits to the membership shown are offered for saving before it is replaced.
+                this.bsPersonMembership.EndEdit();
+                await this.SaveMembershipData(true);
                 // The dynamic form is filtered by a "PrimaryKey=<id>" string built from the
                 // selected row's Fk_PersonMembership. For example, id 42 gives "PrimaryKey=42".
                 DataTable dt = await _DynamicFormAPI.Get_TableData(_PersonMembershipDFM, $"PrimaryKey={mem.Fk_PersonMembership}");
