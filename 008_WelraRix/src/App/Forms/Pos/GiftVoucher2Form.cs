@@ -27,6 +27,7 @@ namespace WelraRix.App.Forms.Pos
         private GridHelper_Hyperlink hyperlinkVoucher;
         private GridHelper_Hyperlink hyperlinkNote;
         private GridHelper_Hyperlink hyperlinkBalance;
+        private int _searchVersion;
 
         public GiftVoucher2Form()
             : base()
@@ -119,6 +120,7 @@ namespace WelraRix.App.Forms.Pos
         {
             // Ticks that were already queued after the timer was switched off are dropped here.
             if (!TimerRefresh.Enabled) return;
+            int version = ++_searchVersion;
             List<GiftVoucherBO.Search> list;
             if (this.TxtVoucher.Text._HasValue())
             {
@@ -138,6 +140,8 @@ namespace WelraRix.App.Forms.Pos
                 // sent as typed.
                 list = await _GiftVoucherAPI.Get_Search(TxtPurchaser.Text._Trim(), TxtRecipient.Text._Trim(), chkSearchClosed.Checked);
             }
+            // A reply from an older search is dropped once a newer search has started.
+            if (version != _searchVersion) return;
             BsGiftVoucher.DataSource = list;
 
         }
