@@ -28,6 +28,7 @@ namespace WelraRix.App.Forms.Pos
         /// </summary>
         PosAPI _PosAPI = new PosAPI(App_Session.HttpClientApi);
         int _currentRowHandle = -1;
+        int _loadVersion = 0;
 
         public GiftVoucherForm()
         {
@@ -306,7 +307,13 @@ namespace WelraRix.App.Forms.Pos
             // With no filter selected, nothing loads and the grid keeps its current data.
             if (fi != null)
             {
-               BsGiftVoucher.DataSource = await _PosAPI.Get_GiftVouchers(fi.MonthID);                         
+               int version = ++_loadVersion;
+               var vouchers = await _PosAPI.Get_GiftVouchers(fi.MonthID);
+               // Only the most recently started load may replace the grid data.
+               if (version == _loadVersion)
+               {
+                   BsGiftVoucher.DataSource = vouchers;
+               }
             }
         }
 
