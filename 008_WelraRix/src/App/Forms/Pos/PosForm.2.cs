@@ -152,8 +152,8 @@ namespace WelraRix.App.Forms.Pos
                 frm.ShowAsDialogue(Transaction.Balance, "Credit card payment", true);
                 if (frm.DialogResult == DialogResult.OK)
                 {
-                    // Any answer other than Cancel, including No, adds the payment.
-                    if (ShowYesNoMessage("Has the transaction been accepted ?", "Transaction OK") != DialogResult.Cancel)
+                    // Only a Yes answer adds the payment.
+                    if (ShowYesNoMessage("Has the transaction been accepted ?", "Transaction OK") == DialogResult.Yes)
                     {
                         Transaction.AddPayment(payType, frm.Amount, "");
                         RefreshDisplay();
