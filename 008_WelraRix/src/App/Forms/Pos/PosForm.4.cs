@@ -316,9 +316,9 @@ namespace WelraRix.App.Forms.Pos
                     {
                         DoVoucherScan(command);
                     }
-                    else
+                    else if (!command.Empty())
                     {
-                        var isEscaped = IsActionEscaped(command);
+                        var isEscaped = IsActionEscaped(instruction);
                         ProcessMembershipText(command, isEscaped);
                     }
                     break;
@@ -655,7 +655,7 @@ namespace WelraRix.App.Forms.Pos
 
                 if (newItem != null)
                 {
-                    newItem.Pk_Person = Pk_Person;
+                    if (Pk_Person != 0 || newItem.ItemType != RetailItem.eItemType.GiftVoucher) newItem.Pk_Person = Pk_Person;
                     newItem.VoucherReference = voucherReference;
 
                     if (newItem.Pk_Person == 0)
