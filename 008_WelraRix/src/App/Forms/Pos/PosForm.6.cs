@@ -337,9 +337,9 @@ namespace WelraRix.App.Forms.Pos
                 frm.ShowDialog();
                 if (frm.DialogResult == DialogResult.OK)
                 {
-                    // The result is not checked, so the payments go onto whichever transaction is
-                    // current if the new one could not be started.
-                    NewTransaction(PosTransaction.eTransactionType.TenderExchange);
+                    // Nothing is added or saved if the new transaction could not be started.
+                    if (!NewTransaction(PosTransaction.eTransactionType.TenderExchange))
+                        return;
                     Transaction.Status = PosTransaction.eStatus.AddingPayments;
                     // The same amount leaves the source pay type and enters the destination pay
                     // type, so a tender exchange of 20 adds -20 and +20 and nets to zero.
