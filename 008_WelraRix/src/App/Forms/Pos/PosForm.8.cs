@@ -293,10 +293,10 @@ namespace WelraRix.App.Forms.Pos
                     if (!decimal.TryParse(App.Session.SettingsMachine.POS_DisplayScaleOnSecondScreen, out scale))
                         scale = (decimal)1.0;
                     nxForm.StartPosition = FormStartPosition.Manual;
-                    // The scale multiplies the screen position as well as the size, so a scale of
-                    // 0.5 on a screen starting at x=1920 puts the form at x=960.
-                    nxForm.Left = Convert.ToInt32(otherScreen.Bounds.Left * scale);
-                    nxForm.Top = Convert.ToInt32(otherScreen.Bounds.Top * scale);
+                    // The scale applies to the size only; the form is placed at the top-left
+                    // corner of the other screen.
+                    nxForm.Left = otherScreen.Bounds.Left;
+                    nxForm.Top = otherScreen.Bounds.Top;
                     nxForm.Width = Convert.ToInt32(otherScreen.Bounds.Width * scale);
                     nxForm.Height = Convert.ToInt32(otherScreen.Bounds.Height * scale);
                     
