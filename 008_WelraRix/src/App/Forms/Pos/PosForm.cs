@@ -254,13 +254,13 @@ namespace WelraRix.App.Forms.Pos
             if (InDesignMode)
             {
                 Device device = DeviceInfo();
-                Location location = App.Cache.DB.Location.Single(l => l.PrimaryKey == device.Fk_Location);
+                Location location = device == null ? null : App.Cache.DB.Location.Single(l => l.PrimaryKey == device.Fk_Location);
 
                 string msg = string.Format("In design layout mode. Exit design mode to continue.{0}", Environment.NewLine);
 
                 if (buttonPanelBottom._InDesignMode)
                 {
-                    msg = string.Format("{0}All tills in '{1}' will be set to use the bottom panel layout.", msg, location.LocationName);
+                    msg = string.Format("{0}All tills in '{1}' will be set to use the bottom panel layout.", msg, location == null ? "" : location.LocationName);
                 }
 
                 if (buttonPanelRight._InDesignMode)
@@ -381,10 +381,14 @@ namespace WelraRix.App.Forms.Pos
 
                 using (new HourGlassII())
                 {
-                    // Returning here leaves PauseAppTimerChecks set and InEftposRecovery true, so
-                    // later calls return early with true.
+                    // Returning here clears PauseAppTimerChecks and InEftposRecovery first, so
+                    // later calls run recovery again.
                     if (!CheckLastEftposTransaction())
+                    {
+                        App.Root.PauseAppTimerChecks = false;
+                        InEftposRecovery = false;
                         return false;
+                    }
 
                     if (Transaction != null && Transaction.TransactionType != PosTransaction.eTransactionType.Invalid)
                     {
