@@ -247,6 +247,10 @@ namespace WelraRix.App.Forms.Pos
                 prop.Button.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
                 prop.Button.Appearance.TextOptions.HotkeyPrefix = DevExpress.Utils.HKeyPrefix.Show;
                 prop.Button.Appearance.Options.UseTextOptions = true;
+                // The spans are reset to 1 first, so a button keeps no span from an item shown
+                // earlier.
+                layoutPanel.SetColumnSpan(prop.Button, 1);
+                layoutPanel.SetRowSpan(prop.Button, 1);
 
                 // Find the Menu for this position
                 var itemAtRowCol = (from p in loadMenuLst
@@ -260,6 +264,7 @@ namespace WelraRix.App.Forms.Pos
                 if (prop.ID == 0 && !atRootMenu)
                 {
                     prop.ButtonType = ButtonProperties.ButtonTypeE.Back;
+                    prop.PosMenu = null;
                     prop.Button.Text = "<< Back";
                     prop.Button.ImageIndex = -1;
                 }
@@ -276,10 +281,6 @@ namespace WelraRix.App.Forms.Pos
                         prop.Button.Text = "&nbsp;&nbsp;&nbsp;<b>{0}</b>    {1}".FormatEx((itemAtRowCol.KeyCode ?? "").ToUpper(), itemAtRowCol.MenuCaption);
                     else
                         prop.Button.Text = itemAtRowCol.MenuCaption;
-                    // The spans are reset to 1 first, so a button keeps no span from an item shown
-                    // earlier.
-                    layoutPanel.SetColumnSpan(prop.Button, 1);
-                    layoutPanel.SetRowSpan(prop.Button, 1);
 
                     // Attempt to set the row and column header size on the button
                     if (itemAtRowCol.Size == PosMenu.eButtonSize.ExtraWide || itemAtRowCol.Size == PosMenu.eButtonSize.ExtraWideAndHigh)
@@ -415,7 +416,7 @@ namespace WelraRix.App.Forms.Pos
             var prop = btnPropList.Where(p => p.Button == (SimpleButton)sender).FirstOrDefault();
             if (prop == null)
                 return;
-            if (e.Button == System.Windows.Forms.MouseButtons.Left)
+            if (e.Button == System.Windows.Forms.MouseButtons.Left && !this._InDesignMode)
             {
                 if (prop.ButtonType == ButtonProperties.ButtonTypeE.Back)
                 {
