@@ -24,7 +24,7 @@ namespace WelraRix.App.Forms.Pos
 		public void ShowAsDialogue(decimal amount)
 		{
 			// Reset on every showing so a reused popup never returns amounts entered last time.
-			txtAmount.EditValue = 0;
+			txtAmount.EditValue = amount;
 			txtCash.EditValue = 0;
 
 
