@@ -95,10 +95,10 @@ namespace WelraRix.App.Forms.Pos
                 Fk_Account = row.Fk_Account ?? 0;
                 List<WelraRix.Server.Database.BusinessObjects.PosBO.TourCommission> toSettle = null;
                 // A row counts as outstanding while its settlement item is null or zero. If a row
-                // has both a person and an account, the account filter below replaces this list.
-                if (row.Fk_Person != null) toSettle = CommissionRecords.Where(p => p.Fk_Person == row.Fk_Person && p.Fk_PosTransItem_Settlement.NullOrZero()).ToList();
-                if (row.Fk_Account != null) toSettle = CommissionRecords.Where(p => p.Fk_Account == row.Fk_Account && p.Fk_PosTransItem_Settlement.NullOrZero()).ToList();
-                if (toSettle.Count > 0)
+                // has both a person and an account, the person's rows are used, as in the settlement.
+                if (Fk_Person != 0) toSettle = CommissionRecords.Where(p => p.Fk_Person == row.Fk_Person && p.Fk_PosTransItem_Settlement.NullOrZero()).ToList();
+                else if (Fk_Account != 0) toSettle = CommissionRecords.Where(p => p.Fk_Person.NullOrZero() && p.Fk_Account == row.Fk_Account && p.Fk_PosTransItem_Settlement.NullOrZero()).ToList();
+                if (toSettle != null && toSettle.Count > 0)
                 {
                     // The button total sums Amount, while Settle all sums Unsettled.
                     var amount = toSettle.Sum(p => p.Amount);
@@ -162,7 +162,7 @@ namespace WelraRix.App.Forms.Pos
             else if (fk_Account != 0)
             {
                 settle.Fk_Account = fk_Account;
-                settle.Fk_PosCommissions = CommissionRecords.Where(p => p.Fk_Account == fk_Account && p.Fk_PosTransItem_Settlement.NullOrZero()).Select(p => p.Fk_PosCommission).ToList();
+                settle.Fk_PosCommissions = CommissionRecords.Where(p => p.Fk_Person.NullOrZero() && p.Fk_Account == fk_Account && p.Fk_PosTransItem_Settlement.NullOrZero()).Select(p => p.Fk_PosCommission).ToList();
             }
             using (new WelraRix.App.Helpers.HourGlassII())
             {
@@ -180,7 +180,7 @@ namespace WelraRix.App.Forms.Pos
 
             var toSettle = new List<ToSettle>();
             // Rows are grouped by person here and by account below. A row carrying both ids
-            // therefore appears in both groups and in both totals.
+            // is grouped by its person only.
             foreach (var grp in data.Where(p => !p.Fk_Person.NullOrZero() && p.Fk_PosTransItem_Settlement.NullOrZero()).GroupBy(p => p.Fk_Person))
             {
                 var item = new ToSettle()
@@ -192,7 +192,7 @@ namespace WelraRix.App.Forms.Pos
                 };
                 toSettle.Add(item);
             }
-            foreach (var grp in data.Where(p => !p.Fk_Account.NullOrZero() && p.Fk_PosTransItem_Settlement.NullOrZero()).GroupBy(p => p.Fk_Account))
+            foreach (var grp in data.Where(p => p.Fk_Person.NullOrZero() && !p.Fk_Account.NullOrZero() && p.Fk_PosTransItem_Settlement.NullOrZero()).GroupBy(p => p.Fk_Account))
             {
                 var item = new ToSettle()
                 {
