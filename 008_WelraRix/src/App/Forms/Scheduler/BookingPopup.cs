@@ -233,6 +233,7 @@ namespace WelraRix.App.Forms.Scheduler {
 
         private void btnNewCustomer_Click(object sender, EventArgs e) {
             _bookingData.Booking.NxID_Person = "";
+            _bookingData.Booking.NxID_Customer = "";
             this.TxtFirstName.EditValue = "";
             this.TxtLastName.EditValue = "";
             this.TxtPhone.EditValue = "";
@@ -259,6 +260,8 @@ namespace WelraRix.App.Forms.Scheduler {
                 }
                 await UpdateFormCaption();
 
+            } catch (Exception ex) {
+                NxDialogExtra.Critical(this, "Problem saving booking: " + ex.Message, "Problem saving booking");
             }
  
         }
@@ -281,7 +284,11 @@ namespace WelraRix.App.Forms.Scheduler {
 
 
         private async void btnSave_Click(object sender, EventArgs e) {
-            var id = await SaveBooking();
+            try {
+                var id = await SaveBooking();
+            } catch (Exception ex) {
+                NxDialogExtra.Critical(this, "Problem saving booking: " + ex.Message, "Problem saving booking");
+            }
         }
 
         private async Task DoPersonSearch(string txt) {
@@ -392,7 +399,7 @@ namespace WelraRix.App.Forms.Scheduler {
             if (account == null) return;
             this.lstSaleType.EditValue = (int)SaleTypeFromAccountType(account.AccountSaleType);
             // Reload the pricing in case it has changed for the agent chosen.
-            await LoadPricing(account.Fk_Account);
+            await LoadPricing(account.Fk_Account, true);
         }
 
         private async Task<int> SaveBooking() {
@@ -448,6 +455,10 @@ namespace WelraRix.App.Forms.Scheduler {
                     _bookingData.Booking.NoCleaning = true;
                     savedBooking = await _SchedulerApi.Put_Booking(_bookingData);
                 }
+            }
+
+            if (savedBooking == null) {
+                return 0;
             }
 
             if (savedBooking.Booking.Fk_Booking == 0) {
@@ -545,9 +556,13 @@ namespace WelraRix.App.Forms.Scheduler {
             }
 
             this.ToPosOnClose = true;
-            var id = await SaveBooking();
-            if (id > 0) {
-                this.DialogResult = DialogResult.OK;
+            try {
+                var id = await SaveBooking();
+                if (id > 0) {
+                    this.DialogResult = DialogResult.OK;
+                }
+            } catch (Exception ex) {
+                NxDialogExtra.Critical(this, "Problem saving booking: " + ex.Message, "Problem saving booking");
             }
 
         }
@@ -650,7 +665,13 @@ namespace WelraRix.App.Forms.Scheduler {
             var emailAddress = this.TxtEmail.Text;
 
             if (emailAddress.IsEmailAddress()) {
-                var bookID = await SaveBooking();
+                int bookID;
+                try {
+                    bookID = await SaveBooking();
+                } catch (Exception ex) {
+                    NxDialogExtra.Critical(this, "Problem saving booking: " + ex.Message, "Problem saving booking");
+                    return;
+                }
                 if (bookID > 0) {
                     await _SchedulerApi.Post_Email_SendBookingConfirmation(bookID);
                     NxDialogExtra.Info(this, string.Format("An email has been sent to '{0}'.", emailAddress), "Email sent");
