@@ -35,9 +35,9 @@ namespace WelraRix.App.Forms.Scheduler
 
         public override string GetTimeDesignatorOnlyFormat(TimeRuler ruler)
         {
-            // "tt" is the AM/PM designator pattern, returned only when the ruler uses the client
-            // time zone.
-            return !ruler.UseClientTimeZone ? "mm" : "tt";
+            // 24-hour labels carry no AM/PM designator, whatever the ruler's time zone setting:
+            // the designator's place shows the minutes, as every other hour does.
+            return "mm";
         }
     }
 }
