@@ -20,6 +20,7 @@ namespace WelraRix.App.Forms.Scheduler
         private LayoutControl layoutControl1;
         private LayoutControlGroup Root;
         private SchedulerSetupAPI _api = new SchedulerSetupAPI();
+        private int _relationshipLoadVersion;
         private CheckedListBoxControl ResourceCheckList;
         private CheckedListBoxControl ManagerCheckList;
         private LayoutControlItem layoutControlManagers;
@@ -106,7 +107,7 @@ namespace WelraRix.App.Forms.Scheduler
 
             // Handlers are attached only after both lists have their data sources, so a click or
             // tick before loading finishes can't reach code that casts DataSource to a list.
-            ProductsTree.Click += ProductsTree_Click;
+            ProductsTree.FocusedNodeChanged += ProductsTree_Click;
             ManagerCheckList.ItemCheck += ChkManagers_ItemCheck;
             ResourceCheckList.ItemCheck += ChkResources_ItemCheck;
 
@@ -123,6 +124,7 @@ namespace WelraRix.App.Forms.Scheduler
         {
             // Both lists stay disabled while the relationships load, so a tick can't be saved
             // against the previous product's check states.
+            var version = ++_relationshipLoadVersion;
             layoutControlManagers.Enabled = false;
             layoutControlResources.Enabled = false;
 
@@ -136,6 +138,8 @@ namespace WelraRix.App.Forms.Scheduler
             // here.
             var managers = ManagerCheckList.DataSource as List<Manager>;
             var managerRelationships = await _api.Get_Relationship_ProductManager(product.Fk_Product);
+            if (version != _relationshipLoadVersion)
+                return;
             foreach (var mn in managers)
                 mn.Checked = managerRelationships.Any(p => p.Fk_SysUser == mn.Fk_SysUser && p.Active);
             ManagerCheckList.Refresh();
@@ -143,6 +147,8 @@ namespace WelraRix.App.Forms.Scheduler
 
             var resources = ResourceCheckList.DataSource as List<Resource>;
             var resourcesRelationships = await _api.Get_Relationship_ProductResource(product.Fk_Product);
+            if (version != _relationshipLoadVersion)
+                return;
             foreach (var res in resources)
                 res.Checked = resourcesRelationships.Any(p => p.Fk_Resource == res.Fk_Resource && p.Active);
             ResourceCheckList.Refresh();
