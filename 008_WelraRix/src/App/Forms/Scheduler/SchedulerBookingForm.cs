@@ -66,10 +66,9 @@ namespace WelraRix.App.Forms.Scheduler
 
             if (this.InvokeRequired)
             {
-                // A caller on another thread is re-run on the UI thread; Invoke returns once the
-                // async lambda reaches its first await, so the caller's task completes before the
-                // edit has finished loading.
-                this.Invoke(new Action(async () => await EditBooking(data)));
+                // A caller on another thread is re-run on the UI thread; the task returned there is
+                // awaited, so the caller's task completes once the edit has finished loading.
+                await (Task)this.Invoke(new Func<Task>(() => EditBooking(data)));
                 return;
             }
 
@@ -125,9 +124,9 @@ namespace WelraRix.App.Forms.Scheduler
         {
             if (this.InvokeRequired)
             {
-                // Same UI-thread hop as EditBooking; the caller's task completes before the new
+                // Same UI-thread hop as EditBooking; the caller's task completes once the new
                 // booking is built.
-                this.Invoke(new Action(async () => await PokeNewBooking(data)));
+                await (Task)this.Invoke(new Func<Task>(() => PokeNewBooking(data)));
                 return;
             }
 
