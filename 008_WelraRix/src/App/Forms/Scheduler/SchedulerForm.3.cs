@@ -303,9 +303,8 @@ namespace WelraRix.App.Forms.Scheduler
 
             if (booking == null) // row isn't bundled
                 return;
-            // Zero passes this check, while the availability handler treats zero as a non-booking
-            // row.
-            if (booking.AppointmentId < 0) // row isn't booking
+            // Zero or less is a non-booking row, as in the availability handler.
+            if (booking.AppointmentId <= 0) // row isn't booking
                 return;
 
             // Editability is judged on the booking's stored start, not the dropped time.
@@ -397,6 +396,8 @@ namespace WelraRix.App.Forms.Scheduler
         private async void SchedulerControl_AppointmentResized(object sender, AppointmentResizeEventArgs e)
         {
             var row = ((IPersistentObject)e.EditedAppointment).GetRow(SchedulerData) as SchedulerItem;
+            if (row == null)
+                return;
 
             if (!this.CheckingBookingEditabilityIsOk(row.Start) || !CheckUserTimeout(false))
             {
