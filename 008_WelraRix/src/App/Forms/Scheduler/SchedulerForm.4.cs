@@ -79,7 +79,7 @@ namespace WelraRix.App.Forms.Scheduler
                 if (newProduct != null)
                 {
                     message += string.Format("Product: {0}  =>  {1}\r\n", 
-                        oldProduct.Name, newProduct.Name);
+                        oldProduct?.Name, newProduct.Name);
                 }
             }
 

@@ -58,7 +58,7 @@ namespace WelraRix.App.Forms.Scheduler
 
             var fk_product = _productsAll.Where(p => p.Fk_Product == booking.Fk_Product);
             var product = fk_product.FirstOrDefault();
-            txtProduct.Text = product.Name;
+            txtProduct.Text = product?.Name;
             txtDateTime.Text = "{0:t}  TO  {1:t}".FormatEx(booking.Start, booking.End);
             tabBooking.Enabled = true;
             // Deposit accounts cannot go to POS. Invoicing is allowed only for Debtor, Creditor
@@ -420,6 +420,7 @@ namespace WelraRix.App.Forms.Scheduler
         private async void TreeProducts_Click(object sender, EventArgs e)
         {
             var treeNode = ProductsTree.Selection.FirstOrDefault();
+            if (treeNode == null) return;
             var td = ProductsTree.GetDataRecordByNode(treeNode) as TreeData;
             // Clicking a group node uses its first child, so the first product in the group is
             // highlighted.
