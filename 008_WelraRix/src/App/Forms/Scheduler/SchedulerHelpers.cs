@@ -99,8 +99,8 @@ namespace WelraRix.App.Forms.Scheduler
 
         /// <summary>
         /// A product in several groups appears under each, with its own node key. Groups with no
-        /// products for this mode are left out. Products in no group go under "Other", with node
-        /// key 1.
+        /// products for this mode are left out. Products in no group go under "Other", with a
+        /// synthesized node key.
         /// </summary>
         public static async Task PopulateProductTree(TreeList treeList, SchedulerForm.eScreenMode screenMode, SchedulerAPI api)
         {
@@ -140,10 +140,11 @@ namespace WelraRix.App.Forms.Scheduler
             var otherProducts = products.Where(p => !allKeys.Contains(p.Fk_Product)).ToList();
             if (otherProducts.Any())
             {
-                treeListData.Add(new TreeData { ID = 1, Name = "Other", Tag = new ProductGroup() });
+                int otherId = counter++;
+                treeListData.Add(new TreeData { ID = otherId, Name = "Other", Tag = new ProductGroup() });
                 var otherProductData = otherProducts.Select(p => new TreeData
                 {
-                    ID = counter++, ParentID = 1, Name = p.Name, Tag = p
+                    ID = counter++, ParentID = otherId, Name = p.Name, Tag = p
                 }).ToList();
                 treeListData.AddRange(otherProductData);
             }
