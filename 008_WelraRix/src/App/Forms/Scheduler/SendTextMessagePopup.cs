@@ -60,10 +60,9 @@ namespace WelraRix.App.Forms.Scheduler
             //Append Tel code with leading digits
             toNumber = "64" + toNumber;
             this.Text = "Sending to:  " + toNumber;
-            // Line breaks become %0a and spaces become '+', so the text is form-encoded by hand;
-            // no other character is escaped, so '&', '#' or '+' typed in the message change the
-            // query string.
-            string Msg = txtMsg.Text.Replace("\r\n", "%0a").Replace(" ", "+");
+            // Line breaks become %0a and spaces become '+', and every other reserved character
+            // is escaped, so the message cannot change the query string.
+            string Msg = HttpUtility.UrlEncode(txtMsg.Text.Replace("\r\n", "\n"));
 
             // Replace variables values
             tURL = tURL.Replace("{ToNumber}", toNumber);
