@@ -408,9 +408,15 @@ namespace WelraRix.App.Forms.Scheduler
                 else
                 {
                     children = pricingItems.Where(p => p.OptionName._StartsWith("child")).FirstOrDefault();
-                    children.Units = options.Children;
+                    if (children != null)
+                    {
+                        children.Units = options.Children;
+                    }
                 }
-                _bookingData.Items.Add(children);
+                if (children != null)
+                {
+                    _bookingData.Items.Add(children);
+                }
             }
             else
             {
@@ -552,6 +558,7 @@ namespace WelraRix.App.Forms.Scheduler
         private void btnNewCustomer_Click(object sender, EventArgs e)
         {
             this._bookingData.Booking.NxID_Person = "";
+            this._bookingData.Booking.NxID_Customer = "";
             TxtFirstName.EditValue = "";
             TxtLastName.EditValue = "";
             TxtPhone.EditValue = "";
