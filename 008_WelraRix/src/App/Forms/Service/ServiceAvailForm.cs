@@ -701,6 +701,10 @@ namespace WelraRix.App.Forms.Service
 
         private async void lstServiceTemplates_EditValueChanged(object sender, EventArgs e)
         {
+            if (_ScreenMode != eScreenMode.Template)
+            {
+                return;
+            }
             using (new HourGlassII())
             {
                 await LoadTemplate();
@@ -855,7 +859,7 @@ namespace WelraRix.App.Forms.Service
 
         private async void chkActive_CheckedChanged(object sender, EventArgs e)
         {
-            await LoadDay();
+            await RefreshServiceAvail();
         }
 
         private void TreeDayNotes_MouseDoubleClick(object sender, MouseEventArgs e)
