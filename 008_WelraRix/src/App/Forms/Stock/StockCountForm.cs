@@ -153,10 +153,7 @@ namespace WelraRix.App.Forms.Stock
         {
             List<StockCountItem> stockCountItems = await _StockAPI.Get_StockCountItems(fkStockCount);
 
-            if (stockCountItems.Any())
-            {
-                this._StockCountItemBS.DataSource = stockCountItems;
-            }
+            this._StockCountItemBS.DataSource = stockCountItems;
         }
 
         private async void _StockCountBS_CurrentItemChanged(object sender, EventArgs e)
