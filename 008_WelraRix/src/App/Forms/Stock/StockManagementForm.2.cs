@@ -75,7 +75,7 @@ namespace WelraRix.App.Forms.Stock
         {
             // Same ordering as Poke: poked data is applied only after form preparation has
             // finished, and on the UI thread.
-            await _PrepareFormTask.ContinueWith<Task>(x => InvokePokeData(data), TaskScheduler.FromCurrentSynchronizationContext());
+            await await _PrepareFormTask.ContinueWith<Task>(x => InvokePokeData(data), TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private async Task InvokePokeData(object data)
