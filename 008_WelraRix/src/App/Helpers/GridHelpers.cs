@@ -145,8 +145,8 @@ namespace WelraRix.App.Helpers
                 allEitable = allEitable && column.Visible && column.OptionsColumn.AllowEdit;
             }
 
-            // Shading is applied only when Enabled is false and not every column is editable.
-            if (Enabled || allEitable)
+            // Shading is applied only when Enabled is true and, if DisableIfAllEditable is set, not every column is editable.
+            if (!Enabled || (DisableIfAllEditable && allEitable))
             {
                 return;
             }
@@ -245,8 +245,8 @@ namespace WelraRix.App.Helpers
         private int FindParentRowHandle(RowInfo rowInfo, int rowHandle)
         {
             int parentRowHandle = view.GetParentRowHandle(rowHandle);
-            // Walks up group parents until the saved group level is reached.
-            while (view.GetRowLevel(parentRowHandle) != rowInfo.level)
+            // Walks up group parents until the saved group level is reached or no parent remains.
+            while (view.IsValidRowHandle(parentRowHandle) && view.GetRowLevel(parentRowHandle) != rowInfo.level)
                 parentRowHandle = view.GetParentRowHandle(parentRowHandle);
             return parentRowHandle;
         }
