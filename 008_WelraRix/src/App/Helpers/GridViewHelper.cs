@@ -37,12 +37,12 @@ namespace WelraRix.App.Helpers
             {
                 hyperlinkColumn.Width = width;
             }
-            // Every call adds another handler to the view, and each handler sets the value to the
-            // column's Tag. With several hyperlink columns, each one shows its own caption text.
+            // Every call adds another handler to the view, and each handler sets only its own
+            // column's value to that column's Tag. With several hyperlink columns, each one shows its own caption text.
             // Calling this twice for the same view stacks duplicate handlers.
             view.CustomUnboundColumnData += (sender, e) =>
             {
-                e.Value = e.Column.Tag;
+                if (e.Column == hyperlinkColumn) e.Value = e.Column.Tag;
             };
             // Setting VisibleIndex to the current column count places the new column after all
             // existing ones.
