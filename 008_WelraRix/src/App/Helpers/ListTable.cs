@@ -11,6 +11,7 @@ namespace WelraRix.App.Helpers
     {
         public DataTable DataTable { get; }
         private readonly Dictionary<string, PropertyDescriptor> _dictColNameProp;
+        private readonly List<T> _source;
 
         private const string ObjColName = "__object";
         private const string OrigColName = "__original";
@@ -26,6 +27,7 @@ namespace WelraRix.App.Helpers
 
             // Ordinal keys make the lookup by column name case-sensitive.
             _dictColNameProp = props.ToDictionary(p => p.Name, p => p, StringComparer.Ordinal);
+            _source = source;
             DataTable = BuildSchema();
             LoadData(source);
             WireEvents();
@@ -103,6 +105,8 @@ namespace WelraRix.App.Helpers
         private void Table_TableNewRow(object sender, DataTableNewRowEventArgs e)
         {
             var dataList = new T();
+            foreach (var pd in _dictColNameProp.Values)
+                e.Row[pd.Name] = pd.GetValue(dataList) ?? DBNull.Value;
             e.Row[ObjColName] = dataList;
         }
 
@@ -111,7 +115,7 @@ namespace WelraRix.App.Helpers
             if (e.Action == DataRowAction.Add)
             {
                 T obj = e.Row[ObjColName] as T;
-                List<T> dbl = DataTable.AsEnumerable().Select(r => r.Field<T>(ObjColName)).ToList();
+                List<T> dbl = _source;
                 if (obj != null && !dbl.Contains(obj))
                     dbl.Add(obj);
             }
