@@ -71,7 +71,7 @@ namespace WelraRix.App.Helpers
         }
 
         /// <summary>
-        /// Appends the collection's own string form, so its entries must already be encoded; with
+        /// Appends the collection's entries in URL-encoded query form; with
         /// an empty collection the URL may end in a bare "?" or "&amp;".
         /// </summary>
         public void AddQueryParam(System.Collections.Specialized.NameValueCollection nvc)
@@ -86,7 +86,9 @@ namespace WelraRix.App.Helpers
                 this.Url += "&";
             }
 
-            this.Url += nvc.ToString();
+            var query = HttpUtility.ParseQueryString(string.Empty);
+            query.Add(nvc);
+            this.Url += query.ToString();
         }
     }
 }
