@@ -230,7 +230,7 @@ namespace WelraRix.App.Root
 
         public void StartRemoteAssistant()
         {
-            System.Diagnostics.Process.Start("https://get.teamviewer.com/YOUR_MODULE_ID");
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("https://get.teamviewer.com/YOUR_MODULE_ID") { UseShellExecute = true });
         }
 
         private void CopyServerIniToUserProfile()
