@@ -465,6 +465,7 @@ namespace WelraRix.App.Session
                 // stream is not disposed here.
                 var memoryStream = new MemoryStream(imgData, 0, imgData.Length);
                 memoryStream.Write(imgData, 0, imgData.Length);
+                memoryStream.Position = 0;
                 image = Image.FromStream(memoryStream, true);
             }
 
