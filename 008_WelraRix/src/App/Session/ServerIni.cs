@@ -133,9 +133,8 @@ namespace WelraRix.App.Session
 
         public string DefaultPasswordDecrypted()
         {
-            // Reads the "DefaultPassword" key, which is not one of the keys the DefaultPassword
-            // property writes.
-            return GetDecrypted(Section_Client, "DefaultPassword", "");
+            // Reads the "PasswordNx" key, which is the key the DefaultPassword property writes.
+            return GetDecrypted(Section_Client, "PasswordNx", "");
         }
 
         public bool RememberMe
