@@ -110,9 +110,9 @@ namespace WelraRix.App.UiControls
             if (dataRow != null)
             {
                 object firstName = dataRow.Row["FirstName"];
-                // The cast throws if LastName is DBNull. FirstName is not cast, so a DBNull first
-                // name shows as empty text.
-                string lastName = (string)dataRow.Row["LastName"];
+                // A DBNull LastName gives null here, and a DBNull first name, which is not cast,
+                // shows as empty text.
+                string lastName = dataRow.Row["LastName"] as string;
                 HeaderLabel.Text = $"{firstName ?? ""} {lastName}".Trim();
             }
             else
@@ -171,7 +171,7 @@ namespace WelraRix.App.UiControls
                 if (dataRow != null)
                 {
                     object firstName = dataRow.Row["FirstName"];
-                    string lastName = (string)dataRow.Row["LastName"];
+                    string lastName = dataRow.Row["LastName"] as string;
                     rtrn = $"{firstName ?? ""} {lastName}".Trim();
                 }
                 return rtrn;
