@@ -175,10 +175,10 @@ namespace WelraRix.Base.Helpers
                     case DateSelectionMethod.Month_to_date:
                         mSelectionMethod = DateSelectionMethod.Month_to_day;
                         mStartDate = new DateTime(value.Year, value.Month, 1);
-                        // The end date is the first of the month plus the base date's day number.
-                        // With a base date on the 15th, a start of 2014-03-10 gives 2014-03-01 to
-                        // 2014-03-16.
-                        mEndDate = mStartDate.AddDays(_baseDate.Day);
+                        // The end takes the day number of the day before the base date, capped at
+                        // the chosen month's last day. With a base date on the 15th, a start of
+                        // 2014-03-10 gives 2014-03-01 to 2014-03-14.
+                        mEndDate = mStartDate.AddDays(Math.Min(_baseDate.Date.AddDays(-1).Day, DateTime.DaysInMonth(value.Year, value.Month)) - 1);
                         break;
 
                     case DateSelectionMethod.Last_year:

@@ -151,9 +151,9 @@ public class DateSelection
 				case DateSelectionMethod.Month_to_date:
 					mSelectionMethod = DateSelectionMethod.Month_to_day;
 					mStartDate = new DateTime(value.Year, value.Month, 1);
-					// The end is offset by today's day number, not by the day of the given date;
-					// with today the 10th it ends on the 11th of the chosen month.
-					mEndDate = mStartDate.AddDays(DateTime.Now.Day);
+					// The end takes yesterday's day number, capped at the chosen month's last day;
+					// with today the 10th it ends on the 9th of the chosen month.
+					mEndDate = mStartDate.AddDays(Math.Min(DateTime.Now.Date.AddDays(-1).Day, DateTime.DaysInMonth(value.Year, value.Month)) - 1);
 					break;
 				case DateSelectionMethod.Last_year:
 					mSelectionMethod = DateSelectionMethod.Year;
