@@ -111,7 +111,7 @@ namespace WelraRix.InternalAPI
                     {
                         // Any other non-success status is expected to carry a JSON body with a
                         // Message. That message is what the caller sees in the exception.
-                        var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        var error = JsonErrorMsg.Read(responseContent, response);
                         // The full address, masked path and numeric status go only to the critical
                         // log. The thrown exception carries just the server's message.
                         var msg = $@"Request to '{_httpClient.BaseAddress}{logPath}' returned error code {(int)response.StatusCode}: {error.Message}";
@@ -163,7 +163,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        var error = JsonErrorMsg.Read(responseContent, response);
                         var msg = $@"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                         LogCritical("API_ERROR: " + path, msg, GetType());
                         throw new NxApiException(error.Message);
@@ -207,7 +207,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        var error = JsonErrorMsg.Read(responseContent, response);
                         var msg = $@"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                         LogCritical("API_ERROR: " + path, msg, GetType());
                         throw new NxApiException(error.Message);
@@ -254,7 +254,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        var error = JsonErrorMsg.Read(responseContent, response);
                         var msg = $@"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                         LogCritical("API_ERROR: " + path, msg, GetType());
                         throw new NxApiException(error.Message);
@@ -317,7 +317,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        var error = JsonErrorMsg.Read(responseContent, response);
                         var msg = $@"Request to '{_httpClient.BaseAddress}{logPath}' returned error code {(int)response.StatusCode}: {error.Message}";
                         LogCritical("API_ERROR: " + logPath, msg, GetType());
                         // The original status code is not kept in the exception, only in the
@@ -376,7 +376,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        var error = JsonErrorMsg.Read(responseContent, response);
                         var msg = $@"Request to '{_httpClient.BaseAddress}{logPath}' returned error code {(int)response.StatusCode}: {error.Message}";
                         LogCritical("API_ERROR: " + logPath, msg, GetType());
                         throw new NxApiException(error.Message);
@@ -426,7 +426,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        var error = JsonErrorMsg.Read(responseContent, response);
                         var msg = $@"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                         LogCritical("API_ERROR: " + path, msg, GetType());
                         throw new NxApiException(error.Message);
@@ -474,7 +474,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        var error = JsonErrorMsg.Read(responseContent, response);
                         var msg = $@"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                         LogCritical("API_ERROR: " + path, msg, GetType());
                         throw new NxApiException(error.Message);
@@ -521,7 +521,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        var error = JsonErrorMsg.Read(responseContent, response);
                         var msg = $@"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                         LogCritical("API_ERROR: " + path, msg, GetType());
                         throw new NxApiException(error.Message);
@@ -569,7 +569,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        var error = JsonErrorMsg.Read(responseContent, response);
                         var msg = $@"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                         LogCritical("API_ERROR: " + path, msg, GetType());
                         throw new NxApiException(error.Message);
@@ -618,7 +618,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        var error = JsonErrorMsg.Read(responseContent, response);
                         var msg = $@"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                         LogCritical("API_ERROR: " + path, msg, GetType());
                         throw new NxApiException(error.Message);
@@ -664,7 +664,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        var error = JsonErrorMsg.Read(responseContent, response);
                         var msg = $@"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                         LogCritical("API_ERROR: " + path, msg, GetType());
                         throw new NxApiException(error.Message);
@@ -709,7 +709,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        var error = JsonErrorMsg.Read(responseContent, response);
                         var msg = $@"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                         LogCritical("API_ERROR: " + path, msg, GetType());
                         throw new NxApiException(error.Message);
@@ -756,7 +756,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        var error = JsonErrorMsg.Read(responseContent, response);
                         var msg = $@"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                         LogCritical("API_ERROR: " + path, msg, GetType());
                         throw new NxApiException(error.Message);
@@ -807,7 +807,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        var error = JsonErrorMsg.Read(responseContent, response);
                         var msg = $@"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                         LogCritical("API_ERROR: " + path, msg, GetType());
                         throw new NxApiException(error.Message);
@@ -850,7 +850,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                        var error = JsonErrorMsg.Read(responseContent, response);
                         var msg = $@"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                         LogCritical("API_ERROR: " + path, msg, GetType());
                         throw new NxApiException(error.Message);
