@@ -99,9 +99,9 @@ namespace WelraRix.InternalAPI
                 }
                 // For any other failure status, the body is expected to be a JSON object carrying
                 // Message, and that text becomes the exception message shown to callers.
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 // The full URL, base address plus relative path, goes only into the critical log.
-                // The thrown exception carries just the server's message.
+                // The thrown exception carries just the server's message, or the status when the body has none.
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -153,7 +153,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -202,7 +202,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -226,11 +226,10 @@ namespace WelraRix.InternalAPI
             // A null name is sent as an empty value, so null and "" map to the same request and
             // the same cache entry.
             qsi.Add("nameLike", nameLike ?? "");
-            // A null fromDate gives an empty string here, because Nullable.ToString returns ""
-            // when there is no value. Unlike the other date parameters, this one goes through
-            // DateTime.ToString rather than FormatIsoDate, so its text follows the current
+            // A null fromDate is sent as an empty string. A set value goes through FormatIsoDate
+            // like the other date parameters, so its text does not depend on the current
             // culture.
-            qsi.Add("fromDate", fromDate.ToString());
+            qsi.Add("fromDate", fromDate.HasValue ? FormatIsoDate(fromDate.Value) : "");
             qsi.Add("days", days.ToString());
             // The default of 1000 is sent as a literal business-unit key. This method has no
             // "unset" value.
@@ -260,7 +259,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -308,7 +307,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -358,7 +357,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -405,7 +404,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -453,7 +452,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -502,7 +501,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -547,7 +546,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -590,7 +589,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -636,7 +635,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -680,7 +679,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -726,7 +725,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -770,7 +769,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -814,7 +813,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -861,7 +860,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -906,7 +905,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -952,7 +951,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -998,7 +997,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -1042,7 +1041,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -1090,7 +1089,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -1130,7 +1129,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -1171,7 +1170,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -1214,7 +1213,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -1256,7 +1255,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -1297,7 +1296,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -1339,7 +1338,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -1380,7 +1379,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -1423,7 +1422,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
@@ -1469,7 +1468,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonConvert.DeserializeObject<JsonErrorMsg>(Json);
+                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
                 string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
                 throw new NxApiException(Jo.Message);
