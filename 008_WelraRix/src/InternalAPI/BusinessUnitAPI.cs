@@ -76,8 +76,9 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Something has gone wrong, handle it here.
-                    JsonErrorMsg errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
-                    // Any other failure is expected to carry a JSON error body. The server's
+                    JsonErrorMsg errorMsg = JsonErrorMsg.Read(content, response);
+                    // Any other failure usually carries a JSON error body; without one, the status
+                    // code stands in. The server's
                     // Message is both logged with the full URL and status code and passed on to
                     // the caller as the exception text.
                     string logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
@@ -129,7 +130,7 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                 // Something has gone wrong, handle it here.
-                JsonErrorMsg errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                JsonErrorMsg errorMsg = JsonErrorMsg.Read(content, response);
                 string logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, logMsg);
                 throw new NxApiException(errorMsg.Message);
@@ -176,7 +177,7 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                 // Something has gone wrong, handle it here.
-                JsonErrorMsg errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                JsonErrorMsg errorMsg = JsonErrorMsg.Read(content, response);
                 string logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, logMsg);
                 throw new NxApiException(errorMsg.Message);
@@ -223,7 +224,7 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                 // Something has gone wrong, handle it here.
-                JsonErrorMsg errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                JsonErrorMsg errorMsg = JsonErrorMsg.Read(content, response);
                 string logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, logMsg);
                 throw new NxApiException(errorMsg.Message);
@@ -270,7 +271,7 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                 // Something has gone wrong, handle it here.
-                JsonErrorMsg errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(content);
+                JsonErrorMsg errorMsg = JsonErrorMsg.Read(content, response);
                 string logMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, logMsg);
                 throw new NxApiException(errorMsg.Message);
