@@ -114,8 +114,8 @@ namespace WelraRix.InternalAPI
                     }
                     // Any non-success status other than 404 is expected to carry a JsonErrorMsg
                     // body. Its Message is both logged and rethrown, so the caller sees the
-                    // server's own text.
-                    JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(c);
+                    // server's own text; without one, the status code and reason phrase stand in.
+                    JsonErrorMsg err = JsonErrorMsg.Read(c, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -182,7 +182,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(c);
+                    JsonErrorMsg err = JsonErrorMsg.Read(c, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -247,7 +247,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(c);
+                    JsonErrorMsg err = JsonErrorMsg.Read(c, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -306,7 +306,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(c);
+                JsonErrorMsg err = JsonErrorMsg.Read(c, response);
 
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -363,7 +363,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(c);
+                    JsonErrorMsg err = JsonErrorMsg.Read(c, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -420,7 +420,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(c);
+                    JsonErrorMsg err = JsonErrorMsg.Read(c, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -484,7 +484,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(c);
+                JsonErrorMsg err = JsonErrorMsg.Read(c, response);
 
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -541,7 +541,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(c);
+                JsonErrorMsg err = JsonErrorMsg.Read(c, response);
 
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -598,7 +598,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(c);
+                JsonErrorMsg err = JsonErrorMsg.Read(c, response);
 
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -654,7 +654,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(c);
+                JsonErrorMsg err = JsonErrorMsg.Read(c, response);
 
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -712,7 +712,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(c);
+                JsonErrorMsg err = JsonErrorMsg.Read(c, response);
 
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -772,7 +772,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg err = JsonConvert.DeserializeObject<JsonErrorMsg>(c);
+                JsonErrorMsg err = JsonErrorMsg.Read(c, response);
 
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
