@@ -116,9 +116,10 @@ namespace WelraRix.InternalAPI
                     }
 
                     // Non-Success
-                    JsonErrorMsg jErr = JsonConvert.DeserializeObject<JsonErrorMsg>(contentString);
+                    JsonErrorMsg jErr = JsonErrorMsg.Read(contentString, response);
                     // The message includes the base address and the full query for the critical
-                    // log, but only the server's message text is thrown to the caller.
+                    // log, but only the server's message text (or the status code when the body
+                    // has none) is thrown to the caller.
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jErr.Message}";
                     LogCritical($"API_ERROR: {path}", msg);
                     throw new NxApiException(jErr.Message);
@@ -187,7 +188,7 @@ namespace WelraRix.InternalAPI
                     }
 
                     // Non-Success
-                    JsonErrorMsg jErr = JsonConvert.DeserializeObject<JsonErrorMsg>(contentString);
+                    JsonErrorMsg jErr = JsonErrorMsg.Read(contentString, response);
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jErr.Message}";
                     LogCritical($"API_ERROR: {path}", msg);
                     throw new NxApiException(jErr.Message);
@@ -244,7 +245,7 @@ namespace WelraRix.InternalAPI
                 }
 
                 // Non-Success
-                JsonErrorMsg jErr = JsonConvert.DeserializeObject<JsonErrorMsg>(contentString);
+                JsonErrorMsg jErr = JsonErrorMsg.Read(contentString, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jErr.Message}";
                 LogCritical($"API_ERROR: {path}", msg);
                 throw new NxApiException(jErr.Message);
@@ -310,7 +311,7 @@ namespace WelraRix.InternalAPI
                     }
 
                     // Non-Success
-                    JsonErrorMsg jErr = JsonConvert.DeserializeObject<JsonErrorMsg>(contentString);
+                    JsonErrorMsg jErr = JsonErrorMsg.Read(contentString, response);
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jErr.Message}";
                     LogCritical($"API_ERROR: {path}", msg);
                     throw new NxApiException(jErr.Message);
@@ -379,7 +380,7 @@ namespace WelraRix.InternalAPI
                     }
 
                     // Non-Success
-                    JsonErrorMsg jErr = JsonConvert.DeserializeObject<JsonErrorMsg>(contentString);
+                    JsonErrorMsg jErr = JsonErrorMsg.Read(contentString, response);
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jErr.Message}";
                     LogCritical($"API_ERROR: {path}", msg);
                     throw new NxApiException(jErr.Message);
@@ -448,7 +449,7 @@ namespace WelraRix.InternalAPI
                     }
 
                     // Non-Success
-                    JsonErrorMsg jErr = JsonConvert.DeserializeObject<JsonErrorMsg>(contentString);
+                    JsonErrorMsg jErr = JsonErrorMsg.Read(contentString, response);
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jErr.Message}";
                     LogCritical($"API_ERROR: {path}", msg);
                     throw new NxApiException(jErr.Message);
@@ -508,7 +509,7 @@ namespace WelraRix.InternalAPI
                 }
 
                 // Non-Success
-                JsonErrorMsg jErr = JsonConvert.DeserializeObject<JsonErrorMsg>(contentString);
+                JsonErrorMsg jErr = JsonErrorMsg.Read(contentString, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jErr.Message}";
                 LogCritical($"API_ERROR: {path}", msg);
                 throw new NxApiException(jErr.Message);
@@ -564,7 +565,7 @@ namespace WelraRix.InternalAPI
                 }
 
                 // Non-Success
-                JsonErrorMsg jErr = JsonConvert.DeserializeObject<JsonErrorMsg>(contentString);
+                JsonErrorMsg jErr = JsonErrorMsg.Read(contentString, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jErr.Message}";
                 LogCritical($"API_ERROR: {path}", msg);
                 // Only the server's message is shown to the caller; the full request URL goes to
