@@ -88,9 +88,9 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
                     // Every non-404 error is expected to carry a JSON body with a Message; if the
-                    // body is empty or not that shape, errMsgObj or its Message may be null and
-                    // the thrown text loses the server's reason.
-                    var errMsgObj = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                    // body is empty or not that shape, the status code and reason phrase are used
+                    // instead.
+                    var errMsgObj = JsonErrorMsg.Read(json, response);
                     // The full URL, numeric status and server message go only to the critical log;
                     // the exception carries just the server message.
                     var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsgObj.Message}";
@@ -151,7 +151,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var errMsgObj = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                    var errMsgObj = JsonErrorMsg.Read(json, response);
                     var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsgObj.Message}";
                     LogCritical("API_ERROR: " + path, message);
                     throw new NxApiException(errMsgObj.Message);
@@ -211,7 +211,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var errMsgObj = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                    var errMsgObj = JsonErrorMsg.Read(json, response);
                     var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsgObj.Message}";
                     LogCritical("API_ERROR: " + path, message);
                     throw new NxApiException(errMsgObj.Message);
@@ -264,7 +264,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                var errMsgObj = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                var errMsgObj = JsonErrorMsg.Read(json, response);
                 var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsgObj.Message}";
                 LogCritical("API_ERROR: " + path, message);
                 throw new NxApiException(errMsgObj.Message);
@@ -323,7 +323,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var errMsgObj = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                    var errMsgObj = JsonErrorMsg.Read(json, response);
                     var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsgObj.Message}";
                     LogCritical("API_ERROR: " + path, message);
                     throw new NxApiException(errMsgObj.Message);
@@ -377,7 +377,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                var errMsgObj = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                var errMsgObj = JsonErrorMsg.Read(json, response);
                 var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsgObj.Message}";
                 LogCritical("API_ERROR: " + path, message);
                 throw new NxApiException(errMsgObj.Message);
@@ -435,7 +435,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    var errMsgObj = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                    var errMsgObj = JsonErrorMsg.Read(json, response);
                     var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsgObj.Message}";
                     LogCritical("API_ERROR: " + path, message);
                     throw new NxApiException(errMsgObj.Message);
@@ -489,7 +489,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                var errMsgObj = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                var errMsgObj = JsonErrorMsg.Read(json, response);
                 var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errMsgObj.Message}";
                 LogCritical("API_ERROR: " + path, message);
                 throw new NxApiException(errMsgObj.Message);
