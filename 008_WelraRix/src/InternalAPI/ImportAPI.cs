@@ -63,7 +63,7 @@ namespace WelraRix.InternalAPI
                 // body.
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                JsonErrorMsg resultError = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                JsonErrorMsg resultError = JsonErrorMsg.Read(json, response);
                 // The full URL and status code go only to the critical log; the exception carries
                 // just the server's message.
                 string message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {resultError.Message}";
@@ -98,7 +98,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                JsonErrorMsg resultError = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                JsonErrorMsg resultError = JsonErrorMsg.Read(json, response);
                 string message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {resultError.Message}";
                 LogCritical($"API_ERROR: {path}", message, GetType());
                 throw new NxApiException(resultError.Message);
@@ -131,7 +131,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                JsonErrorMsg resultError = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                JsonErrorMsg resultError = JsonErrorMsg.Read(json, response);
                 string message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {resultError.Message}";
                 LogCritical($"API_ERROR: {path}", message, GetType());
                 throw new NxApiException(resultError.Message);
@@ -164,7 +164,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                JsonErrorMsg resultError = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                JsonErrorMsg resultError = JsonErrorMsg.Read(json, response);
                 string message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {resultError.Message}";
                 LogCritical($"API_ERROR: {path}", message, GetType());
                 throw new NxApiException(resultError.Message);
@@ -198,7 +198,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                JsonErrorMsg resultError = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                JsonErrorMsg resultError = JsonErrorMsg.Read(json, response);
                 string message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {resultError.Message}";
                 LogCritical($"API_ERROR: {path}", message, GetType());
                 throw new NxApiException(resultError.Message);
