@@ -25,7 +25,8 @@ namespace WelraRix.InternalAPI
             string path = $"{_ApiRoot}/LockerGroups?{query.ToString()}";
 
             var response = await _httpClient.GetAsync(path);
-            // No status check here, so an error response is read as if it held the group list.
+            // Only a successful response gets past this check; otherwise the body would be read as the group list.
+            await CheckHttpResponse(response);
             return await response.Content.ReadAsAsync<List<GroupInfo>>();
         }
         public async Task<PersonLocker> Put_TakeLockerFromGroup(PersonLocker personLocker)

@@ -40,12 +40,13 @@ namespace WelraRix.App.App_API
             {
                 throw new ApiException("Could not find URL: '{0}'".FormatEx(response.RequestMessage.RequestUri.AbsolutePath));
             }
-            JsonResponse error;
+            JsonResponse error = null;
             using (response.Content)
             {
-                // The body is read as a JsonResponse; a non-JSON body makes this call throw
-                // instead.
-                error = await response.Content.ReadAsAsync<JsonResponse>();
+                // The body is read as a JsonResponse; one that holds none, such as a gateway's
+                // error page, leaves error null, so the status code is reported.
+                try { error = await response.Content.ReadAsAsync<JsonResponse>(); }
+                catch (Exception ex) when (ex is UnsupportedMediaTypeException || ex is Newtonsoft.Json.JsonException) { }
             }
             if (error == null)
             {
@@ -64,10 +65,11 @@ namespace WelraRix.App.App_API
             {
                 throw new ApiException("Could not find URL: '{0}'".FormatEx(response.RequestMessage.RequestUri.AbsolutePath));
             }
-            JsonResponse error;
+            JsonResponse error = null;
             using (response.Content)
             {
-                error = await response.Content.ReadAsAsync<JsonResponse>();
+                try { error = await response.Content.ReadAsAsync<JsonResponse>(); }
+                catch (Exception ex) when (ex is UnsupportedMediaTypeException || ex is Newtonsoft.Json.JsonException) { }
             }
             if (error == null)
             {
