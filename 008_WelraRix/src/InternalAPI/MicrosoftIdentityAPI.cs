@@ -50,11 +50,11 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException($"Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                var jsonMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(jsonResponse);
+                var jsonMsg = JsonErrorMsg.Read(jsonResponse, response);
                 var sFailMsg = $@"Request to '{this._httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonMsg.Message}";
                 LogCritical("API_ERROR: " + path, sFailMsg, this.GetType(), nameof(Put_Validate));
-                // The caller sees only the server's message; the full URL and status code go to
-                // the critical log.
+                // The caller sees only the server's message (or the status code when none was
+                // returned); the full URL and status code go to the critical log.
                 throw new NxApiException(jsonMsg.Message);
             }
             else
