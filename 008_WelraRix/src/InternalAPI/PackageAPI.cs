@@ -84,8 +84,9 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     // Any other failure is expected to carry a JSON body with a Message. That text
-                    // is what the caller sees in the exception.
-                    var errorResponse = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    // (or the status code, where the body has none) is what the caller sees in
+                    // the exception.
+                    var errorResponse = JsonErrorMsg.Read(responseContent, response);
                     // The logged message includes the absolute URL and numeric status, which the
                     // thrown exception does not.
                     var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorResponse.Message}";
@@ -130,7 +131,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var errorResponse = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var errorResponse = JsonErrorMsg.Read(responseContent, response);
                     var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorResponse.Message}";
                     LogCritical($@"API_ERROR: {path}", message, GetType());
                     throw new NxApiException(errorResponse.Message);
@@ -171,7 +172,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var errorResponse = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var errorResponse = JsonErrorMsg.Read(responseContent, response);
                     var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorResponse.Message}";
                     LogCritical($@"API_ERROR: {path}", message, GetType());
                     throw new NxApiException(errorResponse.Message);
@@ -216,7 +217,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var errorResponse = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var errorResponse = JsonErrorMsg.Read(responseContent, response);
                     var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorResponse.Message}";
                     LogCritical($@"API_ERROR: {path}", message, GetType());
                     throw new NxApiException(errorResponse.Message);
@@ -259,7 +260,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var errorResponse = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var errorResponse = JsonErrorMsg.Read(responseContent, response);
                     var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorResponse.Message}";
                     LogCritical($@"API_ERROR: {path}", message, GetType());
                     throw new NxApiException(errorResponse.Message);
@@ -299,7 +300,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var errorResponse = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var errorResponse = JsonErrorMsg.Read(responseContent, response);
                     var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorResponse.Message}";
                     LogCritical($@"API_ERROR: {path}", message, GetType());
                     throw new NxApiException(errorResponse.Message);
@@ -337,7 +338,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var errorResponse = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var errorResponse = JsonErrorMsg.Read(responseContent, response);
                     var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorResponse.Message}";
                     LogCritical($@"API_ERROR: {path}", message, GetType());
                     throw new NxApiException(errorResponse.Message);
@@ -378,7 +379,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var errorResponse = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                var errorResponse = JsonErrorMsg.Read(responseContent, response);
                 var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorResponse.Message}";
                 LogCritical($@"API_ERROR: {path}", message, GetType());
                 throw new NxApiException(errorResponse.Message);
@@ -417,7 +418,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var errorResponse = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var errorResponse = JsonErrorMsg.Read(responseContent, response);
                     var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorResponse.Message}";
                     LogCritical($@"API_ERROR: {path}", message, GetType());
                     throw new NxApiException(errorResponse.Message);
@@ -457,7 +458,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var errorResponse = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                var errorResponse = JsonErrorMsg.Read(responseContent, response);
                 var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorResponse.Message}";
                 LogCritical($@"API_ERROR: {path}", message, GetType());
                 throw new NxApiException(errorResponse.Message);
@@ -475,10 +476,9 @@ namespace WelraRix.InternalAPI
             List<ProductOption> output = null;
             NameValueCollection query = HttpUtility.ParseQueryString(string.Empty);
             query.Add(nameof(fk_PackageComponent), fk_PackageComponent.ToString());
-            // Nullable.ToString gives an empty string when sourceDate is null. Otherwise the date
-            // is written in the current culture's format, not through FormatIsoDate as in
-            // Get_Departures.
-            query.Add(nameof(sourceDate), sourceDate.ToString());
+            // A null sourceDate is sent as an empty string. Otherwise the date is written through
+            // FormatIsoDateTime, so it does not depend on the current culture.
+            query.Add(nameof(sourceDate), sourceDate.HasValue ? FormatIsoDateTime(sourceDate.Value) : "");
             query.Add("ApiVer", ApiVersion);
             var path = _ApiRoot + $"/ComponentOptions?{query.ToString()}";
             Log($@"API_GET {path}", null, GetType());
@@ -499,7 +499,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var errorResponse = JsonConvert.DeserializeObject<JsonErrorMsg>(responseContent);
+                    var errorResponse = JsonErrorMsg.Read(responseContent, response);
                     var message = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {errorResponse.Message}";
                     LogCritical($@"API_ERROR: {path}", message, GetType());
                     throw new NxApiException(errorResponse.Message);

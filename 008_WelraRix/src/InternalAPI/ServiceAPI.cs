@@ -235,11 +235,9 @@ namespace WelraRix.InternalAPI
             //Build URL and Querystring
             var qsb = HttpUtility.ParseQueryString(string.Empty);
             qsb.Add(nameof(fk_Operator), fk_Operator.ToString());
-            // startDate is nullable and is formatted with ToString, not FormatIsoDate, so the
-            // value sent follows the current culture's date format, and a null date is sent as an
-            // empty value. Because the path is also the cache key, the same date formatted under
-            // two cultures gives two separate cache entries.
-            qsb.Add(nameof(startDate), startDate.ToString());
+            // A null startDate is sent as an empty value; a set one goes through FormatIsoDate, so
+            // the query and cache key do not depend on the current culture.
+            qsb.Add(nameof(startDate), startDate.HasValue ? FormatIsoDate(startDate.Value) : "");
             qsb.Add("ApiVer", ApiVersion);
             var path = _ApiRoot + $"/Calendar?" + qsb.ToString();
             this.Log("API_GET " + path, null, this.GetType(), nameof(Get_Calendar));
