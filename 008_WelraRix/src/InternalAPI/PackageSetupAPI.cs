@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using System;
 using System.Net.Http;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using System.Web;
 using static WelraRix.Server.Database.BusinessObjects.PackageSetupBO;
@@ -70,9 +71,10 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     // Other failures are expected to carry a JSON error body with a Message. That
-                    // message is what the caller sees in the exception, while the status code and
-                    // full URL only go to the critical log.
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    // message (or the status code, where the body has none) is what the caller
+                    // sees in the exception, while the status code and full URL go to the
+                    // critical log.
+                    var error = JsonErrorMsg.Read(responseString, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msg, type: this.GetType());
                     throw new NxApiException(error.Message);
@@ -116,7 +118,7 @@ namespace WelraRix.InternalAPI
                 if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                var error = JsonErrorMsg.Read(responseString, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msg, type: this.GetType());
                 throw new NxApiException(error.Message);
@@ -164,7 +166,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var error = JsonErrorMsg.Read(responseString, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msg, type: this.GetType());
                     throw new NxApiException(error.Message);
@@ -206,7 +208,7 @@ namespace WelraRix.InternalAPI
                 if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                var error = JsonErrorMsg.Read(responseString, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msg, type: this.GetType());
                 throw new NxApiException(error.Message);
@@ -227,9 +229,9 @@ namespace WelraRix.InternalAPI
             var query = HttpUtility.ParseQueryString(string.Empty);
             query.Add("fk_PackageComponent", fk_PackageComponent.ToString());
             // A null sourceDate becomes an empty value, so the parameter is always present. A set
-            // date uses the current culture's format, so the text the server has to parse depends
-            // on the client's locale, for example 31/01/2024 versus 1/31/2024.
-            query.Add("sourceDate", sourceDate.ToString());
+            // date uses the sortable ISO 8601 format, so the text the server has to parse does not
+            // depend on the client's locale.
+            query.Add("sourceDate", sourceDate.HasValue ? sourceDate.Value.ToString("s", CultureInfo.InvariantCulture) : string.Empty);
             query.Add("ApiVer", ApiVersion);
 
             var path = $"api/app/PackageSetup/ProductPricing?{query.ToString()}";
@@ -255,7 +257,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var error = JsonErrorMsg.Read(responseString, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msg, type: this.GetType());
                     throw new NxApiException(error.Message);
@@ -300,7 +302,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var error = JsonErrorMsg.Read(responseString, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msg, type: this.GetType());
                     throw new NxApiException(error.Message);
@@ -345,7 +347,7 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
-                    var error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var error = JsonErrorMsg.Read(responseString, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msg, type: this.GetType());
                     throw new NxApiException(error.Message);
