@@ -66,7 +66,7 @@ namespace WelraRix.InternalAPI
                     // client/server mismatch rather than a server message.
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    JsonErrorMsg errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(result);
+                    JsonErrorMsg errorMsg = JsonErrorMsg.Read(result, response);
                     // The D format logs the status as a number, e.g. 500 rather than
                     // InternalServerError.
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {response.StatusCode:D}: {errorMsg.Message}";
@@ -113,7 +113,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                JsonErrorMsg errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(result);
+                JsonErrorMsg errorMsg = JsonErrorMsg.Read(result, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {response.StatusCode:D}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(errorMsg.Message);
@@ -153,7 +153,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                JsonErrorMsg errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(result);
+                JsonErrorMsg errorMsg = JsonErrorMsg.Read(result, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {response.StatusCode:D}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(errorMsg.Message);
@@ -194,7 +194,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                JsonErrorMsg errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(result);
+                JsonErrorMsg errorMsg = JsonErrorMsg.Read(result, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {response.StatusCode:D}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(errorMsg.Message);
@@ -237,7 +237,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    JsonErrorMsg errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(result);
+                    JsonErrorMsg errorMsg = JsonErrorMsg.Read(result, response);
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {response.StatusCode:D}: {errorMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errorMsg.Message);
@@ -278,7 +278,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    JsonErrorMsg errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(result);
+                    JsonErrorMsg errorMsg = JsonErrorMsg.Read(result, response);
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {response.StatusCode:D}: {errorMsg.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(errorMsg.Message);
@@ -317,7 +317,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                JsonErrorMsg errorMsg = JsonConvert.DeserializeObject<JsonErrorMsg>(result);
+                JsonErrorMsg errorMsg = JsonErrorMsg.Read(result, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {response.StatusCode:D}: {errorMsg.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(errorMsg.Message);
