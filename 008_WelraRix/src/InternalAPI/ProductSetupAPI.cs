@@ -83,9 +83,9 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     // Any other failure status is expected to carry a JsonErrorMsg body. Only its
-                    // Message reaches the caller; the status code and full URL go to the critical
-                    // log.
-                    JsonErrorMsg jsonErr = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                    // Message (or the status code, where the body has none) reaches the caller;
+                    // the status code and full URL go to the critical log.
+                    JsonErrorMsg jsonErr = JsonErrorMsg.Read(json, response);
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErr.Message}";
                     LogCritical("API_ERROR: " + path, msg, GetType(), "Get_PriceSeasonOptionForSeasons");
 
@@ -137,7 +137,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    JsonErrorMsg jsonErr = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                    JsonErrorMsg jsonErr = JsonErrorMsg.Read(json, response);
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErr.Message}";
                     LogCritical("API_ERROR: " + path, msg, GetType(), "Get_PriceSeasonOptionForCodes");
 
@@ -187,7 +187,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                JsonErrorMsg jsonErr = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                JsonErrorMsg jsonErr = JsonErrorMsg.Read(json, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErr.Message}";
                 LogCritical("API_ERROR: " + path, msg, GetType(), "Put_PriceSeasonOptionForCodes");
 
@@ -235,7 +235,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    JsonErrorMsg jsonErr = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                    JsonErrorMsg jsonErr = JsonErrorMsg.Read(json, response);
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErr.Message}";
                     LogCritical("API_ERROR: " + path, msg, GetType(), "Get_Setup");
 
@@ -282,7 +282,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                JsonErrorMsg jsonErr = JsonConvert.DeserializeObject<JsonErrorMsg>(json);
+                JsonErrorMsg jsonErr = JsonErrorMsg.Read(json, response);
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErr.Message}";
                 LogCritical("API_ERROR: " + path, msg, GetType(), "Put_Setup");
 
