@@ -70,9 +70,10 @@ namespace WelraRix.InternalAPI
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     // Any other failure status is expected to carry a JSON body with a Message
-                    // field. Its text becomes the exception message, while the log line adds the
-                    // full URL and the numeric status.
-                    var msgObj = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    // field. Its text (or the status code, where the body has none) becomes the
+                    // exception message, while the log line adds the full URL and the numeric
+                    // status.
+                    var msgObj = JsonErrorMsg.Read(responseString, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {msgObj.Message}";
                     LogCritical("API_ERROR: " + path, msg, this.GetType(), methodName: "Get_ReportList");
                     // The message is logged at critical level before the throw, so every failure
@@ -123,7 +124,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var msgObj = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var msgObj = JsonErrorMsg.Read(responseString, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {msgObj.Message}";
                     LogCritical("API_ERROR: " + path, msg, this.GetType(), methodName: "Get_ReportTemplate");
                     throw new NxApiException(msgObj.Message);
@@ -175,7 +176,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var msgObj = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var msgObj = JsonErrorMsg.Read(responseString, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {msgObj.Message}";
                     LogCritical("API_ERROR: " + path, msg, this.GetType(), methodName: "Get_SamplePdf_Base64");
                     throw new NxApiException(msgObj.Message);
@@ -227,7 +228,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var msgObj = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var msgObj = JsonErrorMsg.Read(responseString, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {msgObj.Message}";
                     LogCritical("API_ERROR: " + path, msg, this.GetType(), methodName: "Get_SampleHtml_Base64");
                     throw new NxApiException(msgObj.Message);
@@ -281,7 +282,7 @@ namespace WelraRix.InternalAPI
                 {
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var msgObj = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                    var msgObj = JsonErrorMsg.Read(responseString, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {msgObj.Message}";
                     LogCritical("API_ERROR: " + path, msg, this.GetType(), methodName: "Get_TemplateData");
                     throw new NxApiException(msgObj.Message);
@@ -332,7 +333,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var msgObj = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                var msgObj = JsonErrorMsg.Read(responseString, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {msgObj.Message}";
                 LogCritical("API_ERROR: " + path, msg, this.GetType(), methodName: "Method_RenameView");
                 throw new NxApiException(msgObj.Message);
@@ -378,7 +379,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var msgObj = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                var msgObj = JsonErrorMsg.Read(responseString, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {msgObj.Message}";
                 LogCritical("API_ERROR: " + path, msg, this.GetType(), methodName: "Method_CopyView");
                 throw new NxApiException(msgObj.Message);
@@ -419,7 +420,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var msgObj = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                var msgObj = JsonErrorMsg.Read(responseString, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {msgObj.Message}";
                 LogCritical("API_ERROR: " + path, msg, this.GetType(), methodName: "Method_ImportSystemTemplateViews");
                 throw new NxApiException(msgObj.Message);
@@ -465,7 +466,7 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var msgObj = JsonConvert.DeserializeObject<JsonErrorMsg>(responseString);
+                var msgObj = JsonErrorMsg.Read(responseString, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {msgObj.Message}";
                 LogCritical("API_ERROR: " + path, msg, this.GetType(), methodName: "Put_ReportView");
                 throw new NxApiException(msgObj.Message);
