@@ -56,7 +56,7 @@ namespace WelraRix.InternalAPI
 				// A 404 is taken to mean the route is absent on this server, so the body is not
 				// parsed as an error message.
 				if (response.StatusCode == HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-				JsonErrorMsg error = JsonConvert.DeserializeObject<JsonErrorMsg>(responseBodyJson);
+				JsonErrorMsg error = JsonErrorMsg.Read(responseBodyJson, response);
 
 				string m = string.Format("Request to '{0}{1}' returned error code {2}: {3}",
 					_httpClient.BaseAddress, path, (int)response.StatusCode, error.Message);
