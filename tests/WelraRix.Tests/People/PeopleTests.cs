@@ -224,5 +224,20 @@ namespace WelraRix.Tests.People
                 Assert.Equal("Sam Stone", GateController.GateUi.Field<DevExpress.XtraEditors.LabelControl>(form, "HeaderLabel").Text);
             });
         }
+
+        /// <summary>The person panel (PersonCtrl) loads a person with no last name, named by the first.</summary>
+        [Fact]
+        public void APersonWithNoLastName_LoadsOnThePersonPanel()
+        {
+            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 42, ["FirstName"] = "Sam", ["LastName"] = null });
+            Departures.UiQueue.Run(context =>
+            {
+                var person = new welrarixapp::WelraRix.App.UiControls.PersonCtrl();
+                var load = person.LoadPerson(42);
+                GateController.GateUi.PumpUntil(() => context.RunPosted() && load.IsCompleted);
+                Assert.True(person.Enabled);
+                Assert.Equal("Sam", person.FullName);
+            });
+        }
     }
 }
