@@ -968,6 +968,31 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
+        /// The hire popup's save of a hire whose prices have no child option, with its default of
+        /// one adult: the booking is saved with its adult line.
+        /// </summary>
+        [Fact]
+        public void HirePopup_SavesAHireWhosePricesHaveNoChildOption()
+        {
+            Server.Store["schedulerProducts"].Update(p => p.Value<int>("Fk_Product") == Kayak, p => ((JArray)p["Prices"]).RemoveAt(1));
+            Server.Store["resourceAvailability"].Add(JObject.FromObject(new { NxID = Guid.NewGuid().ToString("N"), Fk_Resource = KayakA, StartDateTime = Server.Day.AddHours(9), EndDateTime = Server.Day.AddHours(13), StatusE = 0 }));
+            int bookID = 0;
+            OnScreenThread(() =>
+            {
+                using (var popup = new popHire())
+                {
+                    typeof(popHire).GetField("_bookingMeta", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(popup, Pump(Api.Get_Booking_Meta()));
+                    Pump((Task)Call(popup, "LoadLists", Kayak));
+                    Pump((Task)Call(popup, "NewBooking", new DepartureKeyHelper(Server.Day.AddHours(9), "KAYAK2H")));
+                    Field<TextEx>(popup, "TxtLastName").Text = "Reed";
+                    bookID = Pump((Task<int>)Call(popup, "SaveBooking"));
+                }
+            });
+
+            Assert.Equal(new[] { "AD|1" }, Pump(Api.Get_Booking_Dataset(bookID)).Items.Select(p => p.OptionCode + "|" + p.Units));
+        }
+
+        /// <summary>
         /// The kayak hire's week in the hire popup from Server.Day, as its ShowAsDialogue fills it
         /// short of showing it: each row's time and the units of its first day.
         /// </summary>
