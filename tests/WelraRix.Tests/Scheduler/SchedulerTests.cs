@@ -1114,5 +1114,40 @@ namespace WelraRix.Tests.Scheduler
                 }
             });
         }
+
+        /// <summary>
+        /// Product links: a product reached with the arrow keys shows its own ticks, not those of
+        /// the product before it, so a tick goes to the product shown.
+        /// </summary>
+        [Fact]
+        public void ProductLinks_AProductReachedWithTheKeysShowsItsOwnTicks()
+        {
+            UiQueue.Run(context =>
+            {
+                using (var form = new ProductRelationshipForm())
+                {
+                    form.Show();
+                    var tree = Field<TreeList>(form, "ProductsTree");
+                    var managers = Field<DevExpress.XtraEditors.CheckedListBoxControl>(form, "ManagerCheckList");
+                    var resources = Field<DevExpress.XtraLayout.LayoutControlItem>(form, "layoutControlResources");
+                    GateUi.PumpUntil(() => context.RunPosted() && managers.ItemCount == 2 && tree.Nodes.Count > 0);
+                    Action<string> keyTo = name =>
+                    {
+                        GateUi.PressKey(tree, Keys.Home);
+                        for (int i = 0; i < 20 && tree.FocusedNode?.GetValue(0) as string != name; i++)
+                            GateUi.PressKey(tree, Keys.Down);
+                        GateUi.PumpUntil(() => context.RunPosted() && resources.Enabled);
+                    };
+
+                    keyTo("Massage 60 min");
+                    managers.SelectedIndex = 1;
+                    managers.SetItemChecked(1, true);
+                    GateUi.PumpUntil(() => context.RunPosted() && Server.Store["managerProducts"].All().Count == 1);
+                    keyTo("Kayak hire 2 hours");
+
+                    Assert.False(managers.GetItemChecked(1));
+                }
+            });
+        }
     }
 }
