@@ -36,6 +36,8 @@ namespace WelraRix.Tests.Pos
                 Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: 1, TillName: 'TILL1', PosStatusE: 30, PosTransE: 10, TransDateTime: '" + DateTime.Now.ToString("s") + "', Items: [{ Description: 'Postcard', Units: 1, UnitListPriceEx: 2 }] }"));
                 Store["giftVouchers"].Add(JObject.Parse("{ Fk_GiftVoucher: 1, VoucherReference: 'GV1', RecipientFirstName: 'Kiri', Balance: 50 }"));
                 Store["persons"].Add(JObject.Parse("{ Fk_Person: 41, FirstName: 'Ana', LastName: 'Reyes' }"));
+                Store["PosPayType"].Add(JObject.Parse("{ PaymentTypeID: 7, PrimaryKey: 7, Active: true, DisplayOrder: 7, EditOrder: 7, MenuCode: 'Card', PayBehaviourE: 40, PayCode: 'Card', ReportGroup: 'Card' }"));
+                Store["PosMenu"].Add(JObject.Parse("{ PrimaryKey: 37, MenuCaption: 'Credit card', MenuCode: 'Card', MenuTypeE: 20, RowPosition: 3, ColumnPosition: 2, SizeE: 0, IconID: -1, Color: 0, sk_Parent: 1 }"));
                 Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 1, Fk_Person: 41, Fk_Membership: 1, CardRef: 'AP-9', StatusE: 1, EndDate: '" + DateTime.Today.AddYears(1).ToString("s") + "' }"));
             }
 
@@ -362,6 +364,29 @@ namespace WelraRix.Tests.Pos
 
             Assert.Equal(expected, shown);
             Assert.Equal(new[] { 50m, -46m }, paid);
+        }
+
+        /// <summary>
+        /// A credit card payment that the cashier answers No to (the terminal declined the card)
+        /// adds no payment, so nothing is paid on the sale.
+        /// </summary>
+        [Fact]
+        public void ACreditCardAnsweredNo_AddsNoPayment()
+        {
+            int paid = -1;
+            OnTill((pos, context) =>
+            {
+                Type(pos, "810");
+                GateUi.WhenShown<Form>(box =>
+                {
+                    GateUi.WhenShown<welrarixapp::WelraRix.App.Forms.Shell.popMessage>(question => GateUi.Click(question, "No"));
+                    GateUi.Click(box, "OK");
+                }, box => box.Modal);
+                Press(pos, "Credit card");
+                paid = ((PosTransactionObj)Member(pos, "Transaction")).Payments.Count;
+            });
+
+            Assert.Equal(0, paid);
         }
 
         /// <summary>
