@@ -608,6 +608,21 @@ namespace WelraRix.Tests.Pos
             Assert.Contains("777", shown);
         }
 
+        /// <summary> The escape slash typed alone is ignored: the till goes on selling. </summary>
+        [Fact]
+        public void EscapeSlashAlone_IsIgnored()
+        {
+            int lines = 0;
+            OnTill((pos, context) =>
+            {
+                Type(pos, "/");
+                Type(pos, "810");
+                lines = ((PosTransactionObj)Member(pos, "Transaction")).Items.Count;
+            });
+
+            Assert.Equal(1, lines);
+        }
+
         [Fact]
         public void VoucherLookupAndReceiptEmail_AwaitTheServer()
         {
