@@ -38,6 +38,7 @@ namespace WelraRix.Tests.Pos
                 Store["persons"].Add(JObject.Parse("{ Fk_Person: 41, FirstName: 'Ana', LastName: 'Reyes' }"));
                 Store["PosPayType"].Add(JObject.Parse("{ PaymentTypeID: 7, PrimaryKey: 7, Active: true, DisplayOrder: 7, EditOrder: 7, MenuCode: 'Card', PayBehaviourE: 40, PayCode: 'Card', ReportGroup: 'Card' }"));
                 Store["PosMenu"].Add(JObject.Parse("{ PrimaryKey: 37, MenuCaption: 'Credit card', MenuCode: 'Card', MenuTypeE: 20, RowPosition: 3, ColumnPosition: 2, SizeE: 0, IconID: -1, Color: 0, sk_Parent: 1 }"));
+                Store["PosMenu"].Add(JObject.Parse("{ PrimaryKey: 38, MenuCaption: 'Exchange tender', MenuCode: '14', MenuTypeE: 40, RowPosition: 3, ColumnPosition: 3, SizeE: 0, IconID: -1, Color: 0, sk_Parent: 1 }"));
                 Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 1, Fk_Person: 41, Fk_Membership: 1, CardRef: 'AP-9', StatusE: 1, EndDate: '" + DateTime.Today.AddYears(1).ToString("s") + "' }"));
             }
 
@@ -387,6 +388,39 @@ namespace WelraRix.Tests.Pos
             });
 
             Assert.Equal(0, paid);
+        }
+
+        /// <summary>
+        /// A tender exchange asked for while a sale is part paid, its void declined, leaves that
+        /// sale as it was: no exchange payment is put on it and it is not finished.
+        /// </summary>
+        [Fact]
+        public void ATenderExchange_WithASalePartPaid_LeavesTheSale()
+        {
+            PosTransactionObj sale = null;
+            OnTill((pos, context) =>
+            {
+                Type(pos, "811");
+                GateUi.WhenShown<Form>(box =>
+                {
+                    GateUi.Find<TextBox>(box).Text = "1";
+                    GateUi.Click(box, "OK");
+                }, box => box.Modal);
+                Press(pos, "Cash");
+                GateUi.WhenShown<PosForms.popPayTypeExchange>(box =>
+                {
+                    GateUi.Field<ComboBox>(box, "cboSource").SelectedIndex = 0;
+                    GateUi.Field<ComboBox>(box, "cboDest").SelectedIndex = 1;
+                    GateUi.Find<TextBox>(box).Text = "20";
+                    GateUi.WhenShown<Form>(question => GateUi.Click(question, "No"), question => question.Text == "Void ?");
+                    GateUi.Click(box, "OK");
+                });
+                Press(pos, "Exchange tender");
+                sale = (PosTransactionObj)Member(pos, "Transaction");
+            });
+
+            Assert.Equal(new[] { 1m }, sale.Payments.Select(p => p.Amount).ToArray());
+            Assert.Equal("AddingPayments", sale.Status.ToString());
         }
 
         /// <summary>
