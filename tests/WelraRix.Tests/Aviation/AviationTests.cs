@@ -473,6 +473,39 @@ namespace WelraRix.Tests.Aviation
         }
 
         /// <summary>
+        /// Remove on a staff member's seat in the planner frees that seat alone: another staff
+        /// member's seat, of no passenger group either, keeps her.
+        /// </summary>
+        [Fact]
+        public async Task FlightPlanner_RemoveOnAStaffSeatFreesThatSeatAlone()
+        {
+            var flight = await Aviation.Get_FlightTemplate(1, Server.Day);
+            flight.Fk_Aircraft = 1;
+            flight.Fk_Staff_Pilot = 1;
+            flight = await Aviation.Put_Flight(flight);
+            var seats = (await Aviation.Get_FlightConfigs(flight.Fk_Flight)).Where(p => p.LateralPos == "L").OrderBy(p => p.RowNum).ToList();
+            await Aviation.Put_FlightConfig_Staff(flight.Fk_Flight, seats[0].Fk_FlightConfig, 2);
+            await Aviation.Put_FlightConfig_Staff(flight.Fk_Flight, seats[1].Fk_FlightConfig, 3);
+
+            OnPlanner((main, planner, context) =>
+            {
+                var rows = GateUi.Field<System.Windows.Forms.BindingSource>(planner, "FlightConfigBS");
+                GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<System.Windows.Forms.BindingSource>(planner, "FlightsBS").DataSource != null);
+                GateUi.Field<welrarixapp::WelraRix.App.UiControls.DateEx>(planner, "WorkingDate").EditValue = Server.Day;
+                GateUi.PumpUntil(() => context.RunPosted() && rows.Count > 0);
+                // Tom's seat focused in its Remove column, then its button pressed.
+                var view = GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(planner, "FlightConfigGridView");
+                view.FocusedRowHandle = Enumerable.Range(0, rows.Count).Single(i => ((welrarixapp::WelraRix.App.Forms.Aviation.FlightConfigRow)rows[i]).LH_FlightConfig?.Fk_FlightConfig == seats[1].Fk_FlightConfig);
+                view.FocusedColumn = GateUi.Field<DevExpress.XtraGrid.Columns.GridColumn>(planner, "colL_Remove");
+                planner.GetType().GetMethod("FlightConfigGridViewRemoveButton_ButtonClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(planner, new object[] { null, null });
+                GateUi.PumpUntil(() => context.RunPosted() && Server.Store["aviationFlightConfigs"].All().All(c => (int)c["Fk_Staff"] != 3));
+            });
+
+            var left = (await Aviation.Get_FlightConfigs(flight.Fk_Flight)).Where(p => p.LateralPos == "L").OrderBy(p => p.RowNum);
+            Assert.Equal(new[] { "Tia", null }, left.Take(2).Select(p => p.PersonName).ToArray());
+        }
+
+        /// <summary>
         /// Runs steps on the flight planner, opened from the menu of a 1600 x 1000 main window as the
         /// main window opens it, then closes the main window.
         /// </summary>
