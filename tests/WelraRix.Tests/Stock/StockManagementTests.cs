@@ -478,6 +478,32 @@ namespace WelraRix.Tests.Stock
             Assert.Equal(new[] { "Wool beanie 4", "Wool scarf 5", "Wool gloves 6" }, reviewed);
         }
 
+        /// <summary>A stock take with no lines, poked after one with lines, shows its count with none of the other's.</summary>
+        [Fact]
+        public async Task A_count_with_no_lines_shows_none_of_the_count_before()
+        {
+            GateUi.EnsureDisplay();
+            var lined = new StockBO.RetailAdjustment { Fk_Location = Shop, AdjustmentDate = DateTime.Today };
+            lined.Items.Add(new StockBO.RetailAdjustItem { Fk_RetailItem = Beanie });
+            int first = await Stock.Put_RetailAdjustment(lined);
+            await Stock.Put_StockCount(new welrarixapp::WelraRix.App.Utility.StockCount { Fk_RetailAdjustment = first, UserCode = "ANN" });
+            int empty = await Stock.Put_RetailAdjustment(new StockBO.RetailAdjustment { Fk_Location = Shop, AdjustmentDate = DateTime.Today });
+            await Stock.Put_StockCount(new welrarixapp::WelraRix.App.Utility.StockCount { Fk_RetailAdjustment = empty, UserCode = "BEN" });
+
+            UiQueue.Run(context =>
+            {
+                using (var form = new StockCountForm())
+                {
+                    form.Show();
+                    var items = GateUi.Field<BindingSource>(form, "_StockCountItemBS");
+                    form.Poke(null, first, null);
+                    GateUi.PumpUntil(() => context.RunPosted() && items.Count == 1);
+                    form.Poke(null, empty, null);
+                    GateUi.PumpUntil(() => context.RunPosted() && items.Count == 0);
+                }
+            });
+        }
+
         /// <summary>
         /// A press on a row's indicator in Retail items focuses that row, so the detail panel shows
         /// (and edits) that item.
