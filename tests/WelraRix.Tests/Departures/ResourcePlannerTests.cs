@@ -115,10 +115,11 @@ namespace WelraRix.Tests.Departures
         public void ResourceLoads_AnAircraftSetUpInImperialUnitsIsConvertedToMetric()
         {
             var aircraft = new Aircraft();
-            typeof(Aircraft).GetMethod("Initialise", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(aircraft, new object[] { "Unit=imperial,Weight=4410,COG=138.6,MaxWeight=6614,MinFuel=441,MinCOG=92.7,MaxCOG=206.1,FuelCOG=137.8,Z0=1.4", DateTime.Today });
+            typeof(Aircraft).GetMethod("Initialise", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(aircraft, new object[] { "Unit=imperial,Weight=4410,COG=138.6,MaxWeight=6614,MinFuel=441,MinCOG=92.7,MaxCOG=206.1,FuelCOG=137.8,Z0=55.1", DateTime.Today });
 
             Assert.Equal(2000, aircraft.PlaneWeight);
             Assert.Equal(3.52, GateUi.Field<double>(aircraft, "Plane_COG"), 2);
+            Assert.Equal(1.4, aircraft.Zones.Single().ArmLength, 2);
         }
 
         [Fact]
