@@ -207,6 +207,24 @@ namespace WelraRix.Tests.Departures
         }
 
         [Fact]
+        public void ResourceLoads_ADepartureAddedAndSaved_IsStored()
+        {
+            UiQueue.Show(() => new ResourcePlanner2(), form => GateUi.Field<BindingSource>(form, "bsAircraft").Count > 0, form =>
+            {
+                // Add departure: Aircraft 1 picked, then Save.
+                GateUi.WhenShown<popAddResource>(pop =>
+                {
+                    GateUi.Field<welrarixapp::WelraRix.App.UiControls.DropListEx>(pop, "dlbResource").EditValue = 2;
+                    pop.DialogResult = DialogResult.OK;
+                });
+                form.GetType().GetMethod("btnSetPlane_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                form.GetType().GetMethod("btnSaveAircraftConfig_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            });
+
+            Assert.Equal(2, Server.Store["serviceResAvail"].All().Count(p => (int)p["ServiceResourceID"] == 2));
+        }
+
+        [Fact]
         public void ResourceLoads_ADepartureSaved_KeepsItsCheckinQueuesNumberAndStatus()
         {
             // The queue was marked Manifested at check-in; the loads give its aircraft fuel and save.
