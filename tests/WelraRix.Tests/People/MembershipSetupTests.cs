@@ -683,6 +683,40 @@ namespace WelraRix.Tests.People
         }
 
         /// <summary>
+        /// Membership members: a click on a member's row outside its Remove column leaves them on
+        /// the membership (any click removed them).
+        /// </summary>
+        [Fact]
+        public void AClickOnAMembersRowOnMembershipMembers_RemovesThemOnlyByItsRemoveColumn()
+        {
+            AddMember();
+            Server.Store["Membership"].Update(p => true, p => p["Adults"] = 2);
+            Server.Store["persons"].Add(new JObject { ["Fk_Person"] = 42, ["FirstName"] = "Tom", ["LastName"] = "Reyes" });
+            Server.Store["personMembershipPersons"].Add(new JObject { ["Fk_PersonMembership"] = 5, ["Fk_Person"] = 42 }, "Fk_PersonMembershipPerson");
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = (welrarixapp::WelraRix.App.Forms.Membership.MembershipSetupForm)main.ShowForm("welrarix.membershipsetup");
+                var loaded = form.PokeAsync(main, new welrarixapp::WelraRix.App.Forms.Membership.MembershipSetupForm.Poke_PersonMembership { Fk_PersonMembership = 5 }, null);
+                var adults = GateUi.Field<BindingSource>(form, "bsAdults");
+                GateUi.PumpUntil(() => context.RunPosted() && loaded.IsCompleted && adults.Count == 2);
+                var rows = GateUi.Field<DevExpress.XtraGrid.GridControl>(form, "GridAdults").Controls.OfType<DataGridView>().Single();
+                Action<bool> click = remove => typeof(DataGridView).GetMethod("OnCellMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(rows, new object[] { new DataGridViewCellMouseEventArgs(rows.Columns.Cast<DataGridViewColumn>().First(p => p.Visible && (p.HeaderText == "Remove") == remove).Index, 1, 4, 4, new MouseEventArgs(MouseButtons.Left, 1, 4, 4, 0)) });
+                click(false);
+                try
+                {
+                    GateUi.PumpUntil(() => context.RunPosted() && adults.Count == 1, 2000);
+                }
+                catch (TimeoutException)
+                {
+                }
+                Assert.Equal(2, adults.Count);
+                click(true);
+                GateUi.PumpUntil(() => context.RunPosted() && adults.Count == 1);
+            });
+            Assert.Empty(Server.Store["personMembershipPersons"].All());
+        }
+
+        /// <summary>
         /// The loyalty programme's Issue and Expiry calendars draw their days: Mono's MonthCalendar
         /// leaves out a day whose line is taller than its font's height.
         /// </summary>
