@@ -44,6 +44,31 @@ namespace WelraRix.Tests.Departures
         }
 
         [Fact]
+        public void Board_WhoseSavedServiceIsGone_OpensOnTheFirstService()
+        {
+            GateUi.EnsureDisplay();
+            Server.Store["services"].Add(JObject.Parse("{ Fk_Service: 7, Code: 'JET', Name: 'Jet boat', Active: true, Fk_Contact: 3 }"));
+            Server.Store["serviceAvail"].Update(p => Json.Int(p, "Pk_ServiceAvail") == 1, p => p["ServiceDateTime"] = DateTime.Today.AddHours(9));
+            var session = welrarixapp::WelraRix.App.App.Session;
+            session.SaveFormDefaults(new OperationalStatusForm.Defaults { SelectedServiceID = 99 }, false);
+
+            string pax = null;
+            try
+            {
+                UiQueue.Show(() => new OperationalStatusForm(), form => form.Controls.Find("LblPax", true).Single().Text.Length > 0, form =>
+                {
+                    pax = form.Controls.Find("LblPax", true).Single().Text;
+                });
+            }
+            finally
+            {
+                session.SaveFormDefaults(new OperationalStatusForm.Defaults(), false);
+            }
+
+            Assert.Equal("0 of 5 checked in", pax);
+        }
+
+        [Fact]
         public void Board_NamesTheBookingAndProductOfTheSeatTheMouseRestsOn()
         {
             GateUi.EnsureDisplay();
