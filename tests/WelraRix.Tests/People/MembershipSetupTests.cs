@@ -443,6 +443,34 @@ namespace WelraRix.Tests.People
         }
 
         /// <summary>
+        /// People's Memberships tab: a membership's field changed, then another membership picked
+        /// with Save changes answered Yes, saves the change (it was dropped as the next one loaded).
+        /// </summary>
+        [Fact]
+        public void AMembershipsChangeOnPeople_IsSavedAsAnotherMembershipIsPicked()
+        {
+            AddMember();
+            Server.Store["personMemberships"].Add(JObject.Parse("{ Fk_PersonMembership: 6, Fk_Person: 41, Fk_Membership: 7, CardRef: 'FAM-0043', StatusE: 1 }"));
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.person");
+                GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<Task>(form, "_PrepareFormTask").IsCompleted);
+                var memberships = GateUi.Field<BindingSource>(form, "bsMemberships");
+                var fields = GateUi.Field<BindingSource>(form, "bsPersonMembership");
+                memberships.DataSource = new[] { 5, 6 }.Select(k => new welrarixapp::WelraRix.Server.Database.BusinessObjects.MembershipBO.Search { Fk_PersonMembership = k, Fk_Membership = 7 }).ToList();
+                GateUi.PumpUntil(() => context.RunPosted() && (fields.Current as DataRowView)?["CardRef"] as string == "FAM-0042");
+                ((DataRowView)fields.Current)["CardRef"] = "FAM-0099";
+                var answer = new Timer { Interval = 50 };
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(p => p.Visible && p.Text == "Save changes").ToList().ForEach(p => p.DialogResult = DialogResult.Yes);
+                answer.Start();
+                memberships.Position = 1;
+                GateUi.PumpUntil(() => context.RunPosted() && (fields.Current as DataRowView)?["CardRef"] as string == "FAM-0043");
+                answer.Stop();
+            });
+            Assert.Equal("FAM-0099", (string)Server.Store["personMemberships"].Find("Fk_PersonMembership", 5)["CardRef"]);
+        }
+
+        /// <summary>
         /// Person memberships' Reminder e-mails the membership's holder (it stopped on 'Invalid
         /// connection to the server').
         /// </summary>
