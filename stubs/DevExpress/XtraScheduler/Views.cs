@@ -145,7 +145,14 @@ namespace DevExpress.XtraScheduler
         public void LayoutChanged() { Control.Invalidate(); }
 
         // Selecting in code raises no SelectionChanged: the caller shows what it selected itself.
-        public void SelectAppointment(Appointment apt) { Control.SelectAppointment(apt, false); }
+        // A day view scrolls to an appointment that starts outside the rows it shows.
+        public void SelectAppointment(Appointment apt)
+        {
+            Control.SelectAppointment(apt, false);
+            var rows = Control.Painter.ViewInfo.VisibleRows;
+            if (apt != null && this is DayView day && rows.Count > 0 && (apt.Start.TimeOfDay < rows[0].Time || apt.Start.TimeOfDay > rows[rows.Count - 1].Time))
+                day.TopRowTime = apt.Start.TimeOfDay;
+        }
 
         public void SetSelection(TimeInterval interval, SchedulerResource resource) { Control.SetSelection(interval, resource); }
     }
