@@ -121,6 +121,20 @@ namespace WelraRix.Tests.People
         }
 
         [Fact]
+        public async Task AFailureWithAnEmptyBody_IsAnApiErrorNamingTheStatus()
+        {
+            var gateway = new HttpClient(new EmptyReply()) { BaseAddress = Http.BaseAddress };
+            var error = await Assert.ThrowsAsync<NxApiException>(() => new PersonAPI(gateway).Get_Person(1));
+            Assert.Equal("Error code 502: Bad Gateway", error.Message);
+        }
+
+        private class EmptyReply : HttpMessageHandler
+        {
+            protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, System.Threading.CancellationToken token)
+                => Task.FromResult(new HttpResponseMessage(HttpStatusCode.BadGateway) { Content = new StringContent("") });
+        }
+
+        [Fact]
         public async Task APersonsHistory_ShowsWhatWasDone_NewestFirst()
         {
             int fk_Person = await NewPerson("Kim", "Hale");
