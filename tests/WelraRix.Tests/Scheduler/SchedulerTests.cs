@@ -1072,8 +1072,9 @@ namespace WelraRix.Tests.Scheduler
 
         /// <summary>
         /// Product resources and managers: a manager ticked for a product is still ticked when the
-        /// product is picked again after another, as its links are read again from the server, and
-        /// the picked product's caption can be read on the focused cell's colour.
+        /// product is picked again after another, as its links are read again from the server (also
+        /// when the other is reached with the arrow keys), and the picked product's caption can be
+        /// read on the focused cell's colour.
         /// </summary>
         [Fact]
         public void ProductLinks_ATickedManagerShowsWhenItsProductIsPickedAgain()
@@ -1095,6 +1096,13 @@ namespace WelraRix.Tests.Scheduler
                         Call(tree, "OnClick", EventArgs.Empty);
                         GateUi.PumpUntil(() => context.RunPosted() && resources.Enabled);
                     };
+                    Action<string> keyTo = name =>
+                    {
+                        GateUi.PressKey(tree, Keys.Home);
+                        for (int i = 0; i < 20 && tree.FocusedNode?.GetValue(0) as string != name; i++)
+                            GateUi.PressKey(tree, Keys.Down);
+                        GateUi.PumpUntil(() => context.RunPosted() && resources.Enabled);
+                    };
 
                     pick("Massage 60 min");
                     managers.SelectedIndex = 1;
@@ -1105,47 +1113,15 @@ namespace WelraRix.Tests.Scheduler
                     pick("Massage 60 min");
 
                     Assert.True(managers.GetItemChecked(1));
+                    // A product reached with the arrow keys shows its own ticks, not those of the one before.
+                    keyTo("Kayak hire 2 hours");
+                    Assert.False(managers.GetItemChecked(1));
 
                     // The picked product's caption stands out from the light green the screen gives the focused cell.
                     DevExpress.Utils.AppearanceObject drawn = null;
                     tree.CustomDrawNodeCell += (s, e) => { if (e.Node == tree.FocusedNode) drawn = e.Appearance; };
                     tree.DrawToBitmap(new System.Drawing.Bitmap(tree.Width, tree.Height), new System.Drawing.Rectangle(0, 0, tree.Width, tree.Height));
                     Assert.True(drawn.BackColor.GetBrightness() - drawn.ForeColor.GetBrightness() > 0.5f, $"{drawn.ForeColor} on {drawn.BackColor}");
-                }
-            });
-        }
-
-        /// <summary>
-        /// Product links: a product reached with the arrow keys shows its own ticks, not those of
-        /// the product before it, so a tick goes to the product shown.
-        /// </summary>
-        [Fact]
-        public void ProductLinks_AProductReachedWithTheKeysShowsItsOwnTicks()
-        {
-            UiQueue.Run(context =>
-            {
-                using (var form = new ProductRelationshipForm())
-                {
-                    form.Show();
-                    var tree = Field<TreeList>(form, "ProductsTree");
-                    var managers = Field<DevExpress.XtraEditors.CheckedListBoxControl>(form, "ManagerCheckList");
-                    var resources = Field<DevExpress.XtraLayout.LayoutControlItem>(form, "layoutControlResources");
-                    GateUi.PumpUntil(() => context.RunPosted() && managers.ItemCount == 2 && tree.Nodes.Count > 0);
-                    Action<string> keyTo = name =>
-                    {
-                        GateUi.PressKey(tree, Keys.Home);
-                        for (int i = 0; i < 20 && tree.FocusedNode?.GetValue(0) as string != name; i++)
-                            GateUi.PressKey(tree, Keys.Down);
-                        GateUi.PumpUntil(() => context.RunPosted() && resources.Enabled);
-                    };
-
-                    keyTo("Massage 60 min");
-                    managers.SelectedIndex = 1;
-                    managers.SetItemChecked(1, true);
-                    GateUi.PumpUntil(() => context.RunPosted() && Server.Store["managerProducts"].All().Count == 1);
-                    keyTo("Kayak hire 2 hours");
-
-                    Assert.False(managers.GetItemChecked(1));
                 }
             });
         }
