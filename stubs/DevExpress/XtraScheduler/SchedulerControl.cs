@@ -645,6 +645,9 @@ namespace DevExpress.XtraScheduler
     {
         private readonly SchedulerControl _owner;
 
+        private string _rulerLabelsKey;
+        private int _rulerLabelWidth;
+
         public DayViewPainter(SchedulerControl owner) { _owner = owner; }
 
         public DayViewInfo LastPainted { get; private set; }
@@ -753,13 +756,21 @@ namespace DevExpress.XtraScheduler
         }
 
         // Each ruler's column is as wide as its widest hour label (e.g. "10:00 p.m."), never under RulerWidth.
+        // The view info is worked out on every paint and mouse move, so the labels are measured again
+        // only when the font, the rulers' formats or the culture change.
         private int RulerWidthFor(int rulers)
         {
             var view = _owner.DayView;
             var font = view.Appearance.TimeRuler.Options.UseFont ? view.Appearance.TimeRuler.Font : _owner.Font;
-            var labels = view.TimeRulers.Where(r => r.Visible).DefaultIfEmpty(new TimeRuler())
-                .SelectMany(r => Enumerable.Range(0, 24).Select(h => DateTime.Today.AddHours(h).ToString(_owner.TimeFormat(r, true))));
-            return rulers * labels.Select(t => TextRenderer.MeasureText(t, font).Width + 4).Concat(new[] { SchedulerControl.RulerWidth }).Max();
+            var formats = view.TimeRulers.Where(r => r.Visible).DefaultIfEmpty(new TimeRuler()).Select(r => _owner.TimeFormat(r, true)).Distinct().ToList();
+            var key = $"{font}|{System.Globalization.CultureInfo.CurrentCulture.Name}|{string.Join("|", formats)}";
+            if (key != _rulerLabelsKey)
+            {
+                _rulerLabelsKey = key;
+                _rulerLabelWidth = formats.SelectMany(f => Enumerable.Range(0, 24).Select(h => DateTime.Today.AddHours(h).ToString(f)))
+                    .Select(t => TextRenderer.MeasureText(t, font).Width + 4).Concat(new[] { SchedulerControl.RulerWidth }).Max();
+            }
+            return rulers * _rulerLabelWidth;
         }
 
         private void LayoutAppointments(DayViewInfo info, DayViewColumn column, TimeSpan rowStart, TimeSpan scale, int rowHeight, int top, int allDayTop)
