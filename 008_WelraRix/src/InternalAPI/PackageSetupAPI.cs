@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using System;
 using System.Net.Http;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Threading.Tasks;
 using System.Web;
 using static WelraRix.Server.Database.BusinessObjects.PackageSetupBO;
@@ -229,9 +228,9 @@ namespace WelraRix.InternalAPI
             var query = HttpUtility.ParseQueryString(string.Empty);
             query.Add("fk_PackageComponent", fk_PackageComponent.ToString());
             // A null sourceDate becomes an empty value, so the parameter is always present. A set
-            // date uses the sortable ISO 8601 format, so the text the server has to parse does not
-            // depend on the client's locale.
-            query.Add("sourceDate", sourceDate.HasValue ? sourceDate.Value.ToString("s", CultureInfo.InvariantCulture) : string.Empty);
+            // date goes through FormatIsoDateTime, as in PackageAPI, so the text the server has to
+            // parse does not depend on the client's locale.
+            query.Add("sourceDate", sourceDate.HasValue ? FormatIsoDateTime(sourceDate.Value) : string.Empty);
             query.Add("ApiVer", ApiVersion);
 
             var path = $"api/app/PackageSetup/ProductPricing?{query.ToString()}";
