@@ -105,6 +105,23 @@ namespace WelraRix.Tests.Products
             Assert.Equal(new[] { 30m, 99m }, (await packages.Get_Options(fk_Package)).Select(p => p.UnitPrice).OrderBy(p => p));
         }
 
+        /// <summary>A package price put on an option whose product is free is saved.</summary>
+        [Fact]
+        public async Task APackagesPriceOnAFreeOption_IsSaved()
+        {
+            int fk_Product = (await Server.AddPricedActivity("Jet Boats Ltd", "Jet ride", 99m, 0m)).ProductID;
+            int fk_Package = await AddJetPackage();
+            await Server.AddRow(DynamicFormAPI.TableNames.PackageComponent, ("Fk_Package", fk_Package), ("Fk_Product", fk_Product), ("Units", 1), ("DayOffset", 0), ("Group", 0), ("Active", true));
+            await Server.AddRow(DynamicFormAPI.TableNames.PackageOption, ("Fk_Package", fk_Package), ("Code", "CHILD"), ("Places", 1), ("ListOrder", 0), ("Active", true));
+
+            var packages = new PackageAPI(App_Session.HttpClientApi);
+            await packages.Method_BuildOptions(fk_Package);
+            var options = await packages.Get_Options(fk_Package);
+            options.Single().UnitPrice = 5m;
+            Assert.Equal(1, await packages.Put_Options(fk_Package, options));
+            Assert.Equal(5m, (await packages.Get_Options(fk_Package)).Single().UnitPrice);
+        }
+
         /// <summary>
         /// Products > Packaging: the Package detail tab shows the package's fields, in sight, below
         /// the space its designer left for them.

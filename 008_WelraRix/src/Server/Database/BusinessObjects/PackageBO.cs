@@ -365,6 +365,7 @@ namespace WelraRix.Server.Database.BusinessObjects
                 get {
                     // A zero unit price returns null rather than a 100% discount.
                     if (this.UnitPrice == 0) return null;
+                    if (this.RetailPrice == 0) return null;
                     // With no retail price the division gives null. For example a unit price of
                     // 60.00 against a retail price of 80.00 gives 0.25.
                     return (1 - (this.UnitPrice / this.RetailPrice));
