@@ -99,6 +99,10 @@ namespace WelraRix.VB.Comms
 
         public bool get_FieldAsBoolean(object vNameID)
         {
+            if (this.mCurrentRow.RowState == DataRowState.Deleted)
+            {
+                return Conversions.ToBoolean(get_Field(RuntimeHelpers.GetObjectValue(vNameID)));
+            }
             if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
             {
                 vNameID = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID));
@@ -116,6 +120,10 @@ namespace WelraRix.VB.Comms
 
         public DateTime get_FieldAsDate(object vNameID)
         {
+            if (this.mCurrentRow.RowState == DataRowState.Deleted)
+            {
+                return Conversions.ToDate(get_Field(RuntimeHelpers.GetObjectValue(vNameID)));
+            }
             if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
             {
                 vNameID = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID));
@@ -133,6 +141,10 @@ namespace WelraRix.VB.Comms
 
         public int get_FieldAsLong(object vNameID)
         {
+            if (this.mCurrentRow.RowState == DataRowState.Deleted)
+            {
+                return Conversions.ToInteger(get_Field(RuntimeHelpers.GetObjectValue(vNameID)));
+            }
             if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
             {
                 vNameID = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID));
@@ -150,6 +162,10 @@ namespace WelraRix.VB.Comms
 
         public string get_FieldAsString(object vNameID)
         {
+            if (this.mCurrentRow.RowState == DataRowState.Deleted)
+            {
+                return get_Field(RuntimeHelpers.GetObjectValue(vNameID)).ToString();
+            }
             if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
             {
                 return mCurrentRow[Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID))].ToString();
@@ -159,6 +175,10 @@ namespace WelraRix.VB.Comms
 
         public decimal get_FieldAsCurrency(object vNameID)
         {
+            if (this.mCurrentRow.RowState == DataRowState.Deleted)
+            {
+                return Conversions.ToDecimal(get_Field(RuntimeHelpers.GetObjectValue(vNameID)));
+            }
             if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
             {
                 return Conversions.ToDecimal(mCurrentRow[Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID))]);
@@ -455,7 +475,7 @@ namespace WelraRix.VB.Comms
             mDataTable = rDataTable;
             mDataTable.DefaultView.RowStateFilter = DataViewRowState.CurrentRows;
             mAsDeltaRs = vAsDeltaRs;
-            vFields = vFields.Trim();
+            vFields = (vFields ?? "").Trim();
             // A leading "Top n" is dropped from the field list: both tokens are blanked and the
             // rest rejoined. For example, "Top 10 A, B" becomes "A, B".
             if (vFields.StartsWith("Top ", StringComparison.InvariantCultureIgnoreCase))

@@ -380,7 +380,7 @@ namespace WelraRix.VB.Comms
             this.mDataTable.DefaultView.RowStateFilter = DataViewRowState.CurrentRows;
 			
             mAsDeltaRs = vAsDeltaRs;
-			vFields = vFields.Trim();
+			vFields = (vFields ?? "").Trim();
 			if(vFields.StartsWith("Top ", StringComparison.InvariantCultureIgnoreCase)) {
 				string[] sArray = vFields.Split(new char[]{' '});
 				sArray[0] = "";
@@ -654,7 +654,7 @@ namespace WelraRix.VB.Comms
             if(Information.IsNumeric(vNameID)) {
 				vNameID = Conversions.ToInteger(vNameID);
 			}
-			object oVal = (vNameID is int) ? this.mCurrentRow[(int) vNameID] : this.mCurrentRow[Conversions.ToString(vNameID)];
+			object oVal = this.get_Field(vNameID);
 			return Conversions.ToBoolean(oVal);
         }
 
@@ -675,7 +675,7 @@ namespace WelraRix.VB.Comms
             if(Information.IsNumeric(vNameID)) {
 				vNameID = Conversions.ToInteger(vNameID);
 			}
-			object oVal = (vNameID is int) ? this.mCurrentRow[(int) vNameID] : this.mCurrentRow[Conversions.ToString(vNameID)];
+			object oVal = this.get_Field(vNameID);
 			return Conversions.ToDate(oVal);
         }
 		
@@ -696,7 +696,7 @@ namespace WelraRix.VB.Comms
             if(Information.IsNumeric(vNameID)) {
 				vNameID = Conversions.ToInteger(vNameID);
 			}
-			object oVal = (vNameID is int) ? this.mCurrentRow[(int) vNameID] : this.mCurrentRow[Conversions.ToString(vNameID)];
+			object oVal = this.get_Field(vNameID);
 			return Conversions.ToInteger(oVal);
         }
 
@@ -714,6 +714,9 @@ namespace WelraRix.VB.Comms
 
         public string get_FieldAsString(object vNameID)
         {
+			if(this.mCurrentRow.RowState == DataRowState.Deleted) {
+				return this.get_Field(vNameID).ToString();
+			}
 			if(Information.IsNumeric(vNameID)) {
 				return mCurrentRow[Conversions.ToInteger(vNameID)].ToString();
 			} else {
@@ -740,6 +743,9 @@ namespace WelraRix.VB.Comms
 
         public decimal get_FieldAsCurrency(object vNameID)
         {
+			if(this.mCurrentRow.RowState == DataRowState.Deleted) {
+				return Conversions.ToDecimal(this.get_Field(vNameID));
+			}
 			if(Information.IsNumeric(vNameID)) {
 				return Conversions.ToDecimal(this.mCurrentRow[Conversions.ToInteger(vNameID)]);
 			} else {

@@ -66,6 +66,27 @@ namespace WelraRix.Tests.VBComms
         }
 
         [Fact]
+        public void ADeletedRowIsReadThroughTheTypedGettersWhenDeletedRowsAreShown()
+        {
+            NxData data = Bookings();
+            data.MoveFirst();
+            data.RowStatus = 0;
+            data.SkipDeletedRow = false;
+            data.DeleteRow();
+            Assert.Equal("Ana", data.get_FieldAsString("Name"));
+            Assert.Equal(1, data.get_FieldAsLong("BookID"));
+            Assert.Equal(10.1235m, data.get_FieldAsCurrency("Amount"));
+        }
+
+        [Fact]
+        public void ARecordSetBuiltFieldByFieldIsCopiedAndCloned()
+        {
+            NxData data = Bookings();
+            Assert.Equal(3, data.Copy().RowCount());
+            Assert.Equal(5, data.Clone().FieldCount());
+        }
+
+        [Fact]
         public void EmptyNumberAndNoDateAreStoredAsNullAndMinimumDate()
         {
             NxData data = Bookings();
