@@ -2386,6 +2386,24 @@ namespace WelraRix.VB.Comms
 
 					NewLateBinding.LateIndexSet(headerData,new object[] { 
 						ArrSerialE.DataObject, 
+						TourHeaderE.TourHeaderID, 
+						booking.BookingID
+					}, null);
+
+					NewLateBinding.LateIndexSet(headerData,new object[] { 
+						ArrSerialE.DataObject, 
+						TourHeaderE.Voucher, 
+						booking.BookingID
+					}, null);
+
+					NewLateBinding.LateIndexSet(headerData,new object[] { 
+						ArrSerialE.DataObject, 
+						TourHeaderE.StartDateTime, 
+						booking.ProductDateTime
+					}, null);
+
+					NewLateBinding.LateIndexSet(headerData,new object[] { 
+						ArrSerialE.DataObject, 
 						TourHeaderE.CountryOrigin, 
 						booking.WhereFrom
 					}, null);
@@ -2415,6 +2433,12 @@ namespace WelraRix.VB.Comms
 					} while ((int)bookingKey <= 34);
 
 					bookingData[1, 31] = booking.PickupLocation;
+					bookingData[1, (int)TourBookingE.PrimaryPickupDateTime] = booking.PickupDateTime;
+					bookingData[1, (int)TourBookingE.StartDateTime] = booking.ProductDateTime;
+					bookingData[1, (int)TourBookingE.BookName] = booking.BookingName;
+					bookingData[1, (int)TourBookingE.BookNum] = booking.VoucherRef;
+					bookingData[1, (int)TourBookingE.SaleTypeE] = booking.SaleType;
+					if (booking.IsCancelled) bookingData[1, (int)TourBookingE.TicketStatusE] = (int)TicketStatusE.Cancelled;
 
 					NewLateBinding.LateIndexSet(ticket,new object[] {
 						ArrSerialE.DataObject, 
