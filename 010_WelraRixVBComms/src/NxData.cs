@@ -197,12 +197,12 @@ namespace WelraRix.VB.Comms
             set
             {
                 // Replacing the table drops the DefaultView row-state filter and any sort set
-                // earlier. The current row is also not refreshed here, so it keeps pointing at the
-                // old table until the next move.
+                // earlier.
                 mDataTable = new DataTable();
                 StringReader reader = new StringReader(value);
                 mDataTable.ReadXml(reader);
                 mRowIdx = 0;
+                SetCurrentRow();
             }
         }
 
@@ -413,11 +413,10 @@ namespace WelraRix.VB.Comms
         
         public void Sort(string vSortClause)
         {
-            // The sort changes the view order, so the cursor is reset to the first position. It is
-            // not re-pointed by SetCurrentRow, so mCurrentRow keeps the old row until the next
-            // move.
+            // The sort changes the view order, so the cursor is reset to the first position.
             mDataTable.DefaultView.Sort = vSortClause;
             mRowIdx = 0;
+            SetCurrentRow();
         }
         
         public void Update()

@@ -412,6 +412,7 @@ namespace WelraRix.VB.Comms
         {
             this.mDataTable.DefaultView.Sort = vSortClause;
             this.mRowIdx = 0;
+            SetCurrentRow();
         }
 
         public void Update()
@@ -492,6 +493,8 @@ namespace WelraRix.VB.Comms
 								} else {
 									sVal.Add("[" + oDCol.ColumnName + "]=\'" + this.FieldForSQL(oDCol.DataType, rRow[oDCol]).Replace("'", "''") + "\'");
 								}
+							} else if(Information.IsDBNull(rRow[oDCol, DataRowVersion.Current])) {
+								sVal.Add("[" + oDCol.ColumnName + "]=NULL");
 							} else {
 								sVal.Add("[" + oDCol.ColumnName + "]=\'" + this.FieldForSQL(oDCol.DataType, rRow[oDCol]).Replace("'", "''") + "\'");
 							}
@@ -780,6 +783,7 @@ namespace WelraRix.VB.Comms
                 oSettings.XmlResolver = null;
                 mDataTable.ReadXml(XmlReader.Create(oSR, oSettings));
                 this.mRowIdx = 0;
+                SetCurrentRow();
             }
         }
 

@@ -39,6 +39,17 @@ namespace WelraRix.Tests.VBComms
         }
 
         [Fact]
+        public void SortingAndNewRawDataPointAtTheFirstRow()
+        {
+            SqlData data = Wrap(Guides(), false);
+            data.Sort("Name DESC");
+            Assert.Equal("Bo", data.get_FieldAsString("Name"));
+            var copy = new SqlData();
+            copy.RawData = data.RawData;
+            Assert.Equal("Ana", copy.get_FieldAsString("Name"));
+        }
+
+        [Fact]
         public void FieldsAreWrittenForSqlWithDatesKeptInRange()
         {
             SqlData data = Wrap(Guides(), false);
