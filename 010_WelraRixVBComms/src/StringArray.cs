@@ -49,10 +49,10 @@ namespace WelraRix.VB.Comms {
 
             for (int i = 0; i <= txt.Length - 1; i++) {
                 if (mAutoTrim) {
-                    mString[vCurIndex + i] = "'" + txt[i].Trim() + "'";
+                    mString[vCurIndex + i] = "'" + txt[i].Trim().Replace("'", "''") + "'";
                 }
                 else {
-                    mString[vCurIndex + i] = "'" + txt[i] + "'";
+                    mString[vCurIndex + i] = "'" + txt[i].Replace("'", "''") + "'";
                 }
 
             }
