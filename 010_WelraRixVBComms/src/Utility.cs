@@ -38,7 +38,7 @@ namespace WelraRix.VB.Comms
 
                     if (vIs < 5) {
                         // the closer the words the more weight they have
-                        int vMOD = (int) Math.Round((5 - vIs) / 5d);
+                        float vMOD = (float) ((5 - vIs) / 5d);
                         var vWeight = WordMatch(s1, s2) * vMOD;
                         if (vTmp < 0.0) {
                             vTmp = vWeight;
