@@ -227,6 +227,7 @@ namespace WelraRix.Base.Classes
                     // Dispose closes the handle at once, so the new empty file is not held open by
                     // this process.
                     File.Create(Path.Combine(tmpDirectory, iniFileName)).Dispose();
+                    IniFilePath = Path.Combine(tmpDirectory, iniFileName);
                     return true;
                 }
                 catch (Exception ex)
