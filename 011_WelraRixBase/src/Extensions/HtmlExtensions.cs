@@ -34,9 +34,9 @@ namespace WelraRix.Base.Extensions
       {
         if (tag.TagName == tagName)
         {
-          // The cast assumes every INPUT's DomElement is an HTMLInputElementClass; any other
-          // object throws InvalidCastException and aborts the whole scan.
-          HTMLInputElementClass hiec = (HTMLInputElementClass)tag.DomElement;
+          // The cast goes through the IHTMLInputElement interface, which every INPUT's
+          // DomElement implements, whatever COM wrapper represents it.
+          IHTMLInputElement hiec = (IHTMLInputElement)tag.DomElement;
 
           if (hiec.type == "hidden")
           {

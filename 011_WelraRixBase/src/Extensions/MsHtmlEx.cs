@@ -30,7 +30,7 @@ namespace WelraRix.Base.Extensions
       {
         if (tag.TagName == tagName)
         {
-          HTMLInputElementClass hiec = (HTMLInputElementClass)tag.DomElement;
+          IHTMLInputElement hiec = (IHTMLInputElement)tag.DomElement;
 
           if (hiec.type == "hidden")
           {
@@ -57,16 +57,16 @@ namespace WelraRix.Base.Extensions
     /// Unlike GetHiddenElements, null is not a wildcard here: it is compared directly with each
     /// input's name.
     /// </summary>
-    public static IEnumerable<HTMLInputElementClass> GetHiddenDomElements(this HtmlElementCollection htmlElements, string name)
+    public static IEnumerable<IHTMLInputElement> GetHiddenDomElements(this HtmlElementCollection htmlElements, string name)
     {
       string tagName = "INPUT";
-      List<HTMLInputElementClass> htmls = new List<HTMLInputElementClass>();
+      List<IHTMLInputElement> htmls = new List<IHTMLInputElement>();
 
       foreach (HtmlElement tag in htmlElements)
       {
         if (tag.TagName == tagName)
         {
-          HTMLInputElementClass hiec = (HTMLInputElementClass)tag.DomElement;
+          IHTMLInputElement hiec = (IHTMLInputElement)tag.DomElement;
 
           if (hiec.type == "hidden")
           {
@@ -80,12 +80,12 @@ namespace WelraRix.Base.Extensions
     }
 
     /// <summary>
-    /// Every match is cast to HTMLInputElementClass, so tagName should only name input elements;
+    /// Every match is cast to IHTMLInputElement, so tagName should only name input elements;
     /// other tags throw InvalidCastException.
     /// </summary>
-    public static IEnumerable<HTMLInputElementClass> GetDomElements(this HtmlElementCollection htmlElements, string tagName)
+    public static IEnumerable<IHTMLInputElement> GetDomElements(this HtmlElementCollection htmlElements, string tagName)
     {
-      List<HTMLInputElementClass> htmls = new List<HTMLInputElementClass>();
+      List<IHTMLInputElement> htmls = new List<IHTMLInputElement>();
 
       foreach (HtmlElement tag in htmlElements)
       {
@@ -93,7 +93,7 @@ namespace WelraRix.Base.Extensions
         {
           // Returns the underlying mshtml objects so callers can read values that HtmlElement does
           // not expose.
-          HTMLInputElementClass hiec = (HTMLInputElementClass)tag.DomElement;
+          IHTMLInputElement hiec = (IHTMLInputElement)tag.DomElement;
 
           htmls.Add(hiec);
         }
