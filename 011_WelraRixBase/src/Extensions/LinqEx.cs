@@ -16,8 +16,7 @@ namespace WelraRix.Base.Extensions {
 		// -------------------------------------------------------------------------------------------------------
 		public static T FirstOrValue<T>(this IEnumerable<T> source, Func<T, bool> predicate, T value) {
 		// -------------------------------------------------------------------------------------------------------
-			T returnValue = source.FirstOrDefault<T>(predicate);
-			if (returnValue != null)
+			foreach (T returnValue in source.Where(predicate))
 				return returnValue;
 			return value;
 		}
