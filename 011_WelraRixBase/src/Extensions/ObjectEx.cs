@@ -203,6 +203,11 @@ namespace WelraRix.Base.Extensions
 
         private static object CloneProcedure(object obj)
         {
+            return CloneProcedure(obj, new System.Runtime.Serialization.ObjectIDGenerator(), new Dictionary<long, object>());
+        }
+
+        private static object CloneProcedure(object obj, System.Runtime.Serialization.ObjectIDGenerator ids, Dictionary<long, object> copies)
+        {
             if (obj == null) return null;
 
             Type type = obj.GetType();
@@ -212,16 +217,20 @@ namespace WelraRix.Base.Extensions
             if (type.IsPrimitive || type.IsEnum || type == typeof(string))
                 return obj;
 
+            long id = ids.GetId(obj, out bool firstTime);
+            if (!firstTime) return copies[id];
+
             if (type.IsArray)
             {
                 Type typeElement = type.GetElementType();
                 var array = obj as Array;
                 Array copied = Array.CreateInstance(typeElement, array.Length);
+                copies[id] = copied;
                 // Each element is cloned recursively, so nested arrays and object elements are
                 // copied rather than shared.
                 for (int i = 0; i < array.Length; i++)
                 {
-                    copied.SetValue(CloneProcedure(array.GetValue(i)), i);
+                    copied.SetValue(CloneProcedure(array.GetValue(i), ids, copies), i);
                 }
                 return copied;
             }
@@ -230,17 +239,19 @@ namespace WelraRix.Base.Extensions
                 // This requires a public parameterless constructor, and Activator throws
                 // otherwise. Value types always get their default.
                 object toRet = Activator.CreateInstance(obj.GetType());
+                copies[id] = toRet;
 
-                // Only fields declared on this type or public ones from base types are returned.
-                // Private fields of base classes are not included in this list.
-                FieldInfo[] fields = type.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+                // Fields are collected from this type and every base type, private ones included.
+                List<FieldInfo> fields = new List<FieldInfo>();
+                for (Type t = type; t != null; t = t.BaseType)
+                    fields.AddRange(t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly));
                 foreach (FieldInfo field in fields)
                 {
                     object fieldValue = field.GetValue(obj);
                     // Null fields are skipped, so they keep whatever value the constructor set.
                     if (fieldValue != null)
                     {
-                        field.SetValue(toRet, CloneProcedure(fieldValue));
+                        field.SetValue(toRet, CloneProcedure(fieldValue, ids, copies));
                     }
                 }
                 return toRet;
@@ -408,7 +419,7 @@ namespace WelraRix.Base.Extensions
                         {
                             // ChangeType parses the text using the current culture, so numbers and
                             // dates must be in that format.
-                            var val = Convert.ChangeType((vals[0]), prop.PropertyType);     // To handle types like: boolean, etc.
+                            var val = Convert.ChangeType((vals[0]), Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType);     // To handle types like: boolean, etc.
                             prop.SetValue(obj, val);
                         }
                     }
