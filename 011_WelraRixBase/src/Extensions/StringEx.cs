@@ -47,13 +47,13 @@ namespace WelraRix.Base.Extensions
 
         public static bool _Different(this string str, string otherString, bool caseInsensitive = false)
         {
-            StringEx.TrimToNull(str);
-            StringEx.TrimToNull(otherString);
+            str = StringEx.TrimToNull(str);
+            otherString = StringEx.TrimToNull(otherString);
 
             if (str == null && otherString == null)
                 return false;
             if (caseInsensitive)
-                return str.Equals(otherString, StringComparison.InvariantCultureIgnoreCase) == false;
+                return string.Equals(str, otherString, StringComparison.InvariantCultureIgnoreCase) == false;
             return str != otherString;
         }
 
@@ -273,7 +273,7 @@ namespace WelraRix.Base.Extensions
         {
             foreach (var value in values)
             {
-                if (value.HasValue())
+                if (!value.HasValue())
                     return false;
             }
             return true;
@@ -297,7 +297,7 @@ namespace WelraRix.Base.Extensions
         {
             if (str == null)
                 return null;
-            return Regex.Replace(str, oldValue, newValue, RegexOptions.IgnoreCase);
+            return Regex.Replace(str, Regex.Escape(oldValue), newValue.Replace("$", "$$"), RegexOptions.IgnoreCase);
         }
 
         public static String _RemovePrefix(this String str, String prefix)
@@ -922,7 +922,10 @@ namespace WelraRix.Base.Extensions
         public static string NumbersAfter(this object pString, string startTxt)
         {
             string str = pString.ToString();
-            int startPos = str.IndexOf(startTxt, StringComparison.InvariantCultureIgnoreCase) + startTxt.Length;
+            int foundPos = str.IndexOf(startTxt, StringComparison.InvariantCultureIgnoreCase);
+            if (foundPos < 0)
+                return "";
+            int startPos = foundPos + startTxt.Length;
             string output = "";
             var chars = str.ToCharArray();
             for (int loop = startPos; loop < chars.Length; loop++)
@@ -1355,7 +1358,7 @@ namespace WelraRix.Base.Extensions
             try
             {
                 Boolean k_matchFound = false;
-                Int32 k_openBracketCount = 0;
+                Int32 k_openBracketCount = 1;
                 Int32 k_closedBracketCount = 0;
                 Char k_workChar;
 
@@ -1571,14 +1574,14 @@ namespace WelraRix.Base.Extensions
 
             string findStr = "(" + caption + ":";
 
-            int start = 0;
+            int start = -1;
             if (str != null)
                 start = str.IndexOf(findStr, StringComparison.OrdinalIgnoreCase);
 
             string prefix = str;
             string suffix = "";
 
-            if (start > 0)
+            if (start >= 0)
             {
                 prefix = str.Substring(0, start).Trim();
                 int end = str.IndexOf(')', start);
