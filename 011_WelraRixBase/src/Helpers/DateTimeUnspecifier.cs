@@ -29,6 +29,7 @@ namespace WelraRix.Base.Helpers
 
             foreach (PropertyInfo prop in type.GetProperties())
             {
+                if (prop.GetIndexParameters().Length > 0) continue;
                 object subObject = prop.GetValue(obj, null);
 
                 if (subObject != null)
