@@ -166,6 +166,11 @@ namespace WelraRix.Base.Helpers
 
     public override string ToString()
     {
+      if (Type == DepartureType.Package && ComboCode.HasValue())
+      {
+        return "(" + ComboCode + ")" + String.Format(DepartureCode_Format, ProductDateTime, ProdCode, SectorCodeStart, SectorCodeEnd);
+      }
+
       var re = TypeEnumAsString(this.Type);
       // Detail is written only when it has a value, so a key built here parses back with the same
       // Detail.
