@@ -45,9 +45,12 @@ namespace WelraRix.Base.Helpers
     public static Bitmap Compact(Image image, int maxDimension)
     {
       var ms = new MemoryStream();
-      // Re-encoding as JPEG is what reduces the size. The stream stays open because a Bitmap built
-      // from a stream needs it for its whole lifetime.
-      image.Save(ms, ImageFormat.Jpeg);
+      // Resizing and re-encoding as JPEG is what reduces the size. The stream stays open because a
+      // Bitmap built from a stream needs it for its whole lifetime.
+      using (var resized = ResizeImage(image, maxDimension))
+      {
+        resized.Save(ms, ImageFormat.Jpeg);
+      }
 
       return new Bitmap(ms);
     }
