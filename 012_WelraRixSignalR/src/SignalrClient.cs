@@ -196,9 +196,8 @@ namespace WelraRix.SignalR
             {
                 RaiseSignalReceived("rcvSendMessage", new object[] { "From", from, "Message", msg });
                 // The first argument passed to RaiseSendMessage is the server-code filter, not the
-                // sender. Only a chat message whose literal code matches IbisServerCode under
-                // _SameTim reaches ReceivedSendMessage.
-                RaiseSendMessage("sampleuser", from, msg);
+                // sender. Chat messages carry no server code, so the connected code is passed.
+                RaiseSendMessage(IbisServerCode, from, msg);
             });
 
             HubProxy.On<string, string>("ShowMessage", (from, msg) =>
