@@ -99,91 +99,27 @@ namespace WelraRix.VB.Comms
 
         public bool get_FieldAsBoolean(object vNameID)
         {
-            if (this.mCurrentRow.RowState == DataRowState.Deleted)
-            {
-                return Conversions.ToBoolean(get_Field(RuntimeHelpers.GetObjectValue(vNameID)));
-            }
-            if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
-            {
-                vNameID = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID));
-            }
-            DataRow mCurrentRow = this.mCurrentRow;
-            object[] arguments = new object[] { RuntimeHelpers.GetObjectValue(vNameID) };
-            bool[] copyBack = new bool[] { true };
-            object result = NewLateBinding.LateGet(mCurrentRow, null, "Item", arguments, null, null, copyBack);
-            if (copyBack[0])
-            {
-                vNameID = RuntimeHelpers.GetObjectValue(arguments[0]);
-            }
-            return Conversions.ToBoolean(result);
+            return Conversions.ToBoolean(get_Field(RuntimeHelpers.GetObjectValue(vNameID)));
         }
 
         public DateTime get_FieldAsDate(object vNameID)
         {
-            if (this.mCurrentRow.RowState == DataRowState.Deleted)
-            {
-                return Conversions.ToDate(get_Field(RuntimeHelpers.GetObjectValue(vNameID)));
-            }
-            if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
-            {
-                vNameID = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID));
-            }
-            DataRow mCurrentRow = this.mCurrentRow;
-            object[] arguments = new object[] { RuntimeHelpers.GetObjectValue(vNameID) };
-            bool[] copyBack = new bool[] { true };
-            object result = NewLateBinding.LateGet(mCurrentRow, null, "Item", arguments, null, null, copyBack);
-            if (copyBack[0])
-            {
-                vNameID = RuntimeHelpers.GetObjectValue(arguments[0]);
-            }
-            return Conversions.ToDate(result);
+            return Conversions.ToDate(get_Field(RuntimeHelpers.GetObjectValue(vNameID)));
         }
 
         public int get_FieldAsLong(object vNameID)
         {
-            if (this.mCurrentRow.RowState == DataRowState.Deleted)
-            {
-                return Conversions.ToInteger(get_Field(RuntimeHelpers.GetObjectValue(vNameID)));
-            }
-            if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
-            {
-                vNameID = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID));
-            }
-            DataRow mCurrentRow = this.mCurrentRow;
-            object[] arguments = new object[] { RuntimeHelpers.GetObjectValue(vNameID) };
-            bool[] copyBack = new bool[] { true };
-            object result = NewLateBinding.LateGet(mCurrentRow, null, "Item", arguments, null, null, copyBack);
-            if (copyBack[0])
-            {
-                vNameID = RuntimeHelpers.GetObjectValue(arguments[0]);
-            }
-            return Conversions.ToInteger(result);
+            return Conversions.ToInteger(get_Field(RuntimeHelpers.GetObjectValue(vNameID)));
         }
 
         public string get_FieldAsString(object vNameID)
         {
-            if (this.mCurrentRow.RowState == DataRowState.Deleted)
-            {
-                return get_Field(RuntimeHelpers.GetObjectValue(vNameID)).ToString();
-            }
-            if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
-            {
-                return mCurrentRow[Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID))].ToString();
-            }
-            return mCurrentRow[Conversions.ToString(RuntimeHelpers.GetObjectValue(vNameID))].ToString();
+            return get_Field(RuntimeHelpers.GetObjectValue(vNameID)).ToString();
         }
 
         public decimal get_FieldAsCurrency(object vNameID)
         {
-            if (this.mCurrentRow.RowState == DataRowState.Deleted)
-            {
-                return Conversions.ToDecimal(get_Field(RuntimeHelpers.GetObjectValue(vNameID)));
-            }
-            if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
-            {
-                return Conversions.ToDecimal(mCurrentRow[Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID))]);
-            }
-            return Conversions.ToDecimal(mCurrentRow[Conversions.ToString(RuntimeHelpers.GetObjectValue(vNameID))]);
+            return Conversions.ToDecimal(get_Field(RuntimeHelpers.GetObjectValue(vNameID)));
         }
 
         public string RawData

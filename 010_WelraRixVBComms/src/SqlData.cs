@@ -654,11 +654,7 @@ namespace WelraRix.VB.Comms
 
         public bool get_FieldAsBoolean(object vNameID)
         {
-            if(Information.IsNumeric(vNameID)) {
-				vNameID = Conversions.ToInteger(vNameID);
-			}
-			object oVal = this.get_Field(vNameID);
-			return Conversions.ToBoolean(oVal);
+			return Conversions.ToBoolean(this.get_Field(vNameID));
         }
 
         public void set_FieldAsBoolean(object vNameID, bool value)
@@ -675,11 +671,7 @@ namespace WelraRix.VB.Comms
 
         public DateTime get_FieldAsDate(object vNameID)
         {
-            if(Information.IsNumeric(vNameID)) {
-				vNameID = Conversions.ToInteger(vNameID);
-			}
-			object oVal = this.get_Field(vNameID);
-			return Conversions.ToDate(oVal);
+			return Conversions.ToDate(this.get_Field(vNameID));
         }
 		
         public void set_FieldAsDate(object vNameID, DateTime value)
@@ -696,11 +688,7 @@ namespace WelraRix.VB.Comms
 
         public int get_FieldAsLong(object vNameID)
         {
-            if(Information.IsNumeric(vNameID)) {
-				vNameID = Conversions.ToInteger(vNameID);
-			}
-			object oVal = this.get_Field(vNameID);
-			return Conversions.ToInteger(oVal);
+			return Conversions.ToInteger(this.get_Field(vNameID));
         }
 
         public void set_FieldAsLong(object vNameID, int value)
@@ -717,14 +705,7 @@ namespace WelraRix.VB.Comms
 
         public string get_FieldAsString(object vNameID)
         {
-			if(this.mCurrentRow.RowState == DataRowState.Deleted) {
-				return this.get_Field(vNameID).ToString();
-			}
-			if(Information.IsNumeric(vNameID)) {
-				return mCurrentRow[Conversions.ToInteger(vNameID)].ToString();
-			} else {
-				return mCurrentRow[Conversions.ToString(vNameID)].ToString();
-			}
+			return this.get_Field(vNameID).ToString();
         }
 
         public void set_FieldAsString(object vNameID, string value)
@@ -746,14 +727,7 @@ namespace WelraRix.VB.Comms
 
         public decimal get_FieldAsCurrency(object vNameID)
         {
-			if(this.mCurrentRow.RowState == DataRowState.Deleted) {
-				return Conversions.ToDecimal(this.get_Field(vNameID));
-			}
-			if(Information.IsNumeric(vNameID)) {
-				return Conversions.ToDecimal(this.mCurrentRow[Conversions.ToInteger(vNameID)]);
-			} else {
-				return Conversions.ToDecimal(this.mCurrentRow[Conversions.ToString(vNameID)]);
-			}
+			return Conversions.ToDecimal(this.get_Field(vNameID));
         }
 
         public void set_FieldAsCurrency(object vNameID, decimal value)
