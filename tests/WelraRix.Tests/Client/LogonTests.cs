@@ -119,7 +119,7 @@ namespace WelraRix.Tests.Client
             // The run folder's ibis.ini, as App_Root reads it beside the exe.
             var root = typeof(App).GetProperty("Root", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             var settings = root.GetType().GetProperty("Settings");
-            settings.SetValue(root, new IbisIni(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../008_WelraRix/run/ibis.ini"), null, false));
+            settings.SetValue(root, new IbisIni(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../WelraRix.App/run/ibis.ini"), null, false));
             var program = typeof(App).Assembly.GetType("WelraRix.App.Program");
 
             program.GetMethod("InitializeMicrosoftIdentity").Invoke(null, null);
