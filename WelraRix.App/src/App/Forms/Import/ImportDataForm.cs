@@ -76,9 +76,9 @@ namespace WelraRix.App.Forms.Import
 				// VisibleColumns[i] is null past the last visible column, so a sheet with fewer
 				// than 11 columns widens column 0 across those it has.
 				for (int i = 1; i <= 10; i++) {
-					var xx = view.VisibleColumns[i];
-					if (xx != null)
-						bounds.Width += xx.VisibleWidth;
+					var column = view.VisibleColumns[i];
+					if (column != null)
+						bounds.Width += column.VisibleWidth;
 				}
 				e.Cache.FillRectangle (e.Appearance.GetBackBrush (e.Cache), bounds);
 				string text = Convert.ToString (e.CellValue);
@@ -91,12 +91,12 @@ namespace WelraRix.App.Forms.Import
 		{
 			int idx = e.FocusedRowHandle;
 			if (idx >= 0) {
-				DevExpress.DataAccess.Native.Excel.ViewRow rr = (GridViewRawData.GetRow (idx) as DevExpress.DataAccess.Native.Excel.ViewRow);
+				DevExpress.DataAccess.Native.Excel.ViewRow row = (GridViewRawData.GetRow (idx) as DevExpress.DataAccess.Native.Excel.ViewRow);
 				string comment = "";
 				// TryGetValue sets comment to null when the row has no entry, and concatenating
 				// null adds nothing.
-				_commentsByRow.TryGetValue (rr.Index, out comment);
-				this.txtMsg.Text = string.Format ("Row:{0}   ", rr.Index) + comment;
+				_commentsByRow.TryGetValue (row.Index, out comment);
+				this.txtMsg.Text = string.Format ("Row:{0}   ", row.Index) + comment;
 			}
 		}
 
