@@ -211,21 +211,21 @@ namespace WelraRix.App.Forms.AccountsAndContacts
                 // captioned "Other accounts".
                 foreach (var accountGroup in items.OrderBy(p => p.InvoiceGroup).GroupBy(p => p.InvoiceGroup))
                 {
-                    var pi = new DebtorTreeNode() { ID = "Grp:" + accountGroup.Key
+                    var groupNode = new DebtorTreeNode() { ID = "Grp:" + accountGroup.Key
                     , Caption = StringEx.FirstWithValue(new[] { accountGroup.Key, "Other accounts" })
                     , DebtorAmount = accountGroup.Where(p => !this._commissionLineTypes.Contains(p.LineTypeE)).Sum(p => p.Amount)
                     , Commission = -accountGroup.Where(p => this._commissionLineTypes.Contains(p.LineTypeE)).Sum(p => p.Amount)
                     , Details = $"{accountGroup.GroupBy(p => p.Fk_Tourbooking).Count()} bookings"
                     , NodeType = DebtorTreeNode.eNodeType.AccountGroup, CheckedState = false };
 
-                    treeItems.Add(pi);
+                    treeItems.Add(groupNode);
 
                     // Accounts are ordered by name but grouped by AccountCode. The caption takes
                     // the name from the first item of the group.
                     foreach (var account in accountGroup.OrderBy(p => p.AccountName).GroupBy(p => p.AccountCode))
                     {
                         var firstSubItem = account.First();
-                        var pi2 = new DebtorTreeNode()
+                        var accountNode = new DebtorTreeNode()
                         {
                             ID = "Acc:" + account.Key,
                             ParentID = "Grp:" + accountGroup.Key,
@@ -235,7 +235,7 @@ namespace WelraRix.App.Forms.AccountsAndContacts
                     , Details = $"{account.GroupBy(p => p.Fk_Tourbooking).Count()} bookings",
                             NodeType = DebtorTreeNode.eNodeType.Account, CheckedState = false
                         };
-                        treeItems.Add(pi2);
+                        treeItems.Add(accountNode);
 
                         // One booking node stands for all lines sharing a LedgerItemGroup under
                         // the account. Its details, voucher and keys come from the first line
@@ -243,7 +243,7 @@ namespace WelraRix.App.Forms.AccountsAndContacts
                         foreach (var booking in account.OrderBy(p => p.LedgerItemGroup).GroupBy(p => p.LedgerItemGroup))
                         {
                             var firstBookingItem = booking.First();
-                            var pi3 = new DebtorTreeNode()
+                            var bookingNode = new DebtorTreeNode()
                             {
                                 ID = $"Acc:{account.Key}-{booking.Key}",
                                 ParentID = "Acc:" + account.Key,
@@ -262,7 +262,7 @@ namespace WelraRix.App.Forms.AccountsAndContacts
                                 AccountName = $"{firstSubItem.AccountName} ({account.Key})"
 
                             };
-                            treeItems.Add(pi3);
+                            treeItems.Add(bookingNode);
                         }
                     }
 
@@ -353,17 +353,17 @@ namespace WelraRix.App.Forms.AccountsAndContacts
                 // "Batch:" and "Inv:" link the three levels the same way as in the pending tree.
                 foreach (var dateGroup in items.OrderBy(p => p.InvoiceDate).GroupBy(p => p.InvoiceDate.Date))
                 {
-                    var pi = new InvoiceTreeNode()
+                    var dateNode = new InvoiceTreeNode()
                     {
                         ID = "Date:" + dateGroup.Key,
                         Amount = dateGroup.Sum(p => p.Amount),
                         Caption = $"{dateGroup.Key:ddd d MMM yyyy}"
                     };
-                    treeItems.Add(pi);
+                    treeItems.Add(dateNode);
 
                     foreach (var batchGroup in dateGroup.OrderBy(p => p.BatchID).GroupBy(p => p.BatchID))
                     {
-                        var pi2 = new InvoiceTreeNode()
+                        var batchNode = new InvoiceTreeNode()
                         {
                             ID = "Batch:" + batchGroup.Key,
                             ParentID = "Date:" + dateGroup.Key,
@@ -371,11 +371,11 @@ namespace WelraRix.App.Forms.AccountsAndContacts
                             Caption = $"Batch #{batchGroup.Key}",
                             BatchID = batchGroup.Key
                         };
-                        treeItems.Add(pi2);
+                        treeItems.Add(batchNode);
 
                         foreach (var invoice in batchGroup.OrderBy(p => p.Fk_Invoice))
                         {
-                            var pi3 = new InvoiceTreeNode()
+                            var invoiceNode = new InvoiceTreeNode()
                             {
                                 ID = "Inv:" + invoice.Fk_Invoice,
                                 ParentID = "Batch:" + batchGroup.Key,
@@ -386,7 +386,7 @@ namespace WelraRix.App.Forms.AccountsAndContacts
                                 Fk_Invoice = invoice.Fk_Invoice,
                                 BatchID = invoice.BatchID
                             };
-                            treeItems.Add(pi3);
+                            treeItems.Add(invoiceNode);
                         }
 
 
