@@ -198,7 +198,7 @@ namespace WelraRix.App.Forms.Operations
         /// Saves the edited resource only when the dialog returns OK, but always reloads the
         /// resource availability and rebuilds the resource tree.
         /// </summary>
-        private async void ContextMenuOption1_Click(object sender, EventArgs e)
+        private async void EditResourceMenu_Click(object sender, EventArgs e)
         {
 
             var node = (sender as DXMenuItem).Tag as TreeListNode;
@@ -229,7 +229,7 @@ namespace WelraRix.App.Forms.Operations
             }
         }
 
-        private void ContextMenuOption2_Click(object sender, EventArgs e)
+        private void SelectPrinterMenu_Click(object sender, EventArgs e)
         {
             using (popSelectPrinter popup = new popSelectPrinter("Select Printer"))
             {
@@ -718,9 +718,9 @@ namespace WelraRix.App.Forms.Operations
                 e.Menu.Items.Add(new DXMenuItem("Full collapse", ContextMenuCollapse_Click) { Tag = e.HitInfo.Node });
                 e.Menu.Items.Add(new DXMenuItem("Full expand", ContextMenuExpand_Click) { Tag = e.HitInfo.Node });
 
-                e.Menu.Items.Add(new DXMenuItem("Edit resource", ContextMenuOption1_Click) { Tag = e.HitInfo.Node });
-                e.Menu.Items.Add(new DXMenuItem("Print manifest", ContextMenuOption2_Click) { Tag = e.HitInfo.Node });
-                e.Menu.Items.Add(new DXMenuItem("Print tree view", ContextMenuOption2_Click) { Tag = e.HitInfo.Node });
+                e.Menu.Items.Add(new DXMenuItem("Edit resource", EditResourceMenu_Click) { Tag = e.HitInfo.Node });
+                e.Menu.Items.Add(new DXMenuItem("Print manifest", SelectPrinterMenu_Click) { Tag = e.HitInfo.Node });
+                e.Menu.Items.Add(new DXMenuItem("Print tree view", SelectPrinterMenu_Click) { Tag = e.HitInfo.Node });
             }
 
         }
