@@ -1582,7 +1582,7 @@ namespace WelraRix.App.Forms.Dynamic
                 // _BindingSource_Component.
                 await UpdateComponentGrid(selectedPackage.Fk_Package);
                 await LoadComponentPricing();
-                await UpdatePricingGrid2(selectedPackage.Fk_Package);
+                await UpdatePricingGrid(selectedPackage.Fk_Package);
             }
         }
         private void FormatTreeStandard(DevExpress.XtraTreeList.TreeList treeList)
@@ -1617,7 +1617,7 @@ namespace WelraRix.App.Forms.Dynamic
             var record = treeList.GetDataRecordByNode(node);
             return record as GenericTreeNode;
         }
-        private async System.Threading.Tasks.Task UpdatePricingGrid2(int fk_Package)
+        private async System.Threading.Tasks.Task UpdatePricingGrid(int fk_Package)
         {
             await this._PackageAPI.Method_BuildOptions(fk_Package);
 
