@@ -288,10 +288,10 @@ namespace WelraRix.App.Forms.Packaging
                 // For group packages, each code's product sum is multiplied by that code's
                 // GroupUnits, and the retail amount is added once for the whole group. For
                 // example, code A at $65 × 2 plus code C at $30 × 1 plus $13.50 gives $173.50.
-                var groupsG = options.GroupBy(p => p.Code);
+                var codeGroups = options.GroupBy(p => p.Code);
                 var packageOptions = bsOption.DataSource as List<Option>;
                 decimal? group_total = 0;
-                foreach (var codes in groupsG)
+                foreach (var codes in codeGroups)
                 {
                     // If no option matches the code, or its GroupUnits is null, grpUnits is null.
                     // Lifted decimal arithmetic then makes the code's product and the running
