@@ -32,9 +32,9 @@ namespace WelraRix.App.Forms.Service
             this.Text = caption;
             this.Size = new System.Drawing.Size(760, 460);
             lstBookings = new ListView { Name = "lstBookings", Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true };
-            foreach (var caption2 in new[] { "Departs", "Product", "Booking" })
+            foreach (var columnHeader in new[] { "Departs", "Product", "Booking" })
             {
-                lstBookings.Columns.Add(caption2, caption2 == "Departs" ? 110 : 280);
+                lstBookings.Columns.Add(columnHeader, columnHeader == "Departs" ? 110 : 280);
             }
             btnEmail = new Button { Name = "btnEmail", Text = "Email...", Dock = DockStyle.Bottom, Visible = email };
             btnEmail.Click += BtnEmail_Click;
