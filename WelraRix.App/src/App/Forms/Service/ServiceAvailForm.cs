@@ -314,11 +314,11 @@ namespace WelraRix.App.Forms.Service
             // both at once.
             if (this.chkActive.Checked)
             {
-                list = list.Where(p => p.OnlinePolicyE != 0).ToList<ServiceAvail>();
+                list = list.Where(p => p.OnlinePolicyE != (int)Server.Database.ServiceAvail.eOnlinePolicy.Inactive).ToList<ServiceAvail>();
             }
             else
             {
-                list = list.Where(p => p.OnlinePolicyE == 0).ToList<ServiceAvail>();
+                list = list.Where(p => p.OnlinePolicyE == (int)Server.Database.ServiceAvail.eOnlinePolicy.Inactive).ToList<ServiceAvail>();
             }
             this.bsServiceAvail.DataSource = list;
 
@@ -773,7 +773,7 @@ namespace WelraRix.App.Forms.Service
                 ServiceAvail serviceAvail = new ServiceAvail();
                 // New rows start with a non-zero policy, so they appear under the Active filter
                 // after the reload.
-                serviceAvail.OnlinePolicyE = 10;
+                serviceAvail.OnlinePolicyE = (int)Server.Database.ServiceAvail.eOnlinePolicy.Internal;
                 if (this._ScreenMode == eScreenMode.Day)
                 {
                     serviceAvail.ServiceDateTime = DateStart.DateStart;
