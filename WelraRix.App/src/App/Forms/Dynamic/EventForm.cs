@@ -67,8 +67,7 @@ namespace WelraRix.App.Forms.Dynamic
             //
             // Load the data into a datatable
             //
-            var tempDataTable = await _DynamicFormAPI.Get_TableData(_DynamicFormModel, $"{"Active"}=1");
-            var dataTable = tempDataTable;
+            var dataTable = await _DynamicFormAPI.Get_TableData(_DynamicFormModel, $"{"Active"}=1");
             // This is set before the checkbox handler is attached at the end of PrepareForm, so it
             // does not fire the filter handler during load.
             EventCheckbox.Checked = true;
@@ -141,8 +140,7 @@ namespace WelraRix.App.Forms.Dynamic
                 if (this._BindingSource_Events.Current is DataRowView row)
                 {
                     int fk_Event = (int)row["PrimaryKey"];
-                    var tempDataTable = await this.PreparePricingTable(fk_Event);
-                    var dataTable = tempDataTable;
+                    var dataTable = await this.PreparePricingTable(fk_Event);
                     this._BindingSource_Pricing.DataSource = dataTable;
 
                     this._ErrorProvider_Pricing.ContainerControl = this;
@@ -226,8 +224,7 @@ namespace WelraRix.App.Forms.Dynamic
 
         private async Task<DataTable> PreparePricingTable(int fk_Event)
         {
-            var tempDataTable = await _DynamicFormAPI.Get_TableData(_DynamicFormModel_Pricing, $"{"fk_Event"}={fk_Event}");
-            var eventItemsDT = tempDataTable;
+            var eventItemsDT = await _DynamicFormAPI.Get_TableData(_DynamicFormModel_Pricing, $"{"fk_Event"}={fk_Event}");
 
             _DynamicFormModel_RetailItem ??= await _DynamicFormAPI.Get_TableLayout(DynamicFormAPI.TableNames.RetailItem);
             foreach (DataRow row in eventItemsDT.Rows)
