@@ -509,8 +509,8 @@ namespace WelraRix.App.Forms.Dynamic {
             // $12.00, P2 $8.00 => $9.50)".
             foreach (var group in toSave.GroupBy(p => p.OptionCode)) {
                 string key = group.Key;
-                var ll = group.Select(p => $"{p.PriceCode} {p.OldSellPrice:$0.00} => {p.UnitSellInc:$0.00}").ToList();
-                string line = ll._Join(", ");
+                var priceChanges = group.Select(p => $"{p.PriceCode} {p.OldSellPrice:$0.00} => {p.UnitSellInc:$0.00}").ToList();
+                string line = priceChanges._Join(", ");
                 alertMsg = alertMsg._AppendNewLine($"{group.Key}      ({line})");
             }
             // With no changes, nothing is shown or saved.
