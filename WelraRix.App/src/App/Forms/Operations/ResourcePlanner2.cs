@@ -600,29 +600,29 @@ namespace WelraRix.App.Forms.Operations
             // Only edited people are sent, ordered by Ref.
             foreach (var bp in _BookPeople.Where(p => p._Edited).OrderBy(p => p.Ref))
             {
-                var dtObp = new CheckinListDTO.BookPerson();
-                dtObp.TourBookPersonID = bp.Pk_TourBookPerson;
-                dtObp.ServiceResAvailID = bp.Pk_ServiceResAvail;
-                dtObp.ResName = bp.ResName;
+                var personDto = new CheckinListDTO.BookPerson();
+                personDto.TourBookPersonID = bp.Pk_TourBookPerson;
+                personDto.ServiceResAvailID = bp.Pk_ServiceResAvail;
+                personDto.ResName = bp.ResName;
                 if (bp.Pk_ServiceResAvail != 0)
                 {
-                    dtObp.ResManager = StringEx.Empty(bp.JumpMaster) ? "" :
+                    personDto.ResManager = StringEx.Empty(bp.JumpMaster) ? "" :
                         "{0}, {1}kg".FormatEx(bp.JumpMaster, bp.JumpMasterWeight);
 
                     // Must stay in the shape parsed in GetDTO_DoCompletedTask and
                     // LoadPeopleOntoAircraft ("75kg, Z#2"). Otherwise weight and zone are lost on
                     // the next load.
-                    dtObp.Note = "{0}kg, Z#{1}".FormatEx(bp.PersonWeight, bp.ZoneNum);
+                    personDto.Note = "{0}kg, Z#{1}".FormatEx(bp.PersonWeight, bp.ZoneNum);
                 }
                 else
                 {
-                    dtObp.ResManager = "";
+                    personDto.ResManager = "";
                     // People with no departure are saved with weight only. ZoneNum is passed but
                     // has no placeholder, so no zone is written.
-                    dtObp.Note = "{0}kg".FormatEx(bp.PersonWeight, bp.ZoneNum);
+                    personDto.Note = "{0}kg".FormatEx(bp.PersonWeight, bp.ZoneNum);
                 }
 
-                dto.BookPersonList.Add(dtObp);
+                dto.BookPersonList.Add(personDto);
             }
             dto.ServiceResourceAvailList = _ServiceResAvail.Where(p => p._Edited)
                 .Select(p => new CheckinListDTO.ServiceResourceAvail()
