@@ -57,10 +57,9 @@ namespace WelraRix.App.Forms.Dynamic
             DynamicPanelHelper.FormatPanel(ScrollingLayoutControl, ScrollingDetailPanel, _DynamicFormModel, this);
             // Now get some data:
 
-            var data =
+            var dataTable =
                 await _DynamicFormAPI.Get_TableData(_DynamicFormModel, "Active=1");
 
-            var dataTable = data;
 
 
             // Tell the binding source about the datatable
