@@ -273,14 +273,13 @@ namespace WelraRix.App.Forms.Dynamic {
                     // A null price group returns default pricing; a group name returns that
                     // group's pricing, with IsCustom marking the price codes it overrides.
                     var data = await _OperatorSetupAPI.Get_ProductPricing(selectedProduct.Fk_Product, selectedSeason.Fk_PriceSeason, _CustomPriceGroup);
-                    var pivot = data;
                     // Columns are cleared before the new data source is bound so that price codes
                     // from the previous product or season do not stay in the view.
                     gridPriceOptionView.Columns.Clear();
 
                     var customPrices = data.Where(p => p.IsCustom).Select(p => p.PriceCode).Distinct().ToList();
 
-                    gridPriceOption.DataSource = PivotData(pivot);
+                    gridPriceOption.DataSource = PivotData(data);
                     // Saved here because SavePricingData reads these IDs rather than the current
                     // selections, which may have changed by then.
                     _ProductID = selectedProduct.Fk_Product;
