@@ -828,20 +828,19 @@ namespace WelraRix.App.Forms.Shell
 
             this.txtLogonName.Text = firstAccount.Username;
             /// Reconcile Authentication result, include logon details
-            var accountData = authResult;
             var userEmailAddress = "";
             // The email is sent only when the account username looks like an email address.
             // Otherwise an empty string is sent.
-            if (accountData.Account.Username.IsEmailAddress())
+            if (authResult.Account.Username.IsEmailAddress())
             {
-                userEmailAddress = accountData.Account.Username;
+                userEmailAddress = authResult.Account.Username;
             }
             
             using (HttpClient httpClient = new HttpClient())
             {
                 httpClient.BaseAddress = new Uri(conData.NxConnectionURL);
                 httpClient.DefaultRequestHeaders.Clear();
-                httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", accountData.AccessToken);
+                httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", authResult.AccessToken);
                 var client = new MicrosoftIdentityAPI(httpClient);
                 var validateRequest = new LogonRequest
                 {
