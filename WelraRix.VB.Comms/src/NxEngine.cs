@@ -2428,7 +2428,7 @@ namespace WelraRix.VB.Comms
                     TourBookingE bookingKey = TourBookingE.TourBookID;
 					do 
 					{
-						bookingData[0, (int)bookingKey] = ((TourBookingE)(int)bookingKey).ToString();
+						bookingData[0, (int)bookingKey] = bookingKey.ToString();
                         bookingKey = (TourBookingE)((int)bookingKey + 1);
 					} while ((int)bookingKey <= 34);
 
@@ -3153,7 +3153,7 @@ namespace WelraRix.VB.Comms
 				serviceSector[1, (int) ServiceSectorE.SectorNote] = section.Note;
 
 				// Re-size multi-dimensional array
-				returnValue = (object[,])Utils.CopyArray((Array)returnValue, new object[2,index + 1]);
+				returnValue = (object[,])Utils.CopyArray(returnValue, new object[2,index + 1]);
 
 				// Add Served VB Object To Collection With Data In It
 				returnValue[1, index] = serviceSector;
@@ -3236,7 +3236,7 @@ namespace WelraRix.VB.Comms
 				);
 
 				// Re-size multi-dimensional array
-				returnObj = (object[,])Utils.CopyArray((Array)returnObj, new object[2,index + 1]);
+				returnObj = (object[,])Utils.CopyArray(returnObj, new object[2,index + 1]);
 				
 				// Add Ticket Object To Collection With Data In It
 				returnObj[1, index] = availTicket;
@@ -3267,7 +3267,7 @@ namespace WelraRix.VB.Comms
                     TourInfoDefE key = TourInfoDefE.TourInfoDefID;
 					do 
 					{
-						tourInfoDef[0, (int)key] = ((TourInfoDefE)(int)key).ToString();
+						tourInfoDef[0, (int)key] = key.ToString();
                         key = (TourInfoDefE)((int)key + 1);
 					} while ((int)key <= 6);
 
@@ -3276,7 +3276,7 @@ namespace WelraRix.VB.Comms
 				} 
 
 				// Re-size multi-dimensional array
-				returnObj = (object[,])Utils.CopyArray((Array)returnObj, new object[2,index + 1]);
+				returnObj = (object[,])Utils.CopyArray(returnObj, new object[2,index + 1]);
 				
 				// Add Served VB Object To Collection With Data In It
 				returnObj[0, index] = "IbisDb8.dTourInfoDef";
@@ -3312,7 +3312,7 @@ namespace WelraRix.VB.Comms
                                                                 reservationItem.UnitsCostIncTax, 0m, 0m, "", "", reservationItem.ListOrder, reservationItem.PlacesPerUnit);
 
                 // Re-size multi-dimensional array
-				returnObj = (object[,])Utils.CopyArray((Array)returnObj, new object[2,index + 1]);
+				returnObj = (object[,])Utils.CopyArray(returnObj, new object[2,index + 1]);
 				
 				// Add Server VB Object To Collection With Data In It
 				returnObj[0, index] = "IbisDb8.dPriceSeasonOption";
@@ -3353,7 +3353,7 @@ namespace WelraRix.VB.Comms
 
 					
 					// Re-size multi-dimensional array
-					returnObj = (object[,])Utils.CopyArray((Array)returnObj, new object[2,index + 1]);
+					returnObj = (object[,])Utils.CopyArray(returnObj, new object[2,index + 1]);
 					
 					// Add Server VB Object To Collection With Data In It
 					returnObj[0, index] = "IbisDb8.dServiceLocation";
@@ -3410,7 +3410,7 @@ namespace WelraRix.VB.Comms
 			do
 			{
 
-                priceSeasonOption[0, (int)key] = ((PriceSeasonOptionE)(int)key).ToString();
+                priceSeasonOption[0, (int)key] = key.ToString();
                 key = (PriceSeasonOptionE)((int)key + 1);
 			} while ((int)key <= 11);
 
