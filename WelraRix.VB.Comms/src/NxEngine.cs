@@ -2382,7 +2382,7 @@ namespace WelraRix.VB.Comms
 						}, null);
 
 						headerKey = (TourHeaderE)((int)headerKey + 1);
-					} while ((int)headerKey <= 22);
+					} while (headerKey <= TourHeaderE.TourSvrPostID);
 
 					NewLateBinding.LateIndexSet(headerData,new object[] { 
 						ArrSerialE.DataObject, 
@@ -2430,9 +2430,9 @@ namespace WelraRix.VB.Comms
 					{
 						bookingData[0, (int)bookingKey] = bookingKey.ToString();
                         bookingKey = (TourBookingE)((int)bookingKey + 1);
-					} while ((int)bookingKey <= 34);
+					} while (bookingKey <= TourBookingE.CommunicationStatusE);
 
-					bookingData[1, 31] = booking.PickupLocation;
+					bookingData[1, (int)TourBookingE.PrimaryPickup] = booking.PickupLocation;
 					bookingData[1, (int)TourBookingE.PrimaryPickupDateTime] = booking.PickupDateTime;
 					bookingData[1, (int)TourBookingE.StartDateTime] = booking.ProductDateTime;
 					bookingData[1, (int)TourBookingE.BookName] = booking.BookingName;
@@ -3142,7 +3142,7 @@ namespace WelraRix.VB.Comms
 				{
 					serviceSector[0, (int)key] = key.ToString();
 					key = (ServiceSectorE)((int)key + 1);
-				} while ((int)key <= 5);
+				} while (key <= ServiceSectorE.SectorNote);
 				
 				// Populate Data
 				serviceSector[1, (int) ServiceSectorE.SectorID] = section.ID;
@@ -3269,10 +3269,10 @@ namespace WelraRix.VB.Comms
 					{
 						tourInfoDef[0, (int)key] = key.ToString();
                         key = (TourInfoDefE)((int)key + 1);
-					} while ((int)key <= 6);
+					} while (key <= TourInfoDefE.OnlinePolicyE);
 
 					// Column 2 is DisplayTxt; all other values stay null.
-					tourInfoDef[1, 2] = info;
+					tourInfoDef[1, (int)TourInfoDefE.DisplayTxt] = info;
 				} 
 
 				// Re-size multi-dimensional array
@@ -3380,7 +3380,7 @@ namespace WelraRix.VB.Comms
 			{
 				serviceLocation[0, (int)key] = key.ToString();
                 key = (ServiceLocationE) ((int)key + 1);
-			} while ((int)key <= 10);
+			} while (key <= ServiceLocationE.OnlinePolicyE);
 
 			serviceLocation[1, (int) ServiceLocationE.LocationID] = locationID;
 			serviceLocation[1, (int) ServiceLocationE.ServiceID] = serviceID;
@@ -3412,7 +3412,7 @@ namespace WelraRix.VB.Comms
 
                 priceSeasonOption[0, (int)key] = key.ToString();
                 key = (PriceSeasonOptionE)((int)key + 1);
-			} while ((int)key <= 11);
+			} while (key <= PriceSeasonOptionE.PlacesPU);
 
 			priceSeasonOption[1, (int) PriceSeasonOptionE.PriceSeasonOptionID] = priceSeasonOptionID;
 			priceSeasonOption[1, (int) PriceSeasonOptionE.PriceSeasonID] = priceSeasonID;
