@@ -1019,7 +1019,7 @@ namespace WelraRix.VB.Comms
 
             // Element 0 must convert to a date. It is sent as text in "dd MMM yyyy" form, so any
             // time of day is dropped.
-            DateTime date = (DateTime)(DateTime)Conversions.ToDate(arrParams[0]);
+            DateTime date = Conversions.ToDate(arrParams[0]);
             dtoIn.StartDate = date.ToString("dd MMM yyyy");
             dtoIn.NumDays = (int)Math.Round(Conversion.Val(arrParams[1]));
             dtoIn.ServiceID = (int)Math.Round(Conversion.Val(arrParams[2]));
