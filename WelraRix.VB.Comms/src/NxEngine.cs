@@ -955,30 +955,30 @@ namespace WelraRix.VB.Comms
         /// <returns></returns>
         private bool CheckInvoiceBookingBalance(ref object[] arrParams)
         {
-            var inVanillicaInvoicingDataObj = new WelraRix.DTO.Application.InvoiceBalanceCheckDTO();
+            var balanceCheckDTO = new WelraRix.DTO.Application.InvoiceBalanceCheckDTO();
 
-            object[] temp = new object[(int)eBalanceCheck.Balance + 1];
+            object[] balanceRow = new object[(int)eBalanceCheck.Balance + 1];
 
-            inVanillicaInvoicingDataObj.CheckInvoiceNumFrom = Conversions.ToInteger(arrParams[(int)eCheckParams.InvoiceNumToCheck]);
-            CacheManager.PopulateAppDTO(inVanillicaInvoicingDataObj);
-            inVanillicaInvoicingDataObj = (WelraRix.DTO.Application.InvoiceBalanceCheckDTO)CacheManager.DoAppRequest(inVanillicaInvoicingDataObj, WelraRix.DTO.Application.AppRoutes.Application_CheckInvoiceBookingBalance);
+            balanceCheckDTO.CheckInvoiceNumFrom = Conversions.ToInteger(arrParams[(int)eCheckParams.InvoiceNumToCheck]);
+            CacheManager.PopulateAppDTO(balanceCheckDTO);
+            balanceCheckDTO = (WelraRix.DTO.Application.InvoiceBalanceCheckDTO)CacheManager.DoAppRequest(balanceCheckDTO, WelraRix.DTO.Application.AppRoutes.Application_CheckInvoiceBookingBalance);
 
             // Sized to the number of checks, so no results gives an empty array. In that case the
             // else branch stores null instead.
-            var arrList = new object[inVanillicaInvoicingDataObj.BalanceChecks.Count - 1 + 1];
+            var arrList = new object[balanceCheckDTO.BalanceChecks.Count - 1 + 1];
             int num = 0;
 
 
-            if (inVanillicaInvoicingDataObj.BalanceChecks.Count > 0)
+            if (balanceCheckDTO.BalanceChecks.Count > 0)
             {                
-                foreach (var balanceCheck in inVanillicaInvoicingDataObj.BalanceChecks)
+                foreach (var balanceCheck in balanceCheckDTO.BalanceChecks)
                 {
                     // Each row follows eBalanceCheck: invoice number, account code, balance.
-                    temp = new object[(int)eBalanceCheck.Balance + 1];
-                    temp[(int)eBalanceCheck.InvoiceNum] = balanceCheck.InvoiceNum;
-                    temp[(int)eBalanceCheck.AccountCode] = balanceCheck.AccountCode;
-                    temp[(int)eBalanceCheck.Balance] = balanceCheck.Balance;
-                    arrList[num] = temp;
+                    balanceRow = new object[(int)eBalanceCheck.Balance + 1];
+                    balanceRow[(int)eBalanceCheck.InvoiceNum] = balanceCheck.InvoiceNum;
+                    balanceRow[(int)eBalanceCheck.AccountCode] = balanceCheck.AccountCode;
+                    balanceRow[(int)eBalanceCheck.Balance] = balanceCheck.Balance;
+                    arrList[num] = balanceRow;
                     num++;
                 }
 
@@ -2483,9 +2483,9 @@ namespace WelraRix.VB.Comms
 			object tourBooking;
 			object account;
 			object ticketOptions;
-			object departureData;
+			object gkSectorCodeStart;
 			object notes;
-            string strTemp1;
+            string gkSectorCodeEnd;
             DateTime startDT;
             string voucher;
             int i;
@@ -2530,19 +2530,19 @@ namespace WelraRix.VB.Comms
             #region "Convert To Booking"
 
             // Departure Key 
-            departureData = ConvertDBNullToNull(NewLateBinding.LateIndexGet(ticket, new object[]
+            gkSectorCodeStart = ConvertDBNullToNull(NewLateBinding.LateIndexGet(ticket, new object[]
 			{
 				ArrSerialE.DataObject, 
 				TicketE.GkSectorCodeStart
 			}, null));
 
-            strTemp1 = Conversions.ToString(ConvertDBNullToNull(NewLateBinding.LateIndexGet(ticket, new object[]
+            gkSectorCodeEnd = Conversions.ToString(ConvertDBNullToNull(NewLateBinding.LateIndexGet(ticket, new object[]
 			{
 				ArrSerialE.DataObject, 
 				TicketE.GkSectorCodeEnd
 			}, null)));
 
-            var strTemp2 = Conversions.ToString(ConvertDBNullToNull(NewLateBinding.LateIndexGet(ticket, new object[] 
+            var onlineCode = Conversions.ToString(ConvertDBNullToNull(NewLateBinding.LateIndexGet(ticket, new object[] 
 			{
 				ArrSerialE.DataObject, 
 				TicketE.OnlineCode
@@ -2556,7 +2556,7 @@ namespace WelraRix.VB.Comms
 
             // Start sector, end sector and online code go in the order BuildKeyProdTimeSector
             // expects.
-            booking.DepartureKey = Conversions.ToString(BuildKeyProdTimeSector(strTemp2, startDT, Conversions.ToString(departureData), strTemp1));
+            booking.DepartureKey = Conversions.ToString(BuildKeyProdTimeSector(onlineCode, startDT, Conversions.ToString(gkSectorCodeStart), gkSectorCodeEnd));
 
             booking.SaleType = Conversions.ToInteger(NewLateBinding.LateIndexGet(tourBooking, new object[]
 			{
