@@ -2866,9 +2866,6 @@ namespace WelraRix.VB.Comms
 					string productCode = BuildGKCode(urlServerCode, booking.ProductCode);
 					string gkProdCode = BuildGKCode(urlServerCode, booking.ProductCode);
 					var productDateTime = booking.ProductDateTime;
-					// These two carry the sector codes, despite their names.
-					string strStartDateTime = gkSectorCodeStart;
-					string strEndDateTime = gkSectorCodeEnd;
 					string availPlaces = Conversions.ToString(0);
 					string availDesc = 0.ToString();
 					string note = booking.Note;
@@ -2887,7 +2884,7 @@ namespace WelraRix.VB.Comms
 					object colExtraInfo = BuildVb6dTourInfoDefList(ref extraInfo);
 					booking.ExtraInfo = extraInfo;
 					// ---
-					passengerTemplateObj = BuildVb6cAvailTicket(passengerTicket, productCode, gkProdCode, productDateTime, strStartDateTime, strEndDateTime, availPlaces,
+					passengerTemplateObj = BuildVb6cAvailTicket(passengerTicket, productCode, gkProdCode, productDateTime, gkSectorCodeStart, gkSectorCodeEnd, availPlaces,
 																availDesc, note, confirmed, productName, pickupDateTime, colPSO, colPickups, colDropoffs,
 																colCountries, colExtraInfo);
 
