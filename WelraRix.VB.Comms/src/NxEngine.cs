@@ -3130,7 +3130,7 @@ namespace WelraRix.VB.Comms
 
 			int index = 0;
 
-			foreach (WelraRix.DTO.Public.OperatorInfoDTO.Sector section in info.Sectors)
+			foreach (WelraRix.DTO.Public.OperatorInfoDTO.Sector sector in info.Sectors)
 			{
 				serviceSector = new object[2, 6];
 
@@ -3142,12 +3142,12 @@ namespace WelraRix.VB.Comms
 				} while (key <= ServiceSectorE.SectorNote);
 				
 				// Populate Data
-				serviceSector[1, (int) ServiceSectorE.SectorID] = section.ID;
-				serviceSector[1, (int) ServiceSectorE.SectorName] = section.Name;
-				serviceSector[1, (int) ServiceSectorE.SectorCode] = RemoveGKCode(section.Code);
+				serviceSector[1, (int) ServiceSectorE.SectorID] = sector.ID;
+				serviceSector[1, (int) ServiceSectorE.SectorName] = sector.Name;
+				serviceSector[1, (int) ServiceSectorE.SectorCode] = RemoveGKCode(sector.Code);
 				serviceSector[1, (int) ServiceSectorE.SectorSvrCode] = serverCode;
-				serviceSector[1, (int) ServiceSectorE.GkSectorCode] = section.Code;
-				serviceSector[1, (int) ServiceSectorE.SectorNote] = section.Note;
+				serviceSector[1, (int) ServiceSectorE.GkSectorCode] = sector.Code;
+				serviceSector[1, (int) ServiceSectorE.SectorNote] = sector.Note;
 
 				// Re-size multi-dimensional array
 				returnValue = (object[,])Utils.CopyArray(returnValue, new object[2,index + 1]);
