@@ -3250,14 +3250,11 @@ namespace WelraRix.VB.Comms
 		{
 			object[,] returnObj = new object[0, 0];
 			object[,] tourInfoDef;
-			string info;
 			
 			int index = 0;
 
-			foreach (string info_loopVariable in infoList) 
+			foreach (string info in infoList) 
 			{
-				info = info_loopVariable;
-				
 				tourInfoDef = new object[2, 7];
 
 				{
