@@ -2137,7 +2137,7 @@ namespace WelraRix.VB.Comms
         /// <returns></returns>
         private bool IniGetValue(ref object[] arrParams)
         {
-            var section = Conversions.ToString(arrParams[(int)IniFileDataE.FileName]);
+            var fileName = Conversions.ToString(arrParams[(int)IniFileDataE.FileName]);
             var group = Conversions.ToString(arrParams[(int)IniFileDataE.Group]);
             var key = Conversions.ToString(arrParams[(int)IniFileDataE.Key]);
             var defaultValue = Conversions.ToString(arrParams[(int)IniFileDataE.DefaultValue]);
@@ -2146,7 +2146,7 @@ namespace WelraRix.VB.Comms
             {
                 defaultValue = "";
             }
-            var value = LegacyFunctions.GetLegacySetting(section, group, key, defaultValue);
+            var value = LegacyFunctions.GetLegacySetting(fileName, group, key, defaultValue);
             if (value == "~")  // Workaround for the old COM interface
             {
                 value = "";
@@ -2162,11 +2162,11 @@ namespace WelraRix.VB.Comms
         /// <returns></returns>
         private bool IniSetValue(ref object[] arrParams)
         {
-            var section = Conversions.ToString(arrParams[(int)IniFileDataE.FileName]);
+            var fileName = Conversions.ToString(arrParams[(int)IniFileDataE.FileName]);
             var group = Conversions.ToString(arrParams[(int)IniFileDataE.Group]);
             var key = Conversions.ToString(arrParams[(int)IniFileDataE.Key]);
             var value = Conversions.ToString(arrParams[(int)IniFileDataE.Value]);
-			LegacyFunctions.SaveLegacySetting(section, group, key, value);
+			LegacyFunctions.SaveLegacySetting(fileName, group, key, value);
 			return true;
         }
 
