@@ -3479,9 +3479,9 @@ namespace WelraRix.VB.Comms
 		{
 			object[,] errorObj;
 
-			var o1 = new object[] { "cError", null, null};
-			var o2 = new object[] { null, errorNum, errorDesc};
-			errorObj = new object[,] { {o1[0], o1[1], o1[2]}, {o2[0], o2[1], o2[2]}};
+			var nameRow = new object[] { "cError", null, null};
+			var dataRow = new object[] { null, errorNum, errorDesc};
+			errorObj = new object[,] { {nameRow[0], nameRow[1], nameRow[2]}, {dataRow[0], dataRow[1], dataRow[2]}};
 
 			return errorObj;
 		}
