@@ -136,8 +136,8 @@ namespace WelraRix.Base.Extensions {
     public static bool TimeSameMinute(DateTime time1, DateTime time2) {
       // Within one minute of each other, not the same clock minute. For example, 10:00:50 and
       // 10:01:40 give true.
-      double sectionDiff = (time1 - time2).TotalMinutes;
-      return Math.Abs(sectionDiff) < 1;
+      double minutesDiff = (time1 - time2).TotalMinutes;
+      return Math.Abs(minutesDiff) < 1;
     }
 
     /// <summary>
@@ -914,12 +914,12 @@ namespace WelraRix.Base.Extensions {
     }
 
     public static int Age(this DateTime date, DateTime? atDate = null) {
-      DateTime age = atDate ?? DateTime.Today;
+      DateTime untilDate = atDate ?? DateTime.Today;
 
-      var age1 = DateTimeEx.YearsGap(date, age);
+      var years = DateTimeEx.YearsGap(date, untilDate);
       // Gaps of 105 years or more return 0, the same as a date on or after atDate.
-      if (age1 >= 105) return 0;
-      return age1;
+      if (years >= 105) return 0;
+      return years;
     }
 
     public static int MonthsGap(this DateTime lowerDate, DateTime upperDate) {
