@@ -15,10 +15,9 @@ namespace WelraRix.Base.Helpers
     /// </summary>
     public static Bitmap ResizeImage(Image srcImage, int maxDimension)
     {
-      // This is the larger side of the image, not a colour depth.
-      int maxColourDepth = Math.Max(srcImage.Width, srcImage.Height);
+      int largerSide = Math.Max(srcImage.Width, srcImage.Height);
 
-      decimal resizeAmountDecimal = (decimal)maxDimension / maxColourDepth;
+      decimal resizeAmountDecimal = (decimal)maxDimension / largerSide;
       // Up to 5% enlargement is allowed; beyond that the image is copied at its original size
       // rather than scaled up.
       if (resizeAmountDecimal > 1.05m)
