@@ -62,7 +62,7 @@ namespace WelraRix.Base.Extensions {
 		// --------------------------------------------------------------------------------------------------
 		public static Dictionary<int, string> ToDictionary(Type enumType) {
 		// --------------------------------------------------------------------------------------------------
-			return ToNameValuePair2(enumType, false).ToDictionary(p => p.Value, p => p.Name);
+			return ToNameValuePair(enumType, false).ToDictionary(p => p.Value, p => p.Name);
 		}
 		// ------------------------------------------------------------------
 		public class Item {
@@ -97,7 +97,7 @@ namespace WelraRix.Base.Extensions {
 			return l;
 		}
 		// --------------------------------------------------------------------------------------------------
-		public static List<EnumNameValuePair> ToNameValuePair2(Type enumType, bool sortByName = false) {
+		public static List<EnumNameValuePair> ToNameValuePair(Type enumType, bool sortByName = false) {
 		// --------------------------------------------------------------------------------------------------
 			if (enumType.BaseType != typeof(Enum))
 				throw new ArgumentException("T is not System.Enum");
@@ -128,7 +128,7 @@ namespace WelraRix.Base.Extensions {
 		// --------------------------------------------------------------------------------------------------
 		public static List<EnumNameValuePair> ToNameValuePair<T>(List<T> enumLst, bool sortByName = false) {
 		// --------------------------------------------------------------------------------------------------
-			var all = ToNameValuePair2(typeof(T), sortByName);
+			var all = ToNameValuePair(typeof(T), sortByName);
 			var idLst = enumLst.Cast<int>().ToArray();
 			var resultLst = new List<EnumNameValuePair>();
 			foreach (EnumNameValuePair nameVal in all) {
@@ -140,7 +140,7 @@ namespace WelraRix.Base.Extensions {
 		// --------------------------------------------------------------------------------------------------
 		public static List<EnumNameValuePair> ToNameValuePair<T>(bool sortByName = false) {
 		// --------------------------------------------------------------------------------------------------
-			return ToNameValuePair2(typeof(T), sortByName);
+			return ToNameValuePair(typeof(T), sortByName);
 		}
 		// --------------------------------------------------------------------------------------------------
 		public static ContextMenu Menu<T>(EventHandler pEventHandler) {
