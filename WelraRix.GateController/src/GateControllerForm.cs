@@ -257,9 +257,9 @@ namespace WelraRix.GateController.GUI
             // "AppLog {0}.txt" becomes "AppLog *.txt", which matches every daily file of that
             // kind.
             string searchPattern = filePattern.Replace("{0}", "*");
-            var di = System.IO.Directory.GetFiles(AppSettings.LogDirectory, searchPattern);
+            var fileNames = System.IO.Directory.GetFiles(AppSettings.LogDirectory, searchPattern);
 
-            foreach (var fileName in di)
+            foreach (var fileName in fileNames)
             {
                 // Age is measured from midnight today, not from now. A file created seven days ago
                 // at 00:00 is exactly 7.0 days old and is deleted. One created at 10:00 that day
