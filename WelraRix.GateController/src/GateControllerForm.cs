@@ -52,7 +52,7 @@ namespace WelraRix.GateController.GUI
             try
             {
 
-                var appIsStarted = await InitiliseApplicationAsync();
+                await InitiliseApplicationAsync();
 
                 // At 1 ms the timer fires about as often as the message loop allows, so scanner
                 // keystrokes keep landing in txtScanData. Dialogs and log viewing switch it off,
@@ -132,7 +132,7 @@ namespace WelraRix.GateController.GUI
         {
             try
             {
-                var connected = await ConnectToHubAsync();
+                await ConnectToHubAsync();
                 // The interval is read again on every tick, so an edited HeartBeat setting takes
                 // effect after the next beat.
                 HeartBeat.Interval = AppSettings.HeartBeat * 1000;
@@ -157,7 +157,7 @@ namespace WelraRix.GateController.GUI
                     Connecting = true;
                     try
                     {
-                        var connected = await this.SignalR.ConnectToHubAsync(AppSettings.HubServerURL, AppSettings.IbisServerCode);
+                        await this.SignalR.ConnectToHubAsync(AppSettings.HubServerURL, AppSettings.IbisServerCode);
                     }
                     finally
                     {
