@@ -17,7 +17,7 @@ namespace WelraRix.Updater
         private string _exeDirectory = string.Empty; // where WelraRix.exe is installed
 
         private List<string> _fileExceptions = new List<string>() { "WelraRix.App.vshost.exe" };
-        private string _exeUpdaterName = Constants.WelraRixAppExe;
+        private string _appExeName = Constants.WelraRixAppExe;
         private string _zipFileName;
 
         private WelraRix.Installer.Helpers.Installer _installHelper = new WelraRix.Installer.Helpers.Installer();
@@ -506,7 +506,7 @@ namespace WelraRix.Updater
         private void ShellToAppAndExit()
         {
             string arguments = "";
-            string exeName = Path.Combine(_exeDirectory, _exeUpdaterName);
+            string exeName = Path.Combine(_exeDirectory, _appExeName);
 
             lstFiles.Items.Add(" ");
             lstFiles.Items.Add("Starting " + exeName);
