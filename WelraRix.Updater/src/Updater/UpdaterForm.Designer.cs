@@ -109,7 +109,7 @@ namespace WelraRix.Updater
             this.Name = "UpdaterForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "WelraRix Updater";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.UpdaterForm_FormClosing);
             this.Load += new System.EventHandler(this.UpdaterForm_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

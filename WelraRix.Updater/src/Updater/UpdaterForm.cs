@@ -476,7 +476,7 @@ namespace WelraRix.Updater
             }
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void UpdaterForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing is refused while extraction or the INI update is running.
             if (_cancelCloseEvent)
