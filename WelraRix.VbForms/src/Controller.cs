@@ -79,11 +79,11 @@ namespace WelraRix.VbForms
         /// column for each "Name;Type" of the field list (NxData's type codes, L a whole number as
         /// N), a row for each item with the value of its property of that name (none left empty).
         /// </summary>
-        public object BuildDatasetRawData(string fiels, object obj)
+        public object BuildDatasetRawData(string fields, object obj)
         {
             var data = new WelraRix.VB.Comms.NxData();
             var names = new System.Collections.Generic.List<string>();
-            foreach (string field in fiels.Split(','))
+            foreach (string field in fields.Split(','))
             {
                 string[] parts = field.Split(';');
                 string type = parts.Length > 1 ? parts[1].Trim().ToUpper() : "S";
