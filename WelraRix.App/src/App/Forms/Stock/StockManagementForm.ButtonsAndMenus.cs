@@ -222,7 +222,7 @@ namespace WelraRix.App.Forms.Stock
             // One entry per enum value. Tag carries the int key for the click handler.
             foreach (KeyValuePair<int, string> menu in EnumEx.ToDictionary<eFunctionsMenu>())
             {
-                DXMenuItem dxg = new DXMenuItem(menu.Value, FunctionsMenu_Click)
+                DXMenuItem menuItem = new DXMenuItem(menu.Value, FunctionsMenu_Click)
                 {
                     Tag = menu.Key
                 };
@@ -230,23 +230,23 @@ namespace WelraRix.App.Forms.Stock
                 if (menu.Key == (int)eFunctionsMenu.fmSendEmail)
                 {
                     // With no purchase loaded, null == New is false, so the entry is disabled.
-                    dxg.Enabled = CurrentPurchase?.Status == WelraRix.Server.Database.RetailPurchase.eStatus.New;
+                    menuItem.Enabled = CurrentPurchase?.Status == WelraRix.Server.Database.RetailPurchase.eStatus.New;
                 }
                 if (menu.Key == (int)eFunctionsMenu.fmReprintLabels)
                 {
                     // Lifted comparison: with no purchase loaded the value is null, null > 20 is
                     // false, and the entry is disabled.
-                    dxg.Enabled = (int?)CurrentPurchase?.Status > 20;
+                    menuItem.Enabled = (int?)CurrentPurchase?.Status > 20;
                 }
 
                 if (menu.Key == (int)eFunctionsMenu.fmCheckItemsOnOrder)
                 {
                     // CheckMissingStock runs each time this menu opens.
-                    dxg.Enabled = CheckMissingStock();
+                    menuItem.Enabled = CheckMissingStock();
                 }
 
 
-                rootMenu.Items.Add(dxg);
+                rootMenu.Items.Add(menuItem);
             }
 
             // Replaces the menu built on the previous click.
@@ -260,17 +260,17 @@ namespace WelraRix.App.Forms.Stock
 
             foreach (KeyValuePair<int, string> menu in EnumEx.ToDictionary<ePrintMenu>())
             {
-                DXMenuItem dxg = new DXMenuItem(menu.Value, PrintMenu_Click)
+                DXMenuItem menuItem = new DXMenuItem(menu.Value, PrintMenu_Click)
                 {
                     Tag = menu.Key
                 };
 
                 if (menu.Key == (int)ePrintMenu.pmPO)
                 {
-                    dxg.Enabled = (int?)CurrentPurchase?.Status > 20;
+                    menuItem.Enabled = (int?)CurrentPurchase?.Status > 20;
                 }
 
-                rootMenu.Items.Add(dxg);
+                rootMenu.Items.Add(menuItem);
             }
 
             btnPrintFunctions.DropDownControl = rootMenu;
@@ -286,17 +286,17 @@ namespace WelraRix.App.Forms.Stock
 
             foreach (KeyValuePair<int, string> menu in EnumEx.ToDictionary<eAdjustmentFunctionsMenu>())
             {
-                DXMenuItem dxg = new DXMenuItem(menu.Value, AdjustmentMenu_Click)
+                DXMenuItem menuItem = new DXMenuItem(menu.Value, AdjustmentMenu_Click)
                 {
                     Tag = menu.Key
                 };
 
                 if (menu.Key == (int)eAdjustmentFunctionsMenu.amcCheckItemAverageCost)
                 {
-                    dxg.Enabled = CurrentAdjustment?.Status == WelraRix.Server.Database.RetailAdjustment.eStatus.New;
+                    menuItem.Enabled = CurrentAdjustment?.Status == WelraRix.Server.Database.RetailAdjustment.eStatus.New;
                 }
 
-                rootMenu.Items.Add(dxg);
+                rootMenu.Items.Add(menuItem);
             }
 
             btnAdjustmentFunctions.DropDownControl = rootMenu;
@@ -309,17 +309,17 @@ namespace WelraRix.App.Forms.Stock
 
             foreach (KeyValuePair<int, string> menu in EnumEx.ToDictionary<eTransferFunctionsMenu>())
             {
-                DXMenuItem dxg = new DXMenuItem(menu.Value, TransferMenu_Click)
+                DXMenuItem menuItem = new DXMenuItem(menu.Value, TransferMenu_Click)
                 {
                     Tag = menu.Key
                 };
 
                 if (menu.Key == (int)eTransferFunctionsMenu.tmCheckStock)
                 {
-                    dxg.Enabled = CurrentTransfer?.Status == WelraRix.Server.Database.RetailTransfer.eStatus.New;
+                    menuItem.Enabled = CurrentTransfer?.Status == WelraRix.Server.Database.RetailTransfer.eStatus.New;
                 }
 
-                rootMenu.Items.Add(dxg);
+                rootMenu.Items.Add(menuItem);
             }
 
             btnTransferFunctions.DropDownControl = rootMenu;
@@ -332,17 +332,17 @@ namespace WelraRix.App.Forms.Stock
 
             foreach (KeyValuePair<int, string> menu in EnumEx.ToDictionary<eCreditFunctionsMenu>())
             {
-                DXMenuItem dxg = new DXMenuItem(menu.Value, CreditMenu_Click)
+                DXMenuItem menuItem = new DXMenuItem(menu.Value, CreditMenu_Click)
                 {
                     Tag = menu.Key
                 };
 
                 if (menu.Key == (int)eCreditFunctionsMenu.cmCheckStock)
                 {
-                    dxg.Enabled = CurrentCredit?.Status == WelraRix.Server.Database.RetailPurchase.eStatus.New;
+                    menuItem.Enabled = CurrentCredit?.Status == WelraRix.Server.Database.RetailPurchase.eStatus.New;
                 }
 
-                rootMenu.Items.Add(dxg);
+                rootMenu.Items.Add(menuItem);
             }
 
             btnCreditFunctions.DropDownControl = rootMenu;
@@ -358,13 +358,13 @@ namespace WelraRix.App.Forms.Stock
 
             foreach (KeyValuePair<int, string> menu in EnumEx.ToDictionary<eCNPrintMenu>())
             {
-                DXMenuItem dxg = new DXMenuItem(menu.Value, CNPrintMenu_Click)
+                DXMenuItem menuItem = new DXMenuItem(menu.Value, CNPrintMenu_Click)
                 {
                     Tag = menu.Key
                 };
 
 
-                rootMenu.Items.Add(dxg);
+                rootMenu.Items.Add(menuItem);
             }
 
             btnCreditReports.DropDownControl = rootMenu;
