@@ -686,11 +686,10 @@ namespace WelraRix.App.Forms.Stock
 
 
             // Callers pass the id for the kind of document sought and leave the others at 0.
-            DateTime funDate = (DateTime)await _StockAPI.Get_FindMonth(fk_Purchase, fk_Transfer, fk_Adjustment);
+            DateTime documentMonth = (DateTime)await _StockAPI.Get_FindMonth(fk_Purchase, fk_Transfer, fk_Adjustment);
 
             // Converted to the period id used as ListMonth's value.
-            int mnth = funDate.DateToPeriodID();
-            ListMonth.EditValue = mnth;
+            ListMonth.EditValue = documentMonth.DateToPeriodID();
 
 
             await LoadSearchGrid();
