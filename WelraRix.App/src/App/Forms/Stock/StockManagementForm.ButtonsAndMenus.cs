@@ -234,9 +234,9 @@ namespace WelraRix.App.Forms.Stock
                 }
                 if (menu.Key == (int)eFunctionsMenu.fmReprintLabels)
                 {
-                    // Lifted comparison: with no purchase loaded the value is null, null > 20 is
-                    // false, and the entry is disabled.
-                    menuItem.Enabled = (int?)CurrentPurchase?.Status > 20;
+                    // Lifted comparison: with no purchase loaded the value is null, null > Ordered
+                    // is false, and the entry is disabled.
+                    menuItem.Enabled = (int?)CurrentPurchase?.Status > (int)WelraRix.Server.Database.RetailPurchase.eStatus.Ordered;
                 }
 
                 if (menu.Key == (int)eFunctionsMenu.fmCheckItemsOnOrder)
@@ -267,7 +267,7 @@ namespace WelraRix.App.Forms.Stock
 
                 if (menu.Key == (int)ePrintMenu.pmPO)
                 {
-                    menuItem.Enabled = (int?)CurrentPurchase?.Status > 20;
+                    menuItem.Enabled = (int?)CurrentPurchase?.Status > (int)WelraRix.Server.Database.RetailPurchase.eStatus.Ordered;
                 }
 
                 rootMenu.Items.Add(menuItem);

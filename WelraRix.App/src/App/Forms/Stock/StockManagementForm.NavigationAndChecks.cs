@@ -5,6 +5,7 @@ namespace WelraRix.App.Forms.Stock
     using System.Threading.Tasks;
     using WelraRix.App.Forms.Shell;
     using Base.Extensions;
+    using DevExpress.XtraGrid;
     using static WelraRix.Server.Database.BusinessObjects.StockBO;
     public partial class StockManagementForm : NxForm
     {
@@ -21,10 +22,9 @@ namespace WelraRix.App.Forms.Stock
             await LoadTransfer(transferID);
             var rowHandle = gridViewSummary.LocateByValue(colFk_SummaryTransfer.FieldName, transferID);
 
-            // int.MinValue is the DevExpress invalid row handle, so the transfer is not in the
-            // rows now loaded. The selected month is changed using the transfer id, then the
-            // search runs again.
-            if (rowHandle == int.MinValue)
+            // An invalid row handle means the transfer is not in the rows now loaded. The
+            // selected month is changed using the transfer id, then the search runs again.
+            if (rowHandle == GridControl.InvalidRowHandle)
             {
                 await SetSelectedMonth(0, transferID, 0);
                 rowHandle = gridViewSummary.LocateByValue(colFk_SummaryTransfer.FieldName, transferID);
@@ -49,7 +49,7 @@ namespace WelraRix.App.Forms.Stock
             await LoadAdjustment(adjustmentID);
             var rowHandle = gridViewSummary.LocateByValue(colFk_SummaryAdjustment.FieldName, adjustmentID);
 
-            if (rowHandle == int.MinValue)
+            if (rowHandle == GridControl.InvalidRowHandle)
             {
                 // The adjustment id goes in the third argument and the transfer argument is zero.
                 await SetSelectedMonth(0, 0, adjustmentID);
