@@ -213,14 +213,14 @@ namespace WelraRix.App.Forms.Stock
                 else
                     transfer.Items = await _StockAPI.Get_RetailTransfer_Items(id) ?? new List<RetailTransferItem>();
 
-                retailTransferItems = transfer.Fk_Location_From == 0 ? new List<StockItem>() : await _StockAPI.Get_StockForLocation(transfer.Fk_Location_From) ?? new List<StockItem>();
+                locationStock = transfer.Fk_Location_From == 0 ? new List<StockItem>() : await _StockAPI.Get_StockForLocation(transfer.Fk_Location_From) ?? new List<StockItem>();
                 bool editable = transfer.Status <= WelraRix.Server.Database.RetailTransfer.eStatus.New;
 
                 currentType = StockProcessE.Transfer;
                 bsTransfer.DataSource = transfer;
                 bsTransferItems.DataSource = transfer.Items;
-                riLookUpTransfer.DataSource = retailTransferItems;
-                riLookupTransferName.DataSource = retailTransferItems;
+                riLookUpTransfer.DataSource = locationStock;
+                riLookupTransferName.DataSource = locationStock;
                 layoutControlItem28.Enabled = editable;
                 layoutControlItem42.Enabled = editable;
                 gridViewTransfer.OptionsBehavior.Editable = editable;
@@ -248,14 +248,14 @@ namespace WelraRix.App.Forms.Stock
                 else
                     adjustment.Items = await _StockAPI.Get_RetailAdjustment_Items(id) ?? new List<RetailAdjustItem>();
 
-                retailTransferItems = adjustment.Fk_Location == 0 ? new List<StockItem>() : await _StockAPI.Get_StockForLocation(adjustment.Fk_Location) ?? new List<StockItem>();
+                locationStock = adjustment.Fk_Location == 0 ? new List<StockItem>() : await _StockAPI.Get_StockForLocation(adjustment.Fk_Location) ?? new List<StockItem>();
                 bool editable = adjustment.Status <= WelraRix.Server.Database.RetailAdjustment.eStatus.New;
 
                 currentType = StockProcessE.Adjustment;
                 bsAdjustment.DataSource = adjustment;
                 bsAdjustmentItems.DataSource = adjustment.Items;
-                riLookUpAdjustment.DataSource = retailTransferItems;
-                riLookupAdjustName.DataSource = retailTransferItems;
+                riLookUpAdjustment.DataSource = locationStock;
+                riLookupAdjustName.DataSource = locationStock;
                 LayoutControlItem11.Enabled = editable;
                 layoutControlItem12.Enabled = editable;
                 gridViewAdjustment.OptionsBehavior.Editable = editable;

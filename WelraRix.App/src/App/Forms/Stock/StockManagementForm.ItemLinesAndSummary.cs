@@ -184,9 +184,9 @@ namespace WelraRix.App.Forms.Stock
                 case eSelectedTab.Adjustment:
                     if (!CurrentAdjustment.Items.Any(p => p.Fk_RetailItem == itm.Fk_RetailItem))
                     {
-                        // Stock at location comes from retailTransferItems. An item missing there
+                        // Stock at location comes from locationStock. An item missing there
                         // starts the adjustment at 0 units.
-                        var selectedItem = retailTransferItems.Where(p => p.Fk_RetailItem == itm.Fk_RetailItem).FirstOrDefault();
+                        var selectedItem = locationStock.Where(p => p.Fk_RetailItem == itm.Fk_RetailItem).FirstOrDefault();
                         if (itm.ItemType != Server.Database.RetailItem.eItemType.StockItem)
                         {
                             NxDialog.Exclamation(this, $"Item '{itm.Name}' is not stock and cannot be included.\r\n\r\nThe item type is '{itm.ItemType.ToString()}'", "Cannot include item");
@@ -206,10 +206,10 @@ namespace WelraRix.App.Forms.Stock
                 case eSelectedTab.Transfer:
                     if (!CurrentTransfer.Items.Any(p => p.Fk_RetailItem == itm.Fk_RetailItem))
                     {
-                        // A transfer needs the item in retailTransferItems with a known, positive
+                        // A transfer needs the item in locationStock with a known, positive
                         // unit count at the source location. The null check must come before the
                         // <= 0 check.
-                        var selectedItem = retailTransferItems.Where(p => p.Fk_RetailItem == itm.Fk_RetailItem).FirstOrDefault();
+                        var selectedItem = locationStock.Where(p => p.Fk_RetailItem == itm.Fk_RetailItem).FirstOrDefault();
                         
                         if (itm.ItemType != Server.Database.RetailItem.eItemType.StockItem)
                         {

@@ -48,7 +48,7 @@ namespace WelraRix.App.Forms.Stock
         /// is loaded.
         /// </summary>
         private List<Server.Database.BusinessObjects.StockBO.RetailItem> retailItems = new List<Server.Database.BusinessObjects.StockBO.RetailItem>();
-        private List<Server.Database.BusinessObjects.StockBO.StockItem> retailTransferItems = new List<Server.Database.BusinessObjects.StockBO.StockItem>();
+        private List<Server.Database.BusinessObjects.StockBO.StockItem> locationStock = new List<Server.Database.BusinessObjects.StockBO.StockItem>();
         private List<Server.Database.BusinessObjects.StockBO.StockItem> retailTransferToItems = new List<Server.Database.BusinessObjects.StockBO.StockItem>();
         private List<Server.Database.BusinessObjects.StockBO.StockItem> retailAdjustmentItems = new List<Server.Database.BusinessObjects.StockBO.StockItem>();
         /// <summary>
