@@ -121,11 +121,11 @@ namespace WelraRix.App.Forms.Itinerary
                 // Special cases for promo, cancel & transport options: these are kept
                 // whenever they carry a line total
 
-                var bkiKeep = booking.Items.Where(p => p.Code._Same(OptionCode_Promotion, true)).FirstOrDefault();
+                var bkiPromotion = booking.Items.Where(p => p.Code._Same(OptionCode_Promotion, true)).FirstOrDefault();
                 // Promo, cancel and transport options are not always among the departure items, so
                 // they would be removed; they stay only while LineTotal is non-zero.
-                if (bkiKeep != null && bkiKeep.LineTotal != 0)
-                    bkiKeep._Edited = true;
+                if (bkiPromotion != null && bkiPromotion.LineTotal != 0)
+                    bkiPromotion._Edited = true;
                 var bkiCancel = booking.Items.Where(p => p.Code._Same(OptionCode_Cancel, true)).FirstOrDefault();
                 if (bkiCancel != null && bkiCancel.LineTotal != 0)
                     bkiCancel._Edited = true;
@@ -214,9 +214,9 @@ namespace WelraRix.App.Forms.Itinerary
 
                 if (PriceChange != null)
                 {
-                    var txtPriceChang = "The pricing for this product has changed. Please check the following price changes:\n\n"
+                    var priceChangeMessage = "The pricing for this product has changed. Please check the following price changes:\n\n"
                         + PriceChange;
-                    NxDialog.Exclamation(this, txtPriceChang, "Price changes");
+                    NxDialog.Exclamation(this, priceChangeMessage, "Price changes");
                 }
                 // The pickup and dropoff change handlers do nothing until this flag is set, so
                 // binding the lists above does not overwrite the booking times.
