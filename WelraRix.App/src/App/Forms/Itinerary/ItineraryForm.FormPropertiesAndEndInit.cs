@@ -10,19 +10,19 @@ public partial class ItineraryForm : NxForm
 	private void InitializeComponentPart5()
 	{
 		System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ItineraryForm));
-		((DevExpress.XtraLayout.BaseLayoutItem)(object)emptySpaceItem11).Size = new System.Drawing.Size(294, 22);
+		emptySpaceItem11.Size = new System.Drawing.Size(294, 22);
 		base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		base.ClientSize = new System.Drawing.Size(1189, 638);
-		base.Controls.Add((System.Windows.Forms.Control)(object)tableLayoutPanel1);
-		((DevExpress.XtraEditors.BaseFormIconOptions)base.IconOptions).Icon = (System.Drawing.Icon)resources.GetObject("ItineraryForm.IconOptions.Icon");
+		base.Controls.Add(tableLayoutPanel1);
+		base.IconOptions.Icon = (System.Drawing.Icon)resources.GetObject("ItineraryForm.IconOptions.Icon");
 		base.Margin = new System.Windows.Forms.Padding(4);
 		base.MinimumSize = new System.Drawing.Size(1100, 600);
 		base.Name = "ItineraryForm";
 		base.Padding = new System.Windows.Forms.Padding(0, 0, 0, 5);
 		Text = "Itinerary";
 		((ISupportInitialize)layoutControl1).EndInit();
-		((System.Windows.Forms.Control)(object)layoutControl1).ResumeLayout(performLayout: false);
+		layoutControl1.ResumeLayout(performLayout: false);
 		((ISupportInitialize)GridPackageOptions).EndInit();
 		((ISupportInitialize)GridViewPackageOptions).EndInit();
 		((ISupportInitialize)textEx5.Properties).EndInit();
@@ -148,9 +148,9 @@ public partial class ItineraryForm : NxForm
 		((ISupportInitialize)layoutControlItem36).EndInit();
 		((ISupportInitialize)BookingValidationProvider).EndInit();
 		((ISupportInitialize)htmlContentPopup1).EndInit();
-		((System.Windows.Forms.Control)(object)tableLayoutPanel1).ResumeLayout(performLayout: false);
+		tableLayoutPanel1.ResumeLayout(performLayout: false);
 		((ISupportInitialize)dataLayoutControl1).EndInit();
-		((System.Windows.Forms.Control)(object)dataLayoutControl1).ResumeLayout(performLayout: false);
+		dataLayoutControl1.ResumeLayout(performLayout: false);
 		((ISupportInitialize)TreeDayNotes).EndInit();
 		((ISupportInitialize)BsDayNotes).EndInit();
 		((ISupportInitialize)TreeSearch).EndInit();
@@ -171,7 +171,7 @@ public partial class ItineraryForm : NxForm
 		((ISupportInitialize)layoutControlItem63).EndInit();
 		((ISupportInitialize)layoutControlItem64).EndInit();
 		((ISupportInitialize)dataLayoutControl2).EndInit();
-		((System.Windows.Forms.Control)(object)dataLayoutControl2).ResumeLayout(performLayout: false);
+		dataLayoutControl2.ResumeLayout(performLayout: false);
 		((ISupportInitialize)TxtItineraryNum.Properties).EndInit();
 		((ISupportInitialize)NoteInternal.Properties).EndInit();
 		((ISupportInitialize)TreeItinerary).EndInit();
@@ -187,6 +187,6 @@ public partial class ItineraryForm : NxForm
 		((ISupportInitialize)layoutControlItem13).EndInit();
 		((ISupportInitialize)emptySpaceItem5).EndInit();
 		((ISupportInitialize)emptySpaceItem11).EndInit();
-		((System.Windows.Forms.Control)(object)this).ResumeLayout(performLayout: false);
+		this.ResumeLayout(performLayout: false);
 	}
 }
