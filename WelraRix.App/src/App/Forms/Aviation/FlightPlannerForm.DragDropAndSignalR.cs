@@ -46,7 +46,7 @@ namespace WelraRix.App.Forms.Aviation
             var flightListItem = FlightsBS.Current as FlightListItem;
             // A flight whose StatusE is above zero cannot be rearranged, so no drag starts and
             // _DragDropFlightConfig stays null.
-            if (flightListItem.StatusE > 0)
+            if (flightListItem.StatusE > (int)WelraRix.Server.Database.Flight.eFlightStatus.Manifest)
             {
                 e.Cancel = true;
                 return;

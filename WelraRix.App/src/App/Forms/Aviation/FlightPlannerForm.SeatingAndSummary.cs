@@ -33,7 +33,7 @@ namespace WelraRix.App.Forms.Aviation
                 return;
             }
             Flight flight = await _AviationAPI.Get_Flight(flightInfo.Fk_Flight);
-            if (flight.StatusE > 0)
+            if (flight.StatusE > (int)eFlightStatus.Manifest)
             {
                 NxDialogExtra.Critical(this,
                     "People can only be added to a flight at status 'Manifest'", "Cannot add person");

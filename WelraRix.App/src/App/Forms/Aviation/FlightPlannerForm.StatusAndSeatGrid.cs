@@ -316,9 +316,9 @@ namespace WelraRix.App.Forms.Aviation
         {
             var allowedToRemove = false;
 
-            // Status 0 is Manifest, according to the message below. Every other status blocks
-            // removal and shows a dialog.
-            if (flightStatusE == 0)
+            // Only Manifest allows removal. Every other status blocks removal and shows a
+            // dialog.
+            if (flightStatusE == (int)eFlightStatus.Manifest)
             {
                 allowedToRemove = true;
             }

@@ -528,7 +528,7 @@ namespace WelraRix.App.Forms.Aviation
 
                 // Any status above the first one (0) counts as changing an existing flight plan,
                 // and that is passed to the setup dialog.
-                bool changingFlightPlan = flight.StatusE > 0;
+                bool changingFlightPlan = flight.StatusE > (int)WelraRix.Server.Database.Flight.eFlightStatus.Manifest;
 
                 using (popSetupFlight frm = new popSetupFlight(_AviationAPI, WorkingDate.DateStart, ManifestLocationID(), changingFlightPlan))
                 {

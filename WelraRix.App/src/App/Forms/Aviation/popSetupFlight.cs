@@ -170,7 +170,7 @@ namespace WelraRix.App.Forms.Aviation
             // Fuel can only be edited before the flight is in progress. Exactly one box is
             // enabled, the one matching the aircraft's unit, and none is enabled when no aircraft
             // is selected.
-            if (flightStatus == 0 || flightStatus == eFlightStatus.OnCall)
+            if (flightStatus == eFlightStatus.Manifest || flightStatus == eFlightStatus.OnCall)
             {
                 var unitOfMeasure = FuelUnitOfMeasure();
                 FuelKgText.Enabled = unitOfMeasure == eFuelUnit.Kilogram && unitOfMeasure != null;
