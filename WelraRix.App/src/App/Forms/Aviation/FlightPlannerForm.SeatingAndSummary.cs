@@ -162,23 +162,23 @@ namespace WelraRix.App.Forms.Aviation
                     // The chosen run is taken out of the list so it can't also be used as the
                     // remainder.
                     freeSpaces.Remove(ret);
-                    var dummy = freeSpaces.Where(p => p.Count >= cnt).FirstOrDefault();
-                    if (dummy != null)
+                    var remainderRun = freeSpaces.Where(p => p.Count >= cnt).FirstOrDefault();
+                    if (remainderRun != null)
                     {
                         //enough to fulfil in a single free space, add only the amount we need to the return
-                        ret.AddRange(dummy.Take(cnt));
+                        ret.AddRange(remainderRun.Take(cnt));
                     }
                     else
                     {
                         //not enough contiguous, take the spaces from anywhere
                         foreach (var r in freeSpaces)
                         {
-                            var dummy1 = r.Take(cnt);
+                            var takenSeats = r.Take(cnt);
                             // Take is lazy and is enumerated twice here, once by Count and once by
                             // AddRange. Both calls see the same leading seats because the run
                             // isn't changed in between.
-                            cnt -= dummy1.Count();
-                            ret.AddRange(dummy1);
+                            cnt -= takenSeats.Count();
+                            ret.AddRange(takenSeats);
                             if (cnt <= 0)
                             {
                                 break;
@@ -333,13 +333,13 @@ namespace WelraRix.App.Forms.Aviation
                 frm.ShowAsDialogue(newFlight);
                 if (frm.DialogResult == DialogResult.OK)
                 {
-                    var newFlight1 = await _AviationAPI.Put_Flight(newFlight);
+                    var savedFlight = await _AviationAPI.Put_Flight(newFlight);
                     var flightsData = await _AviationAPI.Get_Flights(ManifestLocationID(), WorkingDate.DateStart);
                     flightsData = flightsData.OrderBy(p => p.FlightNum).ToList();
                     this.FlightsBS.DataSource = flightsData;
                     // Selects the new flight after the reload. Setting Position raises
                     // CurrentChanged, which redraws the seat plan.
-                    this.FlightsBS.Position = flightsData.FindIndex(p => p.Fk_Flight == newFlight1.Fk_Flight);
+                    this.FlightsBS.Position = flightsData.FindIndex(p => p.Fk_Flight == savedFlight.Fk_Flight);
                 }
             }
         }

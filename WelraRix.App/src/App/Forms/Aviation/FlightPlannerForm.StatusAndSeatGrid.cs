@@ -45,11 +45,11 @@ namespace WelraRix.App.Forms.Aviation
 
             // this shouldn't generate errors unless the radio button's void somehow
 
-            var status = Math.Max(FlightStatusRadioGroup.SelectedIndex, 0);
+            var statusIndex = Math.Max(FlightStatusRadioGroup.SelectedIndex, 0);
 
             // A SelectedIndex of -1 (nothing selected) is clamped to 0, so the first status item
             // is used instead of throwing an index error.
-            var item = FlightStatusRadioGroup.Properties.Items[status];
+            var item = FlightStatusRadioGroup.Properties.Items[statusIndex];
 
             var flightRow = FlightsBS.Current as FlightListItem;
 
@@ -121,11 +121,11 @@ namespace WelraRix.App.Forms.Aviation
                             // sees the final take-off and landing when it sets InProgress.
                             flight = await _AviationAPI.Put_Flight(flight);
 
-                            var status3 = await _AviationAPI.Post_SetFlightStatus(flight.Fk_Flight, (int)eFlightStatus.InProgress);
+                            var statusResult = await _AviationAPI.Post_SetFlightStatus(flight.Fk_Flight, (int)eFlightStatus.InProgress);
 
                             // if an error occurred then display it
 
-                            if (status3.StatusE != (int)eFlightStatus.InProgress)
+                            if (statusResult.StatusE != (int)eFlightStatus.InProgress)
                             {
                                 NxDialogExtra.Critical(this, $"The flight status could not be set to '{eFlightStatus.InProgress.GetDescription()}'", "Could not set status");
                             }
@@ -162,13 +162,13 @@ namespace WelraRix.App.Forms.Aviation
 
         async Task RefreshFlightList()
         {
-            var x = await _AviationAPI.Get_Flights(
+            var flights = await _AviationAPI.Get_Flights(
                 this.ManifestLocationID(),
                 WorkingDate.DateStart);
 
             // The list is ordered by FlightNum so that the flight order is the same on every
             // refresh.
-            FlightsBS.DataSource = x.OrderBy(p => p.FlightNum).ToList();
+            FlightsBS.DataSource = flights.OrderBy(p => p.FlightNum).ToList();
 
             // Mono raises no CurrentChanged when the list is replaced by an empty one, so the
             // previous day's seat plan is cleared here.
@@ -429,15 +429,15 @@ namespace WelraRix.App.Forms.Aviation
             if (iColor == 0)
                 return Color.LightBlue;
 
-            var x = _ProdBookingColourAlloc.Where(p => p.ProdCode._Same(prodCode, true)).ToList();
+            var sameProductAllocs = _ProdBookingColourAlloc.Where(p => p.ProdCode._Same(prodCode, true)).ToList();
 
             var hsb = new Helpers.ColourHSB(iColor);
 
             // Each further group with the same product gets a darker, less saturated shade: the
             // first is 90, then 85, 80 and so on. After 18 groups the value reaches 0, and after
             // that it goes negative.
-            hsb.Saturation = 90 - 5 * x.Count;
-            hsb.Brightness = 90 - 5 * x.Count;
+            hsb.Saturation = 90 - 5 * sameProductAllocs.Count;
+            hsb.Brightness = 90 - 5 * sameProductAllocs.Count;
 
             _ProdBookingColourAlloc.Add(
                 new ProdBookingColourAlloc { ProdCode = prodCode, Color = hsb.Colour, Grouping = grouping });

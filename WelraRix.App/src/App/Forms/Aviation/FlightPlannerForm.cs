@@ -415,13 +415,13 @@ namespace WelraRix.App.Forms.Aviation
         private void SetFormUsability()
         {
             ManifestLocation location = LocationList._Selected as ManifestLocation;
-            // With no location chosen, or a location with a contact of 0, cc is 0 and the
+            // With no location chosen, or a location with a contact of 0, fkContact is 0 and the
             // location-dependent buttons are turned off.
-            int cc = location?.Fk_Contact ?? 0;
+            int fkContact = location?.Fk_Contact ?? 0;
 
-            AddFlightButton.Enabled = cc > 0;
-            StaffButton.Enabled = cc > 0;
-            CogSummaryButton.Enabled = cc > 0;
+            AddFlightButton.Enabled = fkContact > 0;
+            StaffButton.Enabled = fkContact > 0;
+            CogSummaryButton.Enabled = fkContact > 0;
         }
 
         /// <summary>

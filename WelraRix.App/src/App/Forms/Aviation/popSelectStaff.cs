@@ -66,9 +66,9 @@ namespace WelraRix.App.Forms.Aviation
 
             // An empty requirement yields no entries, so every staff member qualifies and null is
             // returned.
-            var e = personDetail.CertsRequired.SplitCsv(false);
+            var requiredCerts = personDetail.CertsRequired.SplitCsv(false);
 
-            foreach (string cert in e)
+            foreach (string cert in requiredCerts)
             {                    
                 if (!staff.Certifications.InCsvList(cert))
                 {
