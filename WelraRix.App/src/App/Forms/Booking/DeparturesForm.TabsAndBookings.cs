@@ -95,12 +95,12 @@ namespace WelraRix.App.Forms.Booking
 
         private async void grdSearch__RowColumnHit(object rowObj, GridHitInfo hitInfo)
         {
-            BookingSummaryObj service = rowObj as BookingSummaryObj;
-            if (service != null)
+            BookingSummaryObj booking = rowObj as BookingSummaryObj;
+            if (booking != null)
             {
                 if (hitInfo.Column == this.colSearchBookID)
                 {
-                    await ShowBookingScreen(service.Pk_TourBooking, service.ProductType);
+                    await ShowBookingScreen(booking.Pk_TourBooking, booking.ProductType);
                 }
             }
         }
@@ -471,8 +471,8 @@ namespace WelraRix.App.Forms.Booking
             var pObj = new WelraRix.App.Forms.Pos.PosForm.Poke_Bookings();
             foreach (int i in this.gridViewSearch.GetSelectedRows())
             {
-                var av = this.gridViewSearch.GetRow(i) as BookingSummaryObj;
-                pObj.PK_TourBookings.Add(av.Pk_TourBooking);
+                var booking = this.gridViewSearch.GetRow(i) as BookingSummaryObj;
+                pObj.PK_TourBookings.Add(booking.Pk_TourBooking);
             }
 
             App.Forms.PokeForm(this, eNxForms.NxPos, pObj, null, true, true);

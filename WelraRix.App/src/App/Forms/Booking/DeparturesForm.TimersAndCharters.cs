@@ -36,14 +36,14 @@ public partial class DeparturesForm : FormEx
         GridView gridView = sender as GridView;
         if (e.Column == colSearchDeparture)
         {
-            object listSourceRowCellValue = gridView.GetListSourceRowCellValue(e.ListSourceRowIndex1, colProductSearch);
+            object product1 = gridView.GetListSourceRowCellValue(e.ListSourceRowIndex1, colProductSearch);
             // Sorts by an ISO-formatted date string followed by "-" and the product, so rows order
             // by departure time first and product second; plain ordinal string comparison works
             // because the ISO form sorts like the date itself.
-            string item = ((DateTime)gridView.GetListSourceRowCellValue(e.ListSourceRowIndex1, colProductDateTimeSearch))._ToIsoFormat() + "-" + listSourceRowCellValue;
-            object listSourceRowCellValue2 = gridView.GetListSourceRowCellValue(e.ListSourceRowIndex2, colProductSearch);
-            string item2 = ((DateTime)gridView.GetListSourceRowCellValue(e.ListSourceRowIndex2, colProductDateTimeSearch))._ToIsoFormat() + "-" + listSourceRowCellValue2;
-            e.Result = Comparer.Default.Compare(item, item2);
+            string sortKey1 = ((DateTime)gridView.GetListSourceRowCellValue(e.ListSourceRowIndex1, colProductDateTimeSearch))._ToIsoFormat() + "-" + product1;
+            object product2 = gridView.GetListSourceRowCellValue(e.ListSourceRowIndex2, colProductSearch);
+            string sortKey2 = ((DateTime)gridView.GetListSourceRowCellValue(e.ListSourceRowIndex2, colProductDateTimeSearch))._ToIsoFormat() + "-" + product2;
+            e.Result = Comparer.Default.Compare(sortKey1, sortKey2);
             e.Handled = true;
         }
     }

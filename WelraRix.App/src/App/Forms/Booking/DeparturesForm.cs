@@ -145,15 +145,15 @@ namespace WelraRix.App.Forms.Booking
                 if (!isRootLevel)
                 {
                     // Leading spaces separate the totals from the grid's own caption text.
-                    var bb = "               ";
+                    var totalsText = "               ";
                     if (currentGroupedColumn == colSearchDeparture)
                     {
-                        bb += $"Avail: {retainedSum.PlacesAvail}   ";
+                        totalsText += $"Avail: {retainedSum.PlacesAvail}   ";
                     }
                     // Example: options {Kayak:2} and {Kayak:1, Lunch:3} give "3x Kayak, 3x Lunch".
                     // Order follows first insertion into the dictionary.
-                    bb += string.Join(", ", optionSumDict.Select(p => $"{p.Value}x {p.Key}").ToList());
-                    caption += bb;
+                    totalsText += string.Join(", ", optionSumDict.Select(p => $"{p.Value}x {p.Key}").ToList());
+                    caption += totalsText;
                 }
             }
             catch
