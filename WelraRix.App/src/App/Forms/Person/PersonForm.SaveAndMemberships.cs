@@ -40,13 +40,13 @@ namespace WelraRix.App.Forms.Person
             // from the picker, so the same person cannot be selected twice.
             List<int> dontReturnThesePks = new List<int>();
 
-            if (bsMemberships.DataSource is List<WelraRix.Server.Database.BusinessObjects.MembershipBO.Search> ressIn)
+            if (bsMemberships.DataSource is List<WelraRix.Server.Database.BusinessObjects.MembershipBO.Search> membershipSearches)
             {
                 // Both the primary person of each membership and every child row count, so a
                 // person listed in any membership is excluded.
-                List<int> primaryIDs = ressIn.Select(p => p.Fk_Person).ToList();
-                List<int> chidIds = ressIn.SelectMany(p => p.Children.Select(q => q.Fk_Person)).ToList();
-                dontReturnThesePks = primaryIDs.Union(chidIds).ToList();
+                List<int> primaryIDs = membershipSearches.Select(p => p.Fk_Person).ToList();
+                List<int> childIds = membershipSearches.SelectMany(p => p.Children.Select(q => q.Fk_Person)).ToList();
+                dontReturnThesePks = primaryIDs.Union(childIds).ToList();
             }
 
             using (var form = new AddPersonForm("Select", ""))

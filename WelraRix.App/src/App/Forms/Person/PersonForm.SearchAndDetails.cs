@@ -293,19 +293,19 @@ namespace WelraRix.App.Forms.Person
                 // The editor text is compared with the row's original value, so the cell stays
                 // green for as long as it differs from what was loaded.
                 object orgValue = data.Row[fieldName, DataRowVersion.Original];
-                bool dodgy = false;
+                bool differs = false;
 
                 if (orgValue.IsNullOrEmpty() && vGrid.ActiveEditor.Text._NullOrEmpty())
                 {
-                    dodgy = vGrid.ActiveEditor.Text._HasValue();
+                    differs = vGrid.ActiveEditor.Text._HasValue();
                 }
                 else
                 {
-                    dodgy = !orgValue.Equals(vGrid.ActiveEditor.Text);
+                    differs = !orgValue.Equals(vGrid.ActiveEditor.Text);
                 }
 
-                row.AppearanceCell.BackColor = dodgy ? Color.PaleGreen : Color.Empty;
-                vGrid.ActiveEditor.BackColor = dodgy ? Color.PaleGreen : Color.Empty;
+                row.AppearanceCell.BackColor = differs ? Color.PaleGreen : Color.Empty;
+                vGrid.ActiveEditor.BackColor = differs ? Color.PaleGreen : Color.Empty;
             }
         }
 
@@ -407,12 +407,12 @@ namespace WelraRix.App.Forms.Person
         }
         private async void btnNewPerson_Click(object sender, EventArgs e)
         {
-            using (AddPersonForm AddPersonForm = new AddPersonForm("Select", ""))
+            using (AddPersonForm addPersonForm = new AddPersonForm("Select", ""))
             {
-                await AddPersonForm.ShowAsDialogue(new List<int>());
-                if (AddPersonForm.DialogResult == DialogResult.OK)
+                await addPersonForm.ShowAsDialogue(new List<int>());
+                if (addPersonForm.DialogResult == DialogResult.OK)
                 {
-                    var person = await _PersonAPI.Get_Person(AddPersonForm.Fk_Person);
+                    var person = await _PersonAPI.Get_Person(addPersonForm.Fk_Person);
                     // The new person is found again by email (up to 20 results) so that the new
                     // record appears in the search list.
                     var searchResults = await _PersonAPI.Get_Search(person.Email, 20, 0, false);
