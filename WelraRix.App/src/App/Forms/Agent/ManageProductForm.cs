@@ -671,13 +671,13 @@ namespace WelraRix.App.Forms.Agent
                 // Each product must link to exactly one loaded account through Fk_Account. No
                 // match throws with the product name, and more than one match makes
                 // SingleOrDefault throw.
-                var a = _Accounts.Where(p => { return p.PrimaryKey == product.Fk_Account; }).SingleOrDefault()
+                var account = _Accounts.Where(p => { return p.PrimaryKey == product.Fk_Account; }).SingleOrDefault()
                     ?? throw new Exception($"An account is not linked via fk_account to this Product ({product.ProdName})");
 
                 // The account snapshot is taken each time it is shown, so later change checks
                 // compare against the values as displayed.
-                a._Original = a._Clone<Server.Database.Account>();
-                bsAccount.DataSource = a;
+                account._Original = account._Clone<Server.Database.Account>();
+                bsAccount.DataSource = account;
             }
 
             // Pricing is refreshed in both branches, including when no product is selected.
