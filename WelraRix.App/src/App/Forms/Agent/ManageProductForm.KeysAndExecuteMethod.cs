@@ -77,11 +77,11 @@ namespace WelraRix.App.Forms.Agent
 			var paramData = _ExecutMethodData.ParamData;
 			var data = _ExecutMethodData.Data;
 
-			((TabbedGroup)tabsProductDetail).SelectedTabPageIndex = 0;
+			tabsProductDetail.SelectedTabPageIndex = 0;
 			if (paramData._Same("gkcontactCode", caseInsensitive: true))
 			{
 				mainTabControl.SelectedTabPageIndex = 1;
-				var b = await ShowForContact(data as string, 0, 0);
+				await ShowForContact(data as string, 0, 0);
 				return;
 			}
 			else if (paramData._Same("gkProdCode", caseInsensitive: true))
@@ -99,7 +99,7 @@ namespace WelraRix.App.Forms.Agent
 					"Product Not Found");
 					return;
 				}
-				var b = await ShowForContact(prod.GkContactCode, 0, prod.PrimaryKey);
+				await ShowForContact(prod.GkContactCode, 0, prod.PrimaryKey);
 			}
 			else if (paramData._Same("AddProduct", caseInsensitive: true)) {
 			using (var pf = new popAddOperatorProduct())

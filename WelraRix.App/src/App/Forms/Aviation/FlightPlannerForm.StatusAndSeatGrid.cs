@@ -98,7 +98,7 @@ namespace WelraRix.App.Forms.Aviation
                 }
                 else if (newStatus == eFlightStatus.InProgress && isProgressingForward)
                 {
-                    var status2 = await _AviationAPI.Get_FlightStatus(flightRow.Fk_Flight);
+                    await _AviationAPI.Get_FlightStatus(flightRow.Fk_Flight);
 
                     var settings = await _AviationAPI.Get_Settings();
                     

@@ -110,7 +110,7 @@ namespace WelraRix.App.Forms.Person
             {
                 DataRow dr = PersonCtrl.CurrentDataRow.Row;
                 var pk = (int)dr["PrimaryKey"];
-                _ = (dr["PhotoRef"] = pictureEx.CurrentName);
+                dr["PhotoRef"] = pictureEx.CurrentName;
             }
 
             await PersonCtrl.SaveCurrent(withPrompt);
@@ -239,8 +239,7 @@ namespace WelraRix.App.Forms.Person
                 {
                     if (addItem.AsChild)
                     {
-                        WelraRix.Server.Database.BusinessObjects.PersonBO.Person p = await _PersonAPI.Get_Person(form.Fk_Person);
-                        var person = p;
+                        WelraRix.Server.Database.BusinessObjects.PersonBO.Person person = await _PersonAPI.Get_Person(form.Fk_Person);
                         // A child's date of birth is confirmed or corrected before the age check,
                         // and any change is patched to the Person table first. Cancelling leaves
                         // the membership unchanged.
@@ -348,7 +347,7 @@ namespace WelraRix.App.Forms.Person
                         });
 
                     }
-                    memMenu.ShowPopup((view as BaseView).GridControl, e.Location);
+                    memMenu.ShowPopup(view.GridControl, e.Location);
                 }
                 tabsRHS.SelectedTabPage = MembershipTab;
                 // Clicking a primary row clears any selected child, so later actions apply to the
