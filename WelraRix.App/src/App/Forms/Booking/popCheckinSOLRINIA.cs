@@ -697,12 +697,12 @@ Their age recorded at check-in is: {0}", _OnsiteCheckin.Age), "Incorrect age");
         /// <returns>True if a user was returned. False if the form was left without one.</returns>
         private bool GetCurrentUser()
         {
-            using (var F = new popUserPIN(false))
+            using (var pinForm = new popUserPIN(false))
             {
-                F.ShowAsDialogue(this);
-                if (F.DialogResult == System.Windows.Forms.DialogResult.OK)
+                pinForm.ShowAsDialogue(this);
+                if (pinForm.DialogResult == System.Windows.Forms.DialogResult.OK)
                 {
-                    this._User = F.TillUser;
+                    this._User = pinForm.TillUser;
                     return true;
                 }
                 else
