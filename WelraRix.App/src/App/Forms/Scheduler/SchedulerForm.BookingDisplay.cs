@@ -27,8 +27,7 @@ namespace WelraRix.App.Forms.Scheduler
         /// </summary>
         private async Task ShowBookingDetails(BO.SchedulerItem booking)
         {
-            var result = await _SchedulerAPI.Get_Booking_Dataset(booking.Fk_Booking);
-            var dataset = result;
+            var dataset = await _SchedulerAPI.Get_Booking_Dataset(booking.Fk_Booking);
             _focusAppointment = booking;
             // Starts each shown booking with an empty highlight list.
             _highlightAppointments = new List<int>();
@@ -56,8 +55,7 @@ namespace WelraRix.App.Forms.Scheduler
             // Hides the third column, so the tree must have at least three columns.
             BookingDetailsTree.Columns[2].Visible = false;
 
-            var fk_product = _productsAll.Where(p => p.Fk_Product == booking.Fk_Product);
-            var product = fk_product.FirstOrDefault();
+            var product = _productsAll.Where(p => p.Fk_Product == booking.Fk_Product).FirstOrDefault();
             txtProduct.Text = product?.Name;
             txtDateTime.Text = "{0:t}  TO  {1:t}".FormatEx(booking.Start, booking.End);
             tabBooking.Enabled = true;
@@ -127,8 +125,7 @@ namespace WelraRix.App.Forms.Scheduler
             apt.Description = appSource.Description;
             apts.Add(apt);
             // Index 0 makes the single copied appointment the primary one.
-            var m = new SchedulerDragData(apts, 0);
-            return m;
+            return new SchedulerDragData(apts, 0);
         }
 
         /// <summary>
@@ -144,8 +141,7 @@ namespace WelraRix.App.Forms.Scheduler
 
             var treeNode = ProductsTree.Selection.FirstOrDefault();
             var td = ProductsTree.GetDataRecordByNode(treeNode) as TreeData;
-            var retValue = td.Tag as BO.Product;
-            return retValue;
+            return td.Tag as BO.Product;
         }
 
         /// <summary>
@@ -270,8 +266,7 @@ namespace WelraRix.App.Forms.Scheduler
             // the data source is set to null.
             if (_ShowXld)
             {
-                var XLD = await _SchedulerAPI.Get_Bookings_Cancelled(CalendarStartDate, CalendarEndDate);
-                all = XLD;
+                all = await _SchedulerAPI.Get_Bookings_Cancelled(CalendarStartDate, CalendarEndDate);
                 txtCaption.Text = $"CANCELLED bookings      {CalendarStartDate:ddd d MMM yyyy}";
             }
             else
@@ -279,18 +274,15 @@ namespace WelraRix.App.Forms.Scheduler
                 switch (_screenMode)
                 {
                     case eScreenMode.Activity:
-                        var act = await _SchedulerAPI.Get_Bookings_Activity(CalendarStartDate, CalendarEndDate);
-                        all = act;
+                        all = await _SchedulerAPI.Get_Bookings_Activity(CalendarStartDate, CalendarEndDate);
                         txtCaption.Text = $"Activity bookings      {CalendarStartDate:ddd d MMM yyyy}";
                         break;
                     case eScreenMode.Appointment:
-                        var appt = await _SchedulerAPI.Get_Bookings_Appointment(CalendarStartDate, CalendarEndDate);
-                        all = appt;
+                        all = await _SchedulerAPI.Get_Bookings_Appointment(CalendarStartDate, CalendarEndDate);
                         txtCaption.Text = $"Appointments      {CalendarStartDate:ddd d MMM yyyy}";
                         break;
                     case eScreenMode.Hire:
-                        var hire = await _SchedulerAPI.Get_Bookings_Hire(CalendarStartDate, CalendarEndDate);
-                        all = hire;
+                        all = await _SchedulerAPI.Get_Bookings_Hire(CalendarStartDate, CalendarEndDate);
                         txtCaption.Text = $"Hire bookings      {CalendarStartDate:ddd d MMM yyyy}";
                         break;
                 }
@@ -340,8 +332,7 @@ namespace WelraRix.App.Forms.Scheduler
             if (CalendarStartDate.Date == DateTime.Today && _ScrollTime)
             {
                 var now = DateTime.Now.AddHours(-1);
-                var t = now.TimeOfDay;
-                SchedulerControl.DayView.TopRowTime = t;
+                SchedulerControl.DayView.TopRowTime = now.TimeOfDay;
                 _ScrollTime = false;
             }
 
@@ -372,8 +363,7 @@ namespace WelraRix.App.Forms.Scheduler
             // items show only their times and description.
             if (booking.Fk_Booking > 0)
             {
-                var result = await _SchedulerAPI.Get_Booking_Dataset(booking.Fk_Booking);
-                var dataset = result;
+                var dataset = await _SchedulerAPI.Get_Booking_Dataset(booking.Fk_Booking);
                 tip.Title.Text = booking.FullName;
 
                 var accountName = dataset.Account.Name;
