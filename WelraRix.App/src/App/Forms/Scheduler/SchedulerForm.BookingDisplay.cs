@@ -351,7 +351,7 @@ namespace WelraRix.App.Forms.Scheduler
                 SchedulerControl.PointToClient(MousePosition), false);
             if (hitInfo.HitTest != DevExpress.XtraScheduler.SchedulerHitTest.AppointmentContent) return;
 
-            var appointment = ((AppointmentViewInfo)(object)hitInfo.ViewInfo).Appointment;
+            var appointment = ((AppointmentViewInfo)hitInfo.ViewInfo).Appointment;
 
             var booking = appointment.GetSourceObject(SchedulerData) as BO.SchedulerItem;
             if (booking == null) return;

@@ -249,7 +249,7 @@ namespace WelraRix.App.Forms.Scheduler
                 }
                 // The offset must fall in 0..6. Any other value names a column that does not
                 // exist.
-                int dayOffset = (int)(line.StartDateTime.Date - startDate).Days;
+                int dayOffset = (line.StartDateTime.Date - startDate).Days;
                 var cell = dt.Columns[$"d{ dayOffset}"];
                 // The unit count goes before the bar and the departure code after it. The display,
                 // style and click handlers all split on this bar, so the format must not change.
