@@ -1253,7 +1253,7 @@ namespace WelraRix.App.Content.Scheduler
 
 
             // The functions-menu value 0 is delete notes.
-            if ((int)((ContentResource_FunctionsMenu)item.Tag) == 0)
+            if ((ContentResource_FunctionsMenu)item.Tag == ContentResource_FunctionsMenu.Delete_notes)
             {
                 DeleteNotes();
                 RefreshData();
