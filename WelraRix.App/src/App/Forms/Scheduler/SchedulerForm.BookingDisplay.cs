@@ -73,10 +73,10 @@ namespace WelraRix.App.Forms.Scheduler
 
             // Related bookings are fetched after the details are already visible, and their rows
             // are appended outside the load batch above.
-            var bw = await _SchedulerAPI.Get_Bookings_Related(booking.Fk_Booking);
+            var relatedBookings = await _SchedulerAPI.Get_Bookings_Related(booking.Fk_Booking);
             int count = 0;
             // The related list can contain the shown booking, so it is filtered out here.
-            foreach (var b in bw.Where(p => p.Fk_Booking != booking.Fk_Booking))
+            foreach (var b in relatedBookings.Where(p => p.Fk_Booking != booking.Fk_Booking))
             {
                 // Only the first related row carries the label; later rows leave that column
                 // blank.

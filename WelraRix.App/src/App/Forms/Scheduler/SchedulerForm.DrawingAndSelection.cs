@@ -48,7 +48,7 @@ namespace WelraRix.App.Forms.Scheduler
         /// Builds one confirmation text that lists only the fields that differ from the booking.
         /// Returns true only when the user answers Yes.
         /// </summary>
-        bool ValidateBookingChange(SchedulerItem booking, DateTime newDateTime, int fk_Manager, int fk_Resouce, int newProductID, DateTime? newEndTime = null)
+        bool ValidateBookingChange(SchedulerItem booking, DateTime newDateTime, int fk_Manager, int fk_Resource, int newProductID, DateTime? newEndTime = null)
         {
             string message = null;
 
@@ -95,10 +95,10 @@ namespace WelraRix.App.Forms.Scheduler
                 }
             }
 
-            if (booking.Fk_Resource != fk_Resouce)
+            if (booking.Fk_Resource != fk_Resource)
             {
                 var oldResource = _resourcesAll.Where(p => p.Fk_Resource == booking.Fk_Resource).FirstOrDefault();
-                var newResource = _resourcesAll.Where(p => p.Fk_Resource == fk_Resouce).FirstOrDefault();
+                var newResource = _resourcesAll.Where(p => p.Fk_Resource == fk_Resource).FirstOrDefault();
                 // Only resources found in _resourcesAll are listed in the prompt.
                 if (newResource != null)
                 {

@@ -276,7 +276,7 @@ namespace WelraRix.App.Forms.Scheduler
         private async void SchedulerDataStorage_AppointmentsChanged(object sender, PersistentObjectsEventArgs e)
         {
             // Only the first changed object is handled, even if the event carries several.
-            var customAppState = e.Objects[0] as Appointment;
+            var appointment = e.Objects[0] as Appointment;
             var row = ((IPersistentObject)e.Objects[0]).GetRow(SchedulerData) as SchedulerItem;
             if (row == null)
                 return;
@@ -289,8 +289,8 @@ namespace WelraRix.App.Forms.Scheduler
                 var toSave = new ManagerAvailability()
                 {
                     NxID = row.NxID,
-                    StartDateTime = customAppState.Start,
-                    EndDateTime = customAppState.End
+                    StartDateTime = appointment.Start,
+                    EndDateTime = appointment.End
                 };
                 
                 await this._SchedulerAPI.Put_ManagerAvailability(toSave); // sp_tsp_SetManagerAvailablility

@@ -96,10 +96,10 @@ namespace WelraRix.App.Forms.Scheduler
 
             if ((hitInfo.HitTest == SchedulerHitTest.ResourceHeader || hitInfo.HitTest == SchedulerHitTest.ResourceNavigatorImage) && _managerStatus != null)
             {
-                if (hitInfo.ViewInfo.Resource.RowHandle is Manager man2)
+                if (hitInfo.ViewInfo.Resource.RowHandle is Manager manager)
                 {
                     // No matching status leaves Tag null, and the tick then shows nothing.
-                    var status = _managerStatus.Where(p => p.Fk_Manager == man2.Fk_SysUser).FirstOrDefault();
+                    var status = _managerStatus.Where(p => p.Fk_Manager == manager.Fk_SysUser).FirstOrDefault();
                     // The hint is delayed 200 ms after the press on a resource header.
                     _timer_FlyoutResource.Enabled = true;
                     _timer_FlyoutResource.Interval = 200;
@@ -120,15 +120,15 @@ namespace WelraRix.App.Forms.Scheduler
 
                     // Status changes are offered only while BookStatus_IsActive accepts the
                     // booking's status.
-                    var sstatus = new DXSubMenuItem("Status")
+                    var statusMenu = new DXSubMenuItem("Status")
                     {
                         Enabled = BookStatus_IsActive(bk.BookStatusE),
                     };
-                    menu.Items.Add(sstatus);
-                    sstatus.Items.Add(new DXMenuCheckItem("Active", bk.BookStatus == eStatus.Active, null, SchedulerMenu_SetStatus) { Tag = eStatus.Active });
-                    sstatus.Items.Add(new DXMenuCheckItem("Checked-in", bk.BookStatus == eStatus.CheckedIn, null, SchedulerMenu_SetStatus) { Tag = eStatus.CheckedIn });
-                    sstatus.Items.Add(new DXMenuCheckItem("Completed", bk.BookStatus == eStatus.Completed, null, SchedulerMenu_SetStatus) { Tag = eStatus.Completed });
-                    sstatus.Items.Add(new DXMenuCheckItem("Attention", bk.Attention, null, SchedulerMenu_ToggleAttention) { BeginGroup = true });
+                    menu.Items.Add(statusMenu);
+                    statusMenu.Items.Add(new DXMenuCheckItem("Active", bk.BookStatus == eStatus.Active, null, SchedulerMenu_SetStatus) { Tag = eStatus.Active });
+                    statusMenu.Items.Add(new DXMenuCheckItem("Checked-in", bk.BookStatus == eStatus.CheckedIn, null, SchedulerMenu_SetStatus) { Tag = eStatus.CheckedIn });
+                    statusMenu.Items.Add(new DXMenuCheckItem("Completed", bk.BookStatus == eStatus.Completed, null, SchedulerMenu_SetStatus) { Tag = eStatus.Completed });
+                    statusMenu.Items.Add(new DXMenuCheckItem("Attention", bk.Attention, null, SchedulerMenu_ToggleAttention) { BeginGroup = true });
 
                     // Reschedule, product change, edit and add-reservation are offered only in
                     // Appointment screen mode.
@@ -230,11 +230,11 @@ namespace WelraRix.App.Forms.Scheduler
                             menu.Items.Add(itmDef);
 
 
-                            foreach (var resID in av.Fk_Managers)
+                            foreach (var managerID in av.Fk_Managers)
                             {
                                 // Single throws if an available manager id is missing from
                                 // _managersAll or appears there twice.
-                                var man = _managersAll.Where(p => p.Fk_SysUser == resID).Single();
+                                var man = _managersAll.Where(p => p.Fk_SysUser == managerID).Single();
                                 DXMenuItem item = new DXMenuItem(man.Name, SchedulerMenu_NewBooking_Click);
                                 item.Tag = new NewBookingData(bkData, man, res);
                                 item.BeginGroup = first;

@@ -346,18 +346,18 @@ namespace WelraRix.App.Forms.Scheduler
 
         private void SchedulerControl_InitAppointmentImages(object sender, AppointmentImagesEventArgs e)
         {
-            var sk = e.Appointment.RowHandle as SchedulerItem;
+            var item = e.Appointment.RowHandle as SchedulerItem;
             // Only items with a booking get an icon. Checked-in and completed are the only
             // statuses that add one.
-            if (sk != null && sk.Fk_Booking > 0)
+            if (item != null && item.Fk_Booking > 0)
             {
-                if (sk.BookStatus == TourBooking.eStatus.CheckedIn)
+                if (item.BookStatus == TourBooking.eStatus.CheckedIn)
                 {
                     var img = new DevExpress.XtraScheduler.Drawing.AppointmentImageInfo();
                     img.Image = Properties.Resources.BO_Users;
                     e.ImageInfoList.Add(img);
                 }
-                else if (sk.BookStatus == TourBooking.eStatus.Completed)
+                else if (item.BookStatus == TourBooking.eStatus.Completed)
                 {
                     var img = new DevExpress.XtraScheduler.Drawing.AppointmentImageInfo();
                     img.Image = Properties.Resources.Grid_Tick;
