@@ -152,7 +152,7 @@ namespace WelraRix.App.Forms.Scheduler
             SetScreenToDefault();
             SetFormForScreen(screenMode);
             CreateFunctionsMenu();
-            this.SavePosition += SchedulerBookingForm_SavePosition;
+            this.SavePosition += SchedulerForm_SavePosition;
             // The calendar opens on today.
             this.SchedulerControl.Start = DateTime.Today;
             this.tabLHS.SelectedTabPage = tabBooking;
@@ -273,7 +273,7 @@ namespace WelraRix.App.Forms.Scheduler
             await LoadColumnsHeaders();
         }
 
-        void SchedulerBookingForm_SavePosition(object sender, EventArgs e)
+        void SchedulerForm_SavePosition(object sender, EventArgs e)
         {
             App.Session.SaveFormPosition(this, true);
         }
