@@ -399,9 +399,9 @@ namespace WelraRix.App.Data.Scheduler
 
             var sendData = App.Session.LegacyFormsController.BuildDatasetRawData("GkProdCode;S, StartDateTime;D, ResourceID;L, ResGroup;S, GkServiceCode;S, ServiceID;L, ProdComp;S", items);
             // The first two parameters are fixed as -1 and an empty string, ahead of the dataset.
-            var parmas = new object[] { -1, "", sendData };
+            var parameters = new object[] { -1, "", sendData };
 
-            App.Forms.MdiParent.NotifyListener(form, "IBISops.ResByTime", parmas);
+            App.Forms.MdiParent.NotifyListener(form, "IBISops.ResByTime", parameters);
         }
 
     }

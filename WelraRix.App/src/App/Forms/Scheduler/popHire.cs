@@ -523,8 +523,8 @@ namespace WelraRix.App.Forms.Scheduler
                 // Other products get one row per requested pool, each defaulting to 1 adult and 0
                 // children.
                 List<Options> data = new List<Options>();
-                var c = this.ResourceCount.EditValue.ToString()._Int();
-                for (int i = 1; i <= c; i++)
+                var resourceCount = this.ResourceCount.EditValue.ToString()._Int();
+                for (int i = 1; i <= resourceCount; i++)
                 {
                     var o = new Options
                     {
