@@ -76,7 +76,7 @@ namespace WelraRix.Tests.Departures
                     GateUi.WhenShown<popServiceResAvail>(pop =>
                     {
                         GateUi.Field<DevExpress.XtraEditors.LookUpEdit>(pop, "dlbResource").EditValue = 4;
-                        ((IButtonControl)pop.AcceptButton).PerformClick();
+                        pop.AcceptButton.PerformClick();
                     });
                     GateUi.Field<Button>(form, "BtnAddResource").PerformClick();
                     GateUi.PumpUntil(() => context.RunPosted() && Tree(form, "TreeAllocated").Nodes.Count > 0);

@@ -336,7 +336,7 @@ namespace WelraRix.Tests.People
                 var send = GateUi.Field<DropDownButton>(members, "ButtonSendEmail");
                 GateUi.PumpUntil(() => context.RunPosted() && found.Count == 1 && send.DropDownControl != null);
                 GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(members, "SearchGridView").SelectRow(0);
-                SendAnsweringYes(context, "Send emails", () => ((DevExpress.Utils.Menu.DXPopupMenu)send.DropDownControl).Items.Single(p => p.Caption == "Membership news").GenerateClickEvent());
+                SendAnsweringYes(context, "Send emails", () => send.DropDownControl.Items.Single(p => p.Caption == "Membership news").GenerateClickEvent());
             });
             AssertMembershipNewsSentToTheMember();
         }

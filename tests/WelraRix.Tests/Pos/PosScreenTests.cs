@@ -537,7 +537,7 @@ namespace WelraRix.Tests.Pos
             _Server.Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: 5, NxGuid: 'a5', TillName: 'TILL1', PosStatusE: 50, PosTransE: 10, TransDateTime: '" + DateTime.Now.ToString("s") + "', Items: [{ Pk_PosTransItem: 50, Pk_RetailItem: 81, PluCode: 810, Description: 'Postcard', Units: 1, UnitListPriceEx: 1.7391, SequenceNum: 1 }] }"));
             OnTill((pos, context) =>
             {
-                var grid = (DataGridView)((Control)Member(pos, "gridPos")).Controls.OfType<DataGridView>().Single();
+                var grid = ((Control)Member(pos, "gridPos")).Controls.OfType<DataGridView>().Single();
                 using (var answer = new Timer { Interval = 200 })
                 {
                     // The sale id typed into Reverse sale's box.
