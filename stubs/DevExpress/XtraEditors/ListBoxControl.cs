@@ -344,8 +344,7 @@ namespace DevExpress.XtraEditors
 
         private object DataItem(int index)
         {
-            object item = ListBox.Items[index];
-            return item;
+            return ListBox.Items[index];
         }
 
         public event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;

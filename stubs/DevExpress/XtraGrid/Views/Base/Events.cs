@@ -235,8 +235,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int pos = 0;
             try
             {
-                decimal value = Sum(expression, ref pos, field);
-                return value;
+                return Sum(expression, ref pos, field);
             }
             catch (Exception)
             {
