@@ -236,9 +236,9 @@ namespace WelraRix.Tests.Aviation
             // Its boarding passes go to the voucher (label) printer.
             GateUi.PrintingTo("avpasses", folder =>
             {
-                var obj = new BookingObj { FirstName = "Ana", LastName = "Rua", ProductName = "Tandem 12000ft" };
-                obj.Items = new[] { new BookingObj.Item { Name = "TAN12", Units = 2 }, new BookingObj.Item { Name = "VIDEO", Units = 0 } }.ToList();
-                new BoardingPassPrintingHelper().PrintPasses(obj);
+                var passBooking = new BookingObj { FirstName = "Ana", LastName = "Rua", ProductName = "Tandem 12000ft" };
+                passBooking.Items = new[] { new BookingObj.Item { Name = "TAN12", Units = 2 }, new BookingObj.Item { Name = "VIDEO", Units = 0 } }.ToList();
+                new BoardingPassPrintingHelper().PrintPasses(passBooking);
                 string pass = File.ReadAllText(Directory.GetFiles(folder, "PassPrinter*.prn").Single());
                 Assert.Contains("Ana Rua", pass);
                 Assert.Contains("TAN12", pass);
