@@ -384,14 +384,10 @@ namespace WelraRix.App.Forms.Pos
             // choosing the placeholder entry or cancelling stops here with false.
             if (String.IsNullOrWhiteSpace(App.Session.SettingsMachine.TillName))
             {
-                //* 1
-                
                 TillNameList tillNameList = new TillNameList();
                 var tilltNameListArr = tillNameList.GetList();
 
 
-                //* 1.1
-                
                 if (tilltNameListArr.Any())
                 {
                     var msg = $"The till name is blank.{Environment.NewLine}You will need to set this before you can use the POS screen.";
@@ -400,26 +396,21 @@ namespace WelraRix.App.Forms.Pos
                 }
                 else
                 {
-                    //* 1.4
                     var msg = $"The till name is blank and no tills have been set up.{Environment.NewLine}You will need to add the till in the devices screen before you can use the POS screen.";
                     NxDialogExtra.Info(this, msg, "Till name missing");
                     return false;
                 }
                 
-                //* 2
                 using (var frm = new popList())
                 {
-                    //* 2.1
                     var msg = $"If you select '{"---till name is not in this list---"}', you will then need to add the till in the devices screen before you can use the POS screen.";
 
-                    //* 2.2
                     tilltNameListArr = tilltNameListArr.OrderBy(p => p).ToList();
                     // The placeholder is inserted after sorting so it always stays first in the
                     // list.
                     tilltNameListArr.Insert(0,"---till name is not in this list---");
                     frm.ShowAsDialogue("Please select the till name",tilltNameListArr, 12, msg, false);
                         
-                    //* 2.3
                     if (frm.DialogResult == DialogResult.OK && frm.SelectedItem != "---till name is not in this list---")
                     {
                         App.Session.SettingsMachine.TillName = frm.SelectedItem;
@@ -429,7 +420,6 @@ namespace WelraRix.App.Forms.Pos
                     }
                     else
                     {
-                        //* 2.4
                         return false;
                     }
                     
@@ -437,7 +427,6 @@ namespace WelraRix.App.Forms.Pos
                 
             }
 
-            //* 3
             var tillDict = GetRetailLocationInfo();
             
             // The lookup is case-insensitive, so a till listed as "Front" in a location matches a
@@ -450,7 +439,6 @@ namespace WelraRix.App.Forms.Pos
                 configStatusIsSetToTrue = true;
             }
             
-            //* 4
             var deviceData = DeviceInfo();
             if (deviceData == null)
             {
@@ -464,9 +452,6 @@ namespace WelraRix.App.Forms.Pos
                 // exception instead of returning false.
                 if (!configStatusIsSetToTrue)
                 {
-                    //* 5
-                    
-                    //* 5.1
                     var dtoRequest = new AppBaseDTO();
                     var dataResult = App.Communication.DoAppRequest(dtoRequest, AppRoutes.Application_UpdateRetailLocationFromDevice, true, true);
                     var dto = dataResult.ResponseDTO as AppBaseDTO;
@@ -477,7 +462,6 @@ namespace WelraRix.App.Forms.Pos
                 }
             }
 
-            //* 6
             if (deviceData != null && deviceData.DeviceType != Device.eDeviceType.Till)
             {
                 var msg = WelraRix.Base.Extensions.StringEx.FormatEx("The Till '{0}' is incorrectly registered. It is listed as a '{1}'{//}This will need to be corrected in the 'Devices' screen before you can use POS Plus.", new object[] { tillName, deviceData.DeviceType });
