@@ -282,7 +282,7 @@ namespace WelraRix.App.Forms.Pos
             if ((data as WelraRix.App.Forms.Pos.PosForm.Poke_SetPerson) != null)
             {
 
-                var customer = (data as WelraRix.App.Forms.Pos.PosForm.Poke_SetPerson);
+                var person = (data as WelraRix.App.Forms.Pos.PosForm.Poke_SetPerson);
                 bool okToChange = true;
 
                 // A completing, completed or void sale cannot take a new person directly.
@@ -295,7 +295,7 @@ namespace WelraRix.App.Forms.Pos
 
                 if (okToChange)
                 {
-                    this.Transaction.Pk_Person = customer.Fk_Person;
+                    this.Transaction.Pk_Person = person.Fk_Person;
                     this.RefreshCustomerInfo();
                 }
             }
@@ -314,7 +314,7 @@ namespace WelraRix.App.Forms.Pos
                 // The lookup is started by another screen, so the password prompt is skipped for
                 // it.
                 SkipPasswordCheck = true;
-                ShowCustomerLookupForm2(d.SearchString, "");
+                ShowCustomerLookupForm(d.SearchString, "");
             }
 
             if ((data as WelraRix.App.Forms.Pos.PosForm.Poke_PersonSettlement) != null)
@@ -338,9 +338,9 @@ namespace WelraRix.App.Forms.Pos
                 var bookings = (data as WelraRix.App.Forms.Pos.PosForm.Poke_Bookings);
                 // Booking numbers are wrapped in the legacy shape so both booking pokes go through
                 // one loader. No prices are supplied here, so amounts come from the server.
-                var bookings1 = bookings.PK_TourBookings.Select(p => new WelraRix.App.Forms.Pos.PosForm.LegacyBookingData() { BookNum = p }).ToList();
+                var legacyBookings = bookings.PK_TourBookings.Select(p => new WelraRix.App.Forms.Pos.PosForm.LegacyBookingData() { BookNum = p }).ToList();
 
-                this.LoadBookings(bookings1, DTO.Application.BookingForPos2DTO.eBookingIDType.TourBookID);
+                this.LoadBookings(legacyBookings, DTO.Application.BookingForPos2DTO.eBookingIDType.TourBookID);
 
                 if (nxform != null)
                 {
@@ -390,8 +390,8 @@ namespace WelraRix.App.Forms.Pos
                     // The account amount is negated, so a positive account balance becomes a
                     // refund line. Its ex value uses the current tax rate, not the rate at booking
                     // time.
-                    var u = App.Session.TaxCalculator.RemoveTax(-item.AmountInc); // convert to Ex with current tax rate
-                    var itemAdded = this.Transaction.AddItem(refundItem, 1, u, 1, false);
+                    var priceEx = App.Session.TaxCalculator.RemoveTax(-item.AmountInc); // convert to Ex with current tax rate
+                    var itemAdded = this.Transaction.AddItem(refundItem, 1, priceEx, 1, false);
                     if (itemAdded != null)
                     {
                         itemAdded.Pk_TourBooking = item.Pk_TourBooking;
@@ -437,12 +437,12 @@ namespace WelraRix.App.Forms.Pos
                 return;
             }
 
-            var firstResh = bookings.Where(p => p.UserCode.HasValue()).Select(p => p.UserCode).FirstOrDefault();
-            if (firstResh.HasValue())
+            var firstUserCode = bookings.Where(p => p.UserCode.HasValue()).Select(p => p.UserCode).FirstOrDefault();
+            if (firstUserCode.HasValue())
             {
                 // The first booking that carries a user code switches the current user before the
                 // status check runs.
-                App.Forms.MdiParent.SetCurrentUser(firstResh);
+                App.Forms.MdiParent.SetCurrentUser(firstUserCode);
             }
 
             if (!CheckTransactionStatus())
@@ -450,16 +450,16 @@ namespace WelraRix.App.Forms.Pos
                 return;
             }
 
-            var bookings2 = new DTO.Application.BookingForPos2DTO(bookingIDType);
-            bookings2.BookingIDs = bookings.Select(p => p.BookNum).ToList();
+            var bookingRequest = new DTO.Application.BookingForPos2DTO(bookingIDType);
+            bookingRequest.BookingIDs = bookings.Select(p => p.BookNum).ToList();
             //Remove existing items with this
-            var bookingdto = (DTO.Application.BookingForPos2DTO)App.Communication.DoAppRequest(bookings2, DTO.Application.AppRoutes.Application_BookingForPos2, true, true, 0).ResponseDTO;
+            var bookingdto = (DTO.Application.BookingForPos2DTO)App.Communication.DoAppRequest(bookingRequest, DTO.Application.AppRoutes.Application_BookingForPos2, true, true, 0).ResponseDTO;
 
             // All existing lines for every returned booking are removed before any are added. A
             // booking with several lines is then not deleted partway through being added.
-            foreach (var para in bookingdto.PosItems)
+            foreach (var posItem in bookingdto.PosItems)
             {
-                this.Transaction.RemoveBookingItems(para.Pk_TourBooking);
+                this.Transaction.RemoveBookingItems(posItem.Pk_TourBooking);
             }
 
             foreach (var item in bookingdto.PosItems)
@@ -472,21 +472,21 @@ namespace WelraRix.App.Forms.Pos
                     retailItem = App.Cache.DB.RetailItem.Where(p => p.PLUcode == App.Session.SysSettings.Pos_DefaultPLU).FirstOrDefault();
                     this.Transaction.Error_LastAction = "Product PLU {0} missing or inactive. Default used".FormatEx(item.PluCode);
                 }
-                decimal p2;
+                decimal priceInc;
 
                 if (useAmountInLegacyData)
                 {
                     // Single throws if the booking number appears more than once or is missing
                     // from the legacy list.
-                    p2 = bookings.Where(p => p.BookNum == item.Pk_TourBooking).Select(p => p.PriceInc).Single();
+                    priceInc = bookings.Where(p => p.BookNum == item.Pk_TourBooking).Select(p => p.PriceInc).Single();
                 }
                 else
                 {
-                    p2 = item.AmountToPOSInc;
+                    priceInc = item.AmountToPOSInc;
                 }
 
-                var u = App.Session.TaxCalculator.RemoveTax(p2);
-                var itemAdded = this.Transaction.AddItem(retailItem, 1, u, 1, false);
+                var priceEx = App.Session.TaxCalculator.RemoveTax(priceInc);
+                var itemAdded = this.Transaction.AddItem(retailItem, 1, priceEx, 1, false);
                 if (itemAdded != null)
                 {
                     itemAdded.Pk_TourBooking = item.Pk_TourBooking;  

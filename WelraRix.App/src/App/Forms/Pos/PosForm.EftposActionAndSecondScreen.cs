@@ -58,8 +58,8 @@ namespace WelraRix.App.Forms.Pos
                         break;
                     case PosPayType.eBehaviour.EftposQRDisplay:
                     case PosPayType.eBehaviour.EftposQRScan:
-                        string err2 = "Cashout is not available with QR type payment types";
-                        NxDialogExtra.Exclamation(this, err2, "Cashout not available");
+                        string err = "Cashout is not available with QR type payment types";
+                        NxDialogExtra.Exclamation(this, err, "Cashout not available");
                         return null;
                 }
                 
@@ -106,8 +106,8 @@ namespace WelraRix.App.Forms.Pos
                 var surchargeItem = App.Cache.DB.RetailItem.Where(p => p.PLUcode == surchargePlu).FirstOrDefault();
                 if (surchargeItem == null || surchargeItem.Active == false)
                 {
-                    string s1c = "The POS item required for payment surcharge (PLU Code: {0}) could not be found or is not active.{/}Check the system setting - 'Payment surcharge PLU code'{//}The payment surcharge has been set to 0%".FormatEx(surchargePlu);
-                    NxDialogExtra.Exclamation(this, s1c, "Payment surcharge PLU code not configured correctly");
+                    string msg = "The POS item required for payment surcharge (PLU Code: {0}) could not be found or is not active.{/}Check the system setting - 'Payment surcharge PLU code'{//}The payment surcharge has been set to 0%".FormatEx(surchargePlu);
+                    NxDialogExtra.Exclamation(this, msg, "Payment surcharge PLU code not configured correctly");
                     surcharge = 0;
                 }
             }
@@ -145,8 +145,8 @@ namespace WelraRix.App.Forms.Pos
             // refusal is silent.
             if (!askUser && result == false)
             {
-                string s1 = "The 'Complete sale' function can only be used if the transaction has a balance of <b>$0</b> and the status is <b>'Adding Payments'</b> or <b>'Adding Items'</b>";
-                NxDialogExtra.Exclamation(this, s1, "Cannot run 'Complete Sale'");
+                string msg = "The 'Complete sale' function can only be used if the transaction has a balance of <b>$0</b> and the status is <b>'Adding Payments'</b> or <b>'Adding Items'</b>";
+                NxDialogExtra.Exclamation(this, msg, "Cannot run 'Complete Sale'");
             }
 
             if (result == true)
@@ -328,25 +328,25 @@ namespace WelraRix.App.Forms.Pos
             // needs adjusting.
             if (Transaction.Balance >= 0)
                 return true;
-            var gc = Transaction.Items.Where(p => p.ItemType == RetailItem.eItemType.GiftVoucher && p.LineTotalInc < 0).ToList();
-            if (gc.Count == 0)
+            var voucherLines = Transaction.Items.Where(p => p.ItemType == RetailItem.eItemType.GiftVoucher && p.LineTotalInc < 0).ToList();
+            if (voucherLines.Count == 0)
                 return true;
             // A sale holding nothing but one gift voucher line is left as it is.
-            if (gc.Count == 1 && this.Transaction.Items.Count == 1)
+            if (voucherLines.Count == 1 && this.Transaction.Items.Count == 1)
                 return true;
-            var itemValue = gc.Sum(p => p.LineTotalInc);
+            var itemValue = voucherLines.Sum(p => p.LineTotalInc);
             // Balance with the voucher lines taken out is the sale value the vouchers must cover.
             // With a balance of -30 and one voucher line of -80, newValue is 50.
             var newValue = this.Transaction.Balance - itemValue;
-            foreach (var giftchg in gc)
+            foreach (var voucherLine in voucherLines)
             {
-                var voucherValue = -giftchg.LineTotalInc;
+                var voucherValue = -voucherLine.LineTotalInc;
 
                 // Once the sale is fully covered, any further voucher line is removed from the
                 // sale.
                 if (newValue == 0)
                 {
-                    this.Transaction.Items.Remove(giftchg);
+                    this.Transaction.Items.Remove(voucherLine);
                 }
                 else if (voucherValue <= newValue)
                 {
@@ -360,13 +360,13 @@ namespace WelraRix.App.Forms.Pos
                     var gift = newValue;
                     var remainingGift = voucherValue - gift;
                     //--we have some gift balance left over
-                    var msg = $"Gift voucher '{giftchg.VoucherReference}' has a balance higher than the value of the sale.\r\n\r\nRemaining balance on gift voucher:  {remainingGift:$0.00}";
+                    var msg = $"Gift voucher '{voucherLine.VoucherReference}' has a balance higher than the value of the sale.\r\n\r\nRemaining balance on gift voucher:  {remainingGift:$0.00}";
                     if (NxDialogExtra.YesNo(this, msg, "Gift Voucher Redemption", true
                                             , "Complete sale (Gift voucher maintains a credit balance)", "Edit/Add more items to sale") == DialogResult.No)
                         return false;
                     //--recalc item
-                                giftchg.UnitListPriceEx = App.Session.TaxCalculator.RemoveTax(-gift) * giftchg.Units;
-                                this.Transaction.RecalcItem(giftchg);
+                                voucherLine.UnitListPriceEx = App.Session.TaxCalculator.RemoveTax(-gift) * voucherLine.Units;
+                                this.Transaction.RecalcItem(voucherLine);
                     // Brings newValue to 0, so any later voucher lines are removed.
                     newValue = newValue - gift;
                 }

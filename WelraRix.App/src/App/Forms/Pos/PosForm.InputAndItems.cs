@@ -96,14 +96,14 @@ namespace WelraRix.App.Forms.Pos
 
         void ClearTransaction()
         {
-            // The flag is true when either panel is already at its root menu, so a reset is only
-            // offered when both panels were in a submenu before being sent back to root.
-            var atRootMenu = !buttonPanelRight.AtRootMenu | !buttonPanelBottom.AtRootMenu;
+            // The flag is true when either panel is in a submenu, so a reset is only offered when
+            // both panels were already at their root menu before being sent back to root.
+            var inSubMenu = !buttonPanelRight.AtRootMenu | !buttonPanelBottom.AtRootMenu;
             buttonPanelBottom.ToRootMenu();
             buttonPanelRight.ToRootMenu();
 
 
-            if (!atRootMenu)
+            if (!inSubMenu)
             {
                 // Only do the Reset when already on root menu
                 if (Transaction.Status == PosTransaction.eStatus.AddingItems && Transaction.Items.Count > 0)
@@ -257,7 +257,7 @@ namespace WelraRix.App.Forms.Pos
                 Transaction.Error_LastAction = null;
                 RefreshDisplay();
 
-                ShowCustomerLookupForm2(lastSegment, "");
+                ShowCustomerLookupForm(lastSegment, "");
                 processed = true;
             }
             else
@@ -276,7 +276,7 @@ namespace WelraRix.App.Forms.Pos
                             break;
                         }
 
-                        ShowCustomerLookupForm2(text, "");
+                        ShowCustomerLookupForm(text, "");
                         processed = true;
                         break;
                     default:

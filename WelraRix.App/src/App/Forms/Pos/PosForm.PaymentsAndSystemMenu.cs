@@ -325,10 +325,10 @@ namespace WelraRix.App.Forms.Pos
                 var currentStatus = Transaction.Status;
                 Transaction.Status = PosTransaction.eStatus.AddingItems;
 
-                var tempPosTransactionObjItem = Transaction.AddItem(surchargeItem, 1, eftposSurchargeExToRecord);
+                var surchargeLine = Transaction.AddItem(surchargeItem, 1, eftposSurchargeExToRecord);
                 // The card type and surcharge rate are appended to the line description. For
                 // example, a rate of 0.015 shows as "1.50%".
-                tempPosTransactionObjItem.Description += " {0} @ {1:0.00%}".FormatExNoTrim(eftposAction.CardType, eftposAction.SurchargeRate);
+                surchargeLine.Description += " {0} @ {1:0.00%}".FormatExNoTrim(eftposAction.CardType, eftposAction.SurchargeRate);
 
                 Transaction.Status = currentStatus;
             }
@@ -398,7 +398,7 @@ namespace WelraRix.App.Forms.Pos
                     ShowCustomerForm(InputWithoutEscapeChar(details)); break;
                 case ePosAction.CustomerLookup:
                     // Customer Lookup
-                    ShowCustomerLookupForm2(InputWithoutEscapeChar(details), keyPressed); break;
+                    ShowCustomerLookupForm(InputWithoutEscapeChar(details), keyPressed); break;
                 case ePosAction.OpenGate:
                     DoOpenGate();
                     break;
@@ -802,7 +802,7 @@ namespace WelraRix.App.Forms.Pos
             }
         }
 
-        private void ShowCustomerLookupForm2(string details, string keyPressed)
+        private void ShowCustomerLookupForm(string details, string keyPressed)
         {
             // For "key=value" input, only the value is used as search text. Input starting with
             // "fk_" is passed through whole.

@@ -385,10 +385,10 @@ namespace WelraRix.App.Forms.Pos
             if (String.IsNullOrWhiteSpace(App.Session.SettingsMachine.TillName))
             {
                 TillNameList tillNameList = new TillNameList();
-                var tilltNameListArr = tillNameList.GetList();
+                var tillNames = tillNameList.GetList();
 
 
-                if (tilltNameListArr.Any())
+                if (tillNames.Any())
                 {
                     var msg = $"The till name is blank.{Environment.NewLine}You will need to set this before you can use the POS screen.";
                     NxDialogExtra.Info(this, msg, "Till name missing");
@@ -405,11 +405,11 @@ namespace WelraRix.App.Forms.Pos
                 {
                     var msg = $"If you select '{"---till name is not in this list---"}', you will then need to add the till in the devices screen before you can use the POS screen.";
 
-                    tilltNameListArr = tilltNameListArr.OrderBy(p => p).ToList();
+                    tillNames = tillNames.OrderBy(p => p).ToList();
                     // The placeholder is inserted after sorting so it always stays first in the
                     // list.
-                    tilltNameListArr.Insert(0,"---till name is not in this list---");
-                    frm.ShowAsDialogue("Please select the till name",tilltNameListArr, 12, msg, false);
+                    tillNames.Insert(0,"---till name is not in this list---");
+                    frm.ShowAsDialogue("Please select the till name",tillNames, 12, msg, false);
                         
                     if (frm.DialogResult == DialogResult.OK && frm.SelectedItem != "---till name is not in this list---")
                     {

@@ -460,18 +460,18 @@ namespace WelraRix.App.Forms.Pos
             App.Session.EftposController.LoadLastTransaction();
             // The last action loaded from the registry counts only if it was still in a
             // transaction. A finished action needs no recovery.
-            var fa = App.Session.EftposController._EftposAction;
-            if (fa != null && fa.InTransaction)
+            var lastAction = App.Session.EftposController._EftposAction;
+            if (lastAction != null && lastAction.InTransaction)
             {
-                if (fa.EftposStatus == EftposAction.eStatus.Undetermined)
+                if (lastAction.EftposStatus == EftposAction.eStatus.Undetermined)
                 {
-                    string msg = "The previous EFTPOS transaction for {0:$0.00} is in an undetermined state {//}The system will now attempt to recover the transaction".FormatEx(fa.AmountPayment);
+                    string msg = "The previous EFTPOS transaction for {0:$0.00} is in an undetermined state {//}The system will now attempt to recover the transaction".FormatEx(lastAction.AmountPayment);
                     NxDialogExtra.Exclamation(this, msg, "Eftpos Transaction Recovery");
                 }
                 else
                 {
-                    string resultTxt = fa.EftposStatus == EftposAction.eStatus.Approved ? "was SUCCESSFUL" : "was NOT SUCCESSFUL";
-                    string msg = "The previous EFTPOS transaction for {0:$0.00} {1} {//}The system will now attempt to recover the transaction".FormatEx(fa.AmountPayment, resultTxt);
+                    string resultTxt = lastAction.EftposStatus == EftposAction.eStatus.Approved ? "was SUCCESSFUL" : "was NOT SUCCESSFUL";
+                    string msg = "The previous EFTPOS transaction for {0:$0.00} {1} {//}The system will now attempt to recover the transaction".FormatEx(lastAction.AmountPayment, resultTxt);
                     NxDialogExtra.Exclamation(this, msg, "Eftpos Transaction Recovery");
                 }
 
@@ -479,7 +479,7 @@ namespace WelraRix.App.Forms.Pos
                 {
                     // The sale the interrupted payment belonged to is loaded first, so the
                     // recovered payment is added to that sale and not to a new one.
-                    GetTransaction(fa.SaleID);
+                    GetTransaction(lastAction.SaleID);
                     RefreshDisplay(-1);
 
                     // Get the result with QUERY or GET_SPECIAL_INFO action, depending
