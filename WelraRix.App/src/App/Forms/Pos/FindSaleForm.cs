@@ -226,8 +226,8 @@ namespace WelraRix.App.Forms.Pos
 
 			// Loads the full transaction because the summary row does not carry what ticket
 			// printing needs.
-			var tron = new PosTransactionController();
-			var data = tron.GetTransaction(row.PK_PosTransaction, null);
+			var posController = new PosTransactionController();
+			var data = posController.GetTransaction(row.PK_PosTransaction, null);
 
 			var print = new VoucherPrintingHelper();
 			print.ReprintTickets(data);

@@ -161,8 +161,8 @@ namespace WelraRix.App.Forms.Pos
                         // The expiry is sent as a date-only ISO string. The server's reply is
                         // parsed back, so the row shows whatever date the server stored.
                         string newExpiryDate = frm.SelectedDate._ToIsoFormatDateOnly();
-                        string  r =  await _PosAPI.Put_GiftVoucher_Expiry(gv.Fk_PosTransItem, newExpiryDate);
-                        gv.ExpiryDate = r.FromIsoString();
+                        string  storedExpiryDate =  await _PosAPI.Put_GiftVoucher_Expiry(gv.Fk_PosTransItem, newExpiryDate);
+                        gv.ExpiryDate = storedExpiryDate.FromIsoString();
                         ((sender as ButtonEdit).EditValue) = gv.ExpiryDate;
                     }
                 }

@@ -510,8 +510,8 @@ namespace WelraRix.App.Forms.Pos
             {
                 // The dialog receives the configured layout password. Design mode is turned on
                 // only when it returns OK.
-                var nugget = App.Session.SysSettings.POS_LayoutPassword;
-                pop.ShowAsDialogue(nugget);
+                var layoutPassword = App.Session.SysSettings.POS_LayoutPassword;
+                pop.ShowAsDialogue(layoutPassword);
                 if (pop.DialogResult == DialogResult.OK)
                 {
                     this.InDesignMode = true;
