@@ -202,8 +202,7 @@ namespace WelraRix.App.Forms.Pos
 
         string InputWithoutEscapeChar(string details)
         {
-            var result = details.Replace("/", "");
-            return result;
+            return details.Replace("/", "");
         }
 
         #endregion

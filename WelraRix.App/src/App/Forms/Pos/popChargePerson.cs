@@ -171,7 +171,7 @@ namespace WelraRix.App.Forms.Pos
             }
             // Amounts above 9,999,999.99 are rejected. The charge amount field receives the error
             // text for both checks.
-            if ( ChargeAmount.Value > (decimal)9999999.99M)
+            if ( ChargeAmount.Value > 9999999.99M)
             {
                 sb.AppendLine("The charge amount you have entered is invalid.");
             }

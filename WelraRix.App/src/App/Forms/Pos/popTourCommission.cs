@@ -72,8 +72,7 @@ namespace WelraRix.App.Forms.Pos
                 // The server calculation must finish before the fetch, so the list read next
                 // includes commissions just worked out for this tour code.
                 await _PosAPI.Method_CalculateTourCommissions(DateTime.Today, this.TxtTourCode.Text.Trim());
-                var result = await _PosAPI.Get_TourCommissions(DateTime.Today, this.TxtTourCode.Text.Trim());
-                CommissionRecords = result;
+                CommissionRecords = await _PosAPI.Get_TourCommissions(DateTime.Today, this.TxtTourCode.Text.Trim());
                 BsCommission.DataSource = CommissionRecords;
                 LblAlert.Text = "";
             }
