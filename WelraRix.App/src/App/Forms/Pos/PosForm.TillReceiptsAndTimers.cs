@@ -696,7 +696,7 @@ namespace WelraRix.App.Forms.Pos
             // Finished, posted, void, unset or untyped transactions are replaced by a new one; a
             // New transaction only takes on the current user.
             if (Transaction.Status == PosTransaction.eStatus.Invalid || Transaction.Status == PosTransaction.eStatus.Completed ||
-                Transaction.Status == PosTransaction.eStatus.Posted || (int)Transaction.TransactionType == 0 || Transaction.IsVoid)
+                Transaction.Status == PosTransaction.eStatus.Posted || Transaction.TransactionType == PosTransaction.eTransactionType.Invalid || Transaction.IsVoid)
             {
                 Timer_CheckTransactionStatus.Enabled = false;
                 rv = NewTransaction(PosTransaction.eTransactionType.New);

@@ -188,7 +188,7 @@ namespace WelraRix.App.Forms.Pos
             Device device = DeviceInfo();
             // With no device record the bottom panel uses root menu 1. A location with no
             // PosRootMenu also falls back to 1. Single throws if the device's location is missing.
-            int rootMenu = device == null ? 1 : App.Cache.DB.Location.Single(p => p.PrimaryKey == device.Fk_Location).PosRootMenu ?? 1; // Set to 1 if no user panels found.
+            int rootMenu = device == null ? PosMenu_skParent_User : App.Cache.DB.Location.Single(p => p.PrimaryKey == device.Fk_Location).PosRootMenu ?? PosMenu_skParent_User; // Set to 1 if no user panels found.
             LoadMenu(buttonPanelBottom, rootMenu);
 
 
