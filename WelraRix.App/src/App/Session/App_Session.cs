@@ -112,7 +112,7 @@ namespace WelraRix.App.Session
             SetCookieData();
 
             InitialiseHttpClientDbApi();
-            InitialiseHttpClientDbApi2();
+            InitialiseHttpClientApi();
 
             _LegacyFormsController = new PublicInterface().AppController;
         }
@@ -162,7 +162,7 @@ namespace WelraRix.App.Session
             ServicePointManager.FindServicePoint(new Uri(route)).ConnectionLeaseTimeout = connectionLeaseTimeout;
         }
 
-        private void InitialiseHttpClientDbApi2()
+        private void InitialiseHttpClientApi()
         {
             // HttpClient
             var baseUri = NxConnectionURL;
