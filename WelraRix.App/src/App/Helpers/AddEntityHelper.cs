@@ -9,12 +9,12 @@ namespace WelraRix.App.Helpers {
         /// reported by the server are raised as an exception carrying the server's text.
         /// </summary>
         public static int AddCompany(string companyName) {
-            var dto0 = new NewEntityDTO {
+            var request = new NewEntityDTO {
                 EntityName = "contact",
                 PrimaryName = companyName,
                 Active = true
             };
-            var dto = (NewEntityDTO)App.Communication.DoAppRequest(dto0, AppRoutes.Application_AddNewEntity).ResponseDTO;
+            var dto = (NewEntityDTO)App.Communication.DoAppRequest(request, AppRoutes.Application_AddNewEntity).ResponseDTO;
             if (dto.HasErrors) throw new Exception($"The company could not be added for the following reason(s):{Environment.NewLine}{dto.Error}");
             return dto.PrimaryKey_New;
         }
@@ -24,14 +24,14 @@ namespace WelraRix.App.Helpers {
         /// IntField.
         /// </summary>
         public static int AddProduct(Contact contact, string productName, Server.Database.Product.eType productType) {
-            var dto0 = new NewEntityDTO {
+            var request = new NewEntityDTO {
                 EntityName = "product",
                 PrimaryName = productName,
                 Fk_Contact = contact.PrimaryKey,
                 IntField = (int)productType,
                 Active = true
             };
-            var dto = (NewEntityDTO)App.Communication.DoAppRequest(dto0, AppRoutes.Application_AddNewEntity).ResponseDTO;
+            var dto = (NewEntityDTO)App.Communication.DoAppRequest(request, AppRoutes.Application_AddNewEntity).ResponseDTO;
             if (dto.HasErrors) throw new Exception($"The product could not be added for the following reason:{Environment.NewLine}{dto.Error}");
             return dto.PrimaryKey_New;
         }

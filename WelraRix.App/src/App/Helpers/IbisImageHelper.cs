@@ -53,7 +53,7 @@ namespace WelraRix.App.Helpers
 
         public bool SaveImageToServer(string imageName, PictureEdit pictureEdit, int maxFileSizeKB = 200000)
         {
-            bool b = false;
+            bool saved = false;
             // The ID is reset before saving, so any failure leaves it at -1.
             CurrentID = -1;
             try
@@ -66,7 +66,7 @@ namespace WelraRix.App.Helpers
                 if (imageDTO.ImageAsBase64.Length > maxFileSizeKB)
                 {
                     NxDialogExtra.Critical(null, $"The image is too large to be saved ({imageDTO.ImageAsBase64.Length} KB). Max file size = {maxFileSizeKB} KB", "Image Too Large");
-                    return b;
+                    return saved;
                 }
                 var responseDTO = (ImageDTO)App.Communication.DoAppRequest(imageDTO, AppRoutes.NxSystem_SetImage).ResponseDTO;
                 if (responseDTO.HasErrors)
@@ -76,14 +76,14 @@ namespace WelraRix.App.Helpers
                 else
                 {
                     CurrentID = responseDTO.ImageID;
-                    b = true;
+                    saved = true;
                 }
             }
             catch (Exception ex)
             {
                 NxDialogExtra.Critical(null, $"An unexpected error occurred trying to save the image: {ex.GetBaseException().Message}", "Unexpected error");
             }
-            return b;
+            return saved;
         }
 
         private string GetImageAsBase64(PictureEdit pictureEdit)

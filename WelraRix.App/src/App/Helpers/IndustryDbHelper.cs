@@ -131,9 +131,9 @@ namespace WelraRix.App.Helpers
             string password = CreatePassword(dataArr[1,1]);
 
             //Fetch Listing
-            var d = RetrieveAsJson(url + listingId + "?format=json", userName, password);
+            var listing = RetrieveAsJson(url + listingId + "?format=json", userName, password);
             
-            if (d != null)
+            if (listing != null)
             {
                 // Only keys named in column 0 from row 4 on are looked up. Each known key writes
                 // to a fixed row, whichever row asked for it.
@@ -145,7 +145,7 @@ namespace WelraRix.App.Helpers
                     {
                         string value = "";
 
-                        if(d.TryGetValue(key, out value))
+                        if(listing.TryGetValue(key, out value))
                         {
                             switch (key)
                             {

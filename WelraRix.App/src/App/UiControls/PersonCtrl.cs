@@ -76,7 +76,7 @@ namespace WelraRix.App.UiControls
             // The layout is fetched only when FormatVGrid has not already loaded it. That keeps
             // the question fields added there, which the data table has to have columns for.
             _PersonDFM ??= await _DynamicFormAPI.Get_TableLayout(DynamicFormAPI.TableNames.Person);
-            DataTable ds = UpdateDatatableFromDynamicFormModel(tempDT, _PersonDFM);
+            DataTable personTable = UpdateDatatableFromDynamicFormModel(tempDT, _PersonDFM);
 
             // The alert check runs on the server before Get_Alerts, so the alerts read next
             // include its result.
@@ -87,7 +87,7 @@ namespace WelraRix.App.UiControls
 
             _PersonAlerts = await _PersonAPI.Get_Alerts(fk_Person);
 
-            BsPerson.DataSource = ds;
+            BsPerson.DataSource = personTable;
 
             RefreshCaption();
 
@@ -198,11 +198,11 @@ namespace WelraRix.App.UiControls
 
             // Rows are matched on the "PrimaryKey" column. All patches are for this one record, so
             // the first patch's key is used to reload it.
-            var xchanges = GetDataTableChanges(dt, "PrimaryKey");
+            var fieldChanges = GetDataTableChanges(dt, "PrimaryKey");
 
-            if(xchanges.Count > 0)
+            if(fieldChanges.Count > 0)
             {
-                var patchList = xchanges.Select(p => new PatchData()
+                var patchList = fieldChanges.Select(p => new PatchData()
                 {
                     FieldName = p.FieldName,
                     NewValue = p.NewValue,
@@ -234,7 +234,7 @@ namespace WelraRix.App.UiControls
             // Question rows are ordered after every field in the layout. With a highest layout
             // ListOrder of 40, a question with ListOrder 3 gets 43. When question.ListOrder is
             // null the sum is null and 1000 is used.
-            int subtractValue = _PersonDFM.Fields.Max(popAddCustomer => popAddCustomer.ListOrder);
+            int highestListOrder = _PersonDFM.Fields.Max(p => p.ListOrder);
 
             foreach (var question in allQuestions.Where(p => p.Active).OrderBy(p => p.ListOrder))
             {
@@ -254,7 +254,7 @@ namespace WelraRix.App.UiControls
                     DbType = "VarChar(4000)",
                     Attributes = "G",
                     NameSpace = "PersonDetail",
-                    ListOrder = (subtractValue + question.ListOrder) ?? 1000,
+                    ListOrder = (highestListOrder + question.ListOrder) ?? 1000,
                     Group = "Questions"._Append(question.Grouping, " - ")
                 };
 

@@ -24,10 +24,10 @@ namespace WelraRix.App.Data.OnlineBooking
             string salt = Guid.NewGuid().ToString();
             // Creation time is UTC with milliseconds, while "now" below is the local date only;
             // the two fields are not interchangeable.
-            string now2 = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss.fff");
+            string creationUtc = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss.fff");
             nv["now"] = DateTime.Now._ToIsoFormatDateOnly();
             nv["ibis-system-code"] = App.Session.IbisServerCode;
-            nv["creation-utc"] = now2;
+            nv["creation-utc"] = creationUtc;
             nv["app"] = assemblyName.Name;
             nv["version"] = string.Format("{0}.{1}.{2}.{3}", assemblyName.Version.Major, assemblyName.Version.Minor, assemblyName.Version.Build, assemblyName.Version.Revision);
             nv["salt"] = salt;
