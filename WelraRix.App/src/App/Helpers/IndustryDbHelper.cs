@@ -115,10 +115,9 @@ namespace WelraRix.App.Helpers
             string res = webClient.SecureGet(url, userName, password);
 
             JavaScriptSerializer js = new JavaScriptSerializer();
-            object dyn = js.DeserializeObject(res);
-            Dictionary<string, string> dyn2 = js.ConvertToType<Dictionary<string, string>>(dyn);
+            object parsed = js.DeserializeObject(res);
 
-            return dyn2;
+            return js.ConvertToType<Dictionary<string, string>>(parsed);
         }
 
 

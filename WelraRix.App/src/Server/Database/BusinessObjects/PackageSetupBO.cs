@@ -53,14 +53,10 @@ namespace WelraRix.Server.Database.BusinessObjects
                     // Guards against division by zero and against a null base.
                     if (this.BasePrice == 0 || this.BasePrice == null)
                         return null;
-                    var a = 1;
-                    var b = this.UnitPrice;
-                    var c = this.BasePrice;
-                    var d = b / c;
                     // Returned as a fraction, not a percentage. Example: UnitPrice 42 and
                     // BasePrice 50 give 1 - 0.84 = 0.16. A UnitPrice above BasePrice gives a
                     // negative value.
-                    return a - d;
+                    return 1 - this.UnitPrice / this.BasePrice;
                 }
             }
             public int Fk_PackageOption { get; set; }
