@@ -30,7 +30,7 @@ namespace WelraRix.App.Helpers
         internal static void PosGridView_CustomDrawGroupRow(object sender, RowObjectCustomDrawEventArgs e)
         {
             var info = e.Info as GridGroupRowInfo;
-            info.GroupText = (info as GridGroupRowInfo).GroupValueText; //display custom groupname ie 'lines' 'totals'
+            info.GroupText = info.GroupValueText; //display custom groupname ie 'lines' 'totals'
         }
 
         internal static void PosGridView_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)

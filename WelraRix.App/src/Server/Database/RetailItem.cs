@@ -286,7 +286,7 @@ namespace WelraRix.Server.Database
         {
             get
             {
-                return ((int)ItemTypeE)._ToEnumErr<eItemType>();
+                return ItemTypeE._ToEnumErr<eItemType>();
             }
             set
             {
