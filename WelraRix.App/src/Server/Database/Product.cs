@@ -82,11 +82,11 @@ namespace WelraRix.Server.Database {
             [System.ComponentModel.Description("Open dated")] OpenDate = 15,
             [System.ComponentModel.Description("Accommodation")] Accom = 20,
             Transport = 30,
-            [Obsolete("FB20538")] Transit = 35,
+            [Obsolete] Transit = 35,
             Hire = 40,
             Charter = 50,
             OnOffOn = 60,
-            [Obsolete("FB20538")] Tour = 70,
+            [Obsolete] Tour = 70,
             Appointment = 80,
         }
 
