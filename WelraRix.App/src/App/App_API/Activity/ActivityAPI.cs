@@ -52,7 +52,7 @@ namespace WelraRix.App.App_API.Activity
             // served to another.
             string requestPath = $"app/activity/departure/meta?departureKey={departureKey}&accountCode={accountCode}";
 
-            HttpResponseMessage result = await Session.App_Session.HttpClientDbApi.GetAsync(requestPath,30); // 30 second cache
+            HttpResponseMessage result = await Session.App_Session.HttpClientDbApi.GetAsync(requestPath,(int)CacheTime.DEFAULT); // 30 second cache
             var objRetVal = await result.Content.ReadAsAsync<DepartureMeta>();
             return objRetVal;
         }

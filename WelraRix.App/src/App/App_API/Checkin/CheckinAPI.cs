@@ -131,7 +131,7 @@ namespace WelraRix.App.App_API.Checkin
             // The ids go as one comma-separated value, so a long list makes a long URL. The same
             // ids in a different order give a different cache entry.
             string requestPath = $"{_ApiRoot}{"/persons?personIDs={0}".FormatEx(personIDs._JoinCSV())}";
-            HttpResponseMessage result = await Session.App_Session.HttpClientDbApi.GetAsync(requestPath, 5);
+            HttpResponseMessage result = await Session.App_Session.HttpClientDbApi.GetAsync(requestPath, (int)CacheTime.ACTION);
             var objRetVal = await result.Content.ReadAsAsync<List<Person>>();
             return objRetVal;
         }
@@ -172,7 +172,7 @@ namespace WelraRix.App.App_API.Checkin
             string requestPath = $"app/Checkin/Operators";
             // Operators are cached for only 30 seconds, much shorter than the other lookups, so a
             // change shows up quickly.
-            HttpResponseMessage result = await Session.App_Session.HttpClientDbApi.GetAsync(requestPath,30); // Lookup data, cache for 30 secs
+            HttpResponseMessage result = await Session.App_Session.HttpClientDbApi.GetAsync(requestPath,(int)CacheTime.DEFAULT); // Lookup data, cache for 30 secs
             var objRetVal = await result.Content.ReadAsAsync<List<WelraRix.Server.Database.BusinessObjects.CheckinBO.ListItem>>();
             return objRetVal;
         }

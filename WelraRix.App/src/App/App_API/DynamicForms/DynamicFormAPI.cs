@@ -320,7 +320,7 @@ namespace WelraRix.App.App_API.DynamicForms
         public async Task<GridLayout> Get_GridLayout(string gridName)
         {
             string path = $"dynamic/GridLayout?gridName={gridName}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, 30);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, (int)CacheTime.DEFAULT);
             var gridLayout = await response.Content.ReadAsAsync<GridLayout>();
             return gridLayout;
         }

@@ -51,7 +51,7 @@ namespace WelraRix.App.App_API.Membership
         public async Task<List<Membership>> Get_Memberships()
         {
             string method = $"app/Membership/Memberships";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 30);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
             string toReturn = (await response.Content.ReadAsStringAsync());
             return JsonConvert.DeserializeObject<List<Membership>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
@@ -65,7 +65,7 @@ namespace WelraRix.App.App_API.Membership
         public async Task<Membership> Get_Membership(int fk_Membership)
         {
             string method = $"app/Membership/Membership?fk_Membership={fk_Membership}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 30);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
             string toReturn = (await response.Content.ReadAsStringAsync());
             var membership = JsonConvert.DeserializeObject<Membership>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
             return membership;
@@ -73,7 +73,7 @@ namespace WelraRix.App.App_API.Membership
         public async Task<Membership> Get_Membership_PersonMembership(int fk_PersonMembership)
         {
             string method = $"app/Membership/Membership/PersonMembership?fk_PersonMembership={fk_PersonMembership}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 30);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
             string toReturn = (await response.Content.ReadAsStringAsync());
             var membership = JsonConvert.DeserializeObject<Membership>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
             return membership;
@@ -81,42 +81,42 @@ namespace WelraRix.App.App_API.Membership
         public async Task<List<ListItem>> Get_Lists_Membership()
         {
             string method = $"app/Membership/List/Membership";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 30);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
             string toReturn = (await response.Content.ReadAsStringAsync());
             return JsonConvert.DeserializeObject<List<ListItem>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         public async Task<List<ListItem>> Get_Lists_Status()
         {
             string method = $"app/Membership/List/Status";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 30);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
             string toReturn = (await response.Content.ReadAsStringAsync());
             return JsonConvert.DeserializeObject<List<ListItem>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         public async Task<List<Membership>> Get_List()
         {
             string method = $"app/Membership/List";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 30);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
             string toReturn = (await response.Content.ReadAsStringAsync());
             return JsonConvert.DeserializeObject<List<Membership>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         public async Task<List<RetailItem>> Get_RetailItems()
         {
             string method = $"app/Membership/RetailItems";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 30);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
             string toReturn = (await response.Content.ReadAsStringAsync());
             return JsonConvert.DeserializeObject<List<RetailItem>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         public async Task<List<PersonCard>> Get_PersonCards(int fk_PersonMembership)
         {
             string method = $"app/Membership/personCard?fk_PersonMembership={fk_PersonMembership}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 30);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
             string toReturn = (await response.Content.ReadAsStringAsync());
             return JsonConvert.DeserializeObject<List<PersonCard>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         public async Task<List<PersonCard>> Get_PersonCards_Search(string cardRef)
         {
             string method = $"app/Membership/personCard/search?cardRef={HttpUtility.UrlEncode(cardRef)}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 30);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
             string toReturn = (await response.Content.ReadAsStringAsync());
             return JsonConvert.DeserializeObject<List<PersonCard>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
@@ -127,21 +127,21 @@ namespace WelraRix.App.App_API.Membership
         public async Task<List<Search>> Get_Search_CardPerson(string cardRef, bool includeRelated)
         {
             string method = $"app/Membership/search/card/person?cardRef={HttpUtility.UrlEncode(cardRef)}&includeRelated={includeRelated}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 30);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
             string toReturn = (await response.Content.ReadAsStringAsync());
             return JsonConvert.DeserializeObject<List<Search>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         public async Task<List<Search>> Get_Search_Card(string cardRef, bool includeRelated)
         {
             string method = $"app/Membership/search/card?cardRef={HttpUtility.UrlEncode(cardRef)}&includeRelated={includeRelated}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 30);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
             string toReturn = (await response.Content.ReadAsStringAsync());
             return JsonConvert.DeserializeObject<List<Search>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         public async Task<List<Search>> Get_Search_Email(string emailAddress)
         {
             string method = $"app/Membership/Search/Email?emailAddress={HttpUtility.UrlEncode(emailAddress)}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 30);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
             string toReturn = (await response.Content.ReadAsStringAsync());
             return JsonConvert.DeserializeObject<List<Search>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
@@ -152,7 +152,7 @@ namespace WelraRix.App.App_API.Membership
         public async Task<List<Search>> Get_Search_PersonMembership(List<int> fk_PersonMemberships)
         {
             string method = $"app/Membership/search/personMembership?fk_PersonMembershipCSV={fk_PersonMemberships._JoinCSV()}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 30);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
             string toReturn = (await response.Content.ReadAsStringAsync());
             return JsonConvert.DeserializeObject<List<Search>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
@@ -225,7 +225,7 @@ namespace WelraRix.App.App_API.Membership
         public async Task<Dataset> Get_Dataset_PersonMembership(int fk_PersonMembership)
         {
             string method = $"app/Membership/Dataset/PersonMembership?fk_PersonMembership={fk_PersonMembership}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 5);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.ACTION);
             var enumerations = await response.Content.ReadAsAsync<Dataset>();
             return enumerations;
         }

@@ -66,7 +66,7 @@ namespace WelraRix.App.App_API.Pos
             var route = $"app/POS/GiftVouchers?monthID={monthID}";
             var response =
                     await
-                            App_Session.HttpClientDbApi.GetAsync(route, 5);
+                            App_Session.HttpClientDbApi.GetAsync(route, (int)CacheTime.ACTION);
             var result =
                     await
                             response.Content.ReadAsAsync<List<GiftVoucher>>();

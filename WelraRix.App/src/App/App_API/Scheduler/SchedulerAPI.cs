@@ -37,7 +37,7 @@ namespace WelraRix.App.App_API.Scheduler
             // managerCode is inserted into the query as given, while both dates go through
             // _ToIsoFormatDateOnly.
             string endpoint = $"app/scheduler/availability?managerCode={ managerCode }&startDate={ startDate._ToIsoFormatDateOnly() }&endDate={ endDate._ToIsoFormatDateOnly() }";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, 5);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, (int)CacheTime.ACTION);
             var returnValue = await response.Content.ReadAsAsync<List<SchedulerAvailability>>();
             return returnValue;
         }
@@ -53,7 +53,7 @@ namespace WelraRix.App.App_API.Scheduler
         {
             // prodCode is placed in the query unencoded, and the dates use the date-only ISO form.
             string endpoint = $"app/scheduler/availability/product?prodCode={ prodCode }&startDate={ startDate._ToIsoFormatDateOnly() }&endDate={ endDate._ToIsoFormatDateOnly() }";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, 5);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, (int)CacheTime.ACTION);
             var returnValue = await response.Content.ReadAsAsync<List<Availability>>();
             return returnValue;
         }
@@ -67,7 +67,7 @@ namespace WelraRix.App.App_API.Scheduler
         {
             // Fk_Booking goes on the wire as bookID.
             string endpoint = $"app/scheduler/booking/dataset?bookID={ Fk_Booking }";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, 5);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, (int)CacheTime.ACTION);
             var returnValue = await response.Content.ReadAsAsync<BookingDataset>();
             return returnValue;
         }
@@ -79,7 +79,7 @@ namespace WelraRix.App.App_API.Scheduler
         public async Task<BookingSet2> Get_BookingSet(string checkinCode)
         {
             string endpoint = $"app/scheduler/bookingSet/ByCheckin?checkinCode={ checkinCode}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, 5);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, (int)CacheTime.ACTION);
             var returnValue = await response.Content.ReadAsAsync<BookingSet2>();
             return returnValue;
         }
@@ -90,14 +90,14 @@ namespace WelraRix.App.App_API.Scheduler
         public async Task<BookingSet2> Get_BookingSet(int fk_TourBooking)
         {
             string endpoint = $"app/scheduler/bookingSet/TourBooking?fk_TourBooking={ fk_TourBooking}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, 5);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, (int)CacheTime.ACTION);
             var returnValue = await response.Content.ReadAsAsync<BookingSet2>();
             return returnValue;
         }
         public async Task<List<BookTransaction>> Get_Transactions(string checkinCode)
         {
             string endpoint = $"app/scheduler/transactions?checkinCode={ checkinCode}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, 5);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, (int)CacheTime.ACTION);
             var returnValue = await response.Content.ReadAsAsync<List<BookTransaction>>();
             return returnValue;
         }
@@ -171,7 +171,7 @@ namespace WelraRix.App.App_API.Scheduler
             // bookID is the fk_Booking whose associated bookings are returned, as BookingSearch
             // rows rather than SchedulerItem.
             string endpoint = $"app/scheduler/bookings/related?bookID={ bookID }";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, 30);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, (int)CacheTime.DEFAULT);
             var returnValue = await response.Content.ReadAsAsync<List<BookingSearch>>();
             return returnValue;
         }
@@ -191,14 +191,14 @@ namespace WelraRix.App.App_API.Scheduler
         public async Task<List<BookingSearch>> Get_BookingSearch_Appointment(string searchString, DateTime fromDate)
         {
             string endpoint = string.Format("app/scheduler/bookings/search/appointment?searchString={0}&fromDate={1}".FormatEx(HttpUtility.UrlEncode(searchString), fromDate._ToIsoFormatDateOnly()));
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, 5);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, (int)CacheTime.ACTION);
             var returnValue = await response.Content.ReadAsAsync<List<BookingSearch>>();
             return returnValue;
         }
         public async Task<List<BookingSearch>> Get_BookingSearch_Hire(string searchString, DateTime fromDate)
         {
             string endpoint = string.Format("app/scheduler/bookings/search/hire?searchString={0}&fromDate={1}".FormatEx(HttpUtility.UrlEncode(searchString), fromDate._ToIsoFormatDateOnly()));
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, 5);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, (int)CacheTime.ACTION);
             var returnValue = await response.Content.ReadAsAsync<List<BookingSearch>>();
             return returnValue;
         }
@@ -261,7 +261,7 @@ namespace WelraRix.App.App_API.Scheduler
             // The query key is date even though the parameter is startDate. Only a single day is
             // sent.
             string endpoint = $"app/scheduler/Managers/status?date={startDate._ToIsoFormatDateOnly()}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, 5);
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(endpoint, (int)CacheTime.ACTION);
             var returnValue = await response.Content.ReadAsAsync<List<ManagersStatus>>();
             return returnValue;
         }

@@ -12,7 +12,7 @@ namespace WelraRix.App.App_API.Settings
 		public async Task<List<Meta>> Get_ContactMeta()
 		{
 			string uri = $"app/Settings/Contact/Meta";
-			var response = await Session.App_Session.HttpClientDbApi.GetAsync(uri, 5);
+			var response = await Session.App_Session.HttpClientDbApi.GetAsync(uri, (int)CacheTime.ACTION);
 			var result = await response.Content.ReadAsAsync<List<Meta>>();
 			return result;
 		}
@@ -20,7 +20,7 @@ namespace WelraRix.App.App_API.Settings
 		public async Task<List<Item>> Get_ContactData(int fk_Contact)
 		{
 			string uri = $"app/Settings/Contact/Data?fk_Contact={fk_Contact}".FormatEx();
-			HttpResponseMessage response = await Session.App_Session.HttpClientDbApi.GetAsync(uri, 5);
+			HttpResponseMessage response = await Session.App_Session.HttpClientDbApi.GetAsync(uri, (int)CacheTime.ACTION);
 			List<Item> result = await response.Content.ReadAsAsync<List<Item>>();
 			return result;
 		}
@@ -59,21 +59,21 @@ namespace WelraRix.App.App_API.Settings
 			string uri = $"app/Settings/SysSettings/Meta".FormatEx();
 			// Metadata is cached for 300 seconds, whereas setting values last only five, so value
 			// changes show up sooner.
-			HttpResponseMessage response = await Session.App_Session.HttpClientDbApi.GetAsync(uri, 300);
+			HttpResponseMessage response = await Session.App_Session.HttpClientDbApi.GetAsync(uri, (int)CacheTime.FORM);
 			List<Meta> result = await response.Content.ReadAsAsync<List<Meta>>();
 			return result;
 		}
 		public async Task<List<Item>> Get_SysSettings()
 		{
 			string uri = $"app/Settings/SysSettings".FormatEx();
-			HttpResponseMessage response = await Session.App_Session.HttpClientDbApi.GetAsync(uri, 5);
+			HttpResponseMessage response = await Session.App_Session.HttpClientDbApi.GetAsync(uri, (int)CacheTime.ACTION);
 			List<Item> result = await response.Content.ReadAsAsync<List<Item>>();
 			return result;
 		}
 		public async Task<List<Enumeration>> Get_SysSettings_Enumerations()
 		{
 			string uri = $"app/Settings/SysSettings/Enumerations".FormatEx();
-			HttpResponseMessage response = await Session.App_Session.HttpClientDbApi.GetAsync(uri, 300);
+			HttpResponseMessage response = await Session.App_Session.HttpClientDbApi.GetAsync(uri, (int)CacheTime.FORM);
 			List<Enumeration> result = await response.Content.ReadAsAsync<List<Enumeration>>();
 			return result;
 		}
