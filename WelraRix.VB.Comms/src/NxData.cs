@@ -57,16 +57,16 @@ namespace WelraRix.VB.Comms
 
         public object get_Field(object vNameID)
         {
-            if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
+            if (Versioned.IsNumeric(vNameID))
             {
-                vNameID = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID));
+                vNameID = Conversions.ToInteger(vNameID);
             }
             // Deleted rows throw when their current version is read, so the original version is
             // returned instead. This happens when SkipDeletedRow is false or right after a delete.
             if (this.mCurrentRow.RowState == DataRowState.Deleted)
             {
                 DataRow mCurrentRow = this.mCurrentRow;
-                object[] arguments = new object[] { RuntimeHelpers.GetObjectValue(vNameID), DataRowVersion.Original };
+                object[] arguments = new object[] { vNameID, DataRowVersion.Original };
                 bool[] copyBack = new bool[] { true, false };
                 // The VB late binder picks the DataRow indexer overload from the runtime type of
                 // vNameID. That is why numeric names are converted to Integer first, so they pick
@@ -74,17 +74,17 @@ namespace WelraRix.VB.Comms
                 object originalValue = NewLateBinding.LateGet(mCurrentRow, null, "Item", arguments, null, null, copyBack);
                 if (copyBack[0])
                 {
-                    vNameID = RuntimeHelpers.GetObjectValue(arguments[0]);
+                    vNameID = arguments[0];
                 }
                 return originalValue;
             }
             DataRow currentRow = this.mCurrentRow;
-            object[] currentArguments = new object[] { RuntimeHelpers.GetObjectValue(vNameID) };
+            object[] currentArguments = new object[] { vNameID };
             bool[] currentCopyBack = new bool[] { true };
             object currentValue = NewLateBinding.LateGet(currentRow, null, "Item", currentArguments, null, null, currentCopyBack);
             if (currentCopyBack[0])
             {
-                vNameID = RuntimeHelpers.GetObjectValue(currentArguments[0]);
+                vNameID = currentArguments[0];
             }
             return currentValue;
         }
@@ -99,27 +99,27 @@ namespace WelraRix.VB.Comms
 
         public bool get_FieldAsBoolean(object vNameID)
         {
-            return Conversions.ToBoolean(get_Field(RuntimeHelpers.GetObjectValue(vNameID)));
+            return Conversions.ToBoolean(get_Field(vNameID));
         }
 
         public DateTime get_FieldAsDate(object vNameID)
         {
-            return Conversions.ToDate(get_Field(RuntimeHelpers.GetObjectValue(vNameID)));
+            return Conversions.ToDate(get_Field(vNameID));
         }
 
         public int get_FieldAsLong(object vNameID)
         {
-            return Conversions.ToInteger(get_Field(RuntimeHelpers.GetObjectValue(vNameID)));
+            return Conversions.ToInteger(get_Field(vNameID));
         }
 
         public string get_FieldAsString(object vNameID)
         {
-            return get_Field(RuntimeHelpers.GetObjectValue(vNameID)).ToString();
+            return get_Field(vNameID).ToString();
         }
 
         public decimal get_FieldAsCurrency(object vNameID)
         {
-            return Conversions.ToDecimal(get_Field(RuntimeHelpers.GetObjectValue(vNameID)));
+            return Conversions.ToDecimal(get_Field(vNameID));
         }
 
         public string RawData
@@ -179,7 +179,7 @@ namespace WelraRix.VB.Comms
             object a = value;
             // Numeric columns take null (or empty, under VB string comparison) as DBNull. A value
             // with an exponent keeps only its mantissa, so "1.5E3" is stored as 1.5, not 1500.
-            if (FieldTypeIsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
+            if (FieldTypeIsNumeric(vNameID))
             {
                 if (Operators.CompareString(value, null, false) == 0)
                 {
@@ -192,69 +192,69 @@ namespace WelraRix.VB.Comms
             }
             // Type code 4 is a numeric column, so this repeats the empty-to-DBNull rule of the
             // block above.
-            if ((Operators.CompareString(value, null, false) == 0) && (FieldType(RuntimeHelpers.GetObjectValue(vNameID)) == 4))
+            if ((Operators.CompareString(value, null, false) == 0) && (FieldType(vNameID) == 4))
             {
                 a = DBNull.Value;
             }
-            if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
+            if (Versioned.IsNumeric(vNameID))
             {
-                mCurrentRow[Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID))] = RuntimeHelpers.GetObjectValue(a);
+                mCurrentRow[Conversions.ToInteger(vNameID)] = a;
             }
-            else if (mCurrentRow.Table.Columns[Conversions.ToString(RuntimeHelpers.GetObjectValue(vNameID))].DataType == typeof(DateTime))
+            else if (mCurrentRow.Table.Columns[Conversions.ToString(vNameID)].DataType == typeof(DateTime))
             {
                 // The string "0" stands for no date and is stored as the minimum valid date, not
                 // DBNull.
                 if (Operators.CompareString(value, "0", false) == 0)
                 {
-                    mCurrentRow[Conversions.ToString(RuntimeHelpers.GetObjectValue(vNameID))] = DateTimeEx.MIN_VALID_DATETIME;
+                    mCurrentRow[Conversions.ToString(vNameID)] = DateTimeEx.MIN_VALID_DATETIME;
                 }
                 else
                 {
-                    mCurrentRow[Conversions.ToString(RuntimeHelpers.GetObjectValue(vNameID))] = DateTimeEx.FromString(value);
+                    mCurrentRow[Conversions.ToString(vNameID)] = DateTimeEx.FromString(value);
                 }
             }
             else
             {
-                mCurrentRow[Conversions.ToString(RuntimeHelpers.GetObjectValue(vNameID))] = RuntimeHelpers.GetObjectValue(a);
+                mCurrentRow[Conversions.ToString(vNameID)] = a;
             }
         }
 
         public void set_FieldAsBoolean(object vNameID, bool value)
         {
-            if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
+            if (Versioned.IsNumeric(vNameID))
             {
-                vNameID = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID));
+                vNameID = Conversions.ToInteger(vNameID);
             }
-            NewLateBinding.LateSet(mCurrentRow, null, "Item", new object[] { RuntimeHelpers.GetObjectValue(vNameID), value }, null, null);
+            NewLateBinding.LateSet(mCurrentRow, null, "Item", new object[] { vNameID, value }, null, null);
         }
 
         public void set_FieldAsDate(object vNameID, DateTime value)
         {
-            if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
+            if (Versioned.IsNumeric(vNameID))
             {
-                vNameID = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID));
+                vNameID = Conversions.ToInteger(vNameID);
             }
-            NewLateBinding.LateSet(mCurrentRow, null, "Item", new object[] { RuntimeHelpers.GetObjectValue(vNameID), value }, null, null);
+            NewLateBinding.LateSet(mCurrentRow, null, "Item", new object[] { vNameID, value }, null, null);
         }
 
         public void set_FieldAsLong(object vNameID, int value)
         {
-            if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
+            if (Versioned.IsNumeric(vNameID))
             {
-                vNameID = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID));
+                vNameID = Conversions.ToInteger(vNameID);
             }
-            NewLateBinding.LateSet(mCurrentRow, null, "Item", new object[] { RuntimeHelpers.GetObjectValue(vNameID), value }, null, null);
+            NewLateBinding.LateSet(mCurrentRow, null, "Item", new object[] { vNameID, value }, null, null);
         }
 
         public void set_FieldAsCurrency(object vNameID, decimal value)
         {
-            if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
+            if (Versioned.IsNumeric(vNameID))
             {
-                vNameID = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID));
+                vNameID = Conversions.ToInteger(vNameID);
             }
             // Currency values are rounded to 4 decimals before they are stored, so 1.23456 becomes
             // 1.2346.
-            NewLateBinding.LateSet(mCurrentRow, null, "Item", new object[] { RuntimeHelpers.GetObjectValue(vNameID), Math.Round(value, 4) }, null, null);
+            NewLateBinding.LateSet(mCurrentRow, null, "Item", new object[] { vNameID, Math.Round(value, 4) }, null, null);
         }
 
         public void AddFields(string vFieldNames)
@@ -653,20 +653,20 @@ namespace WelraRix.VB.Comms
         public string ChangeFieldName(object vNameID, string vNewName)
         {
             DataColumn column;
-            if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
+            if (Versioned.IsNumeric(vNameID))
             {
-                column = mDataTable.Columns[Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID))];
+                column = mDataTable.Columns[Conversions.ToInteger(vNameID)];
             }
             else
             {
                 DataColumnCollection columns = mDataTable.Columns;
                 string memberName = "Item";
-                object[] arguments = new object[] { RuntimeHelpers.GetObjectValue(vNameID) };
+                object[] arguments = new object[] { vNameID };
                 bool[] copyBack = new bool[] { true };
                 object result = NewLateBinding.LateGet(columns, null, memberName, arguments, null, null, copyBack);
                 if (copyBack[0])
                 {
-                    vNameID = RuntimeHelpers.GetObjectValue(arguments[0]);
+                    vNameID = arguments[0];
                 }
                 column = (DataColumn)result;
             }
@@ -677,20 +677,20 @@ namespace WelraRix.VB.Comms
         public string FieldName(object vNameID)
         {
             DataColumn column;
-            if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
+            if (Versioned.IsNumeric(vNameID))
             {
-                column = mDataTable.Columns[Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID))];
+                column = mDataTable.Columns[Conversions.ToInteger(vNameID)];
             }
             else
             {
                 DataColumnCollection columns = mDataTable.Columns;
                 string memberName = "Item";
-                object[] arguments = new object[] { RuntimeHelpers.GetObjectValue(vNameID) };
+                object[] arguments = new object[] { vNameID };
                 bool[] copyBack = new bool[] { true };
                 object result = NewLateBinding.LateGet(columns, null, memberName, arguments, null, null, copyBack);
                 if (copyBack[0])
                 {
-                    vNameID = RuntimeHelpers.GetObjectValue(arguments[0]);
+                    vNameID = arguments[0];
                 }
                 column = (DataColumn)result;
             }
@@ -699,21 +699,21 @@ namespace WelraRix.VB.Comms
 
         public int FieldPosition(object vNameID)
         {
-            if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
+            if (Versioned.IsNumeric(vNameID))
             {
-                vNameID = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID));
+                vNameID = Conversions.ToInteger(vNameID);
             }
             int position = 0;
             try
             {
                 DataColumnCollection columns = mDataTable.Columns;
                 string memberName = "Item";
-                object[] arguments = new object[] { RuntimeHelpers.GetObjectValue(vNameID) };
+                object[] arguments = new object[] { vNameID };
                 bool[] copyBack = new bool[] { true };
                 object result = NewLateBinding.LateGet(columns, null, memberName, arguments, null, null, copyBack);
                 if (copyBack[0])
                 {
-                    vNameID = RuntimeHelpers.GetObjectValue(arguments[0]);
+                    vNameID = arguments[0];
                 }
                 DataColumn column = (DataColumn)result;
                 // A missing name makes the indexer return null, and bad ordinals throw. Both end
@@ -736,13 +736,13 @@ namespace WelraRix.VB.Comms
         public int FieldSize(object vNameID)
         {
             DataColumn column;
-            if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
+            if (Versioned.IsNumeric(vNameID))
             {
-                column = mDataTable.Columns[Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID))];
+                column = mDataTable.Columns[Conversions.ToInteger(vNameID)];
             }
             else
             {
-                column = mDataTable.Columns[Conversions.ToString(RuntimeHelpers.GetObjectValue(vNameID))];
+                column = mDataTable.Columns[Conversions.ToString(vNameID)];
             }
             return column.MaxLength;
         }
@@ -751,13 +751,13 @@ namespace WelraRix.VB.Comms
         {
             int fieldType = 0;
             DataColumn column;
-            if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(vNameID)))
+            if (Versioned.IsNumeric(vNameID))
             {
-                column = mDataTable.Columns[Conversions.ToInteger(RuntimeHelpers.GetObjectValue(vNameID))];
+                column = mDataTable.Columns[Conversions.ToInteger(vNameID)];
             }
             else
             {
-                column = mDataTable.Columns[Conversions.ToString(RuntimeHelpers.GetObjectValue(vNameID))];
+                column = mDataTable.Columns[Conversions.ToString(vNameID)];
             }
             // Each column type maps to a code: N to 4, S to 10, D to 8, C to 5, B to 1, Single to
             // 7, and any other type to 0.
@@ -790,7 +790,7 @@ namespace WelraRix.VB.Comms
 
         private bool FieldTypeIsNumeric(object vNameID)
         {
-            int fieldType = this.FieldType(RuntimeHelpers.GetObjectValue(vNameID));
+            int fieldType = this.FieldType(vNameID);
             return (((fieldType == 4) | (fieldType == 5)) | (fieldType == 7));
         }
 
