@@ -90,16 +90,16 @@ namespace WelraRix.App.Helpers
 	            // produce no log file at all.
 	            if(_knownErrors.Any(s => msg.StartsWith(s.ToLower()))) return;
 
-	            string fp = string.Empty;
+	            string paramsText = string.Empty;
                 if(errorParams != null)
                 {
                     // Request parameters go ahead of the stack trace in CallStack, separated by a
                     // line break.
-                    fp = errorParams._ToString() + "\r\n" ;
+                    paramsText = errorParams._ToString() + "\r\n" ;
                 }
                 var errorLog= new LogError
                 {
-                CallStack =  fp + ex.StackTrace,
+                CallStack =  paramsText + ex.StackTrace,
                 Error = ex.GetBaseException().Message,
                 Type = LogSourceEnum.WelraRix.ToString(),
                 OccurredAt = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
@@ -179,13 +179,13 @@ namespace WelraRix.App.Helpers
 			{
 				var dir = new DirectoryInfo(App.Root.ExceptionLogPath);
 
-				var fi2 = dir.GetFiles()
+				var files = dir.GetFiles()
 					.Where(f => ValidExtensions.Contains(f.Extension))
 					.OrderByDescending(f => f.LastWriteTime)
 					.ToList();
 
 
-				foreach (var f in fi2)
+				foreach (var f in files)
 				{
 					// Every file is still counted after the limit is reached; only the reading
 					// stops.
@@ -227,10 +227,10 @@ namespace WelraRix.App.Helpers
 			{
 				var dir = new DirectoryInfo(App.Root.ExceptionLogPath);
 
-				var fi2 = dir.GetFiles()
+				var files = dir.GetFiles()
 					.Where(f => ValidExtensions.Contains(f.Extension)).ToList();
 
-				foreach (var f in fi2)
+				foreach (var f in files)
 				{
 					f.Delete();
 				}
@@ -256,12 +256,12 @@ namespace WelraRix.App.Helpers
                 var dir = new DirectoryInfo(App.Root.ExceptionLogPath);
                 var validExtensions = new [] {ErrorLogHelper.VB6LogExtension, ErrorLogHelper.NxLogExtension};
 
-				var fi2 = dir.GetFileSystemInfos()
+				var files = dir.GetFileSystemInfos()
 							.Where(f=> validExtensions.Contains(f.Extension))
 							.OrderByDescending(f => f.LastWriteTime)
                             .ToList();
 				
-				foreach (var f in fi2)
+				foreach (var f in files)
                 {
 					// fileCount starts at 1, so files 1 to _maxUpload are processed and every
 					// later file is deleted.

@@ -237,22 +237,22 @@ namespace WelraRix.App.Helpers
               {
                 fieldData = "";
                 string columnData = "";
-                bool original = false;
+                bool inField = false;
                 foreach (char c in columnHeader)
                 {
                   if (c == FormatChar_FieldStart)
                   {
-                    original = true;
+                    inField = true;
                     continue;
                   }
                   if (c == FormatChar_FieldEnd)
                   {
                     fieldData += GetFormattedData(dr, columnData, delimiter);
                     columnData = "";
-                    original = false;
+                    inField = false;
                     continue;
                   }
-                  if (original)
+                  if (inField)
                   {
                     columnData += c.ToString();
                   }

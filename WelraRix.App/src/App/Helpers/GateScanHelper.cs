@@ -21,7 +21,7 @@ namespace WelraRix.App.Helpers
         /// <param name="showSuccess"></param>
         public void CheckMultipleAdmissionTickets(System.Windows.Forms.IWin32Window owner, List<Data.POS.PosTransactionObj.Item> scanItems, int pk_PosTransaction, bool showSuccess)
         {
-            var results = new List<Result>();
+            var failures = new List<Result>();
             var successes = new List<Result>();
             foreach (var scanItem in scanItems)
             {
@@ -30,10 +30,10 @@ namespace WelraRix.App.Helpers
                 var scanData = $"pti={scanItem.Pk_PosTransItem}";
 
                 // CheckSingleGateScan returns true when the scan failed (an error or warning came
-                // back), so failures go to results and passes go to successes.
+                // back), so failures go to failures and passes go to successes.
                 if (CheckSingleGateScan(scanData, out var messages, out var deviceName, out var pk_ItemUsage))
                 {
-                    results.Add(new Result
+                    failures.Add(new Result
                     {
                         Pk_PosTransItem = scanItem.Pk_PosTransItem,
                         Message = messages.Join(Environment.NewLine, true)
@@ -50,12 +50,12 @@ namespace WelraRix.App.Helpers
             }
 
             // Display one message for each group of pti ids that failed
-            if (results.Any())
+            if (failures.Any())
             {
                 // Failures are grouped by their exact message text, so tickets that failed for the
                 // same reason share one line, e.g. three tickets with "Already used" give one
                 // FAILURE line listing #1,#2,#3.
-                var allFailures = results.GroupBy(p => p.Message).ToList();
+                var allFailures = failures.GroupBy(p => p.Message).ToList();
                 var msgs = new List<string>();
 
                 // Display one message for the set that succeeded
@@ -73,7 +73,7 @@ namespace WelraRix.App.Helpers
                 }
 
                 var msg = msgs.Join(Environment.NewLine, true);
-                NxDialogExtra.Critical(owner, msg, $"Total {scanItems.Count} Tickets for Sale #{pk_PosTransaction}. <b>{results.Count()}</b> scans <b>FAILED</b>. <b>{successes.Count()}</b> scans <b>SUCCEEDED</b>.");
+                NxDialogExtra.Critical(owner, msg, $"Total {scanItems.Count} Tickets for Sale #{pk_PosTransaction}. <b>{failures.Count()}</b> scans <b>FAILED</b>. <b>{successes.Count()}</b> scans <b>SUCCEEDED</b>.");
                 // Returning here means showSuccess is ignored whenever at least one scan failed.
                 return;
             }
@@ -111,13 +111,13 @@ namespace WelraRix.App.Helpers
 
             // A Message alone does not count as failure; only an Error or Warning makes the scan
             // fail.
-            var result = reply.Error.HasValue() || reply.Warning.HasValue();
+            var failed = reply.Error.HasValue() || reply.Warning.HasValue();
             deviceName = reply.DeviceName;
             pk_ItemUsage = reply.Pk_ItemUsage;
             // Duplicates are dropped so the same text given as both message and warning shows
             // once.
             results = results.Distinct().ToList();
-            return result;
+            return failed;
         }
 
         /// <summary>
@@ -128,11 +128,11 @@ namespace WelraRix.App.Helpers
         /// <param name="showSuccess"></param>
         public void CheckGateScan(System.Windows.Forms.IWin32Window owner, string scanData, bool showSuccess)
         {
-            var result = CheckSingleGateScan(scanData, out var messages, out string deviceName, out int? pk_ItemUsage);
+            var failed = CheckSingleGateScan(scanData, out var messages, out string deviceName, out int? pk_ItemUsage);
 
             // Device, scan data and usage id are appended only on failure, as extra detail under
             // the messages.
-            if (result)
+            if (failed)
             {
                 messages.Add("");
                 messages.Add("");
@@ -149,7 +149,7 @@ namespace WelraRix.App.Helpers
             }
 
             var msg = messages.Join(Environment.NewLine, true);
-            if(result)
+            if(failed)
             {
                 NxDialogExtra.Critical(owner, msg, $"The scan <b>FAILED</b>");
                 return;

@@ -68,7 +68,7 @@ namespace WelraRix.App.Helpers
         /// <param name="fromPOS"></param>
         public static async Task PrintGiftVoucher2(int giftVoucherID, string printer, string viewName = "", int posTransItemID = 0, bool fromPOS = false)
         {
-            var _GiftVoucherAPI = new GiftVoucherAPI(App_Session.HttpClientApi);
+            var giftVoucherAPI = new GiftVoucherAPI(App_Session.HttpClientApi);
             //get pdf as stringified bytes
             int inputGiftVoucherID = giftVoucherID;
             // A posTransItemID above zero overrides giftVoucherID; the voucher is looked up from
@@ -76,12 +76,12 @@ namespace WelraRix.App.Helpers
             if (posTransItemID > 0)
             {
                 //if a posTransItemID is passed use that to get the 'GiftVoucherID' instead of the argument it was passed
-                var voucher = await _GiftVoucherAPI.Get_ForPosTransItem(posTransItemID);
+                var voucher = await giftVoucherAPI.Get_ForPosTransItem(posTransItemID);
                 inputGiftVoucherID = voucher.Fk_GiftVoucher;
             }
             // The server returns the PDF as a base64 string; an invalid string makes
             // Convert.FromBase64String throw.
-            var pdfByteString = await _GiftVoucherAPI.Get_Pdf_Base64(inputGiftVoucherID, viewName, fromPOS);
+            var pdfByteString = await giftVoucherAPI.Get_Pdf_Base64(inputGiftVoucherID, viewName, fromPOS);
 
             //serialise to byte array & convert to memory stream
             using (var viewer = new PdfViewer())

@@ -139,14 +139,14 @@ namespace WelraRix.App.Helpers
         {
             // Every column must be both visible and editable for the grid to count as all
             // editable; one hidden column makes this false.
-            var allEitable = true;
+            var allEditable = true;
             foreach (GridColumn column in ((GridView)sender).Columns)
             {
-                allEitable = allEitable && column.Visible && column.OptionsColumn.AllowEdit;
+                allEditable = allEditable && column.Visible && column.OptionsColumn.AllowEdit;
             }
 
             // Shading is applied only when Enabled is true and, if DisableIfAllEditable is set, not every column is editable.
-            if (!Enabled || (DisableIfAllEditable && allEitable))
+            if (!Enabled || (DisableIfAllEditable && allEditable))
             {
                 return;
             }

@@ -90,7 +90,7 @@ namespace WelraRix.App.Helpers
             {
                 string before = "";
                 string after = "";
-                bool skipChildern = false;
+                bool skipChildren = false;
                 switch (node.Name.ToLower())
                 {
                     case "br":
@@ -131,11 +131,11 @@ namespace WelraRix.App.Helpers
                         break;
                     case "script":
                         // The script text is dropped, and so is anything nested inside it.
-                        skipChildern = true;
+                        skipChildren = true;
                         break;
                     case "code":
                         // Print barcode
-                        skipChildern = true;
+                        skipChildren = true;
                         // The inner text of a code element is printed as a barcode instead of as
                         // text.
                         PrintBarCode(node.InnerText);
@@ -144,7 +144,7 @@ namespace WelraRix.App.Helpers
                         // Style content and its closing string are skipped entirely.
                         return;
                 }
-                if (!skipChildern)
+                if (!skipChildren)
                 {
                     _stringBuilder.Append(before);
                     // Process children before add closing tag

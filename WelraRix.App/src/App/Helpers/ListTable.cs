@@ -104,10 +104,10 @@ namespace WelraRix.App.Helpers
         /// </summary>
         private void Table_TableNewRow(object sender, DataTableNewRowEventArgs e)
         {
-            var dataList = new T();
+            var record = new T();
             foreach (var pd in _dictColNameProp.Values)
-                e.Row[pd.Name] = pd.GetValue(dataList) ?? DBNull.Value;
-            e.Row[ObjColName] = dataList;
+                e.Row[pd.Name] = pd.GetValue(record) ?? DBNull.Value;
+            e.Row[ObjColName] = record;
         }
 
         private void Table_RowChanged(object sender, DataRowChangeEventArgs e)
