@@ -44,13 +44,13 @@ namespace WelraRix.Linked
         {
             // Reports only whether InternetCheckConnection succeeded. The flag value passed is the
             // one named MODEM in the enum.
-            bool Test = false;
+            bool connected = false;
 
             // Connection test
             if (InternetCheckConnection(url, (int)InternetConnectionState.INTERNET_CONNECTION_MODEM, 0))
-                Test = true;
+                connected = true;
 
-            return Test;
+            return connected;
         }
 
         /// <summary>

@@ -141,12 +141,12 @@ namespace WelraRix.App.UiControls
         public object GetPersonDetailValue(string detailCode, string defaultValue)
         {
             DataTable dt = this.BsPerson.DataSource as DataTable;
-            string dtName = $"PersonDetail.{detailCode}";
+            string columnName = $"PersonDetail.{detailCode}";
             // Only the first row of the table is read. If there is no data table, dt is null and
             // the Contains call throws.
-            if (dt.Columns.Contains(dtName))
+            if (dt.Columns.Contains(columnName))
             {
-                return dt.Rows[0][dtName];
+                return dt.Rows[0][columnName];
             }
             else
             {
@@ -413,14 +413,14 @@ namespace WelraRix.App.UiControls
                 var fieldName = gridRow.Properties.FieldName;
 
                 var isDetail = fieldName._StartsWith("PersonDetail.");
-                var isPerson = HidablePersonField(fieldName);
+                var isHidable = HidablePersonField(fieldName);
                 var fieldDef = gridRow.Tag as FieldDef;
                 if (alertsOnly)
                 {
                     // Hiding only ever turns rows off. Name, last name, email and mobile, and any
                     // row that is neither a detail nor a person field, keep their current
                     // visibility.
-                    if ((isPerson || isDetail) && !RowHasAlert(fieldName)) gridRow.Visible = false;
+                    if ((isHidable || isDetail) && !RowHasAlert(fieldName)) gridRow.Visible = false;
                 }
                 else
                 {

@@ -22,8 +22,8 @@ namespace Ibis.App.Components
 		{
 			if (this.InvokeRequired)
 			{
-				AppendTextCallback o = new AppendTextCallback(AppendText);
-				this.Invoke(o, new object[] { pValue });
+				AppendTextCallback callback = new AppendTextCallback(AppendText);
+				this.Invoke(callback, new object[] { pValue });
 			}
 			else
 				this.Text += pValue;
