@@ -135,8 +135,7 @@ namespace WelraRix.App.Helpers
         {
 	        try
 	        {
-		        var e = (LogError)fileName._FromXmlFile(typeof(LogError));
-				return e;
+		        return (LogError)fileName._FromXmlFile(typeof(LogError));
 
 			}
 	        catch (Exception )
@@ -156,8 +155,7 @@ namespace WelraRix.App.Helpers
             var end =  VB6ErrNodeDelimiter + part.ToString();
             var startp = fileContents.IndexOf(start) + start.Length;
             var endp = fileContents.IndexOf(end);
-            var result = fileContents.Substring(startp, endp - startp);
-            return result;
+            return fileContents.Substring(startp, endp - startp);
         }
 
 
@@ -367,8 +365,7 @@ namespace WelraRix.App.Helpers
 	        if (fileInfo.Extension == ErrorLogHelper.NxLogExtension)
 	        {
 				// easy, it's an xml file and read straight forward
-		        var e = LoadErrorFromFile(fileInfo.FullName);
-		        return e;
+		        return LoadErrorFromFile(fileInfo.FullName);
 			}
             //at this stage it's a VB log file
 			{

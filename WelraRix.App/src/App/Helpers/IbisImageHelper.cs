@@ -94,8 +94,7 @@ namespace WelraRix.App.Helpers
                 // The image is always re-encoded as JPEG, whatever its source format was.
                 image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
                 byte[] imageBytes = ms.ToArray();
-                string base64String = Convert.ToBase64String(imageBytes);
-                return base64String;
+                return Convert.ToBase64String(imageBytes);
             }
         }
 

@@ -115,9 +115,8 @@ namespace WelraRix.App.Helpers
             if (e.Action == DataRowAction.Add)
             {
                 T obj = e.Row[ObjColName] as T;
-                List<T> dbl = _source;
-                if (obj != null && !dbl.Contains(obj))
-                    dbl.Add(obj);
+                if (obj != null && !_source.Contains(obj))
+                    _source.Add(obj);
             }
         }
 

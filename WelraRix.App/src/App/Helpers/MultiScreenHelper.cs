@@ -19,9 +19,7 @@ namespace WelraRix.App.Helpers
 
         bool IsMultiScreen(string screenKey, out int currentCounter)
         {
-            bool result = MultiScreenCounters.TryGetValue(screenKey, out currentCounter);
-
-            return result;
+            return MultiScreenCounters.TryGetValue(screenKey, out currentCounter);
         }
 
         /// <summary>
