@@ -147,14 +147,14 @@ namespace WelraRix.App.UiControls
             if (this.HighlightIfFocused && this.IsFocused)
             {
                 Graphics g = e.Graphics;
-                Rectangle rTmp = this.ClientRectangle;
+                Rectangle border = this.ClientRectangle;
                 // Insets by one pixel and shrinks by two, so the 2-pixel pen stays inside the
                 // client area.
-                rTmp.Location = new Point(rTmp.X+1, ClientRectangle.Y+1);
-                rTmp.Height -= 2;
-                rTmp.Width -= 2;
+                border.Location = new Point(border.X+1, ClientRectangle.Y+1);
+                border.Height -= 2;
+                border.Width -= 2;
                 Pen RedPen = new Pen(Color.Red, 2);
-                g.DrawRectangle(RedPen, rTmp);
+                g.DrawRectangle(RedPen, border);
             }
         }
 
