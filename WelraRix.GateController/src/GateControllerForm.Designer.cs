@@ -136,7 +136,7 @@ namespace WelraRix.GateController.GUI
             this.Controls.Add(this.tableLayoutPanel);
             this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
             this.Name = "GateControllerForm";
-            this.FormClosing += new FormClosingEventHandler(this.GateControllerInput_FormClosing);
+            this.FormClosing += new FormClosingEventHandler(this.GateControllerForm_FormClosing);
             this.Load += new System.EventHandler(this.GateControllerForm_Load);
             this.tableLayoutPanel.ResumeLayout(false);
             this.tableLayoutPanel.PerformLayout();

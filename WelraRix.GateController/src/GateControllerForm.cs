@@ -582,7 +582,7 @@ namespace WelraRix.GateController.GUI
         }
         //================================================================= FORM AND CONTROL EVENTS ========================================================
 
-        private void GateControllerInput_FormClosing(object sender, FormClosingEventArgs e)
+        private void GateControllerForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
