@@ -176,29 +176,29 @@ namespace WelraRix.VB.Comms
 
         public void set_FieldAsString(object vNameID, string value)
         {
-            object a = value;
+            object storedValue = value;
             // Numeric columns take null (or empty, under VB string comparison) as DBNull. A value
             // with an exponent keeps only its mantissa, so "1.5E3" is stored as 1.5, not 1500.
             if (FieldTypeIsNumeric(vNameID))
             {
                 if (Operators.CompareString(value, null, false) == 0)
                 {
-                    a = DBNull.Value;
+                    storedValue = DBNull.Value;
                 }
                 else if (value.Contains("E"))
                 {
-                    a = value.Split(new char[] { 'E' })[0];
+                    storedValue = value.Split(new char[] { 'E' })[0];
                 }
             }
             // Type code 4 is a numeric column, so this repeats the empty-to-DBNull rule of the
             // block above.
             if ((Operators.CompareString(value, null, false) == 0) && (FieldType(vNameID) == 4))
             {
-                a = DBNull.Value;
+                storedValue = DBNull.Value;
             }
             if (Versioned.IsNumeric(vNameID))
             {
-                mCurrentRow[Conversions.ToInteger(vNameID)] = a;
+                mCurrentRow[Conversions.ToInteger(vNameID)] = storedValue;
             }
             else if (mCurrentRow.Table.Columns[Conversions.ToString(vNameID)].DataType == typeof(DateTime))
             {
@@ -215,7 +215,7 @@ namespace WelraRix.VB.Comms
             }
             else
             {
-                mCurrentRow[Conversions.ToString(vNameID)] = a;
+                mCurrentRow[Conversions.ToString(vNameID)] = storedValue;
             }
         }
 

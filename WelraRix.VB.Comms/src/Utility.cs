@@ -23,32 +23,32 @@ namespace WelraRix.VB.Comms
             float f = default(float);
             int i;
             int j;
-            var Mt = Strings.Split(MatchTo, " ", -1, CompareMethod.Binary);
-            var S = Strings.Split(Search, " ", -1, CompareMethod.Binary);
-            float vTmp = -1;
+            var matchToWords = Strings.Split(MatchTo, " ", -1, CompareMethod.Binary);
+            var searchWords = Strings.Split(Search, " ", -1, CompareMethod.Binary);
+            float vScore = -1;
 
-            for (i = 0; i <= Mt.Length - 1; i++) {
-                for (j = 0; j <= S.Length - 1; j++) {
+            for (i = 0; i <= matchToWords.Length - 1; i++) {
+                for (j = 0; j <= searchWords.Length - 1; j++) {
                     // try all permutations in a pretty weak attempt to match the two strings
-                    string s1 = Mt[i];
-                    string s2 = S[j];
+                    string s1 = matchToWords[i];
+                    string s2 = searchWords[j];
 
                     // will restrict matching to words less than 5 positions apart
-                    int vIs = Math.Abs(i - j);
+                    int vWordDistance = Math.Abs(i - j);
 
-                    if (vIs < 5) {
+                    if (vWordDistance < 5) {
                         // the closer the words the more weight they have
-                        float vMOD = (float) ((5 - vIs) / 5d);
+                        float vMOD = (float) ((5 - vWordDistance) / 5d);
                         var vWeight = WordMatch(s1, s2) * vMOD;
-                        if (vTmp < 0.0) {
-                            vTmp = vWeight;
+                        if (vScore < 0.0) {
+                            vScore = vWeight;
                         }
                         else {
-                            vTmp = (vTmp + vWeight) / 2;
+                            vScore = (vScore + vWeight) / 2;
                         }
 
                         // since words are in the right position as well as totally matched then we can bail out of the rest of the logic
-                        if (vWeight == 1.0 & vIs == 0) {
+                        if (vWeight == 1.0 & vWordDistance == 0) {
                             break;
                         }
 
@@ -57,11 +57,11 @@ namespace WelraRix.VB.Comms
                 }
             }
 
-            if (vTmp < 0) {
-                vTmp = 0.0F;
+            if (vScore < 0) {
+                vScore = 0.0F;
             }
 
-            f = vTmp;
+            f = vScore;
             return f;
         }
         private float WordMatch(string Word1, string Word2) {
