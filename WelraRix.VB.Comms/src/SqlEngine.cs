@@ -67,9 +67,8 @@ namespace WelraRix.VB.Comms {
 
             vSda.Fill(vDt);
             var vNewSqlData = new SqlData();
-            var _with1 = vNewSqlData;
             SqlEngine vEngine = this;
-            _with1.SetDataTable(ref vEngine, ref vDt, vAsDeltaRs, vFields);
+            vNewSqlData.SetDataTable(ref vEngine, ref vDt, vAsDeltaRs, vFields);
             return vNewSqlData;
         }
         public void  SetView(string vName, string vSql) {

@@ -20,7 +20,6 @@ namespace WelraRix.VB.Comms
         public const string EventsId = "842ad6a1-9c79-432b-af0a-a1c3dd68fc96";
 
         public float StringMatch(string Search, string MatchTo) {
-            float f = default(float);
             int i;
             int j;
             var matchToWords = Strings.Split(MatchTo, " ", -1, CompareMethod.Binary);
@@ -61,8 +60,7 @@ namespace WelraRix.VB.Comms
                 vScore = 0.0F;
             }
 
-            f = vScore;
-            return f;
+            return vScore;
         }
         private float WordMatch(string Word1, string Word2) {
             // returns a float betw 0 and 1 indicating how close the words are to each other
