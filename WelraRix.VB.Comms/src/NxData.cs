@@ -34,8 +34,8 @@ namespace WelraRix.VB.Comms
             // SetDataTable takes its arguments by ref, so locals are passed. The new object shares
             // this object's engine reference.
             ref NxEngine engine = ref _nxEngine;
-            DataTable mDataTable = this.mDataTable.Copy();
-            target.SetDataTable(ref engine, ref mDataTable, mAsDeltaRs, mFields);
+            DataTable table = this.mDataTable.Copy();
+            target.SetDataTable(ref engine, ref table, mAsDeltaRs, mFields);
             return data;
         }
 
@@ -44,8 +44,8 @@ namespace WelraRix.VB.Comms
             NxData data = new NxData();
             NxData target = data;
             ref NxEngine engine = ref _nxEngine;
-            DataTable mDataTable = this.mDataTable.Clone();
-            target.SetDataTable(ref engine, ref mDataTable, mAsDeltaRs, mFields);
+            DataTable table = this.mDataTable.Clone();
+            target.SetDataTable(ref engine, ref table, mAsDeltaRs, mFields);
             return data;
         }
 
@@ -815,25 +815,25 @@ namespace WelraRix.VB.Comms
         public bool FindFirst()
         {
             mFindIdx = 0;
-            bool flag = mFindIdx < mFindRows.Length;
-            if (flag)
+            bool found = mFindIdx < mFindRows.Length;
+            if (found)
             {
                 // Goes through BookMark, so a found row that is not in the current view leaves the
                 // cursor at EOF.
                 BookMark = mFindRows[mFindIdx].GetHashCode();
             }
-            return flag;
+            return found;
         }
 
         public bool FindNext()
         {
             mFindIdx++;
-            bool flag = mFindIdx < mFindRows.Length;
-            if (flag)
+            bool found = mFindIdx < mFindRows.Length;
+            if (found)
             {
                 BookMark = mFindRows[mFindIdx].GetHashCode();
             }
-            return flag;
+            return found;
         }
 
         // Nested Types
