@@ -30,22 +30,20 @@ namespace WelraRix.VB.Comms
         public NxData Copy()
         {
             NxData data = new NxData();
-            NxData target = data;
             // SetDataTable takes its arguments by ref, so locals are passed. The new object shares
             // this object's engine reference.
             ref NxEngine engine = ref _nxEngine;
             DataTable table = this.mDataTable.Copy();
-            target.SetDataTable(ref engine, ref table, mAsDeltaRs, mFields);
+            data.SetDataTable(ref engine, ref table, mAsDeltaRs, mFields);
             return data;
         }
 
         public NxData Clone()
         {
             NxData data = new NxData();
-            NxData target = data;
             ref NxEngine engine = ref _nxEngine;
             DataTable table = this.mDataTable.Clone();
-            target.SetDataTable(ref engine, ref table, mAsDeltaRs, mFields);
+            data.SetDataTable(ref engine, ref table, mAsDeltaRs, mFields);
             return data;
         }
 
@@ -65,7 +63,6 @@ namespace WelraRix.VB.Comms
             // returned instead. This happens when SkipDeletedRow is false or right after a delete.
             if (this.mCurrentRow.RowState == DataRowState.Deleted)
             {
-                DataRow mCurrentRow = this.mCurrentRow;
                 object[] arguments = new object[] { vNameID, DataRowVersion.Original };
                 bool[] copyBack = new bool[] { true, false };
                 // The VB late binder picks the DataRow indexer overload from the runtime type of
@@ -78,10 +75,9 @@ namespace WelraRix.VB.Comms
                 }
                 return originalValue;
             }
-            DataRow currentRow = this.mCurrentRow;
             object[] currentArguments = new object[] { vNameID };
             bool[] currentCopyBack = new bool[] { true };
-            object currentValue = NewLateBinding.LateGet(currentRow, null, "Item", currentArguments, null, null, currentCopyBack);
+            object currentValue = NewLateBinding.LateGet(mCurrentRow, null, "Item", currentArguments, null, null, currentCopyBack);
             if (currentCopyBack[0])
             {
                 vNameID = currentArguments[0];
@@ -287,7 +283,6 @@ namespace WelraRix.VB.Comms
                 mDataTable = new DataTable();
                 mDataTable.DefaultView.RowStateFilter = DataViewRowState.CurrentRows;
             }
-            bool flag = false;
             try
             {
                 // A duplicate or invalid column returns false instead of throwing to the COM
@@ -300,7 +295,7 @@ namespace WelraRix.VB.Comms
                 ProjectData.SetProjectError(ex);
                 ProjectData.ClearProjectError();
             }
-            return flag;
+            return false;
         }
 
         public int AddNew()
@@ -802,8 +797,7 @@ namespace WelraRix.VB.Comms
             // so callers use FindRows for the count.
             mFindRows = mDataTable.Select(vCriteria, mSortBy);
             mFindIdx = -1;
-            int num = 0;
-            return num;
+            return 0;
         }
 
         public int FindRows()
