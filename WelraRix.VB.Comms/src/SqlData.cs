@@ -135,8 +135,7 @@ namespace WelraRix.VB.Comms
 		
         public int FieldCount()
         {
-            int FieldCount = this.mDataTable.Columns.Count;
-            return FieldCount;
+            return this.mDataTable.Columns.Count;
         }
 		
         public string ChangeFieldName(object vNameID, string vNewName)
@@ -154,14 +153,12 @@ namespace WelraRix.VB.Comms
         public string FieldName(object vNameID)
         {
             DataColumn oCol;
-            string FieldName;
             if(Information.IsNumeric(vNameID)) {
 				oCol = this.mDataTable.Columns[Conversions.ToInteger(vNameID)];
 			} else {
 				oCol = this.mDataTable.Columns[Conversions.ToString(vNameID)];
 			}
-            FieldName = oCol.ColumnName;
-            return FieldName;
+            return oCol.ColumnName;
         }
 		
 		
@@ -230,14 +227,12 @@ namespace WelraRix.VB.Comms
 			this.mFindRows = this.mDataTable.Select(vCriteria, this.mSortBy);
 			this.mFindIdx = -1;
 
-            int Find = 0;
-            return Find;
+            return 0;
         }
 		
         public int FindRows()
         {
-            int FindRows = System.Convert.ToInt32(this.mFindRows.Length);
-            return FindRows;
+            return this.mFindRows.Length;
         }
 
         public bool FindFirst()
@@ -299,9 +294,7 @@ namespace WelraRix.VB.Comms
 
         public string Name()
         {
-            string Name;
-            Name = this.mDataTable.TableName;
-            return Name;
+            return this.mDataTable.TableName;
         }
 
         public int RowCount()
@@ -428,8 +421,6 @@ namespace WelraRix.VB.Comms
 			
         private string MakeAddSQL(DataTable Table, DataRow Row)
         {
-            string MakeAddSQL;
-
             ArrayList oKeyArr = new ArrayList();
             ArrayList oValArr = new ArrayList();
 
@@ -437,8 +428,7 @@ namespace WelraRix.VB.Comms
                 oKeyArr.Add(oCol.ColumnName);
                 oValArr.Add("\'" + System.Convert.ToString(Row[oCol]).Replace("'", "''") + "\'");
             }
-            MakeAddSQL = string.Format("INSERT INTO {0} ({1}) VALUES ({2})", Table.TableName, string.Join(" ,", oKeyArr.ToArray()), string.Join(" ,", oValArr.ToArray()));
-            return MakeAddSQL;
+            return string.Format("INSERT INTO {0} ({1}) VALUES ({2})", Table.TableName, string.Join(" ,", oKeyArr.ToArray()), string.Join(" ,", oValArr.ToArray()));
         }
 
         private string BuildUpdateDateSQL(DataRow rRow)
