@@ -434,7 +434,6 @@ namespace WelraRix.VB.Comms
         private string BuildUpdateDateSQL(DataRow rRow)
         {
             string BuildUpdateDateSQL = "";
-            DataColumn oDCol;
             string sTable, sKeyFld;
             int iKVal;
 			StringArray sKey = new StringArray(true);
@@ -447,8 +446,7 @@ namespace WelraRix.VB.Comms
 
             // Added
             if((rRow.RowState == DataRowState.Added)) {
-				foreach(DataColumn oDColLoop in this.mDataTable.Columns) {
-					oDCol = oDColLoop;
+				foreach(DataColumn oDCol in this.mDataTable.Columns) {
 					if(oDCol.ColumnName.ToLower() == this.ZeroToNullField.ToLower()) {
 						if((Information.IsDBNull(rRow[oDCol, DataRowVersion.Current]))) {
 							sKey.Add("[" + oDCol.ColumnName + "]");
@@ -470,8 +468,7 @@ namespace WelraRix.VB.Comms
             } else if((rRow.RowState == DataRowState.Modified)) {
                 /// Always use Original Key to identify rows
                 iKVal = System.Convert.ToInt32(rRow[0, DataRowVersion.Original]);
-				foreach(DataColumn oDCol1 in this.mDataTable.Columns) {
-					oDCol = oDCol1;
+				foreach(DataColumn oDCol in this.mDataTable.Columns) {
 					if((Conversion.Val(oDCol.Ordinal) > 0) && (oDCol.ColumnName.Equals("WriteTime", StringComparison.InvariantCultureIgnoreCase) == false) && (this.mArrFields.Contains(oDCol.ColumnName))) {
 						hold = rRow[oDCol, DataRowVersion.Original];
 						if(!rRow[oDCol, DataRowVersion.Current].Equals(hold)) {
@@ -532,15 +529,13 @@ namespace WelraRix.VB.Comms
         public int UpdateDatabase()
         {
             Microsoft.VisualBasic.Collection ocolChange = new Microsoft.VisualBasic.Collection();
-            DataRow oDR;
             int iRowCountAdded = 0;
             int iKeyVal = 0;
             int iRowCountProcessed = 0;
             string sKeyFld = this.mDataTable.Columns[0].ColumnName;
             string sQry;
             // Build a collection of DataRows that we need to inspect
-            foreach(DataRow oDRX in this.mDataTable.Rows) {
-                oDR = oDRX;
+            foreach(DataRow oDR in this.mDataTable.Rows) {
                 if(oDR.RowState != DataRowState.Unchanged) {
                     if(oDR.RowState == DataRowState.Added) {
                         iRowCountAdded++;
@@ -552,8 +547,7 @@ namespace WelraRix.VB.Comms
 			
 			// Ok, we're done inspecting... Now let's look at the collection again and
 			// start constructing Change Logs for updates
-            foreach(DataRow oDRX in ocolChange) {
-                oDR = oDRX;
+            foreach(DataRow oDR in ocolChange) {
                 if(oDR.RowState == DataRowState.Deleted) {
                     /// Deleted rows
                     iKeyVal = System.Convert.ToInt32(oDR[0, DataRowVersion.Original]);
