@@ -442,7 +442,7 @@ namespace WelraRix.VB.Comms
             sTable = rRow.Table.TableName;
             sKeyFld = rRow.Table.Columns[0].ColumnName;
 
-            object hold;
+            object originalValue;
 
             // Added
             if((rRow.RowState == DataRowState.Added)) {
@@ -470,8 +470,8 @@ namespace WelraRix.VB.Comms
                 iKVal = System.Convert.ToInt32(rRow[0, DataRowVersion.Original]);
 				foreach(DataColumn oDCol in this.mDataTable.Columns) {
 					if((Conversion.Val(oDCol.Ordinal) > 0) && (oDCol.ColumnName.Equals("WriteTime", StringComparison.InvariantCultureIgnoreCase) == false) && (this.mArrFields.Contains(oDCol.ColumnName))) {
-						hold = rRow[oDCol, DataRowVersion.Original];
-						if(!rRow[oDCol, DataRowVersion.Current].Equals(hold)) {
+						originalValue = rRow[oDCol, DataRowVersion.Original];
+						if(!rRow[oDCol, DataRowVersion.Current].Equals(originalValue)) {
 							if(oDCol.ColumnName.ToLower() == this.ZeroToNullField.ToLower()) {
 								if((Information.IsDBNull(rRow[oDCol, DataRowVersion.Current]))) {
 									sVal.Add("[" + oDCol.ColumnName + "]=NULL");
