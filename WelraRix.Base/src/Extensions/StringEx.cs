@@ -1137,9 +1137,9 @@ namespace WelraRix.Base.Extensions
             if (str == null)
                 return null;
 
-            var str1 = str.ToString();
+            var text = str.ToString();
             string output = "";
-            foreach (char ch in str1.TrimStart().ToCharArray())
+            foreach (char ch in text.TrimStart().ToCharArray())
             {
                 if (Char.IsNumber(ch))
                     output += ch.ToString();

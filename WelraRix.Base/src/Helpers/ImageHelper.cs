@@ -66,8 +66,8 @@ namespace WelraRix.Base.Helpers
           // Weighted luma with weights that add up to 1.0, so the result stays within 0 to 255.
           // Alpha is kept.
           int luma = (int)((pixel.R * 0.3) + (pixel.G * 0.59) + (pixel.B * 0.11));
-          var ac = Color.FromArgb(pixel.A, luma, luma, luma);
-          res.SetPixel(x, y, ac);
+          var greyPixel = Color.FromArgb(pixel.A, luma, luma, luma);
+          res.SetPixel(x, y, greyPixel);
         }
       }
       return res;
