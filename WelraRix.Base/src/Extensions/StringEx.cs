@@ -382,9 +382,7 @@ namespace WelraRix.Base.Extensions
         public static bool _IsNumeric(this string txt)
         {
             double output;
-            bool IsNumeric = double.TryParse(txt, out output);
-
-            return IsNumeric;
+            return double.TryParse(txt, out output);
         }
 
         public static bool _IsNxGuid(this string txt)
@@ -497,8 +495,7 @@ namespace WelraRix.Base.Extensions
                 min = 59;
 
 
-            TimeSpan output = new TimeSpan(hrs, min, 0);
-            return output;
+            return new TimeSpan(hrs, min, 0);
         }
 
 
