@@ -1911,9 +1911,7 @@ namespace WelraRix.VB.Comms
         /// <returns></returns>
         private bool NxGetAgentBooking(ref object[] arrParams)
         {
-			bool retVal = false;
-
-            return retVal;
+			return false;
         }
 
         /// <summary>
@@ -2238,9 +2236,7 @@ namespace WelraRix.VB.Comms
 		{
 			CacheManager.PushChangesToServer();
 
-			bool retVal = false;
-
-			return retVal;
+			return false;
 		} 
 		
 		/// <summary>
@@ -2248,9 +2244,7 @@ namespace WelraRix.VB.Comms
 		/// </summary>
 		public bool WriteDbNoSync() 
 		{
-			bool retVal = false;
-
-			return retVal;
+			return false;
 		}
 
 		public void SaveData(DataTable pDataTable) 
