@@ -458,7 +458,7 @@ namespace WelraRix.SignalR
             HubProxy.Invoke("SendMessage", from, msg);
         }
 
-        async public Task CloseConnectionII()
+        async public Task CloseConnectionAsync()
         {
             // Stop can block, so this runs it on a pool thread for callers that must not wait
             // synchronously.
