@@ -79,46 +79,46 @@ namespace WelraRix.Base.Extensions {
 			var type = typeof(T);
 			if (type.BaseType != typeof(Enum))
 				throw new ArgumentException("T is not System.Enum");
-			var l = new List<Item>();
+			var items = new List<Item>();
 			foreach (var value in Enum.GetValues(type)) {
 				var attributes = (DescriptionAttribute[])
 					value.GetType().GetField(value.ToString()).GetCustomAttributes(typeof(DescriptionAttribute), false);
-				var n = (int)value;
+				var intValue = (int)value;
 				var name = value.ToString();
 				var desc = (attributes.Length > 0) ? attributes[0].Description : "";
 				if (desc.Contains("__")) {
-					var s = desc.Replace("__", "|").Split('|');
-					s[0] = "";
-					desc = string.Join("_", s);
+					var parts = desc.Replace("__", "|").Split('|');
+					parts[0] = "";
+					desc = string.Join("_", parts);
 				}
 				desc = desc.Replace("_", " ");
-				l.Add(new Item { ID = n, Name = name, Description = desc });
+				items.Add(new Item { ID = intValue, Name = name, Description = desc });
 			}
-			return l;
+			return items;
 		}
 		// --------------------------------------------------------------------------------------------------
 		public static List<EnumNameValuePair> ToNameValuePair(Type enumType, bool sortByName = false) {
 		// --------------------------------------------------------------------------------------------------
 			if (enumType.BaseType != typeof(Enum))
 				throw new ArgumentException("T is not System.Enum");
-			var l = new List<EnumNameValuePair>();
+			var items = new List<EnumNameValuePair>();
 			var enums = Enum.GetValues(enumType);
 			foreach (var value in enums) {
 				var attributes = (DescriptionAttribute[])
 					value.GetType().GetField(value.ToString()).GetCustomAttributes(typeof(DescriptionAttribute), false);
 				var desc = (attributes.Length > 0) ? attributes[0].Description : value.ToString();
-				var n = (int) value;
+				var intValue = (int) value;
 				if (desc.Contains("__")) {
-					var s = desc.Replace("__", "|").Split('|');
-					s[0] = "";
-					desc = string.Join("_", s);
+					var parts = desc.Replace("__", "|").Split('|');
+					parts[0] = "";
+					desc = string.Join("_", parts);
 				}
 				desc = desc.Replace("_", " ");
-				l.Add(new EnumNameValuePair { Name = desc, Value = n });
+				items.Add(new EnumNameValuePair { Name = desc, Value = intValue });
 			}
 			if (sortByName)
-				l = l.OrderBy(o => o.Name).ToList();
-			return l;
+				items = items.OrderBy(o => o.Name).ToList();
+			return items;
 		}
 		// --------------------------------------------------------------------------------------------------
 		public static int[] IntList<T>(List<T> enumLst) {
