@@ -200,9 +200,9 @@ namespace WelraRix.Updater
                     // Files ending in .ini or .log, and the names on the keep list, survive. Every
                     // other file at the top level of each destination directory is deleted, even
                     // one the archive does not replace. Subdirectories are not touched.
-                    List<FileInfo> copyOfFiles = GetFiles(dir, ".ini", ".log").Where(p => !dontDelete.Contains(p.Name.ToLower())).ToList();
+                    List<FileInfo> filesToDelete = GetFiles(dir, ".ini", ".log").Where(p => !dontDelete.Contains(p.Name.ToLower())).ToList();
 
-                    foreach (FileInfo fi in copyOfFiles)
+                    foreach (FileInfo fi in filesToDelete)
                     {
                         if (!AttemptDeleteFile(fi.FullName))
                         {
