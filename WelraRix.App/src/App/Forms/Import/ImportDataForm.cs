@@ -320,7 +320,7 @@ namespace WelraRix.App.Forms.Import
 
 
 			// Large Xlsx - and "Comments" column
-			var view = this.GridViewRawData as GridView;
+			var view = this.GridViewRawData;
 			var commentsCol = view.Columns.Where (p => p.FieldName._SameTim ("comments")).FirstOrDefault ();
 			// Rows below _StartRow are never validated. These are the same rows that
 			// CustomDrawCell renders as header text.
@@ -352,7 +352,7 @@ namespace WelraRix.App.Forms.Import
 
 
 			// Large Xlsx - and "Comments" column
-			var view = this.GridViewRawData as GridView;
+			var view = this.GridViewRawData;
 			var commentsCol = view.Columns.Where (p => p.FieldName._SameTim ("comments")).FirstOrDefault ();
 			for (int i = _StartRow; i < GridViewRawData.RowCount; i++) {
 				var rowHandle = i;
@@ -385,7 +385,7 @@ namespace WelraRix.App.Forms.Import
 
 
 			// Large Xlsx - and "Comments" column
-			var view = this.GridViewRawData as GridView;
+			var view = this.GridViewRawData;
 			var commentsCol = view.Columns.Where (p => p.FieldName._SameTim ("comments")).FirstOrDefault ();
 			for (int i = _StartRow; i < GridViewRawData.RowCount; i++) {
 				var rowHandle = i;
@@ -409,7 +409,7 @@ namespace WelraRix.App.Forms.Import
 
 
 			// Large Xlsx - and "Comments" column
-			var view = this.GridViewRawData as GridView;
+			var view = this.GridViewRawData;
 			var commentsCol = view.Columns.Where (p => p.FieldName._SameTim ("comments")).FirstOrDefault ();
 			for (int i = _StartRow; i < GridViewRawData.RowCount; i++) {
 				var rowHandle = i;
@@ -432,7 +432,7 @@ namespace WelraRix.App.Forms.Import
 
 
 			// Large Xlsx - and "Comments" column
-			var view = this.GridViewRawData as GridView;
+			var view = this.GridViewRawData;
 			var commentsCol = view.Columns.Where (p => p.FieldName._SameTim ("comments")).FirstOrDefault ();
 			for (int i = _StartRow; i < GridViewRawData.RowCount; i++) {
 				var rowHandle = i;
@@ -457,7 +457,7 @@ namespace WelraRix.App.Forms.Import
 		/// </summary>
 		private bool CleanDataGeneric (int rowHandle, object targetObj)
 		{
-			var view = this.GridViewRawData as GridView;
+			var view = this.GridViewRawData;
 			var commentsCol = view.Columns.Where (p => p.FieldName._SameTim ("comments")).FirstOrDefault ();
 
 			var props = targetObj.GetType ().GetProperties (BindingFlags.Public | BindingFlags.Instance);
