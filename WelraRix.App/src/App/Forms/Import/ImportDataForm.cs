@@ -230,27 +230,27 @@ namespace WelraRix.App.Forms.Import
 		void RefreshForTab ()
 		{
 			if (TabsImport.SelectedTabPage == TabGiftVouchers) {
-				var hasAllFields = ColumnNameCheckOK (GridViewRawData, typeof (GiftVoucher));
+				ColumnNameCheckOK (GridViewRawData, typeof (GiftVoucher));
 				return;
 			}
 
 			if (TabsImport.SelectedTabPage == TabAgents) {
-				var hasAllFields = ColumnNameCheckOK (GridViewRawData, typeof (ContactAccount));
+				ColumnNameCheckOK (GridViewRawData, typeof (ContactAccount));
 				return;
 			}
 
 			if (TabsImport.SelectedTabPage == TabRetailSuppliers) {
-				var hasAllFields = ColumnNameCheckOK (GridViewRawData, typeof (RetailSupplier));
+				ColumnNameCheckOK (GridViewRawData, typeof (RetailSupplier));
 				return;
 			}
 
 			if (TabsImport.SelectedTabPage == TabRetailItems) {
-				var hasAllFields = ColumnNameCheckOK (GridViewRawData, typeof (RetailItem));
+				ColumnNameCheckOK (GridViewRawData, typeof (RetailItem));
 				return;
 			}
 
 			if (TabsImport.SelectedTabPage == TabBookings) {
-				var hasAllFields = ColumnNameCheckOK (GridViewRawData, typeof (Booking));
+				ColumnNameCheckOK (GridViewRawData, typeof (Booking));
 				return;
 			}
 		}
