@@ -324,8 +324,7 @@ namespace WelraRix.App.Forms.Import
 			var commentsCol = view.Columns.Where (p => p.FieldName._SameTim ("comments")).FirstOrDefault ();
 			// Rows below _StartRow are never validated. These are the same rows that
 			// CustomDrawCell renders as header text.
-			for (int i = _StartRow; i < GridViewRawData.RowCount; i++) {
-				var rowHandle = i;
+			for (int rowHandle = _StartRow; rowHandle < GridViewRawData.RowCount; rowHandle++) {
 				var firstCellValue = GridViewRawData.GetRowCellValue (rowHandle, GridViewRawData.Columns [0])?.ToString ();
 				// Rows whose first cell is blank are skipped entirely and get no comment. The
 				// supplier, item and agent loops have no such check, so blank rows there are
@@ -354,8 +353,7 @@ namespace WelraRix.App.Forms.Import
 			// Large Xlsx - and "Comments" column
 			var view = this.GridViewRawData;
 			var commentsCol = view.Columns.Where (p => p.FieldName._SameTim ("comments")).FirstOrDefault ();
-			for (int i = _StartRow; i < GridViewRawData.RowCount; i++) {
-				var rowHandle = i;
+			for (int rowHandle = _StartRow; rowHandle < GridViewRawData.RowCount; rowHandle++) {
 				var firstCellValue = GridViewRawData.GetRowCellValue (rowHandle, GridViewRawData.Columns [0])?.ToString ();
 				if (firstCellValue._HasValue () == false)
 					continue;
@@ -387,8 +385,7 @@ namespace WelraRix.App.Forms.Import
 			// Large Xlsx - and "Comments" column
 			var view = this.GridViewRawData;
 			var commentsCol = view.Columns.Where (p => p.FieldName._SameTim ("comments")).FirstOrDefault ();
-			for (int i = _StartRow; i < GridViewRawData.RowCount; i++) {
-				var rowHandle = i;
+			for (int rowHandle = _StartRow; rowHandle < GridViewRawData.RowCount; rowHandle++) {
 
 				var data = new RetailItem ();
 				if (CleanDataGeneric (rowHandle, data)) {
@@ -411,8 +408,7 @@ namespace WelraRix.App.Forms.Import
 			// Large Xlsx - and "Comments" column
 			var view = this.GridViewRawData;
 			var commentsCol = view.Columns.Where (p => p.FieldName._SameTim ("comments")).FirstOrDefault ();
-			for (int i = _StartRow; i < GridViewRawData.RowCount; i++) {
-				var rowHandle = i;
+			for (int rowHandle = _StartRow; rowHandle < GridViewRawData.RowCount; rowHandle++) {
 				var data = new RetailSupplier ();
 				if (CleanDataGeneric (rowHandle, data)) {
 					// all parse correctly no match violations
@@ -434,8 +430,7 @@ namespace WelraRix.App.Forms.Import
 			// Large Xlsx - and "Comments" column
 			var view = this.GridViewRawData;
 			var commentsCol = view.Columns.Where (p => p.FieldName._SameTim ("comments")).FirstOrDefault ();
-			for (int i = _StartRow; i < GridViewRawData.RowCount; i++) {
-				var rowHandle = i;
+			for (int rowHandle = _StartRow; rowHandle < GridViewRawData.RowCount; rowHandle++) {
 				var data = new ContactAccount ();
 				if (CleanDataGeneric (rowHandle, data)) {
 					// all parse correctly no match violations
