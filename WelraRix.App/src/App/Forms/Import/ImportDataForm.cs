@@ -500,19 +500,19 @@ namespace WelraRix.App.Forms.Import
 						}
 						 prop.SetValue (targetObj, parseInt);
 					} else if (prop.PropertyType == typeof(decimal)) {
-						var parseInt = decimal.Parse (value);
+						var parseDecimal = decimal.Parse (value);
 						if (range != null) {
 							// The Range bounds are cast to int before comparing with the decimal,
 							// so a fractional bound loses its fraction. Unlike the int branch, an
 							// empty cell makes decimal.Parse throw and the row fails.
-							if (parseInt < (int)range.Minimum) {
-								throw new Exception (string.Format ("Value of field {0} is less than minimum of {1}. Parsed value:{2}", prop.Name, range.Minimum, parseInt));
+							if (parseDecimal < (int)range.Minimum) {
+								throw new Exception (string.Format ("Value of field {0} is less than minimum of {1}. Parsed value:{2}", prop.Name, range.Minimum, parseDecimal));
 							}
-							if (parseInt > (int)range.Maximum) {
-								throw new Exception (string.Format ("Value of field {0} is greater than minimum of {1}. Parsed value:{2}", prop.Name, range.Maximum, parseInt));
+							if (parseDecimal > (int)range.Maximum) {
+								throw new Exception (string.Format ("Value of field {0} is greater than minimum of {1}. Parsed value:{2}", prop.Name, range.Maximum, parseDecimal));
 							}
 						}
-						prop.SetValue (targetObj, parseInt);
+						prop.SetValue (targetObj, parseDecimal);
 					}
 					else if (prop.PropertyType == typeof (string)) {
 						if (required != null && value.Empty ()) {
