@@ -656,11 +656,11 @@ namespace WelraRix.App.Forms.Import
 			}
 			// className stays empty when there were no rows, and then no report is offered.
 			if (className.HasValue ()) {
-				ExportGridToCsv (gridView.GridControl, className);
+				ExportGridToXlsx (gridView.GridControl, className);
 			}
 		}
 
-		void ExportGridToCsv (DevExpress.XtraGrid.GridControl gridControl, string className)
+		void ExportGridToXlsx (DevExpress.XtraGrid.GridControl gridControl, string className)
 		{
 			// The grid is exported as displayed (WYSIWYG), including the Result column filled
 			// during the import.
