@@ -41,18 +41,18 @@ namespace WelraRix.App.Forms.Analysis
 
             List<View_OptionAnalysisRow> data = _legacyFormController.NxGetOptionAnalysisData(startDate, endDate);
 
-            List<DrateLorAnalysisDataWrapper> ajDataWrapper = new List<DrateLorAnalysisDataWrapper>();
+            List<DrateLorAnalysisDataWrapper> wrappedRows = new List<DrateLorAnalysisDataWrapper>();
 
             foreach (View_OptionAnalysisRow d in data)
             {
                 var i = new DrateLorAnalysisDataWrapper(d);
-                ajDataWrapper.Add(i);
+                wrappedRows.Add(i);
             }
 
             // Replacing the binding source's list, instead of adding to the old one, makes every
             // refresh show only rows for the current date range. The grid is bound to this source
             // in the designer, so the fields pick up the new rows by field name.
-            BsDrateLorDataWrapper.DataSource = ajDataWrapper;
+            BsDrateLorDataWrapper.DataSource = wrappedRows;
             grid.Refresh();
             Cursor = Cursors.Default;
         }
