@@ -45,8 +45,7 @@ namespace WelraRix.App.Forms.Analysis
 
             foreach (View_OptionAnalysisRow d in data)
             {
-                var i = new DrateLorAnalysisDataWrapper(d);
-                wrappedRows.Add(i);
+                wrappedRows.Add(new DrateLorAnalysisDataWrapper(d));
             }
 
             // Replacing the binding source's list, instead of adding to the old one, makes every
