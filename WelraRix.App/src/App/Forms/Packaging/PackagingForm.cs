@@ -222,7 +222,7 @@ namespace WelraRix.App.Forms.Packaging
             {
                 throw new Exception("Key supplied in request and key in saved model do not agree");
             }
-            int tally = await _PackageSetupAPI.Put_Config(_PackageConfig);
+            await _PackageSetupAPI.Put_Config(_PackageConfig);
 
         }
         
@@ -309,7 +309,7 @@ namespace WelraRix.App.Forms.Packaging
         async Task SavePricing(int fk_Package)
         {
             var options = BsPricing.DataSource as List<WelraRix.Server.Database.BusinessObjects.PackageSetupBO.PriceOption>;
-            int tally = await _PackageSetupAPI.Put_ProductPriceOptions(fk_Package, options);
+            await _PackageSetupAPI.Put_ProductPriceOptions(fk_Package, options);
         }
 
         /// <summary>
