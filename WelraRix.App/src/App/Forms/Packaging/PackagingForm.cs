@@ -143,23 +143,23 @@ namespace WelraRix.App.Forms.Packaging
             if (e.Column.FieldName != "RemoteCode")
 
                 return;
-            DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit riLookupRemoteCode = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit componentPricingLookup = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 
 
-            riLookupRemoteCode.Columns.Add(new LookUpColumnInfo("RemoteCode"));
-            riLookupRemoteCode.Columns.Add(new LookUpColumnInfo("RetailPrice"));
-            riLookupRemoteCode.NullText = "";
-            riLookupRemoteCode.DisplayMember = "RemoteCode";
-            riLookupRemoteCode.ValueMember = "RemoteCode";
-            riLookupRemoteCode.EditValueChanged += Lookup_EditValueChanged;
+            componentPricingLookup.Columns.Add(new LookUpColumnInfo("RemoteCode"));
+            componentPricingLookup.Columns.Add(new LookUpColumnInfo("RetailPrice"));
+            componentPricingLookup.NullText = "";
+            componentPricingLookup.DisplayMember = "RemoteCode";
+            componentPricingLookup.ValueMember = "RemoteCode";
+            componentPricingLookup.EditValueChanged += Lookup_EditValueChanged;
 
             int fk_packageComponent = (int)grid.GetRowCellValue(e.RowHandle, "Fk_PackageComponent");
             if (_DictComponentPricing.ContainsKey(fk_packageComponent))
             {
                 var products = _DictComponentPricing[fk_packageComponent];
-                riLookupRemoteCode.DataSource = products;
+                componentPricingLookup.DataSource = products;
 
-                e.RepositoryItem = riLookupRemoteCode;
+                e.RepositoryItem = componentPricingLookup;
             }
 
         }
@@ -188,11 +188,11 @@ namespace WelraRix.App.Forms.Packaging
         {
 
             DevExpress.XtraEditors.LookUpEdit lookup = sender as DevExpress.XtraEditors.LookUpEdit;
-            ProductOption dr = lookup.GetSelectedDataRow() as ProductOption;
+            ProductOption productOption = lookup.GetSelectedDataRow() as ProductOption;
             var option = BsPricing.Current as PriceOption;
-            if (dr != null && option != null)
+            if (productOption != null && option != null)
             {
-                option.BasePrice = dr.BasePrice;
+                option.BasePrice = productOption.BasePrice;
                 BsPricing.ResetBindings(false);
 
             }
