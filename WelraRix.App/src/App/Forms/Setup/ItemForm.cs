@@ -106,10 +106,10 @@ namespace WelraRix.App.Forms.Setup
         {
             ChangesMade = true;
             //flag DB as changed, in cache, by making a copy inside Original()
-            var newValue = sender as RetailItem;
-            if (newValue._Original == null && newValue.PrimaryKey > 0)
+            var item = sender as RetailItem;
+            if (item._Original == null && item.PrimaryKey > 0)
             {
-                newValue._Original = newValue._Clone();
+                item._Original = item._Clone();
             }
         }
 
