@@ -191,7 +191,6 @@ namespace WelraRix.App.Forms.Setup
 
         private void gridView1_CellValueChanging(object sender, CellValueChangedEventArgs e)
         {
-            var handle = e.RowHandle;
         }
 
         /// <summary>
