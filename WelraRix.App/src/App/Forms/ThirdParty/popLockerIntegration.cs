@@ -83,7 +83,7 @@ namespace WelraRix.App.Forms.ThirdParty
         {
             // Enter acts on the binding source's current row, the same group a click on its Select
             // link would pick.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 var lockerInfo = this.BsLockers.Current as GroupInfo;
                 if (lockerInfo != null)
