@@ -85,10 +85,10 @@ namespace WelraRix.App.Forms.ThirdParty
             // link would pick.
             if (e.KeyChar == (char)Keys.Enter)
             {
-                var lockerInfo = this.BsLockers.Current as GroupInfo;
-                if (lockerInfo != null)
+                var groupInfo = this.BsLockers.Current as GroupInfo;
+                if (groupInfo != null)
                 {
-                    await this.DoLockerGroupSelection(lockerInfo);
+                    await this.DoLockerGroupSelection(groupInfo);
                 }
             }
         }
