@@ -86,13 +86,12 @@ namespace WelraRix.App.Forms
 
         public void RecordAppUsage(string area, string component, decimal seconds)
         {
-            AppUsageItem appusage = new AppUsageItem()
+            AppUsage.Add(new AppUsageItem()
             {
                 Area = area,
                 Component = component,
                 Seconds = seconds
-            };
-            AppUsage.Add(appusage);
+            });
         }
 
         public void ResetAppUsage()
