@@ -500,12 +500,12 @@ namespace WelraRix.App.Forms.Stock
         /// <returns></returns>
         private async Task<int?> GetItemStockAtLocation(int fk_Location, int pluCode)
         {
-            List<StockItem> fromStock = await _StockAPI.Get_StockForLocation(fk_Location);
+            List<StockItem> stockAtLocation = await _StockAPI.Get_StockForLocation(fk_Location);
 
 
             // FirstOrDefault gives null when there is no match, so the result is null rather than
             // 0.
-            return fromStock.Where(p => p.PluCode == pluCode)
+            return stockAtLocation.Where(p => p.PluCode == pluCode)
                                   .FirstOrDefault()
                                   ?.UnitsAtLocation;
 
