@@ -790,8 +790,8 @@ namespace WelraRix.App.Forms.Stock
                         line.UnitsOriginalTo = to.FirstOrDefault(p => p.Fk_RetailItem == line.Fk_RetailItem)?.UnitsAtLocation;
                     }
                     bsTransferItems.ResetBindings(false);
-                    var short_ = transfer.Items.Where(p => p.Units > (p.UnitsOriginalFrom ?? 0)).Select(p => p.ItemName).ToList();
-                    NxDialogExtra.Info(this, short_.Any() ? "Not enough stock at the 'From' location for: " + string.Join(", ", short_) : "There is stock for every line.", "Check stock");
+                    var shortItemNames = transfer.Items.Where(p => p.Units > (p.UnitsOriginalFrom ?? 0)).Select(p => p.ItemName).ToList();
+                    NxDialogExtra.Info(this, shortItemNames.Any() ? "Not enough stock at the 'From' location for: " + string.Join(", ", shortItemNames) : "There is stock for every line.", "Check stock");
                     break;
             }
         }
@@ -814,8 +814,8 @@ namespace WelraRix.App.Forms.Stock
                     break;
                 case eCreditFunctionsMenu.cmCheckStock:
                     var stock = await _StockAPI.Get_StockForLocation(credit.Fk_Location);
-                    var short_ = credit.Items.Where(p => p.UnitsDelivered > (stock.FirstOrDefault(s => s.Fk_RetailItem == p.Fk_RetailItem)?.UnitsAtLocation ?? 0)).Select(p => p.ItemName).ToList();
-                    NxDialogExtra.Info(this, short_.Any() ? "Not enough stock to return: " + string.Join(", ", short_) : "There is stock for every line.", "Check stock");
+                    var shortItemNames = credit.Items.Where(p => p.UnitsDelivered > (stock.FirstOrDefault(s => s.Fk_RetailItem == p.Fk_RetailItem)?.UnitsAtLocation ?? 0)).Select(p => p.ItemName).ToList();
+                    NxDialogExtra.Info(this, shortItemNames.Any() ? "Not enough stock to return: " + string.Join(", ", shortItemNames) : "There is stock for every line.", "Check stock");
                     break;
             }
         }
