@@ -556,9 +556,9 @@ namespace WelraRix.App.Forms.Itinerary
             var booking = BsBooking.DataSource as Booking;
             if (booking == null || booking.Fk_TourBooking == 0)
                 return;
-            var pos = new PosForm.Poke_Bookings();
-            pos.PK_TourBookings.Add(booking.Fk_TourBooking);
-            App.Forms.PokeForm(this, eNxForms.NxPos, pos, null, true, true);
+            var poke = new PosForm.Poke_Bookings();
+            poke.PK_TourBookings.Add(booking.Fk_TourBooking);
+            App.Forms.PokeForm(this, eNxForms.NxPos, poke, null, true, true);
         }
 
         private async void BtnPackageToPOS_Click(object sender, EventArgs e)
