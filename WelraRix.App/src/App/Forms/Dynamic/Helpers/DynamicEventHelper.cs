@@ -126,7 +126,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 			DataTable dt = _BindingSource.DataSource as DataTable;
 			if (dt != null)
 			{
-				CheckRowStatus((DataTable)dt);
+				CheckRowStatus(dt);
 				// The view is narrowed to pending rows only so that its Count reports unsaved
 				// changes; the filter is left in place afterwards. The position goes to the first
 				// row first, as in DoSave.
