@@ -309,12 +309,12 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 			RegisterControl(formControls, "SaveButton", new System.EventHandler(SaveButton_Click));
 			RegisterControl(formControls, "AddButton", new System.EventHandler(AddButton_Click));
 			RegisterControl(formControls, "RefreshButton", new System.EventHandler(RefreshButton_Click));
-			if (formControls.Where(p=>p.Name._SameTim("ActiveCheckBox")||p.Name._SameTim("chkActive")).FirstOrDefault() is CheckEdit show_inactive)
+			if (formControls.Where(p=>p.Name._SameTim("ActiveCheckBox")||p.Name._SameTim("chkActive")).FirstOrDefault() is CheckEdit chkActiveOnly)
 			{
 				// The box starts checked before the handler is attached, so the initial set does
 				// not trigger a reload.
-				show_inactive.Checked = true;
-				show_inactive.EditValueChanged += ChkActive_EditValueChanged;
+				chkActiveOnly.Checked = true;
+				chkActiveOnly.EditValueChanged += ChkActive_EditValueChanged;
 			}
 			_ParentForm.FormClosing += _ParentForm_FormClosing;
 		}
