@@ -255,17 +255,17 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 
 		public void AddButton_Click(object sender, EventArgs e)
 		{
-			// Returns true if shows a NewRecordForm as a Dialogue
+			// Returns true if the NewRecordForm added a row
 			if (AddRecord(_BindingSource, _DynamicFormModel))
 				NewRecordAdded?.Invoke(this, EventArgs.Empty);
 		}
 
 		public bool AddRecord(BindingSource bs, DynamicFormModel dfm)
 		{
-			var showAsDialogue = false;
+			var rowAdded = false;
 			DataTable dt = bs.DataSource as DataTable;
 			if (dt == null)
-				return showAsDialogue;
+				return rowAdded;
 
 			using (var frm = new NewRecordForm())
 			{
@@ -275,12 +275,12 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 					// The new row's table index is used as the binding position, which assumes the
 					// view order matches the table order.
 					bs.Position = dt.Rows.IndexOf(frm.NewRow);
-					showAsDialogue = true;
+					rowAdded = true;
 				}
 				bs.ResetCurrentItem();
 				ScrollGrid();
 			}
-			return showAsDialogue;
+			return rowAdded;
 		}
 
 		private void ScrollGrid()
