@@ -320,7 +320,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 		}
 
 		private void RegisterControl(List<Control> formControls, string name, EventHandler evnt)
-		{ if (formControls.Where(p => p.Name._SameTim(name)).FirstOrDefault() is SimpleButton h) h.Click += evnt; }
+		{ if (formControls.Where(p => p.Name._SameTim(name)).FirstOrDefault() is SimpleButton button) button.Click += evnt; }
 
 		public void ConfigureGridMasterDetail(GridControl grid)
 		{
