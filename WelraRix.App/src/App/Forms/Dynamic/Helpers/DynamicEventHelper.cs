@@ -396,8 +396,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 			{
 				if (dt.Columns.Contains(fld.FieldName))
 				{
-					var val = source[fld.FieldName];
-					destination[fld.FieldName] = val;
+					destination[fld.FieldName] = source[fld.FieldName];
 				}
 			}
 		}
