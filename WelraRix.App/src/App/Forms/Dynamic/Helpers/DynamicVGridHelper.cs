@@ -381,8 +381,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers {
                     // text, so a row whose editor was never created is passed over.
                     if (row.Properties.RowEdit is RepositoryItemLookUpEdit && fieldDef.Editor._Same("list-enum", true)) {
                         var url = $"{objectName}/enumFor/{fieldDef.FieldName}?variant={variant}";
-                        var listFk = await API.Get_List(url);
-                        var src = listFk;
+                        var src = await API.Get_List(url);
                         var listCombo = (RepositoryItemLookUpEdit)row.Properties.RowEdit;
                         listCombo.DataSource = src;
                         // Key is the value stored in the field, and Value is the text the user
@@ -402,8 +401,7 @@ namespace WelraRix.App.Forms.Dynamic.Helpers {
                             listCombo.Columns.Add(new LookUpColumnInfo("Data2"));
                         }
                     } else if (row.Properties.RowEdit is RepositoryItemLookUpEdit && fieldDef.Editor._Same("list-fk", true)) {
-                        var listFk = await API.Get_ListFk(fieldDef.FieldName, objectName, variant);
-                        var src = listFk;
+                        var src = await API.Get_ListFk(fieldDef.FieldName, objectName, variant);
                         var listCombo = (RepositoryItemLookUpEdit)row.Properties.RowEdit;
                         listCombo.DataSource = src;
                         listCombo.ValueMember = "Key";
