@@ -97,8 +97,8 @@ namespace WelraRix.App.Forms.Dynamic.Helpers {
         /// </summary>
         internal static RepositoryItem CreateEditor(DynamicFormModel.FieldDef fld) {
             // Create a new editor for this particular property field
-            var tp = (fld.Editor ?? "").ToLower();
-            switch (tp) {
+            var editorType = (fld.Editor ?? "").ToLower();
+            switch (editorType) {
                 case "chk":
                     return new RepositoryItemCheckEdit() {
                         AutoHeight = false,
@@ -117,8 +117,8 @@ namespace WelraRix.App.Forms.Dynamic.Helpers {
                     return new RepositoryItemLookUpEdit() {
                         AutoHeight = false,
                         Name = "vgrid" + fld.FieldName,
-                        NullText = tp = "",
-                        NullValuePrompt = tp,
+                        NullText = editorType = "",
+                        NullValuePrompt = editorType,
                         AllowMouseWheel = false,
                         AllowNullInput = fld.AllowDbNull ? DefaultBoolean.True : DefaultBoolean.False,
                     };
@@ -136,8 +136,8 @@ namespace WelraRix.App.Forms.Dynamic.Helpers {
                     return new RepositoryItemCheckedComboBoxEdit() {
                         AutoHeight = false,
                         Name = "vgrid" + fld.FieldName,
-                        NullText = tp = "",
-                        NullValuePrompt = tp,
+                        NullText = editorType = "",
+                        NullValuePrompt = editorType,
                     };
 
                 case "date":
