@@ -144,14 +144,14 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
                     // This uses Caption rather than fieldCaption, but the StartsWith check above
                     // already guarantees Caption is not null here.
                     var subString = fieldDef.Caption.TrimStart('-');
-                    var lastPart = subString.TextBefore("-");
+                    var dividerText = subString.TextBefore("-");
                     fieldCaption = subString.TextAfter("-");
 
                     LabelControl divider = new LabelControl();
                     divider.AutoSizeMode = LabelAutoSizeMode.Vertical;
                     divider.Font = new Font(divider.Font, FontStyle.Bold);
                     divider.Name = $"label_{fieldDef.FieldName}";
-                    divider.Text = lastPart;
+                    divider.Text = dividerText;
                     divider.LineVisible = true;
                     divider.LineLocation = LineLocation.Bottom;
                     layoutParent.Controls.Add(divider);
