@@ -411,15 +411,15 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
         {
             if (ctrl is BaseEdit)
             {
-                var ctrl2 = ctrl as BaseEdit;
+                var baseEdit = ctrl as BaseEdit;
                 
-                ctrl2.ToolTip = fieldDef.Description;
-                ctrl2.ToolTipTitle = fieldDef.Caption;
-                ctrl2.ToolTipIconType = ToolTipIconType.Question;
-                ctrl2.StyleController = layoutParent;
+                baseEdit.ToolTip = fieldDef.Description;
+                baseEdit.ToolTipTitle = fieldDef.Caption;
+                baseEdit.ToolTipIconType = ToolTipIconType.Question;
+                baseEdit.StyleController = layoutParent;
 
                 // always set the field def as the tag
-                ctrl2.Tag = fieldDef;
+                baseEdit.Tag = fieldDef;
             }
 
             LayoutControlItem layoutItem = new LayoutControlItem();
