@@ -519,8 +519,8 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 
             if (ctrl is LookUpEdit && fieldDef.Editor._Same("list-enum", true))
             {
-                var kvpListData = $"{objectName}/enumFor/{fieldDef.FieldName}?variant={variant}";
-                List<ListItemModel> kvpList = await API.Get_List(kvpListData);
+                var url = $"{objectName}/enumFor/{fieldDef.FieldName}?variant={variant}";
+                List<ListItemModel> kvpList = await API.Get_List(url);
 
                 // add the data source
                 LookUpEdit listBox = ctrl as LookUpEdit;
@@ -565,8 +565,8 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
             {
                 // look up value list
                 var listName = fieldDef.FieldName.ToLower();
-                var kvpListData = $"{objectName}/listFor/{listName}?variant={variant}";
-                List<ListItemModel> kvpList = await API.Get_List(kvpListData);
+                var url = $"{objectName}/listFor/{listName}?variant={variant}";
+                List<ListItemModel> kvpList = await API.Get_List(url);
 
                 // add the data source
                 LookUpEdit listBox = ctrl as LookUpEdit;
@@ -586,8 +586,8 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
             {
                 // look up value list
                 DevExpress.XtraEditors.LookUpEdit listBox = ctrl as DevExpress.XtraEditors.LookUpEdit;
-                var kvpListData = $"{objectName}/ArrayFor/{fieldDef.FieldName}?variant={variant}";
-                List<string> kvpList = await API.Get_Array(kvpListData);
+                var url = $"{objectName}/ArrayFor/{fieldDef.FieldName}?variant={variant}";
+                List<string> kvpList = await API.Get_Array(url);
                 listBox.Properties.DataSource = kvpList;
             }
             else if (ctrl is ComboBoxEdit && fieldDef.Editor._Same("list-self", true))
