@@ -456,10 +456,10 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
         {
             TextEdit te = sender as TextEdit;
             // A "+" in the entered text is kept by adding " +" back after the duration is
-            // reformatted. The variable name does not match the character it checks for.
-            bool isNegative = te.Text.Contains("+");
+            // reformatted.
+            bool hasPlus = te.Text.Contains("+");
             var duration = te.Text.ParseDuration();
-            te.EditValue = duration.Format() + (isNegative ? " +" : "");
+            te.EditValue = duration.Format() + (hasPlus ? " +" : "");
         }
 
         private static void Timespan_Validating(object sender, CancelEventArgs e)
