@@ -302,24 +302,24 @@ namespace WelraRix.App.Forms.Dynamic
                 table.Columns.Add(dc);
             }
 
-            List<DateTime> TourbookingStatus = null;
+            List<DateTime> slotTimes = null;
             // Condensed view lists only slot times that hold at least one booking; otherwise every
             // slot returned for the service appears, empty ones included.
             if (ChkCondensedView.Checked)
             {
-                TourbookingStatus = (from tb in bookingServiceData
+                slotTimes = (from tb in bookingServiceData
                                      where tb.Fk_TourBooking > 0
                                      select tb.ServiceDateTime).Distinct().ToList();
             }
             else
             {
-                TourbookingStatus = (from tb in bookingServiceData
+                slotTimes = (from tb in bookingServiceData
                                      select tb.ServiceDateTime).Distinct().ToList();
             }
             // Rows are added in time order, because the keys are sorted as DateTime values before
             // being formatted as text.
-            TourbookingStatus.Sort();
-            foreach (var n in TourbookingStatus)
+            slotTimes.Sort();
+            foreach (var n in slotTimes)
             {
                 var dr = table.Rows.Add();
                 dr["TimeSlot"] = n.ToString("H:mm");
