@@ -170,12 +170,12 @@ namespace WelraRix.App.Forms.Dynamic
                     // and blank cells get none.
                     if (int.TryParse(view.GetRowCellDisplayText(gridHit.RowHandle, gridHit.Column), out int tourbookingID))
                     {
-                        var o = _bookingServices.Where(p => p.Fk_TourBooking == tourbookingID).FirstOrDefault();
+                        var bookingService = _bookingServices.Where(p => p.Fk_TourBooking == tourbookingID).FirstOrDefault();
 
                         // The key is built from the row and column, so the tooltip changes as the
                         // mouse moves between cells.
                         string hintKey = $"{gridHit.RowHandle} - {gridHit.Column}";
-                        string hint = String.Format("{0} - {1}", o.BookName, o.ProductName);
+                        string hint = String.Format("{0} - {1}", bookingService.BookName, bookingService.ProductName);
                         e.Info = new ToolTipControlInfo(hintKey, hint);
                     }
                 }
