@@ -255,10 +255,10 @@ namespace WelraRix.App.Forms.Dynamic
         }
         private void OnRowSearchComplete(object rh)
         {
-            int val = (int)rh;
-            if (gridViewServiceAvail.IsValidRowHandle(val))
+            int rowHandle = (int)rh;
+            if (gridViewServiceAvail.IsValidRowHandle(rowHandle))
             {
-                FocusRow(gridViewServiceAvail, val);
+                FocusRow(gridViewServiceAvail, rowHandle);
             }
 
         }
