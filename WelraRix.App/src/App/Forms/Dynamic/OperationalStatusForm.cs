@@ -343,26 +343,26 @@ namespace WelraRix.App.Forms.Dynamic
                     int placeCount = 1;
                     // Bookings are ordered by ID, so a slot's seats always fill in the same order
                     // between refreshes.
-                    foreach (var m in (from tb in n
+                    foreach (var booking in (from tb in n
                                        orderby tb.Fk_TourBooking
                                        select tb).ToList())
                     {
-                        for (int paxNo = 1; paxNo <= m.BookPlaces; paxNo++)
+                        for (int paxNo = 1; paxNo <= booking.BookPlaces; paxNo++)
                         {
                             // Each place takes the next column. Example: booking 501 with 2 places
                             // and booking 507 with 3 fill seats 1–2 and 3–5.
                             var dataColumn = table.Columns[placeCount];
-                            row[dataColumn] = m.Fk_TourBooking;
+                            row[dataColumn] = booking.Fk_TourBooking;
                             placeCount += 1;
                             // Check-in is counted per place, and only for bookings whose status
                             // equals BookStatusChecked.
-                            if (m.BookStatusE == BookStatusChecked)
+                            if (booking.BookStatusE == BookStatusChecked)
                                 checkedInPax += 1;
                         }
 
                         // The total counts every booked place in a row that was found, whatever
                         // its status; LblPax then shows, for example, "3 of 5 checked in".
-                        totalPax += m.BookPlaces ?? 0;
+                        totalPax += booking.BookPlaces ?? 0;
                     }
                 }
             }
