@@ -319,21 +319,21 @@ namespace WelraRix.App.Forms.Dynamic
             // Rows are added in time order, because the keys are sorted as DateTime values before
             // being formatted as text.
             slotTimes.Sort();
-            foreach (var n in slotTimes)
+            foreach (var slotTime in slotTimes)
             {
                 var dr = table.Rows.Add();
-                dr["TimeSlot"] = n.ToString("H:mm");
+                dr["TimeSlot"] = slotTime.ToString("H:mm");
             }
 
             // for all tours 
             // main tour group loop stores data values 
             var totalPax = 0;
             var checkedInPax = 0;
-            foreach (var n in from tb in bookingServiceData
+            foreach (var slotBookings in from tb in bookingServiceData
                               where tb.Fk_TourBooking > 0
                               group tb by tb.ServiceDateTime)
             {
-                var findRow = n.Key.ToString("H:mm");
+                var findRow = slotBookings.Key.ToString("H:mm");
                 // Matches on the "H:mm" text, so two service times with the same hour and minute
                 // share the first matching row.
                 var row = table.Select($"TimeSlot = '{findRow}'").FirstOrDefault();
@@ -343,7 +343,7 @@ namespace WelraRix.App.Forms.Dynamic
                     int placeCount = 1;
                     // Bookings are ordered by ID, so a slot's seats always fill in the same order
                     // between refreshes.
-                    foreach (var booking in (from tb in n
+                    foreach (var booking in (from tb in slotBookings
                                        orderby tb.Fk_TourBooking
                                        select tb).ToList())
                     {
