@@ -395,8 +395,8 @@ namespace WelraRix.App.Forms.Dynamic
 
 						string url = $"{controller}/listFor/{groupCode}?variant={variant}";
 
-						List<ListItemModel> l = await this._DynamicFormAPI.Get_List(url).ConfigureAwait(true);
-						riLookup.DataSource = l;
+						List<ListItemModel> listItems = await this._DynamicFormAPI.Get_List(url).ConfigureAwait(true);
+						riLookup.DataSource = listItems;
 						riLookup.ValueMember = "Value";
 						riLookup.DisplayMember = "Value";
 						riLookup.ShowHeader = false;
