@@ -92,7 +92,7 @@ namespace WelraRix.App.Forms.Dynamic
         /// and an exception from PrepareForm is raised on the UI thread rather than returned to a
         /// caller.
         /// </summary>
-        async void RetailItemForm_Load(Object sender, EventArgs e)
+        async void MembershipForm_Load(Object sender, EventArgs e)
         {
             await PrepareForm();
         }
@@ -503,7 +503,7 @@ namespace WelraRix.App.Forms.Dynamic
             Name = "MembershipForm";
             Padding = new Padding(6, 6, 6, 6);
             Text = "Memberships";
-            Load += new EventHandler(RetailItemForm_Load);
+            Load += new EventHandler(MembershipForm_Load);
             ((System.ComponentModel.ISupportInitialize)(layoutParent)).EndInit();
             layoutParent.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(HeaderPicture)).EndInit();
