@@ -1281,7 +1281,7 @@ namespace WelraRix.App.Forms.Dynamic
         {
             this.InitializeComponent();
 
-            (this.TabGroup as DevExpress.XtraLayout.TabbedControlGroup).SelectedTabPage = this.TabPackage;
+            this.TabGroup.SelectedTabPage = this.TabPackage;
             this.GridPackages.Stylise();
             this.GridComponents.Stylise();
             // The option and pricing grids are stylised with true and the other two without it.
