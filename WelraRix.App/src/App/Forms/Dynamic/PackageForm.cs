@@ -1492,11 +1492,11 @@ namespace WelraRix.App.Forms.Dynamic
         {
             // GetSelectedDataRow returns the ProductOption from the per-row list, so both rows
             // must be present before copying the price.
-            var newRow = (sender as DevExpress.XtraEditors.LookUpEdit).GetSelectedDataRow() as ProductOption;
-            var oldRow = this.BsPricing.Current as PackageOption;
-            if (newRow != null && oldRow != null)
+            var selectedOption = (sender as DevExpress.XtraEditors.LookUpEdit).GetSelectedDataRow() as ProductOption;
+            var currentOption = this.BsPricing.Current as PackageOption;
+            if (selectedOption != null && currentOption != null)
             {
-                oldRow.RetailPrice = newRow.RetailPrice;
+                currentOption.RetailPrice = selectedOption.RetailPrice;
                 // ResetBindings(false) repaints values only; the list structure is unchanged, so
                 // the grid keeps its rows and focus.
                 this.BsPricing.ResetBindings(false);
