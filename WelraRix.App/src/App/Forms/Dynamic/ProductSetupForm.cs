@@ -293,8 +293,6 @@ namespace WelraRix.App.Forms.Dynamic {
                     gridCol.DisplayFormat.FormatString = "c2";
                     gridCol.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 
-                    var codes = data.Select(p => p.ProdCompCode).Distinct().ToList();
-
                     foreach (GridColumn col in gridPriceOptionView.Columns) {
                         if (col.FieldName._Same("OptionCode") || col.FieldName._Same("Total")) {
                             col.AppearanceCell.BackColor = System.Drawing.Color.WhiteSmoke;
