@@ -58,7 +58,6 @@ namespace WelraRix.App.Forms.Dynamic {
         /// the initial population does not start extra refreshes.
         /// </summary>
         private async Task PrepareForm() {
-            _ = _DynamicFormModel;
             _DynamicFormModel = await _DynamicFormAPI.Get_TableLayout(DynamicFormAPI.TableNames.ProductComponent);
             await DynamicGridHelper.FormatGrid(grid, _DynamicFormModel);
             DynamicPanelHelper.FormatPanel(layoutParent, ScrollingDetailPanel, _DynamicFormModel, this);
