@@ -38,7 +38,7 @@ namespace WelraRix.App.Forms.Dynamic {
         private DynamicEventHelper _DynamicEventHelper;
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider _ErrorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
         private BindingSource _BindingSource1 = new BindingSource();
-        private int _ProductID, _PriceSeasonID, _SelectedContract, _CurrentProdCompID;
+        private int _ProductID, _PriceSeasonID, _SelectedContact, _CurrentProdCompID;
         private string _CustomPriceGroup;
 
         public ProductSetupForm() {
@@ -212,13 +212,13 @@ namespace WelraRix.App.Forms.Dynamic {
         /// changes; moving between products of the same contact keeps the chosen season.
         /// </summary>
         private async Task RefreshPriceSeason(int fk_Contact) {
-            if (fk_Contact != _SelectedContract) {
+            if (fk_Contact != _SelectedContact) {
                 var seasonList = await _OperatorSetupAPI.Get_PriceSeasons(fk_Contact);
                 lstPriceSeason._SetLookup(seasonList, nameof(WelraRix.Server.Database.BusinessObjects.OperatorSetupBO.PriceSeason.Fk_PriceSeason), nameof(WelraRix.Server.Database.BusinessObjects.OperatorSetupBO.PriceSeason.SeasonStart));
                 // Defaults to the current season: the last in list order that started on or before
                 // today; with no such season the selection is null and the pivot stays unloaded.
                 lstPriceSeason.EditValue = seasonList.Where(p => p.StartDateTime<= DateTime.Today).LastOrDefault()?.Fk_PriceSeason;
-                _SelectedContract = fk_Contact;
+                _SelectedContact = fk_Contact;
             }
         }
         #endregion
