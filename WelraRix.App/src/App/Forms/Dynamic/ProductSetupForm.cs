@@ -504,7 +504,6 @@ namespace WelraRix.App.Forms.Dynamic {
             // Builds one confirmation line per option, for example "OPT1      (P1 $10.00 =>
             // $12.00, P2 $8.00 => $9.50)".
             foreach (var group in toSave.GroupBy(p => p.OptionCode)) {
-                string key = group.Key;
                 var priceChanges = group.Select(p => $"{p.PriceCode} {p.OldSellPrice:$0.00} => {p.UnitSellInc:$0.00}").ToList();
                 string line = priceChanges._Join(", ");
                 alertMsg = alertMsg._AppendNewLine($"{group.Key}      ({line})");
