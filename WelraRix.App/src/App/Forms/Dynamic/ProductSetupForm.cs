@@ -558,7 +558,7 @@ namespace WelraRix.App.Forms.Dynamic {
 
             var prodAccPriceCodes = bsPriceGroups.DataSource as List<PriceGroup>;
 
-            int actionResult = await _OperatorSetupAPI.Put_ProductAccountPriceCode(prodCompID, prodAccPriceCodes);
+            await _OperatorSetupAPI.Put_ProductAccountPriceCode(prodCompID, prodAccPriceCodes);
         }
         #endregion
 
