@@ -675,7 +675,7 @@ namespace WelraRix.App.Forms.Dynamic {
                     // product only.
                     item.Caption = $"Copy pricing for selected product - {selectedProduct.Name}";
                 }
-                ((DevExpress.Utils.Menu.DXSubMenuItem)t).Items.Add(item);
+                t.Items.Add(item);
             }
 
             this.btnFunctions.DropDownControl = t;
