@@ -666,7 +666,7 @@ namespace WelraRix.App.Forms.Dynamic {
         /// the product selected at that moment.
         /// </summary>
         private void btnFunctions_ArrowButtonClick(object sender, EventArgs e) {
-            DevExpress.Utils.Menu.DXPopupMenu t = new DevExpress.Utils.Menu.DXPopupMenu();
+            DevExpress.Utils.Menu.DXPopupMenu functionsMenu = new DevExpress.Utils.Menu.DXPopupMenu();
             var selectedProduct = GetSelectedNode(treeProducts)?.Tag as Product;
             foreach (var outerItem in EnumEx.ToDictionary<eFunctionsMenu>()) {
                 DevExpress.Utils.Menu.DXMenuItem item = new DevExpress.Utils.Menu.DXMenuItem(outerItem.Value, FunctionsMenu_Click) { Tag = outerItem.Key };
@@ -675,10 +675,10 @@ namespace WelraRix.App.Forms.Dynamic {
                     // product only.
                     item.Caption = $"Copy pricing for selected product - {selectedProduct.Name}";
                 }
-                t.Items.Add(item);
+                functionsMenu.Items.Add(item);
             }
 
-            this.btnFunctions.DropDownControl = t;
+            this.btnFunctions.DropDownControl = functionsMenu;
         }
         private async void FunctionsMenu_Click(object sender, EventArgs e) {
             switch ((eFunctionsMenu)((DevExpress.Utils.Menu.DXMenuItem)sender).Tag) {
