@@ -711,9 +711,9 @@ namespace WelraRix.App.Forms.Dynamic {
             GridView view = (GridView)sender;
             if (e.MenuType == DevExpress.XtraGrid.Views.Grid.GridMenuType.Row) {
                 if (e.HitInfo.RowHandle >= 0) {
-                    var r = view.GetRow(e.HitInfo.RowHandle) as PriceGroup;
+                    var priceGroup = view.GetRow(e.HitInfo.RowHandle) as PriceGroup;
                     e.Menu.Items.Clear();
-                    e.Menu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("Delete this row", PriceGroupMenu_Click) { Tag = r.Fk_ProdAccPriceCode });
+                    e.Menu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("Delete this row", PriceGroupMenu_Click) { Tag = priceGroup.Fk_ProdAccPriceCode });
                 }
             }
         }
