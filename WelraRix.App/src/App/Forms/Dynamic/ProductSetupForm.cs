@@ -722,8 +722,8 @@ namespace WelraRix.App.Forms.Dynamic {
         /// Save; the grid is then reloaded for the current component.
         /// </summary>
         private async void PriceGroupMenu_Click(object sender, EventArgs e) {
-            var productAccountNumber = (int)((DevExpress.Utils.Menu.DXMenuItem)sender).Tag;
-            await _OperatorSetupAPI.Delete_ProductAccPrice(productAccountNumber);
+            var fk_ProdAccPriceCode = (int)((DevExpress.Utils.Menu.DXMenuItem)sender).Tag;
+            await _OperatorSetupAPI.Delete_ProductAccPrice(fk_ProdAccPriceCode);
             await RefreshPriceGroups(_CurrentProdCompID);
         }
 
