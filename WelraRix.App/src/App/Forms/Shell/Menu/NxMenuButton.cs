@@ -117,7 +117,7 @@ namespace WelraRix.App.Forms.Shell.Menu
                 _available = value;
                 if (_barButtonItem != null)
                 {
-                    HideButton(value);
+                    ShowHideButton(value);
                 }
             }
         }
@@ -183,7 +183,7 @@ namespace WelraRix.App.Forms.Shell.Menu
         #endregion "Public Methods"
 
         #region "Private Methods"
-        private void HideButton(bool available)
+        private void ShowHideButton(bool available)
         {
             if (available)
             {
