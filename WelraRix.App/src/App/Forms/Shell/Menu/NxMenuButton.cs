@@ -292,11 +292,11 @@ namespace WelraRix.App.Forms.Shell.Menu
                     throw new ArgumentException(string.Format("The key ({0}) is not a valid format.", key));
             }
 
-            ibisProgModule = KeyItems[0].ToString();
-            ibisProgCode = KeyItems[1].ToString();
+            ibisProgModule = KeyItems[0];
+            ibisProgCode = KeyItems[1];
             if (KeyItems.Count() == 3)
             {
-                ibisMenuData = KeyItems[2].ToString();
+                ibisMenuData = KeyItems[2];
             }
             else
             {
