@@ -195,7 +195,7 @@ namespace WelraRix.App.Forms.Shell
 
         private ToolStripMenuItem CreateMenuItem(NxMenuButton nxMenuButton, string caption, Image image, string explanation)
         {
-            var menuItem = new ToolStripMenuItem(caption, image, (s, e) => nxMenuButton.BarButtonItem.PerformClick())
+            return new ToolStripMenuItem(caption, image, (s, e) => nxMenuButton.BarButtonItem.PerformClick())
             {
                 Tag = nxMenuButton,
                 Name = nxMenuButton.Key,
@@ -203,7 +203,6 @@ namespace WelraRix.App.Forms.Shell
                 ShortcutKeyDisplayString = nxMenuButton.HotKey,
                 Available = nxMenuButton.Available
             };
-            return menuItem;
         }
 
         private static ToolStripMenuItem GetSubMenu(ToolStripItemCollection items, string caption, int insertAt)
