@@ -114,8 +114,8 @@ namespace WelraRix.App.Forms.Shell
 
         private void GridViewEmail_RowStyle(object? sender, RowStyleEventArgs e)
         {
-            var gr = (sender as DevExpress.XtraGrid.Views.Grid.GridView);
-            var row = gr?.GetRow(e.RowHandle) as EmailMessageBO.CommunicationDetail;
+            var view = (sender as DevExpress.XtraGrid.Views.Grid.GridView);
+            var row = view?.GetRow(e.RowHandle) as EmailMessageBO.CommunicationDetail;
             if (row != null)
             {
                 switch (row.MessageStatus)
@@ -143,8 +143,8 @@ namespace WelraRix.App.Forms.Shell
 
         private void GridViewSMSMessage_RowStyle(object? sender, RowStyleEventArgs e)
         {
-            var gr = (sender as DevExpress.XtraGrid.Views.Grid.GridView);
-            var row = gr?.GetRow(e.RowHandle) as TextMessageBO.CommunicationDetail;
+            var view = (sender as DevExpress.XtraGrid.Views.Grid.GridView);
+            var row = view?.GetRow(e.RowHandle) as TextMessageBO.CommunicationDetail;
             if (row != null)
             {
                 switch (row.TextMessageStatus)
