@@ -859,8 +859,7 @@ namespace WelraRix.App.Forms.Shell
                 // recovery. Each pass shows the migration form before trying again.
                 while (allowRetry == true)
                 {
-                    var authUserResult = await client.Put_Validate(validateRequest);
-                    authUser = authUserResult;
+                    authUser = await client.Put_Validate(validateRequest);
                     if (authUser.Fk_SysUser == 0 && authUser.AllowTryRecover == true)
                     {
                         HourGlass.Enabled = false;
