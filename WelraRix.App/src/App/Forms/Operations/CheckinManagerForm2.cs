@@ -227,10 +227,10 @@ namespace WelraRix.App.Forms.Operations
 		private void SetCheckedState(TreeListNode node, bool isChecked)
 		{
 			node.Checked = isChecked;
-			var n = node.Tag as CheckinListDTO.BookPerson;
-			if (n != null)
+			var bookPerson = node.Tag as CheckinListDTO.BookPerson;
+			if (bookPerson != null)
 			{
-				n.Selected = isChecked;
+				bookPerson.Selected = isChecked;
 			}
 
 			for (int i = 0; i < node.Nodes.Count; i++)
