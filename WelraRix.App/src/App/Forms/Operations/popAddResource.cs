@@ -32,17 +32,17 @@ namespace WelraRix.App.Forms.Operations
             // resource is listed, active or not.
             if (resGroupFilter._HasValue())
                 resQuery = resQuery.Where(p => p.Active && p.ResGroup == resGroupFilter);
-            var rs = resQuery.OrderBy(p => p.ResName).ToList();
-            dlbResource._SetLookup(rs, nameof(ServiceResource.PrimaryKey), nameof(ServiceResource.ResName), "");
+            var resources = resQuery.OrderBy(p => p.ResName).ToList();
+            dlbResource._SetLookup(resources, nameof(ServiceResource.PrimaryKey), nameof(ServiceResource.ResName), "");
 
 
             IQueryable<ServiceResource> managerQuery = App.Cache.DB.ServiceResource;
             // Same rule as the resource list, applied to the manager group.
             if (managerFilter._HasValue())
                 managerQuery = managerQuery.Where(p => p.Active && p.ResGroup == managerFilter);
-            var rs2 = managerQuery.OrderBy(p => p.ResName)
+            var managers = managerQuery.OrderBy(p => p.ResName)
                 .ToList();
-            dlbResManager._SetLookup(rs2, nameof(ServiceResource.PrimaryKey), nameof(ServiceResource.ResName), "");
+            dlbResManager._SetLookup(managers, nameof(ServiceResource.PrimaryKey), nameof(ServiceResource.ResName), "");
             dlbResManager._AddColumn(nameof(ServiceResource.ResNoteTxt), 100, "Notes");
 
             // Defaults to the current time. ShowAsDialogue replaces it with the availability's
