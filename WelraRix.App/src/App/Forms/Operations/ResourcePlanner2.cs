@@ -747,13 +747,13 @@ namespace WelraRix.App.Forms.Operations
             // asking.
             if (StringEx.Empty(_ExportFileName))
             {
-                var saveFileDialog1 = new SaveFileDialog();
-                saveFileDialog1.Filter = "csv files (*.csv)|*.csv|All files (*.*)|*.*";
-                saveFileDialog1.FilterIndex = 1;
-                saveFileDialog1.RestoreDirectory = true;
-                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                var saveFileDialog = new SaveFileDialog();
+                saveFileDialog.Filter = "csv files (*.csv)|*.csv|All files (*.*)|*.*";
+                saveFileDialog.FilterIndex = 1;
+                saveFileDialog.RestoreDirectory = true;
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    _ExportFileName = saveFileDialog1.FileName;
+                    _ExportFileName = saveFileDialog.FileName;
                 }
             }
 
