@@ -784,11 +784,11 @@ namespace WelraRix.App.Forms.Operations
                 var resource = App.Cache.DB.ServiceResource.Where(p => p.PrimaryKey == sr.Pk_ServiceResource).Single();
                 // A fresh aircraft is built for each departure, so the one on screen is left
                 // untouched.
-                var ac = new Aircraft();
-                ac.Initialise(resource.ResNoteTxt, sr.AvailStartDateTime);
-                ac.ServiceResAvail = sr;
-                LoadPeopleOntoAircraft(ac);
-                zoneItems.AddRange(ac.ItemList());
+                var aircraft = new Aircraft();
+                aircraft.Initialise(resource.ResNoteTxt, sr.AvailStartDateTime);
+                aircraft.ServiceResAvail = sr;
+                LoadPeopleOntoAircraft(aircraft);
+                zoneItems.AddRange(aircraft.ItemList());
             }
 
             // Empty seats are left out of the manifest.
