@@ -567,10 +567,10 @@ namespace WelraRix.App.Forms.Operations
             {
                 // The zone comes from the stored note. A value below 1, or a zone the aircraft
                 // does not have, falls back to Z1.
-                var zid = bp.ResNote.TextAfter("Z#")._Int();
-                if (zid < 1)
-                    zid = 1;
-                var zone = aircraft.Zones.Where(p => (int) p.ZoneID == zid).SingleOrDefault();
+                var zoneId = bp.ResNote.TextAfter("Z#")._Int();
+                if (zoneId < 1)
+                    zoneId = 1;
+                var zone = aircraft.Zones.Where(p => (int) p.ZoneID == zoneId).SingleOrDefault();
                 if (zone == null)
                     zone = aircraft.Zones.Where(p => p.ZoneID == eAircraftZones.Z1).SingleOrDefault();
                 var item = new ZoneItem(zone);
