@@ -464,8 +464,8 @@ namespace WelraRix.App.Forms.Operations
             foreach (var person in _BookPeople
                 .Where(p => p.Ref.StartsWith(header)))
             {
-                var refEx = person.Ref.TextAfter(".")._Int();
-                lastRef = Math.Max(lastRef, refEx);
+                var refNumber = person.Ref.TextAfter(".")._Int();
+                lastRef = Math.Max(lastRef, refNumber);
             }
             return header + (lastRef + 1).ToString();
         }
