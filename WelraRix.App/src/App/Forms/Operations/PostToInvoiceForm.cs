@@ -235,8 +235,8 @@ namespace WelraRix.App.Forms.Operations
 
 
                 // Header
-                var book = _BookAccountDTO.Postings.Where(p => p.DetailTypeE == (int)TourBooking.eBookingAccountDetail.Header).FirstOrDefault();
-                txtHeader.EditValue = book?.Description;
+                var header = _BookAccountDTO.Postings.Where(p => p.DetailTypeE == (int)TourBooking.eBookingAccountDetail.Header).FirstOrDefault();
+                txtHeader.EditValue = header?.Description;
                 // Debtor
                 var debtor = _BookAccountDTO.Postings.Where(p => p.DetailTypeE == (int)TourBooking.eBookingAccountDetail.Debtor).FirstOrDefault();
                 txtDebtor.EditValue = debtor?.Description;
