@@ -85,11 +85,11 @@ namespace WelraRix.App.Forms.Operations
             // Managers use their text as both key and display, which is why SaveForm reads
             // dlbResManager.Text rather than an ID.
             dlbResManager._SetLookup(meta.ResourceManagers, "Value", "Value", "");
-            var lst = (SysListDTO)App.Communication.PopulateBaseDTO(new SysListDTO());
-            lst.ListIDsToGet.Add((int)WelraRix.Server.Database.SysList.SysListID.ServiceDeliveryStatus);
-            lst = (SysListDTO)App.Communication.DoAppRequest(lst, AppRoutes.NxSystem_GetSysList).ResponseDTO;
+            var sysList = (SysListDTO)App.Communication.PopulateBaseDTO(new SysListDTO());
+            sysList.ListIDsToGet.Add((int)WelraRix.Server.Database.SysList.SysListID.ServiceDeliveryStatus);
+            sysList = (SysListDTO)App.Communication.DoAppRequest(sysList, AppRoutes.NxSystem_GetSysList).ResponseDTO;
 
-            var statusList = lst.Items.Where(p => p.ListID == (int)WelraRix.Server.Database.SysList.SysListID.ServiceDeliveryStatus).ToList();
+            var statusList = sysList.Items.Where(p => p.ListID == (int)WelraRix.Server.Database.SysList.SysListID.ServiceDeliveryStatus).ToList();
             dlbStatus._SetLookup(statusList, "ID", "ListText", "");
             dlbCertificatePrinter._ListPrinters(true, false);
 
