@@ -21,7 +21,7 @@ namespace WelraRix.App.Forms.Operations
         /// Creating from a booked-person list saves a new record to the server at once, before the
         /// dialog is shown, so the record exists even if the user then cancels.
         /// </summary>
-        public CreateServiceResAvailForm(List<CheckinListDTO.BookPerson> lst) : base()
+        public CreateServiceResAvailForm(List<CheckinListDTO.BookPerson> bookPeople) : base()
         {
             InitializeComponent();
             SavePosition += this.Form_SavePosition;
@@ -29,7 +29,7 @@ namespace WelraRix.App.Forms.Operations
             ShowInTaskbar = false;
             InitialiseForm();
             dto = (CheckinServiceResourceDTO)App.Communication.PopulateAppDTO(new CheckinServiceResourceDTO());
-            dto.BookPersonList = lst.Select(l=> new CheckinServiceResourceDTO.BookPerson() { TourBookPersonID = l.TourBookPersonID }).ToList();
+            dto.BookPersonList = bookPeople.Select(l=> new CheckinServiceResourceDTO.BookPerson() { TourBookPersonID = l.TourBookPersonID }).ToList();
             dto.StartDateTime = DateTime.Now;
             // The server response replaces dto, so ServiceResAvailID, CheckinNum and the other
             // server-filled fields come from the saved record, not from this request.
