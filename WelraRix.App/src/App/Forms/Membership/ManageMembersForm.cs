@@ -243,15 +243,15 @@ namespace WelraRix.App.Forms.Membership
 			// With nothing chosen in the status list, the search still uses _StatusActive,
 			// matching the list's default.
 			int status = _StatusActive;
-			var m = MembershipList._Selected as MembershipBO.ListItem;
-			if (m != null)
+			var membership = MembershipList._Selected as MembershipBO.ListItem;
+			if (membership != null)
 			{
-				fk_Membership = m.Key;
+				fk_Membership = membership.Key;
 			}
-			var s = ListStatus._Selected as MembershipBO.ListItem;
-			if (s != null)
+			var statusItem = ListStatus._Selected as MembershipBO.ListItem;
+			if (statusItem != null)
 			{
-				status = s.Key;
+				status = statusItem.Key;
 			}
 			var version = ++_RefreshVersion;
 			var data = await _MembershipAPI.Get_Search_Owners(fk_Membership, status, SearchText.Text);
