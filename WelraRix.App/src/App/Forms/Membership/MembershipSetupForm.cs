@@ -54,12 +54,12 @@ namespace WelraRix.App.Forms.Membership
         private async void GridView_RowClick(object sender, RowClickEventArgs e)
         {
             var view = sender as GridView;
-            var hf   = view.CalcHitInfo(e.X, e.Y);
+            var hitInfo = view.CalcHitInfo(e.X, e.Y);
             // The cast yields null when the click does not resolve to a data row, and then nothing
             // is deleted.
-            var row  = view.GetRow(hf.RowHandle) as MembershipBO.PersonMembershipPerson;
+            var row  = view.GetRow(hitInfo.RowHandle) as MembershipBO.PersonMembershipPerson;
 
-            if (row != null && (hf.Column == _ColRemoveAdult || hf.Column == _ColRemoveChild))
+            if (row != null && (hitInfo.Column == _ColRemoveAdult || hitInfo.Column == _ColRemoveChild))
             {
                 await _MembershipAPI.Delete_Relationship(row.Fk_Person, row.Fk_PersonMembership);
                 
