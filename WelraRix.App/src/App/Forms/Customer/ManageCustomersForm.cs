@@ -714,11 +714,11 @@ namespace WelraRix.App.Forms.Customer
             //Don't check modal here - used for shell
             if (paramData == "CustomerRef")
             {
-                string n = data.ToString();
-                if (n._HasValue())
+                string cardNumber = data.ToString();
+                if (cardNumber._HasValue())
                 {
                     this.ClearSearch();
-                    (bsCustomerSearch.DataSource as CustomerSearchObj).CardNumber = n;
+                    (bsCustomerSearch.DataSource as CustomerSearchObj).CardNumber = cardNumber;
                     this.SearchCustomers();
                 }
             }
