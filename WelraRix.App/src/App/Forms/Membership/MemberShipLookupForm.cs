@@ -166,19 +166,19 @@ namespace WelraRix.App.Forms.Membership {
             // Dates are compared against today's date with no time part, so a card whose end date
             // is today still passes.
             if(SearchSelection.EndDate < DateTime.Today) {
-                string cont = $"The selected membership '{ SearchSelection.MembershipName }' for '{ SearchSelection.FullName }' expired on" +
+                string message = $"The selected membership '{ SearchSelection.MembershipName }' for '{ SearchSelection.FullName }' expired on" +
                           string.Format(" {0:ddd d MMM yyyy}", SearchSelection.EndDate) +
                           $"\r\n\r\n{ discOrPromoText } cannot be used";
-                NxDialogExtra.Critical(this, cont, "Membership Expired");
+                NxDialogExtra.Critical(this, message, "Membership Expired");
                 return false;
             }
 
             // Only a positive status is accepted. This is the same rule that enables the discount
             // and promotion buttons in BsPersonCard_CurrentChanged.
             if(SearchSelection.StatusE <= 0) {
-                string cont = $"The selected membership '{ SearchSelection.MembershipName }' for '{ SearchSelection.FullName }' is of status '{ SearchSelection.Status}'" +
+                string message = $"The selected membership '{ SearchSelection.MembershipName }' for '{ SearchSelection.FullName }' is of status '{ SearchSelection.Status}'" +
                               $"\r\n\r\n{ discOrPromoText } cannot be used";
-                NxDialogExtra.Critical(this, cont, "Inactive Membership Status");
+                NxDialogExtra.Critical(this, message, "Inactive Membership Status");
                 return false;
             }
 
