@@ -68,8 +68,8 @@ namespace WelraRix.App.Forms.Aviation
             TabsCentre.SelectedPageChanged += TabsCentre_SelectedPageChanged;
 
             //Panel defaults
-            SaveDefaults += CheckinForm_SaveDefaults;
-            SaveDefaults += CheckinForm_SaveDefaults1;
+            SaveDefaults += CheckinForm_SaveFormPosition;
+            SaveDefaults += CheckinForm_SaveFormDefaults;
             RefreshButton.MouseUp += RefreshButton_MouseUp;
 
             _GridHelper_SaveState = new GridHelper_SaveState(BookingsGridView, "Fk_TourBooking");
@@ -77,12 +77,12 @@ namespace WelraRix.App.Forms.Aviation
             PersonGrid._Initialise();
         }
 
-        private void CheckinForm_SaveDefaults1(object sender, EventArgs e)
+        private void CheckinForm_SaveFormDefaults(object sender, EventArgs e)
         {
             App.Session.SaveFormDefaults(_FormDefaults);
         }
 
-        private void CheckinForm_SaveDefaults(object sender, EventArgs e)
+        private void CheckinForm_SaveFormPosition(object sender, EventArgs e)
         {
             App.Session.SaveFormPosition(this);
         }
@@ -472,7 +472,7 @@ namespace WelraRix.App.Forms.Aviation
                 string guide2 = null;
                 string guide3 = null;
                 string extras = null;
-                string group1 = group.First().PersonName;
+                string groupName = group.First().PersonName;
                 string bookingPersonRef = group.First().BookPersonRef;
                 string options = "";
                 var optionList = new List<string>();
@@ -503,7 +503,7 @@ namespace WelraRix.App.Forms.Aviation
                         string note = StringEx.Append(options, Environment.NewLine, tbp.Note, tbp.MedicalSummary, tbp.MedicalNote);
                         bk = new BookingGuide
                         {
-                            GroupName = group1,
+                            GroupName = groupName,
                             BookPersonRef = bookingPersonRef,
                             PersonName = group.Key,
                             ListOrder = 2,
@@ -527,7 +527,7 @@ namespace WelraRix.App.Forms.Aviation
                 if (StringEx.HasValue(guide1))
                     bookGuide.Add(new BookingGuide
                     {
-                        GroupName = group1,
+                        GroupName = groupName,
                         BookPersonRef = bookingPersonRef,
                         PersonName = "Guide 1",
                         CertsRequired = guide1,
@@ -538,7 +538,7 @@ namespace WelraRix.App.Forms.Aviation
                 if (StringEx.HasValue(guide2))
                     bookGuide.Add(new BookingGuide
                     {
-                        GroupName = group1,
+                        GroupName = groupName,
                         BookPersonRef = bookingPersonRef,
                         PersonName = "Guide 2",
                         CertsRequired = guide2,
@@ -549,7 +549,7 @@ namespace WelraRix.App.Forms.Aviation
                 if (StringEx.HasValue(guide3))
                     bookGuide.Add(new BookingGuide
                     {
-                        GroupName = group1,
+                        GroupName = groupName,
                         BookPersonRef = bookingPersonRef,
                         PersonName = "Guide 3",
                         CertsRequired = guide3,
