@@ -641,7 +641,7 @@ namespace WelraRix.App.Forms.Scheduler {
 
             var dto = new AppBaseDTO();
             dto.ID = bookID;
-            var z = App.Communication.DoAppRequest(dto, WelraRix.DTO.Application.AppRoutes.Application_ClearBookAccPosting).ResponseDTO;
+            App.Communication.DoAppRequest(dto, WelraRix.DTO.Application.AppRoutes.Application_ClearBookAccPosting);
 
             _bookingData = await _SchedulerApi.Get_Booking_Dataset(bookID);
             ShowBookingDataset();
