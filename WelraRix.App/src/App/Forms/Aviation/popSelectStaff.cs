@@ -141,9 +141,9 @@ namespace WelraRix.App.Forms.Aviation
         {
 
             // Only staff marked AtWork are offered, sorted by PublicName.
-            var geo = (from p in staff where p.AtWork select p).ToList();
+            var staffAtWork = (from p in staff where p.AtWork select p).ToList();
 
-            var staffFinal = (from p in geo orderby p.PublicName select p).ToList();
+            var staffFinal = (from p in staffAtWork orderby p.PublicName select p).ToList();
 
             StaffBS.DataSource = staffFinal;
 
@@ -157,9 +157,9 @@ namespace WelraRix.App.Forms.Aviation
         {
             // Any Fk_Staff shared by two or more slots blocks closing, including slots whose
             // Fk_Staff still holds its unassigned value.
-            var badOne = (from p in (StaffRequiredBS.DataSource as List<PersonDetail>) group p by p.Fk_Staff into q where q.Count() >= 2 select q).Any();
+            var staffAllocatedTwice = (from p in (StaffRequiredBS.DataSource as List<PersonDetail>) group p by p.Fk_Staff into q where q.Count() >= 2 select q).Any();
 
-            if (badOne)
+            if (staffAllocatedTwice)
             {
 
                
