@@ -1210,16 +1210,16 @@ namespace WelraRix.App.Content.Scheduler
             {
                 string originalDate = System.DateTime.Now.ToString("d MMM yyyy");
 
-                var result1 = WelraRix.Components.GUI.InputBox.Show("Enter date to copy from", "Copy from date", originalDate, null);
+                var dateInput = WelraRix.Components.GUI.InputBox.Show("Enter date to copy from", "Copy from date", originalDate, null);
 
-                if (!result1.OK)
+                if (!dateInput.OK)
                 {
                     return;
                 }
 
                 // The date is parsed using the current culture. Text that does not parse stops the
                 // copy.
-                if (DateTime.TryParse(result1.Text, out fromDate))
+                if (DateTime.TryParse(dateInput.Text, out fromDate))
                 {
                     if (MessageBox.Show("Copy from " + fromDate.ToString("d MMM yyyy"), "Source date", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                     {
