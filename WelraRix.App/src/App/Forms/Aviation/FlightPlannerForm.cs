@@ -193,7 +193,7 @@ namespace WelraRix.App.Forms.Aviation
         {
             FlightConfigRow row;
             FlightConfig item = null;
-            FlightConfig item2 = null;
+            FlightConfig focusedItem = null;
 
             if (e.RowHandle >= 0)
             {
@@ -228,24 +228,24 @@ namespace WelraRix.App.Forms.Aviation
 
                     // This looks at the focused cell, not the cell being drawn. It lets every cell
                     // of the same group be marked while one seat is selected.
-                    FlightConfigRow focusedRowObject2 = view.GetRow(view.FocusedRowHandle) as FlightConfigRow;
+                    FlightConfigRow focusedRow = view.GetRow(view.FocusedRowHandle) as FlightConfigRow;
 
                     #region Get focused item
-                    if (view.FocusedColumn.Name._Contains("L_") && focusedRowObject2.LH_FlightConfig != null)
+                    if (view.FocusedColumn.Name._Contains("L_") && focusedRow.LH_FlightConfig != null)
                     {
-                        item2 = focusedRowObject2.LH_FlightConfig;
+                        focusedItem = focusedRow.LH_FlightConfig;
                     }
                     else
                     {
-                        if (view.FocusedColumn.Name._Contains("C_") && focusedRowObject2.CR_FlightConfig != null)
+                        if (view.FocusedColumn.Name._Contains("C_") && focusedRow.CR_FlightConfig != null)
                         {
-                            item2 = focusedRowObject2.CR_FlightConfig;
+                            focusedItem = focusedRow.CR_FlightConfig;
                         }
                         else
                         {
-                            if (view.FocusedColumn.Name._Contains("R_") && focusedRowObject2.RH_FlightConfig != null)
+                            if (view.FocusedColumn.Name._Contains("R_") && focusedRow.RH_FlightConfig != null)
                             {
-                                item2 = focusedRowObject2.RH_FlightConfig;
+                                focusedItem = focusedRow.RH_FlightConfig;
                             }
                         }
                     }
@@ -294,12 +294,12 @@ namespace WelraRix.App.Forms.Aviation
                         }
 
                         // Highlight the focused item's group
-                        if (item2 != null)
+                        if (focusedItem != null)
                         {
                             // When the drawn seat shares a Grouping with the focused seat, its
                             // text turns white. This runs after the colour rules, so it wins over
                             // them.
-                            if (item2.Grouping == item.Grouping)
+                            if (focusedItem.Grouping == item.Grouping)
                             {
                                 e.Appearance.ForeColor = Color.White;
                             }
