@@ -1181,13 +1181,13 @@ namespace WelraRix.App.Content.Scheduler
                 // those dates.
                 var dt = new System.DateTime(2000, 1, day);
 
-                MenuItem submentu = new MenuItem(dt.ToString("dddd"), new System.EventHandler(mnuCopyTemplateDay_Click));
-                submentu.Tag = day;
-                copyMenu.MenuItems.Add(submentu);
+                MenuItem copyDayItem = new MenuItem(dt.ToString("dddd"), new System.EventHandler(mnuCopyTemplateDay_Click));
+                copyDayItem.Tag = day;
+                copyMenu.MenuItems.Add(copyDayItem);
 
-                MenuItem edimentu = new MenuItem(dt.ToString("dddd"), new System.EventHandler(mnuEditTemplateDay_Click));
-                edimentu.Tag = day;
-                editMenu.MenuItems.Add(edimentu);
+                MenuItem editDayItem = new MenuItem(dt.ToString("dddd"), new System.EventHandler(mnuEditTemplateDay_Click));
+                editDayItem.Tag = day;
+                editMenu.MenuItems.Add(editDayItem);
             }
 
             var copyDate = new MenuItem("Specified date", new EventHandler(mnuCopyTemplateDay_Click));
