@@ -302,9 +302,9 @@ namespace WelraRix.App.Forms.Scheduler {
                 List<Membership> items = await _SchedulerApi.Get_Memberships(person.Fk_Customer);
                 DetailVGrid.Rows.Clear();
                 foreach (var m in items) {
-                    DevExpress.XtraVerticalGrid.Rows.CategoryRow row1 = new DevExpress.XtraVerticalGrid.Rows.CategoryRow(m.LoyaltyName);
-                    row1.OptionsRow.AllowFocus = false;
-                    DetailVGrid.Rows.Add(row1);
+                    DevExpress.XtraVerticalGrid.Rows.CategoryRow loyaltyRow = new DevExpress.XtraVerticalGrid.Rows.CategoryRow(m.LoyaltyName);
+                    loyaltyRow.OptionsRow.AllowFocus = false;
+                    DetailVGrid.Rows.Add(loyaltyRow);
                     DetailVGrid.Rows.Add(CreateRow("Card number", m.CardNumber));
                     DetailVGrid.Rows.Add(CreateRow("Issue date", m.IssueDate, true));
                     DetailVGrid.Rows.Add(CreateRow("Expiry date", m.ExpiryDate, true));
