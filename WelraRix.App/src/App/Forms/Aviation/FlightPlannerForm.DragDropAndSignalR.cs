@@ -132,10 +132,10 @@ namespace WelraRix.App.Forms.Aviation
             // The drop target is worked out from the current cursor position in grid coordinates
             // rather than the focused cell, so the row and column under the pointer decide the
             // side.
-            Point point1 = targetView.GridControl.PointToClient(System.Windows.Forms.Cursor.Position);
+            Point cursorPoint = targetView.GridControl.PointToClient(System.Windows.Forms.Cursor.Position);
 
 
-            GridHitInfo hitInfo = targetView.CalcHitInfo(point1);
+            GridHitInfo hitInfo = targetView.CalcHitInfo(cursorPoint);
             FlightConfigRow targetRow = targetView.GetRow(hitInfo.RowHandle) as FlightConfigRow;
             if (targetRow == null || hitInfo.Column == null)
             {
