@@ -80,35 +80,35 @@ namespace WelraRix.App.Forms.Agent
 
                 if (priceLine != null)
                 {
-                    PriceSeasonOption mcp = null;
+                    PriceSeasonOption seasonOption = null;
 
                     if (priceLine.Pk_PriceSeasonOption == 0)
                     {
                         // A new price line has no option key yet, so it gets a temporary cache
                         // key; writing it back to the line means a second read before saving
                         // updates this object instead of adding another.
-                        mcp = new PriceSeasonOption();
-                        mcp.PriceSeasonOptionID = App.Cache.NextTemporaryKey;
-                        mcp.Fk_PriceSeasonOption = mcp.PriceSeasonOptionID;
-                        mcp.PriceSeasonID = keys.PriceSeasonID;
-                        mcp.GkPriceCode = keys.GkPriceCode;
-                        _PriceSeasonOptions.Add(mcp);
-                        priceLine.Pk_PriceSeasonOption = mcp.PriceSeasonOptionID;
+                        seasonOption = new PriceSeasonOption();
+                        seasonOption.PriceSeasonOptionID = App.Cache.NextTemporaryKey;
+                        seasonOption.Fk_PriceSeasonOption = seasonOption.PriceSeasonOptionID;
+                        seasonOption.PriceSeasonID = keys.PriceSeasonID;
+                        seasonOption.GkPriceCode = keys.GkPriceCode;
+                        _PriceSeasonOptions.Add(seasonOption);
+                        priceLine.Pk_PriceSeasonOption = seasonOption.PriceSeasonOptionID;
                     }
                     else
-                        mcp = (from p in _PriceSeasonOptions where p.PriceSeasonOptionID == priceLine.Pk_PriceSeasonOption select p).SingleOrDefault();
+                        seasonOption = (from p in _PriceSeasonOptions where p.PriceSeasonOptionID == priceLine.Pk_PriceSeasonOption select p).SingleOrDefault();
 
-                    mcp.OptionCode = priceLine.OptionCode;
-                    mcp.OrderNum = priceLine.ListOrder;
-                    mcp.PlacesPU = priceLine.PlacesPerUnit;
-                    mcp.CodeOptionAs = priceLine.CodeOptionAs;
-                    mcp.UnitCostEx = priceLine.CostEx;
+                    seasonOption.OptionCode = priceLine.OptionCode;
+                    seasonOption.OrderNum = priceLine.ListOrder;
+                    seasonOption.PlacesPU = priceLine.PlacesPerUnit;
+                    seasonOption.CodeOptionAs = priceLine.CodeOptionAs;
+                    seasonOption.UnitCostEx = priceLine.CostEx;
                     // Only the tax-inclusive amounts are rounded to two places; they are derived
                     // from the ex-tax values and can carry extra decimals, e.g. 10.00 plus 15%
                     // gives 11.5 exactly but other rates do not.
-                    mcp.UnitCostInc = Math.Round(priceLine.CostInc, 2);
-                    mcp.UnitPriceEx = priceLine.PriceEx;
-                    mcp.UnitPriceInc = Math.Round(priceLine.PriceInc, 2);
+                    seasonOption.UnitCostInc = Math.Round(priceLine.CostInc, 2);
+                    seasonOption.UnitPriceEx = priceLine.PriceEx;
+                    seasonOption.UnitPriceInc = Math.Round(priceLine.PriceInc, 2);
                 }
             }
 
