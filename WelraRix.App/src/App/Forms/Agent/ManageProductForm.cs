@@ -380,7 +380,7 @@ namespace WelraRix.App.Forms.Agent
             return base.ExecuteMethod(sender, targetForm, paramData, data);
         }
 
-        private async void TimerExecuteMethod_Tick(object sendr, EventArgs e)
+        private async void TimerExecuteMethod_Tick(object sender, EventArgs e)
         {
             // Turned off first, so the timer does not run the load again while it awaits.
             TimerExecuteMethod.Enabled = false;
