@@ -117,13 +117,13 @@ namespace WelraRix.App.Forms.Scheduler
         /// This copies product and times from an earlier step and adds the chosen manager and
         /// resource. The data argument must not be null.
         /// </summary>
-        public NewBookingData(NewBookingData data, WelraRix.Server.Database.BusinessObjects.SchedulerBO.Manager m, WelraRix.Server.Database.BusinessObjects.SchedulerBO.Resource r)
+        public NewBookingData(NewBookingData data, WelraRix.Server.Database.BusinessObjects.SchedulerBO.Manager manager, WelraRix.Server.Database.BusinessObjects.SchedulerBO.Resource resource)
         {
             this.Product = data.Product;
             this.StartDateTime = data.StartDateTime;
             this.EndDateTime = data.EndDateTime;
-            this.Manager = m;
-            this.Resource = r;
+            this.Manager = manager;
+            this.Resource = resource;
         }
     }
 }
