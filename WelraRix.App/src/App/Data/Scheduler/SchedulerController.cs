@@ -52,8 +52,8 @@ namespace WelraRix.App.Data.Scheduler
 
             }).ToList();
 
-            // Only active products of type 40 are listed as bookable.
-            result.Products= App.Cache.DB.Product.Where(p => p.Active  && p.ProdTypeE == 40).Select(p => new SchedulerMeta.Product()
+            // Only active Hire products (type 40) are listed as bookable.
+            result.Products= App.Cache.DB.Product.Where(p => p.Active  && p.ProdTypeE == (int)WelraRix.Server.Database.Product.eType.Hire).Select(p => new SchedulerMeta.Product()
             {
                 PrimaryKey = p.PrimaryKey,
                 ProdCode = p.ProdCode,
