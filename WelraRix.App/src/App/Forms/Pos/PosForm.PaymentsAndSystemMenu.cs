@@ -290,10 +290,10 @@ namespace WelraRix.App.Forms.Pos
             if (!string.IsNullOrWhiteSpace(eftposAction.QRPaymentType))
             {
                 var qrType = eftposAction.QRPaymentType.ToLower();
-                efPayType = App.Cache.DB.PosPayType.FirstOrDefault(p => qrBehaviour.Contains((int)p.PayBehaviourE) && p.PayCode.ToLower() == qrType);
+                efPayType = App.Cache.DB.PosPayType.FirstOrDefault(p => qrBehaviour.Contains(p.PayBehaviourE) && p.PayCode.ToLower() == qrType);
                 if (efPayType == null)
                 {
-                    efPayType = App.Cache.DB.PosPayType.FirstOrDefault(p => qrBehaviour.Contains((int)p.PayBehaviourE) && p.PayCode.ToLower() == PayTypePayCode_QRPayment);
+                    efPayType = App.Cache.DB.PosPayType.FirstOrDefault(p => qrBehaviour.Contains(p.PayBehaviourE) && p.PayCode.ToLower() == PayTypePayCode_QRPayment);
                 }
             }
 
