@@ -930,8 +930,7 @@ namespace WelraRix.App.Forms.Aviation
             // call.
             if (ids.Count > 0)
             {
-                var people = await _CheckinAPI.Get_Persons(ids._JoinCSV());
-                return people;
+                return await _CheckinAPI.Get_Persons(ids._JoinCSV());
             }
 
             return new List<Server.Database.BusinessObjects.CheckinBO.Person>();
