@@ -257,10 +257,7 @@ namespace WelraRix.App.Forms.Aviation
                 col.VisibleIndex = (int)col.Tag;
             }
 
-            GridColumn centerSeat = colC_Seat;
-            GridColumn centerDetail = colC_Detail;
-            GridColumn centerName = colC_Name;
-            colC_Weight.Visible = colC_Remove.Visible = centerName.Visible = centerDetail.Visible = centerSeat.Visible = hasCentreColumn;
+            colC_Weight.Visible = colC_Remove.Visible = colC_Name.Visible = colC_Detail.Visible = colC_Seat.Visible = hasCentreColumn;
             // MaxWidth is summed over all columns, including the centre ones about to be hidden;
             // 40 more pixels are reserved. For example a 1200-pixel view with 400 summed leaves
             // 760, so with a centre column each detail and name column gets 126.
