@@ -438,27 +438,27 @@ namespace WelraRix.App.Forms.Scheduler
         private async void SchedulerMenu_ToggleAttention(object sender, EventArgs e)
         {
             // The menu item itself is not used here. The target is the first selected appointment.
-            var sl = (DevExpress.Utils.Menu.DXMenuItem)sender;
-            var a = SchedulerControl.SelectedAppointments.FirstOrDefault();
-            var booking = a.RowHandle as SchedulerItem;
+            var menuItem = (DevExpress.Utils.Menu.DXMenuItem)sender;
+            var appointment = SchedulerControl.SelectedAppointments.FirstOrDefault();
+            var booking = appointment.RowHandle as SchedulerItem;
             // The server is sent the opposite of the current flag. Its returned values are copied
             // onto the bound item, and Refresh redraws the calendar from them.
-            var p = await _SchedulerAPI.Put_BookingAttention(booking.Fk_Booking, !booking.Attention);
+            var updatedBooking = await _SchedulerAPI.Put_BookingAttention(booking.Fk_Booking, !booking.Attention);
 
-            booking._CopyPropertiesFrom(p);
+            booking._CopyPropertiesFrom(updatedBooking);
             SchedulerControl.Refresh();
         }
 
         private async void SchedulerMenu_SetStatus(object sender, EventArgs e)
         {
-            var sl = (DevExpress.Utils.Menu.DXMenuItem)sender;
-            var a = SchedulerControl.SelectedAppointments.FirstOrDefault();
-            var booking = a.RowHandle as SchedulerItem;
+            var menuItem = (DevExpress.Utils.Menu.DXMenuItem)sender;
+            var appointment = SchedulerControl.SelectedAppointments.FirstOrDefault();
+            var booking = appointment.RowHandle as SchedulerItem;
             // The menu item's Tag must hold a boxed int status level, or this unboxing cast
             // throws.
-            var level = (int)sl.Tag;
-            var p = await _SchedulerAPI.Put_Booking_ActiveStatus(booking.Fk_Booking, level);
-            booking._CopyPropertiesFrom(p);
+            var level = (int)menuItem.Tag;
+            var updatedBooking = await _SchedulerAPI.Put_Booking_ActiveStatus(booking.Fk_Booking, level);
+            booking._CopyPropertiesFrom(updatedBooking);
             SchedulerControl.Refresh();
         }
 
@@ -466,15 +466,15 @@ namespace WelraRix.App.Forms.Scheduler
         {
             // The Tag carries the appointment the menu was opened on, which may differ from the
             // current selection.
-            var a = ((DevExpress.Utils.Menu.DXMenuItem)sender).Tag as Appointment;
-            var booking = a.RowHandle as SchedulerItem;
+            var appointment = ((DevExpress.Utils.Menu.DXMenuItem)sender).Tag as Appointment;
+            var booking = appointment.RowHandle as SchedulerItem;
             await EditBooking(booking, null);
         }
 
         private void SchedulerMenu_AddReservation(object sender, EventArgs e)
         {
-            var a = ((DevExpress.Utils.Menu.DXMenuItem)sender).Tag as Appointment;
-            var booking = a.RowHandle as SchedulerItem;
+            var appointment = ((DevExpress.Utils.Menu.DXMenuItem)sender).Tag as Appointment;
+            var booking = appointment.RowHandle as SchedulerItem;
 
             // The customer is handed to the Departures form, which is poked to add a booking for
             // them.
@@ -485,8 +485,8 @@ namespace WelraRix.App.Forms.Scheduler
 
         private async void SchedulerMenu_ChangeProduct(object sender, EventArgs e)
         {
-            var a = ((DevExpress.Utils.Menu.DXMenuItem)sender).Tag as Appointment;
-            var booking = a.RowHandle as SchedulerItem;
+            var appointment = ((DevExpress.Utils.Menu.DXMenuItem)sender).Tag as Appointment;
+            var booking = appointment.RowHandle as SchedulerItem;
             using (var f = new ProductPopup())
             {
                 // The popup's product tree is filled for this screen mode before it is shown, so
@@ -505,10 +505,10 @@ namespace WelraRix.App.Forms.Scheduler
 
         private void SchedulerMenu_Reschedule(object sender, EventArgs e)
         {
-            var a = ((DevExpress.Utils.Menu.DXMenuItem)sender).Tag as Appointment;
+            var appointment = ((DevExpress.Utils.Menu.DXMenuItem)sender).Tag as Appointment;
             // This is set even when no matching product is found below. Only _bookingToReschedule
             // marks an actual reschedule.
-            _focusAppointment = a.RowHandle as SchedulerItem;
+            _focusAppointment = appointment.RowHandle as SchedulerItem;
 
             //Select the product in TreeViewProducts
             var nodes = ProductsTree.GetNodeList();
