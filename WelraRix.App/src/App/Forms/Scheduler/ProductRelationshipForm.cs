@@ -68,14 +68,14 @@ namespace WelraRix.App.Forms.Scheduler
             if (product == null | resource == null)
                 return;
 
-            var a = new ResourceProduct()
+            var relationship = new ResourceProduct()
             {
                 Fk_Product = product.Fk_Product,
                 Fk_Resource = resource.Fk_Resource,
                 Active = resource.Checked
             };
 
-            await _api.Put_ProductResource(a);
+            await _api.Put_ProductResource(relationship);
            
         }
 
@@ -88,14 +88,14 @@ namespace WelraRix.App.Forms.Scheduler
             if (product == null | manager == null)
                 return;
 
-            var a = new ManagerProduct()
+            var relationship = new ManagerProduct()
             {
                 Fk_Product = product.Fk_Product,
                 Fk_SysUser = manager.Fk_SysUser,
                 Active = manager.Checked
             };
 
-            await _api.Put_ProductManager(a);
+            await _api.Put_ProductManager(relationship);
             
         }
 
