@@ -647,8 +647,8 @@ Their age recorded at check-in is: {0}", _OnsiteCheckin.Age), "Incorrect age");
             var val = (int)Math.Round(TxtWeighInput.Text.Val(), 0);
             if (val > 0)
             {
-                TxtWeight.EditValue = (int)val;
-                _OnsiteCheckin.Weight = (int)val;
+                TxtWeight.EditValue = val;
+                _OnsiteCheckin.Weight = val;
             }
             HighlightWeight();
             bsOnsiteCheckin.EndEdit();
