@@ -38,10 +38,10 @@ namespace WelraRix.App.Printing {
                 voucherPrinter.AddVoucherDuplicate(voucherID, untilDateEnding, description);
                 voucherPrinter.PrintTickets();
             } else {
-                var r = new ReportData();
-                r.AddVoucherDuplicate(voucherID, untilDateEnding, description);
+                var reportData = new ReportData();
+                reportData.AddVoucherDuplicate(voucherID, untilDateEnding, description);
                 using (var report = new global::WelraRix.App.Reports.GateTicketReport()) {
-                    report.PrintEx(printerName, r, "default", null);
+                    report.PrintEx(printerName, reportData, "default", null);
                 }
             }
         }
@@ -101,23 +101,23 @@ namespace WelraRix.App.Printing {
             List<PrintingInfo> tickets = new List<PrintingInfo>();
             if (groupTicket) {
                 foreach (var grp in groupedTickets) {
-                    var i1 = grp.First();
+                    var firstItem = grp.First();
                     var cnt = grp.Sum(p => p.Units);
                     // The title is the description up to the first "(", cut to 20 characters, then
                     // the transaction ID and the unit count. For example, transaction 456 with 3
                     // units gives "Adult Pass 456(3)".
-                    var ticketTitle = "{0} {2}({1})".FormatEx(i1.Description.TextBefore("(")._Left(20), cnt, transaction.Pk_PosTransaction);
-                    tickets.Add(new PrintingInfo { ID = i1.Pk_PosTransItem, Description = ticketTitle, ItemCount = cnt, Summary = summary });
+                    var ticketTitle = "{0} {2}({1})".FormatEx(firstItem.Description.TextBefore("(")._Left(20), cnt, transaction.Pk_PosTransaction);
+                    tickets.Add(new PrintingInfo { ID = firstItem.Pk_PosTransItem, Description = ticketTitle, ItemCount = cnt, Summary = summary });
                     // Only the first ticket carries the summary. Clearing it leaves every later
                     // ticket without one.
                     summary = null;
                 }
             } else {
-                foreach (var i1 in transaction.Items.Where(p => RetailItem.ItemTypes_Voucher.Contains(p.ItemType) & p.Units > 0)) {
+                foreach (var item in transaction.Items.Where(p => RetailItem.ItemTypes_Voucher.Contains(p.ItemType) & p.Units > 0)) {
                     // The title is the shortened description followed by the item ID, for example
                     // "Adult Pass - 789". ItemCount stays 0 here.
-                    var ticketTitle = "{0} - {2}".FormatEx(i1.Description.TextBefore("(")._Left(20), transaction.Pk_PosTransaction, i1.Pk_PosTransItem);
-                    tickets.Add(new PrintingInfo { ID = i1.Pk_PosTransItem, Description = ticketTitle, Summary = summary });
+                    var ticketTitle = "{0} - {2}".FormatEx(item.Description.TextBefore("(")._Left(20), transaction.Pk_PosTransaction, item.Pk_PosTransItem);
+                    tickets.Add(new PrintingInfo { ID = item.Pk_PosTransItem, Description = ticketTitle, Summary = summary });
                     summary = null;
                 }
             }
@@ -130,12 +130,12 @@ namespace WelraRix.App.Printing {
                 }
                 voucherPrinter.PrintTickets();
             } else {
-                var r = new ReportData();
+                var reportData = new ReportData();
                 var report = new global::WelraRix.App.Reports.GateTicketReport();
                 foreach (var ticketInfo in tickets) {
-                    r.AddPosTransItem(ticketInfo.ID, ticketInfo.Description, ticketInfo.ItemCount, null, null, ticketInfo.Summary);
+                    reportData.AddPosTransItem(ticketInfo.ID, ticketInfo.Description, ticketInfo.ItemCount, null, null, ticketInfo.Summary);
                 }
-                report.PrintEx(printerName, r, "default", null);
+                report.PrintEx(printerName, reportData, "default", null);
             }
         }
 
@@ -156,14 +156,14 @@ namespace WelraRix.App.Printing {
                 }
                 voucherPrinter.PrintTickets();
             } else {
-                var r = new ReportData();
+                var reportData = new ReportData();
                 foreach (var itm in transaction.Items) {
                     if (RetailItem.ItemTypes_Voucher.Contains(itm.ItemType)) {
-                        r.AddPosTransItem(itm.Pk_PosTransItem, "PosTransID {0}".FormatEx(itm.Pk_PosTransItem), null, transaction.PrintCount, null, "");
+                        reportData.AddPosTransItem(itm.Pk_PosTransItem, "PosTransID {0}".FormatEx(itm.Pk_PosTransItem), null, transaction.PrintCount, null, "");
                     }
                 }
                 var report = new global::WelraRix.App.Reports.GateTicketReport();
-                report.PrintEx(printerName, r, "default", null);
+                report.PrintEx(printerName, reportData, "default", null);
             }
         }
 
