@@ -253,9 +253,9 @@ namespace WelraRix.App.Data.Operations
                 }
                 else if (zone.Items.Count > 1)
                 {
-                    var withBookPersonOjb =  zone.Items.Where(p => p.BookPersonObj != null).FirstOrDefault();
+                    var withBookPersonObj =  zone.Items.Where(p => p.BookPersonObj != null).FirstOrDefault();
                     var noBookPersonObj = zone.Items.Where(p => p.BookPersonObj == null).FirstOrDefault();
-                    if (withBookPersonOjb != null && noBookPersonObj != null)
+                    if (withBookPersonObj != null && noBookPersonObj != null)
                     {
                         zone.Items.Remove(noBookPersonObj);
                     }
@@ -325,29 +325,29 @@ namespace WelraRix.App.Data.Operations
             sb.AppendFormat("<h4>{0} &nbsp;&nbsp;&nbsp; Departing: {1:f} &nbsp;&nbsp;&nbsp; Pilot: {2}</h4>", serviceRes.ResName, Departing, ServiceResAvail.Pilot);
             sb.AppendFormat("Calculated {0}<br />", DateTime.Now);
 
-            TableBuilder tb = new TableBuilder(7, "table table-condensed table-hover");
-            tb.AddHeaderRow("Ref", "Detail", "Customer", "Weight Kg", "Staff", "Weight Kg", "Line total Kg");
+            TableBuilder loadTable = new TableBuilder(7, "table table-condensed table-hover");
+            loadTable.AddHeaderRow("Ref", "Detail", "Customer", "Weight Kg", "Staff", "Weight Kg", "Line total Kg");
 
-            TableBuilder tb1 = new TableBuilder(7, "table table-condensed table-hover");
-            tb1.AddHeaderRow("ZoneID", "Weight kg", "Arm Metres", "Moment kg.m", "Weight lbs", "Arm Inches", "Moment lbs.in");
+            TableBuilder balanceTable = new TableBuilder(7, "table table-condensed table-hover");
+            balanceTable.AddHeaderRow("ZoneID", "Weight kg", "Arm Metres", "Moment kg.m", "Weight lbs", "Arm Inches", "Moment lbs.in");
 
             // Moments are summed as weight times arm; CG is total moment over total weight, e.g.
             // 2000 kg at 3.521 m plus 200 kg at 2.0 m gives 7442/2200 = 3.383 m.
-            results.TotalMoment += AddRowCogCalc(tb1, "Plane", Plane_Weight, Plane_COG);
+            results.TotalMoment += AddRowCogCalc(balanceTable, "Plane", Plane_Weight, Plane_COG);
             results.TotalWeightKg += Plane_Weight;
 
-            results.TotalMoment += AddRowCogCalc(tb1, "Fuel", Fuel_Weight, Plane_FuelCOG);
+            results.TotalMoment += AddRowCogCalc(balanceTable, "Fuel", Fuel_Weight, Plane_FuelCOG);
             results.TotalWeightKg += Fuel_Weight;
 
             foreach (var zone in Zones)
             {
-                results.TotalMoment += AddRowCogCalc(tb1, zone.ZoneID.ToString(), zone.TotalWeight, zone.ArmLength);
+                results.TotalMoment += AddRowCogCalc(balanceTable, zone.ZoneID.ToString(), zone.TotalWeight, zone.ArmLength);
                 results.TotalWeightKg += zone.TotalWeight;
 
-                tb.AddRowStylised("font-weight:bold", zone.ZoneID.ToString());
+                loadTable.AddRowStylised("font-weight:bold", zone.ZoneID.ToString());
                 foreach (var item in zone.Items.OrderBy(p => p.Reference))
                 {
-                    tb.AddRow(item.Reference, item.Detail, item.PersonName, item.PersonWeight.ToString("0"), item.ResourceName, item.JumpMasterWeight.ToString("0"), item.TotalWeight.ToString("0"));
+                    loadTable.AddRow(item.Reference, item.Detail, item.PersonName, item.PersonWeight.ToString("0"), item.ResourceName, item.JumpMasterWeight.ToString("0"), item.TotalWeight.ToString("0"));
                     // In Z0 only a named pilot or co-pilot counts; the seat labels "Pilot"/"Co
                     // Pilot" always fill PersonName there, so that column cannot be used.
                     if (zone.ZoneID == eAircraftZones.Z0)
@@ -368,50 +368,50 @@ namespace WelraRix.App.Data.Operations
                 }
             }
 
-            double totalIb = results.TotalWeightKg * Lbs_Per_Kg;
+            double totalLb = results.TotalWeightKg * Lbs_Per_Kg;
             // A moment converts by both factors at once: 1 kg.m is about 39.37 x 2.205 = 86.8
             // lbs.in.
             double totalMomentLb = results.TotalMoment * Inches_Per_Metre * Lbs_Per_Kg;
-            tb1.AddRow("TOTALS", results.TotalWeightKg.ToString("0.0"), "", results.TotalMoment.ToString("0.000"), totalIb.ToString("0.0"), "", totalMomentLb.ToString("0.0"));
+            balanceTable.AddRow("TOTALS", results.TotalWeightKg.ToString("0.0"), "", results.TotalMoment.ToString("0.000"), totalLb.ToString("0.0"), "", totalMomentLb.ToString("0.0"));
             // Divides by zero if every weight is zero; initialisation rejects a zero or negative
             // plane weight, so this needs negative fuel or zone weights to cancel it.
             results.CentreOfGravity = (results.TotalMoment / results.TotalWeightKg);
-            tb1.AddRow("Centre of Gravity", "", results.CentreOfGravity.ToString("0.000"), "", "", (results.CentreOfGravity * Inches_Per_Metre).ToString("0.000"), "");
+            balanceTable.AddRow("Centre of Gravity", "", results.CentreOfGravity.ToString("0.000"), "", "", (results.CentreOfGravity * Inches_Per_Metre).ToString("0.000"), "");
 
 
             //// ***************** Check COG ***************
             ///
-            tb1.AddRow("<strong>Checks:</strong>");
+            balanceTable.AddRow("<strong>Checks:</strong>");
             // Equal to the maximum counts as OK.
             if (results.TotalWeightKg > Plane_MaxWeight)
             {
-                AddWeightComparison(tb1, "Weight FAIL", "{0:0.0} > {1}", results.TotalWeightKg, Plane_MaxWeight);
+                AddWeightComparison(balanceTable, "Weight FAIL", "{0:0.0} > {1}", results.TotalWeightKg, Plane_MaxWeight);
                 results.Check_Weight = "FAIL {0}Kg greater than {1}kg".FormatEx(results.TotalWeightKg, Plane_MaxWeight);
                 results.Failed = true;
             }
             else {
-                AddWeightComparison(tb1, "Weight OK", "{0:0.0} < {1}", results.TotalWeightKg, Plane_MaxWeight);
+                AddWeightComparison(balanceTable, "Weight OK", "{0:0.0} < {1}", results.TotalWeightKg, Plane_MaxWeight);
                 results.Check_Weight = "OK Aircraft weight {0}kg less than Max {1}kg".FormatEx(results.TotalWeightKg, Plane_MaxWeight);
             }
 
             if (results.CentreOfGravity < Plane_MinCOG)
             {
-                AddLengthComparison(tb1, "Forward COG FAIL", "{0:0.000} < {1:0.000}", results.CentreOfGravity, Plane_MinCOG);
+                AddLengthComparison(balanceTable, "Forward COG FAIL", "{0:0.000} < {1:0.000}", results.CentreOfGravity, Plane_MinCOG);
                 results.Failed = true;
             }
             else
             {
-                AddLengthComparison(tb1, "Forward COG OK", "{0:0.000} > {1:0.000}", results.CentreOfGravity, Plane_MinCOG);
+                AddLengthComparison(balanceTable, "Forward COG OK", "{0:0.000} > {1:0.000}", results.CentreOfGravity, Plane_MinCOG);
             }
 
             if (results.CentreOfGravity > Plane_MaxCOG)
             {
-                AddLengthComparison(tb1, "Aft COG FAIL", "{0:0.000} > {1:0.000}", results.CentreOfGravity, Plane_MaxCOG);
+                AddLengthComparison(balanceTable, "Aft COG FAIL", "{0:0.000} > {1:0.000}", results.CentreOfGravity, Plane_MaxCOG);
                 results.Failed = true;
             }
             else
             {
-                AddLengthComparison(tb1, "Aft COG OK", "{0:0.000} < {1:0.000}", results.CentreOfGravity, Plane_MaxCOG);
+                AddLengthComparison(balanceTable, "Aft COG OK", "{0:0.000} < {1:0.000}", results.CentreOfGravity, Plane_MaxCOG);
             }
 
 
@@ -421,7 +421,7 @@ namespace WelraRix.App.Data.Operations
             {
 
                 double Plane_UnusableFuelLbs = Plane_UnusableFuel * Lbs_Per_Kg;
-                tb1.AddRow("Unusable fuel", Plane_UnusableFuel.ToString("0.0"), "kg", "", Plane_UnusableFuelLbs.ToString("0.0"), "lbs");
+                balanceTable.AddRow("Unusable fuel", Plane_UnusableFuel.ToString("0.0"), "kg", "", Plane_UnusableFuelLbs.ToString("0.0"), "lbs");
             }
 
             // Usable fuel is the entered fuel minus unusable fuel; e.g. 250 kg with 20 unusable
@@ -430,13 +430,13 @@ namespace WelraRix.App.Data.Operations
 
             if (fuelWeightMinusUnusable < Plane_MinFuel)
             {
-                AddWeightComparison(tb1, "Fuel FAIL", "{0:0.0} < {1:0.0}", fuelWeightMinusUnusable, Plane_MinFuel);
+                AddWeightComparison(balanceTable, "Fuel FAIL", "{0:0.0} < {1:0.0}", fuelWeightMinusUnusable, Plane_MinFuel);
                 results.Check_Fuel = "FAIL {0} less than minimum of {1}  ({2:0} unusable)".FormatEx(fuelWeightMinusUnusable, Plane_MinFuel, Plane_UnusableFuel);
                 results.Failed = true;
             }
             else
             {
-                AddWeightComparison(tb1, "Fuel OK", "{0:0.0} > {1:0.0}", fuelWeightMinusUnusable, Plane_MinFuel);
+                AddWeightComparison(balanceTable, "Fuel OK", "{0:0.0} > {1:0.0}", fuelWeightMinusUnusable, Plane_MinFuel);
                 results.Check_Fuel = "OK {0} greater than minimum of {1}  ({2:0} unusable)".FormatEx(fuelWeightMinusUnusable, Plane_MinFuel, Plane_UnusableFuel);
             }
 
@@ -463,16 +463,16 @@ namespace WelraRix.App.Data.Operations
             if (results.PaxCount > Plane_MaxPax)
             {
                 results.Check_Pax = "FAILED {0} greater than maximum of {1}".FormatEx(results.PaxCount, Plane_MaxPax); ;
-                tb1.AddRow("PAX count FAIL", "{0} > {1}".FormatEx(results.PaxCount, Plane_MaxPax));
+                balanceTable.AddRow("PAX count FAIL", "{0} > {1}".FormatEx(results.PaxCount, Plane_MaxPax));
                 results.Failed = true;
             }
             else {
                 results.Check_Pax = "OK {0} is not greater than maximum of {1}".FormatEx(results.PaxCount, Plane_MaxPax); ;
-                tb1.AddRow("PAX count OK", "{0} <= {1}".FormatEx(results.PaxCount, Plane_MaxPax));
+                balanceTable.AddRow("PAX count OK", "{0} <= {1}".FormatEx(results.PaxCount, Plane_MaxPax));
             }
             // The header, seating table and weight-and-balance table are joined into one HTML
             // string in that order.
-            results.CalculationSummary = sb.ToString() + tb.ToString() + tb1.ToString();
+            results.CalculationSummary = sb.ToString() + loadTable.ToString() + balanceTable.ToString();
             return results;
         }
 
