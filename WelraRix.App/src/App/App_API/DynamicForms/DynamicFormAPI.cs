@@ -89,32 +89,32 @@ namespace WelraRix.App.App_API.DynamicForms
             // Columns are built from the layout, not from the JSON. Fields flagged "X" get no
             // column, and ListOrder decides the column order. Fields flagged "V" are not requested
             // from the server (see BuildFieldList), but they still get an empty column here.
-            var fieldList2 = model.Fields.Where(p => p.GridActive).OrderBy(p => p.ListOrder);
-            DataTable dataTable2 = new DataTable(model.ObjectName);
+            var gridFields = model.Fields.Where(p => p.GridActive).OrderBy(p => p.ListOrder);
+            DataTable layoutTable = new DataTable(model.ObjectName);
             // Reorder columns to we can use TableLayoutEditor's existing column alignment checker
-            foreach (var field in fieldList2)
+            foreach (var field in gridFields)
             {
                 var column = new DataColumn(field.FieldName, field.DataType);
                 if (field.DataType == typeof(string))
                 {
                     column.MaxLength = field.Length;
                 }
-                dataTable2.Columns.Add(column);
+                layoutTable.Columns.Add(column);
             }
 
             // ImportRow matches values to columns by column name. A JSON column with no matching
             // layout field is dropped, and a layout field the server did not return stays empty.
             foreach (DataRow dataRow in dataTable.Rows)
             {
-                dataTable2.ImportRow(dataRow);
+                layoutTable.ImportRow(dataRow);
             }
             // Rows are marked Unchanged, so any later edit in the grid shows up as Modified rather
             // than Added.
-            dataTable2.AcceptChanges();
+            layoutTable.AcceptChanges();
             var deserializeCheckOnly = Newtonsoft.Json.JsonConvert.DeserializeObject<List<DynamicMenuItem>>(responseContent);
             var tsDeserialize = DateTime.Now - startDateTime;
             LogApi(response, path, tsRequest, tsDeserialize, path.Length, responseContent.Length);
-            return dataTable2;
+            return layoutTable;
         }
 
         private string BuildFieldList(DynamicFormModel model)
