@@ -103,9 +103,9 @@ namespace WelraRix.App.Session
                 throw new Exception("Could not generate Mutext lock: " + mutexKey);
             }
 
-            string _settingsFilNameFull, _settingsFilePath;
-            App.Root.CreateIniFullNames(ibisServerCode + ".ini", out _settingsFilNameFull, out _settingsFilePath);
-            Settings = new ServerIni(_settingsFilNameFull, _settingsFilePath, App.Root.UseIniFileUser);
+            string masterIni, userIni;
+            App.Root.CreateIniFullNames(ibisServerCode + ".ini", out masterIni, out userIni);
+            Settings = new ServerIni(masterIni, userIni, App.Root.UseIniFileUser);
 
             // Cookie data has to exist before the HTTP clients are built, and it is rebuilt at
             // Login when the user data is known.
@@ -873,8 +873,8 @@ namespace WelraRix.App.Session
             // The value is query-string encoded.
             if (objectName == null)
                 objectName = t.FullName.Split('.').Last();
-            var versionString = obj.ObjectToNameValueCollection().ToString();
-            SaveUserSetting(objectName, versionString, SaveToServer);
+            var settingValue = obj.ObjectToNameValueCollection().ToString();
+            SaveUserSetting(objectName, settingValue, SaveToServer);
         }
 
         public T LoadSetting<T>(T obj, string objectName = null)
