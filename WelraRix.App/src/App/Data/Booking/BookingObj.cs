@@ -67,8 +67,7 @@ namespace WelraRix.App.Data.Booking
                     // Same-named lines are not summed: the largest unit count wins, so lines of 2
                     // and 3 "Adult" show as "3x Adult".
                     var maxqty = grp.Max(p => p.Units);
-                    string s = String.Format("{0}x {1}", maxqty, grp.Key);
-                    bklist.Add(s);
+                    bklist.Add(String.Format("{0}x {1}", maxqty, grp.Key));
                 }
 
                 // Entries are joined with ", ", for example "3x Adult, 1x Lunch"; with no lines
