@@ -120,12 +120,12 @@ namespace WelraRix.InternalAPI
         /// </summary>
         public async Task<List<HireAvailability>> Get_HireAvailabiity(string prodCode, DateTime startDate, DateTime endDate)
         {
-            // With cDUration fixed at 0 the cache is never read or written here, so every call
+            // With cacheDuration fixed at 0 the cache is never read or written here, so every call
             // goes to the server.
             var startDateTime = DateTime.Now;
             // CACHE SETUP
             // set CDURATION to 0 to disable cacheing
-            int cDUration = 0;
+            int cacheDuration = 0;
             // output
             List<HireAvailability> output = null;
 
@@ -144,7 +144,7 @@ namespace WelraRix.InternalAPI
             Log("API_GET " + path);
             // CACHE CHECK
             // if cacheing is disabled or the request returns no results from the cache
-            if (cDUration == 0 || !CacheGet(path, out output))
+            if (cacheDuration == 0 || !CacheGet(path, out output))
             {
                 // CACHE FAIL
                 HttpResponseMessage response = await _httpClient.GetAsync(path);
@@ -157,8 +157,8 @@ namespace WelraRix.InternalAPI
                     // The "MemCache" tag is logged even when nothing is stored, because CacheAdd
                     // is skipped at duration 0.
                     Log($"API {res.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
-                    if (cDUration > 0)
-                        CacheAdd(path, cDUration, output);
+                    if (cacheDuration > 0)
+                        CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - startDateTime;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, res.Length);
 

@@ -11,7 +11,7 @@ namespace WelraRix.InternalAPI
 {
     /// <summary>
     /// Wraps the resource endpoints: bookings, operator codes, service resources and their
-    /// availability, and resource assignment. The read methods cache nothing while cDUration is 0,
+    /// availability, and resource assignment. The read methods cache nothing while cacheDuration is 0,
     /// and the write methods clear the cache.
     /// </summary>
     public class ResourceAPI : _ApiBASE2
@@ -36,7 +36,7 @@ namespace WelraRix.InternalAPI
 
             // CACHE SETUP
             // set CDURATION to 0 to disable cacheing
-            int cDUration = 0;
+            int cacheDuration = 0;
             // output
             List<Booking> output = null;
 
@@ -55,7 +55,7 @@ namespace WelraRix.InternalAPI
 
             // CACHE CHECK
             // if cacheing is disabled or the request returns no results from the cache
-            if (cDUration == 0 || !CacheGet(path, out output))
+            if (cacheDuration == 0 || !CacheGet(path, out output))
             {
                 // CACHE FAIL
                 var response = await _httpClient.GetAsync(path);
@@ -68,8 +68,8 @@ namespace WelraRix.InternalAPI
                     // callers should check for null.
                     output = JsonConvert.DeserializeObject<List<Booking>>(res);
                     Log($"API {res.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
-                    if (cDUration > 0)
-                        CacheAdd(path, cDUration, output);
+                    if (cacheDuration > 0)
+                        CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - startDateTime;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, res.Length);
 
@@ -102,7 +102,7 @@ namespace WelraRix.InternalAPI
 
             // CACHE SETUP
             // set CDURATION to 0 to disable cacheing
-            int cDUration = 0;
+            int cacheDuration = 0;
             // output
             List<Operator> output = null;
 
@@ -115,7 +115,7 @@ namespace WelraRix.InternalAPI
 
             // CACHE CHECK
             // if cacheing is disabled or the request returns no results from the cache
-            if (cDUration == 0 || !CacheGet(path, out output))
+            if (cacheDuration == 0 || !CacheGet(path, out output))
             {
                 // CACHE FAIL
                 var response = await _httpClient.GetAsync(path);
@@ -126,8 +126,8 @@ namespace WelraRix.InternalAPI
                 {
                     output = JsonConvert.DeserializeObject<List<Operator>>(res);
                     Log($"API {res.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
-                    if (cDUration > 0)
-                        CacheAdd(path, cDUration, output);
+                    if (cacheDuration > 0)
+                        CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - startDateTime;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, res.Length);
 
@@ -157,7 +157,7 @@ namespace WelraRix.InternalAPI
             var startDateTime = DateTime.Now;
             // CACHE SETUP
             // set CDURATION to 0 to disable cacheing
-            int cDUration = 0;
+            int cacheDuration = 0;
             // output
             List<ServiceResAvail> output = null;
 
@@ -173,7 +173,7 @@ namespace WelraRix.InternalAPI
             Log("API_GET " + path);
             // CACHE CHECK
             // if cacheing is disabled or the request returns no results from the cache
-            if (cDUration == 0 || !CacheGet(path, out output))
+            if (cacheDuration == 0 || !CacheGet(path, out output))
             {
                 // CACHE FAIL
                 var response = await _httpClient.GetAsync(path);
@@ -184,8 +184,8 @@ namespace WelraRix.InternalAPI
                 {
                     output = JsonConvert.DeserializeObject<List<ServiceResAvail>>(res);
                     Log($"API {res.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
-                    if (cDUration > 0)
-                        CacheAdd(path, cDUration, output);
+                    if (cacheDuration > 0)
+                        CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - startDateTime;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, res.Length);
 
@@ -215,7 +215,7 @@ namespace WelraRix.InternalAPI
             var startDateTime = DateTime.Now;
             // CACHE SETUP
             // set CDURATION to 0 to disable cacheing
-            int cDUration = 0;
+            int cacheDuration = 0;
             // output
             List<ServiceResource> output = null;
 
@@ -227,7 +227,7 @@ namespace WelraRix.InternalAPI
             Log("API_GET " + path);
             // CACHE CHECK
             // if cacheing is disabled or the request returns no results from the cache
-            if (cDUration == 0 || !CacheGet(path, out output))
+            if (cacheDuration == 0 || !CacheGet(path, out output))
             {
                 // CACHE FAIL
                 var response = await _httpClient.GetAsync(path);
@@ -239,8 +239,8 @@ namespace WelraRix.InternalAPI
                     // Returns every service resource, with no paging or filter in the request.
                     output = JsonConvert.DeserializeObject<List<ServiceResource>>(res);
                     Log($"API {res.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
-                    if (cDUration > 0)
-                        CacheAdd(path, cDUration, output);
+                    if (cacheDuration > 0)
+                        CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - startDateTime;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, res.Length);
 
