@@ -58,9 +58,9 @@ namespace WelraRix.InternalAPI
 				if (response.StatusCode == HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 				JsonErrorMsg error = JsonErrorMsg.Read(responseBodyJson, response);
 
-				string m = string.Format("Request to '{0}{1}' returned error code {2}: {3}",
+				string errorMessage = string.Format("Request to '{0}{1}' returned error code {2}: {3}",
 					_httpClient.BaseAddress, path, (int)response.StatusCode, error.Message);
-				LogCritical("API_ERROR: " + path, m);
+				LogCritical("API_ERROR: " + path, errorMessage);
 				throw new NxApiException(error.Message);
 			}
 			return output;

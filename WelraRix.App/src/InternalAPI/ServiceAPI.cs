@@ -74,8 +74,8 @@ namespace WelraRix.InternalAPI
                     // reaching the caller is the server's own message, while the log also records
                     // the full URL and the numeric status code.
                     JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
-                    var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
-                    LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Get_Services));
+                    var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, this.GetType(), nameof(Get_Services));
                     throw new NxApiException(error.Message);
                 }
             }
@@ -118,8 +118,8 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
-                    var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
-                    LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Get_Bookings));
+                    var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, this.GetType(), nameof(Get_Bookings));
                     throw new NxApiException(error.Message);
                 }
             }
@@ -167,8 +167,8 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
-                    var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
-                    LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Get_ServiceAvail));
+                    var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, this.GetType(), nameof(Get_ServiceAvail));
                     throw new NxApiException(error.Message);
                 }
             }
@@ -215,8 +215,8 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
-                    var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
-                    LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Get_BookingServices));
+                    var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, this.GetType(), nameof(Get_BookingServices));
                     throw new NxApiException(error.Message);
                 }
             }
@@ -265,8 +265,8 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
-                    var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
-                    LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Get_Calendar));
+                    var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, this.GetType(), nameof(Get_Calendar));
                     throw new NxApiException(error.Message);
                 }
             }
@@ -311,8 +311,8 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
-                    var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
-                    LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Get_Templates));
+                    var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, this.GetType(), nameof(Get_Templates));
                     throw new NxApiException(error.Message);
                 }
             }
@@ -359,8 +359,8 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                     JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
-                    var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
-                    LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Get_ServiceTemplate));
+                    var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, this.GetType(), nameof(Get_ServiceTemplate));
                     throw new NxApiException(error.Message);
                 }
             }
@@ -403,8 +403,8 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                 JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
-                var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
-                LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Put_ServiceAvail));
+                var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
+                LogCritical("API_ERROR: " + path, errorMessage, this.GetType(), nameof(Put_ServiceAvail));
                 throw new NxApiException(error.Message);
             }
 
@@ -447,8 +447,8 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                 JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
-                var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
-                LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Put_ServiceTemplate));
+                var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
+                LogCritical("API_ERROR: " + path, errorMessage, this.GetType(), nameof(Put_ServiceTemplate));
                 throw new NxApiException(error.Message);
             }
 
@@ -491,8 +491,8 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
 
                 JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
-                var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
-                LogCritical("API_ERROR: " + path, m, this.GetType(), nameof(Put_ApplyTemplate));
+                var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
+                LogCritical("API_ERROR: " + path, errorMessage, this.GetType(), nameof(Put_ApplyTemplate));
                 throw new NxApiException(error.Message);
             }
 
@@ -589,8 +589,8 @@ namespace WelraRix.InternalAPI
             if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                 throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
             JsonErrorMsg error = JsonErrorMsg.Read(jsonString, response);
-            var m = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
-            LogCritical("API_ERROR: " + path, m, this.GetType(), methodName);
+            var errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
+            LogCritical("API_ERROR: " + path, errorMessage, this.GetType(), methodName);
             throw new NxApiException(error.Message);
         }
     }
