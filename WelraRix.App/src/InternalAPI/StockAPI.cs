@@ -39,7 +39,7 @@ namespace WelraRix.InternalAPI
             // check, not only the network time.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 0; //disabled
-            RetailPurchase casted = null;
+            RetailPurchase output = null;
             // ParseQueryString on an empty string returns a collection whose ToString URL-encodes
             // every name and value, so callers can pass raw text. For example, "Hair Care" goes
             // out as "Hair+Care". Names keep the order they were added in, which fixes the exact
@@ -54,8 +54,8 @@ namespace WelraRix.InternalAPI
             // real fetch adds the size line and the LogApi entry.
             Log("API_GET " + path);
             // With cacheDuration at 0 the first operand is true, so CacheGet is never called.
-            // Every call goes to the server, and casted stays null until the response is parsed.
-            if (cacheDuration == 0 || !CacheGet<RetailPurchase>(path, out casted))
+            // Every call goes to the server, and output stays null until the response is parsed.
+            if (cacheDuration == 0 || !CacheGet<RetailPurchase>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 // GetAsync buffers the whole response by default, so tsRequest covers sending,
@@ -69,12 +69,12 @@ namespace WelraRix.InternalAPI
                 {
                     // A body of JSON null deserializes to null, so this method can return null
                     // without throwing.
-                    casted = JsonConvert.DeserializeObject<RetailPurchase>(objectJson);
+                    output = JsonConvert.DeserializeObject<RetailPurchase>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
                     // Only successful results can be cached. Failures throw before this point, so
                     // a retry after an error always reaches the server.
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     // tsTotal adds deserialization and any cache write on top of tsRequest.
                     // Comparing the two separates server time from local parsing time.
                     var tsTotal = DateTime.Now - dtStart;
@@ -107,7 +107,7 @@ namespace WelraRix.InternalAPI
 
             // On success this is the parsed value, which may be null. Every failure has already
             // thrown.
-            return casted;
+            return output;
         }
 
         /// <summary>
@@ -118,23 +118,23 @@ namespace WelraRix.InternalAPI
         {
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 0; //disabled
-            List<RetailPurchaseItem> casted = null;
+            List<RetailPurchaseItem> output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("fk_RetailPurchase", fk_RetailPurchase.ToString());
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/RetailPurchase/Items?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<List<RetailPurchaseItem>>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<List<RetailPurchaseItem>>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<List<RetailPurchaseItem>>(objectJson);
+                    output = JsonConvert.DeserializeObject<List<RetailPurchaseItem>>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -150,7 +150,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
 
@@ -434,23 +434,23 @@ namespace WelraRix.InternalAPI
             // JSON null body and throws NxApiException on any failure.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 0; //disabled
-            RetailAdjustment casted = null;
+            RetailAdjustment output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("id", id.ToString());
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/RetailAdjustment?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<RetailAdjustment>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<RetailAdjustment>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<RetailAdjustment>(objectJson);
+                    output = JsonConvert.DeserializeObject<RetailAdjustment>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -466,7 +466,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
         /// <summary>
@@ -479,23 +479,23 @@ namespace WelraRix.InternalAPI
             // caching is off.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 0; //disabled
-            List<RetailAdjustItem> casted = null;
+            List<RetailAdjustItem> output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("fk_RetailAdjustment", fk_RetailAdjustment.ToString());
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/RetailAdjustment/Items?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<List<RetailAdjustItem>>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<List<RetailAdjustItem>>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<List<RetailAdjustItem>>(objectJson);
+                    output = JsonConvert.DeserializeObject<List<RetailAdjustItem>>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -511,7 +511,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
 
@@ -650,23 +650,23 @@ namespace WelraRix.InternalAPI
             // null return.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 0; //disabled
-            RetailTransfer casted = null;
+            RetailTransfer output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("id", id.ToString());
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/RetailTransfer?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<RetailTransfer>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<RetailTransfer>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<RetailTransfer>(objectJson);
+                    output = JsonConvert.DeserializeObject<RetailTransfer>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -682,7 +682,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
         /// <summary>
@@ -695,23 +695,23 @@ namespace WelraRix.InternalAPI
             // caching is off.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 0; //disabled
-            List<RetailTransferItem> casted = null;
+            List<RetailTransferItem> output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("fk_RetailTransfer", fk_RetailTransfer.ToString());
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/RetailTransfer/Items?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<List<RetailTransferItem>>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<List<RetailTransferItem>>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<List<RetailTransferItem>>(objectJson);
+                    output = JsonConvert.DeserializeObject<List<RetailTransferItem>>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -727,7 +727,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
 
@@ -866,23 +866,23 @@ namespace WelraRix.InternalAPI
             // goes to the server.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 second cache
-            List<RetailSummary> casted = null;
+            List<RetailSummary> output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/CurrentStockTakes?{pText.ToString()}";
             // A cache hit leaves only this line in the log, with no size or LogApi entry after it.
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<List<RetailSummary>>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<List<RetailSummary>>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<List<RetailSummary>>(objectJson);
+                    output = JsonConvert.DeserializeObject<List<RetailSummary>>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -898,7 +898,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
         /// <summary>
@@ -912,23 +912,23 @@ namespace WelraRix.InternalAPI
             // served from cache.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 second cache
-            List<RetailSummary> casted = null;
+            List<RetailSummary> output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("monthID", monthID.ToString());
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/RetailSummary?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<List<RetailSummary>>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<List<RetailSummary>>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<List<RetailSummary>>(objectJson);
+                    output = JsonConvert.DeserializeObject<List<RetailSummary>>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -944,7 +944,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
 
@@ -958,23 +958,23 @@ namespace WelraRix.InternalAPI
             // the active-only and full lists are separate entries that expire separately.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 300; //5 minutes
-            List<Location> casted = null;
+            List<Location> output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("activeOnly", activeOnly.ToString());
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/locations?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<List<Location>>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<List<Location>>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<List<Location>>(objectJson);
+                    output = JsonConvert.DeserializeObject<List<Location>>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -990,7 +990,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
         /// <summary>
@@ -1007,7 +1007,7 @@ namespace WelraRix.InternalAPI
             // seconds.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 30; //30 seconds
-            List<RetailItem> casted = null;
+            List<RetailItem> output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("fk_Location", fk_Location.ToString());
             pText.Add("fk_Contact", fk_Contact.ToString());
@@ -1018,17 +1018,17 @@ namespace WelraRix.InternalAPI
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/ItemForLocation?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<List<RetailItem>>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<List<RetailItem>>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<List<RetailItem>>(objectJson);
+                    output = JsonConvert.DeserializeObject<List<RetailItem>>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -1044,7 +1044,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
         /// <summary>
@@ -1056,23 +1056,23 @@ namespace WelraRix.InternalAPI
             // Get_StockForLocation is cached for 30 seconds per location key.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 30; //30 seconds
-            List<StockItem> casted = null;
+            List<StockItem> output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("fk_Location", fk_Location.ToString());
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/StockForLocation?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<List<StockItem>>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<List<StockItem>>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<List<StockItem>>(objectJson);
+                    output = JsonConvert.DeserializeObject<List<StockItem>>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -1088,7 +1088,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
         /// <summary>
@@ -1102,24 +1102,24 @@ namespace WelraRix.InternalAPI
             // cache entries, each kept for 5 minutes.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 300; //5 minutes
-            List<Supplier> casted = null;
+            List<Supplier> output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("forStockItems", forStockItems.ToString());
             pText.Add("activeOnly", activeOnly.ToString());
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/suppliers?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<List<Supplier>>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<List<Supplier>>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<List<Supplier>>(objectJson);
+                    output = JsonConvert.DeserializeObject<List<Supplier>>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -1135,7 +1135,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
         /// <summary>
@@ -1148,24 +1148,24 @@ namespace WelraRix.InternalAPI
             // Get_ItemForSupplier is cached for 5 minutes per supplier key and activeOnly pair.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 300; //5 minutes
-            List<RetailItem> casted = null;
+            List<RetailItem> output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("fk_Contact", fk_Contact.ToString());
             pText.Add("activeOnly", activeOnly.ToString());
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/ItemForSupplier?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<List<RetailItem>>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<List<RetailItem>>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<List<RetailItem>>(objectJson);
+                    output = JsonConvert.DeserializeObject<List<RetailItem>>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -1181,7 +1181,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
         /// <summary>
@@ -1194,23 +1194,23 @@ namespace WelraRix.InternalAPI
             // per number.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 seconds
-            NumberQuery casted = null;
+            NumberQuery output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("number", number.ToString());
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/NumberQuery?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<NumberQuery>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<NumberQuery>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<NumberQuery>(objectJson);
+                    output = JsonConvert.DeserializeObject<NumberQuery>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -1226,7 +1226,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
         /// <summary>
@@ -1240,7 +1240,7 @@ namespace WelraRix.InternalAPI
             // and then "ABC" makes two entries and two requests.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 seconds
-            List<RetailItem> casted = null;
+            List<RetailItem> output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             // A null key is sent as an empty value, so it shares a cache entry with an empty
             // search.
@@ -1249,17 +1249,17 @@ namespace WelraRix.InternalAPI
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/ItemSearch?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<List<RetailItem>>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<List<RetailItem>>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<List<RetailItem>>(objectJson);
+                    output = JsonConvert.DeserializeObject<List<RetailItem>>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -1275,7 +1275,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
         /// <summary>
@@ -1288,7 +1288,7 @@ namespace WelraRix.InternalAPI
             // Get_StockSearch caches each key and location pair for 10 seconds.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 seconds
-            List<StockItem> casted = null;
+            List<StockItem> output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             // A null key is sent as an empty value, the same as "".
             pText.Add("key", key ?? "");
@@ -1296,17 +1296,17 @@ namespace WelraRix.InternalAPI
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/ItemSearch?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<List<StockItem>>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<List<StockItem>>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<List<StockItem>>(objectJson);
+                    output = JsonConvert.DeserializeObject<List<StockItem>>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -1322,7 +1322,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
         /// <summary>
@@ -1335,23 +1335,23 @@ namespace WelraRix.InternalAPI
             // gives a null return.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 seconds
-            RetailItem casted = null;
+            RetailItem output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("fk_RetailItem", fk_RetailItem.ToString());
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/Item?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<RetailItem>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<RetailItem>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<RetailItem>(objectJson);
+                    output = JsonConvert.DeserializeObject<RetailItem>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -1367,7 +1367,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
         /// <summary>
@@ -1383,7 +1383,7 @@ namespace WelraRix.InternalAPI
             // triple.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 seconds
-            DateTime? casted = null;
+            DateTime? output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("fk_Purchase", fk_Purchase.ToString());
             pText.Add("fk_Transfer", fk_Transfer.ToString());
@@ -1391,7 +1391,7 @@ namespace WelraRix.InternalAPI
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/FindMonth?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<DateTime?>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<DateTime?>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
@@ -1399,10 +1399,10 @@ namespace WelraRix.InternalAPI
                 if (response.IsSuccessStatusCode)
                 {
                     // A JSON null body gives a null DateTime? rather than an exception.
-                    casted = JsonConvert.DeserializeObject<DateTime?>(objectJson);
+                    output = JsonConvert.DeserializeObject<DateTime?>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -1418,7 +1418,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
         /// <summary>
@@ -1430,22 +1430,22 @@ namespace WelraRix.InternalAPI
             // ApiVer in the query, all callers share one entry.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 seconds
-            List<string> casted = null;
+            List<string> output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/Item/Groups?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<List<string>>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<List<string>>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<List<string>>(objectJson);
+                    output = JsonConvert.DeserializeObject<List<string>>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -1461,7 +1461,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
         /// <summary>
@@ -1472,22 +1472,22 @@ namespace WelraRix.InternalAPI
             // Get_Item_SubGroups works like Get_Item_Groups, with its own single cache entry.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 seconds
-            List<string> casted = null;
+            List<string> output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/Item/SubGroups?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<List<string>>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<List<string>>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<List<string>>(objectJson);
+                    output = JsonConvert.DeserializeObject<List<string>>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -1503,7 +1503,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
         /// <summary>
@@ -1519,7 +1519,7 @@ namespace WelraRix.InternalAPI
             // length is 40,002. Nothing is cached, so each call requests the document again.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 0; //No caching...
-            string casted = null;
+            string output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("fk_RetailPurchase", fk_RetailPurchase.ToString());
             // A null viewName is sent as an empty value, not as "default". The "default" value
@@ -1528,17 +1528,17 @@ namespace WelraRix.InternalAPI
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/PurchaseCreditPdf?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<string>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<string>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<string>(objectJson);
+                    output = JsonConvert.DeserializeObject<string>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -1554,7 +1554,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
         /// <summary>
@@ -1572,7 +1572,7 @@ namespace WelraRix.InternalAPI
             // filters. It returns the PDF as a Base64 JSON string, uncached.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 0; //No caching...
-            string casted = null;
+            string output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             pText.Add("fk_Location", fk_Location.ToString());
             pText.Add("fk_Contact", fk_Contact.ToString());
@@ -1584,17 +1584,17 @@ namespace WelraRix.InternalAPI
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/StockTakePdf?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<string>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<string>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<string>(objectJson);
+                    output = JsonConvert.DeserializeObject<string>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -1610,7 +1610,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
 
@@ -1625,24 +1625,24 @@ namespace WelraRix.InternalAPI
             // or de-duplicated here; duplicates are passed on unchanged.
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 0; //disabled
-            List<Label> casted = null;
+            List<Label> output = null;
             NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
             // A null list is sent as an empty value, the same as "".
             pText.Add("pluCodesCSV", pluCodesCSV ?? "");
             pText.Add("ApiVer", ApiVersion);
             var path = $"api/app/Stock/StockLabels?{pText.ToString()}";
             Log("API_GET " + path);
-            if (cacheDuration == 0 || !CacheGet<List<Label>>(path, out casted))
+            if (cacheDuration == 0 || !CacheGet<List<Label>>(path, out output))
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = DateTime.Now - dtStart;
                 var objectJson = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    casted = JsonConvert.DeserializeObject<List<Label>>(objectJson);
+                    output = JsonConvert.DeserializeObject<List<Label>>(objectJson);
                     Log($"API {objectJson.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
 
-                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, casted);
+                    if (cacheDuration > 0) CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - dtStart;
                     LogApi(response, path, tsRequest, tsTotal, path.Length, objectJson.Length);
                 }
@@ -1658,7 +1658,7 @@ namespace WelraRix.InternalAPI
                 }
             };
 
-            return casted;
+            return output;
         }
 
     }
