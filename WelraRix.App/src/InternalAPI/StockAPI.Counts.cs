@@ -61,11 +61,11 @@ namespace WelraRix.InternalAPI
             if (method != HttpMethod.Get)
                 CacheReset();
             DateTime dtStart = DateTime.Now;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
             if (name != null)
-                pText.Add(name, value);
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"{_ApiRoot}/{route}?{pText.ToString()}";
+                qs.Add(name, value);
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"{_ApiRoot}/{route}?{qs.ToString()}";
             Log($"API_{method.Method} " + path);
             var response = method == HttpMethod.Get ? await _httpClient.GetAsync(path) : await _httpClient.PutAsJsonAsync(path, model);
             var tsRequest = DateTime.Now - dtStart;

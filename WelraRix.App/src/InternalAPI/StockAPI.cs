@@ -44,12 +44,12 @@ namespace WelraRix.InternalAPI
             // every name and value, so callers can pass raw text. For example, "Hair Care" goes
             // out as "Hair+Care". Names keep the order they were added in, which fixes the exact
             // path string.
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("id", id.ToString());
-            pText.Add("ApiVer", ApiVersion);
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("id", id.ToString());
+            qs.Add("ApiVer", ApiVersion);
             // The full path, query included, is the cache key. Changing a parameter name, their
             // order or ApiVer gives a different key for the same data.
-            var path = $"api/app/Stock/RetailPurchase?{pText.ToString()}";
+            var path = $"api/app/Stock/RetailPurchase?{qs.ToString()}";
             // API_GET is logged before the cache check, so it also appears for cache hits. Only a
             // real fetch adds the size line and the LogApi entry.
             Log("API_GET " + path);
@@ -119,10 +119,10 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 0; //disabled
             List<RetailPurchaseItem> output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_RetailPurchase", fk_RetailPurchase.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailPurchase/Items?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_RetailPurchase", fk_RetailPurchase.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailPurchase/Items?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<List<RetailPurchaseItem>>(path, out output))
             {
@@ -170,9 +170,9 @@ namespace WelraRix.InternalAPI
             // always throws, so 0 comes back only when the server itself answers 0.
             int output = 0;
 
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailPurchase?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailPurchase?{qs.ToString()}";
             Log("API_PUT " + path);
             // PutAsJsonAsync serializes model into the request body as JSON; only ApiVer travels
             // in the query string.
@@ -217,10 +217,10 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             int output = 0;
 
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_RetailPurchase", fk_RetailPurchase.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailPurchase/Items?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_RetailPurchase", fk_RetailPurchase.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailPurchase/Items?{qs.ToString()}";
             Log("API_PUT " + path);
             var response = await _httpClient.PutAsJsonAsync(path, model);
             var tsRequest = DateTime.Now - dtStart;
@@ -260,10 +260,10 @@ namespace WelraRix.InternalAPI
             CacheReset();
             DateTime dtStart = DateTime.Now;
 
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_RetailPurchase", fk_RetailPurchase.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailPurchase?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_RetailPurchase", fk_RetailPurchase.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailPurchase?{qs.ToString()}";
             Log("API_DELETE " + path);
             var response = await _httpClient.DeleteAsync(path);
             var tsRequest = DateTime.Now - dtStart;
@@ -305,10 +305,10 @@ namespace WelraRix.InternalAPI
             CacheReset();
             DateTime dtStart = DateTime.Now;
 
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_RetailTransfer", fk_RetailTransfer.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailTransfer?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_RetailTransfer", fk_RetailTransfer.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailTransfer?{qs.ToString()}";
             Log("API_DELETE " + path);
             var response = await _httpClient.DeleteAsync(path);
             var tsRequest = DateTime.Now - dtStart;
@@ -347,10 +347,10 @@ namespace WelraRix.InternalAPI
             CacheReset();
             DateTime dtStart = DateTime.Now;
 
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_RetailAdjustment", fk_RetailAdjustment.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailAdjustment?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_RetailAdjustment", fk_RetailAdjustment.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailAdjustment?{qs.ToString()}";
             Log("API_DELETE " + path);
             var response = await _httpClient.DeleteAsync(path);
             var tsRequest = DateTime.Now - dtStart;
@@ -390,14 +390,14 @@ namespace WelraRix.InternalAPI
             CacheReset();
             DateTime dtStart = DateTime.Now;
 
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_RetailPurchase", fk_RetailPurchase.ToString());
-            pText.Add("newStatus", newStatus.ToString());
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_RetailPurchase", fk_RetailPurchase.ToString());
+            qs.Add("newStatus", newStatus.ToString());
             // bool.ToString gives "True" or "False", so the query always carries the flag, as
             // forceTransaction=False by default.
-            pText.Add("forceTransaction", forceTransaction.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailPurchase/SetStatus?{pText.ToString()}";
+            qs.Add("forceTransaction", forceTransaction.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailPurchase/SetStatus?{qs.ToString()}";
             Log("API_POST " + path);
             // Passing null content sends the POST with an empty body.
             var response = await _httpClient.PostAsync(path,null);
@@ -435,10 +435,10 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 0; //disabled
             RetailAdjustment output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("id", id.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailAdjustment?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("id", id.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailAdjustment?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<RetailAdjustment>(path, out output))
             {
@@ -480,10 +480,10 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 0; //disabled
             List<RetailAdjustItem> output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_RetailAdjustment", fk_RetailAdjustment.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailAdjustment/Items?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_RetailAdjustment", fk_RetailAdjustment.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailAdjustment/Items?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<List<RetailAdjustItem>>(path, out output))
             {
@@ -527,9 +527,9 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             int output = 0;
 
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailAdjustment?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailAdjustment?{qs.ToString()}";
             Log("API_PUT " + path);
             var response = await _httpClient.PutAsJsonAsync(path, model);
             var tsRequest = DateTime.Now - dtStart;
@@ -568,10 +568,10 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             int output = 0;
 
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_RetailAdjustment", fk_RetailAdjustment.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailAdjustment/Items?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_RetailAdjustment", fk_RetailAdjustment.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailAdjustment/Items?{qs.ToString()}";
             Log("API_PUT " + path);
             var response = await _httpClient.PutAsJsonAsync(path, model);
             var tsRequest = DateTime.Now - dtStart;
@@ -609,11 +609,11 @@ namespace WelraRix.InternalAPI
             CacheReset();
             DateTime dtStart = DateTime.Now;
 
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_RetailAdjustment", fk_RetailAdjustment.ToString());
-            pText.Add("newStatus", newStatus.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailAdjustment/SetStatus?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_RetailAdjustment", fk_RetailAdjustment.ToString());
+            qs.Add("newStatus", newStatus.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailAdjustment/SetStatus?{qs.ToString()}";
             Log("API_POST " + path);
             var response = await _httpClient.PostAsync(path,null);
             var tsRequest = DateTime.Now - dtStart;
@@ -651,10 +651,10 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 0; //disabled
             RetailTransfer output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("id", id.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailTransfer?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("id", id.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailTransfer?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<RetailTransfer>(path, out output))
             {
@@ -696,10 +696,10 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 0; //disabled
             List<RetailTransferItem> output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_RetailTransfer", fk_RetailTransfer.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailTransfer/Items?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_RetailTransfer", fk_RetailTransfer.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailTransfer/Items?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<List<RetailTransferItem>>(path, out output))
             {
@@ -743,9 +743,9 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             int output = 0;
 
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailTransfer?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailTransfer?{qs.ToString()}";
             Log("API_PUT " + path);
             var response = await _httpClient.PutAsJsonAsync(path, model);
             var tsRequest = DateTime.Now - dtStart;
@@ -784,10 +784,10 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             int output = 0;
 
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_RetailTransfer", fk_RetailTransfer.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailTransfer/Items?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_RetailTransfer", fk_RetailTransfer.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailTransfer/Items?{qs.ToString()}";
             Log("API_PUT " + path);
             var response = await _httpClient.PutAsJsonAsync(path, model);
             var tsRequest = DateTime.Now - dtStart;
@@ -825,11 +825,11 @@ namespace WelraRix.InternalAPI
             CacheReset();
             DateTime dtStart = DateTime.Now;
 
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_RetailTransfer", fk_RetailTransfer.ToString());
-            pText.Add("newStatus", newStatus.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailTransfer/SetStatus?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_RetailTransfer", fk_RetailTransfer.ToString());
+            qs.Add("newStatus", newStatus.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailTransfer/SetStatus?{qs.ToString()}";
             Log("API_POST " + path);
             var response = await _httpClient.PostAsync(path, null);
             var tsRequest = DateTime.Now - dtStart;
@@ -867,9 +867,9 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 second cache
             List<RetailSummary> output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/CurrentStockTakes?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/CurrentStockTakes?{qs.ToString()}";
             // A cache hit leaves only this line in the log, with no size or LogApi entry after it.
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<List<RetailSummary>>(path, out output))
@@ -913,10 +913,10 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 second cache
             List<RetailSummary> output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("monthID", monthID.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/RetailSummary?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("monthID", monthID.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/RetailSummary?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<List<RetailSummary>>(path, out output))
             {
@@ -959,10 +959,10 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 300; //5 minutes
             List<Location> output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("activeOnly", activeOnly.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/locations?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("activeOnly", activeOnly.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/locations?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<List<Location>>(path, out output))
             {
@@ -1008,15 +1008,15 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 30; //30 seconds
             List<RetailItem> output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_Location", fk_Location.ToString());
-            pText.Add("fk_Contact", fk_Contact.ToString());
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_Location", fk_Location.ToString());
+            qs.Add("fk_Contact", fk_Contact.ToString());
             // A null group is sent as an empty value, so null and "" give the same path and share
             // one cache entry; the same holds for subGroup.
-            pText.Add("group", group ?? "");
-            pText.Add("subGroup", subGroup ?? "");
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/ItemForLocation?{pText.ToString()}";
+            qs.Add("group", group ?? "");
+            qs.Add("subGroup", subGroup ?? "");
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/ItemForLocation?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<List<RetailItem>>(path, out output))
             {
@@ -1057,10 +1057,10 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 30; //30 seconds
             List<StockItem> output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_Location", fk_Location.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/StockForLocation?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_Location", fk_Location.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/StockForLocation?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<List<StockItem>>(path, out output))
             {
@@ -1103,11 +1103,11 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 300; //5 minutes
             List<Supplier> output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("forStockItems", forStockItems.ToString());
-            pText.Add("activeOnly", activeOnly.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/suppliers?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("forStockItems", forStockItems.ToString());
+            qs.Add("activeOnly", activeOnly.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/suppliers?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<List<Supplier>>(path, out output))
             {
@@ -1149,11 +1149,11 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 300; //5 minutes
             List<RetailItem> output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_Contact", fk_Contact.ToString());
-            pText.Add("activeOnly", activeOnly.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/ItemForSupplier?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_Contact", fk_Contact.ToString());
+            qs.Add("activeOnly", activeOnly.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/ItemForSupplier?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<List<RetailItem>>(path, out output))
             {
@@ -1195,10 +1195,10 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 seconds
             NumberQuery output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("number", number.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/NumberQuery?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("number", number.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/NumberQuery?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<NumberQuery>(path, out output))
             {
@@ -1241,13 +1241,13 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 seconds
             List<RetailItem> output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
             // A null key is sent as an empty value, so it shares a cache entry with an empty
             // search.
-            pText.Add("key", key ?? "");
-            pText.Add("searchItemDesc", searchItemDesc.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/ItemSearch?{pText.ToString()}";
+            qs.Add("key", key ?? "");
+            qs.Add("searchItemDesc", searchItemDesc.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/ItemSearch?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<List<RetailItem>>(path, out output))
             {
@@ -1289,12 +1289,12 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 seconds
             List<StockItem> output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
             // A null key is sent as an empty value, the same as "".
-            pText.Add("key", key ?? "");
-            pText.Add("fk_Location", fk_Location.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/ItemSearch?{pText.ToString()}";
+            qs.Add("key", key ?? "");
+            qs.Add("fk_Location", fk_Location.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/ItemSearch?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<List<StockItem>>(path, out output))
             {
@@ -1336,10 +1336,10 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 seconds
             RetailItem output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_RetailItem", fk_RetailItem.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/Item?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_RetailItem", fk_RetailItem.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/Item?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<RetailItem>(path, out output))
             {
@@ -1384,12 +1384,12 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 seconds
             DateTime? output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_Purchase", fk_Purchase.ToString());
-            pText.Add("fk_Transfer", fk_Transfer.ToString());
-            pText.Add("fk_Adjustment", fk_Adjustment.ToString());
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/FindMonth?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_Purchase", fk_Purchase.ToString());
+            qs.Add("fk_Transfer", fk_Transfer.ToString());
+            qs.Add("fk_Adjustment", fk_Adjustment.ToString());
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/FindMonth?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<DateTime?>(path, out output))
             {
@@ -1431,9 +1431,9 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 seconds
             List<string> output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/Item/Groups?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/Item/Groups?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<List<string>>(path, out output))
             {
@@ -1473,9 +1473,9 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 10; //10 seconds
             List<string> output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/Item/SubGroups?{pText.ToString()}";
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/Item/SubGroups?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<List<string>>(path, out output))
             {
@@ -1520,13 +1520,13 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 0; //No caching...
             string output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_RetailPurchase", fk_RetailPurchase.ToString());
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_RetailPurchase", fk_RetailPurchase.ToString());
             // A null viewName is sent as an empty value, not as "default". The "default" value
             // applies only when the argument is left out.
-            pText.Add("viewName", viewName ?? "");
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/PurchaseCreditPdf?{pText.ToString()}";
+            qs.Add("viewName", viewName ?? "");
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/PurchaseCreditPdf?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<string>(path, out output))
             {
@@ -1573,16 +1573,16 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 0; //No caching...
             string output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
-            pText.Add("fk_Location", fk_Location.ToString());
-            pText.Add("fk_Contact", fk_Contact.ToString());
-            pText.Add("group", group ?? "");
-            pText.Add("subGroup", subGroup ?? "");
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
+            qs.Add("fk_Location", fk_Location.ToString());
+            qs.Add("fk_Contact", fk_Contact.ToString());
+            qs.Add("group", group ?? "");
+            qs.Add("subGroup", subGroup ?? "");
             // The flag goes out as "True" or "False".
-            pText.Add("showStock", showStock.ToString());
-            pText.Add("viewName", viewName ?? "");
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/StockTakePdf?{pText.ToString()}";
+            qs.Add("showStock", showStock.ToString());
+            qs.Add("viewName", viewName ?? "");
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/StockTakePdf?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<string>(path, out output))
             {
@@ -1626,11 +1626,11 @@ namespace WelraRix.InternalAPI
             DateTime dtStart = DateTime.Now;
             const int cacheDuration = 0; //disabled
             List<Label> output = null;
-            NameValueCollection pText = HttpUtility.ParseQueryString(string.Empty);
+            NameValueCollection qs = HttpUtility.ParseQueryString(string.Empty);
             // A null list is sent as an empty value, the same as "".
-            pText.Add("pluCodesCSV", pluCodesCSV ?? "");
-            pText.Add("ApiVer", ApiVersion);
-            var path = $"api/app/Stock/StockLabels?{pText.ToString()}";
+            qs.Add("pluCodesCSV", pluCodesCSV ?? "");
+            qs.Add("ApiVer", ApiVersion);
+            var path = $"api/app/Stock/StockLabels?{qs.ToString()}";
             Log("API_GET " + path);
             if (cacheDuration == 0 || !CacheGet<List<Label>>(path, out output))
             {
