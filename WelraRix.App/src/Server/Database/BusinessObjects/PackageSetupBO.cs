@@ -25,9 +25,7 @@ namespace WelraRix.Server.Database.BusinessObjects
                 {
                     // Null BasePrice lifts the result to null, so Discount is null whenever
                     // BasePrice is null. Example: BasePrice 50, UnitPrice 42 gives 8.
-                    var bp = this.BasePrice;
-                    var up = this.UnitPrice;
-                    return bp - up;
+                    return this.BasePrice - this.UnitPrice;
                 }
                 set 
                 { 
