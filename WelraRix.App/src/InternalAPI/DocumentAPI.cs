@@ -78,16 +78,16 @@ namespace WelraRix.InternalAPI
 
                 // The body is read whether the status is success or failure, because the error
                 // branch also parses it.
-                string c = await response.Content.ReadAsStringAsync();
+                string content = await response.Content.ReadAsStringAsync();
 
                 if (response.IsSuccessStatusCode)
                 {
                     // The whole response body is deserialized into a DataTable. Its columns are
                     // whatever the JSON rows contain.
-                    output = JsonConvert.DeserializeObject<DataTable>(c);
+                    output = JsonConvert.DeserializeObject<DataTable>(content);
                     // The logged figure is the string length of the body in characters, taken
                     // together with the request time.
-                    Log($"API {c.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path, null, GetType(), "Get_TestMergeData");
+                    Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path, null, GetType(), "Get_TestMergeData");
 
                     //add to cache
                     if (cacheDuration > 0)
@@ -101,7 +101,7 @@ namespace WelraRix.InternalAPI
                     var tsFinal = System.DateTime.Now - startDateTime;
                     // The path length and body length are passed along with both timings for the
                     // API log.
-                    LogApi(response, path, tsRequest, tsFinal, path.Length, c.Length);
+                    LogApi(response, path, tsRequest, tsFinal, path.Length, content.Length);
                 }
                 else
                 {
@@ -115,7 +115,7 @@ namespace WelraRix.InternalAPI
                     // Any non-success status other than 404 is expected to carry a JsonErrorMsg
                     // body. Its Message is both logged and rethrown, so the caller sees the
                     // server's own text; without one, the status code and reason phrase stand in.
-                    JsonErrorMsg err = JsonErrorMsg.Read(c, response);
+                    JsonErrorMsg err = JsonErrorMsg.Read(content, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -160,12 +160,12 @@ namespace WelraRix.InternalAPI
 
                 var tsRequest = System.DateTime.Now - startDateTime;
 
-                string c = await response.Content.ReadAsStringAsync();
+                string content = await response.Content.ReadAsStringAsync();
 
                 if (response.IsSuccessStatusCode)
                 {
-                    output = JsonConvert.DeserializeObject<DataTable>(c);
-                    Log($"API {c.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path, null, GetType(), "Get_MembershipData");
+                    output = JsonConvert.DeserializeObject<DataTable>(content);
+                    Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path, null, GetType(), "Get_MembershipData");
 
                     //add to cache
                     if (cacheDuration > 0)
@@ -174,7 +174,7 @@ namespace WelraRix.InternalAPI
                     }
 
                     var tsFinal = System.DateTime.Now - startDateTime;
-                    LogApi(response, path, tsRequest, tsFinal, path.Length, c.Length);
+                    LogApi(response, path, tsRequest, tsFinal, path.Length, content.Length);
                 }
                 else
                 {
@@ -182,7 +182,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg err = JsonErrorMsg.Read(c, response);
+                    JsonErrorMsg err = JsonErrorMsg.Read(content, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -225,12 +225,12 @@ namespace WelraRix.InternalAPI
 
                 var tsRequest = System.DateTime.Now - startDateTime;
 
-                string c = await response.Content.ReadAsStringAsync();
+                string content = await response.Content.ReadAsStringAsync();
 
                 if (response.IsSuccessStatusCode)
                 {
-                    output = JsonConvert.DeserializeObject<Doc>(c);
-                    Log($"API {c.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path, null, GetType(), "Get");
+                    output = JsonConvert.DeserializeObject<Doc>(content);
+                    Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path, null, GetType(), "Get");
 
                     //add to cache
                     if (cacheDuration > 0)
@@ -239,7 +239,7 @@ namespace WelraRix.InternalAPI
                     }
 
                     var tsFinal = System.DateTime.Now - startDateTime;
-                    LogApi(response, path, tsRequest, tsFinal, path.Length, c.Length);
+                    LogApi(response, path, tsRequest, tsFinal, path.Length, content.Length);
                 }
                 else
                 {
@@ -247,7 +247,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg err = JsonErrorMsg.Read(c, response);
+                    JsonErrorMsg err = JsonErrorMsg.Read(content, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -285,18 +285,18 @@ namespace WelraRix.InternalAPI
 
             var tsRequest = System.DateTime.Now - startDateTime;
 
-            string c = await response.Content.ReadAsStringAsync();
+            string content = await response.Content.ReadAsStringAsync();
 
             if (response.IsSuccessStatusCode)
             {
                 // The body is expected to be a JSON string literal. A quoted value such as "abc"
                 // becomes abc.
-                string output = JsonConvert.DeserializeObject<string>(c);
+                string output = JsonConvert.DeserializeObject<string>(content);
 
-                Log($"API {c.Length} bytes ({tsRequest.TotalSeconds:0.000}s)", null, GetType(), "Put");
+                Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s)", null, GetType(), "Put");
 
                 var tsFinal = System.DateTime.Now - startDateTime;
-                LogApi(response, path, tsRequest, tsFinal, path.Length, c.Length);
+                LogApi(response, path, tsRequest, tsFinal, path.Length, content.Length);
 
                 return output;
             }
@@ -306,7 +306,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg err = JsonErrorMsg.Read(c, response);
+                JsonErrorMsg err = JsonErrorMsg.Read(content, response);
 
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -341,12 +341,12 @@ namespace WelraRix.InternalAPI
 
                 var tsRequest = System.DateTime.Now - startDateTime;
 
-                string c = await response.Content.ReadAsStringAsync();
+                string content = await response.Content.ReadAsStringAsync();
 
                 if (response.IsSuccessStatusCode)
                 {
-                    output = JsonConvert.DeserializeObject<List<ListItem>>(c);
-                    Log($"API {c.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path, null, GetType(), "Get_ViewNames");
+                    output = JsonConvert.DeserializeObject<List<ListItem>>(content);
+                    Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path, null, GetType(), "Get_ViewNames");
 
                     //add to cache
                     if (cacheDuration > 0)
@@ -355,7 +355,7 @@ namespace WelraRix.InternalAPI
                     }
 
                     var tsFinal = System.DateTime.Now - startDateTime;
-                    LogApi(response, path, tsRequest, tsFinal, path.Length, c.Length);
+                    LogApi(response, path, tsRequest, tsFinal, path.Length, content.Length);
                 }
                 else
                 {
@@ -363,7 +363,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg err = JsonErrorMsg.Read(c, response);
+                    JsonErrorMsg err = JsonErrorMsg.Read(content, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -398,12 +398,12 @@ namespace WelraRix.InternalAPI
 
                 var tsRequest = System.DateTime.Now - startDateTime;
 
-                string c = await response.Content.ReadAsStringAsync();
+                string content = await response.Content.ReadAsStringAsync();
 
                 if (response.IsSuccessStatusCode)
                 {
-                    output = JsonConvert.DeserializeObject<List<ListItem>>(c);
-                    Log($"API {c.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path, null, GetType(), "Get_TemplateNames");
+                    output = JsonConvert.DeserializeObject<List<ListItem>>(content);
+                    Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path, null, GetType(), "Get_TemplateNames");
 
                     //add to cache
                     if (cacheDuration > 0)
@@ -412,7 +412,7 @@ namespace WelraRix.InternalAPI
                     }
 
                     var tsFinal = System.DateTime.Now - startDateTime;
-                    LogApi(response, path, tsRequest, tsFinal, path.Length, c.Length);
+                    LogApi(response, path, tsRequest, tsFinal, path.Length, content.Length);
                 }
                 else
                 {
@@ -420,7 +420,7 @@ namespace WelraRix.InternalAPI
                     {
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
-                    JsonErrorMsg err = JsonErrorMsg.Read(c, response);
+                    JsonErrorMsg err = JsonErrorMsg.Read(content, response);
 
                     string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -465,18 +465,18 @@ namespace WelraRix.InternalAPI
 
             var tsRequest = System.DateTime.Now - startDateTime;
 
-            string c = await response.Content.ReadAsStringAsync();
+            string content = await response.Content.ReadAsStringAsync();
 
             if (response.IsSuccessStatusCode)
             {
                 // The body must be a JSON integer. A non-numeric body makes deserialization throw
                 // instead of returning the default of 0.
-                output = JsonConvert.DeserializeObject<int>(c);
+                output = JsonConvert.DeserializeObject<int>(content);
 
-                Log($"API {c.Length} bytes ({tsRequest.TotalSeconds:0.000}s)", null, GetType(), "Post_EmailMembershipRegistration");
+                Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s)", null, GetType(), "Post_EmailMembershipRegistration");
 
                 var tsFinal = System.DateTime.Now - startDateTime;
-                LogApi(response, path, tsRequest, tsFinal, path.Length, c.Length);
+                LogApi(response, path, tsRequest, tsFinal, path.Length, content.Length);
             }
             else
             {
@@ -484,7 +484,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg err = JsonErrorMsg.Read(c, response);
+                JsonErrorMsg err = JsonErrorMsg.Read(content, response);
 
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -524,16 +524,16 @@ namespace WelraRix.InternalAPI
 
             var tsRequest = System.DateTime.Now - startDateTime;
 
-            string c = await response.Content.ReadAsStringAsync();
+            string content = await response.Content.ReadAsStringAsync();
 
             if (response.IsSuccessStatusCode)
             {
-                output = JsonConvert.DeserializeObject<int>(c);
+                output = JsonConvert.DeserializeObject<int>(content);
 
-                Log($"API {c.Length} bytes ({tsRequest.TotalSeconds:0.000}s)", null, GetType(), "Post_EmailMembershipReminder");
+                Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s)", null, GetType(), "Post_EmailMembershipReminder");
 
                 var tsFinal = System.DateTime.Now - startDateTime;
-                LogApi(response, path, tsRequest, tsFinal, path.Length, c.Length);
+                LogApi(response, path, tsRequest, tsFinal, path.Length, content.Length);
             }
             else
             {
@@ -541,7 +541,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg err = JsonErrorMsg.Read(c, response);
+                JsonErrorMsg err = JsonErrorMsg.Read(content, response);
 
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -581,16 +581,16 @@ namespace WelraRix.InternalAPI
 
             var tsRequest = System.DateTime.Now - startDateTime;
 
-            string c = await response.Content.ReadAsStringAsync();
+            string content = await response.Content.ReadAsStringAsync();
 
             if (response.IsSuccessStatusCode)
             {
-                output = JsonConvert.DeserializeObject<int>(c);
+                output = JsonConvert.DeserializeObject<int>(content);
 
-                Log($"API {c.Length} bytes ({tsRequest.TotalSeconds:0.000}s)", null, GetType(), "Post_EmailResetPassword");
+                Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s)", null, GetType(), "Post_EmailResetPassword");
 
                 var tsFinal = System.DateTime.Now - startDateTime;
-                LogApi(response, path, tsRequest, tsFinal, path.Length, c.Length);
+                LogApi(response, path, tsRequest, tsFinal, path.Length, content.Length);
             }
             else
             {
@@ -598,7 +598,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg err = JsonErrorMsg.Read(c, response);
+                JsonErrorMsg err = JsonErrorMsg.Read(content, response);
 
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -637,16 +637,16 @@ namespace WelraRix.InternalAPI
 
             var tsRequest = System.DateTime.Now - startDateTime;
 
-            string c = await response.Content.ReadAsStringAsync();
+            string content = await response.Content.ReadAsStringAsync();
 
             if (response.IsSuccessStatusCode)
             {
-                output = JsonConvert.DeserializeObject<int>(c);
+                output = JsonConvert.DeserializeObject<int>(content);
 
-                Log($"API {c.Length} bytes ({tsRequest.TotalSeconds:0.000}s)", null, GetType(), "Post_EmailMembershipInvite");
+                Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s)", null, GetType(), "Post_EmailMembershipInvite");
 
                 var tsFinal = System.DateTime.Now - startDateTime;
-                LogApi(response, path, tsRequest, tsFinal, path.Length, c.Length);
+                LogApi(response, path, tsRequest, tsFinal, path.Length, content.Length);
             }
             else
             {
@@ -654,7 +654,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg err = JsonErrorMsg.Read(c, response);
+                JsonErrorMsg err = JsonErrorMsg.Read(content, response);
 
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -695,16 +695,16 @@ namespace WelraRix.InternalAPI
 
             var tsRequest = System.DateTime.Now - startDateTime;
 
-            string c = await response.Content.ReadAsStringAsync();
+            string content = await response.Content.ReadAsStringAsync();
 
             if (response.IsSuccessStatusCode)
             {
-                output = JsonConvert.DeserializeObject<int>(c);
+                output = JsonConvert.DeserializeObject<int>(content);
 
-                Log($"API {c.Length} bytes ({tsRequest.TotalSeconds:0.000}s)", null, GetType(), "Post_PersonMembershipGeneral");
+                Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s)", null, GetType(), "Post_PersonMembershipGeneral");
 
                 var tsFinal = System.DateTime.Now - startDateTime;
-                LogApi(response, path, tsRequest, tsFinal, path.Length, c.Length);
+                LogApi(response, path, tsRequest, tsFinal, path.Length, content.Length);
             }
             else
             {
@@ -712,7 +712,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg err = JsonErrorMsg.Read(c, response);
+                JsonErrorMsg err = JsonErrorMsg.Read(content, response);
 
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 
@@ -751,18 +751,18 @@ namespace WelraRix.InternalAPI
 
             var tsRequest = System.DateTime.Now - startDateTime;
 
-            string c = await response.Content.ReadAsStringAsync();
+            string content = await response.Content.ReadAsStringAsync();
 
             if (response.IsSuccessStatusCode)
             {
                 // The body is expected to be a JSON string, which is unwrapped from its quotes
                 // before it is returned.
-                string output = JsonConvert.DeserializeObject<string>(c);
+                string output = JsonConvert.DeserializeObject<string>(content);
 
-                Log($"API {c.Length} bytes ({tsRequest.TotalSeconds:0.000}s)", null, GetType(), "Post_Email");
+                Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s)", null, GetType(), "Post_Email");
 
                 var tsFinal = System.DateTime.Now - startDateTime;
-                LogApi(response, path, tsRequest, tsFinal, path.Length, c.Length);
+                LogApi(response, path, tsRequest, tsFinal, path.Length, content.Length);
 
                 return output;
             }
@@ -772,7 +772,7 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg err = JsonErrorMsg.Read(c, response);
+                JsonErrorMsg err = JsonErrorMsg.Read(content, response);
 
                 string msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {((int)response.StatusCode)}: {err.Message}";
 

@@ -39,17 +39,17 @@ namespace WelraRix.InternalAPI
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = System.DateTime.Now - startDateTime;
-                var s = await response.Content.ReadAsStringAsync();
+                var content = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    output = Newtonsoft.Json.JsonConvert.DeserializeObject<WelraRix.Server.Database.BusinessObjects.ImageBO.ImageData>(s);
-                    Log($"API {s.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path, null, GetType());
+                    output = Newtonsoft.Json.JsonConvert.DeserializeObject<WelraRix.Server.Database.BusinessObjects.ImageBO.ImageData>(content);
+                    Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path, null, GetType());
                     if (cacheDuration > 0)
                     {
                         CacheAdd(path, cacheDuration, output);
                     }
                     var ts = System.DateTime.Now - startDateTime;
-                    LogApi(response, path, tsRequest, ts, path.Length, s.Length);
+                    LogApi(response, path, tsRequest, ts, path.Length, content.Length);
                 }
                 else
                 {
@@ -59,7 +59,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var jsonErrorMsg = JsonErrorMsg.Read(s, response);
+                        var jsonErrorMsg = JsonErrorMsg.Read(content, response);
                         var errorMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErrorMsg.Message}";
                         LogCritical("API_ERROR: " + path, errorMsg, GetType());
                         throw new NxApiException(jsonErrorMsg.Message);
@@ -90,13 +90,13 @@ namespace WelraRix.InternalAPI
             Log("API_PUT " + path, null, GetType());
             var response = await _httpClient.PutAsJsonAsync(path, data);
             var tsRequest = System.DateTime.Now - startDateTime;
-            var s = await response.Content.ReadAsStringAsync();
+            var content = await response.Content.ReadAsStringAsync();
             if (response.IsSuccessStatusCode)
             {
-                output = Newtonsoft.Json.JsonConvert.DeserializeObject<int>(s);
-                Log($"API {s.Length} bytes ({tsRequest.TotalSeconds:0.000}s)", null, GetType());
+                output = Newtonsoft.Json.JsonConvert.DeserializeObject<int>(content);
+                Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s)", null, GetType());
                 var ts = System.DateTime.Now - startDateTime;
-                LogApi(response, path, tsRequest, ts, path.Length, s.Length);
+                LogApi(response, path, tsRequest, ts, path.Length, content.Length);
             }
             else
             {
@@ -106,7 +106,7 @@ namespace WelraRix.InternalAPI
                 }
                 else
                 {
-                    var jsonErrorMsg = JsonErrorMsg.Read(s, response);
+                    var jsonErrorMsg = JsonErrorMsg.Read(content, response);
                     var errorMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErrorMsg.Message}";
                     LogCritical("API_ERROR: " + path, errorMsg, GetType());
                     throw new NxApiException(jsonErrorMsg.Message);
@@ -137,17 +137,17 @@ namespace WelraRix.InternalAPI
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = System.DateTime.Now - startDateTime;
-                var s = await response.Content.ReadAsStringAsync();
+                var content = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    output = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.List<WelraRix.Server.Database.BusinessObjects.ImageBO.ImageData>>(s);
-                    Log($"API {s.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path, null, GetType());
+                    output = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.List<WelraRix.Server.Database.BusinessObjects.ImageBO.ImageData>>(content);
+                    Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path, null, GetType());
                     if (cacheDuration > 0)
                     {
                         CacheAdd(path, cacheDuration, output);
                     }
                     var ts = System.DateTime.Now - startDateTime;
-                    LogApi(response, path, tsRequest, ts, path.Length, s.Length);
+                    LogApi(response, path, tsRequest, ts, path.Length, content.Length);
                 }
                 else
                 {
@@ -157,7 +157,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var jsonErrorMsg = JsonErrorMsg.Read(s, response);
+                        var jsonErrorMsg = JsonErrorMsg.Read(content, response);
                         var errorMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErrorMsg.Message}";
                         LogCritical("API_ERROR: " + path, errorMsg, GetType());
                         throw new NxApiException(jsonErrorMsg.Message);
@@ -188,17 +188,17 @@ namespace WelraRix.InternalAPI
             {
                 var response = await _httpClient.GetAsync(path);
                 var tsRequest = System.DateTime.Now - startDateTime;
-                var s = await response.Content.ReadAsStringAsync();
+                var content = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    output = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.List<WelraRix.Server.Database.BusinessObjects.ImageBO.ImageRequired>>(s);
-                    Log($"API {s.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path, null, GetType());
+                    output = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.List<WelraRix.Server.Database.BusinessObjects.ImageBO.ImageRequired>>(content);
+                    Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path, null, GetType());
                     if (cacheDuration > 0)
                     {
                         CacheAdd(path, cacheDuration, output);
                     }
                     var ts = System.DateTime.Now - startDateTime;
-                    LogApi(response, path, tsRequest, ts, path.Length, s.Length);
+                    LogApi(response, path, tsRequest, ts, path.Length, content.Length);
                 }
                 else
                 {
@@ -208,7 +208,7 @@ namespace WelraRix.InternalAPI
                     }
                     else
                     {
-                        var jsonErrorMsg = JsonErrorMsg.Read(s, response);
+                        var jsonErrorMsg = JsonErrorMsg.Read(content, response);
                         var errorMsg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {jsonErrorMsg.Message}";
                         LogCritical("API_ERROR: " + path, errorMsg, GetType());
                         throw new NxApiException(jsonErrorMsg.Message);

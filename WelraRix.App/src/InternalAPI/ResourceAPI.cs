@@ -59,19 +59,19 @@ namespace WelraRix.InternalAPI
             {
                 // CACHE FAIL
                 var response = await _httpClient.GetAsync(path);
-                string res = await response.Content.ReadAsStringAsync();
+                string content = await response.Content.ReadAsStringAsync();
                 var tsRequest = DateTime.Now - startDateTime;
                 // START RESPONSE SUCCEEDED
                 if (response.IsSuccessStatusCode)
                 {
                     // A body of JSON null deserializes to a null list rather than an empty one, so
                     // callers should check for null.
-                    output = JsonConvert.DeserializeObject<List<Booking>>(res);
-                    Log($"API {res.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
+                    output = JsonConvert.DeserializeObject<List<Booking>>(content);
+                    Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
                     if (cacheDuration > 0)
                         CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - startDateTime;
-                    LogApi(response, path, tsRequest, tsTotal, path.Length, res.Length);
+                    LogApi(response, path, tsRequest, tsTotal, path.Length, content.Length);
 
                 }
                 // END RESPONSE SUCCEEDED
@@ -82,7 +82,7 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     // The error path expects a JsonErrorMsg body; anything else gives a message
                     // naming the status instead.
-                    var e = JsonErrorMsg.Read(res, response);
+                    var e = JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(e.Message);
@@ -119,17 +119,17 @@ namespace WelraRix.InternalAPI
             {
                 // CACHE FAIL
                 var response = await _httpClient.GetAsync(path);
-                string res = await response.Content.ReadAsStringAsync();
+                string content = await response.Content.ReadAsStringAsync();
                 var tsRequest = DateTime.Now - startDateTime;
                 // START RESPONSE SUCCEEDED
                 if (response.IsSuccessStatusCode)
                 {
-                    output = JsonConvert.DeserializeObject<List<Operator>>(res);
-                    Log($"API {res.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
+                    output = JsonConvert.DeserializeObject<List<Operator>>(content);
+                    Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
                     if (cacheDuration > 0)
                         CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - startDateTime;
-                    LogApi(response, path, tsRequest, tsTotal, path.Length, res.Length);
+                    LogApi(response, path, tsRequest, tsTotal, path.Length, content.Length);
 
                 }
                 // END RESPONSE SUCCEEDED
@@ -138,7 +138,7 @@ namespace WelraRix.InternalAPI
                     // START REQUEST / RESPONSE FAIL
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var e = JsonErrorMsg.Read(res, response);
+                    var e = JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(e.Message);
@@ -177,17 +177,17 @@ namespace WelraRix.InternalAPI
             {
                 // CACHE FAIL
                 var response = await _httpClient.GetAsync(path);
-                string res = await response.Content.ReadAsStringAsync();
+                string content = await response.Content.ReadAsStringAsync();
                 var tsRequest = DateTime.Now - startDateTime;
                 // START RESPONSE SUCCEEDED
                 if (response.IsSuccessStatusCode)
                 {
-                    output = JsonConvert.DeserializeObject<List<ServiceResAvail>>(res);
-                    Log($"API {res.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
+                    output = JsonConvert.DeserializeObject<List<ServiceResAvail>>(content);
+                    Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
                     if (cacheDuration > 0)
                         CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - startDateTime;
-                    LogApi(response, path, tsRequest, tsTotal, path.Length, res.Length);
+                    LogApi(response, path, tsRequest, tsTotal, path.Length, content.Length);
 
                 }
                 // END RESPONSE SUCCEEDED
@@ -196,7 +196,7 @@ namespace WelraRix.InternalAPI
                     // START REQUEST / RESPONSE FAIL
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var e = JsonErrorMsg.Read(res, response);
+                    var e = JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(e.Message);
@@ -231,18 +231,18 @@ namespace WelraRix.InternalAPI
             {
                 // CACHE FAIL
                 var response = await _httpClient.GetAsync(path);
-                string res = await response.Content.ReadAsStringAsync();
+                string content = await response.Content.ReadAsStringAsync();
                 var tsRequest = DateTime.Now - startDateTime;
                 // START RESPONSE SUCCEEDED
                 if (response.IsSuccessStatusCode)
                 {
                     // Returns every service resource, with no paging or filter in the request.
-                    output = JsonConvert.DeserializeObject<List<ServiceResource>>(res);
-                    Log($"API {res.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
+                    output = JsonConvert.DeserializeObject<List<ServiceResource>>(content);
+                    Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
                     if (cacheDuration > 0)
                         CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - startDateTime;
-                    LogApi(response, path, tsRequest, tsTotal, path.Length, res.Length);
+                    LogApi(response, path, tsRequest, tsTotal, path.Length, content.Length);
 
                 }
                 // END RESPONSE SUCCEEDED
@@ -251,7 +251,7 @@ namespace WelraRix.InternalAPI
                     // START REQUEST / RESPONSE FAIL
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var e = JsonErrorMsg.Read(res, response);
+                    var e = JsonErrorMsg.Read(content, response);
                     var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
                     LogCritical("API_ERROR: " + path, msg);
                     throw new NxApiException(e.Message);
@@ -286,21 +286,21 @@ namespace WelraRix.InternalAPI
             // Passing null content sends a PUT with no body.
             HttpResponseMessage response = await _httpClient.PutAsync(path, null);
             var tsRequest = DateTime.Now - startDateTime;
-            string res = await response.Content.ReadAsStringAsync();
+            string content = await response.Content.ReadAsStringAsync();
             if (response.IsSuccessStatusCode)
             {
                 // The success body must be a JSON integer; its meaning is set by the server and is
                 // only passed back to the caller.
-                output = JsonConvert.DeserializeObject<int>(res);
-                Log($"API {res.Length} bytes ({tsRequest.TotalSeconds:0.000}s)");
+                output = JsonConvert.DeserializeObject<int>(content);
+                Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s)");
                 var tsTotal = DateTime.Now - startDateTime;
-                LogApi(response, path, tsRequest, tsTotal, path.Length, res.Length);
+                LogApi(response, path, tsRequest, tsTotal, path.Length, content.Length);
             }
             else
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var e = JsonErrorMsg.Read(res, response);
+                var e = JsonErrorMsg.Read(content, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(e.Message);
@@ -328,13 +328,13 @@ namespace WelraRix.InternalAPI
             // The model is sent as JSON in the body; only ApiVer goes in the query.
             HttpResponseMessage response = await _httpClient.PutAsJsonAsync(path, model);
             var tsRequest = DateTime.Now - startDateTime;
-            string res = await response.Content.ReadAsStringAsync();
+            string content = await response.Content.ReadAsStringAsync();
             if (response.IsSuccessStatusCode)
             {
-                output = JsonConvert.DeserializeObject<int>(res);
-                Log($"API {res.Length} bytes ({tsRequest.TotalSeconds:0.000}s)");
+                output = JsonConvert.DeserializeObject<int>(content);
+                Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s)");
                 var tsTotal = DateTime.Now - startDateTime;
-                LogApi(response, path, tsRequest, tsTotal, path.Length, res.Length);
+                LogApi(response, path, tsRequest, tsTotal, path.Length, content.Length);
             }
             else
             {
@@ -342,7 +342,7 @@ namespace WelraRix.InternalAPI
                 // and any other failure carries the server's message in NxApiException.
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var e = JsonErrorMsg.Read(res, response);
+                var e = JsonErrorMsg.Read(content, response);
                 var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
                 LogCritical("API_ERROR: " + path, msg);
                 throw new NxApiException(e.Message);
