@@ -55,7 +55,7 @@ namespace WelraRix.App.Cache {
                 setIdentityOff.CommandText = "SET IDENTITY_INSERT " + tableName + " OFF";
 
                 foreach (DataRow dRow in dt.Rows) {
-                    using (SqlCeCommand cmd1 = new SqlCeCommand(sql, SQLConn)) {
+                    using (SqlCeCommand insertCmd = new SqlCeCommand(sql, SQLConn)) {
                         foreach (DataColumn column in dt.Columns) {
                             // WriteTime arrives as bytes and is stored as a 64-bit integer; the
                             // bytes are reversed so BitConverter reads them in the local byte
@@ -63,22 +63,22 @@ namespace WelraRix.App.Cache {
                             if (column.ColumnName.ToLower().Equals("writetime")) {
 
                                 // Expects an 8-byte array; a null value here throws.
-                                Int64 single = BitConverter.ToInt64(ReverseBytes(dRow[column.ColumnName] as byte[]), 0);
+                                Int64 writeTime = BitConverter.ToInt64(ReverseBytes(dRow[column.ColumnName] as byte[]), 0);
 
-                                SqlCeParameter paramDate = new SqlCeParameter("@" + column.ColumnName, single);
-                                cmd1.Parameters.Add(paramDate);
+                                SqlCeParameter parameter = new SqlCeParameter("@" + column.ColumnName, writeTime);
+                                insertCmd.Parameters.Add(parameter);
                             }else {
                                 object val = dRow[column.ColumnName];
                                 if (column.DataType.Equals(typeof(Boolean))) {
                                     // Booleans go in as 1 or 0; a DBNull value in a boolean column
                                     // is passed on as DBNull.
                                     object transformat = (val == DBNull.Value) ? (object)DBNull.Value : (((bool)val == true) ? 1 : 0);
-                                    SqlCeParameter paramDate = new SqlCeParameter("@" + column.ColumnName, transformat);
-                                    cmd1.Parameters.Add(paramDate);
+                                    SqlCeParameter parameter = new SqlCeParameter("@" + column.ColumnName, transformat);
+                                    insertCmd.Parameters.Add(parameter);
                                 }
                                 else {
-                                    SqlCeParameter paramDate = new SqlCeParameter("@" + column.ColumnName, val);
-                                    cmd1.Parameters.Add(paramDate);
+                                    SqlCeParameter parameter = new SqlCeParameter("@" + column.ColumnName, val);
+                                    insertCmd.Parameters.Add(parameter);
                                 }
                             }
                             
@@ -86,7 +86,7 @@ namespace WelraRix.App.Cache {
                         // Identity insert is switched on around each row so explicit key values
                         // are kept.
                         setIdentityOn.ExecuteNonQuery();
-                        cmd1.ExecuteNonQuery();
+                        insertCmd.ExecuteNonQuery();
                         setIdentityOff.ExecuteNonQuery();
                     }
                 }  
