@@ -50,10 +50,7 @@ namespace WelraRix.App.Data.Customer
                 (DTO.Application.CustomerSearchDTO)App.Communication.DoAppRequest(
                 searchDTO, DTO.Application.AppRoutes.Application_SearchCustomers).ResponseDTO;
 
-            var resultObj = 
-                Mapper.Map<DTO.Application.CustomerSearchDTO, CustomerSearchObj>(searchResultDTO);
-
-            return resultObj;
+            return Mapper.Map<DTO.Application.CustomerSearchDTO, CustomerSearchObj>(searchResultDTO);
         }
 
         public CustomerObj GetCustomer(int customerID)
@@ -64,8 +61,7 @@ namespace WelraRix.App.Data.Customer
                 (DTO.Application.CustomerDTO)App.Communication.DoAppRequest(
                     reqDTO, DTO.Application.AppRoutes.Application_GetCustomer).ResponseDTO;
 
-            var resultObj = Mapper.Map<DTO.Application.CustomerDTO, CustomerObj>(resultDTO);
-            return resultObj;
+            return Mapper.Map<DTO.Application.CustomerDTO, CustomerObj>(resultDTO);
         }
 
         public CustomerObj GetCustomerByLoyalty(string loyaltyCardNumber)
@@ -78,8 +74,7 @@ namespace WelraRix.App.Data.Customer
                 (DTO.Application.CustomerDTO)App.Communication.DoAppRequest(
                     reqDTO, DTO.Application.AppRoutes.Application_GetCustomerByLoyalty).ResponseDTO;
 
-            var resultObj = Mapper.Map<DTO.Application.CustomerDTO, CustomerObj>(resultDTO);
-            return resultObj;
+            return Mapper.Map<DTO.Application.CustomerDTO, CustomerObj>(resultDTO);
         }
 
         public CustomerObj UpdateCustomer(CustomerObj obj, bool throwExceptions = true)
@@ -93,10 +88,7 @@ namespace WelraRix.App.Data.Customer
                 (DTO.Application.CustomerDTO)App.Communication.DoAppRequest(
                     custDTO, DTO.Application.AppRoutes.Application_UpdateCustomer, throwExceptions).ResponseDTO;
 
-            var resultObj = 
-                Mapper.Map<DTO.Application.CustomerDTO, CustomerObj>(resultDTO);
-            
-            return resultObj;
+            return Mapper.Map<DTO.Application.CustomerDTO, CustomerObj>(resultDTO);
         }
         
         public CustomerMeta GetCustomerMeta()
