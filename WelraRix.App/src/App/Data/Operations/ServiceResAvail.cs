@@ -33,9 +33,9 @@ namespace WelraRix.App.Data.Operations
         /// </summary>
         public void SetPilotAndWeight(string pilotAndWeight)
         {
-            var pilots =  pilotAndWeight.TextBefore("|");
+            var pilotData =  pilotAndWeight.TextBefore("|");
             //e.g. "Placeholder,75kg|CoPlaceholder,80kg";
-            Pilot = pilots?.StartsWith(",") == true ? "" : pilots.TextBefore(",");
+            Pilot = pilotData?.StartsWith(",") == true ? "" : pilotData.TextBefore(",");
             PilotWeight = pilotAndWeight.TextBetween(",","kg")._Int();
             var copilotData = pilotAndWeight.TextAfter("|");
             CoPilot = copilotData?.StartsWith(",") == true ? "" : copilotData.TextBefore(",");
