@@ -539,13 +539,13 @@ namespace WelraRix.App.App_API.Scheduler
             return returnValue;
         }
 
-        public async Task<ManagerAvailability> Put_ManagerAvailability(ManagerAvailability csco)
+        public async Task<ManagerAvailability> Put_ManagerAvailability(ManagerAvailability availability)
         {
             string endpoint = $"app/scheduler/managerAvailability";
-            var response = await App_Session.HttpClientDbApi.PutAsJsonAsync(endpoint, csco);
+            var response = await App_Session.HttpClientDbApi.PutAsJsonAsync(endpoint, availability);
             await CheckHttpResponse(response);
             // The returned ManagerAvailability is deserialised from the response and replaces
-            // nothing in csco.
+            // nothing in availability.
             var returnValue = await response.Content.ReadAsAsync<ManagerAvailability>();
             return returnValue;
         }

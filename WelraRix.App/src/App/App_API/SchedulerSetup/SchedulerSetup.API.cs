@@ -17,19 +17,19 @@ namespace WelraRix.App.App_API.SchedulerSetup
     public class SchedulerSetupAPI : _Api_BASE
     {
         /// <summary>
-        /// Only csco.NxID goes into the request. No other field of the record is sent to the
+        /// Only availability.NxID goes into the request. No other field of the record is sent to the
         /// server.
         /// </summary>
-        public async Task Delete_ManagerAvailability(ManagerAvailability csco)
+        public async Task Delete_ManagerAvailability(ManagerAvailability availability)
         {
-            var url = $"app/schedulerSetup/managerAvailability?nxID={csco.NxID}";
+            var url = $"app/schedulerSetup/managerAvailability?nxID={availability.NxID}";
             var response = await App_Session.HttpClientDbApi.DeleteAsync(url);
             await CheckHttpResponse(response);
         }
 
-        public async Task Delete_ResourcceAvailability(ResourceAvailability csco)
+        public async Task Delete_ResourcceAvailability(ResourceAvailability availability)
         {
-            var url = $"app/schedulerSetup/resourceAvailability?nxID={csco.NxID}";
+            var url = $"app/schedulerSetup/resourceAvailability?nxID={availability.NxID}";
             var response = await App_Session.HttpClientDbApi.DeleteAsync(url);
             await CheckHttpResponse(response);
         }
@@ -123,13 +123,13 @@ namespace WelraRix.App.App_API.SchedulerSetup
         }
 
         /// <summary>
-        /// The caller gets back the object the server sends in the reply, not the csco instance
+        /// The caller gets back the object the server sends in the reply, not the availability instance
         /// passed in.
         /// </summary>
-        public async Task<ManagerAvailability> Put_ManagerAvailability(ManagerAvailability csco)
+        public async Task<ManagerAvailability> Put_ManagerAvailability(ManagerAvailability availability)
         {
             var url = $"app/schedulerSetup/managerAvailability";
-            var response = await App_Session.HttpClientDbApi.PutAsJsonAsync(url, csco);
+            var response = await App_Session.HttpClientDbApi.PutAsJsonAsync(url, availability);
             // CheckHttpResponse runs before the body is read, so an error reply reaches it before
             // any attempt to deserialize a ManagerAvailability. The other PUT and DELETE calls
             // keep the same order.
@@ -173,10 +173,10 @@ namespace WelraRix.App.App_API.SchedulerSetup
             return data;
         }
 
-        public async Task<ResourceAvailability> Put_ResourceAvailability(ResourceAvailability csco)
+        public async Task<ResourceAvailability> Put_ResourceAvailability(ResourceAvailability availability)
         {
             var url = $"app/schedulerSetup/resourceAvailability";
-            var response = await App_Session.HttpClientDbApi.PutAsJsonAsync(url, csco);
+            var response = await App_Session.HttpClientDbApi.PutAsJsonAsync(url, availability);
             await CheckHttpResponse(response);
             var data = await response.Content.ReadAsAsync<ResourceAvailability>();
             return data;
