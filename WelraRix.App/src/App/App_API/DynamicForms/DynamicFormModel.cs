@@ -118,9 +118,9 @@ namespace WelraRix.App.App_API.DynamicForms
             {
                 get
                 {
-                    string a = this.Attributes;
-                    int eq = a == null ? -1 : a.IndexOf('=');
-                    return eq >= 0 ? a.Substring(0, eq) : a;
+                    string attributes = this.Attributes;
+                    int eq = attributes == null ? -1 : attributes.IndexOf('=');
+                    return eq >= 0 ? attributes.Substring(0, eq) : attributes;
                 }
             }
             [JsonIgnore]
@@ -184,12 +184,12 @@ namespace WelraRix.App.App_API.DynamicForms
             {
                 get 
                 {
-                    string t = DbType;
+                    string typeName = DbType;
                     if (DbType.Replace("(", " ").IndexOf(" ") > 0)
                     {
-                        t = DbType.Substring(0, DbType.Replace("(", " ").IndexOf(" ")).Trim();
+                        typeName = DbType.Substring(0, DbType.Replace("(", " ").IndexOf(" ")).Trim();
                     }
-                    return t;
+                    return typeName;
                 }
             }
             [JsonIgnore]
@@ -197,13 +197,13 @@ namespace WelraRix.App.App_API.DynamicForms
             {
                 get 
                 {
-                    string t = DbType;
+                    string typeName = DbType;
                     if (DbType.Replace("(", " ").IndexOf(" ") > 0)
                     {
-                        t = DbType.Substring(0, DbType.Replace("(", " ").IndexOf(" ")).Trim();
+                        typeName = DbType.Substring(0, DbType.Replace("(", " ").IndexOf(" ")).Trim();
                     }
                     bool nullable = DbType.Contains("not null", false) == false;
-                    switch (t.ToLower())
+                    switch (typeName.ToLower())
                     {
                         case "int":
                             return typeof(int);
@@ -224,7 +224,7 @@ namespace WelraRix.App.App_API.DynamicForms
                         default:
                             // Any type name not listed throws, so a new DbType needs a case here
                             // before forms use it.
-                            throw new Exception("Data type not supported: " + t);   
+                            throw new Exception("Data type not supported: " + typeName);   
                     }
                 }
             }
