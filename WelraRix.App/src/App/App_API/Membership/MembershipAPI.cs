@@ -25,16 +25,16 @@ namespace WelraRix.App.App_API.Membership
         /// </summary>
         public async Task<List<PersonMembershipEx>> Get_Search_Owners(int fk_Membership, int status, string personSearchString)
         {
-            string method = $"app/Membership/search/owners?fk_Membership={fk_Membership}&status={status}&personSearchString={HttpUtility.UrlEncode(personSearchString)}";
+            string path = $"app/Membership/search/owners?fk_Membership={fk_Membership}&status={status}&personSearchString={HttpUtility.UrlEncode(personSearchString)}";
             // The numeric second argument to GetAsync differs between calls, for example 10, 30,
             // 130 or 600. Keep each value as it is when copying a method, because the two
             // Get_Search_Card overloads differ in that value as well as in includeRelated.
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 10);
-            string toReturn = (await response.Content.ReadAsStringAsync());
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, 10);
+            string content = (await response.Content.ReadAsStringAsync());
             // DateParseHandling.None stops Json.NET from turning date-like strings into DateTime
             // while it reads tokens. Those values keep their exact text. Typed DateTime properties
             // are still converted.
-            return JsonConvert.DeserializeObject<List<PersonMembershipEx>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
+            return JsonConvert.DeserializeObject<List<PersonMembershipEx>>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         /// <summary>
         /// This overload always sends includeRelated=false. It matches Get_Search_Card(cardRef,
@@ -42,83 +42,83 @@ namespace WelraRix.App.App_API.Membership
         /// </summary>
         public async Task<List<Search>> Get_Search_Card(string cardRef)
         {
-            string method = $"app/Membership/search/card?cardRef={HttpUtility.UrlEncode(cardRef)}&includeRelated=false";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 10);
-            string toReturn = (await response.Content.ReadAsStringAsync());
-            return JsonConvert.DeserializeObject<List<Search>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
+            string path = $"app/Membership/search/card?cardRef={HttpUtility.UrlEncode(cardRef)}&includeRelated=false";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, 10);
+            string content = (await response.Content.ReadAsStringAsync());
+            return JsonConvert.DeserializeObject<List<Search>>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
 
         public async Task<List<Membership>> Get_Memberships()
         {
-            string method = $"app/Membership/Memberships";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
-            string toReturn = (await response.Content.ReadAsStringAsync());
-            return JsonConvert.DeserializeObject<List<Membership>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
+            string path = $"app/Membership/Memberships";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, (int)CacheTime.DEFAULT);
+            string content = (await response.Content.ReadAsStringAsync());
+            return JsonConvert.DeserializeObject<List<Membership>>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         public async Task<List<Membership>> Get_Memberships(int fk_Person)
         {
-            string method = $"app/Membership/Memberships?fk_Person={fk_Person}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 130);
-            string toReturn = (await response.Content.ReadAsStringAsync());
-            return JsonConvert.DeserializeObject<List<Membership>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
+            string path = $"app/Membership/Memberships?fk_Person={fk_Person}";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, 130);
+            string content = (await response.Content.ReadAsStringAsync());
+            return JsonConvert.DeserializeObject<List<Membership>>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         public async Task<Membership> Get_Membership(int fk_Membership)
         {
-            string method = $"app/Membership/Membership?fk_Membership={fk_Membership}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
-            string toReturn = (await response.Content.ReadAsStringAsync());
-            var membership = JsonConvert.DeserializeObject<Membership>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
+            string path = $"app/Membership/Membership?fk_Membership={fk_Membership}";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, (int)CacheTime.DEFAULT);
+            string content = (await response.Content.ReadAsStringAsync());
+            var membership = JsonConvert.DeserializeObject<Membership>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
             return membership;
         }
         public async Task<Membership> Get_Membership_PersonMembership(int fk_PersonMembership)
         {
-            string method = $"app/Membership/Membership/PersonMembership?fk_PersonMembership={fk_PersonMembership}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
-            string toReturn = (await response.Content.ReadAsStringAsync());
-            var membership = JsonConvert.DeserializeObject<Membership>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
+            string path = $"app/Membership/Membership/PersonMembership?fk_PersonMembership={fk_PersonMembership}";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, (int)CacheTime.DEFAULT);
+            string content = (await response.Content.ReadAsStringAsync());
+            var membership = JsonConvert.DeserializeObject<Membership>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
             return membership;
         }
         public async Task<List<ListItem>> Get_Lists_Membership()
         {
-            string method = $"app/Membership/List/Membership";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
-            string toReturn = (await response.Content.ReadAsStringAsync());
-            return JsonConvert.DeserializeObject<List<ListItem>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
+            string path = $"app/Membership/List/Membership";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, (int)CacheTime.DEFAULT);
+            string content = (await response.Content.ReadAsStringAsync());
+            return JsonConvert.DeserializeObject<List<ListItem>>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         public async Task<List<ListItem>> Get_Lists_Status()
         {
-            string method = $"app/Membership/List/Status";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
-            string toReturn = (await response.Content.ReadAsStringAsync());
-            return JsonConvert.DeserializeObject<List<ListItem>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
+            string path = $"app/Membership/List/Status";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, (int)CacheTime.DEFAULT);
+            string content = (await response.Content.ReadAsStringAsync());
+            return JsonConvert.DeserializeObject<List<ListItem>>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         public async Task<List<Membership>> Get_List()
         {
-            string method = $"app/Membership/List";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
-            string toReturn = (await response.Content.ReadAsStringAsync());
-            return JsonConvert.DeserializeObject<List<Membership>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
+            string path = $"app/Membership/List";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, (int)CacheTime.DEFAULT);
+            string content = (await response.Content.ReadAsStringAsync());
+            return JsonConvert.DeserializeObject<List<Membership>>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         public async Task<List<RetailItem>> Get_RetailItems()
         {
-            string method = $"app/Membership/RetailItems";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
-            string toReturn = (await response.Content.ReadAsStringAsync());
-            return JsonConvert.DeserializeObject<List<RetailItem>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
+            string path = $"app/Membership/RetailItems";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, (int)CacheTime.DEFAULT);
+            string content = (await response.Content.ReadAsStringAsync());
+            return JsonConvert.DeserializeObject<List<RetailItem>>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         public async Task<List<PersonCard>> Get_PersonCards(int fk_PersonMembership)
         {
-            string method = $"app/Membership/personCard?fk_PersonMembership={fk_PersonMembership}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
-            string toReturn = (await response.Content.ReadAsStringAsync());
-            return JsonConvert.DeserializeObject<List<PersonCard>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
+            string path = $"app/Membership/personCard?fk_PersonMembership={fk_PersonMembership}";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, (int)CacheTime.DEFAULT);
+            string content = (await response.Content.ReadAsStringAsync());
+            return JsonConvert.DeserializeObject<List<PersonCard>>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         public async Task<List<PersonCard>> Get_PersonCards_Search(string cardRef)
         {
-            string method = $"app/Membership/personCard/search?cardRef={HttpUtility.UrlEncode(cardRef)}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
-            string toReturn = (await response.Content.ReadAsStringAsync());
-            return JsonConvert.DeserializeObject<List<PersonCard>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
+            string path = $"app/Membership/personCard/search?cardRef={HttpUtility.UrlEncode(cardRef)}";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, (int)CacheTime.DEFAULT);
+            string content = (await response.Content.ReadAsStringAsync());
+            return JsonConvert.DeserializeObject<List<PersonCard>>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         /// <summary>
         /// A C# bool interpolates as "True" or "False", so the query carries includeRelated=True or
@@ -126,24 +126,24 @@ namespace WelraRix.App.App_API.Membership
         /// </summary>
         public async Task<List<Search>> Get_Search_CardPerson(string cardRef, bool includeRelated)
         {
-            string method = $"app/Membership/search/card/person?cardRef={HttpUtility.UrlEncode(cardRef)}&includeRelated={includeRelated}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
-            string toReturn = (await response.Content.ReadAsStringAsync());
-            return JsonConvert.DeserializeObject<List<Search>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
+            string path = $"app/Membership/search/card/person?cardRef={HttpUtility.UrlEncode(cardRef)}&includeRelated={includeRelated}";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, (int)CacheTime.DEFAULT);
+            string content = (await response.Content.ReadAsStringAsync());
+            return JsonConvert.DeserializeObject<List<Search>>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         public async Task<List<Search>> Get_Search_Card(string cardRef, bool includeRelated)
         {
-            string method = $"app/Membership/search/card?cardRef={HttpUtility.UrlEncode(cardRef)}&includeRelated={includeRelated}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
-            string toReturn = (await response.Content.ReadAsStringAsync());
-            return JsonConvert.DeserializeObject<List<Search>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
+            string path = $"app/Membership/search/card?cardRef={HttpUtility.UrlEncode(cardRef)}&includeRelated={includeRelated}";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, (int)CacheTime.DEFAULT);
+            string content = (await response.Content.ReadAsStringAsync());
+            return JsonConvert.DeserializeObject<List<Search>>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         public async Task<List<Search>> Get_Search_Email(string emailAddress)
         {
-            string method = $"app/Membership/Search/Email?emailAddress={HttpUtility.UrlEncode(emailAddress)}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
-            string toReturn = (await response.Content.ReadAsStringAsync());
-            return JsonConvert.DeserializeObject<List<Search>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
+            string path = $"app/Membership/Search/Email?emailAddress={HttpUtility.UrlEncode(emailAddress)}";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, (int)CacheTime.DEFAULT);
+            string content = (await response.Content.ReadAsStringAsync());
+            return JsonConvert.DeserializeObject<List<Search>>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         /// <summary>
         /// The ids are joined into a single query value through _JoinCSV. A long list makes the URL
@@ -151,10 +151,10 @@ namespace WelraRix.App.App_API.Membership
         /// </summary>
         public async Task<List<Search>> Get_Search_PersonMembership(List<int> fk_PersonMemberships)
         {
-            string method = $"app/Membership/search/personMembership?fk_PersonMembershipCSV={fk_PersonMemberships._JoinCSV()}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.DEFAULT);
-            string toReturn = (await response.Content.ReadAsStringAsync());
-            return JsonConvert.DeserializeObject<List<Search>>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
+            string path = $"app/Membership/search/personMembership?fk_PersonMembershipCSV={fk_PersonMemberships._JoinCSV()}";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, (int)CacheTime.DEFAULT);
+            string content = (await response.Content.ReadAsStringAsync());
+            return JsonConvert.DeserializeObject<List<Search>>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         /// <summary>
         /// The int result is parsed directly from the response body. A body that is not a bare JSON
@@ -166,10 +166,10 @@ namespace WelraRix.App.App_API.Membership
             // fails.
             App_Session.HttpClientDbApi.ResetCache2();
             // isChild defaults to false and is sent as "True" or "False".
-            string method = $"app/Membership/Relationship?fk_Person={fk_Person}&fk_PersonMembership={fk_PersonMembership}&isChild={isChild}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.PutAsync(method, null);
-            string toReturn = (await response.Content.ReadAsStringAsync());
-            return JsonConvert.DeserializeObject<int>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
+            string path = $"app/Membership/Relationship?fk_Person={fk_Person}&fk_PersonMembership={fk_PersonMembership}&isChild={isChild}";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.PutAsync(path, null);
+            string content = (await response.Content.ReadAsStringAsync());
+            return JsonConvert.DeserializeObject<int>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None });
         }
         /// <summary>
         /// This uses the same route and key pair as Put_Relationship, but with the DELETE verb and
@@ -178,10 +178,10 @@ namespace WelraRix.App.App_API.Membership
         public async Task<int> Delete_Relationship(int fk_Person, int fk_PersonMembership)
         {
             App_Session.HttpClientDbApi.ResetCache2();
-            string method = $"app/Membership/Relationship?fk_Person={fk_Person}&fk_PersonMembership={fk_PersonMembership}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.DeleteAsync(method);
-            string toReturn = (await response.Content.ReadAsStringAsync());
-            return JsonConvert.DeserializeObject<int>(toReturn, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None }); ;
+            string path = $"app/Membership/Relationship?fk_Person={fk_Person}&fk_PersonMembership={fk_PersonMembership}";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.DeleteAsync(path);
+            string content = (await response.Content.ReadAsStringAsync());
+            return JsonConvert.DeserializeObject<int>(content, new JsonSerializerSettings() { DateParseHandling = DateParseHandling.None }); ;
         }
         /// <summary>
         /// The body is the patch list serialized as JSON by PutAsJsonAsync. There is no return
@@ -190,8 +190,8 @@ namespace WelraRix.App.App_API.Membership
         public async Task Put_PersonMembership(List<WelraRix.Server.Database.BusinessObjects.DynamicFormsBO.PatchData> patchItems)
         {
             App_Session.HttpClientDbApi.ResetCache2();
-            string method = $"app/Membership/PersonMembership";
-            var response = await App_Session.HttpClientDbApi.PutAsJsonAsync(method, patchItems);
+            string path = $"app/Membership/PersonMembership";
+            var response = await App_Session.HttpClientDbApi.PutAsJsonAsync(path, patchItems);
             // Unlike the read methods, the write methods that return nothing hand the response to
             // CheckHttpResponse instead of deserializing it.
             await CheckHttpResponse(response);
@@ -202,8 +202,8 @@ namespace WelraRix.App.App_API.Membership
         public async Task Post_Check_PersonMembership(int fk_PersonMembership)
         {
             App_Session.HttpClientDbApi.ResetCache2();
-            string method = $"app/Membership/check/PersonMembership?fk_PersonMembership={fk_PersonMembership}";
-            var response = await App_Session.HttpClientDbApi.PostAsync(method, null);
+            string path = $"app/Membership/check/PersonMembership?fk_PersonMembership={fk_PersonMembership}";
+            var response = await App_Session.HttpClientDbApi.PostAsync(path, null);
             await CheckHttpResponse(response);
         }
         /// <summary>
@@ -213,8 +213,8 @@ namespace WelraRix.App.App_API.Membership
         /// </summary>
         public async Task<Enumerations> Get_Enumerations()
         {
-            string method = $"app/Membership/Enumerations";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, 600);
+            string path = $"app/Membership/Enumerations";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, 600);
             var enumerations = await response.Content.ReadAsAsync<Enumerations>();
             return enumerations;
         }
@@ -224,8 +224,8 @@ namespace WelraRix.App.App_API.Membership
         /// </summary>
         public async Task<Dataset> Get_Dataset_PersonMembership(int fk_PersonMembership)
         {
-            string method = $"app/Membership/Dataset/PersonMembership?fk_PersonMembership={fk_PersonMembership}";
-            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(method, (int)CacheTime.ACTION);
+            string path = $"app/Membership/Dataset/PersonMembership?fk_PersonMembership={fk_PersonMembership}";
+            HttpResponseMessage response = await App_Session.HttpClientDbApi.GetAsync(path, (int)CacheTime.ACTION);
             var enumerations = await response.Content.ReadAsAsync<Dataset>();
             return enumerations;
         }
