@@ -52,11 +52,11 @@ namespace WelraRix.App.Root
         {
             get
             {
-                String iniFromIni = GetValue(Sections.IniSetUp.ToString(), "UserProfileIni", UserProfile.NoUserProfileIni.ToString());
+                String userProfileText = GetValue(Sections.IniSetUp.ToString(), "UserProfileIni", UserProfile.NoUserProfileIni.ToString());
                 // Enum.IsDefined with a string matches member names only, and case must match
                 // exactly. A stored "1", "localuserprofileini" or any unknown text gives
                 // NoUserProfileIni, so Enum.Parse is never reached with a bad value.
-                return Enum.IsDefined(typeof(UserProfile), iniFromIni) ? (UserProfile)Enum.Parse(typeof(UserProfile), iniFromIni) : UserProfile.NoUserProfileIni;
+                return Enum.IsDefined(typeof(UserProfile), userProfileText) ? (UserProfile)Enum.Parse(typeof(UserProfile), userProfileText) : UserProfile.NoUserProfileIni;
             }
             set
             {
@@ -120,12 +120,12 @@ namespace WelraRix.App.Root
         {
             get
             {
-                String TillName = GetValue(Sections.Client.ToString(), "TillName", "")!;
-                if (String.IsNullOrEmpty(TillName))
+                String tillName = GetValue(Sections.Client.ToString(), "TillName", "")!;
+                if (String.IsNullOrEmpty(tillName))
                 {
-                    TillName = GetValue(Sections.Pos.ToString(), "TillName", "")!;
+                    tillName = GetValue(Sections.Pos.ToString(), "TillName", "")!;
                 }
-                return TillName;
+                return tillName;
             }
             set { SetValue(Sections.Client.ToString(), "TillName", value); }
         }
