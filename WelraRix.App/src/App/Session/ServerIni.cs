@@ -266,9 +266,9 @@ namespace WelraRix.App.Session
             {
                 // Only the leading number of the stored text is used, and 1 is the fallback. With
                 // 1 = Legacy, 2 = SqlDirect and 3 = Nx, any other number maps to Unknown.
-                int c = (int)ConnectionMethod.Val(1);
+                int methodNumber = (int)ConnectionMethod.Val(1);
 
-                switch (c)
+                switch (methodNumber)
                 {
                     case 1:
                         return App_Session.ConnectionMethodE.Legacy;
