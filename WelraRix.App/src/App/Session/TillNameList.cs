@@ -10,7 +10,7 @@ namespace WelraRix.App.Session
         {
             // Only devices whose DeviceTypeE is 1 count as tills; the names are returned in cache
             // order, and duplicates are not removed.
-            return App.Cache.DB.Device.Where(p => p.DeviceTypeE == 1).Select(p => p.DeviceName).ToList();
+            return App.Cache.DB.Device.Where(p => p.DeviceTypeE == (int)WelraRix.Server.Database.Device.eDeviceType.Till).Select(p => p.DeviceName).ToList();
         }
 
         /// <summary>
