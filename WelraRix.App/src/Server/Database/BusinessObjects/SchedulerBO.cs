@@ -144,7 +144,7 @@ namespace WelraRix.Server.Database.BusinessObjects
             /// other status sums LineValue over Items. For example, items of 2 × 45.00 and 1 ×
             /// 10.00 give 100.00, or 0 when the status is 20. An empty Items list also gives 0.
             /// </summary>
-            public decimal BookingValue { get => BookStatusE == 20 ? 0m : Items.Sum(p => p.LineValue); }
+            public decimal BookingValue { get => BookStatusE == (int)TourBooking.eStatus.Cancelled ? 0m : Items.Sum(p => p.LineValue); }
             public System.DateTime EndDateTime { get; set; }
             public int Fk_Booking { get; set; }
             public int Fk_Product { get; set; }
