@@ -39,12 +39,10 @@ namespace WelraRix.Server.Database
 		/// </summary>
 		public List<Int32> AdjustmentList_Short()
         {
-			List<Int32> l_returnList = new List<int>() {
+			return new List<int>() {
 				(int)RetailAdjustment.eStatus.New,
 				(int)RetailAdjustment.eStatus.Completed
 				};
-
-			return l_returnList;
         }
     }
 }
