@@ -61,9 +61,8 @@ namespace WelraRix.App.Data.OnlineBooking
             // receiver needs the salt value sent in the same cookie to check it.
             nv["signature"] = OnlineTokenDTO.RemotePassword.CreateHashSignature(salt);
 
-            // The value is URL-encoded query-string text, not JSON, despite the variable name.
-            string json = nv.ToString();
-            var cookie = new System.Net.Cookie("ibis-app-easyticket", json)
+            string cookieValue = nv.ToString();
+            var cookie = new System.Net.Cookie("ibis-app-easyticket", cookieValue)
             {
                 Domain = TargetUri.Host,
             };
