@@ -56,7 +56,6 @@ namespace WelraRix.App.Data.OnlineBooking
                 }
             }
 
-            _ = OnlineTokenDTO.RemotePassword;
             // The signature is computed from the remote password and this call's salt, so the
             // receiver needs the salt value sent in the same cookie to check it.
             nv["signature"] = OnlineTokenDTO.RemotePassword.CreateHashSignature(salt);
