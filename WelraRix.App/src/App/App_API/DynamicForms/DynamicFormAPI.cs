@@ -156,8 +156,7 @@ namespace WelraRix.App.App_API.DynamicForms
                 fieldName = fieldName.TextBefore("_");
             }
             string urlSuffix = $"{objectName}/listFor/{fieldName}?variant={variantName}";
-            var result = await Get_List(urlSuffix);
-            return result;
+            return await Get_List(urlSuffix);
         }
 
         public async Task<List<ListItemModel>> Get_ListEnum(string fieldName, string objectName, string variantName)
@@ -174,8 +173,7 @@ namespace WelraRix.App.App_API.DynamicForms
                 fieldName = fieldName.TextBefore("_");
             }
             string urlSuffix = $"{objectName}/enumFor/{fieldName}?variant={variantName}";
-            var result = await Get_List(urlSuffix);
-            return result;
+            return await Get_List(urlSuffix);
         }
 
         public async Task<List<ListItemModel>> Get_List(string urlSuffix)

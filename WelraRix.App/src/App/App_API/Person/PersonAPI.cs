@@ -154,8 +154,7 @@ namespace WelraRix.App.App_API.Person {
     /// </summary>
     public async Task<DataTable> Get_PersonsAll(DynamicFormModel model,int fk_Person) {
       var ids = new List<int> { fk_Person };
-      var dt = await Get_PersonsAll(model,ids);
-      return dt;
+      return await Get_PersonsAll(model,ids);
     }
 
     /// <summary>

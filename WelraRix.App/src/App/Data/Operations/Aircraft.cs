@@ -183,16 +183,14 @@ namespace WelraRix.App.Data.Operations
         {
             var value = SetupParams.ValueOrDefault(field.ToString(), "0");
             var doubleValue = double.Parse(value);
-            double result = ConvertWeight(doubleValue);
-            return result;
+            return ConvertWeight(doubleValue);
         }
 
         double GetLengthValue(eAircraftZones field)
         {
             var value = SetupParams.ValueOrDefault(field.ToString(), "0");
             var doubleValue = double.Parse(value);
-            double result = ConvertLength(doubleValue);
-            return result;
+            return ConvertLength(doubleValue);
         }
 
 
