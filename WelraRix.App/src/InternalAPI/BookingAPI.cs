@@ -99,12 +99,12 @@ namespace WelraRix.InternalAPI
                 }
                 // For any other failure status, the body is expected to be a JSON object carrying
                 // Message, and that text becomes the exception message shown to callers.
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
                 // The full URL, base address plus relative path, goes only into the critical log.
                 // The thrown exception carries just the server's message, or the status when the body has none.
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             // Reached only on success, either with the deserialized value or with null if the body
@@ -153,10 +153,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -202,10 +202,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -259,10 +259,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -307,10 +307,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -357,10 +357,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -404,10 +404,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -452,10 +452,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -501,10 +501,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -546,10 +546,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -589,10 +589,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -635,10 +635,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -679,10 +679,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -725,10 +725,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -769,10 +769,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -813,10 +813,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -860,10 +860,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -905,10 +905,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -951,10 +951,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -997,10 +997,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -1041,10 +1041,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -1089,10 +1089,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
         }
 
@@ -1129,10 +1129,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
         }
 
@@ -1170,10 +1170,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -1213,10 +1213,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -1255,10 +1255,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -1296,10 +1296,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -1338,10 +1338,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -1379,10 +1379,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -1422,10 +1422,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
 
             return output;
@@ -1468,10 +1468,10 @@ namespace WelraRix.InternalAPI
                 {
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
-                JsonErrorMsg Jo = JsonErrorMsg.Read(Json, response);
-                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, Jo.Message);
+                JsonErrorMsg error = JsonErrorMsg.Read(Json, response);
+                string err = String.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, Path, (int)response.StatusCode, error.Message);
                 LogCritical("API_ERROR: " + Path, err, GetType());
-                throw new NxApiException(Jo.Message);
+                throw new NxApiException(error.Message);
             }
         }
     }

@@ -78,12 +78,12 @@ namespace WelraRix.InternalAPI
                     // does not exist on this server, so the fixed message replaces any
                     // server-supplied one.
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var exception = JsonErrorMsg.Read(responseContent, response);
+                    var error = JsonErrorMsg.Read(responseContent, response);
                     // BaseAddress is joined directly to the relative path for the log text only.
                     // The exception thrown below carries just the server's message.
-                    var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
+                    var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, error.Message);
                     LogCritical("API_ERROR: " + path, text, GetType());
-                    throw new NxApiException(exception.Message);
+                    throw new NxApiException(error.Message);
                 }
             }
         }
@@ -115,10 +115,10 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var exception = JsonErrorMsg.Read(responseContent, response);
-                    var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
+                    var error = JsonErrorMsg.Read(responseContent, response);
+                    var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, error.Message);
                     LogCritical("API_ERROR: " + path, text, GetType());
-                    throw new NxApiException(exception.Message);
+                    throw new NxApiException(error.Message);
                 }
             }
         }
@@ -153,10 +153,10 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var exception = JsonErrorMsg.Read(responseContent, response);
-                    var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
+                    var error = JsonErrorMsg.Read(responseContent, response);
+                    var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, error.Message);
                     LogCritical("API_ERROR: " + path, text, GetType());
-                    throw new NxApiException(exception.Message);
+                    throw new NxApiException(error.Message);
                 }
             }
         }
@@ -191,10 +191,10 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var exception = JsonErrorMsg.Read(responseContent, response);
-                    var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
+                    var error = JsonErrorMsg.Read(responseContent, response);
+                    var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, error.Message);
                     LogCritical("API_ERROR: " + path, text, GetType());
-                    throw new NxApiException(exception.Message);
+                    throw new NxApiException(error.Message);
                 }
             }
         }
@@ -228,10 +228,10 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var exception = JsonErrorMsg.Read(responseContent, response);
-                    var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
+                    var error = JsonErrorMsg.Read(responseContent, response);
+                    var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, error.Message);
                     LogCritical("API_ERROR: " + path, text, GetType());
-                    throw new NxApiException(exception.Message);
+                    throw new NxApiException(error.Message);
                 }
             }
         }
@@ -275,10 +275,10 @@ namespace WelraRix.InternalAPI
                 else
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.NotFound) throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var exception = JsonErrorMsg.Read(responseContent, response);
-                    var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, exception.Message);
+                    var error = JsonErrorMsg.Read(responseContent, response);
+                    var text = string.Format("Request to '{0}{1}' returned error code {2}: {3}", _httpClient.BaseAddress, path, (int)response.StatusCode, error.Message);
                     LogCritical("API_ERROR: " + path, text, GetType());
-                    throw new NxApiException(exception.Message);
+                    throw new NxApiException(error.Message);
                 }
             }
         }

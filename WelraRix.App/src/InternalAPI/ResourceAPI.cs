@@ -82,10 +82,10 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     // The error path expects a JsonErrorMsg body; anything else gives a message
                     // naming the status instead.
-                    var e = JsonErrorMsg.Read(content, response);
-                    var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
+                    var error = JsonErrorMsg.Read(content, response);
+                    var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msg);
-                    throw new NxApiException(e.Message);
+                    throw new NxApiException(error.Message);
                     // END REQUEST / RESPONSE FAIL
                 }
             }
@@ -138,10 +138,10 @@ namespace WelraRix.InternalAPI
                     // START REQUEST / RESPONSE FAIL
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var e = JsonErrorMsg.Read(content, response);
-                    var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
+                    var error = JsonErrorMsg.Read(content, response);
+                    var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msg);
-                    throw new NxApiException(e.Message);
+                    throw new NxApiException(error.Message);
                     // END REQUEST / RESPONSE FAIL
                 }
             }
@@ -196,10 +196,10 @@ namespace WelraRix.InternalAPI
                     // START REQUEST / RESPONSE FAIL
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var e = JsonErrorMsg.Read(content, response);
-                    var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
+                    var error = JsonErrorMsg.Read(content, response);
+                    var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msg);
-                    throw new NxApiException(e.Message);
+                    throw new NxApiException(error.Message);
                     // END REQUEST / RESPONSE FAIL
                 }
             }
@@ -251,10 +251,10 @@ namespace WelraRix.InternalAPI
                     // START REQUEST / RESPONSE FAIL
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var e = JsonErrorMsg.Read(content, response);
-                    var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
+                    var error = JsonErrorMsg.Read(content, response);
+                    var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msg);
-                    throw new NxApiException(e.Message);
+                    throw new NxApiException(error.Message);
                     // END REQUEST / RESPONSE FAIL
                 }
             }
@@ -300,10 +300,10 @@ namespace WelraRix.InternalAPI
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var e = JsonErrorMsg.Read(content, response);
-                var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
+                var error = JsonErrorMsg.Read(content, response);
+                var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msg);
-                throw new NxApiException(e.Message);
+                throw new NxApiException(error.Message);
             }
             return output;
         }
@@ -342,10 +342,10 @@ namespace WelraRix.InternalAPI
                 // and any other failure carries the server's message in NxApiException.
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var e = JsonErrorMsg.Read(content, response);
-                var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
+                var error = JsonErrorMsg.Read(content, response);
+                var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msg);
-                throw new NxApiException(e.Message);
+                throw new NxApiException(error.Message);
             }
             return output;
         }
