@@ -93,8 +93,8 @@ namespace WelraRix.InternalAPI
                     // Message. That message is logged with the full URL and numeric status, then
                     // rethrown as NxApiException, so callers see the server's own text.
                     JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                    string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                    LogCritical("API_ERROR: " + path, responseText, GetType());
+                    string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, GetType());
                     throw new NxApiException(responseErr.Message);
                 }
             }
@@ -141,8 +141,8 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
                     JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                    string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                    LogCritical("API_ERROR: " + path, responseText, GetType());
+                    string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, GetType());
                     throw new NxApiException(responseErr.Message);
                 }
             }
@@ -183,8 +183,8 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
                     JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                    string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                    LogCritical("API_ERROR: " + path, responseText, GetType());
+                    string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, GetType());
                     throw new NxApiException(responseErr.Message);
                 }
             }
@@ -227,8 +227,8 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
                     JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                    string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                    LogCritical("API_ERROR: " + path, responseText, GetType());
+                    string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, GetType());
                     throw new NxApiException(responseErr.Message);
                 }
             }
@@ -274,8 +274,8 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
                     JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                    string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                    LogCritical("API_ERROR: " + path, responseText, GetType());
+                    string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, GetType());
                     throw new NxApiException(responseErr.Message);
                 }
             }
@@ -323,8 +323,8 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
                     JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                    string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                    LogCritical("API_ERROR: " + path, responseText, GetType());
+                    string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, GetType());
                     throw new NxApiException(responseErr.Message);
                 }
             }
@@ -367,8 +367,8 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
                     JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                    string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                    LogCritical("API_ERROR: " + path, responseText, GetType());
+                    string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, GetType());
                     throw new NxApiException(responseErr.Message);
                 }
             }
@@ -410,8 +410,8 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
                     JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                    string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                    LogCritical("API_ERROR: " + path, responseText, GetType());
+                    string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, GetType());
                     throw new NxApiException(responseErr.Message);
                 }
             }
@@ -455,8 +455,8 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
                 JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                LogCritical("API_ERROR: " + path, responseText, GetType());
+                string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                LogCritical("API_ERROR: " + path, errorMessage, GetType());
                 throw new NxApiException(responseErr.Message);
             }
             return output;
@@ -502,8 +502,8 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
                 JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                LogCritical("API_ERROR: " + path, responseText, GetType());
+                string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                LogCritical("API_ERROR: " + path, errorMessage, GetType());
                 throw new NxApiException(responseErr.Message);
             }
             return output;
@@ -543,8 +543,8 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
                 JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                LogCritical("API_ERROR: " + path, responseText, GetType());
+                string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                LogCritical("API_ERROR: " + path, errorMessage, GetType());
                 throw new NxApiException(responseErr.Message);
             }
             return output;
@@ -588,8 +588,8 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
                     JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                    string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                    LogCritical("API_ERROR: " + path, responseText, GetType());
+                    string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, GetType());
                     throw new NxApiException(responseErr.Message);
                 }
             }
@@ -635,8 +635,8 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
                     JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                    string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                    LogCritical("API_ERROR: " + path, responseText, GetType());
+                    string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, GetType());
                     throw new NxApiException(responseErr.Message);
                 }
             }
@@ -675,8 +675,8 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
                 JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                LogCritical("API_ERROR: " + path, responseText, GetType());
+                string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                LogCritical("API_ERROR: " + path, errorMessage, GetType());
                 throw new NxApiException(responseErr.Message);
             }
             return output;
@@ -716,8 +716,8 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
                     JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                    string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                    LogCritical("API_ERROR: " + path, responseText, GetType());
+                    string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, GetType());
                     throw new NxApiException(responseErr.Message);
                 }
             }
@@ -758,8 +758,8 @@ namespace WelraRix.InternalAPI
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                     }
                     JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                    string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                    LogCritical("API_ERROR: " + path, responseText, GetType());
+                    string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                    LogCritical("API_ERROR: " + path, errorMessage, GetType());
                     throw new NxApiException(responseErr.Message);
                 }
             }
@@ -798,8 +798,8 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
                 JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                LogCritical("API_ERROR: " + path, responseText, GetType());
+                string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                LogCritical("API_ERROR: " + path, errorMessage, GetType());
                 throw new NxApiException(responseErr.Message);
             }
             return output;
@@ -839,8 +839,8 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 }
                 JsonErrorMsg responseErr = JsonErrorMsg.Read(responseData, response);
-                string responseText = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
-                LogCritical("API_ERROR: " + path, responseText, GetType());
+                string errorMessage = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {responseErr.Message}";
+                LogCritical("API_ERROR: " + path, errorMessage, GetType());
                 throw new NxApiException(responseErr.Message);
             }
             return output;
