@@ -47,15 +47,15 @@ namespace WelraRix.InternalAPI
             // Measures only the round trip up to the response headers; reading the body is counted
             // in tsTotal.
             var tsRequest = DateTime.Now - startDateTime;
-            string res = await response.Content.ReadAsStringAsync();
+            string content = await response.Content.ReadAsStringAsync();
             if (response.IsSuccessStatusCode)
             {
                 // A successful body is expected to be a bare JSON integer, the new booking ID; any
                 // other body makes the deserializer throw.
-                output = JsonConvert.DeserializeObject<int>(res);
-                Log($"API {res.Length} bytes ({tsRequest.TotalSeconds:0.000}s)");
+                output = JsonConvert.DeserializeObject<int>(content);
+                Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s)");
                 var tsTotal = DateTime.Now - startDateTime;
-                LogApi(response, path, tsRequest, tsTotal, path.Length, res.Length);
+                LogApi(response, path, tsRequest, tsTotal, path.Length, content.Length);
             }
             else
             {
@@ -65,10 +65,10 @@ namespace WelraRix.InternalAPI
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
                 // Other failures expect a JSON error body; an empty or non-JSON body gives a
                 // message naming the status instead.
-                var e = JsonErrorMsg.Read(res, response);
-                var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
+                var error = JsonErrorMsg.Read(content, response);
+                var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msg);
-                throw new NxApiException(e.Message);
+                throw new NxApiException(error.Message);
             }
             return output;
         }
@@ -95,22 +95,22 @@ namespace WelraRix.InternalAPI
             Log("API_POST " + path);
             HttpResponseMessage response = await _httpClient.PostAsJsonAsync(path, model);
             var tsRequest = DateTime.Now - startDateTime;
-            string res = await response.Content.ReadAsStringAsync();
+            string content = await response.Content.ReadAsStringAsync();
             if (response.IsSuccessStatusCode)
             {
-                output = JsonConvert.DeserializeObject<int>(res);
-                Log($"API {res.Length} bytes ({tsRequest.TotalSeconds:0.000}s)");
+                output = JsonConvert.DeserializeObject<int>(content);
+                Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s)");
                 var tsTotal = DateTime.Now - startDateTime;
-                LogApi(response, path, tsRequest, tsTotal, path.Length, res.Length);
+                LogApi(response, path, tsRequest, tsTotal, path.Length, content.Length);
             }
             else
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
                     throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                var e = JsonErrorMsg.Read(res, response);
-                var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
+                var error = JsonErrorMsg.Read(content, response);
+                var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                 LogCritical("API_ERROR: " + path, msg);
-                throw new NxApiException(e.Message);
+                throw new NxApiException(error.Message);
             }
             return output;
         }
@@ -148,19 +148,19 @@ namespace WelraRix.InternalAPI
             {
                 // CACHE FAIL
                 HttpResponseMessage response = await _httpClient.GetAsync(path);
-                string res = await response.Content.ReadAsStringAsync();
+                string content = await response.Content.ReadAsStringAsync();
                 var tsRequest = DateTime.Now - startDateTime;
                 // START RESPONSE SUCCEEDED
                 if (response.IsSuccessStatusCode)
                 {
-                    output = JsonConvert.DeserializeObject<List<HireAvailability>>(res);
+                    output = JsonConvert.DeserializeObject<List<HireAvailability>>(content);
                     // The "MemCache" tag is logged even when nothing is stored, because CacheAdd
                     // is skipped at duration 0.
-                    Log($"API {res.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
+                    Log($"API {content.Length} bytes ({tsRequest.TotalSeconds:0.000}s) >> MemCache: " + path);
                     if (cacheDuration > 0)
                         CacheAdd(path, cacheDuration, output);
                     var tsTotal = DateTime.Now - startDateTime;
-                    LogApi(response, path, tsRequest, tsTotal, path.Length, res.Length);
+                    LogApi(response, path, tsRequest, tsTotal, path.Length, content.Length);
 
                 }
                 // END RESPONSE SUCCEEDED
@@ -169,10 +169,10 @@ namespace WelraRix.InternalAPI
                     // START REQUEST / RESPONSE FAIL
                     if (response.StatusCode == HttpStatusCode.NotFound)
                         throw new NxApiException("Invalid connection to the server. Are you running the correct version of the Ibis Client?");
-                    var e = JsonErrorMsg.Read(res, response);
-                    var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {e.Message}";
+                    var error = JsonErrorMsg.Read(content, response);
+                    var msg = $"Request to '{_httpClient.BaseAddress}{path}' returned error code {(int)response.StatusCode}: {error.Message}";
                     LogCritical("API_ERROR: " + path, msg);
-                    throw new NxApiException(e.Message);
+                    throw new NxApiException(error.Message);
                     // END REQUEST / RESPONSE FAIL
                 }
             }
