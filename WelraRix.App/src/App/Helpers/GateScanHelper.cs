@@ -30,7 +30,7 @@ namespace WelraRix.App.Helpers
                 var scanData = $"pti={scanItem.Pk_PosTransItem}";
 
                 // CheckSingleGateScan returns true when the scan failed (an error or warning came
-                // back), so failures go to failures and passes go to successes.
+                // back), so a failed scan is added to failures and a passed one to successes.
                 if (CheckSingleGateScan(scanData, out var messages, out var deviceName, out var pk_ItemUsage))
                 {
                     failures.Add(new Result
