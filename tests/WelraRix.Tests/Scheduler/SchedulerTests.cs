@@ -457,10 +457,11 @@ namespace WelraRix.Tests.Scheduler
         /// <summary>
         /// SchedulerForm's Reschedule of a 9:00 booking, then a right-click on Jo's 10:30 cell near
         /// its foot and a click on the menu's Reschedule item, which lies below that cell: the
-        /// booking moves to 10:30, the cell right-clicked, not 10:40, the cell under the item.
+        /// booking moves to 10:30, the cell right-clicked, not 10:40, the cell under the item; also
+        /// when no product is left selected in the tree, as the booking keeps its own.
         /// </summary>
-        [Fact]
-        public void Reschedule_MovesTheBookingToTheCellRightClicked()
+        [Theory, InlineData(false), InlineData(true)]
+        public void Reschedule_MovesTheBookingToTheCellRightClicked(bool noProductSelected)
         {
             var booked = Pump(BookWalkIn(9));
             UiQueue.OnMainWindow((main, context) =>
@@ -477,6 +478,8 @@ namespace WelraRix.Tests.Scheduler
                     GateUi.PumpUntil(() => context.RunPosted() && found.IsCompleted);
                     var board = Field<DevExpress.XtraScheduler.SchedulerControl>(form, "SchedulerControl");
                     Call(form, "SchedulerMenu_Reschedule", new DevExpress.Utils.Menu.DXMenuItem("Reschedule") { Tag = board.SelectedAppointments.Single() }, EventArgs.Empty);
+                    if (noProductSelected)
+                        Field<TreeList>(form, "ProductsTree").Selection.Clear();
 
                     var cell = board.ActiveView.ViewInfo.Cells.Single(c => c.HitTestType == DevExpress.XtraScheduler.SchedulerHitTest.Cell && c.Interval.Start == Server.Day.AddHours(10.5) && Equals(c.Resource.Id, Jo)).Bounds;
                     var rightClick = new System.Drawing.Point(cell.X + cell.Width / 2, cell.Bottom - 3);

@@ -277,8 +277,8 @@ namespace WelraRix.App.Forms.Scheduler
             int newColID = (int)SchedulerControl.SelectedResource.Id;
             var prod = SelectedTreeProduct();
             // A different product selected in the tree turns the reschedule into a product change
-            // as well.
-            bool productChanged = (prod.Fk_Product != _bookingToReschedule.Fk_Product);
+            // as well. With no product selected, the booking keeps its own.
+            bool productChanged = (prod != null && prod.Fk_Product != _bookingToReschedule.Fk_Product);
 
             // Only the id for the current column mode is set; the other stays 0.
             int newDirector = 0;
@@ -291,7 +291,7 @@ namespace WelraRix.App.Forms.Scheduler
             {
                 newResource = newColID;
             }
-            if (ValidateBookingChange(_bookingToReschedule, newTime, newDirector, newResource, prod.Fk_Product))
+            if (ValidateBookingChange(_bookingToReschedule, newTime, newDirector, newResource, prod?.Fk_Product ?? 0))
             {
                 // We'll test this.
                 BookingSaveTest toSave = new BookingSaveTest
@@ -299,7 +299,7 @@ namespace WelraRix.App.Forms.Scheduler
                     StartDateTime = newTime,
                     EndDateTime = SchedulerControl.SelectedInterval.End,
                     Fk_Booking_Existing = _bookingToReschedule.Fk_Booking,
-                    Fk_Product = prod.Fk_Product,
+                    Fk_Product = prod?.Fk_Product ?? _bookingToReschedule.Fk_Product,
                     Fk_SysUser = _bookingToReschedule.Fk_SysUser,
                     Fk_Resource = _bookingToReschedule.Fk_Resource
                 };
