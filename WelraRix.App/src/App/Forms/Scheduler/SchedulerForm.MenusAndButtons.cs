@@ -370,7 +370,7 @@ namespace WelraRix.App.Forms.Scheduler
                     // refresh.
                     if (productChanged)
                     {
-                        await this.EditBooking(_bookingToReschedule, prod, false);
+                        await this.EditBooking(_bookingToReschedule, prod, true);
                     }
                     else
                     {
