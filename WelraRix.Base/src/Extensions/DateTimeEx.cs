@@ -190,7 +190,7 @@ namespace WelraRix.Base.Extensions {
     public static bool SameDateTime(DateTime pDateTime1, DateTime pDateTime2) {
       TimeSpan timeSpan = pDateTime1.Subtract(pDateTime2);
 
-      if (timeSpan.TotalDays != 0) return false;
+      if (timeSpan.Days != 0) return false;
 
       if (Math.Abs(timeSpan.TotalSeconds) <= 59) return true;
 

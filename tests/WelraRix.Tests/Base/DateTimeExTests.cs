@@ -51,6 +51,15 @@ namespace WelraRix.Tests.Base
         }
 
         [Fact]
+        public void TimesUnderAMinuteApartCountAsTheSameTime()
+        {
+            var slot = new DateTime(2024, 3, 5, 10, 15, 0);
+
+            Assert.True(DateTimeEx.SameDateTime(slot, slot.AddSeconds(30)));
+            Assert.False(DateTimeEx.SameDateTime(slot, slot.AddSeconds(-60)));
+        }
+
+        [Fact]
         public void DurationsAndOpeningTimesAreParsedAndWritten()
         {
             TimeSpan duration = "1 day 2 hours 30 min".ParseDuration();

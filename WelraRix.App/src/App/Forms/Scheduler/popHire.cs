@@ -192,7 +192,8 @@ namespace WelraRix.App.Forms.Scheduler
 
             var data = await _SchedulerAPI.Get_HireAvailability(product.Code, startDate, startDate.AddDays(7));
             // With Transport ticked, a slot is kept only if a transport departure exists at the
-            // same date and time. All other slots are dropped before the table is built.
+            // same date and time, up to 59 seconds apart. All other slots are dropped before the
+            // table is built.
             if (TransportCheckbox.Checked)
             {
                 var departures = await _ActivityAPI.Get_AvailabilityProduct("transport", startDate, startDate.AddDays(7));
