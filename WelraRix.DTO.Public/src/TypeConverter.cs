@@ -51,10 +51,9 @@ namespace WelraRix.DTO.Public
         }
 
         /// <summary>
-        /// The parsed value is assigned to a parameter passed by value and so never reaches the
-        /// caller.
+        /// The parsed value is handed back through the out parameter.
         /// </summary>
-        public static void ToValue(string xml, DateTime dateTime)
+        public static void ToValue(string xml, out DateTime dateTime)
         {
             dateTime = DateTime.Parse(xml);
         }
@@ -63,7 +62,7 @@ namespace WelraRix.DTO.Public
         /// Null or empty text gives null, but whitespace-only text reaches DateTime.Parse and
         /// throws.
         /// </summary>
-        public static void ToValue(string xml, DateTime? dateTime)
+        public static void ToValue(string xml, out DateTime? dateTime)
         {
             if (string.IsNullOrEmpty(xml))
             {

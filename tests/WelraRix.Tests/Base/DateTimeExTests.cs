@@ -1,6 +1,7 @@
 using System;
 using WelraRix.Base.Extensions;
 using WelraRix.Base.Helpers;
+using WelraRix.DTO.Public;
 using Xunit;
 
 namespace WelraRix.Tests.Base
@@ -57,6 +58,16 @@ namespace WelraRix.Tests.Base
 
             Assert.True(DateTimeEx.SameDateTime(slot, slot.AddSeconds(30)));
             Assert.False(DateTimeEx.SameDateTime(slot, slot.AddSeconds(-60)));
+        }
+
+        [Fact]
+        public void XmlDateTextReachesTheCallersVariable()
+        {
+            TypeConverter.ToValue("2024-03-05 9:07:30", out DateTime value);
+            TypeConverter.ToValue("2024-03-05", out DateTime? date);
+
+            Assert.Equal(new DateTime(2024, 3, 5, 9, 7, 30), value);
+            Assert.Equal(new DateTime(2024, 3, 5), date);
         }
 
         [Fact]
