@@ -89,6 +89,17 @@ namespace WelraRix.Tests.Client
             }
         }
 
+        /// <summary>A cached read that the server refuses is refused again when repeated, with the server's message.</summary>
+        [Fact]
+        public void ACachedReadTheServerRefuses_IsRefusedAgainWhenRepeated()
+        {
+            for (int i = 0; i < 2; i++)
+            {
+                var ex = Assert.Throws<ApiException>(() => App_Session.HttpClientDbApi.GetAsync("app/General/Person?fk_Person=0", 60).GetAwaiter().GetResult());
+                Assert.Equal("No person has the key 0.", ex.Message);
+            }
+        }
+
         /// <summary>
         /// A screen minimised by its minimise button and opened again from its menu comes back as it
         /// was: the till, maximised, by the box the main menu shows for it (Mono gave it back as a

@@ -50,12 +50,12 @@ namespace WelraRix.App.App_API
 				response = await base.GetAsync(requestUri, timeout.Token);
 			}
 
+			await CheckHttpResponse(response);
 			if (cacheDurationSeconds > 0)
 			{
 				AddItemToCache(requestUri, response, cacheDurationSeconds);
 			}
 
-			await CheckHttpResponse(response);
 			return response;
 		}
 
