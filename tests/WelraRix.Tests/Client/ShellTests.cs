@@ -2,6 +2,7 @@ extern alias welrarixapp;
 using System;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -97,6 +98,23 @@ namespace WelraRix.Tests.Client
             {
                 var ex = Assert.Throws<ApiException>(() => App_Session.HttpClientDbApi.GetAsync("app/General/Person?fk_Person=0", 60).GetAwaiter().GetResult());
                 Assert.Equal("No person has the key 0.", ex.Message);
+            }
+        }
+
+        /// <summary>Two callers handed the same cached read before either reads it each read all of it.</summary>
+        [Fact]
+        public void TwoCallersOfACachedRead_EachReadAllOfIt()
+        {
+            try
+            {
+                var first = App_Session.HttpClientDbApi.GetAsync("app/Membership/List", 60).GetAwaiter().GetResult();
+                var second = App_Session.HttpClientDbApi.GetAsync("app/Membership/List", 60).GetAwaiter().GetResult();
+                Assert.Equal("Annual pass", (string)second.Content.ReadAsAsync<Newtonsoft.Json.Linq.JArray>().Result.Single()["Name"]);
+                Assert.Equal("Annual pass", (string)first.Content.ReadAsAsync<Newtonsoft.Json.Linq.JArray>().Result.Single()["Name"]);
+            }
+            finally
+            {
+                NxHttpClient.ResetCache();
             }
         }
 

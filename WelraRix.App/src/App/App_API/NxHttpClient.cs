@@ -32,11 +32,14 @@ namespace WelraRix.App.App_API
 			var cachedResponse = GetFromCache(requestUri);
 			if (cachedResponse?.Content != null)
 			{
-				// The cached response object is shared between callers, so its content stream is
-				// rewound to the start before it is handed out again.
-				var cachedData = await cachedResponse.Content.ReadAsStreamAsync();
-				cachedData.Seek(0, SeekOrigin.Begin);
-				return cachedResponse;
+				// Each caller gets its own copy of the cached body, so that callers reading at the
+				// same time never share one content stream.
+				var copy = new HttpResponseMessage(cachedResponse.StatusCode) { RequestMessage = cachedResponse.RequestMessage, Content = new ByteArrayContent(await cachedResponse.Content.ReadAsByteArrayAsync()) };
+				foreach (var header in cachedResponse.Content.Headers)
+				{
+					copy.Content.Headers.TryAddWithoutValidation(header.Key, header.Value);
+				}
+				return copy;
 			}
 			// The fetch goes through this instance, as its callers' paths are relative to its base
 			// address ("app/..." on HttpClientDbApi, "api/app/..." on HttpClientApi).
