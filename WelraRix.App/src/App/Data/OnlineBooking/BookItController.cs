@@ -74,6 +74,8 @@ namespace WelraRix.App.Data.OnlineBooking
         {
             AgentSessionSimpleDTO dto = new AgentSessionSimpleDTO();
             dto = (AgentSessionSimpleDTO)App.Communication.PopulateBaseDTO(dto);
+            dto.RequestDateStart = requestStartDate;
+            dto.RequestDateEnd = requestEndDate;
 
             return (AgentSessionSimpleDTO)App.Communication.DoAppRequest(dto, AppRoutes.Application_GetUnlinkedTransactionGUIDs, true).ResponseDTO;
         }
