@@ -450,6 +450,22 @@ namespace WelraRix.Tests.Pos
         }
 
         /// <summary>
+        /// A booking's two lines sent to the till by the Itinerary's To POS are both put on the sale.
+        /// </summary>
+        [Fact]
+        public void TwoLinesOfOneBookingSentToTheTill_AreBothOnTheSale()
+        {
+            string[] lines = null;
+            OnTill((pos, context) =>
+            {
+                pos.Poke(null, new PosForm.Poke_Items { Items = { new PosForm.Poke_Items.Item { PluCode = 810, Units = 1, PriceInc = 2, Fk_TourBooking = 700 }, new PosForm.Poke_Items.Item { PluCode = 811, Units = 1, PriceInc = 4, Fk_TourBooking = 700 } } }, null);
+                lines = ((PosTransactionObj)Member(pos, "Transaction")).Items.Where(p => p.Pk_TourBooking == 700).Select(p => p.RetailItem.ItemDesc).ToArray();
+            });
+
+            Assert.Equal(new[] { "Postcard", "Town map" }, lines.OrderBy(p => p));
+        }
+
+        /// <summary>
         /// A gift voucher imported in Setup > Import > Import data is redeemed at the till (/GV= in its
         /// entry box): its balance pays for the sale, as for a voucher the till sold.
         /// </summary>

@@ -220,9 +220,10 @@ namespace WelraRix.App.Forms.Pos
                 foreach (var pokeItem in d.Items)
                 {
 
-                    if (pokeItem.Fk_TourBooking > 0)
+                    if (pokeItem.Fk_TourBooking > 0 && d.Items.First(p => p.Fk_TourBooking == pokeItem.Fk_TourBooking) == pokeItem)
                     {
-                        // Any lines already on the sale for this booking are removed first.
+                        // Any lines already on the sale for this booking are removed first, at the
+                        // booking's first item only, so its later items keep the lines just added.
                         // Re-sending a booking then replaces its lines instead of duplicating
                         // them.
                         Transaction.RemoveBookingItems(pokeItem.Fk_TourBooking);
