@@ -87,6 +87,17 @@ namespace WelraRix.Tests.Departures
             Assert.Equal(new[] { "Boat 1  00:00 - " }, runs);
         }
 
+        /// <summary>Show allocated ticked on a planner with no operator to load leaves it empty.</summary>
+        [Fact]
+        public void ShowAllocated_WithNoOperator_LeavesThePlannerEmpty()
+        {
+            UiQueue.Show(() => new ResourcePlannerForm(), form => ((System.Threading.Tasks.Task)typeof(welrarixapp::WelraRix.App.Forms.Shell.NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).IsCompleted, form =>
+            {
+                GateUi.Field<DevExpress.XtraEditors.CheckEdit>(form, "ChkShowAllocated").Checked = true;
+                Assert.Empty(Tree(form, "TreeUnSet").Nodes);
+            });
+        }
+
         [Fact]
         public void ResourceLoads_ADepartureAddedForAnAircraftWithNoPilotYet_OpensOnTheAircraftPanel()
         {

@@ -727,6 +727,8 @@ namespace WelraRix.App.Forms.Operations
 
         private void ChkShowAllocated_CheckedChanged(object sender, EventArgs e)
         {
+            // Before the first load, or with no operator, there are no bookings to show yet.
+            if (this._BookService == null) return;
             this.RefreshUnSetTree();
         }
 
