@@ -211,6 +211,28 @@ namespace WelraRix.Tests.People
         }
 
         /// <summary>
+        /// Recipients that the e-mail screen cannot load, the server gone, are reported as an
+        /// error, not left as an empty screen.
+        /// </summary>
+        [Fact]
+        public void RecipientsThatCannotBeLoaded_AreReported()
+        {
+            Server.Stop();
+            Exception error = null;
+            UiQueue.Run(context =>
+            {
+                using (var form = new EmailerAndTextForm())
+                {
+                    form.Show();
+                    form.Poke(null, new EmailerAndTextForm.Poke_Bookings(new List<int> { 501 }, TextMessageBO.eTemplateType.BookingConfirmation, EmailMessageBO.eTemplateName.BookingConfirmationEmail), null);
+                    var screen = GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "layoutControlGroup1");
+                    error = Record.Exception(() => { GateUi.PumpUntil(() => context.RunPosted() && screen.Enabled); context.RunPosted(); });
+                }
+            });
+            Assert.NotNull(error);
+        }
+
+        /// <summary>
         /// Send on the e-mail screen with no ticked recipient that has an address: nothing is sent,
         /// the blank address is flagged and the screen is usable again.
         /// </summary>

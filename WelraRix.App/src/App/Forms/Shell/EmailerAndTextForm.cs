@@ -183,7 +183,7 @@ namespace WelraRix.App.Forms.Shell
             SetMesageText();
         }
 
-        public override void Poke(Form sender, object data, object result)
+        public override async void Poke(Form sender, object data, object result)
         {
             // The data must be a PokeMessageBase; any other type makes this cast throw, and only
             // the Poke_Bookings subtype is accepted below.
@@ -192,8 +192,8 @@ namespace WelraRix.App.Forms.Shell
                 CommunicationType = TextMessageBO.eCommunicationType.Booking;
             else throw new Exception($"This screen does not handle type '{PokeMessage.GetType()}'");
             // Only the tab selected at Poke time is filled here; the other tab loads when
-            // SelectedPageChanged fires.
-            SetTabDetails(true);
+            // SelectedPageChanged fires. A failed load is shown as the program's other errors are.
+            await SetTabDetails(true);
         }
 
         private async Task SetTabDetails(bool regetDetails)
