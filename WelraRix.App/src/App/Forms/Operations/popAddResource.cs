@@ -27,19 +27,18 @@ namespace WelraRix.App.Forms.Operations
 
         public void Prepare(string resGroupFilter = null, string managerFilter = null)
         {
-            IQueryable<ServiceResource> resQuery = App.Cache.DB.ServiceResource;
-            // Only a group filter limits the list to active resources. With no filter, every
-            // resource is listed, active or not.
+            IQueryable<ServiceResource> resQuery = App.Cache.DB.ServiceResource.Where(p => p.Active);
+            // Only active resources are listed; a group filter limits them to that group.
             if (resGroupFilter._HasValue())
-                resQuery = resQuery.Where(p => p.Active && p.ResGroup == resGroupFilter);
+                resQuery = resQuery.Where(p => p.ResGroup == resGroupFilter);
             var resources = resQuery.OrderBy(p => p.ResName).ToList();
             dlbResource._SetLookup(resources, nameof(ServiceResource.PrimaryKey), nameof(ServiceResource.ResName), "");
 
 
-            IQueryable<ServiceResource> managerQuery = App.Cache.DB.ServiceResource;
+            IQueryable<ServiceResource> managerQuery = App.Cache.DB.ServiceResource.Where(p => p.Active);
             // Same rule as the resource list, applied to the manager group.
             if (managerFilter._HasValue())
-                managerQuery = managerQuery.Where(p => p.Active && p.ResGroup == managerFilter);
+                managerQuery = managerQuery.Where(p => p.ResGroup == managerFilter);
             var managers = managerQuery.OrderBy(p => p.ResName)
                 .ToList();
             dlbResManager._SetLookup(managers, nameof(ServiceResource.PrimaryKey), nameof(ServiceResource.ResName), "");
