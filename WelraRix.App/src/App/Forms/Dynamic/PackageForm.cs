@@ -1540,7 +1540,7 @@ namespace WelraRix.App.Forms.Dynamic
                 = await this._DynamicFormAPI.Get_TableLayout(DynamicFormAPI.TableNames.PackageComponent);
 
             await this.GridComponents.FormatGrid(_DynamicFormModel_Component);
-            this.LayoutControlRHS1.FormatPanel(this.ScrollingDetailPanel2, _DynamicFormModel_Component, this);
+            this.LayoutControlRHS2.FormatPanel(this.ScrollingDetailPanel2, _DynamicFormModel_Component, this);
 
             this._DynamicEventHelper_Component = new DynamicEventHelper(this, this._DynamicFormModel_Component, this._BindingSource_Component);
 
