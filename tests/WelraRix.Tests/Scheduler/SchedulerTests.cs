@@ -996,6 +996,31 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
+        /// The hire popup with its existing customer picked on the Person tab before a slot is
+        /// clicked: the booking is saved for that customer.
+        /// </summary>
+        [Fact]
+        public void HirePopup_ACustomerPickedBeforeTheSlot_IsTheBookingsCustomer()
+        {
+            Server.Store["resourceAvailability"].Add(JObject.FromObject(new { NxID = Guid.NewGuid().ToString("N"), Fk_Resource = KayakA, StartDateTime = Server.Day.AddHours(9), EndDateTime = Server.Day.AddHours(13), StatusE = 0 }));
+            var customer = Assert.Single(Pump(Api.Get_PersonSearch("ngata")));
+            int bookID = 0;
+            OnScreenThread(() =>
+            {
+                using (var popup = new popHire())
+                {
+                    typeof(popHire).GetField("_bookingMeta", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(popup, Pump(Api.Get_Booking_Meta()));
+                    Pump((Task)Call(popup, "LoadLists", Kayak));
+                    Call(popup, "SetSelectedPerson", customer);
+                    Pump((Task)Call(popup, "NewBooking", new DepartureKeyHelper(Server.Day.AddHours(9), "KAYAK2H")));
+                    bookID = Pump((Task<int>)Call(popup, "SaveBooking"));
+                }
+            });
+
+            Assert.Equal(customer.NxID, Pump(Api.Get_Booking_Dataset(bookID)).Customer.NxID);
+        }
+
+        /// <summary>
         /// The kayak hire's week in the hire popup from Server.Day, as its ShowAsDialogue fills it
         /// short of showing it: each row's time and the units of its first day.
         /// </summary>

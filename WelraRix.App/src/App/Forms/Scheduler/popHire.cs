@@ -32,7 +32,7 @@ namespace WelraRix.App.Forms.Scheduler
     public partial class popHire : PopupForm2
     {
         private BookingMeta _bookingMeta = null;
-        private BookingDataset _bookingData;
+        private BookingDataset _bookingData = new BookingDataset();
 
         public Server.Database.BusinessObjects.PersonBO.Search SelectedPerson { get; set; }
 
@@ -119,8 +119,8 @@ namespace WelraRix.App.Forms.Scheduler
                 {
                     return;
                 }
-                // NewBooking creates _bookingData. The Person and Details tabs write into it, so a
-                // slot must be chosen before a customer is picked or saved.
+                // NewBooking starts _bookingData afresh for the slot, keeping the customer picked on
+                // the Person tab, before or after the slot. The Person and Details tabs write into it.
                 await this.NewBooking(key);
                 this.Text = departureCode;
 
@@ -466,14 +466,16 @@ namespace WelraRix.App.Forms.Scheduler
 
         /// <summary>
         /// Starts a fresh booking for the clicked slot, using the default account. Any earlier
-        /// unsaved booking data is discarded.
+        /// unsaved booking data is discarded, except the customer picked on the Person tab.
         /// </summary>
         private async Task NewBooking(DepartureKeyHelper depKey)
         {
+            var nxID_Customer = this._bookingData.Booking.NxID_Customer;
             this._bookingData = new BookingDataset();
             this._bookingData.Booking = new SchedulerBooking
             {
                 NxID = App.NewNxID(),
+                NxID_Customer = nxID_Customer,
                 Status = eBookStatus.Active
             };
 
