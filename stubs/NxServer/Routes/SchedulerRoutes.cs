@@ -1104,10 +1104,11 @@ namespace NxServer.Routes
             return dto;
         }
 
+        // The notes that start in the window asked for, from StartDate up to EndDate.
         private static object BoardNotes(Request r)
         {
             var dto = r.BodyObject;
-            Json.Set(dto, "ScheduleNotes", Notes(r.Store, Date(dto, "StartDate")));
+            Json.Set(dto, "ScheduleNotes", new JArray(r.Store["scheduleNotes"].Where(p => Date(p, "StartDateTime") >= Date(dto, "StartDate") && Date(p, "StartDateTime") < Date(dto, "EndDate")).OrderBy(p => Date(p, "StartDateTime"))));
             return dto;
         }
 

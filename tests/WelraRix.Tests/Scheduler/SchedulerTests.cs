@@ -727,6 +727,27 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
+        /// Manage scheduler notes' Refresh lists the notes from its Start to its Until whose subject
+        /// holds its Contains text.
+        /// </summary>
+        [Fact]
+        public void ManageNotes_Refresh_ListsTheNotesOfItsDatesThatHoldItsText()
+        {
+            var controller = new SchedulerController();
+            foreach (var day in new[] { 0, 1, 2 })
+                controller.SetNote(new SchedulerNoteObj { StartDateTime = Server.Day.AddDays(day).AddHours(9), EndDateTime = Server.Day.AddDays(day).AddHours(10), Fk_Resource = Room1, Note = day == 0 ? "Room 1 closed" : "Kayak check" });
+            UiQueue.Show(() => new ManageSchedulerNotes(Server.Day, new welrarixapp::WelraRix.App.Data.Scheduler.SchedulerMeta(), controller), form => true, form =>
+            {
+                Field<DateEx>(form, "dteEnd").EditValue = Server.Day.AddDays(1);
+                Field<TextEx>(form, "txtContains").Text = "kayak";
+                Call(form, "btnRefresh_Click", null, EventArgs.Empty);
+
+                var listed = (List<SchedulerNoteObj>)Field<System.Windows.Forms.BindingSource>(form, "bsSchedulerAppointment").DataSource;
+                Assert.Equal(new[] { Server.Day.AddDays(1).AddHours(9) }, listed.Select(p => p.StartDateTime));
+            });
+        }
+
+        /// <summary>
         /// Scheduler notes, as the main window opens it: Copy note on a note of the day takes it up
         /// (the build holds no DragPage icon for its cursor), a cell clicked then gets one copy, and
         /// after a key press on the board a further click places none.

@@ -119,16 +119,16 @@ namespace WelraRix.App.Data.Scheduler
         }
 
         /// <summary>
-        /// Same one-day window as GetSchedulerItems, but only notes are fetched and no UniqueID is
-        /// set.
+        /// Same one-day window as GetSchedulerItems, or from forDate to toDate when toDate is given,
+        /// but only notes are fetched and no UniqueID is set.
         /// </summary>
-        public List<SchedulerNoteObj> GetSchedulerNotes(DateTime forDate)
+        public List<SchedulerNoteObj> GetSchedulerNotes(DateTime forDate, DateTime? toDate = null)
         {
             SchedulerDTO transmitDTO = (SchedulerDTO )App.Communication.PopulateBaseDTO(new SchedulerDTO());
 
             // Set the criteria
-            transmitDTO.StartDate = forDate.Date;
-            transmitDTO.EndDate = transmitDTO.StartDate.AddDays(1);
+            transmitDTO.StartDate = toDate == null ? forDate.Date : forDate;
+            transmitDTO.EndDate = toDate ?? transmitDTO.StartDate.AddDays(1);
 
             SchedulerDTO result = (SchedulerDTO )App.Communication.DoAppRequest(transmitDTO, AppRoutes.Application_GetSchedulerAppointments).ResponseDTO;
 

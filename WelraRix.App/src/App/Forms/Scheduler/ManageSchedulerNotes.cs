@@ -144,8 +144,8 @@ namespace WelraRix.App.Forms.Scheduler
             var pEndDate = dteEnd.DateStart.CombineDateTime(tmeEnd._DateTime);
 
             // The loaded list replaces the previous one, so any edits held in the old objects are
-            // dropped.
-            _SchedulerAppointments = _controller.GetSchedulerNotes(pStartDate);
+            // dropped. Only notes whose subject contains the filter text, in any case, are kept.
+            _SchedulerAppointments = _controller.GetSchedulerNotes(pStartDate, pEndDate).Where(n => (n.Subject ?? "")._Contains(txtContains.Text)).ToList();
 
             RefreshUI();
         }
