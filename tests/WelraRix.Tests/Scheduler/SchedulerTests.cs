@@ -748,6 +748,28 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
+        /// Manage scheduler notes, grouped by All day as it opens: the all-day notes' group is
+        /// headed "All day appointments", the others' "Standard appointments".
+        /// </summary>
+        [Fact]
+        public void ManageNotes_GroupsAreHeadedByWhetherTheirNotesAreAllDay()
+        {
+            var controller = new SchedulerController();
+            controller.SetNote(new SchedulerNoteObj { StartDateTime = Server.Day.AddHours(9), EndDateTime = Server.Day.AddHours(10), Fk_Resource = Room1, Note = "Room 1 closed" });
+            controller.SetNote(new SchedulerNoteObj { StartDateTime = Server.Day, EndDateTime = Server.Day.AddDays(1), Fk_Resource = Room1, Note = "Kayaks out", AllDay = true });
+            UiQueue.Show(() => new ManageSchedulerNotes(Server.Day, new welrarixapp::WelraRix.App.Data.Scheduler.SchedulerMeta(), controller), form => true, form =>
+            {
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                var headers = new List<string>();
+                view.CustomDrawGroupRow += (s, e) => headers.Add(view.GetRowCellValue(e.RowHandle, "AllDay") + ": " + ((DevExpress.XtraGrid.Views.Grid.ViewInfo.GridGroupRowInfo)e.Info).GroupText);
+                var rows = GateUi.Find<DataGridView>(Field<GridEx>(form, "gridEx1"));
+                rows.DrawToBitmap(new System.Drawing.Bitmap(rows.Width, rows.Height), rows.ClientRectangle);
+
+                Assert.Equal(new[] { "False: Standard appointments", "True: All day appointments" }, headers);
+            });
+        }
+
+        /// <summary>
         /// Scheduler notes, as the main window opens it: Copy note on a note of the day takes it up
         /// (the build holds no DragPage icon for its cursor), a cell clicked then gets one copy, and
         /// after a key press on the board a further click places none.

@@ -95,7 +95,7 @@ namespace WelraRix.App.Forms.Scheduler
             if(info.Column.FieldName == "AllDay")
             {
 
-                if (info.GroupText.Contains("Unchecked"))
+                if (true.Equals(gridView.GetRowCellValue(e.RowHandle, info.Column)))
                 {
                     info.GroupText = "All day appointments";
                 } else
