@@ -59,6 +59,34 @@ namespace WelraRix.Tests.Departures
             Assert.Equal(new[] { "Boat 1  09:00 - Kim", "#512   Ben Tui" }, boat);
         }
 
+        /// <summary>Option grouping ticked and Refresh: a booking whose options have no grouping code keeps its caption.</summary>
+        [Fact]
+        public void OptionGrouping_WithNoGroupingCode_KeepsTheBookingsCaption()
+        {
+            string t = DateTime.Today.AddHours(9).ToString("s");
+            Server.Store["operators"].Add(JObject.Parse("{ Fk_Contact: 3, Code: 'OPJET', Name: 'Jet boats', Active: true }"));
+            Server.Store["serviceAvail"].Add(JObject.Parse($"{{ Pk_ServiceAvail: 3, Fk_Service: 7, ServiceCode: 'JET', ServiceName: 'Jet boat', ServiceDateTime: '{t}', MaxPlaces: 10 }}"));
+            Server.Store["departures"].Add(JObject.Parse($"{{ DepartureCode: 'JET-TODAY', Fk_ServiceAvail: 3, Fk_Product: 70, ProductCode: 'JET1', ProductName: 'Jet boat', ProductDateTime: '{t}' }}"));
+            Server.Store["tourBookings"].Add(JObject.Parse($"{{ Pk_TourBooking: 511, DepartureCode: 'JET-TODAY', ProdCode: 'JET1', ProductDateTime: '{t}', OperatorID: 3, BookStatusE: 10, BookingName: 'Ana Rua', Places: 3, Items: [ {{ Code: 'ADULT', Units: 3, PlacesPerUnit: 1 }} ] }}"));
+
+            string caption = null;
+            UiQueue.Run(context =>
+            {
+                using (var form = new ResourcePlannerForm())
+                {
+                    form.Show();
+                    GateUi.PumpUntil(() => context.RunPosted() && Tree(form, "TreeUnSet").Columns.Count == 4);
+                    GateUi.Field<DevExpress.XtraEditors.CheckEdit>(form, "ChkUseOptionGrouping").Checked = true;
+                    GateUi.Field<Button>(form, "BtnRefresh").PerformClick();
+                    // With grouping on, no option has a column.
+                    GateUi.PumpUntil(() => context.RunPosted() && Tree(form, "TreeUnSet").Columns.Count == 3 && Tree(form, "TreeUnSet").Nodes.Count > 0);
+                    caption = Tree(form, "TreeUnSet").Nodes[0].Nodes[0].Nodes[0].GetDisplayText(0);
+                }
+            });
+
+            Assert.Equal("#511   Ana Rua", caption);
+        }
+
         [Fact]
         public void AResourceAdded_ShowsInTheResourceTree_WithoutARefresh()
         {

@@ -459,12 +459,13 @@ namespace WelraRix.App.Forms.Operations
             foreach (var optionCode in bk.Options)
             {
                 // This must match the key rule in OptionKeys. Options without a column, such as
-                // ones with zero places per unit, find no column and are skipped.
+                // ones with zero places per unit, find no column and are skipped; so are options
+                // with no key (no grouping code), which would find the caption column.
                 var optionKey = this.ChkUseOptionGrouping.Checked ? optionCode.GroupingCode : optionCode.OptionCode;
 
                 // A column is looked up by field name, which AddOptionColumns sets to the option
                 // key.
-                TreeListColumn treeCol = tree.Columns[optionKey];
+                TreeListColumn treeCol = optionKey._HasValue() ? tree.Columns[optionKey] : null;
                 if (treeCol != null)
                 {
                     node.SetValue(treeCol, optionCode.Units);
