@@ -600,6 +600,38 @@ namespace WelraRix.Tests.Pos
         }
 
         /// <summary>
+        /// A booking's account sent to the till over a finished sale, on a machine whose till name is
+        /// no device, puts no refund line on the till: the new sale could not be started.
+        /// </summary>
+        [Fact]
+        public void ABookingsAccountSentOverAFinishedSale_WithAnUnknownTill_AddsNoLine()
+        {
+            _Server.Store["posTransactions"].Add(JObject.Parse("{ Pk_PosTransaction: 8, NxGuid: 'a8', TillName: 'TILL1', PosStatusE: 50, PosTransE: 10, TransDateTime: '" + DateTime.Now.ToString("s") + "', Items: [{ Pk_PosTransItem: 80, Pk_RetailItem: 81, PluCode: 810, Description: 'Postcard', Units: 1, UnitListPriceEx: 1.7391, SequenceNum: 1 }] }"));
+            var machine = App.Session.SettingsMachine;
+            string tillName = machine.TillName;
+            string refused = null;
+            int lines = -1;
+            try
+            {
+                OnTill((pos, context) =>
+                {
+                    pos.Poke(null, new PosForm.Poke_OpenSale { PK_PosTransaction = 8 }, null);
+                    machine.TillName = "TILL9";
+                    GateUi.WhenShown<Form>(box => { refused = box.Text; GateUi.Click(box, "OK"); }, box => box.Modal);
+                    pos.Poke(null, new PosForm.Poke_TourBookAccount { TourBookAccountRecords = new System.Collections.Generic.List<PosForm.Poke_TourBookAccount.TourBookAccount> { new PosForm.Poke_TourBookAccount.TourBookAccount { Pk_TourBooking = 700, Pk_TourBookAccount = 1, AmountInc = 20 } } }, null);
+                    lines = ((PosTransactionObj)Member(pos, "Transaction")).Items.Count;
+                });
+            }
+            finally
+            {
+                machine.TillName = tillName;
+            }
+
+            Assert.Equal("Till name cannot be found", refused);
+            Assert.Equal(0, lines);
+        }
+
+        /// <summary>
         /// An event ticket typed in at the till is sold for the event picked among the active events
         /// (Products > Events), at the price its Pricing tab gives the ticket, and the sale's event
         /// tickets print with the code the gate reads, with no blank voucher page beside them.

@@ -374,9 +374,12 @@ namespace WelraRix.App.Forms.Pos
             if ((data as WelraRix.App.Forms.Pos.PosForm.Poke_TourBookAccount) != null)
             {
                 var d = (data as WelraRix.App.Forms.Pos.PosForm.Poke_TourBookAccount);
-                // The result is ignored here, so account lines are added whatever the sale status
-                // is.
-                this.CheckTransactionStatus();
+                // Account lines are added only when the sale is in a state that
+                // CheckTransactionStatus accepts.
+                if (!this.CheckTransactionStatus())
+                {
+                    return;
+                }
 
                 // Falls back to the default PLU when the commission PLU is not configured.
                 var refundItem = App.Cache.DB.RetailItem.Where(p => p.PLUcode == App.Session.SysSettings.Pos_CashCommissionPLU)
