@@ -62,7 +62,7 @@ namespace WelraRix.Base.Extensions {
       return dateTime.Value.ToString(format).Replace("a.m.", "am").Replace("p.m.", "pm");
     }
     public static DateTime UTCtoLocal(DateTime pDateTime) {
-      DateTime.SpecifyKind(pDateTime, DateTimeKind.Utc);
+      pDateTime = DateTime.SpecifyKind(pDateTime, DateTimeKind.Utc);
       return pDateTime.ToLocalTime();
     }
 
