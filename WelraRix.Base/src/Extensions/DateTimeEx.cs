@@ -901,15 +901,15 @@ namespace WelraRix.Base.Extensions {
     }
 
     /// <summary>
-    /// The span's ticks are read as a date counted from 0001-01-01, so Year - 1 is the number of
-    /// whole years in the span. For example, 400 days reads as 0002-02-05 and gives 1.
+    /// The number of whole calendar years in the span: one more on each anniversary of lowerDate
+    /// (a 29 February's on 28 February in other years).
     /// </summary>
     public static int YearsGap(DateTime lowerDate, DateTime upperDate) {
       if (lowerDate >= upperDate) return 0;
 
-      var diff = upperDate.Subtract(lowerDate);
-      var gap = new DateTime(diff.Ticks);
-      return gap.Year - 1;
+      var years = upperDate.Year - lowerDate.Year;
+      if (lowerDate.AddYears(years) > upperDate) years--;
+      return years;
 
     }
 

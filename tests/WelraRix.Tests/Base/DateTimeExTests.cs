@@ -43,6 +43,13 @@ namespace WelraRix.Tests.Base
         }
 
         [Fact]
+        public void AgeGoesUpOnTheBirthdayAcrossALeapDay()
+        {
+            Assert.Equal(0, new DateTime(2023, 3, 1).Age(new DateTime(2024, 2, 29)));
+            Assert.Equal(1, new DateTime(2023, 3, 1).Age(new DateTime(2024, 3, 1)));
+        }
+
+        [Fact]
         public void BookingTimeIsJoinedToItsDateUnlessTheDateIsEmpty()
         {
             var time = new DateTime(2000, 1, 1, 10, 15, 40);
