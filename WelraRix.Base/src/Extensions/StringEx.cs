@@ -232,11 +232,6 @@ namespace WelraRix.Base.Extensions
             {
                 string formatHandled = format.Replace('`', '"');
                 formatHandled = formatHandled.Replace("{/}", Environment.NewLine).Replace("{//}", Environment.NewLine + Environment.NewLine).Replace("{///}", Environment.NewLine + Environment.NewLine + Environment.NewLine);
-                for (int argNumber = 0; argNumber < args.Length; argNumber++)
-                {
-                    if (args[argNumber] is String)
-                        args[argNumber] = ((string)args[argNumber]).Replace("{", "{{").Replace("}", "}}");
-                }
                 return String.Format(formatHandled, args);
             }
             catch

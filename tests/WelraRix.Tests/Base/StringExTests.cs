@@ -57,5 +57,14 @@ namespace WelraRix.Tests.Base
             Assert.Equal("a, c", new List<string> { "a", " ", "c" }.Join(", "));
             Assert.Equal("a\n \nc", new List<string> { "a", " ", "c" }.Join("\n", true));
         }
+
+        [Fact]
+        public void BracesInAMessagesValuesAreShownAsTyped()
+        {
+            var args = new object[] { "Note {x}" };
+
+            Assert.Equal("Booking: Note {x}", "Booking: {0}".FormatEx(args));
+            Assert.Equal("Note {x}", args[0]);
+        }
     }
 }
