@@ -79,6 +79,11 @@ namespace WelraRix.Base.Helpers
                         // back through the setter.
                         prop.SetValue(obj, DateTime.SpecifyKind((DateTime)subObject, DateTimeKind.Unspecified), null);
                     }
+                    else if (subObject.GetType().IsClass)
+                    {
+                        // Class values recurse, as class items of a list do.
+                        ConvertDateTime(subObject);
+                    }
                 }
             }
         }

@@ -49,6 +49,19 @@ namespace WelraRix.Tests.Base
             Assert.Equal(1, new DateTime(2023, 3, 1).Age(new DateTime(2024, 3, 1)));
         }
 
+        public class Stay { public DateTime Arrival { get; set; } }
+        public class Visit { public Stay Stay { get; set; } }
+
+        [Fact]
+        public void DatesOfANestedObjectAreMadeUnspecified()
+        {
+            var visit = new Visit { Stay = new Stay { Arrival = new DateTime(2024, 3, 5, 9, 0, 0, DateTimeKind.Utc) } };
+
+            new DateTimeUnspecifier().ConvertDateTime(visit);
+
+            Assert.Equal(DateTimeKind.Unspecified, visit.Stay.Arrival.Kind);
+        }
+
         [Fact]
         public void BookingTimeIsJoinedToItsDateUnlessTheDateIsEmpty()
         {
