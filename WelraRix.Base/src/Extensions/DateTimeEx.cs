@@ -925,13 +925,10 @@ namespace WelraRix.Base.Extensions {
     public static int MonthsGap(this DateTime lowerDate, DateTime upperDate) {
       if (lowerDate >= upperDate) return 0;
 
-      var diff = upperDate.Subtract(lowerDate);
-
-      var gap = new DateTime(diff.Ticks);
-
-      // Only the month within the span's last partial year is returned, so the result is always 0
-      // to 11. For example, 430 days reads as 0002-03-07 and gives 2.
-      return gap.Month - 1;
+      // Whole calendar months, one more on each monthly anniversary of lowerDate.
+      var months = (upperDate.Year - lowerDate.Year) * 12 + upperDate.Month - lowerDate.Month;
+      if (lowerDate.AddMonths(months) > upperDate) months--;
+      return months;
     }
 
     /// <summary>

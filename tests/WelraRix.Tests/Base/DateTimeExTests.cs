@@ -49,6 +49,13 @@ namespace WelraRix.Tests.Base
             Assert.Equal(1, new DateTime(2023, 3, 1).Age(new DateTime(2024, 3, 1)));
         }
 
+        [Fact]
+        public void MonthsGapCountsTheMonthsOfWholeYearsToo()
+        {
+            // Flight check-in takes a recorded age as recent only when this is 1 or less.
+            Assert.Equal(13, new DateTime(2023, 1, 10).MonthsGap(new DateTime(2024, 2, 20)));
+        }
+
         public class Stay { public DateTime Arrival { get; set; } }
         public class Visit { public Stay Stay { get; set; } }
 
