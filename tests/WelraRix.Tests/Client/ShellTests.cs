@@ -200,6 +200,10 @@ namespace WelraRix.Tests.Client
             }
         }
 
+        /// <summary>
+        /// A log is sent once and deleted; an old-format log that cannot be read is deleted and the
+        /// logs after it are still sent.
+        /// </summary>
         [Fact]
         public void UploadErrors_SendsALogOnceAndDeletesIt()
         {
@@ -217,6 +221,15 @@ namespace WelraRix.Tests.Client
                 Assert.Equal(1, ErrorHelper.UploadErrorsToDirector());
                 Assert.Equal(0, ErrorHelper.UploadErrorsToDirector());
                 Assert.Single(_Server.Store["errors"].All());
+
+                // An old-format log whose last section has no end marker, newer than a log that reads.
+                ErrorHelper.WriteErrorToFile(new InvalidOperationException("The upload test's second error"));
+                string old = Path.Combine((string)root.GetType().GetProperty("ExceptionLogPath").GetValue(root), "20200101_00_00_00.log");
+                File.WriteAllText(old, "Version:::1.0:::Version\r\nError:::Disk full");
+                File.SetLastWriteTime(old, DateTime.Now.AddMinutes(1));
+                Assert.Equal(1, ErrorHelper.UploadErrorsToDirector());
+                Assert.False(File.Exists(old));
+                Assert.Equal(2, _Server.Store["errors"].All().Count);
             }
             finally
             {

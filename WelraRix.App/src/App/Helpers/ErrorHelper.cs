@@ -147,7 +147,7 @@ namespace WelraRix.App.Helpers
         /// <summary>
         /// Returns the text between "Part:::" and ":::Part". If the start marker is missing,
         /// IndexOf gives -1 and the start becomes start.Length - 1; if the end marker is missing,
-        /// Substring throws. Callers rely on the exception to reject the file.
+        /// Substring throws. ReadErrorFile turns the exception into a rejected file.
         /// </summary>
         private static string GetItemFromIbisErrLog(string fileContents, VB6ErrorFilePart part)
         {
@@ -165,7 +165,7 @@ namespace WelraRix.App.Helpers
 		#region public methods
 
 		/// <summary>
-		/// Returns up to maxCount logs, newest first by write time; unreadable XML files are
+		/// Returns up to maxCount logs, newest first by write time; unreadable files are
 		/// skipped. If the folder cannot be read, a single entry describing that failure is
 		/// returned instead.
 		/// </summary>
@@ -274,9 +274,8 @@ namespace WelraRix.App.Helpers
 						var e = ReadErrorFile(f);
 						if (e == null)
 						{
-							// An XML log that will not deserialize is deleted so it cannot block
-							// later runs. A bad older-format file throws instead and ends the
-							// whole loop.
+							// A log that will not read (XML or older format) is deleted so it
+							// cannot block later runs.
 							DeleteErrorFile(f);
 						}
 						else
@@ -358,7 +357,8 @@ namespace WelraRix.App.Helpers
 
         /// <summary>
         /// The extension decides the format: XML for the NxLogExtension, otherwise the delimited
-        /// older format. Machine always comes from this machine, not from the file.
+        /// older format. Machine always comes from this machine, not from the file. Null when the
+        /// file cannot be read.
         /// </summary>
         private static LogError ReadErrorFile(FileSystemInfo fileInfo)
         {
@@ -368,6 +368,7 @@ namespace WelraRix.App.Helpers
 		        return LoadErrorFromFile(fileInfo.FullName);
 			}
             //at this stage it's a VB log file
+			try
 			{
 				var fileContents = File.ReadAllText(fileInfo.FullName);
 
@@ -391,6 +392,11 @@ namespace WelraRix.App.Helpers
 				}
 
 				return e;
+			}
+			catch (ArgumentOutOfRangeException )
+			{
+				// a section without its end marker; unreadable, as a bad xml file is
+				return null;
 			}
         }
 
