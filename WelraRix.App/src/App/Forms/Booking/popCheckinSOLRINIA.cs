@@ -573,11 +573,10 @@ Their age recorded at check-in is: {0}", _OnsiteCheckin.Age), "Incorrect age");
                 }
 
             }
+            // The input is read-only only while the scales answer; a failed Reset scales frees it.
+            TxtWeighInput.ReadOnly = success;
             if (success)
             {
-                // This is reached only on success, so the input is set to read-only. It is not
-                // reset by a later failed attempt.
-                TxtWeighInput.ReadOnly = success;
                 btnRecordWeigh.Focus();
             }
             else
