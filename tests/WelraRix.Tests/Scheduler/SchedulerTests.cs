@@ -1142,6 +1142,34 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
+        /// Scheduler setup: a block made while the server cannot be reached is not saved, and the
+        /// screen says so, as for a changed or deleted block.
+        /// </summary>
+        [Fact]
+        public void Setup_ABlockMadeWhileTheServerIsDown_ShowsTheSaveError()
+        {
+            bool told = false;
+            UiQueue.Run(context =>
+            {
+                using (var form = new SchedulerSetupForm())
+                {
+                    form.Show();
+                    var storage = Field<DevExpress.XtraScheduler.SchedulerDataStorage>(form, "schedulerDataStorage");
+                    var inserted = typeof(DevExpress.XtraScheduler.SchedulerDataStorage).GetField("AppointmentsInserted", BindingFlags.Instance | BindingFlags.NonPublic);
+                    GateUi.PumpUntil(() => context.RunPosted() && inserted.GetValue(storage) != null);
+                    ((NxServer.Server.HttpHost)typeof(ClientServer).GetField("_Host", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Server)).Stop();
+                    var block = storage.CreateAppointment(DevExpress.XtraScheduler.AppointmentType.Normal);
+                    block.Start = DateTime.Today.AddHours(9);
+                    block.End = DateTime.Today.AddHours(12);
+                    block.ResourceId = Jo;
+                    GateUi.WhenShown<Form>(box => { told = true; box.Close(); }, box => box.Text == "Error saving availability");
+                    storage.Appointments.Add(block);
+                    GateUi.PumpUntil(() => context.RunPosted() && told);
+                }
+            });
+        }
+
+        /// <summary>
         /// Product resources and managers: a manager ticked for a product is still ticked when the
         /// product is picked again after another, as its links are read again from the server (also
         /// when the other is reached with the arrow keys), and the picked product's caption can be

@@ -657,9 +657,14 @@ namespace WelraRix.App.Forms.Scheduler
 
         private async void SchedulerDataStorage_AppointmentsInserted(object sender, PersistentObjectsEventArgs e)
         {
-            // Unlike change and delete, an insert failure here is not routed to
-            // ShowApiSaveException.
-            await SaveResourceAvailabilityAsync(e, true);
+            try
+            {
+                await SaveResourceAvailabilityAsync(e, true);
+            }
+            catch (Exception)
+            {
+                ShowApiSaveException();
+            }
         }
 
         private async void SchedulerMenu_ManagerNote_Click(object sender, EventArgs e)
