@@ -233,6 +233,28 @@ namespace WelraRix.Tests.People
         }
 
         /// <summary>
+        /// The e-mail screen opened on a booking that has no one to e-mail or text (the server lists
+        /// no recipient): its e-mails tab lists the templates and renders no preview, without an error.
+        /// </summary>
+        [Fact]
+        public void BookingWithNoRecipients_OpensBothTabsWithoutAnError()
+        {
+            Store["emailTemplates"].Add(JObject.Parse("{ TemplateType: 'BookingConfirmation', ViewName: 'Standard', Subject: 'Confirmed', Body: 'Dear {FullName}' }"));
+            UiQueue.Run(context =>
+            {
+                using (var form = new EmailerAndTextForm())
+                {
+                    form.Show();
+                    form.Poke(null, new EmailerAndTextForm.Poke_Bookings(new List<int> { 501 }, TextMessageBO.eTemplateType.BookingConfirmation, EmailMessageBO.eTemplateName.BookingConfirmationEmail), null);
+                    var screen = GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "layoutControlGroup1");
+                    GateUi.PumpUntil(() => context.RunPosted() && screen.Enabled);
+                    context.RunPosted();
+                    Assert.Equal("Standard", GateUi.Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxEmailTemplates").SelectedItem?.ToString());
+                }
+            });
+        }
+
+        /// <summary>
         /// Send on the e-mail screen with no ticked recipient that has an address: nothing is sent,
         /// the blank address is flagged and the screen is usable again.
         /// </summary>

@@ -221,8 +221,7 @@ namespace WelraRix.App.Forms.Shell
                 case EmailDTO.eAction.GetViews:
                     break;
                 case EmailDTO.eAction.Render:
-                    // View needs a focused row; with an empty recipient grid focusedRow is null
-                    // and the next line throws.
+                    // View needs a focused row; LoadEmailTemplate renders only when there is one.
                     var focusedRow = gridViewEmail.GetRow(gridViewEmail.FocusedRowHandle) as EmailMessageBO.CommunicationDetail;
                     dto.ID = focusedRow.ID;
                     dto.FullName = focusedRow.PersonName;
@@ -564,7 +563,8 @@ namespace WelraRix.App.Forms.Shell
         private void LoadEmailTemplate()
         {
             var template = listBoxEmailTemplates.SelectedItem as EmailTemplate;
-            if (template != null)
+            // The preview is the focused recipient's, so an empty recipient grid shows none.
+            if (template != null && gridViewEmail.GetRow(gridViewEmail.FocusedRowHandle) != null)
             {
                 using (new HourGlassII())
                 {
