@@ -234,7 +234,8 @@ namespace WelraRix.Tests.People
 
         /// <summary>
         /// The e-mail screen opened on a booking that has no one to e-mail or text (the server lists
-        /// no recipient): its e-mails tab lists the templates and renders no preview, without an error.
+        /// no recipient): its e-mails tab lists the templates and renders no preview, and its texts
+        /// tab takes the template type, without an error.
         /// </summary>
         [Fact]
         public void BookingWithNoRecipients_OpensBothTabsWithoutAnError()
@@ -250,6 +251,11 @@ namespace WelraRix.Tests.People
                     GateUi.PumpUntil(() => context.RunPosted() && screen.Enabled);
                     context.RunPosted();
                     Assert.Equal("Standard", GateUi.Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxEmailTemplates").SelectedItem?.ToString());
+
+                    GateUi.Field<DevExpress.XtraLayout.TabbedControlGroup>(form, "tabbedControlGroup").SelectedTabPageIndex = 0;
+                    GateUi.PumpUntil(() => context.RunPosted() && screen.Enabled);
+                    context.RunPosted();
+                    Assert.Equal((int)TextMessageBO.eTemplateType.BookingConfirmation, GateUi.Field<DevExpress.XtraEditors.LookUpEdit>(form, "dlbSMSTemplateType").EditValue);
                 }
             });
         }

@@ -397,7 +397,8 @@ namespace WelraRix.App.Forms.Shell
         {
             var messages = null as List<TextMessageBO.TextMessageDetail>;
             var focusedRow = gridViewSMSMessage.GetRow(gridViewSMSMessage.FocusedRowHandle) as TextMessageBO.CommunicationDetail;
-            if (dlbSMSTemplateType.EditValue != null)
+            // The templates are merged for the focused recipient, so an empty grid fetches none.
+            if (dlbSMSTemplateType.EditValue != null && focusedRow != null)
             {
                 var api = new TextMessageApi();
                 switch (EnumEx._CastToEnum<TextMessageBO.eTemplateType>((int)dlbSMSTemplateType.EditValue))
