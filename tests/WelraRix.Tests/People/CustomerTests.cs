@@ -261,6 +261,65 @@ namespace WelraRix.Tests.People
         }
 
         /// <summary>
+        /// The second of two booking confirmation templates picked, then a template type that has
+        /// one template: the list selects that template, not a position past its end.
+        /// </summary>
+        [Fact]
+        public void TemplateTypeWithFewerTemplates_SelectsItsTemplate()
+        {
+            Store["tourBookings"].Add(JObject.Parse("{ Pk_TourBooking: 501, BookingName: 'Ng party', FirstName: 'Kay', LastName: 'Ng', Email: 'kay@example.com' }"));
+            Store["emailTemplates"].Add(JObject.Parse("{ TemplateType: 'BookingConfirmation', ViewName: 'Standard', Subject: 'Confirmed', Body: 'Dear {FullName}' }"));
+            Store["emailTemplates"].Add(JObject.Parse("{ TemplateType: 'BookingConfirmation', ViewName: 'Short', Subject: 'Confirmed', Body: 'Hi {FullName}' }"));
+            Store["emailTemplates"].Add(JObject.Parse("{ TemplateType: 'BookingThankyou', ViewName: 'Thanks', Subject: 'Thank you', Body: 'Thanks {FullName}' }"));
+            UiQueue.Run(context =>
+            {
+                using (var form = new EmailerAndTextForm())
+                {
+                    form.Show();
+                    form.Poke(null, new EmailerAndTextForm.Poke_Bookings(new List<int> { 501 }, TextMessageBO.eTemplateType.BookingConfirmation, EmailMessageBO.eTemplateName.BookingConfirmationEmail), null);
+                    var screen = GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "layoutControlGroup1");
+                    var templates = GateUi.Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxEmailTemplates");
+                    GateUi.PumpUntil(() => context.RunPosted() && templates.SelectedItem != null && screen.Enabled);
+                    templates.SelectedIndex = 1;
+                    GateUi.Field<DevExpress.XtraEditors.LookUpEdit>(form, "dlbEmailTemplateType").EditValue = (int)EmailMessageBO.eTemplateName.BookingThankyouEmail;
+                    context.RunPosted();
+                    Assert.Equal("Thanks", templates.SelectedItem?.ToString());
+                }
+            });
+        }
+
+        /// <summary>
+        /// The second of two text templates picked, then one of them made inactive and the next
+        /// recipient focused: the list selects the template left, not a position past its end.
+        /// </summary>
+        [Fact]
+        public void TextTemplatesReloadedShorter_SelectTheTemplateLeft()
+        {
+            Store["persons"].Add(JObject.Parse("{ Fk_Person: 2, FirstName: 'Tom', LastName: 'Ng', PhoneMobile: '021 555 0103' }"));
+            Store["tourBookings"].Add(JObject.Parse("{ Pk_TourBooking: 501, BookingName: 'Ng party', FirstName: 'Kay', LastName: 'Ng', Phone: '021 555 0102', Persons: [ 2 ] }"));
+            Store["textMessageTemplates"].Add(JObject.Parse("{ Pk_TextMessageTemplate: 1, TemplateTypeE: 1, TemplateName: 'Standard', TemplateFormat: 'Hi {PersonName}.', Active: true }"));
+            Store["textMessageTemplates"].Add(JObject.Parse("{ Pk_TextMessageTemplate: 2, TemplateTypeE: 1, TemplateName: 'Short', TemplateFormat: 'Hi.', Active: true }"));
+            UiQueue.Run(context =>
+            {
+                using (var form = new EmailerAndTextForm())
+                {
+                    form.Show();
+                    form.Poke(null, new EmailerAndTextForm.Poke_Bookings(new List<int> { 501 }, TextMessageBO.eTemplateType.BookingConfirmation, EmailMessageBO.eTemplateName.BookingConfirmationEmail), null);
+                    var screen = GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "layoutControlGroup1");
+                    GateUi.PumpUntil(() => context.RunPosted() && screen.Enabled);
+                    GateUi.Field<DevExpress.XtraLayout.TabbedControlGroup>(form, "tabbedControlGroup").SelectedTabPageIndex = 0;
+                    var templates = GateUi.Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxSmsTemplates");
+                    GateUi.PumpUntil(() => context.RunPosted() && templates.ItemCount == 2);
+                    templates.SelectedIndex = 1;
+                    Store["textMessageTemplates"].Update(t => Json.Int(t, "Pk_TextMessageTemplate") == 2, t => t["Active"] = false);
+                    GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewSMSMessage").FocusedRowHandle = 1;
+                    GateUi.PumpUntil(() => context.RunPosted() && templates.ItemCount == 1);
+                    Assert.Equal("Hi Tom Ng.", GateUi.Field<System.Windows.Forms.Control>(form, "memoExSmsText").Text);
+                }
+            });
+        }
+
+        /// <summary>
         /// Send on the e-mail screen with no ticked recipient that has an address: nothing is sent,
         /// the blank address is flagged and the screen is usable again.
         /// </summary>

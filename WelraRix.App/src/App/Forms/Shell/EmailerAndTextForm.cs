@@ -437,9 +437,9 @@ namespace WelraRix.App.Forms.Shell
             var currentIndex = listBoxSmsTemplates.SelectedIndex;
             listBoxSmsTemplates.DataSource = templates;
             listBoxSmsTemplates.DisplayMember = "TemplateName";
-            // Re-applies the previous index only when there was one; an index past the end of a
-            // shorter new list is not clamped here.
-            if (templates != null && currentIndex >= 0 && templates.Any())
+            // Re-applies the previous index only when the new list still has it; otherwise the
+            // first template, which the new data source selects, stays selected.
+            if (templates != null && currentIndex >= 0 && currentIndex < templates.Count)
             {
                 listBoxSmsTemplates.SelectedIndex = currentIndex;
             }
@@ -533,15 +533,16 @@ namespace WelraRix.App.Forms.Shell
         }
 
         /// <summary>
-        /// Renders the preview exactly once. A negative index or an unchanged index loads it
-        /// directly, because setting SelectedIndex to its current value raises no change event. A
-        /// different index is assigned and the change event does the load.
+        /// Renders the preview exactly once. A negative index, one past the end of the list or an
+        /// unchanged index loads the selected template directly, because setting SelectedIndex to
+        /// its current value raises no change event. A different index is assigned and the change
+        /// event does the load.
         /// </summary>
         private void SetSelectedEmailTemplate(int currentIndex)
         {
             if (listBoxEmailTemplates.DataSource != null)
             {
-                if (currentIndex < 0)
+                if (currentIndex < 0 || currentIndex >= listBoxEmailTemplates.ItemCount)
                 {
                     LoadEmailTemplate();
                     return;
