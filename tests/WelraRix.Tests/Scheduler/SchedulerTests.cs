@@ -145,6 +145,37 @@ namespace WelraRix.Tests.Scheduler
         }
 
         /// <summary>
+        /// The booking popup's Save with its account cleared: as Save + close does, it marks the
+        /// account as missing and saves nothing, instead of failing on the missing account.
+        /// </summary>
+        [Fact]
+        public void BookingPopup_SaveWithTheAccountCleared_AsksForAnAccount()
+        {
+            var massage = Pump(Api.Get_Products_Appointment()).Single(p => p.Code == "MASSAGE60");
+            string failure = null;
+            UiQueue.Run(context =>
+            {
+                using (var popup = new BookingPopup())
+                {
+                    var opened = popup.NewBooking(new NewBookingData(massage, Server.Day.AddHours(10), Server.Day.AddHours(11)), "", "ADM");
+                    GateUi.PumpUntil(() => context.RunPosted() && opened.IsCompleted);
+                    popup.Show();
+                    Field<DevExpress.XtraLayout.TabbedControlGroup>(popup, "tabbedControlGroup").SelectedTabPage = Field<DevExpress.XtraLayout.LayoutControlGroup>(popup, "tabEditBooking");
+                    Field<TextEx>(popup, "TxtLastName").Text = "Parata";
+                    var account = Field<DropListEx>(popup, "AccountList");
+                    account.EditValue = null;
+                    context.RunPosted();
+                    GateUi.WhenShown<Form>(box => { failure = box.Controls.OfType<Label>().Single().Text; box.Close(); }, box => box.Text == "Problem saving booking");
+                    Call(popup, "btnSave_Click", null, EventArgs.Empty);
+                    context.RunPosted();
+                    Assert.Contains(account, Field<DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider>(popup, "dxValidationProvider1").GetInvalidControls());
+                    Assert.Equal(0, popup.BookID);
+                }
+            });
+            Assert.Null(failure);
+        }
+
+        /// <summary>
         /// The booking popup's To POS on a new massage, as the scheduler opens the popup: the popup
         /// saves the booking and closes, and the till takes it at the massage's till item (PLU 310)
         /// for what it owes.

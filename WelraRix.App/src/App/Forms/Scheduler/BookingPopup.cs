@@ -284,6 +284,10 @@ namespace WelraRix.App.Forms.Scheduler {
 
 
         private async void btnSave_Click(object sender, EventArgs e) {
+            if (!dxValidationProvider1.Validate()) {
+                return;
+            }
+
             try {
                 var id = await SaveBooking();
             } catch (Exception ex) {
@@ -395,7 +399,7 @@ namespace WelraRix.App.Forms.Scheduler {
         }
 
         private async void LstAccount_EditValueChanged(object sender, EventArgs e) {
-            var account = _bookingMeta.Accounts.Where(p => p.Fk_Account == (int)AccountList.EditValue).SingleOrDefault();
+            var account = _bookingMeta.Accounts.Where(p => p.Fk_Account == AccountList._Int).SingleOrDefault();
             if (account == null) return;
             this.lstSaleType.EditValue = (int)SaleTypeFromAccountType(account.AccountSaleType);
             // Reload the pricing in case it has changed for the agent chosen.
@@ -665,6 +669,7 @@ namespace WelraRix.App.Forms.Scheduler {
             var emailAddress = this.TxtEmail.Text;
 
             if (emailAddress.IsEmailAddress()) {
+                if (!dxValidationProvider1.Validate()) return;
                 int bookID;
                 try {
                     bookID = await SaveBooking();
