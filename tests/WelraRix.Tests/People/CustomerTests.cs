@@ -289,6 +289,32 @@ namespace WelraRix.Tests.People
         }
 
         /// <summary>
+        /// The e-mail template type cleared: the templates of the type that was chosen are cleared,
+        /// without an error, and the screen stays usable.
+        /// </summary>
+        [Fact]
+        public void TemplateTypeCleared_ClearsTheTemplates()
+        {
+            Store["tourBookings"].Add(JObject.Parse("{ Pk_TourBooking: 501, BookingName: 'Ng party', FirstName: 'Kay', LastName: 'Ng', Email: 'kay@example.com' }"));
+            Store["emailTemplates"].Add(JObject.Parse("{ TemplateType: 'BookingConfirmation', ViewName: 'Standard', Subject: 'Confirmed', Body: 'Dear {FullName}' }"));
+            UiQueue.Run(context =>
+            {
+                using (var form = new EmailerAndTextForm())
+                {
+                    form.Show();
+                    form.Poke(null, new EmailerAndTextForm.Poke_Bookings(new List<int> { 501 }, TextMessageBO.eTemplateType.BookingConfirmation, EmailMessageBO.eTemplateName.BookingConfirmationEmail), null);
+                    var screen = GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "layoutControlGroup1");
+                    var templates = GateUi.Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxEmailTemplates");
+                    GateUi.PumpUntil(() => context.RunPosted() && templates.SelectedItem != null && screen.Enabled);
+                    GateUi.Field<DevExpress.XtraEditors.LookUpEdit>(form, "dlbEmailTemplateType").EditValue = null;
+                    context.RunPosted();
+                    Assert.Equal(0, templates.ItemCount);
+                    Assert.True(screen.Enabled);
+                }
+            });
+        }
+
+        /// <summary>
         /// The second of two text templates picked, then one of them made inactive and the next
         /// recipient focused: the list selects the template left, not a position past its end.
         /// </summary>

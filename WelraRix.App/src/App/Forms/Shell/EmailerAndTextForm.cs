@@ -390,7 +390,11 @@ namespace WelraRix.App.Forms.Shell
 
         private void dlbEmailTemplateType_EditValueChanged(object? sender, EventArgs e)
         {
-            LoadEmailTemplates();
+            // A cleared type has no route to load templates from, so its list is cleared instead.
+            if (dlbEmailTemplateType.EditValue == null)
+                listBoxEmailTemplates.DataSource = null;
+            else
+                LoadEmailTemplates();
         }
 
         private async Task GetSMSTemplatesForPerson()
