@@ -159,6 +159,25 @@ namespace WelraRix.Tests.People
             });
         }
 
+        /// <summary>The plans screen's Active box unticked lists every plan, the active with the inactive.</summary>
+        [Fact]
+        public void ThePlansActiveBox_ListsEveryPlanUnticked()
+        {
+            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 7, ["Code"] = "DAY", ["Name"] = "Day pass", ["Active"] = true });
+            Server.Store["Membership"].Add(new JObject { ["PrimaryKey"] = 8, ["Code"] = "OLD", ["Name"] = "Old pass", ["Active"] = false });
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.membership");
+                var plans = GateUi.Field<BindingSource>(form, "_BindingSource1");
+                var active = GateUi.Field<CheckEdit>(form, "ActiveCheckbox");
+                GateUi.PumpUntil(() => context.RunPosted() && plans.Count == 1);
+                var shown = plans.DataSource;
+                active.Checked = false;
+                GateUi.PumpUntil(() => context.RunPosted() && plans.DataSource != shown);
+                Assert.Equal(new[] { "DAY", "OLD" }, ((DataTable)plans.DataSource).Rows.Cast<DataRow>().Select(p => (string)p["Code"]).OrderBy(p => p));
+            });
+        }
+
         [Fact]
         public void ThePlansAddPopup_AsksItsYesNoFieldsWithCheckBoxes()
         {

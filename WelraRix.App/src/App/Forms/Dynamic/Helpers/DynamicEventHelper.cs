@@ -66,9 +66,9 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 					dt.DefaultView.RowStateFilter = DataViewRowState.CurrentRows;
 				}
 
-				// The table is fetched again with the new Active filter, which replaces the
+				// The table is fetched again, the active rows only or all of them, which replaces the
 				// DataSource; the previous table and its handlers are no longer bound.
-				this._BindingSource.DataSource = await _DynamicFormAPI.Get_TableData(_DynamicFormModel, $"Active = {(chkActiveOnly.Checked ? "1" : "0")}");
+				this._BindingSource.DataSource = await _DynamicFormAPI.Get_TableData(_DynamicFormModel, chkActiveOnly.Checked ? "Active = 1" : "");
 				ShowHideActiveColumn(!chkActiveOnly.Checked);
 			}
 		}
