@@ -159,7 +159,10 @@ namespace WelraRix.Tests.People
             });
         }
 
-        /// <summary>The plans screen's Active box unticked lists every plan, the active with the inactive.</summary>
+        /// <summary>
+        /// The plans screen's Active box unticked lists every plan, the active with the inactive;
+        /// ticked again with the last plan picked, it lists the active plan alone.
+        /// </summary>
         [Fact]
         public void ThePlansActiveBox_ListsEveryPlanUnticked()
         {
@@ -175,6 +178,11 @@ namespace WelraRix.Tests.People
                 active.Checked = false;
                 GateUi.PumpUntil(() => context.RunPosted() && plans.DataSource != shown);
                 Assert.Equal(new[] { "DAY", "OLD" }, ((DataTable)plans.DataSource).Rows.Cast<DataRow>().Select(p => (string)p["Code"]).OrderBy(p => p));
+                plans.Position = 1;
+                shown = plans.DataSource;
+                active.Checked = true;
+                GateUi.PumpUntil(() => context.RunPosted() && plans.DataSource != shown);
+                Assert.Equal("DAY", ((DataRowView)plans.Current)["Code"]);
             });
         }
 

@@ -67,7 +67,9 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 				}
 
 				// The table is fetched again, the active rows only or all of them, which replaces the
-				// DataSource; the previous table and its handlers are no longer bound.
+				// DataSource; the previous table and its handlers are no longer bound. The position
+				// goes to the first row first, as in DoSave, so that a shorter table holds it.
+				this._BindingSource.Position = 0;
 				this._BindingSource.DataSource = await _DynamicFormAPI.Get_TableData(_DynamicFormModel, chkActiveOnly.Checked ? "Active = 1" : "");
 				ShowHideActiveColumn(!chkActiveOnly.Checked);
 			}
