@@ -19,6 +19,7 @@ using welrarixapp::WelraRix.App.Forms.Dynamic.Helpers;
 using welrarixapp::WelraRix.App.Forms.Shell;
 using ListItemModel = welrarixapp::WelraRix.App.App_API.DynamicForms.ListItemModel;
 using PackageSetupBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.PackageSetupBO;
+using PackageBO = welrarixapp::WelraRix.Server.Database.BusinessObjects.PackageBO;
 
 namespace WelraRix.Tests.Products
 {
@@ -189,6 +190,28 @@ namespace WelraRix.Tests.Products
                 GateUi.PumpUntil(() => context.RunPosted() && !Application.OpenForms.OfType<Form>().Any(f => f.GetType().Name == "MessageBoxForm"));
             });
             Assert.Equal("Jet ride day", (string)Server.Store["Package"].Find("PrimaryKey", fk_Package)["Name"]);
+        }
+
+        /// <summary>
+        /// Products > Packages: the Package setup tab, opening on its Pricing sub-tab, lists the
+        /// package's option prices.
+        /// </summary>
+        [Fact]
+        public void APackagesSetupTab_OpensOnItsPrices()
+        {
+            int fk_Product = Server.AddPricedActivity("Jet Boats Ltd", "Jet ride", 99m, 59m).GetAwaiter().GetResult().ProductID;
+            int fk_Package = AddJetPackage().GetAwaiter().GetResult();
+            Server.AddRow(DynamicFormAPI.TableNames.PackageComponent, ("Fk_Package", fk_Package), ("Fk_Product", fk_Product), ("Units", 1), ("DayOffset", 0), ("Group", 0), ("Active", true)).GetAwaiter().GetResult();
+            Server.AddRow(DynamicFormAPI.TableNames.PackageOption, ("Fk_Package", fk_Package), ("Code", "ADULT"), ("Places", 1), ("ListOrder", 0), ("Active", true)).GetAwaiter().GetResult();
+            UiQueue.OnMainWindow((main, context) =>
+            {
+                var form = main.ShowForm("welrarix.package");
+                GateUi.PumpUntil(() => context.RunPosted() && ((Task)Prepared.GetValue(form)).IsCompleted);
+                GateUi.Field<TabbedControlGroup>(form, "TabGroup").SelectedTabPage = GateUi.Field<LayoutControlGroup>(form, "TabSetup");
+                var pricing = GateUi.Field<BindingSource>(form, "BsPricing");
+                GateUi.PumpUntil(() => context.RunPosted() && pricing.Count > 0);
+                Assert.Equal(99m, ((PackageBO.PackageOption)pricing[0]).RetailPrice);
+            });
         }
 
         private static readonly FieldInfo Prepared = typeof(NxForm).GetField("_PrepareFormTask", BindingFlags.Instance | BindingFlags.NonPublic);

@@ -1373,7 +1373,7 @@ namespace WelraRix.App.Forms.Dynamic
                     // The tree is rebuilt before the components load so that the selected node is
                     // current.
                     await PopulatePackageTree();
-                    await LoadComponentTab();
+                    await LoadSetupTab();
                 }
             }
         }
