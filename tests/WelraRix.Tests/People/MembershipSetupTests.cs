@@ -206,7 +206,7 @@ namespace WelraRix.Tests.People
         }
 
         /// <summary>
-        /// Save, then Edit in "Confirm changes" (the plans list shows only the pending plan), then
+        /// Save, then Edit in "Confirm changes" (the plans list shows both plans again), then
         /// Save again: the plan added below another is kept.
         /// </summary>
         [Fact]
@@ -217,6 +217,7 @@ namespace WelraRix.Tests.People
                 var save = GateUi.Field<SimpleButton>(form, "SaveButton");
                 GateUi.WhenShown<ConfirmSaveForm>(pop => GateUi.Click(pop, "Edit"));
                 save.PerformClick();
+                Assert.Equal(2, GateUi.Field<BindingSource>(form, "_BindingSource1").Count);
                 GateUi.WhenShown<ConfirmSaveForm>(pop => GateUi.Click(pop, "Save"));
                 save.PerformClick();
             });

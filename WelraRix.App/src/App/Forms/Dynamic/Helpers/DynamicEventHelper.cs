@@ -224,9 +224,13 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 				using (var frm = new ConfirmSaveForm())
 					result = frm.ShowDialog(_ParentForm);
 
-			// Retry cancels the save; the filters stay on pending rows and are not restored.
+			// Retry (Edit) cancels the save; the filters and the position are restored for editing.
 			if (result == DialogResult.Retry)
+			{
+				RevertToCurrentFilter(dt, filter);
+				bs.Position = pos;
 				return;
+			}
 
 			if (result == DialogResult.Yes)
 			{
