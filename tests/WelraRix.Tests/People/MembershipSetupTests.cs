@@ -224,7 +224,8 @@ namespace WelraRix.Tests.People
         }
 
         /// <summary>
-        /// Close with a plan added below another, No to "Close screen?", then Save: the plan is kept.
+        /// Close with a plan added below another, No to "Close screen?" (the plans list still shows
+        /// both plans), then Save: the plan is kept.
         /// </summary>
         [Fact]
         public void APlanSavedAfterNoToCloseScreen_IsKept()
@@ -233,6 +234,7 @@ namespace WelraRix.Tests.People
             {
                 GateUi.WhenShown<Form>(box => GateUi.Click(box, "No"));
                 GateUi.Field<SimpleButton>(form, "CloseButton").PerformClick();
+                Assert.Equal(2, GateUi.Field<BindingSource>(form, "_BindingSource1").Count);
                 GateUi.WhenShown<ConfirmSaveForm>(pop => GateUi.Click(pop, "Save"));
                 GateUi.Field<SimpleButton>(form, "SaveButton").PerformClick();
             });

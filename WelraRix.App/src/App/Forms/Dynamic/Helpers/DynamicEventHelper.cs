@@ -130,8 +130,8 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 			{
 				CheckRowStatus(dt);
 				// The view is narrowed to pending rows only so that its Count reports unsaved
-				// changes; the filter is left in place afterwards. The position goes to the first
-				// row first, as in DoSave.
+				// changes; it shows every row again when the screen stays open. The position goes to
+				// the first row first, as in DoSave.
 				_BindingSource.Position = 0;
 				dt.DefaultView.RowStateFilter = DataViewRowState.Added | DataViewRowState.Deleted | DataViewRowState.ModifiedCurrent;
 				if (dt.DefaultView.Count > 0)
@@ -139,7 +139,10 @@ namespace WelraRix.App.Forms.Dynamic.Helpers
 					string msg = "Your changes will be lost!";
 
 					if (NxDialogExtra.YesNo(null, msg, "Close screen?") == DialogResult.No)
+					{
+						dt.DefaultView.RowStateFilter = DataViewRowState.CurrentRows;
 						return false;
+					}
 				}
 			}
 			return true;
