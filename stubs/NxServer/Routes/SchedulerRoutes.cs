@@ -1076,16 +1076,17 @@ namespace NxServer.Routes
 
         #region Board notes
 
-        private static JArray Notes(Store store, DateTime day)
+        // The notes that start in the window, from its start up to its end.
+        private static JArray Notes(Store store, DateTime from, DateTime to)
         {
-            return new JArray(store["scheduleNotes"].Where(p => Date(p, "StartDateTime").Date == day.Date).OrderBy(p => Date(p, "StartDateTime")));
+            return new JArray(store["scheduleNotes"].Where(p => Date(p, "StartDateTime") >= from && Date(p, "StartDateTime") < to).OrderBy(p => Date(p, "StartDateTime")));
         }
 
         private static object BoardItems(Request r)
         {
             var dto = r.BodyObject;
             var day = Date(dto, "StartDate");
-            Json.Set(dto, "ScheduleNotes", Notes(r.Store, day));
+            Json.Set(dto, "ScheduleNotes", Notes(r.Store, day.Date, day.Date.AddDays(1)));
             Json.Set(dto, "Reservations", new JArray(r.Store["tourBookings"].Where(p => Date(Booking(p), "StartDateTime").Date == day.Date && Json.Int(Booking(p), "BookStatusE") != Cancelled)
                 .Select(p => new JObject
                 {
@@ -1104,11 +1105,10 @@ namespace NxServer.Routes
             return dto;
         }
 
-        // The notes that start in the window asked for, from StartDate up to EndDate.
         private static object BoardNotes(Request r)
         {
             var dto = r.BodyObject;
-            Json.Set(dto, "ScheduleNotes", new JArray(r.Store["scheduleNotes"].Where(p => Date(p, "StartDateTime") >= Date(dto, "StartDate") && Date(p, "StartDateTime") < Date(dto, "EndDate")).OrderBy(p => Date(p, "StartDateTime"))));
+            Json.Set(dto, "ScheduleNotes", Notes(r.Store, Date(dto, "StartDate"), Date(dto, "EndDate")));
             return dto;
         }
 
