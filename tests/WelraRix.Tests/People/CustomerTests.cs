@@ -84,6 +84,23 @@ namespace WelraRix.Tests.People
         }
 
         /// <summary>
+        /// Opens the e-mail screen on booking 501, as the Itinerary's Send confirmation email does,
+        /// and runs the steps on it with its layout group, which is disabled while it loads.
+        /// </summary>
+        private static void OnTheEmailScreenOfBooking501(Action<UiQueue, EmailerAndTextForm, DevExpress.XtraLayout.LayoutControlGroup> steps)
+        {
+            UiQueue.Run(context =>
+            {
+                using (var form = new EmailerAndTextForm())
+                {
+                    form.Show();
+                    form.Poke(null, new EmailerAndTextForm.Poke_Bookings(new List<int> { 501 }, TextMessageBO.eTemplateType.BookingConfirmation, EmailMessageBO.eTemplateName.BookingConfirmationEmail), null);
+                    steps(context, form, GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "layoutControlGroup1"));
+                }
+            });
+        }
+
+        /// <summary>
         /// A CustomerController method (the class is internal to the client).
         /// </summary>
         private T Call<T>(string method, params object[] args)
@@ -219,15 +236,9 @@ namespace WelraRix.Tests.People
         {
             Server.Stop();
             Exception error = null;
-            UiQueue.Run(context =>
+            OnTheEmailScreenOfBooking501((context, form, screen) =>
             {
-                using (var form = new EmailerAndTextForm())
-                {
-                    form.Show();
-                    form.Poke(null, new EmailerAndTextForm.Poke_Bookings(new List<int> { 501 }, TextMessageBO.eTemplateType.BookingConfirmation, EmailMessageBO.eTemplateName.BookingConfirmationEmail), null);
-                    var screen = GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "layoutControlGroup1");
-                    error = Record.Exception(() => { GateUi.PumpUntil(() => context.RunPosted() && screen.Enabled); context.RunPosted(); });
-                }
+                error = Record.Exception(() => { GateUi.PumpUntil(() => context.RunPosted() && screen.Enabled); context.RunPosted(); });
             });
             Assert.NotNull(error);
         }
@@ -241,22 +252,16 @@ namespace WelraRix.Tests.People
         public void BookingWithNoRecipients_OpensBothTabsWithoutAnError()
         {
             Store["emailTemplates"].Add(JObject.Parse("{ TemplateType: 'BookingConfirmation', ViewName: 'Standard', Subject: 'Confirmed', Body: 'Dear {FullName}' }"));
-            UiQueue.Run(context =>
+            OnTheEmailScreenOfBooking501((context, form, screen) =>
             {
-                using (var form = new EmailerAndTextForm())
-                {
-                    form.Show();
-                    form.Poke(null, new EmailerAndTextForm.Poke_Bookings(new List<int> { 501 }, TextMessageBO.eTemplateType.BookingConfirmation, EmailMessageBO.eTemplateName.BookingConfirmationEmail), null);
-                    var screen = GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "layoutControlGroup1");
-                    GateUi.PumpUntil(() => context.RunPosted() && screen.Enabled);
-                    context.RunPosted();
-                    Assert.Equal("Standard", GateUi.Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxEmailTemplates").SelectedItem?.ToString());
+                GateUi.PumpUntil(() => context.RunPosted() && screen.Enabled);
+                context.RunPosted();
+                Assert.Equal("Standard", GateUi.Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxEmailTemplates").SelectedItem?.ToString());
 
-                    GateUi.Field<DevExpress.XtraLayout.TabbedControlGroup>(form, "tabbedControlGroup").SelectedTabPageIndex = 0;
-                    GateUi.PumpUntil(() => context.RunPosted() && screen.Enabled);
-                    context.RunPosted();
-                    Assert.Equal((int)TextMessageBO.eTemplateType.BookingConfirmation, GateUi.Field<DevExpress.XtraEditors.LookUpEdit>(form, "dlbSMSTemplateType").EditValue);
-                }
+                GateUi.Field<DevExpress.XtraLayout.TabbedControlGroup>(form, "tabbedControlGroup").SelectedTabPageIndex = 0;
+                GateUi.PumpUntil(() => context.RunPosted() && screen.Enabled);
+                context.RunPosted();
+                Assert.Equal((int)TextMessageBO.eTemplateType.BookingConfirmation, GateUi.Field<DevExpress.XtraEditors.LookUpEdit>(form, "dlbSMSTemplateType").EditValue);
             });
         }
 
@@ -271,20 +276,14 @@ namespace WelraRix.Tests.People
             Store["emailTemplates"].Add(JObject.Parse("{ TemplateType: 'BookingConfirmation', ViewName: 'Standard', Subject: 'Confirmed', Body: 'Dear {FullName}' }"));
             Store["emailTemplates"].Add(JObject.Parse("{ TemplateType: 'BookingConfirmation', ViewName: 'Short', Subject: 'Confirmed', Body: 'Hi {FullName}' }"));
             Store["emailTemplates"].Add(JObject.Parse("{ TemplateType: 'BookingThankyou', ViewName: 'Thanks', Subject: 'Thank you', Body: 'Thanks {FullName}' }"));
-            UiQueue.Run(context =>
+            OnTheEmailScreenOfBooking501((context, form, screen) =>
             {
-                using (var form = new EmailerAndTextForm())
-                {
-                    form.Show();
-                    form.Poke(null, new EmailerAndTextForm.Poke_Bookings(new List<int> { 501 }, TextMessageBO.eTemplateType.BookingConfirmation, EmailMessageBO.eTemplateName.BookingConfirmationEmail), null);
-                    var screen = GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "layoutControlGroup1");
-                    var templates = GateUi.Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxEmailTemplates");
-                    GateUi.PumpUntil(() => context.RunPosted() && templates.SelectedItem != null && screen.Enabled);
-                    templates.SelectedIndex = 1;
-                    GateUi.Field<DevExpress.XtraEditors.LookUpEdit>(form, "dlbEmailTemplateType").EditValue = (int)EmailMessageBO.eTemplateName.BookingThankyouEmail;
-                    context.RunPosted();
-                    Assert.Equal("Thanks", templates.SelectedItem?.ToString());
-                }
+                var templates = GateUi.Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxEmailTemplates");
+                GateUi.PumpUntil(() => context.RunPosted() && templates.SelectedItem != null && screen.Enabled);
+                templates.SelectedIndex = 1;
+                GateUi.Field<DevExpress.XtraEditors.LookUpEdit>(form, "dlbEmailTemplateType").EditValue = (int)EmailMessageBO.eTemplateName.BookingThankyouEmail;
+                context.RunPosted();
+                Assert.Equal("Thanks", templates.SelectedItem?.ToString());
             });
         }
 
@@ -297,20 +296,14 @@ namespace WelraRix.Tests.People
         {
             Store["tourBookings"].Add(JObject.Parse("{ Pk_TourBooking: 501, BookingName: 'Ng party', FirstName: 'Kay', LastName: 'Ng', Email: 'kay@example.com' }"));
             Store["emailTemplates"].Add(JObject.Parse("{ TemplateType: 'BookingConfirmation', ViewName: 'Standard', Subject: 'Confirmed', Body: 'Dear {FullName}' }"));
-            UiQueue.Run(context =>
+            OnTheEmailScreenOfBooking501((context, form, screen) =>
             {
-                using (var form = new EmailerAndTextForm())
-                {
-                    form.Show();
-                    form.Poke(null, new EmailerAndTextForm.Poke_Bookings(new List<int> { 501 }, TextMessageBO.eTemplateType.BookingConfirmation, EmailMessageBO.eTemplateName.BookingConfirmationEmail), null);
-                    var screen = GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "layoutControlGroup1");
-                    var templates = GateUi.Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxEmailTemplates");
-                    GateUi.PumpUntil(() => context.RunPosted() && templates.SelectedItem != null && screen.Enabled);
-                    GateUi.Field<DevExpress.XtraEditors.LookUpEdit>(form, "dlbEmailTemplateType").EditValue = null;
-                    context.RunPosted();
-                    Assert.Equal(0, templates.ItemCount);
-                    Assert.True(screen.Enabled);
-                }
+                var templates = GateUi.Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxEmailTemplates");
+                GateUi.PumpUntil(() => context.RunPosted() && templates.SelectedItem != null && screen.Enabled);
+                GateUi.Field<DevExpress.XtraEditors.LookUpEdit>(form, "dlbEmailTemplateType").EditValue = null;
+                context.RunPosted();
+                Assert.Equal(0, templates.ItemCount);
+                Assert.True(screen.Enabled);
             });
         }
 
@@ -325,23 +318,17 @@ namespace WelraRix.Tests.People
             Store["tourBookings"].Add(JObject.Parse("{ Pk_TourBooking: 501, BookingName: 'Ng party', FirstName: 'Kay', LastName: 'Ng', Phone: '021 555 0102', Persons: [ 2 ] }"));
             Store["textMessageTemplates"].Add(JObject.Parse("{ Pk_TextMessageTemplate: 1, TemplateTypeE: 1, TemplateName: 'Standard', TemplateFormat: 'Hi {PersonName}.', Active: true }"));
             Store["textMessageTemplates"].Add(JObject.Parse("{ Pk_TextMessageTemplate: 2, TemplateTypeE: 1, TemplateName: 'Short', TemplateFormat: 'Hi.', Active: true }"));
-            UiQueue.Run(context =>
+            OnTheEmailScreenOfBooking501((context, form, screen) =>
             {
-                using (var form = new EmailerAndTextForm())
-                {
-                    form.Show();
-                    form.Poke(null, new EmailerAndTextForm.Poke_Bookings(new List<int> { 501 }, TextMessageBO.eTemplateType.BookingConfirmation, EmailMessageBO.eTemplateName.BookingConfirmationEmail), null);
-                    var screen = GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "layoutControlGroup1");
-                    GateUi.PumpUntil(() => context.RunPosted() && screen.Enabled);
-                    GateUi.Field<DevExpress.XtraLayout.TabbedControlGroup>(form, "tabbedControlGroup").SelectedTabPageIndex = 0;
-                    var templates = GateUi.Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxSmsTemplates");
-                    GateUi.PumpUntil(() => context.RunPosted() && templates.ItemCount == 2);
-                    templates.SelectedIndex = 1;
-                    Store["textMessageTemplates"].Update(t => Json.Int(t, "Pk_TextMessageTemplate") == 2, t => t["Active"] = false);
-                    GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewSMSMessage").FocusedRowHandle = 1;
-                    GateUi.PumpUntil(() => context.RunPosted() && templates.ItemCount == 1);
-                    Assert.Equal("Hi Tom Ng.", GateUi.Field<System.Windows.Forms.Control>(form, "memoExSmsText").Text);
-                }
+                GateUi.PumpUntil(() => context.RunPosted() && screen.Enabled);
+                GateUi.Field<DevExpress.XtraLayout.TabbedControlGroup>(form, "tabbedControlGroup").SelectedTabPageIndex = 0;
+                var templates = GateUi.Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxSmsTemplates");
+                GateUi.PumpUntil(() => context.RunPosted() && templates.ItemCount == 2);
+                templates.SelectedIndex = 1;
+                Store["textMessageTemplates"].Update(t => Json.Int(t, "Pk_TextMessageTemplate") == 2, t => t["Active"] = false);
+                GateUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewSMSMessage").FocusedRowHandle = 1;
+                GateUi.PumpUntil(() => context.RunPosted() && templates.ItemCount == 1);
+                Assert.Equal("Hi Tom Ng.", GateUi.Field<System.Windows.Forms.Control>(form, "memoExSmsText").Text);
             });
         }
 
@@ -354,19 +341,13 @@ namespace WelraRix.Tests.People
         {
             Store["tourBookings"].Add(JObject.Parse("{ Pk_TourBooking: 501, BookingName: 'Ng party', FirstName: 'Kay', LastName: 'Ng', Phone: '021 555 0102' }"));
             Store["emailTemplates"].Add(JObject.Parse("{ TemplateType: 'BookingConfirmation', ViewName: 'Standard', Subject: 'Confirmed', Body: 'Dear {FullName}' }"));
-            UiQueue.Run(context =>
+            OnTheEmailScreenOfBooking501((context, form, screen) =>
             {
-                using (var form = new EmailerAndTextForm())
-                {
-                    form.Show();
-                    form.Poke(null, new EmailerAndTextForm.Poke_Bookings(new List<int> { 501 }, TextMessageBO.eTemplateType.BookingConfirmation, EmailMessageBO.eTemplateName.BookingConfirmationEmail), null);
-                    var screen = GateUi.Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "layoutControlGroup1");
-                    GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxEmailTemplates").SelectedItem != null && screen.Enabled);
-                    GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnSend").PerformClick();
-                    var row = Assert.Single((List<EmailMessageBO.CommunicationDetail>)GateUi.Field<System.Windows.Forms.BindingSource>(form, "bsEmailRecipients").DataSource);
-                    Assert.Equal(EmailMessageBO.eMessageStatus.Failed, row.MessageStatus);
-                    Assert.True(screen.Enabled);
-                }
+                GateUi.PumpUntil(() => context.RunPosted() && GateUi.Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxEmailTemplates").SelectedItem != null && screen.Enabled);
+                GateUi.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnSend").PerformClick();
+                var row = Assert.Single((List<EmailMessageBO.CommunicationDetail>)GateUi.Field<System.Windows.Forms.BindingSource>(form, "bsEmailRecipients").DataSource);
+                Assert.Equal(EmailMessageBO.eMessageStatus.Failed, row.MessageStatus);
+                Assert.True(screen.Enabled);
             });
             Assert.Empty(Store["emailsSent"].All());
         }
